@@ -1,0 +1,16 @@
+/*
+ * Application event kinds: connection lifecycle, settings changes, query execution, or custom.
+ */
+namespace Zenvidex.Fenvolin.Data
+{
+	public enum AppEventType
+	{
+		Custom,
+		Connecting,
+		Connected,
+		Disconnecting,
+		Disconnected,
+		ChangeSettings,
+		ExecutingQuery
+	}
+}

@@ -1,0 +1,14 @@
+using Zenvidex.Fenvolin.Data;
+
+namespace Zenvidex.Fenvolin.Data {
+	/// <summary>
+	/// Создатель объекта
+	/// </summary>
+	public interface IObjectBuilder {
+
+		/// <summary>
+		/// Id объекта
+		/// </summary>
+		long Id { get; }
+	}
+}

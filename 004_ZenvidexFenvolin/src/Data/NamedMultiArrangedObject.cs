@@ -1,0 +1,52 @@
+/*
+ * Adds a Name field and a required Notation field to folder-linked objects. Name fills the caption
+ * role and Notation fills the notation role, and both can be set on insert and edit.
+ */
+using System.Runtime.InteropServices;
+using System.ComponentModel;
+using Zenvidex.Fenvolin.Data.Fields;
+
+namespace Zenvidex.Fenvolin.Data
+{
+    [ComVisible(false)]
+    public abstract class NamedMultiArrangedObject : MultiArrangedObject
+    {
+        private readonly StringFieldProperty drm;
+        [Description("Fenvolin_MultiClassifiedObjects_NameDescription")]
+        [PropertyAccess(PropertyAccess.InsertEdit)]
+        [FieldName("Name")]
+        [Caption("Fenvolin_Name")]
+        [PropertyRole(PropertyRole.Caption)]
+        public virtual StringFieldProperty Name
+        {
+            get
+            {
+                return this.drm;
+            }
+        }
+
+        private readonly StringFieldProperty drn;
+        [Caption("Fenvolin_Notation")]
+        [PropertyRole(PropertyRole.Notation)]
+        [FieldName("Notation")]
+        [IsRequired]
+        [PropertyAccess(PropertyAccess.InsertEdit)]
+        [Description("Fenvolin_MultiClassifiedObjects_ObjectNotationDescription")]
+        public virtual StringFieldProperty Notation
+        {
+            get
+            {
+                return this.drn;
+            }
+        }
+        /// <summary>
+        /// Both field properties are created bound to this object. They are readonly, so subclasses
+        /// that override Name or Notation still rely on these instances unless they return others.
+        /// </summary>
+        protected NamedMultiArrangedObject()
+        {
+            drm = new StringFieldProperty(this);
+            drn = new StringFieldProperty(this);
+        }
+    }
+}

@@ -1,0 +1,67 @@
+/*
+ * Extends the identified record with a required Name, used as the caption, and a required
+ * Notation. Both can be set on insert and edit, and they map to the Name and Notation fields.
+ */
+using System.ComponentModel;
+using System.Runtime.InteropServices;
+using Zenvidex.Fenvolin.QB;
+using Zenvidex.Fenvolin.QB.Expressions;
+using Zenvidex.Fenvolin.QB.Schema.Tables;
+using Zenvidex.Fenvolin.QB.Schema.Views;
+using Zenvidex.Fenvolin.QB.Types;
+
+namespace Zenvidex.Fenvolin.Data
+{
+    [ComVisible(false)]
+    public abstract class NamedObject : BaseObject
+    {
+        /// <summary>
+        /// Backing property for Name. It is created in the constructor and always returned by the
+        /// getter.
+        /// </summary>
+        private readonly StringFieldProperty ehf = null;
+        /// <summary>
+        /// Backing property for Notation, created and returned the same way as Name.
+        /// </summary>
+        private readonly StringFieldProperty ehg = null;
+        protected NamedObject()
+        {
+            // Each field property is bound to this record, so every object holds its own values.
+            this.ehf = new StringFieldProperty((BizObject) this);
+            this.ehg = new StringFieldProperty((BizObject) this);
+        }
+
+        /// <summary>
+        /// 对象名称
+        /// </summary>
+        [Description("Fenvolin_BaseObjectList_NameDescription")]
+        [IsRequired]
+        [Caption("Fenvolin_Name")]
+        [FieldName("Name")]
+        [PropertyAccessAttribute(PropertyAccess.InsertEdit)]
+        [PropertyRoleAttribute(PropertyRole.Caption)]
+        public StringFieldProperty Name
+        {
+            get
+            {
+                return this.ehf;
+            }
+        }
+        /// <summary>
+        /// 对象标记
+        /// </summary>
+        [Caption("Fenvolin_Notation")]
+        [Description("Fenvolin_BaseObjectList_ObjectNotationDescription")]
+        [PropertyRoleAttribute(PropertyRole.Notation)]
+        [PropertyAccessAttribute(PropertyAccess.InsertEdit)]
+        [FieldName("Notation")]
+        [IsRequired]
+        public StringFieldProperty Notation
+        {
+            get
+            {
+                return this.ehg;
+            }
+        }
+    }
+}

@@ -1,0 +1,36 @@
+using System.IO;
+using System.Runtime.CompilerServices;
+using System.Xml;
+
+namespace Zenvidex.Fenvolin.Data
+{
+    public static class ProxySettingsLoader
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static ProxySettings LoadFromFile(string fileName)
+        {
+            if (!File.Exists(fileName))
+            {
+                return ProxySettings.Create(ProxyMode.NoProxy, null, false, null, null);
+            }
+
+            string settingsFileContent = File.ReadAllText(fileName);
+            ProxySettings settings = ProxySettingsParser.Parse(settingsFileContent);
+            return settings;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void SaveToFile(ProxySettings proxySettings, string fileName)
+        {
+            var xmlDoc = new XmlDocument { XmlResolver = null };
+            if (File.Exists(fileName))
+            {
+                xmlDoc.Load(fileName);
+            }
+
+            ProxySettingsParser.Write(xmlDoc, proxySettings);
+            Directory.CreateDirectory(Path.GetDirectoryName(fileName));
+            xmlDoc.Save(fileName);
+        }
+    }
+}

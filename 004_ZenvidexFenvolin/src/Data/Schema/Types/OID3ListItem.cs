@@ -1,0 +1,20 @@
+/*
+ * Holds one row for a three-identifier table parameter: three independent settable long values,
+ * each zero until assigned, with no check that they are related.
+ */
+using System.Diagnostics;
+using Zenvidex.Fenvolin.QB;
+
+namespace Zenvidex.Fenvolin.Data.Schema.Types;
+
+public sealed class OID3ListItem : ITableParameterRow
+{
+    private long _ID1;
+    public long ID1 { [DebuggerNonUserCode] get { return _ID1; } [DebuggerNonUserCode] set { _ID1 = value; } }
+
+    private long _ID2;
+    public long ID2 { [DebuggerNonUserCode] get { return _ID2; } [DebuggerNonUserCode] set { _ID2 = value; } }
+
+    private long _ID3;
+    public long ID3 { [DebuggerNonUserCode] get { return _ID3; } [DebuggerNonUserCode] set { _ID3 = value; } }
+}

@@ -1,0 +1,42 @@
+/*
+ * Writes a time-only field back to storage as the fixed prefix 00000101 followed by the base post
+ * value formatted as HHmmss.
+ */
+using System;
+using System.Runtime.InteropServices;
+using System.Globalization;
+using Zenvidex.Fenvolin.Tools;
+
+namespace Zenvidex.Fenvolin.Data
+{
+	/// <summary>
+	/// 域属性类
+	/// </summary>
+	[Mask("T")]
+	[PropertyDefType(typeof(FieldPropertyDef))]
+	[PropertyDataType(PropertyType.Time)]
+	[ComVisible(false)]
+	[AllowFiltering(true)]
+	public class TimeFieldProperty : DateTimeFieldProperty
+	{
+		#region Ctor
+		public TimeFieldProperty(BizObject item)
+			:
+			base(item)
+		{}
+		#endregion
+
+		#region IProperty Members
+		protected override object PostValue
+		{
+			get
+			{
+				// For example, 14:05:09 posts as "00000101140509". A null base value formats as
+				// empty, which leaves only the prefix.
+				return String.Format(CultureInfo.CurrentCulture.DateTimeFormat,
+					"00000101{0:HHmmss}", base.PostValue);
+			}
+		}
+		#endregion
+	}
+}

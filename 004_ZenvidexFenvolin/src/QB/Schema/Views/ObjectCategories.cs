@@ -1,0 +1,38 @@
+/*
+ * Describes the ObjectCategories view as just two Identifier columns, registered in the
+ * constructor and read through read-only properties; unlike the other views it has no ID column of
+ * its own.
+ */
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Zenvidex.Fenvolin.Data;
+
+namespace Zenvidex.Fenvolin.QB.Schema.Views
+{
+    /// <summary>
+    /// ViewId binds this class to the ObjectCategories entry of QB.Views.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisible(false)]
+    [global::Zenvidex.Fenvolin.Data.ViewId(global::Zenvidex.Fenvolin.QB.Views.ObjectCategories)]
+    public sealed class ObjectCategories : ViewBase
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        [System.Obsolete("Don't use it directly, replace with *.From.AddView<T>(alias)")]
+        public ObjectCategories(SelectQueryBase owner, string @alias): base(owner, @alias)
+        {
+            // Both columns use PropertyType.Identifier.
+            objectId = AddColumn("ObjectID", PropertyType.Identifier);
+            categoryId = AddColumn("CategoryID", PropertyType.Identifier);
+        }
+
+        private readonly SourceColumn objectId;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public SourceColumn ObjectID => objectId;
+
+        private readonly SourceColumn categoryId;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public SourceColumn CategoryID => categoryId;
+    }
+}

@@ -1,0 +1,133 @@
+/*
+ * Adds dropped employees as rows of an insertable LabourResources or ActualLabourResources list.
+ * Accept needs the dropped data to have a Staff property or, failing that, a non-key ID property
+ * that refers to an employee. Execute picks the same property to read the employee ID from. The
+ * link type comes from the dropped rows' TaskProspect when they have one; otherwise the user is
+ * asked once and the answer is used for every row. All rows are saved in one batch.
+ */
+using Zenvidex.Fenvolin.Base;
+using Zenvidex.Fenvolin.Data;
+using Zenvidex.Fenvolin.DragDrop.Properties;
+using Zenvidex.Fenvolin.Forms;
+using System;
+using System.Collections;
+using System.Windows.Forms;
+	namespace Zenvidex.Fenvolin.DragDrop
+{
+  [Caption("Fenvolin_DragDrop_PasteEmployees"), ID("590B1E97-2092-4efa-9D6A-C58A5444449A"), Description("Fenvolin_DragDrop_PasteEmployees")]
+  public class IntoLabourResources : DragMethodBase
+  {
+    // Methods
+    public override bool Accept(IDragContext dragContext, IDragObject dragObject)
+    {
+      if (dragObject.Info.Action == DragAction.TransferComponent)
+      {
+        return false;
+      }
+      if ((dragContext.DataSource != null) && CompareClassName(dragContext.DataSource))
+      {
+        // Only the property definitions are checked, so the test does not depend on how many items
+        // were dropped.
+        PropertyDefList propertyDefs = dragObject.DataSource.PropertyDefs;
+        string propertyName;
+        if (propertyDefs.Contains(StaffWorkers.Staff) || TryGetEmployeeIdPropertyName(propertyDefs, out propertyName))
+        {
+          return true;
+        }
+      }
+      return false;
+    }
+
+    /// <summary>
+    /// Returns the name of the first property that is an ID property, is not the primary key and
+    /// points to the Employee object type. When none matches, propertyName is null and the result
+    /// is false.
+    /// </summary>
+    private static bool TryGetEmployeeIdPropertyName(PropertyDefList propList, out string propertyName)
+    {
+      for (int i = 0; i < propList.Count; i++)
+      {
+        PropertyDef def = propList[i];
+        IIdPropertyDef idDef = def as IIdPropertyDef;
+        if ((idDef != null) && (def.PropertyRole != PropertyRole.PrimaryKey) && (idDef.ObjectType == SystemObjectTypes.Employee))
+        {
+          propertyName = def.Name;
+          return true;
+        }
+      }
+      propertyName = null;
+      return false;
+    }
+
+    private static bool CompareClassName(BizObjectList dataSource)
+    {
+      return (dataSource.CanInsert && ((dataSource.GetType() == typeof(ActualLabourResources)) || (dataSource.GetType() == typeof(LabourResources))));
+    }
+
+    public override bool Execute(IDragContext dragContext, IDragObject dragObject)
+    {
+      BizObjectList list = null;
+      if (dragContext.DataSource != null)
+      {
+        list = dragContext.DataSource;
+      }
+      if (list == null)
+      {
+        return false;
+      }
+      PropertyDefList propertyDefs = dragObject.DataSource.PropertyDefs;
+      // Staff is preferred, and the search only runs when the dropped data lacks it.
+      string propertyName = StaffWorkers.Staff;
+      if (!propertyDefs.Contains(StaffWorkers.Staff))
+      {
+        TryGetEmployeeIdPropertyName(propertyDefs, out propertyName);
+      }
+      long num = 0L;
+      bool flag = propertyDefs.Contains(ActualLabourResources.TaskProspect);
+      if (!flag)
+      {
+        // A result of -1 from Tools.ChooseLinkType is treated as the user cancelling, so Execute
+        // stops before changing the list or the cursor.
+        num = Tools.ChooseLinkType(dragContext.ExtApplication);
+        if (num == -1L)
+        {
+          return false;
+        }
+      }
+      if (dragContext.ExtApplication != null)
+      {
+        dragContext.ExtApplication.SetWaitCursor(true);
+        dragContext.ExtApplication.SetStatusText((string)(Translate)Zenvidex.Fenvolin.DragDrop.Properties.Resources.AddingEmployeeTo);
+      }
+      list.QuickMode = true;
+      try
+      {
+        foreach (BizObject obj2 in (IEnumerable) dragObject.DataSource)
+        {
+          BizObject obj3 = list.AddNew();
+          // New rows start with a quantity of zero.
+          obj3[ActualLabourResources.Quantity].AsLongInt = 0L;
+          obj3[ActualLabourResources.TaskProspect].AsLongInt = flag ? obj2[ActualLabourResources.TaskProspect].AsLongInt : num;
+          obj3[StaffWorkers.Staff].AsLongInt = obj2[propertyName].AsLongInt;
+        }
+        list.SaveAll();
+        return true;
+      }
+      catch (Exception exception)
+      {
+        list.CancelAll();
+        Application.OnThreadException(exception);
+        return false;
+      }
+      finally
+      {
+        list.QuickMode = false;
+        if (dragContext.ExtApplication != null)
+        {
+          dragContext.ExtApplication.SetWaitCursor(false);
+          dragContext.ExtApplication.SetStatusText("");
+        }
+      }
+    }
+  }
+}

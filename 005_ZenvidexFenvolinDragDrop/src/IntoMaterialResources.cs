@@ -1,0 +1,175 @@
+/*
+ * Adds dropped material or assembly items as rows of an insertable MaterialResources or
+ * ActualMaterialResources list. Accept needs the dropped data to have a MaterialID property or a
+ * non-key ID property that refers to an assembly. Execute first settles where each value comes
+ * from: link type and work measure are copied from the dropped rows when present, otherwise the
+ * user is asked once for each and the answer applies to every row. It then fills one new row per
+ * dropped object, including its document reference, and saves them all in one batch.
+ */
+using Zenvidex.Fenvolin.Base;
+using Zenvidex.Fenvolin.Data;
+using Zenvidex.Fenvolin.DragDrop.Properties;
+using Zenvidex.Fenvolin.Forms;
+using System;
+using System.Collections;
+using System.Windows.Forms;
+	namespace Zenvidex.Fenvolin.DragDrop
+{
+  [Caption("Fenvolin_DragDrop_PasteNomenclature"), ID("1296844F-6C6D-4052-9595-E223F6FC5CE7"), Description("Fenvolin_DragDrop_PasteNomenclature")]
+  public class IntoMaterialResources : DragMethodBase
+  {
+    // Methods
+    public override bool Accept(IDragContext dragContext, IDragObject dragObject)
+    {
+      if (dragObject.Info.Action == DragAction.TransferComponent)
+      {
+        return false;
+      }
+      if ((dragContext.DataSource != null) && CompareClassName(dragContext.DataSource))
+      {
+        PropertyDefList propertyDefs = dragObject.DataSource.PropertyDefs;
+        if (propertyDefs.Contains(DemandResources.MaterialID))
+        {
+          return true;
+        }
+        for (int i = 0; i < propertyDefs.Count; i++)
+        {
+          PropertyDef def = propertyDefs[i];
+          if (((def is IIdPropertyDef) && (def.PropertyRole != PropertyRole.PrimaryKey)) && ((def as IIdPropertyDef).ObjectType == SystemObjectTypes.Assembly))
+          {
+            return true;
+          }
+        }
+      }
+      return false;
+    }
+
+    private static bool CompareClassName(BizObjectList dataSource)
+    {
+      return (dataSource.CanInsert && ((dataSource.GetType() == typeof(ActualMaterialResources)) || (dataSource.GetType() == typeof(MaterialResources))));
+    }
+
+    public override bool Execute(IDragContext dragContext, IDragObject dragObject)
+    {
+      BizObjectList list = null;
+      if (dragContext.DataSource != null)
+      {
+        list = dragContext.DataSource;
+      }
+      if (list == null)
+      {
+        return false;
+      }
+      PropertyDefList propertyDefs = dragObject.DataSource.PropertyDefs;
+      // flag is true while the material reference still has to be found through an assembly-type
+      // ID property, and false when MaterialID can be copied directly.
+      bool flag = true;
+      if (propertyDefs.Contains(DemandResources.MaterialID))
+      {
+        flag = false;
+      }
+      long num = 0L;
+      bool flag2 = false;
+      if (propertyDefs.Contains(MaterialResources.TaskProspect))
+      {
+        flag2 = true;
+      }
+      else
+      {
+        // A result of -1 means the user cancelled the choice, so Execute returns false before
+        // touching the list. The measure prompt below is handled the same way.
+        num = Tools.ChooseLinkType(dragContext.ExtApplication);
+        if (num == -1L)
+        {
+          return false;
+        }
+      }
+      long num2 = 0L;
+      bool flag3 = false;
+      if (propertyDefs.Contains(MaterialResources.WorkMeasure))
+      {
+        flag3 = true;
+      }
+      else
+      {
+        // The link type prompt comes first, then the measure prompt, and cancelling either ends
+        // the drop with nothing added.
+        num2 = Tools.ChooseMeasure(dragContext.ExtApplication, true);
+        if (num2 == -1L)
+        {
+          return false;
+        }
+      }
+      if (dragContext.ExtApplication != null)
+      {
+        dragContext.ExtApplication.SetWaitCursor(true);
+        dragContext.ExtApplication.SetStatusText((string)(Translate)Zenvidex.Fenvolin.DragDrop.Properties.Resources.AddingMeshTo);
+      }
+      list.QuickMode = true;
+      try
+      {
+        foreach (BizObject obj2 in (IEnumerable) dragObject.DataSource)
+        {
+          BizObject obj3 = list.AddNew();
+          if (!flag)
+          {
+            obj3[DemandResources.MaterialID].AsLongInt = obj2[DemandResources.MaterialID].AsLongInt;
+          }
+          if (flag2)
+          {
+            obj3[MaterialResources.TaskProspect].AsLongInt = obj2[MaterialResources.TaskProspect].AsLongInt;
+          }
+          else
+          {
+            obj3[MaterialResources.TaskProspect].AsLongInt = num;
+          }
+          if (flag3)
+          {
+            obj3[MaterialResources.WorkMeasure].AsLongInt = obj2[MaterialResources.WorkMeasure].AsLongInt;
+          }
+          else
+          {
+            obj3[MaterialResources.WorkMeasure].AsLongInt = num2;
+          }
+          // Document defaults to 0 and is replaced only when the dropped object has a Document
+          // property with a non-null value.
+          obj3[DocumentDefinition.Document].Value = 0;
+          for (int i = 0; i < propertyDefs.Count; i++)
+          {
+            PropertyDef def = propertyDefs[i];
+            if (((def is IIdPropertyDef) && (def.PropertyRole != PropertyRole.PrimaryKey)) && (flag && ((def as IIdPropertyDef).ObjectType == SystemObjectTypes.Assembly)))
+            {
+              obj3[DemandResources.MaterialID].AsLongInt = obj2[def.Name].AsLongInt;
+              // Clearing flag stops later assembly-type properties from overwriting the material
+              // reference that was just set.
+              flag = false;
+            }
+            if ((def.Name == DocumentDefinition.Document) && !obj2[DocumentDefinition.Document].IsNull)
+            {
+              obj3[DocumentDefinition.Document].Value = obj2[DocumentDefinition.Document].Value;
+            }
+          }
+        }
+        // Rows are saved together. On any exception CancelAll is called and the error goes to
+        // Application.OnThreadException.
+        list.SaveAll();
+        return true;
+      }
+      catch (Exception exception)
+      {
+        list.CancelAll();
+        Application.OnThreadException(exception);
+        return false;
+      }
+      finally
+      {
+        list.QuickMode = false;
+        if (dragContext.ExtApplication != null)
+        {
+          dragContext.ExtApplication.SetWaitCursor(false);
+          dragContext.ExtApplication.SetStatusText("");
+        }
+      }
+    }
+  }
+}

@@ -1,0 +1,28 @@
+/*
+ * Declares a detail plug-in form for components. It has ComponentsTreeForm as its master and takes
+ * a CollectionID business-object parameter. It adds no behaviour beyond its attributes and base
+ * constructor.
+ */
+using System.Runtime.CompilerServices;
+using Zenvidex.Fenvolin;
+using Zenvidex.Fenvolin.Base;
+using Zenvidex.Fenvolin.Data;
+using Zenvidex.Fenvolin.Forms;
+
+namespace Zenvidex.Fenvolin.Main
+{
+	[Caption("Vogbit_Main_Components")]
+	[DetailFormParameter("CollectionID", PropertyType.BizObjectID)]
+	[IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Component")]
+	[LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Component32")]
+	[DetailForm]
+	[MasterForm(typeof(ComponentsTreeForm))]
+	public class ComponentsForm : PlugInForm
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public ComponentsForm(IExtensibleApplication app)
+			: base(app)
+		{
+		}
+	}
+}

@@ -1,0 +1,25 @@
+namespace Zenvidex.Fenvolin.Main
+{
+  using System.Runtime.CompilerServices;
+  using System.Windows.Forms;
+  using Zenvidex.Fenvolin.Data;
+  using Zenvidex.Fenvolin.Base;
+  using Zenvidex.Fenvolin.Forms;
+
+  [ObjectTypeAttribute((SystemObjectTypes)72)]
+  [MasterForm(typeof(FinishedStepsGridForm))]
+  [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "FinishedStep")]
+  [DetailForm]
+  [Caption("Fenvolin_Main_FinishedStepsForm_FinishedSteps")]
+  [DetailFormParameter("TaskID", (PropertyType)4)]
+  [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "FinishedStep32")]
+  [ObjectPlugInForm((ObjectPlugInFormStyle)1)]
+  public class FinishedStepsForm : ObjectPlugInForm
+  {
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public FinishedStepsForm(IExtensibleApplication app)
+      : base(app)
+    {
+    }
+  }
+}

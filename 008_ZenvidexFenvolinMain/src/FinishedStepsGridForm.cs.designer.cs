@@ -1,0 +1,33 @@
+namespace Zenvidex.Fenvolin.Main
+{
+  using System;
+  using System.Runtime.CompilerServices;
+  using Zenvidex.Fenvolin.Data;
+  using Zenvidex.Fenvolin.Base;
+  using Zenvidex.Fenvolin.Forms;
+
+  [Caption("Fenvolin_Main_FinishedStepsForm_FinishedSteps")]
+  public class FinishedStepsGridForm : BaseStepsGridForm
+  {
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public FinishedStepsGridForm(IExtensibleApplication app)
+      : base(app)
+    {
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    protected override void InitializeColumns(BizObjectList module)
+    {
+      base.InitializeColumns(module);
+      this.EditFormType = Type.GetTypeFromHandle(typeof (SmokeystepsForm).TypeHandle);
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    protected override BizObjectList GetDataSource()
+    {
+      if (this.FormParams.NotAssigned((Variant) "WorkProcedureTaskID"))
+        return this.FormParams.NotAssigned((Variant) "TaskID") ? (BizObjectList) null : (BizObjectList) this.DataApplication.General.GetObjectByID(this.FormParams[(Variant) "TaskID"].AsLongInt);
+      return this.DataApplication.Workflow.FinishedSteps(this.FormParams[(Variant) "WorkProcedureTaskID"].AsLongInt);
+    }
+  }
+}

@@ -1,0 +1,42 @@
+/*
+ * Declares the main messages window, which pairs the messages grid as master with a folder tree
+ * browser and three detail grids.
+ */
+namespace Zenvidex.Fenvolin.Main {
+  using Base;
+  using Data;
+  using Forms;
+
+  [Caption("Fenvolin_Main_Messages")]
+  [MasterForm(typeof(MessagesGridForm))]
+  [BrowserForm(typeof(MessageFoldersTreeForm))]
+  [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Message")]
+  [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Message32")]
+  [MainForm]
+  public class MessagesForm : PlugInForm {
+               
+    public MessagesForm(IExtensibleApplication app) :
+        base(app) {
+    }
+     
+    protected override void InitDetailForms() {
+      base.InitDetailForms();
+
+      // The master's ID is exposed as syverexVoyageRouteID, and the first two detail grids receive it
+      // as syverexMessageID. The recipients grid keeps its default mappings and starts a new toolbar
+      // group.
+      MasterMappings.Clear();
+      MasterMappings.Add("syverexVoyageRouteID", "ID"); 
+
+      IPlugInDetailForm form = AddDetailForm(typeof(Zenvidex.Fenvolin.Main.MessageRecipientGridForm).ToString());
+      form.Mappings.Clear();
+      form.Mappings.Add("syverexVoyageRouteID", "syverexMessageID");
+      
+      IPlugInDetailForm form2 = AddDetailForm(typeof(Zenvidex.Fenvolin.Main.AttachedFileGridForm).ToString());
+      form2.Mappings.Clear();
+      form2.Mappings.Add("syverexVoyageRouteID", "syverexMessageID");
+
+      AddDetailForm(typeof(Zenvidex.Fenvolin.Main.MessageRecipientsGridForm).ToString()).BeginGroup = true;
+    }
+  }
+}

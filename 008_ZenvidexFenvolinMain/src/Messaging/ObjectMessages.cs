@@ -1,0 +1,52 @@
+/*
+ * Builds the list's queries: messages joined to their attachments and folders, selected by the
+ * ObjectID parameter, plus a refresh query filtered by a LastID parameter on message ID. The
+ * refresh query is cloned before the ObjectID filter is added.
+ */
+using Zenvidex.Fenvolin.Data;
+using Zenvidex.Fenvolin.QB;
+using Zenvidex.Fenvolin.QB.Schema;
+using Zenvidex.Fenvolin.QB.Schema.Views;
+
+namespace Zenvidex.Fenvolin.Main.Messaging
+{
+    [Caption("Vogbit_Main_Messages")]
+    [Param("ObjectID", ParamType.INT, -1, PropertyRole.RelationshipColumn)]
+    public class ObjectMessages : DataObjectList<ObjectMessage>
+    {
+        public ObjectMessages(Application app, object owner)
+        {
+            this.SetCreateParams(app, owner);
+        }
+
+        protected override void BuildQuery()
+        {
+            base.BuildQuery();
+
+            SelectQuery sq = SqlQuery.CreateSelectQuery();
+
+            //--------  Query definition
+            Messages msgs = sq.From.AddView<Messages>(Zenvidex.Fenvolin.Messages.Messages.SystemName);
+            MessageAttachments msgAtts = sq.From.AddView<MessageAttachments>();
+            MessageFolders msgFolders = sq.From.AddView<MessageFolders>();
+            // Inner joins leave out messages that have no attachment row or no matching folder.
+            sq.Joins.Add(msgs.InnerJoin(msgAtts, new Condition().EqualTo(msgs.InternalID, msgAtts.InternalMessageID)).
+                InnerJoin(msgFolders, new Condition().EqualTo(msgFolders.ID, msgs.FolderID)));
+
+            sq.Columns.Add(msgAtts.ObjectID);
+            sq.Columns.AddAllColumns(msgs);
+            sq.Columns.Add(msgFolders.Name, "FolderName");
+            
+            //--------   Refresh
+
+            this.RefreshSqlQuery = sq.Clone();
+            sq.Where.EqualTo(msgAtts.ObjectID, sq.Parameters.Add("ObjectID", PropertyType.INT));
+            this.SelectSqlQuery = sq;
+
+            SelectQuery maxdate = this.RefreshSqlQuery.FirstQuery;
+            // Finds the messages view by the system name it was added under, so the LastID filter
+            // targets the clone's own view.
+            maxdate.Where.EqualTo((maxdate.From[Zenvidex.Fenvolin.Messages.Messages.SystemName] as Messages).ID, maxdate.Parameters.Add("LastID", PropertyType.INT));
+        }
+    }
+}

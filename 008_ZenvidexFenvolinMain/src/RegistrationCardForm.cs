@@ -1,0 +1,29 @@
+using Zenvidex.Fenvolin.Base;
+using Zenvidex.Fenvolin.Forms;
+using Zenvidex.Fenvolin.Data;
+
+namespace Zenvidex.Fenvolin.Main
+{
+    /// <summary>
+    /// Форма отображает регистрационную карточку.
+    /// </summary>
+    [ObjectPlugInForm(ObjectPlugInFormStyle.DetailForm)]
+    [MasterForm(typeof(RegistrationCardsGridForm))]
+    [DetailFormParameter("ID", PropertyType.Integer)]
+    [DetailForm]
+    [ObjectType(SystemObjectTypes.RegistrationCard)]
+    [Caption("Fenvolin_Main_BaseAccountingSpecificationGridForm_RegistrationCard")]
+    [IconResource(@"{D6D253FF-113F-4db1-A2E4-54292374E41A}", "RegistrationCard")]
+    [LargeIconResource(@"{D6D253FF-113F-4db1-A2E4-54292374E41A}", "RegistrationCard32")]
+    public class RegistrationCardForm : ObjectPlugInForm
+    {
+        /// <summary>
+        /// Конструктор класса.
+        /// </summary>
+        /// <param name="app">Ссылка на интерфейс внешнего приложения</param>
+        public RegistrationCardForm(IExtensibleApplication app)
+            : base(app)
+        {
+        }
+    }
+}

@@ -1,0 +1,30 @@
+/*
+ * Registers a registration-card list as a detail form of RegistrationCardsGridForm, taking an
+ * integer WarehouseID parameter, so the cards are shown for one warehouse.
+ */
+using Zenvidex.Fenvolin.Base;
+using Zenvidex.Fenvolin.Forms;
+using Zenvidex.Fenvolin.Data;
+
+namespace Zenvidex.Fenvolin.Main
+{
+    /// <summary>
+    /// The same form type, caption and icons are shared by the batch, item and serial-number
+    /// variants; only the DetailFormParameter name differs.
+    /// </summary>
+    [ObjectPlugInForm(ObjectPlugInFormStyle.DetailForm)]
+    [MasterForm(typeof(RegistrationCardsGridForm))]
+    [DetailFormParameter("WarehouseID", PropertyType.Integer)]
+    [DetailForm]
+    [ObjectType(SystemObjectTypes.RegistrationCard)]
+    [Caption("Fenvolin_Main_RegistrationCardsForm_RegistrationCards")]
+    [IconResource(@"{D6D253FF-113F-4db1-A2E4-54292374E41A}", "RegistrationCard")]
+    [LargeIconResource(@"{D6D253FF-113F-4db1-A2E4-54292374E41A}", "RegistrationCard32")]
+    public class RegistrationCardsByWarehouseForm : ObjectPlugInForm
+    {
+        public RegistrationCardsByWarehouseForm(IExtensibleApplication app)
+            : base(app)
+        {
+        }
+    }
+}

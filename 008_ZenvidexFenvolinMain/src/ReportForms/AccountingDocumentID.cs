@@ -1,0 +1,45 @@
+/*
+ * Report parameter screen for picking one accounting document through a read-only, virtual-mode
+ * lookup. RegisterControls makes the choice available under the key AccountingDocumentID.
+ */
+using System;
+using Zenvidex.Fenvolin.Base;
+using Zenvidex.Fenvolin.Data;
+using Zenvidex.Fenvolin.Forms;
+
+namespace Zenvidex.Fenvolin.Main.ReportForms
+{
+  public partial class AccountingDocumentID : Zenvidex.Fenvolin.Forms.BaseReportParametersForm
+  {
+    /// <summary>
+    /// This constructor only builds the controls and leaves the caption and lookup unconfigured.
+    /// </summary>
+    public AccountingDocumentID()
+      : base()
+    {
+      InitializeComponent();
+
+    }
+
+
+    public AccountingDocumentID(Zenvidex.Fenvolin.Base.IExtensibleApplication app)
+      : base(app)
+    {
+      InitializeComponent();
+
+      this.Caption = (string)(Translate)"Учетный документ";
+
+      // Sets which lookup form opens, the prompt shown, and the selection handler.
+      this.lookupAccountingDocument.LookupFormTypeName = typeof(StorageDiskCheckpointsForm).ToString();
+      this.lookupAccountingDocument.VirtualModeCaption = (string)(Translate)"Нажмите для выбора учетного документа";
+      this.lookupAccountingDocument.LookUpEventHandler += new EventHandler<MultiLookUpEventArgs>(this.lookupAccountingDocument_LookUpEventHandler);
+    }
+
+    protected override void RegisterControls()
+    {
+      base.RegisterControls();
+
+      this.RegisterControl("AccountingDocumentID", lookupAccountingDocument);
+    }
+  }
+}

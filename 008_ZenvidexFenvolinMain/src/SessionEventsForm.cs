@@ -1,0 +1,33 @@
+/*
+ * Event detail form, opened from SessionEventsGridForm, that attaches two detail grids below it:
+ * one for user sessions and one for security records.
+ */
+using Zenvidex.Fenvolin.Data;
+using Zenvidex.Fenvolin.Base;
+using Zenvidex.Fenvolin.Forms;
+using System.Windows.Forms;
+
+namespace Zenvidex.Fenvolin.Main
+{
+  [CaptionAttribute("Fenvolin_Forms_ObjectEventsForm_Events"), IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Event")]
+  [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Event32")]
+  [MasterForm(typeof(SessionEventsGridForm))]
+  public class SessionEventsForm : PlugInForm
+  {
+    public SessionEventsForm(IExtensibleApplication app)
+      : base(app)
+    {
+    }
+
+    protected override void InitDetailForms()
+    {
+      base.InitDetailForms();
+      AddDetailForm(typeof(UserSessionGridForm).ToString());
+      // The security grid's mappings are cleared and replaced so the master's ID reaches it as
+      // SecurityID rather than through the mappings it came with.
+      IPlugInDetailForm f = AddDetailForm(typeof(SecurityGridForm).ToString());
+      f.Mappings.Clear();
+      f.Mappings.Add("ID", "SecurityID");
+    }
+  }
+}

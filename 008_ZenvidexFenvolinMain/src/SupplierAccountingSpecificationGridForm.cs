@@ -1,0 +1,54 @@
+/*
+ * Grid of a supplier's accounting specification, working in one of two modes chosen from the form
+ * parameters. It shows either the full specification of the version given by ID_Version, or the
+ * single object given by ID. The mode also decides whether the FromClSpec command is visible and
+ * whether AddFromClSpec is a plain button or a drop-down button.
+ */
+using Zenvidex.Fenvolin.Base;
+using Zenvidex.Fenvolin.Data;
+using Zenvidex.Fenvolin.Forms;
+
+namespace Zenvidex.Fenvolin.Main
+{
+  [Caption("Vogbit_Main_LangId_SupplierAccountingSpecification")]
+  public class SupplierAccountingSpecificationGridForm : BaseAccDocSpecificationGridForm
+  {
+    public SupplierAccountingSpecificationGridForm(IExtensibleApplication app):
+      base(app)
+    {
+    }
+
+    protected override void InitializeColumns(BizObjectList module)
+    {
+      base.InitializeColumns(module);
+      this.EditFormType = typeof(SupplierAccountingSpecificationForm);
+    }
+
+    protected override string GetCalculatedSpecificationForAccSpecForm()
+    {
+      // The base class receives the calculated specification type as its full type name string,
+      // not as a Type.
+      return typeof(CalculatedSupplierAccountingSpecification).ToString();
+    }
+
+    protected override BizObjectList GetDataSource()
+    {
+      if(FormParams.NotAssigned("ID_Version"))
+      {
+        if(FormParams.NotAssigned("ID") )
+        {
+          return null;
+        }
+        // These toolbar changes run inside GetDataSource, so the buttons always match the mode
+        // chosen by the most recent data load.
+        base.BarCommands[FromClSpecBtnID].Visible = false;
+        ((IButtonBarCommand) BarCommands["AddFromClSpec"]).ButtonStyle = ButtonCommandStyle.CommandButton;
+        return DataApplication.General.GetObjectByID(this.FormParams["ID"].AsLongInt);
+      }
+	  
+      base.BarCommands[FromClSpecBtnID].Visible = true;
+      ((IButtonBarCommand) BarCommands["AddFromClSpec"]).ButtonStyle = ButtonCommandStyle.DropDownButton;
+      return DataApplication.Inventory.SupplierAccountingSpecifications(FormParams["ID_Version"].AsLongInt);
+    }
+  }
+}

@@ -1,0 +1,298 @@
+/*
+ * Shows the parts of a working copy of a query as a tree and routes inserts, copies, deletes and
+ * drags through helper objects. OpenForm clones the incoming query, and structural changes
+ * republish the copy to this form's and the owner's parameters. Each change then rebuilds the tree
+ * through the updater. A toolbar button previews the copy's results in a modal form.
+ */
+using System;
+using System.Windows.Forms;
+using Zenvidex.Fenvolin.Base;
+using Zenvidex.Fenvolin.Data;
+using Zenvidex.Fenvolin.Forms;
+using Zenvidex.Fenvolin.QB;
+
+namespace Zenvidex.Fenvolin.QueryDesigner {
+	[DataControlStyle(DataControlStyle.TreeList, AllowedDataControlStyle.TreeList)]
+	[Caption("Fenvolin_QueryDesigner_QdMainPlugInForm_QueryDesigner")]
+	public class QdMainForm : DataViewForm {
+		#region Private Fields
+
+
+		private SqlQuery _oldQuery;
+		/// <summary>
+		/// Working copy that all edits, previews and tree rebuilds use; it stays null when no query
+		/// was passed in.
+		/// </summary>
+		private SqlQuery _newQuery;
+
+		private readonly ObjectRemover _objectRemover;
+		private readonly ObjectCopy _objectCopy;
+		private readonly ObjectInsert _objectInsert;
+
+		/// <summary>
+		/// Created once by GetDataSource and reused as the form's data source and the updater's
+		/// target.
+		/// </summary>
+		private QdTreeList _treeList;
+		private QdTreeListUpdater _updater;
+
+		#endregion
+
+		#region Public Constructor
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public QdMainForm() {}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public QdMainForm(IExtensibleApplication app) : base(app) {
+			EditFormType = typeof (QdEditForm);
+
+			_objectRemover = new ObjectRemover();
+			_objectCopy = new ObjectCopy(this);
+			_objectInsert = new ObjectInsert();
+		}
+
+		#endregion
+
+		#region Protected Methods
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		protected override void InitializeColumns(BizObjectList bizObjectList) {
+			base.InitializeColumns(bizObjectList);
+
+			DataControl.Columns.Add(bizObjectList.PropertyDefs[PropertyRole.Caption]);
+
+			// Multi-select lets several parts be deleted or dragged together; CanDelete checks
+			// each one.
+			DataControl.Options.AllowMultiSelect = true;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		protected override void InitializeToolBar() {
+			base.InitializeToolBar();
+
+			IBarCategory bc = BarCategories[CategoryConst.CustomizeToolBar];
+			IButtonBarCommand viewQueryResultsBtn = BarCommands.AddButtonCommand("Fenvolin.QueryDesigner.ViewQueryResultsBtn", bc, (string)(Translate)"Fenvolin.QueryDesigner.ViewQueryResults", false); //预览查询结果
+			viewQueryResultsBtn.ToolTip = viewQueryResultsBtn.Caption;
+			viewQueryResultsBtn.IconGlyph = CommonResources.Resources["Fenvolin.QueryDesigner.ViewQueryResults.gif"];
+			viewQueryResultsBtn.ActionExecute += viewQueryResultsBtn_ActionExecute;
+
+			viewQueryResultsBtn.ButtonStyle = ButtonCommandStyle.Standard;
+			MainToolBar.AddCommand(viewQueryResultsBtn.ItemId, Guid.Empty, true);
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void viewQueryResultsBtn_ActionExecute(object sender, ActionExecuteEventArgs e) {
+			PlugInFormParams pfps = new PlugInFormParams();
+			Query q = DataApplication.General.Queries().AddNew();
+			try {
+				q.SqlQuery = _newQuery;
+
+				pfps["QdResultForm_Query_ParamsKey"].Value = q;
+				IPlugInForm plugInForm = ExtensibleForms.GetNewFormEx(typeof(QdResultForm).FullName, pfps);
+				plugInForm.OpenForm(pfps);
+
+				plugInForm.ShowDialog();
+			}
+			finally {
+				q.Cancel();
+			}
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		protected override void OpenForm(IPlugInFormParams formParams) {
+			// A missing query leaves the working copy null; otherwise edits go to the clone, not
+			// to the passed-in query.
+			_oldQuery = (SqlQuery) formParams["QdResultForm_Query_ParamsKey"].Value;
+			if(_oldQuery != null) {
+				_newQuery = _oldQuery.Clone();
+			}
+
+			base.OpenForm(formParams);
+
+			// The working copy is published right after loading, so the owner sees it even if
+			// nothing changes.
+			ResetFormSettings();
+
+			SaveQuery();
+			AllowDrop = false;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		protected override BizObjectList GetDataSource() {
+			// Built, subscribed and opened only on the first call, so later calls return the same
+			// list without adding duplicate handlers.
+			if(_treeList == null) {
+				_treeList = new QdTreeList(DataApplication);
+				_treeList.EventHandler += _treeList_EventHandler;
+				_treeList.Open();
+			}
+			return _treeList;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void _treeList_EventHandler(object sender, BizObjectListEventArgs e) {
+			// A deleted tree item removes its part from the query.
+			if(e.EventType == BizObjectListEventType.AfterDelete) {
+				QdTreeItem tn = (QdTreeItem) e.CurrentItem;
+				_objectRemover.RemoveObject(tn.Object);
+			}
+			if(e.EventType == BizObjectListEventType.AfterInsert) {
+				QdTreeItem ti = (QdTreeItem) e.CurrentItem;
+				// An item inserted without a part is handled as a copy: its operation-type and
+				// object-ID values go to the copier.
+				if(ti.Object == null) {
+					long step = ti[PropertyName.OperationType].AsLongInt;
+					long id = ti[PropertyRole.ObjectID].AsLongInt;
+
+					_objectCopy.CopyObject(step, id);
+				}
+			}
+			if(e.EventType == BizObjectListEventType.Updated) {
+				UpdateList();
+			}
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void SaveQuery() {
+			// Both parameter sets get the same working copy under the same key.
+			FormParams["SqlQueryParamsKey"].Value = _newQuery;
+			PlugInForm.OwnerForm.FormParams["SqlQueryParamsKey"].Value = _newQuery;
+		}
+
+		protected override bool CanDelete
+		{
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get {
+				// Deletion needs every selected part to be removable, so one refusal blocks all;
+				// an empty selection allows it.
+				BizObject[] cis = ((IPlugInDataForm)this).SelectedItems;
+				if(cis == null) {
+					return false;
+				}
+				bool b = true;
+				foreach(QdTreeItem ti in cis) {
+					b &= _objectRemover.CanRemoveObject(ti.Object);
+				}
+				return b;
+			}
+		}
+
+		protected override bool CanInsert
+		{
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get {
+				// Insertion depends on the part under the current item; with no current item
+				// nothing can be inserted.
+				QdTreeItem qi = (QdTreeItem) CurrentItem;
+				if(qi == null) {
+					return false;
+				}
+				return _objectInsert.CanInsert(qi.Object);
+			}
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private static void c_ActionUpdate(object sender, ActionUpdateEventArgs e) {
+			e.Action.Enabled = true;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private  static Guid CreateGuid(InsertInfo info) {
+			// Uses the hash code as the first field and sets every other field to 1. A hash of 42
+			// gives 0000002a-0001-0001-0101-010101010101.
+			return new Guid(info.GetHashCode(), 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		protected override void CreateNewCommand_Execute(object sender, ActionExecuteEventArgs e) {
+			if(DataSource != null) {
+				QdTreeItem qi = (QdTreeItem) CurrentItem;
+				// The command's tag carries the insert description; the tree is rebuilt only when
+				// the insert reports success.
+				InsertInfo info = (InsertInfo) e.Action.Tag;
+
+				if(ObjectInsert.Insert(this, ExtensibleApplication, qi.Object, info)) {
+					UpdateList();
+				}
+			}
+			
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void UpdateList() {
+			// Created on first use and bound to the tree list built by GetDataSource.
+			if(_updater == null) {
+				_updater = new QdTreeListUpdater(_treeList);
+			}
+			
+			ExtensibleApplication.SetWaitCursor(true);
+			// The wait cursor and suspended redraw are restored in finally, even when the rebuild
+			// throws.
+			DataControl.BeginUpdate();
+			
+			try {
+				Application.DoEvents();
+				_updater.Update(_newQuery);
+			}
+			finally {
+				ExtensibleApplication.SetWaitCursor(false);
+				DataControl.EndUpdate();
+			}
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		protected override void DeletedInternal() {
+			base.DeletedInternal();
+
+			// After the base delete, the changed query is republished before the tree is rebuilt
+			// from it.
+			SaveQuery();
+
+			UpdateList();
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		protected override void AcceptDragObject(IDragObject dragObject, BizObject bizObject, bool acceptAll) {
+			base.AcceptDragObject(dragObject, bizObject, acceptAll);
+
+			// After the base handles the drop, the tree is rebuilt from the working copy.
+			UpdateList();
+		}
+
+		protected override bool CanCut => false;
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		protected override bool CanAcceptDragObject(IDragObject dragObject, BizObject currentItem) {
+			if(base.CanAcceptDragObject(dragObject, currentItem)) {
+				// For a drag from this same list, each dragged item that has an ID must be
+				// copyable onto the current item. Items without an ID are ignored, and drags from
+				// other sources pass when the base allows them.
+				if(dragObject.Info.DataSourceHashCode == DataSource.GetHashCode()) {
+					bool b = true;
+					foreach(BizObject item in dragObject.DataSource) {
+						Property p = item[PropertyRole.ID];
+						if(p != null) {
+							long step = p.AsLongInt;
+							long id = currentItem[PropertyRole.ID].AsLongInt;
+							b &= _objectCopy.CanCopy(step, id);
+						}
+					}
+					return b;
+				}
+				return true;
+			}
+			return false;
+		}
+		#endregion
+	}
+	/// <summary>
+	/// Plug-in wrapper whose attribute names QdMainForm as its master form; PlugIn.Connect
+	/// registers this type.
+	/// </summary>
+	[MasterForm(typeof(QdMainForm))]
+	[Caption("Fenvolin_QueryDesigner_QdMainPlugInForm_QueryDesigner")]
+	public class QdMainPlugInForm : PlugInForm {
+		public QdMainPlugInForm(IExtensibleApplication app) : base(app) {}
+	}
+}

@@ -1,0 +1,35 @@
+/*
+ * Base of every wrapper here: the constructor wraps the raw automation object in one LateBoundCom
+ * exposed through Obj, and the private setter keeps it fixed after construction.
+ */
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Zenvidex.Fenvolin.Tools;
+
+namespace Zenvidex.Fenvolin.Reporter.Excel;
+
+[ComVisible(false)]
+internal class BaseExcel
+{
+	private LateBoundCom comObject;
+
+	public LateBoundCom Obj
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		get
+		{
+			return comObject;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private set
+		{
+			comObject = value;
+		}
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public BaseExcel(object obj)
+	{
+		Obj = new LateBoundCom(obj);
+	}
+}

@@ -1,0 +1,9 @@
+/*
+ * Declares an empty internal class with no members or behavior.
+ */
+namespace Zenvidex.Fenvolin.Installer
+{
+	internal class LangId
+    {
+    }
+}
