@@ -9,9 +9,7 @@
  * stored procedure with opposite flags.
  */
 using Zenvidex.Fenvolin.Data;
-using Zenvidex.Fenvolin.Sql.Objects;
 using Zenvidex.Fenvolin.Tools;
-using Zenvidex.Fenvolin.Utils;
 using System;
 using System.Runtime.InteropServices;
 

@@ -8,8 +8,6 @@
  */
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Properties;
-using Zenvidex.Fenvolin.Sql.Fields;
-using Zenvidex.Fenvolin.Utils;
 using System.Runtime.InteropServices;
 
 namespace Zenvidex.Fenvolin.Data

@@ -11,11 +11,9 @@ namespace Zenvidex.Fenvolin.Data {
 	using System.Data.OleDb;
 	using System.Data.SqlClient;
 	using System.Runtime.CompilerServices;
-	using Vogbit.Common.Lib;
 	using Zenvidex.Fenvolin.QB;
 	using Zenvidex.Fenvolin.QB.Schema;
 	using Zenvidex.Fenvolin.QB.Schema.Views;
-	using Zenvidex.Fenvolin.QB.Schema.Tables;
 	using Zenvidex.Fenvolin.Tools;
 
 	/// <summary>

@@ -39,7 +39,7 @@ namespace Zenvidex.Fenvolin.Data
             QB.SelectQuery innerQuery = SelectSqlQuery.CreateQuery();
             SelectSqlQuery.Add(innerQuery);
             ObjectFiles tableFiles = innerQuery.From.AddView<ObjectFiles>("OF");
-            Objects objects = innerQuery.From.AddView<Objects>("O");
+            QB.Schema.Views.Objects objects = innerQuery.From.AddView<QB.Schema.Views.Objects>("O");
             // Because this is an inner join, a file whose OwnerID has no matching row in Objects
             // does not appear in the list. The owner columns are aliased to the FieldName values
             // on ObjectFile.

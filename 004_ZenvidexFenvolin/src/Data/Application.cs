@@ -391,7 +391,7 @@ namespace Zenvidex.Fenvolin.Data
 			try
 			{
 				_settings.Reset(true, configFileName);
-				SettingsBackup.Instance copy = SettingsBackup.GetLastCopy();
+				ISettingsBackup copy = SettingsBackup.GetLastCopy();
 				if (copy != null)
 					copy.Apply(_settings);
 				if (_settings.FirstRun)
@@ -493,13 +493,13 @@ namespace Zenvidex.Fenvolin.Data
 
 		private static void AddSettingsProperties(ApplicationSettingsBizObjectList propertyList)
 		{
-			propertyList.AddProperty(typeof(IStringProperty), Resources.Data.Application_SettingsCulture);
-			propertyList.AddProperty(typeof(IStringProperty), Resources.Data.Application_SettingsTempPath);
-			propertyList.AddProperty(typeof(IStringProperty), Resources.Data.Application_SettingsFilePath);
-			propertyList.AddProperty(typeof(IExistsProperty), Resources.Data.Application_SettingsProperty4);
-			propertyList.AddProperty(typeof(IStringProperty), Resources.Data.Application_SettingsProperty5);
-			propertyList.AddProperty(typeof(IStringProperty), Resources.Data.Application_SettingsProperty6);
-			propertyList.AddProperty(typeof(IStringProperty), Resources.Data.Application_SettingsProperty7);
+			propertyList.AddProperty(typeof(CultureProperty), Resources.Data.Application_SettingsCulture);
+			propertyList.AddProperty(typeof(TempPathProperty), Resources.Data.Application_SettingsTempPath);
+			propertyList.AddProperty(typeof(FilePathProperty), Resources.Data.Application_SettingsFilePath);
+			propertyList.AddProperty(typeof(IntegratedSecurityProperty), Resources.Data.Application_SettingsProperty4);
+			propertyList.AddProperty(typeof(UserNameProperty), Resources.Data.Application_SettingsProperty5);
+			propertyList.AddProperty(typeof(ServerNameProperty), Resources.Data.Application_SettingsProperty6);
+			propertyList.AddProperty(typeof(DatabaseNameProperty), Resources.Data.Application_SettingsProperty7);
 		}
 
 		#region Events

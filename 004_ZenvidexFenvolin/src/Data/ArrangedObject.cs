@@ -39,6 +39,15 @@ namespace Zenvidex.Fenvolin.Data
 				this[Constants.FolderID].EventHandler += new EventHandler<PropertyEventArgs>(FolderPropertyEventHandler);
 			}
 		}
+
+		/// <summary>
+		/// Files the object in another folder through its FolderID field and saves it at once.
+		/// </summary>
+		public void ChangeFolder(long newFolderId)
+		{
+			this[Constants.FolderID].AsLongInt = newFolderId;
+			Save();
+		}
 	}
 
 	[System.Runtime.InteropServices.ComVisible(false)]
@@ -59,8 +68,8 @@ namespace Zenvidex.Fenvolin.Data
 			_notation = new StringFieldProperty(this);
 		}
 
-		[Zenvidex.Fenvolin.Description("Fenvolin_ClassifiedObjects_NameDescription")]
-		[Zenvidex.Fenvolin.Caption("Fenvolin_Name")]
+		[Zenvidex.Fenvolin.Data.Description("Fenvolin_ClassifiedObjects_NameDescription")]
+		[Zenvidex.Fenvolin.Data.Caption("Fenvolin_Name")]
 		[Zenvidex.Fenvolin.Data.IsRequired]
 		[Zenvidex.Fenvolin.Data.PropertyRole(Zenvidex.Fenvolin.Data.PropertyRole.Caption)]
 		[Zenvidex.Fenvolin.Data.PropertyAccess(Zenvidex.Fenvolin.Data.PropertyAccess.InsertEdit)]
@@ -73,8 +82,8 @@ namespace Zenvidex.Fenvolin.Data
 			}
 		}
 
-		[Zenvidex.Fenvolin.Description("Fenvolin_ClassifiedObjects_ObjectNotationDescription")]
-		[Zenvidex.Fenvolin.Caption("Fenvolin_Notation")]
+		[Zenvidex.Fenvolin.Data.Description("Fenvolin_ClassifiedObjects_ObjectNotationDescription")]
+		[Zenvidex.Fenvolin.Data.Caption("Fenvolin_Notation")]
 		[Zenvidex.Fenvolin.Data.IsRequired]
 		[Zenvidex.Fenvolin.Data.PropertyRole(Zenvidex.Fenvolin.Data.PropertyRole.Notation)]
 		[Zenvidex.Fenvolin.Data.PropertyAccess(Zenvidex.Fenvolin.Data.PropertyAccess.InsertEdit)]

@@ -179,7 +179,7 @@ namespace Zenvidex.Fenvolin.Data
                     // The view aliases carry the level suffix, so each level gets its own distinct
                     // views in the same FROM.
                     FolderOwnership foldersOwnership = (FolderOwnership)sqlQuery.FirstQuery.From.AddView<FolderOwnership>(HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(93992) + j);
-                    Folders folder1 = sqlQuery.FirstQuery.From.AddView<Folders>(HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(94000) + j);
+                    QB.Schema.Views.Folders folder1 = sqlQuery.FirstQuery.From.AddView<QB.Schema.Views.Folders>(HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(94000) + j);
                     Condition cond1 = new Condition();
                     // Picks the ownership row of the record's folder at this exact level.
                     cond1.EqualTo(foldersOwnership.OwnerID, folders.ID).And(new Condition().EqualTo(foldersOwnership.TreeLevel, i));
@@ -221,7 +221,7 @@ namespace Zenvidex.Fenvolin.Data
             }
 
 
-            Folders folders = sqlQuery.FirstQuery.From.AddView<Folders>(HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(94008));
+            QB.Schema.Views.Folders folders = sqlQuery.FirstQuery.From.AddView<QB.Schema.Views.Folders>(HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(94008));
 
             // An inner join, so records whose key has no matching folder are left out of the list.
             // dataSource is used without a null check and must be found under DataSourceAlias.

@@ -105,7 +105,7 @@ namespace Zenvidex.Fenvolin.Data
 		/// </summary>
 		/// <param name="token">The cancellation token.</param>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		protected override Task ProcessLoop(CancellationToken token)
+		protected override System.Threading.Tasks.Task ProcessLoop(CancellationToken token)
 		{
 			_lastActivity = DateTime.UtcNow;
 			try
@@ -154,7 +154,7 @@ namespace Zenvidex.Fenvolin.Data
 				this.Logger.Error("Unexpected error occurred while background processing file info.", ex);
 			}
 			// The loop runs synchronously, so an already completed task is returned.
-			return Task.FromResult(0);
+			return System.Threading.Tasks.Task.FromResult(0);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

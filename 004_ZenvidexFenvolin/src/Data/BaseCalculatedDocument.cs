@@ -7,11 +7,9 @@ namespace Zenvidex.Fenvolin.Data {
 	using System.Data.OleDb;
 	using System.Data.SqlClient;
 	using System.Runtime.CompilerServices;
-	using Vogbit.Common.Lib;
 	using Zenvidex.Fenvolin.QB;
 	using Zenvidex.Fenvolin.QB.Schema;
 	using Zenvidex.Fenvolin.QB.Schema.Views;
-	using Zenvidex.Fenvolin.QB.Schema.Tables;
 
 	[Caption("Vogbit_BaseCalculatedDocuments_BasedCalculatedDocument")]
 	[System.Runtime.InteropServices.ComVisible(false)]

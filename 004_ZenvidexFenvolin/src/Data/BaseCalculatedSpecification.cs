@@ -8,9 +8,7 @@ namespace Zenvidex.Fenvolin.Data
 {
 	using System.Runtime.InteropServices;
 
-	using Zenvidex.Framework.Data;
 	
-	using Zenvidex.Framework.Data.BaseTypes;
 	
 	[ComVisible(false)]
 	[ObjectType(SystemObjectTypes.CalculatedSpecification)]

@@ -10,7 +10,6 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.QB.Schema;
-using Zenvidex.Fenvolin.QB.Schema.Tables;
 using Zenvidex.Fenvolin.QB.Schema.Views;
 using Zenvidex.Fenvolin.Tools;
 

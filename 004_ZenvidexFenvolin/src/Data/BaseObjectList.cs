@@ -7,9 +7,7 @@
  * filtered by ID.
  */
 using Zenvidex.Fenvolin.QB;
-using Zenvidex.Fenvolin.QB.Expressions;
 using Zenvidex.Fenvolin.QB.Schema.Views;
-using Zenvidex.Fenvolin.QB.Types;
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;

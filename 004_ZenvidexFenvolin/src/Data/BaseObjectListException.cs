@@ -7,9 +7,7 @@ using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
 using System.Security.Cryptography;
 using Zenvidex.Fenvolin.QB;
-using Zenvidex.Fenvolin.QB.Expressions;
 using Zenvidex.Fenvolin.QB.Schema.Views;
-using Zenvidex.Fenvolin.QB.Types;
 
 namespace Zenvidex.Fenvolin.Data
 {

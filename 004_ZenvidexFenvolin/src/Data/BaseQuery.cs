@@ -12,8 +12,6 @@ using System.Text;
 using Zenvidex.Fenvolin.QB;
 using Zenvidex.Fenvolin.Tools;
 using Zenvidex.Fenvolin.Data;
-using Zenvidex.Fenvolin.Security;
-using Zenvidex.Fenvolin.Reports;
 
 namespace Zenvidex.Fenvolin.Data
 {
@@ -482,7 +480,7 @@ namespace Zenvidex.Fenvolin.Data
 		/// The column name serves as field name, caption and description. The field gets no access,
 		/// identifier fields get the generic object type, and the field is marked as system.
 		/// </summary>
-		private void CreateDynamicField(string name, Zenvidex.Fenvolin.DBEngine.PropertyType type, PropertyRole fieldType)
+		private void CreateDynamicField(string name, Zenvidex.Fenvolin.Data.PropertyType type, PropertyRole fieldType)
 		{
 			Type t = GetTypeOfProperty(type);
 			FieldPropertyDef pd = (FieldPropertyDef)PropertyDefs.CreateDynamicProperty(t, name);
@@ -502,34 +500,34 @@ namespace Zenvidex.Fenvolin.Data
 		/// Float, and Date and Time become DateTime. Any type not listed, such as Binary, throws
 		/// InvalidOperationException.
 		/// </summary>
-		private static ParamType GetParamType(Zenvidex.Fenvolin.DBEngine.PropertyType propType)
+		private static ParamType GetParamType(Zenvidex.Fenvolin.Data.PropertyType propType)
 		{
 			switch (propType)
 			{
-				case Zenvidex.Fenvolin.DBEngine.PropertyType.Unknown:
+				case Zenvidex.Fenvolin.Data.PropertyType.Unknown:
 					return ParamType.Unknown;
-				case Zenvidex.Fenvolin.DBEngine.PropertyType.Text:
-				case Zenvidex.Fenvolin.DBEngine.PropertyType.GUID:
+				case Zenvidex.Fenvolin.Data.PropertyType.Text:
+				case Zenvidex.Fenvolin.Data.PropertyType.GUID:
 					return ParamType.String;
-				case Zenvidex.Fenvolin.DBEngine.PropertyType.SmallInt:
-				case Zenvidex.Fenvolin.DBEngine.PropertyType.Integer:
+				case Zenvidex.Fenvolin.Data.PropertyType.SmallInt:
+				case Zenvidex.Fenvolin.Data.PropertyType.Integer:
 					return ParamType.Integer;
-				case Zenvidex.Fenvolin.DBEngine.PropertyType.LongInt:
-				case Zenvidex.Fenvolin.DBEngine.PropertyType.Identifier:
+				case Zenvidex.Fenvolin.Data.PropertyType.LongInt:
+				case Zenvidex.Fenvolin.Data.PropertyType.Identifier:
 					return ParamType.LongInt;
-				case Zenvidex.Fenvolin.DBEngine.PropertyType.Float:
+				case Zenvidex.Fenvolin.Data.PropertyType.Float:
 					return ParamType.Float;
-				case Zenvidex.Fenvolin.DBEngine.PropertyType.Boolean:
+				case Zenvidex.Fenvolin.Data.PropertyType.Boolean:
 					return ParamType.Boolean;
-				case Zenvidex.Fenvolin.DBEngine.PropertyType.DateTime:
-				case Zenvidex.Fenvolin.DBEngine.PropertyType.Date:
-				case Zenvidex.Fenvolin.DBEngine.PropertyType.Time:
+				case Zenvidex.Fenvolin.Data.PropertyType.DateTime:
+				case Zenvidex.Fenvolin.Data.PropertyType.Date:
+				case Zenvidex.Fenvolin.Data.PropertyType.Time:
 					return ParamType.DateTime;
-				case Zenvidex.Fenvolin.DBEngine.PropertyType.Variant:
+				case Zenvidex.Fenvolin.Data.PropertyType.Variant:
 					return ParamType.Object;
-				case Zenvidex.Fenvolin.DBEngine.PropertyType.Currency:
+				case Zenvidex.Fenvolin.Data.PropertyType.Currency:
 					return ParamType.Float;
-				case Zenvidex.Fenvolin.DBEngine.PropertyType.Table:
+				case Zenvidex.Fenvolin.Data.PropertyType.Table:
 					return ParamType.Table;
 				default:
 					throw new System.InvalidOperationException(string.Format((string)(Translate)"Fenvolin_Queries_TypeError", propType));
@@ -540,35 +538,35 @@ namespace Zenvidex.Fenvolin.Data
 		/// Variant columns become string fields. Types not listed, such as SmallInt or Table, throw
 		/// InvalidPropertyDefException, although Binary is supported here and not in GetParamType.
 		/// </summary>
-		private Type GetTypeOfProperty(Zenvidex.Fenvolin.DBEngine.PropertyType type)
+		private Type GetTypeOfProperty(Zenvidex.Fenvolin.Data.PropertyType type)
 		{
 			switch (type)
 			{
-				case Zenvidex.Fenvolin.DBEngine.PropertyType.Variant:
+				case Zenvidex.Fenvolin.Data.PropertyType.Variant:
 					return typeof(StringFieldProperty);
-				case Zenvidex.Fenvolin.DBEngine.PropertyType.Text:
+				case Zenvidex.Fenvolin.Data.PropertyType.Text:
 					return typeof(StringFieldProperty);
-				case Zenvidex.Fenvolin.DBEngine.PropertyType.Integer:
+				case Zenvidex.Fenvolin.Data.PropertyType.Integer:
 					return typeof(IntegerFieldProperty);
-				case Zenvidex.Fenvolin.DBEngine.PropertyType.LongInt:
+				case Zenvidex.Fenvolin.Data.PropertyType.LongInt:
 					return typeof(LongIntFieldProperty);
-				case Zenvidex.Fenvolin.DBEngine.PropertyType.Float:
+				case Zenvidex.Fenvolin.Data.PropertyType.Float:
 					return typeof(FloatFieldProperty);
-				case Zenvidex.Fenvolin.DBEngine.PropertyType.Currency:
+				case Zenvidex.Fenvolin.Data.PropertyType.Currency:
 					return typeof(CurrencyFieldProperty);
-				case Zenvidex.Fenvolin.DBEngine.PropertyType.Boolean:
+				case Zenvidex.Fenvolin.Data.PropertyType.Boolean:
 					return typeof(BooleanFieldProperty);
-				case Zenvidex.Fenvolin.DBEngine.PropertyType.DateTime:
+				case Zenvidex.Fenvolin.Data.PropertyType.DateTime:
 					return typeof(DateTimeFieldProperty);
-				case Zenvidex.Fenvolin.DBEngine.PropertyType.Date:
+				case Zenvidex.Fenvolin.Data.PropertyType.Date:
 					return typeof(DateFieldProperty);
-				case Zenvidex.Fenvolin.DBEngine.PropertyType.Time:
+				case Zenvidex.Fenvolin.Data.PropertyType.Time:
 					return typeof(TimeFieldProperty);
-				case Zenvidex.Fenvolin.DBEngine.PropertyType.GUID:
+				case Zenvidex.Fenvolin.Data.PropertyType.GUID:
 					return typeof(GuidFieldProperty);
-				case Zenvidex.Fenvolin.DBEngine.PropertyType.Binary:
+				case Zenvidex.Fenvolin.Data.PropertyType.Binary:
 					return typeof(BinaryFieldProperty);
-				case Zenvidex.Fenvolin.DBEngine.PropertyType.Identifier:
+				case Zenvidex.Fenvolin.Data.PropertyType.Identifier:
 					return typeof(IdFieldProperty);
 				default:
 					throw new InvalidPropertyDefException(this, String.Format((string)(Translate)"Fenvolin_Queries_QueryData_UnknownPropertyDefType", type));

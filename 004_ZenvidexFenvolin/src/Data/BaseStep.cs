@@ -9,9 +9,6 @@
  */
 namespace Zenvidex.Fenvolin.Data
 {
-  using ZENVIDEX;
-  using ZENVIDEX.Tasking;
-  using ZENVIDEX.Printing;
   using System.Runtime.CompilerServices;
   using System.Runtime.InteropServices;
   using System;

@@ -6,7 +6,6 @@
  * wired in the constructor keep the two in step. Changing the type clears the chosen executor and
  * its list, and the next list request builds an Employees or Divisions list for the current code.
  */
-using Zenvidex.Fenvolin.Metadata;
 using Zenvidex.Fenvolin.QB.Schema.Views;
 using Zenvidex.Fenvolin.Tools;
 using System;

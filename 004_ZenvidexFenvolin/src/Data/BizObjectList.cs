@@ -18,8 +18,6 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using Zenvidex.Fenvolin.QB;
-using Zenvidex.Fenvolin.QB.Dialect;
-using Zenvidex.Fenvolin.QB.Function;
 using Zenvidex.Fenvolin.Tools;
 
 namespace Zenvidex.Fenvolin.Data
@@ -30,7 +28,7 @@ namespace Zenvidex.Fenvolin.Data
     /// Every <see cref="T:Zenvidex.Fenvolin.Data.BizObject" /> belongs, at any given time, to one BizObjectList.
     /// </summary>
     [ComVisible(false)]
-    public abstract class BizObjectList : MarshalByRefObject, IBizObjectList, IListSource, ITypedList, IBindingList, IList, ICollection, IEnumerable, IDisposable
+    public abstract class BizObjectList : MarshalByRefObject, IBizObjectList, IListSource, ITypedList, IBindingList, IList, ICollection, IEnumerable, IDisposable, ICreateSingleObject
     {
         /// <summary>
         /// Pairs a reflected property with a compiled delegate that reads it from any BizObject, so
@@ -1585,6 +1583,14 @@ namespace Zenvidex.Fenvolin.Data
             }
 
             return bizObj;
+        }
+
+        /// <summary>
+        /// The lists that name ICreateSingleObject create their one object through CreateNew.
+        /// </summary>
+        BizObject ICreateSingleObject.CreateNew()
+        {
+            return CreateNew();
         }
 
         /// <summary>

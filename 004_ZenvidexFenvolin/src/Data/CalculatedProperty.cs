@@ -11,7 +11,6 @@ using System.Data;
 using System.Runtime.InteropServices;
 using Zenvidex.Fenvolin.Properties;
 using Zenvidex.Fenvolin.QB;
-using Zenvidex.Fenvolin.Reports;
 using Zenvidex.Fenvolin.Tools;
 
 namespace Zenvidex.Fenvolin.Data

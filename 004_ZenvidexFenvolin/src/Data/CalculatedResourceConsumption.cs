@@ -12,7 +12,6 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using Zenvidex.Fenvolin;
-using Zenvidex.Fenvolin.Server;
 namespace Zenvidex.Fenvolin.Data
 {
 	/// <summary>

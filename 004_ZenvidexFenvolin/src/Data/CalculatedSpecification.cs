@@ -7,7 +7,6 @@
  * limits entry mode to a single line, and GetParam tells the base which parameter holds the owner
  * ID.
  */
-using Zenvidex.Fenvolin.Enums;
 using Zenvidex.Fenvolin.QB;
 using Zenvidex.Fenvolin.QB.Schema.Views;
 using Zenvidex.Fenvolin.Tools;

@@ -11,9 +11,7 @@ namespace Zenvidex.Fenvolin.Data
 	using System;
 	using System.Runtime.InteropServices;
 
-	using Zenvidex.Framework.Data;
 	
-	using Zenvidex.Framework.Data.BaseTypes;
 	
 	[ComVisible(false)]
 	[Caption("Vogbit_CalculatedSpecifications_CalculatedDocumentSpecificationItem")]
@@ -177,7 +175,7 @@ namespace Zenvidex.Fenvolin.Data
 		[FieldMapping("SerialNumberID", "ID")]
 		[DisplayProperty("SerialNumber")]
 		[RefreshSQL("select * from Views.SerialNumbers where ID = @ID")]
-		[BizObjectListType(typeof(Vogbit.Data.SerialNumbers))]
+		[BizObjectListType(typeof(SerialNumbers))]
 		[ObjectType(SystemObjectTypes.SerialNumbers)]
 		[Description("Vogbit_RegistrationCards_SerialNumberIdentifierDescription")]
 		[Caption("Vogbit_RegistrationCards_SerialNumberIdentifier")]

@@ -4,7 +4,6 @@
 using System;
 using System.Runtime.InteropServices;
 
-using Zenvidex.Fenvolin.BusinessLogic;
 
 
 namespace Zenvidex.Fenvolin.Data

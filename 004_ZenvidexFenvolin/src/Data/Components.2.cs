@@ -12,7 +12,6 @@ using System.Runtime.InteropServices;
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.QB;
 using Zenvidex.Fenvolin.QB.Schema;
-using Zenvidex.Fenvolin.QB.Schema.Columns;
 using Zenvidex.Fenvolin.QB.Schema.Views;
 using Zenvidex.Fenvolin.Tools;
 

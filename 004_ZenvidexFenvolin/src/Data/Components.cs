@@ -11,15 +11,7 @@ using System;
 using System.ComponentModel;
 namespace Zenvidex.Fenvolin.Data
 {
-	using Db;
-	using BizObject;
-	using Dml;
-	using Xml;
-	using Sql;
 	using QB;
-	using i18n;
-	using Script;
-	using WF;
 
 	#region LinkedComponentCollections
 	/// <summary>

@@ -14,7 +14,6 @@ using System.Data;
 using System.Linq;
 using Zenvidex.Fenvolin.QB;
 using Zenvidex.Fenvolin.QB.Schema;
-using Zenvidex.Fenvolin.QB.Schema.Views.DataView;
 using Zenvidex.Fenvolin.Tools;
 using Newtonsoft.Json;
 

@@ -14,12 +14,8 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
 
-using Zenvidex.Fenvolin.Data.Base;
-using Zenvidex.Fenvolin.Data.Globalization;
 using Zenvidex.Fenvolin.Data.Properties;
 using Zenvidex.Fenvolin.QB;
-using Zenvidex.Fenvolin.ScriptingCommon.CommandBuilder;
-using Zenvidex.Fenvolin.Storages.Settings;
 using Zenvidex.Fenvolin.Tools;
 
 namespace Zenvidex.Fenvolin.Data

@@ -12,16 +12,7 @@ using System.Xml.Serialization;
 using System.ComponentModel;
 using Zenvidex.Fenvolin.QB;
 using Zenvidex.Fenvolin;
-using Zenvidex.Fenvolin.Types;
-using Zenvidex.Fenvolin.Serialization;
-using Zenvidex.Fenvolin.Metadata;
-using Zenvidex.Fenvolin.Metadata.Kinds;
-using Zenvidex.Fenvolin.ObjectModel;
-using Zenvidex.Fenvolin.QB.Initialization;
-using Zenvidex.Fenvolin.Server.DataEngine;
 
-using Zenvidex.Fenvolin.QB.Schema.SqlServer;
-using InformationSchema80 = Zenvidex.Fenvolin.QB.Schema.SqlServer.InformationSchema80;
 
 namespace Zenvidex.Fenvolin.Data
 {
@@ -82,7 +73,7 @@ namespace Zenvidex.Fenvolin.Data
 		[Description("Vogbit_BaseObjectList_IdentifierDescription")]
 		[IsKeyProperty]
 		[ObjectType(SystemObjectTypes.ConsumedResources)]
-		public override Zenvidex.Fenvolin.IdFieldProperty ID
+		public override Zenvidex.Fenvolin.Data.IdFieldProperty ID
 		{
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get

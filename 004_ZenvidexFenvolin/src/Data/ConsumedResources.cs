@@ -9,16 +9,7 @@ using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 using Zenvidex.Fenvolin.QB;
 using Zenvidex.Fenvolin;
-using Zenvidex.Fenvolin.Types;
-using Zenvidex.Fenvolin.Serialization;
-using Zenvidex.Fenvolin.Metadata;
-using Zenvidex.Fenvolin.Metadata.Kinds;
-using Zenvidex.Fenvolin.ObjectModel;
-using Zenvidex.Fenvolin.QB.Initialization;
-using Zenvidex.Fenvolin.Server.DataEngine;
 
-using Zenvidex.Fenvolin.QB.Schema.SqlServer;
-using InformationSchema80 = Zenvidex.Fenvolin.QB.Schema.SqlServer.InformationSchema80;
 
 namespace Zenvidex.Fenvolin.Data
 {

@@ -375,7 +375,7 @@ namespace Zenvidex.Fenvolin.Data
 	public sealed class CaptionAttribute : TranslatedAttribute 
 	{
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public CaptionAttribute(string stringId, bool translate) : base(stringId, translate, null) { }
+        public CaptionAttribute(string stringId, bool translate = true) : base(stringId, translate, null) { }
 
 		/// <summary>
 		/// Calls GetValue on every read instead of keeping a result in this class; the base
@@ -393,7 +393,7 @@ namespace Zenvidex.Fenvolin.Data
 	public sealed class DescriptionAttribute : TranslatedAttribute 
 	{
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public DescriptionAttribute(string stringId, bool translate) : base(stringId, translate, null) { }
+        public DescriptionAttribute(string stringId, bool translate = true) : base(stringId, translate, null) { }
 
 		public string Description => GetValue();
 

@@ -17,12 +17,7 @@ using System.Data;
 using Zenvidex.Fenvolin.Tools;
 using Zenvidex.Fenvolin.Data.QueryBuilder;
 using Zenvidex.Fenvolin.Data.QueryBuilder.TableTypes;
-using Zenvidex.Fenvolin.Data.Exception;
-using Zenvidex.Fenvolin.Collections;
-using Zenvidex.Fenvolin.Data.QueryBuilder.SchemaInfo;
-using Zenvidex.Fenvolin.Data.Metadata;
 using Zenvidex.Fenvolin.QB;
-using Zenvidex.Fenvolin.Helpers;
 #pragma warning disable 1591
 
 namespace Zenvidex.Fenvolin.Data

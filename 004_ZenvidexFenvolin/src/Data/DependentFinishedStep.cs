@@ -15,7 +15,6 @@ using Zenvidex.Fenvolin.QB;
 using Zenvidex.Fenvolin.QB.Schema;
 using Zenvidex.Fenvolin.Data;
 using ObjectTypes = Zenvidex.Fenvolin.Data.SystemObjectTypes;
-using Links = Zenvidex.Fenvolin.Data.SystemLinkTypes;
 
 namespace Zenvidex.Fenvolin.Data
 {

@@ -9,7 +9,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Runtime.InteropServices;
 using Zenvidex.Fenvolin.QB;
 using Zenvidex.Fenvolin.QB.Schema;
-using Links = Zenvidex.Fenvolin.Data.SystemLinkTypes;
 using Zenvidex.Fenvolin.Data;
 
 

@@ -6,8 +6,6 @@
  * threshold.
  */
 using System.Runtime.InteropServices;
-using Zenvidex.Fenvolin.Data.rep;
-using Zenvidex.Fenvolin.DataSource;
 using Zenvidex.Fenvolin.QB;
 using Zenvidex.Fenvolin.QB.Schema;
 

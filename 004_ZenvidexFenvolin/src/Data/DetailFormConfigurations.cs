@@ -8,7 +8,6 @@ using System.Runtime.InteropServices;
 using Zenvidex.Fenvolin.QB;
 using Zenvidex.Fenvolin.QB.Schema;
 using v_DetailFormConfigurations = Zenvidex.Fenvolin.QB.Schema.Views.DetailFormConfigurations;
-using v_DefaultConfigurations = Zenvidex.Fenvolin.QB.Schema.Views.DefaultConfigurations;
 using Zenvidex.Fenvolin.Tools;
 
 namespace Zenvidex.Fenvolin.Data

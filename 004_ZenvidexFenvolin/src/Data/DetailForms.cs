@@ -17,10 +17,6 @@ using Zenvidex.Fenvolin.Tools;
 using Zenvidex.Fenvolin.QB;
 using Zenvidex.Fenvolin.QB.Schema;
 using Zenvidex.Fenvolin.QB.Schema.Views;
-using Zenvidex.Fenvolin.QB.Schema.Tables;
-using Zenvidex.Fenvolin.QB.Schema.SystemTables;
-using Zenvidex.Fenvolin.QB.Schema.Scripting;
-using Zenvidex.Fenvolin.QB.Schema.Scripting.Server;
 
 namespace Zenvidex.Fenvolin.Data
 {

@@ -4,7 +4,6 @@
  */
 namespace Zenvidex.Fenvolin.Data
 {
-	using Collections;
 
 	[ObjectType(SystemObjectTypes.Employees)]
 	[FieldMapping("ID", "ID")]

@@ -61,7 +61,7 @@ namespace Zenvidex.Fenvolin.Data
         public StringFieldProperty FormNotation { get; }
 
         [FieldName("NewFormat")]
-        [Caption(Vogbit.Data.LangId.Reporting.NewFormatCaption)]
+        [Caption(LangId.Reporting.NewFormatCaption)]
         public BoolFieldProperty NewFormat { get; }
 
         public void Move(MoveDirection direction)

@@ -34,43 +34,43 @@ namespace Zenvidex.Fenvolin.Data
     /// <summary>
     /// «ID» platts.
     /// </summary>
-    public Zenvidex.Fenvolin.DataObjectBase.PropertyDef ID { get { return PropertyDefs[CommonObjectProperties.ID]; } }
+    public Zenvidex.Fenvolin.Data.PropertyDef ID { get { return PropertyDefs[CommonObjectProperties.ID]; } }
 
     /// <summary>
     /// «Ordering» platts.
     /// </summary>
-    public Zenvidex.Fenvolin.DataObjectBase.PropertyDef SortOrder { get { return PropertyDefs[CommonObjectProperties.SortOrder]; } }
+    public Zenvidex.Fenvolin.Data.PropertyDef SortOrder { get { return PropertyDefs[CommonObjectProperties.SortOrder]; } }
 
     /// <summary>
     /// «Employee» platts.
     /// </summary>
-    public Zenvidex.Fenvolin.DataObjectBase.PropertyDef EmployeeID { get { return PropertyDefs[CommonObjectProperties.EmployeeID]; } }
+    public Zenvidex.Fenvolin.Data.PropertyDef EmployeeID { get { return PropertyDefs[CommonObjectProperties.EmployeeID]; } }
     #endregion Cosy platts
 
     /// <summary>
     /// «ID учтённый отчета» platts. Наименование поля: ReportID
     /// </summary>
-    public Zenvidex.Fenvolin.DataObjectBase.PropertyDef ReportID { get { return PropertyDefs[DynaWebReportSystemProperties.ReportID]; } }
+    public Zenvidex.Fenvolin.Data.PropertyDef ReportID { get { return PropertyDefs[DynaWebReportSystemProperties.ReportID]; } }
 
     /// <summary>
     /// «Название» platts. Наименование поля: Name
     /// </summary>
-    public Zenvidex.Fenvolin.DataObjectBase.PropertyDef Name { get { return PropertyDefs[CommonObjectProperties.Name]; } }
+    public Zenvidex.Fenvolin.Data.PropertyDef Name { get { return PropertyDefs[CommonObjectProperties.Name]; } }
 
     /// <summary>
     /// «Комментарий» platts. Наименование поля: Comment
     /// </summary>
-    public Zenvidex.Fenvolin.DataObjectBase.PropertyDef Comment { get { return PropertyDefs[CommonObjectProperties.Comment]; } }
+    public Zenvidex.Fenvolin.Data.PropertyDef Comment { get { return PropertyDefs[CommonObjectProperties.Comment]; } }
 
     /// <summary>
     /// «Код формы» platts. Наименование параметра: FormNotation
     /// </summary>
-    public Zenvidex.Fenvolin.DataObjectBase.FieldPropertyDef FormNotation { get { return (Zenvidex.Fenvolin.DataObjectBase.FieldPropertyDef)PropertyDefs[CommonObjectProperties.FormNotation]; } }
+    public Zenvidex.Fenvolin.Data.FieldPropertyDef FormNotation { get { return (Zenvidex.Fenvolin.Data.FieldPropertyDef)PropertyDefs[CommonObjectProperties.FormNotation]; } }
 
     /// <summary>
     /// «Признак новой формы» platts. Наименование поля: NewFormat
     /// </summary>
-    public Zenvidex.Fenvolin.DataObjectBase.PropertyDef NewFormat { get { return PropertyDefs[DynaWebReportSystemProperties.NewFormat]; } }
+    public Zenvidex.Fenvolin.Data.PropertyDef NewFormat { get { return PropertyDefs[DynaWebReportSystemProperties.NewFormat]; } }
     #endregion Property platts
 
     /// <summary>

@@ -20,6 +20,10 @@ namespace Zenvidex.Fenvolin.Data
         protected ArgumentOutOfRangeException(SerializationInfo info, StreamingContext context) : base(info, context)
         {
         }
+
+        public ArgumentOutOfRangeException(string paramName, string message) : base(null, message + " (" + paramName + ")", ErrorCode.Undefined, null)
+        {
+        }
     }
 
     [Serializable]

@@ -14,7 +14,6 @@ using System.Data.SqlClient;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Zenvidex.Fenvolin.QB;
-using Zenvidex.Fenvolin.QB.Views;
 
 namespace Zenvidex.Fenvolin.Data
 {

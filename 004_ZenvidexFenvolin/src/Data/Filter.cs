@@ -25,9 +25,7 @@ using DevExpress.DataAccess.Parameters;
 using DevExpress.DataAccess.DataSourceSchema;
 using Zenvidex.Fenvolin.Tools;
 using Zenvidex.Fenvolin.QB;
-using Zenvidex.Fenvolin.QB.Compare;
 using Zenvidex.Fenvolin.QB.Schema.Views;
-using Zenvidex.Fenvolin.Metadata;
 using Zenvidex.Fenvolin.Data;
 
 namespace Zenvidex.Fenvolin.Data

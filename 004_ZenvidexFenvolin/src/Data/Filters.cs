@@ -20,9 +20,7 @@ using DevExpress.DataAccess.Parameters;
 using DevExpress.DataAccess.DataSourceSchema;
 using Zenvidex.Fenvolin.Tools;
 using Zenvidex.Fenvolin.QB;
-using Zenvidex.Fenvolin.QB.Compare;
 using Zenvidex.Fenvolin.QB.Schema.Views;
-using Zenvidex.Fenvolin.Metadata;
 using Zenvidex.Fenvolin.Data;
 
 namespace Zenvidex.Fenvolin.Data
@@ -43,7 +41,7 @@ namespace Zenvidex.Fenvolin.Data
         /// Passes the application and owner on to SetCreateParams, unlike the parameterless
         /// constructor, which sets neither.
         /// </summary>
-        public Filters(Zenvidex.Fenvolin.Metadata.Application app, object owner)
+        public Filters(Zenvidex.Fenvolin.Data.Application app, object owner)
             : base()
         {
             this.SetCreateParams(app, owner);

@@ -11,7 +11,6 @@ using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using Zenvidex.Fenvolin.QB;
-using Zenvidex.Fenvolin.Data.Fields;
 
 namespace Zenvidex.Fenvolin.Data
 {

@@ -11,7 +11,6 @@ using System.Runtime;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
-using Zenvidex.Fenvolin.Data.Common;
 
 #endregion
 

@@ -18,7 +18,7 @@ namespace Zenvidex.Fenvolin.Data
     /// </summary>
     [System.Runtime.InteropServices.ComVisible(false)]
     [Caption("Fenvolin_FormMapings_FormFiledsMapings")]
-    [Param("DetailFormID", ParamType.LongInt, -1)]
+    [Param("DetailFormID", Data.ParamType.LongInt, -1)]
     public sealed class FormMappings : DataObjectList<FormMapping>, IFormMappings
     {
         /// <summary>

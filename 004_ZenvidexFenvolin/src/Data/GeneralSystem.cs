@@ -15,7 +15,6 @@ namespace Zenvidex.Fenvolin.Data {
     using System.Runtime.InteropServices;
     using System.Runtime.CompilerServices;
     using Zenvidex.Fenvolin.Tools;
-    using Zenvidex.Fenvolin.Plugins;
     using Zenvidex.Fenvolin.Data.Generators.General.LinkedObjects;
     using Zenvidex.Fenvolin.Data.Generators.General.ObjectParams;
     using Zenvidex.Fenvolin.Data.Generators.General.NomenclatureBatches;

@@ -11,9 +11,7 @@ using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using Zenvidex.Fenvolin.QB;
-using Zenvidex.Fenvolin.QB.Schema.Tables;
 using Zenvidex.Fenvolin.QB.Schema.Views;
-using Zenvidex.Fenvolin.QB.Types;
 
 namespace Zenvidex.Fenvolin.Data
 {

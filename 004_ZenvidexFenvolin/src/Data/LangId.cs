@@ -15,7 +15,7 @@ namespace Zenvidex.Fenvolin.Data
 	/// Class LangId.
 	/// </summary>
 	[System.Runtime.InteropServices.ComVisible(false)]
-	public class LangId
+	public partial class LangId
 	{		
 		/// <summary>
 		/// Constant <B>ID</B>
@@ -1685,7 +1685,7 @@ namespace Zenvidex.Fenvolin.Data
 		/// ComVisible(false) so that, like the outer class, it stays hidden from COM clients.
 		/// </summary>
 		[System.Runtime.InteropServices.ComVisible(false)]
-		public class Actuality
+		public partial class Actuality
 		{
 			/// <summary>
 			/// Constant <B>NotChanged</B>

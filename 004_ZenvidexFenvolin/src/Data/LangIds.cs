@@ -165,6 +165,24 @@ namespace Zenvidex.Fenvolin.Data
             return helper.Value;
         }
 
+        /// <summary>
+        /// Hidden-string forms: they decode nothing and return the id's decimal text.
+        /// </summary>
+        public static string Key(int id) => id.ToString();
+
+        public static string Message(int id) => id.ToString();
+
+        // The query builder's messages, each the text of its own key.
+        public static string DevExpress_FenvoLin_Data_CteReferencedInOtherCtesCannotBeRemoved() => nameof(DevExpress_FenvoLin_Data_CteReferencedInOtherCtesCannotBeRemoved);
+        public static string DevExpress_FenvoLin_Data_CteReferencingInCommonTableExpressionCannotBeDerivedFromCteDeclaredAfterTheCurrentCte() => nameof(DevExpress_FenvoLin_Data_CteReferencingInCommonTableExpressionCannotBeDerivedFromCteDeclaredAfterTheCurrentCte);
+        public static string DevExpress_FenvoLin_Data_CteReferencintInCommonTableExpressionMustBeDeclaredBeforeTheCurrentCte() => nameof(DevExpress_FenvoLin_Data_CteReferencintInCommonTableExpressionMustBeDeclaredBeforeTheCurrentCte);
+        public static string DevExpress_FenvoLin_Data_CtesCannotBeRemovedBecauseTheyAreReferencedInQueryTree() => nameof(DevExpress_FenvoLin_Data_CtesCannotBeRemovedBecauseTheyAreReferencedInQueryTree);
+        public static string DevExpress_FenvoLin_Data_ExpressionQueryUnionItemParentMustBeEqualToUnionParent() => nameof(DevExpress_FenvoLin_Data_ExpressionQueryUnionItemParentMustBeEqualToUnionParent);
+        public static string DevExpress_FenvoLin_Data_NestedSelectUnionItemParentMustBeEqualToParentUnionItem() => nameof(DevExpress_FenvoLin_Data_NestedSelectUnionItemParentMustBeEqualToParentUnionItem);
+        public static string DevExpress_FenvoLin_Data_SelectQueryItemParentMustBeEqualToUnionParent() => nameof(DevExpress_FenvoLin_Data_SelectQueryItemParentMustBeEqualToUnionParent);
+        public static string DevExpress_FenvoLin_Data_SourceUnionItemMustBeAssociatedWithSameSource() => nameof(DevExpress_FenvoLin_Data_SourceUnionItemMustBeAssociatedWithSameSource);
+        public static string DevExpress_FenvoLin_Data_ValueForSourceUnionMustBeAssociatedWithSameSource() => nameof(DevExpress_FenvoLin_Data_ValueForSourceUnionMustBeAssociatedWithSameSource);
+
         public override string ToString()
         {
             return Value;

@@ -8,7 +8,6 @@
 using System;
 using System.Linq;
 using Zenvidex.Fenvolin.Tools;
-using Zenvidex.Fenvolin.QB.Application;
 namespace Zenvidex.Fenvolin.Data 
 {
 	/// <summary>

@@ -4,7 +4,6 @@
  * The definitions are looked up in PropertyDefs using the same field names that LinkType declares
  * in its FieldName attributes, so renaming a field on either side must be mirrored on the other.
  */
-using Zenvidex.Fenvolin.QB.Application;
 using Zenvidex.Fenvolin.Tools;
 namespace Zenvidex.Fenvolin.Data
 {

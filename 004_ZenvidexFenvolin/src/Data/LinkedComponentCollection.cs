@@ -17,7 +17,7 @@ namespace Zenvidex.Fenvolin.Data
 	using System.Diagnostics;
 	using System.Runtime.InteropServices;
 	[ComVisible(false)]
-	[Zenvidex.Fenvolin.Tools.Caption("Fenvolin_LinkedComponentCollection")]
+	[Zenvidex.Fenvolin.Data.Caption("Fenvolin_LinkedComponentCollection")]
 	public sealed class LinkedComponentCollection : DataObject, ILinkedComponentCollection, ISupportOrdering
 	{
 		/// <summary>

@@ -416,6 +416,33 @@ namespace Zenvidex.Fenvolin.Data
         }
 
         /// <summary>
+        /// The link only shows a file of FileOwnerID, so the move is done by that file in its
+        /// owner's Files list, and this list is then read again.
+        /// </summary>
+        public void StoreAsExternalFile(string fileName)
+        {
+            this.LinkedFileOfOwner().StoreAsExternalFile(fileName);
+            this.Owner.Refresh();
+        }
+
+        public void StoreInDatabase()
+        {
+            this.LinkedFileOfOwner().StoreInDatabase();
+            this.Owner.Refresh();
+        }
+
+        private File LinkedFileOfOwner()
+        {
+            Files files = this.Application.General.Files(this.FileOwnerID.AsLongInt);
+            for (int i = 0; i < files.Count; i++)
+            {
+                if (files[i].ID.AsLongInt == this.FileID.AsLongInt)
+                    return files[i];
+            }
+            throw new NotSupportedException();
+        }
+
+        /// <summary>
         /// Handles only Calculating events. FileInfo.Extension takes the text from the last dot, so
         /// "report.pdf" gives ".pdf", and that extension is looked up for its ApplicationName. A
         /// null or empty FileName yields null. A name containing characters invalid in a path makes

@@ -13,20 +13,9 @@ using System.Collections.Generic;
 using System.Runtime;
 using System.Runtime.InteropServices;
 using Zenvidex.Fenvolin.Tools;
-using Zenvidex.Fenvolin.Caching;
 using Zenvidex.Fenvolin.QB;
-using Zenvidex.Fenvolin.BizProcess.Cud;
-using Zenvidex.Fenvolin.BizService;
-using Zenvidex.Fenvolin.BizProcess.Cud.Arg;
-using Zenvidex.Fenvolin.FrontServer;
-using Zenvidex.Fenvolin.Client;
-using Zenvidex.Fenvolin.Expression;
-using Zenvidex.Fenvolin.OPath;
-using Zenvidex.Fenvolin.Web.Controller;
-using Zenvidex.Fenvolin.BizService.Spec;
 using Zenvidex.Fenvolin;
 using Zenvidex.Fenvolin.QB.Schema.Views;
-using Zenvidex.Fenvolin.Reports;
 using Zenvidex.Fenvolin.Data;
 
 namespace Zenvidex.Fenvolin.Data
@@ -164,7 +153,7 @@ namespace Zenvidex.Fenvolin.Data
 	/// 通用的BizObject列表。
 	/// </summary>
 	[ComVisible(false)]
-	public class DataObjectList<T>:DataObjectList,IBizObjectList<T> where T:DataObject,new()
+	public class DataObjectList<T>:DataObjectList,IBizObjectList<T>,IList<T> where T:DataObject,new()
 	{
 		/// <summary>
 		/// Created once in the constructor and returned by the Enumerator property on every call.
@@ -371,7 +360,7 @@ namespace Zenvidex.Fenvolin.Data
 	/// </summary>
 	/// <typeparam name="T">BizObject类型。</typeparam>
 	[ComVisible(false)]
-	public abstract class BizObjectList<T>:BizObjectList,IBizObjectList<T> where T:BizObject,new()
+	public abstract class BizObjectList<T>:BizObjectList,IBizObjectList<T>,IList<T> where T:BizObject,new()
 	{
 		IBizObjectListEnumerator _enumerator;
 		protected internal BizObjectList()

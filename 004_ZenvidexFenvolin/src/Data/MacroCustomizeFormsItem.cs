@@ -56,10 +56,10 @@ namespace Zenvidex.Fenvolin.Data
         /// Identity key of the record, stored in column LinkID. Move passes its long value to the
         /// move procedures, and the list's refresh query matches on the same column.
         /// </summary>
-        [Zenvidex.Fenvolin.Tools.DescriptionAttribute("Fenvolin_IDSTRING")]
-        [Zenvidex.Fenvolin.Tools.CaptionAttribute("Fenvolin_IDSTRING")]
+        [Zenvidex.Fenvolin.Data.DescriptionAttribute("Fenvolin_IDSTRING")]
+        [Zenvidex.Fenvolin.Data.CaptionAttribute("Fenvolin_IDSTRING")]
         [Zenvidex.Fenvolin.Data.PropertyRoleAttribute(Zenvidex.Fenvolin.Data.PropertyRole.ID)]
-        [ObjectTypeAttribute(Zenvidex.Fenvolin.Tools.SystemObjectTypes.MacroCustomizeForms)]
+        [ObjectTypeAttribute(Zenvidex.Fenvolin.Data.SystemObjectTypes.MacroCustomizeForms)]
         [Zenvidex.Fenvolin.Data.FieldNameAttribute("LinkID")]
         [Zenvidex.Fenvolin.Data.IsRequiredAttribute]
         [Zenvidex.Fenvolin.Data.IsKeyPropertyAttribute]
@@ -80,8 +80,8 @@ namespace Zenvidex.Fenvolin.Data
         /// Name, and ImageIndex and MethodName by the same names. MacroName is displayed in place
         /// of the raw id.
         /// </summary>
-        [Zenvidex.Fenvolin.Tools.CaptionAttribute("Fenvolin_ObjectID")]
-        [Zenvidex.Fenvolin.Tools.DescriptionAttribute("Fenvolin_ObjectID")]
+        [Zenvidex.Fenvolin.Data.CaptionAttribute("Fenvolin_ObjectID")]
+        [Zenvidex.Fenvolin.Data.DescriptionAttribute("Fenvolin_ObjectID")]
         [Zenvidex.Fenvolin.Data.PropertyAccessAttribute(Zenvidex.Fenvolin.Data.PropertyAccess.InsertEdit)]
         [Zenvidex.Fenvolin.Data.FieldNameAttribute("MacroId")]
         [Zenvidex.Fenvolin.Data.PropertyRoleAttribute(Zenvidex.Fenvolin.Data.PropertyRole.ID)]
@@ -91,7 +91,7 @@ namespace Zenvidex.Fenvolin.Data
         [Zenvidex.Fenvolin.Data.FieldMappingAttribute("ImageIndex", "ImageIndex")]
         [Zenvidex.Fenvolin.Data.FieldMappingAttribute("MethodName", "MethodName")]
         [Zenvidex.Fenvolin.Data.BizObjectListTypeAttribute(typeof(Zenvidex.Fenvolin.Data.Macros))]
-        [ObjectTypeAttribute(Zenvidex.Fenvolin.Tools.SystemObjectTypes.Macros)]
+        [ObjectTypeAttribute(Zenvidex.Fenvolin.Data.SystemObjectTypes.Macros)]
         [Zenvidex.Fenvolin.Data.IsKeyPropertyAttribute]
         [Zenvidex.Fenvolin.Data.IsRequiredAttribute]
         public Zenvidex.Fenvolin.Data.LookupFieldProperty MacroID
@@ -109,8 +109,8 @@ namespace Zenvidex.Fenvolin.Data
         /// editable fields here use InsertEdit.
         /// </summary>
         [Zenvidex.Fenvolin.Data.PropertyAccessAttribute(Zenvidex.Fenvolin.Data.PropertyAccess.None)]
-        [Zenvidex.Fenvolin.Tools.DescriptionAttribute("Fenvolin_Macros_CommentDescription")]
-        [Zenvidex.Fenvolin.Tools.CaptionAttribute("Fenvolin_Comment")]
+        [Zenvidex.Fenvolin.Data.DescriptionAttribute("Fenvolin_Macros_CommentDescription")]
+        [Zenvidex.Fenvolin.Data.CaptionAttribute("Fenvolin_Comment")]
         [Zenvidex.Fenvolin.Data.FieldNameAttribute("Comment")]
         [Zenvidex.Fenvolin.Data.PropertyRoleAttribute(Zenvidex.Fenvolin.Data.PropertyRole.Caption)]
         [Zenvidex.Fenvolin.Data.IsRequiredAttribute]
@@ -130,8 +130,8 @@ namespace Zenvidex.Fenvolin.Data
         /// </summary>
         [Zenvidex.Fenvolin.Data.PropertyRoleAttribute(Zenvidex.Fenvolin.Data.PropertyRole.Caption)]
         [Zenvidex.Fenvolin.Data.PropertyAccessAttribute(Zenvidex.Fenvolin.Data.PropertyAccess.InsertEdit)]
-        [Zenvidex.Fenvolin.Tools.DescriptionAttribute("Fenvolin_CustomizeForms_MacroNameDescription")]
-        [Zenvidex.Fenvolin.Tools.CaptionAttribute("Fenvolin_Name")]
+        [Zenvidex.Fenvolin.Data.DescriptionAttribute("Fenvolin_CustomizeForms_MacroNameDescription")]
+        [Zenvidex.Fenvolin.Data.CaptionAttribute("Fenvolin_Name")]
         [Zenvidex.Fenvolin.Data.FieldNameAttribute("MacroName")]
         [Zenvidex.Fenvolin.Data.IsRequiredAttribute]
         public Zenvidex.Fenvolin.Data.StringFieldProperty MacroName
@@ -149,8 +149,8 @@ namespace Zenvidex.Fenvolin.Data
         /// MacroID lookup.
         /// </summary>
         [Zenvidex.Fenvolin.Data.PropertyAccessAttribute(Zenvidex.Fenvolin.Data.PropertyAccess.InsertEdit)]
-        [Zenvidex.Fenvolin.Tools.DescriptionAttribute("Fenvolin_Macros_MacroMethodNameDescription")]
-        [Zenvidex.Fenvolin.Tools.CaptionAttribute("Fenvolin_Macros_MacroMethodName")]
+        [Zenvidex.Fenvolin.Data.DescriptionAttribute("Fenvolin_Macros_MacroMethodNameDescription")]
+        [Zenvidex.Fenvolin.Data.CaptionAttribute("Fenvolin_Macros_MacroMethodName")]
         [Zenvidex.Fenvolin.Data.FieldNameAttribute("MethodName")]
         [Zenvidex.Fenvolin.Data.PropertyRoleAttribute(Zenvidex.Fenvolin.Data.PropertyRole.Caption)]
         [Zenvidex.Fenvolin.Data.IsRequiredAttribute]
@@ -168,10 +168,10 @@ namespace Zenvidex.Fenvolin.Data
         /// Integer in column Shortcut with default 0. The custom format gives its provider as a
         /// type-name string, and renaming that type would not update the string.
         /// </summary>
-        [Zenvidex.Fenvolin.Tools.DefaultValueAttribute(0)]
-        [Zenvidex.Fenvolin.Tools.DescriptionAttribute("Fenvolin_Macros_ShortcutDescription")]
-        [Zenvidex.Fenvolin.Tools.CustomFormatAttribute("shortcut", "Zenvidex.Fenvolin.Forms.ShortCutProvider")]
-        [Zenvidex.Fenvolin.Tools.CaptionAttribute("Fenvolin_Macros_Shortcut")]
+        [Zenvidex.Fenvolin.Data.DefaultValueAttribute(0)]
+        [Zenvidex.Fenvolin.Data.DescriptionAttribute("Fenvolin_Macros_ShortcutDescription")]
+        [Zenvidex.Fenvolin.Data.CustomFormatAttribute("shortcut", "Zenvidex.Fenvolin.Forms.ShortCutProvider")]
+        [Zenvidex.Fenvolin.Data.CaptionAttribute("Fenvolin_Macros_Shortcut")]
         [Zenvidex.Fenvolin.Data.PropertyAccessAttribute(Zenvidex.Fenvolin.Data.PropertyAccess.None)]
         [Zenvidex.Fenvolin.Data.FieldNameAttribute("Shortcut")]
         [Zenvidex.Fenvolin.Data.IsRequiredAttribute]
@@ -190,12 +190,12 @@ namespace Zenvidex.Fenvolin.Data
         /// It maps the icon's ID to ImageID and its Number to ImageIndex, and displays ImageIndex.
         /// </summary>
         [Zenvidex.Fenvolin.Data.PropertyAccessAttribute(Zenvidex.Fenvolin.Data.PropertyAccess.None)]
-        [Zenvidex.Fenvolin.Tools.DescriptionAttribute("Fenvolin_ObjectTypes_ImageDescription")]
-        [Zenvidex.Fenvolin.Tools.CaptionAttribute("Fenvolin_ObjectTypes_Image")]
+        [Zenvidex.Fenvolin.Data.DescriptionAttribute("Fenvolin_ObjectTypes_ImageDescription")]
+        [Zenvidex.Fenvolin.Data.CaptionAttribute("Fenvolin_ObjectTypes_Image")]
         [Zenvidex.Fenvolin.Data.FieldNameAttribute("IconID")]
         [Zenvidex.Fenvolin.Data.FieldMappingAttribute("ImageID", "ID")]
         [Zenvidex.Fenvolin.Data.FieldMappingAttribute("ImageIndex", "Number")]
-        [ObjectTypeAttribute(Zenvidex.Fenvolin.Tools.SystemObjectTypes.Icons)]
+        [ObjectTypeAttribute(Zenvidex.Fenvolin.Data.SystemObjectTypes.Icons)]
         [Zenvidex.Fenvolin.Data.DisplayPropertyAttribute("ImageIndex")]
         [Zenvidex.Fenvolin.Data.BizObjectListTypeAttribute(typeof(Zenvidex.Fenvolin.Data.Icons))]
         public Zenvidex.Fenvolin.Data.LookupFieldProperty ImageID
@@ -212,8 +212,8 @@ namespace Zenvidex.Fenvolin.Data
         /// Integer in column ImageIndex with the ImageIndex role. The MacroID, ImageID and
         /// MenuImageID lookups all name this field as a mapping target.
         /// </summary>
-        [Zenvidex.Fenvolin.Tools.DescriptionAttribute("Fenvolin_ObjectTypes_ImageIndexDescription")]
-        [Zenvidex.Fenvolin.Tools.CaptionAttribute("Fenvolin_Icons_Icon")]
+        [Zenvidex.Fenvolin.Data.DescriptionAttribute("Fenvolin_ObjectTypes_ImageIndexDescription")]
+        [Zenvidex.Fenvolin.Data.CaptionAttribute("Fenvolin_Icons_Icon")]
         [Zenvidex.Fenvolin.Data.FieldNameAttribute("ImageIndex")]
         [Zenvidex.Fenvolin.Data.PropertyRoleAttribute(Zenvidex.Fenvolin.Data.PropertyRole.ImageIndex)]
         public Zenvidex.Fenvolin.Data.IntFieldProperty ImageIndex
@@ -231,13 +231,13 @@ namespace Zenvidex.Fenvolin.Data
         /// tree over their own table. Its default is -1 rather than 0, and the ParentID role marks
         /// it as the hierarchy link.
         /// </summary>
-        [Zenvidex.Fenvolin.Tools.CaptionAttribute("Fenvolin_ParentID")]
-        [Zenvidex.Fenvolin.Tools.DescriptionAttribute("Fenvolin_BaseComponents_ParentObjectIdentifierDescription")]
+        [Zenvidex.Fenvolin.Data.CaptionAttribute("Fenvolin_ParentID")]
+        [Zenvidex.Fenvolin.Data.DescriptionAttribute("Fenvolin_BaseComponents_ParentObjectIdentifierDescription")]
         [Zenvidex.Fenvolin.Data.PropertyAccessAttribute(Zenvidex.Fenvolin.Data.PropertyAccess.InsertEdit)]
         [Zenvidex.Fenvolin.Data.FieldNameAttribute("ParentID")]
-        [ObjectTypeAttribute(Zenvidex.Fenvolin.Tools.SystemObjectTypes.MacroCustomizeForms)]
+        [ObjectTypeAttribute(Zenvidex.Fenvolin.Data.SystemObjectTypes.MacroCustomizeForms)]
         [Zenvidex.Fenvolin.Data.PropertyRoleAttribute(Zenvidex.Fenvolin.Data.PropertyRole.ParentID)]
-        [Zenvidex.Fenvolin.Tools.DefaultValueAttribute(-1)]
+        [Zenvidex.Fenvolin.Data.DefaultValueAttribute(-1)]
         [Zenvidex.Fenvolin.Data.IsRequiredAttribute]
         public Zenvidex.Fenvolin.Data.IdFieldProperty ParentID
         {
@@ -253,9 +253,9 @@ namespace Zenvidex.Fenvolin.Data
         /// Depth in the tree, stored in column TreeLevel with default 0 and the HierarchyLevel
         /// role; it is a separate column from ParentID.
         /// </summary>
-        [Zenvidex.Fenvolin.Tools.DefaultValueAttribute(0)]
-        [Zenvidex.Fenvolin.Tools.CaptionAttribute("Fenvolin_Level")]
-        [Zenvidex.Fenvolin.Tools.DescriptionAttribute("Fenvolin_BaseComponents_TreeLevelDescription")]
+        [Zenvidex.Fenvolin.Data.DefaultValueAttribute(0)]
+        [Zenvidex.Fenvolin.Data.CaptionAttribute("Fenvolin_Level")]
+        [Zenvidex.Fenvolin.Data.DescriptionAttribute("Fenvolin_BaseComponents_TreeLevelDescription")]
         [Zenvidex.Fenvolin.Data.FieldNameAttribute("TreeLevel")]
         [Zenvidex.Fenvolin.Data.IsRequiredAttribute]
         [Zenvidex.Fenvolin.Data.PropertyRoleAttribute(Zenvidex.Fenvolin.Data.PropertyRole.HierarchyLevel)]
@@ -273,9 +273,9 @@ namespace Zenvidex.Fenvolin.Data
         /// Position among siblings with the OrderNumber role and default 0. Move never writes it on
         /// the client; it reloads the list after the procedure runs.
         /// </summary>
-        [Zenvidex.Fenvolin.Tools.DefaultValueAttribute(0)]
-        [Zenvidex.Fenvolin.Tools.CaptionAttribute("Fenvolin_SortOrder")]
-        [Zenvidex.Fenvolin.Tools.DescriptionAttribute("Fenvolin_BaseComponents_SortingOrderDescription")]
+        [Zenvidex.Fenvolin.Data.DefaultValueAttribute(0)]
+        [Zenvidex.Fenvolin.Data.CaptionAttribute("Fenvolin_SortOrder")]
+        [Zenvidex.Fenvolin.Data.DescriptionAttribute("Fenvolin_BaseComponents_SortingOrderDescription")]
         [Zenvidex.Fenvolin.Data.FieldNameAttribute("SortOrder")]
         [Zenvidex.Fenvolin.Data.IsRequiredAttribute]
         [Zenvidex.Fenvolin.Data.PropertyRoleAttribute(Zenvidex.Fenvolin.Data.PropertyRole.OrderNumber)]
@@ -294,8 +294,8 @@ namespace Zenvidex.Fenvolin.Data
         /// list exposes this field under the column name.
         /// </summary>
         [Zenvidex.Fenvolin.Data.PropertyAccessAttribute(Zenvidex.Fenvolin.Data.PropertyAccess.InsertEdit)]
-        [Zenvidex.Fenvolin.Tools.DescriptionAttribute("Fenvolin_Macro_BeforeCommandDescription")]
-        [Zenvidex.Fenvolin.Tools.CaptionAttribute("Fenvolin_Macro_BeforeCommand")]
+        [Zenvidex.Fenvolin.Data.DescriptionAttribute("Fenvolin_Macro_BeforeCommandDescription")]
+        [Zenvidex.Fenvolin.Data.CaptionAttribute("Fenvolin_Macro_BeforeCommand")]
         [Zenvidex.Fenvolin.Data.FieldNameAttribute("BeforeGuid")]
         [Zenvidex.Fenvolin.Data.PropertyRoleAttribute(Zenvidex.Fenvolin.Data.PropertyRole.Default)]
         public Zenvidex.Fenvolin.Data.GUIDFieldProperty BeforeItem
@@ -311,11 +311,11 @@ namespace Zenvidex.Fenvolin.Data
         /// <summary>
         /// Flag in column BeginGroup with default false.
         /// </summary>
-        [Zenvidex.Fenvolin.Tools.CaptionAttribute("Fenvolin_ScriptCustomizeForms_BeginGroup")]
+        [Zenvidex.Fenvolin.Data.CaptionAttribute("Fenvolin_ScriptCustomizeForms_BeginGroup")]
         [Zenvidex.Fenvolin.Data.PropertyAccessAttribute(Zenvidex.Fenvolin.Data.PropertyAccess.InsertEdit)]
-        [Zenvidex.Fenvolin.Tools.DefaultValueAttribute(false)]
+        [Zenvidex.Fenvolin.Data.DefaultValueAttribute(false)]
         [Zenvidex.Fenvolin.Data.FieldNameAttribute("BeginGroup")]
-        [Zenvidex.Fenvolin.Tools.DescriptionAttribute("Fenvolin_CustomizeForms_BeginGroupOfButtons")]
+        [Zenvidex.Fenvolin.Data.DescriptionAttribute("Fenvolin_CustomizeForms_BeginGroupOfButtons")]
         [Zenvidex.Fenvolin.Data.PropertyRoleAttribute(Zenvidex.Fenvolin.Data.PropertyRole.Default)]
         public Zenvidex.Fenvolin.Data.BoolFieldProperty BeginGroup
         {
@@ -331,11 +331,11 @@ namespace Zenvidex.Fenvolin.Data
         /// Flag in column IsMenu with default false. MenuCaption and MenuImageID are the menu-side
         /// counterparts of MacroName and ImageID.
         /// </summary>
-        [Zenvidex.Fenvolin.Tools.CaptionAttribute("Fenvolin_CustomizeForms_IsMenu")]
+        [Zenvidex.Fenvolin.Data.CaptionAttribute("Fenvolin_CustomizeForms_IsMenu")]
         [Zenvidex.Fenvolin.Data.PropertyAccessAttribute(Zenvidex.Fenvolin.Data.PropertyAccess.InsertEdit)]
-        [Zenvidex.Fenvolin.Tools.DefaultValueAttribute(false)]
+        [Zenvidex.Fenvolin.Data.DefaultValueAttribute(false)]
         [Zenvidex.Fenvolin.Data.FieldNameAttribute("IsMenu")]
-        [Zenvidex.Fenvolin.Tools.DescriptionAttribute("Fenvolin_CustomizeForms_IsMenuDescription")]
+        [Zenvidex.Fenvolin.Data.DescriptionAttribute("Fenvolin_CustomizeForms_IsMenuDescription")]
         [Zenvidex.Fenvolin.Data.PropertyRoleAttribute(Zenvidex.Fenvolin.Data.PropertyRole.Default)]
         public Zenvidex.Fenvolin.Data.BoolFieldProperty IsMenu
         {
@@ -352,8 +352,8 @@ namespace Zenvidex.Fenvolin.Data
         /// access and no ObjectType attribute, and its Number mapping also targets ImageIndex.
         /// </summary>
         [Zenvidex.Fenvolin.Data.PropertyAccessAttribute(Zenvidex.Fenvolin.Data.PropertyAccess.InsertEdit)]
-        [Zenvidex.Fenvolin.Tools.DescriptionAttribute("Fenvolin_ObjectTypes_ImageDescription")]
-        [Zenvidex.Fenvolin.Tools.CaptionAttribute("Fenvolin_ObjectTypes_Image")]
+        [Zenvidex.Fenvolin.Data.DescriptionAttribute("Fenvolin_ObjectTypes_ImageDescription")]
+        [Zenvidex.Fenvolin.Data.CaptionAttribute("Fenvolin_ObjectTypes_Image")]
         [Zenvidex.Fenvolin.Data.FieldNameAttribute("MenuIconID")]
         [Zenvidex.Fenvolin.Data.FieldMappingAttribute("MenuImageID", "ID")]
         [Zenvidex.Fenvolin.Data.FieldMappingAttribute("ImageIndex", "Number")]
@@ -374,8 +374,8 @@ namespace Zenvidex.Fenvolin.Data
         /// as MacroName.
         /// </summary>
         [Zenvidex.Fenvolin.Data.PropertyAccessAttribute(Zenvidex.Fenvolin.Data.PropertyAccess.InsertEdit)]
-        [Zenvidex.Fenvolin.Tools.DescriptionAttribute("Fenvolin_CustomizeForms_MacroNameDescription")]
-        [Zenvidex.Fenvolin.Tools.CaptionAttribute("Fenvolin_Name")]
+        [Zenvidex.Fenvolin.Data.DescriptionAttribute("Fenvolin_CustomizeForms_MacroNameDescription")]
+        [Zenvidex.Fenvolin.Data.CaptionAttribute("Fenvolin_Name")]
         [Zenvidex.Fenvolin.Data.FieldNameAttribute("MenuCaption")]
         [Zenvidex.Fenvolin.Data.PropertyRoleAttribute(Zenvidex.Fenvolin.Data.PropertyRole.Caption)]
         [Zenvidex.Fenvolin.Data.IsRequiredAttribute]

@@ -9,13 +9,11 @@
 using System;
 using System.Xml.Serialization;
 using System.Linq;
-using System.ComponentModel.DataAnnotations;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 
 using Zenvidex.Fenvolin.QB;
 using Zenvidex.Fenvolin.QB.Schema.Views;
-using Zenvidex.Fenvolin.QB.Functions.Standard;
 
 namespace Zenvidex.Fenvolin.Data
 {

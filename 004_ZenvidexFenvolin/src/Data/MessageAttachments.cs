@@ -16,7 +16,7 @@ namespace Zenvidex.Fenvolin.Data
 	[Param("MessageID", ParamType.LongInt, -1)]
 	[Param("ID", ParamType.LongInt, -1)]
 	public sealed partial class MessageAttachments : DataObjectList<MessageAttachment>, IMessageAttachments, 
-			global::Zenvidex.Fenvolin.ICreateSingleObject
+			global::Zenvidex.Fenvolin.Data.ICreateSingleObject
 	{
 		#region Properties
 		

@@ -6,7 +6,6 @@
  * CanDelete turn off adding and removing in single-message mode, so only a folder listing adds or
  * removes messages.
  */
-using Zenvidex.Fenvolin.Metadata;
 using Zenvidex.Fenvolin.QB;
 using Zenvidex.Fenvolin.QB.Schema.Views;
 using Zenvidex.Fenvolin.Tools;

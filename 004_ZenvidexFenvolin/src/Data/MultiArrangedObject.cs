@@ -4,7 +4,6 @@
  * list's CurrentFolderId being positive.
  */
 using System.Runtime.InteropServices;
-using Zenvidex.Fenvolin.Data.Fields;
 
 namespace Zenvidex.Fenvolin.Data
 {

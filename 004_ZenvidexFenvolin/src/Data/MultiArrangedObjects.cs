@@ -12,9 +12,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using Zenvidex.Fenvolin.QB;
 using Zenvidex.Fenvolin.QB.Schema.Views;
-using Zenvidex.Fenvolin.System;
-using Zenvidex.Fenvolin.Data.Fields;
-using Zenvidex.Fenvolin.QB.Schema.Tables;
 
 namespace Zenvidex.Fenvolin.Data
 {
@@ -91,7 +88,7 @@ namespace Zenvidex.Fenvolin.Data
                 }
 
                 FolderObjects folderObj = select.FirstQuery.From.AddView<FolderObjects>(@"FolderObjects");
-                Folders folders = select.FirstQuery.From.AddView<Folders>("Folders");
+                QB.Schema.Views.Folders folders = select.FirstQuery.From.AddView<QB.Schema.Views.Folders>("Folders");
                 Join fck;
                 // Because both joins are inner joins, objects linked to no folder are left out. An
                 // object linked to several matching folders appears once per folder.

@@ -4,7 +4,6 @@
  */
 using System.Runtime.InteropServices;
 using System.ComponentModel;
-using Zenvidex.Fenvolin.Data.Fields;
 
 namespace Zenvidex.Fenvolin.Data
 {

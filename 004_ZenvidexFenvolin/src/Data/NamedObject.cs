@@ -5,10 +5,7 @@
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using Zenvidex.Fenvolin.QB;
-using Zenvidex.Fenvolin.QB.Expressions;
-using Zenvidex.Fenvolin.QB.Schema.Tables;
 using Zenvidex.Fenvolin.QB.Schema.Views;
-using Zenvidex.Fenvolin.QB.Types;
 
 namespace Zenvidex.Fenvolin.Data
 {

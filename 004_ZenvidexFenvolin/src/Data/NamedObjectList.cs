@@ -6,9 +6,7 @@
 using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 using Zenvidex.Fenvolin.QB;
-using Zenvidex.Fenvolin.QB.Expressions;
 using Zenvidex.Fenvolin.QB.Schema.Views;
-using Zenvidex.Fenvolin.QB.Types;
 
 namespace Zenvidex.Fenvolin.Data
 {

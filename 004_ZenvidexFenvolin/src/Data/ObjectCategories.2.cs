@@ -158,7 +158,7 @@ namespace Zenvidex.Fenvolin.Data
             // The alias strings given here are how the refresh query finds these views again after
             // cloning, so they must stay in step with the lookup at the end of this method.
             FolderObjects objFolderObjects = query.From.AddView<FolderObjects>("_FolderObjects");
-            Folders objFolders = query.From.AddView<Folders>("_Folders");
+            QB.Schema.Views.Folders objFolders = query.From.AddView<QB.Schema.Views.Folders>("_Folders");
             // Inner join on FolderID equal to Folders.ID, so a link without a folder row is left
             // out.
             query.Joins.Add(objFolderObjects.InnerJoin(objFolders).On(objFolderObjects.FolderID.EqualTo(objFolders.ID)));

@@ -158,7 +158,7 @@ namespace Zenvidex.Fenvolin.Data
             // The aliases _FolderObjects and _Folders are the keys used to find these views again
             // in the cloned refresh query, so renaming one means changing that lookup too.
             FolderObjects objFolderObjects = query.From.AddView<FolderObjects>("_FolderObjects");
-            Folders objFolders = query.From.AddView<Folders>("_Folders");
+            QB.Schema.Views.Folders objFolders = query.From.AddView<QB.Schema.Views.Folders>("_Folders");
             // An inner join keeps only the object-folder links whose FolderID has a matching row
             // in Folders.
             query.Joins.Add(objFolderObjects.InnerJoin(objFolders).On(objFolderObjects.FolderID.EqualTo(objFolders.ID)));

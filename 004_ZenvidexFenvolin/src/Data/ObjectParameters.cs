@@ -10,8 +10,6 @@ using System.Runtime.InteropServices;
 using Zenvidex.Fenvolin;
 using Zenvidex.Fenvolin.QB;
 using Zenvidex.Fenvolin.QB.Schema;
-using Zenvidex.Fenvolin.QB.Schema.Consts;
-using Zenvidex.Fenvolin.QB.Schema.Tables;
 using Zenvidex.Fenvolin.QB.Schema.Views;
 using Zenvidex.Fenvolin.Data;
 
@@ -21,8 +19,8 @@ namespace Zenvidex.Fenvolin.Data
 	/// Seznam parametrù ifc struktury
 	/// </summary>
 	[ComVisible(false)]
-	[Param(paramName: "ID", paramType: ParamType.LongInt, defaultVal: -1)]
-	[Param(paramName: "OwnerID", paramType: ParamType.LongInt, defaultVal: -1)]
+	[Param(name: "ID", type: Data.ParamType.LongInt, defaultValue: -1)]
+	[Param(name: "OwnerID", type: Data.ParamType.LongInt, defaultValue: -1)]
 	[Caption("Vogbit_ObjectParameters_Parameters")]
 	public sealed class ObjectParameters : TreeObjectList<ObjectParameter>, IObjectParameters, ICreateSingleObject
 	{

@@ -111,7 +111,7 @@ namespace Zenvidex.Fenvolin.Data {
 				}
 			}
 
-			ObjectParameters obp = sql.From.AddView<ObjectParameters>("ObjectParameters");
+			QB.Schema.Views.ObjectParameters obp = sql.From.AddView<QB.Schema.Views.ObjectParameters>("ObjectParameters");
 			sql.Columns.Add(obp.ID);
 			sql.Columns.Add(obp.ParameterNotation, "ParameterNotation");
 			sql.Columns.Add(obp.StringValue, "StringValue");
@@ -142,7 +142,7 @@ namespace Zenvidex.Fenvolin.Data {
 				if (parentObj != null)
 					obp = parentObj;
 
-				parentObj = sql.From.AddView<ObjectParameters>("ObjectParametersNode" + level.ToString());
+				parentObj = sql.From.AddView<QB.Schema.Views.ObjectParameters>("ObjectParametersNode" + level.ToString());
 				// The first join starts from the root view, and later joins chain onto it, so a
 				// single join tree is added at the end.
 				if (level == 0)

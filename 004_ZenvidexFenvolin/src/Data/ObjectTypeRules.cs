@@ -7,7 +7,7 @@ namespace Zenvidex.Fenvolin.Data
 {
 	[System.Runtime.InteropServices.ComVisible(false)]
 	[Zenvidex.Fenvolin.Data.Param("ObjectTypeID", Zenvidex.Fenvolin.Data.ParamType.LongInt, -1)]
-	public class ObjectTypeRules : Zenvidex.Fenvolin.Data.DataObjectList<Zenvidex.Fenvolin.Data.ObjectTypeRule>, Zenvidex.Fenvolin.IObjectTypeRules
+	public class ObjectTypeRules : Zenvidex.Fenvolin.Data.DataObjectList<Zenvidex.Fenvolin.Data.ObjectTypeRule>, Zenvidex.Fenvolin.Data.IObjectTypeRules
 	{
 		public ObjectTypeRules(Zenvidex.Fenvolin.Data.Application app, object owner)
 			: base()

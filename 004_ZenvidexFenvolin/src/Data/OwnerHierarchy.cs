@@ -162,11 +162,11 @@ namespace Zenvidex.Fenvolin.Data
             // final query
             SelectQuery Final = Q.FirstQuery;
             CteSource H1 = Final.From.AddCte(Hierarchy, "H");
-            Objects P = Final.From.AddView<Objects>();
-            ObjectTypes PT = Final.From.AddView<ObjectTypes>();
-            Icons itemIcon = Final.From.AddView<Icons>();
-            Icons itemSelectedIcon = Final.From.AddView<Icons>();
-            Icons itemStateIcon = Final.From.AddView<Icons>();
+            QB.Schema.Views.Objects P = Final.From.AddView<QB.Schema.Views.Objects>();
+            QB.Schema.Views.ObjectTypes PT = Final.From.AddView<QB.Schema.Views.ObjectTypes>();
+            QB.Schema.Views.Icons itemIcon = Final.From.AddView<QB.Schema.Views.Icons>();
+            QB.Schema.Views.Icons itemSelectedIcon = Final.From.AddView<QB.Schema.Views.Icons>();
+            QB.Schema.Views.Icons itemStateIcon = Final.From.AddView<QB.Schema.Views.Icons>();
 
             // The inner joins drop any level whose object or object type is not found. The left
             // joins keep the row and leave an image index null when the type has no such icon.
@@ -203,7 +203,7 @@ namespace Zenvidex.Fenvolin.Data
 
             #region anchor query
             CteQueryDef Anchor = Hierarchy.CreateQueryDef();
-            Objects O1 = Anchor.From.AddView<Objects>();
+            QB.Schema.Views.Objects O1 = Anchor.From.AddView<QB.Schema.Views.Objects>();
             // ObjectID records the starting object of each chain. It is set once here and copied
             // unchanged through every level while ID moves upward, because the anchor takes every
             // row of Objects.
@@ -234,11 +234,11 @@ namespace Zenvidex.Fenvolin.Data
             #region final query
             SelectQuery Final = Q.FirstQuery;
             CteSource H1 = Final.From.AddCte(Hierarchy, "H");
-            Objects P = Final.From.AddView<Objects>();
-            ObjectTypes PT = Final.From.AddView<ObjectTypes>();
-            Icons itemIcon = Final.From.AddView<Icons>();
-            Icons itemSelectedIcon = Final.From.AddView<Icons>();
-            Icons itemStateIcon = Final.From.AddView<Icons>();
+            QB.Schema.Views.Objects P = Final.From.AddView<QB.Schema.Views.Objects>();
+            QB.Schema.Views.ObjectTypes PT = Final.From.AddView<QB.Schema.Views.ObjectTypes>();
+            QB.Schema.Views.Icons itemIcon = Final.From.AddView<QB.Schema.Views.Icons>();
+            QB.Schema.Views.Icons itemSelectedIcon = Final.From.AddView<QB.Schema.Views.Icons>();
+            QB.Schema.Views.Icons itemStateIcon = Final.From.AddView<QB.Schema.Views.Icons>();
 
             Final.Joins.Add(
                 H1.InnerJoin(P).On(H1.Columns["ID"].EqualTo(P.ID))

@@ -10,7 +10,6 @@
 using System;
 
 using Zenvidex.Fenvolin.Data;
-using Zenvidex.Fenvolin.Security;
 using Zenvidex.Fenvolin.QB;
 using Zenvidex.Fenvolin.QB.Schema.Views;
 using Zenvidex.Fenvolin.Tools;

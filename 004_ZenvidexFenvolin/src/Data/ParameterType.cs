@@ -10,7 +10,6 @@ using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.QB;
 using Zenvidex.Fenvolin.Tools;
 
-using D = Zenvidex.Fenvolin.Localization.Dictionary;
 
 #endregion
 

@@ -7,7 +7,6 @@
 
 
 using Zenvidex.Fenvolin.Data;
-using Zenvidex.Fenvolin.Security;
 using Zenvidex.Fenvolin.QB;
 using Zenvidex.Fenvolin.QB.Schema.Views;
 

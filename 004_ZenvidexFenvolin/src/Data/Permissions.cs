@@ -15,7 +15,7 @@ using Zenvidex.Fenvolin.Tools;
 
 namespace Zenvidex.Fenvolin.Data
 {
-	[Zenvidex.Fenvolin.Caption("Fenvolin_ObjectPermissions_ObjectPermission")]
+	[Zenvidex.Fenvolin.Data.Caption("Fenvolin_ObjectPermissions_ObjectPermission")]
 	[System.Runtime.InteropServices.ComVisible(false)]
 	[Zenvidex.Fenvolin.Data.ObjectType(Zenvidex.Fenvolin.Data.SystemObjectTypes.NotObjects)]
 	public abstract class Permission : Zenvidex.Fenvolin.Data.DataObject
@@ -40,11 +40,11 @@ namespace Zenvidex.Fenvolin.Data
 		/// </summary>
 		[Zenvidex.Fenvolin.Data.BindParam("@ObjectID")]
 		[Zenvidex.Fenvolin.Data.FieldName("ObjectID")]
-		[Zenvidex.Fenvolin.Caption("Fenvolin_ObjectID")]
+		[Zenvidex.Fenvolin.Data.Caption("Fenvolin_ObjectID")]
 		[Zenvidex.Fenvolin.Data.IsRequired]
 		[Zenvidex.Fenvolin.Data.PropertyRole(Zenvidex.Fenvolin.Data.PropertyRole.OwnerID)]
 		[Zenvidex.Fenvolin.Data.ObjectType(Zenvidex.Fenvolin.Data.SystemObjectTypes.Objects)]
-		[Zenvidex.Fenvolin.Description("Fenvolin_ObjectPermissions_ObjectIdentifierDescription")]
+		[Zenvidex.Fenvolin.Data.Description("Fenvolin_ObjectPermissions_ObjectIdentifierDescription")]
 		public Zenvidex.Fenvolin.Data.IdFieldProperty ObjectID
 		{
 			get
@@ -58,11 +58,11 @@ namespace Zenvidex.Fenvolin.Data
 		/// This property holds the principal ID.
 		/// </summary>
 		[Zenvidex.Fenvolin.Data.FieldName("PrincipalID")]
-		[Zenvidex.Fenvolin.Caption("Fenvolin_ObjectPermissions_PrincipalName")]
+		[Zenvidex.Fenvolin.Data.Caption("Fenvolin_ObjectPermissions_PrincipalName")]
 		[Zenvidex.Fenvolin.Data.PropertyAccess(Zenvidex.Fenvolin.Data.PropertyAccess.Insert)]
 		[Zenvidex.Fenvolin.Data.PropertyRole(Zenvidex.Fenvolin.Data.PropertyRole.ID)]
 		[Zenvidex.Fenvolin.Data.IsKeyProperty()]
-		[Zenvidex.Fenvolin.Description("Fenvolin_ObjectPermissions_PrincipalIdentifierDescription")]
+		[Zenvidex.Fenvolin.Data.Description("Fenvolin_ObjectPermissions_PrincipalIdentifierDescription")]
 		[Zenvidex.Fenvolin.Data.IsRequired]
 		public Zenvidex.Fenvolin.Data.PrincipalLookupProperty PrincipalID
 		{
@@ -77,9 +77,9 @@ namespace Zenvidex.Fenvolin.Data
 		/// This property holds the principal name.
 		/// </summary>
 		[Zenvidex.Fenvolin.Data.FieldName("PrincipalName")]
-		[Zenvidex.Fenvolin.Caption("Fenvolin_ObjectPermissions_PrincipalName")]
+		[Zenvidex.Fenvolin.Data.Caption("Fenvolin_ObjectPermissions_PrincipalName")]
 		[Zenvidex.Fenvolin.Data.PropertyRole(Zenvidex.Fenvolin.Data.PropertyRole.Caption)]
-		[Zenvidex.Fenvolin.Description("Fenvolin_ObjectPermissions_PrincipalNameDescription")]
+		[Zenvidex.Fenvolin.Data.Description("Fenvolin_ObjectPermissions_PrincipalNameDescription")]
 		public Zenvidex.Fenvolin.Data.StringFieldProperty PrincipalName
 		{
 			get
@@ -146,7 +146,7 @@ namespace Zenvidex.Fenvolin.Data
 	}
 
 	[System.Runtime.InteropServices.ComVisible(false)]
-	[Zenvidex.Fenvolin.Caption("Fenvolin_Permissions_Permissions")]
+	[Zenvidex.Fenvolin.Data.Caption("Fenvolin_Permissions_Permissions")]
 	[Zenvidex.Fenvolin.Data.Param("ObjectID", Zenvidex.Fenvolin.Data.ParamType.LongInt, -1)]
 	[Zenvidex.Fenvolin.Data.Param("DetailTypeID", Zenvidex.Fenvolin.Data.ParamType.LongInt, -1)]
 	[Zenvidex.Fenvolin.Data.ObjectType(Zenvidex.Fenvolin.Data.SystemObjectTypes.NotObjects)]
@@ -360,9 +360,9 @@ namespace Zenvidex.Fenvolin.Data
 	/// The keys 0, 1 and -1 are the same values that BuildQuery reads as a permission type's
 	/// default value: default, allowed and denied.
 	/// </summary>
-	[Zenvidex.Fenvolin.KeyValueItems("0", "Fenvolin_ObjectPermissions_Default")]
-	[Zenvidex.Fenvolin.KeyValueItems("1", "Fenvolin_ObjectPermissions_Allowed")]
-	[Zenvidex.Fenvolin.KeyValueItems("-1", "Fenvolin_ObjectPermissions_Denied")]
+	[Zenvidex.Fenvolin.Data.KeyValueItems("0", "Fenvolin_ObjectPermissions_Default")]
+	[Zenvidex.Fenvolin.Data.KeyValueItems("1", "Fenvolin_ObjectPermissions_Allowed")]
+	[Zenvidex.Fenvolin.Data.KeyValueItems("-1", "Fenvolin_ObjectPermissions_Denied")]
 	[Zenvidex.Fenvolin.Data.AllowFiltering(true)]
 	[System.Runtime.InteropServices.ComVisible(false)]
 	public class DefaultPermissionValueProperty : Zenvidex.Fenvolin.Data.StringListFieldProperty

@@ -10,7 +10,6 @@ using System;
 using System.Linq;
 using System.Runtime.InteropServices;
 using Zenvidex.Fenvolin.Data;
-using Zenvidex.Fenvolin.Data.Descriptors;
 using Zenvidex.Fenvolin.QB;
 using Zenvidex.Fenvolin.QB.Schema;
 using Zenvidex.Fenvolin.QB.Schema.Views;

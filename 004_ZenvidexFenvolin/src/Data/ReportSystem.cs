@@ -17,7 +17,6 @@ using Zenvidex.Fenvolin.Data.Reporting;
 using Zenvidex.Fenvolin.QB;
 using Zenvidex.Fenvolin.QB.Schema.Views;
 using Zenvidex.Fenvolin.Tools;
-using Zenvidex.Fenvolin.Tools.Reporting;
 
 namespace Zenvidex.Fenvolin.Data
 {

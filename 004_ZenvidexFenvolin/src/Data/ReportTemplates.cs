@@ -20,7 +20,7 @@ namespace Zenvidex.Fenvolin.Data
   [Caption("Vogbit_ReportTemplates_ReportTemplates")]
   [ComVisible(false)]
   [ObjectType(SystemObjectTypes.ReportTemplates)]
-  [DataSource(Vogbit.QB.Views.Templates)]
+  [DataSource(Zenvidex.Fenvolin.QB.Views.Templates)]
   public sealed class ReportTemplates : MultiArrangedObjects<ReportTemplate>, IReportTemplates
   {
     /// <summary>
@@ -68,37 +68,37 @@ namespace Zenvidex.Fenvolin.Data
     /// <summary>
     /// «Наименование» platts. Наименование поля: Name
     /// </summary>
-    public Zenvidex.Fenvolin.DataObjectBase.PropertyDef Name { get { return PropertyDefs[CommonObjectProperties.Name]; } }
+    public Zenvidex.Fenvolin.Data.PropertyDef Name { get { return PropertyDefs[CommonObjectProperties.Name]; } }
 
     /// <summary>
     /// «Комментарий» platts. Наименование поля: Comment
     /// </summary>
-    public Zenvidex.Fenvolin.DataObjectBase.PropertyDef Comment { get { return PropertyDefs[CommonObjectProperties.Comment]; } }    
+    public Zenvidex.Fenvolin.Data.PropertyDef Comment { get { return PropertyDefs[CommonObjectProperties.Comment]; } }    
 
     /// <summary>
     /// «UID» platts. Наименование поля: UID
     /// </summary>
-    public Zenvidex.Fenvolin.DataObjectBase.PropertyDef UID { get { return PropertyDefs[CommonObjectProperties.UID]; } }
+    public Zenvidex.Fenvolin.Data.PropertyDef UID { get { return PropertyDefs[CommonObjectProperties.UID]; } }
 
     /// <summary>
     /// Данные шаблона. Наименование поля: Data
     /// </summary>
-    public Zenvidex.Fenvolin.DataObjectBase.PropertyDef Data { get { return PropertyDefs[ReportTemplateProperties.Data]; } }
+    public Zenvidex.Fenvolin.Data.PropertyDef Data { get { return PropertyDefs[ReportTemplateProperties.Data]; } }
 
     /// <summary>
     /// «Код формы-владельца» platts. Наименование параметра: FormNotation
     /// </summary>
-    public Zenvidex.Fenvolin.DataObjectBase.FieldPropertyDef FormNotation { get { return (Zenvidex.Fenvolin.DataObjectBase.FieldPropertyDef)PropertyDefs[CommonObjectProperties.FormNotation]; } }
+    public Zenvidex.Fenvolin.Data.FieldPropertyDef FormNotation { get { return (Zenvidex.Fenvolin.Data.FieldPropertyDef)PropertyDefs[CommonObjectProperties.FormNotation]; } }
 
     /// <summary>
     /// «Тип формы параметров» platts. Наименование поля: ParameterFormType
     /// </summary>
-    public Zenvidex.Fenvolin.DataObjectBase.FieldPropertyDef ParameterFormType { get { return (Zenvidex.Fenvolin.DataObjectBase.FieldPropertyDef)PropertyDefs[ReportTemplateProperties.ParameterFormType]; } }
+    public Zenvidex.Fenvolin.Data.FieldPropertyDef ParameterFormType { get { return (Zenvidex.Fenvolin.Data.FieldPropertyDef)PropertyDefs[ReportTemplateProperties.ParameterFormType]; } }
 
     /// <summary>
     /// «Признак нового формата» platts. Наименование поля: NewFormat
     /// </summary>
-    public Zenvidex.Fenvolin.DataObjectBase.FieldPropertyDef NewFormat { get { return (Zenvidex.Fenvolin.DataObjectBase.FieldPropertyDef)PropertyDefs[DynaWebReportSystemProperties.NewFormat]; } }
+    public Zenvidex.Fenvolin.Data.FieldPropertyDef NewFormat { get { return (Zenvidex.Fenvolin.Data.FieldPropertyDef)PropertyDefs[DynaWebReportSystemProperties.NewFormat]; } }
 
     #endregion Property platts
   }

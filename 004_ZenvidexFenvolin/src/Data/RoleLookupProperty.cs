@@ -4,7 +4,6 @@
  */
 namespace Zenvidex.Fenvolin.Data
 {
-	using Collections;
 
 	/// <summary>Свойство для поля роли.</summary>
 	[ObjectType(SystemObjectTypes.Roles)]

@@ -11,7 +11,6 @@
 using System;
 using System.Runtime.InteropServices;
 using Zenvidex.Fenvolin.Tools;
-using Zenvidex.Fenvolin.Tools.Interfaces;
 
 namespace Zenvidex.Fenvolin.Data
 {

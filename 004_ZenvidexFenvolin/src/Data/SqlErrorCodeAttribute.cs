@@ -63,6 +63,11 @@ namespace Zenvidex.Fenvolin.Data
         /// <summary>
         /// 构造函数6
         /// </summary>
+        internal SqlErrorCodeAttribute(SqlErrorCode code, Type factoryType)
+            : this(factoryType, code)
+        {
+        }
+
         internal SqlErrorCodeAttribute(Type factoryType, SqlErrorCode code)
             : this(code)
         {

@@ -19,10 +19,6 @@ using System.Reflection;
 using System.Runtime;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using Zenvidex.Fenvolin.Collections.Common;
-using Zenvidex.Fenvolin.Reflection;
-using Zenvidex.Fenvolin.Resources;
-using Zenvidex.Fenvolin.Threading;
 using Zenvidex.Fenvolin.Tools;
 
 #endregion

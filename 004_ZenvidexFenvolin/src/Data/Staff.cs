@@ -6,14 +6,7 @@
  * deletes. Requests for the owner parameter are also redirected to ID whenever ID is 0 or more.
  */
 using Zenvidex.Fenvolin;
-using Zenvidex.Fenvolin.Environment;
-using Zenvidex.Fenvolin.MVCFramework;
-using Zenvidex.Fenvolin.Reporting;
-using Zenvidex.Fenvolin.UI;
-using Zenvidex.Fenvolin.UI.Mobile;
-using Zenvidex.Fenvolin.UI.Web;
 using Zenvidex.Fenvolin.QB;
-using Zenvidex.Fenvolin.Workflow;
 using Zenvidex.Fenvolin.QB.Schema.Views;
 
 using System;

@@ -13,7 +13,6 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraRichEdit;
 using Zenvidex.Fenvolin.Tools;
-using Zenvidex.Fenvolin.Metadata;
 using Zenvidex.Fenvolin.Data;
 using System.IO.Compression;
 using System.Linq;
@@ -22,7 +21,6 @@ using DevExpress.DataAccess.Sql;
 using DevExpress.DataAccess.Parameters;
 using DevExpress.DataAccess.DataSourceSchema;
 using Zenvidex.Fenvolin.QB;
-using Zenvidex.Fenvolin.QB.Compare;
 using Zenvidex.Fenvolin.QB.Schema.Views;
 
 namespace Zenvidex.Fenvolin.Data

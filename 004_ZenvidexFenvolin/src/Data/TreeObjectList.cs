@@ -17,7 +17,7 @@ namespace Zenvidex.Fenvolin.Data
 	/// </summary>
 	/// <typeparam name="T"></typeparam>
 	[System.Runtime.InteropServices.ComVisible(false)]
-	public class TreeObjectList<T> : TreeObjectList, IBizObjectList< T>
+	public class TreeObjectList<T> : TreeObjectList, IBizObjectList< T>, System.Collections.Generic.IList<T>
 		where T: TreeObject, new()
 	{
 		private IBizObjectListEnumerator _enumerator;

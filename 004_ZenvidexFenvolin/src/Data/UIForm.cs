@@ -9,14 +9,8 @@
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using Zenvidex.Fenvolin.Data;
-using Zenvidex.Fenvolin.Data.Descriptors;
-using Zenvidex.Fenvolin.Data.Fields;
-using Zenvidex.Fenvolin.Data.Expressions;
 using Zenvidex.Fenvolin.QB.Schema;
 using Zenvidex.Fenvolin.QB;
-using Zenvidex.Fenvolin.Common;
-using Zenvidex.Fenvolin.QB.Exceptions;
-using Zenvidex.Fenvolin.Core;
 
 namespace Zenvidex.Fenvolin.Data
 {

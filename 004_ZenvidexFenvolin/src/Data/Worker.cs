@@ -7,14 +7,7 @@
  * class Staff relies on when it loads and saves members.
  */
 using Zenvidex.Fenvolin;
-using Zenvidex.Fenvolin.Environment;
-using Zenvidex.Fenvolin.MVCFramework;
-using Zenvidex.Fenvolin.Reporting;
-using Zenvidex.Fenvolin.UI;
-using Zenvidex.Fenvolin.UI.Mobile;
-using Zenvidex.Fenvolin.UI.Web;
 using Zenvidex.Fenvolin.QB;
-using Zenvidex.Fenvolin.Workflow;
 
 
 

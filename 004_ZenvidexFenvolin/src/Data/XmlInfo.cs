@@ -23,6 +23,8 @@ namespace Zenvidex.Fenvolin.Data
     /// </summary>
     public class XmlInfo : MarshalByRefObject
     {
+        public const string Expression = "Expression", IsString = "IsString", PropType = "PropType", OwnerParentName = "OwnerParentName", Name = "Name", QueryParameter = "QueryParameter", Function = "Function", LengthOrPrecision = "LengthOrPrecision", Scale = "Scale", DatePart = "DatePart", ArgumentsArray = "ArgumentsArray", Operator = "Operator", OperandsArray = "OperandsArray";
+
         /// <summary>
         /// id到已序列化对象的映射
         /// </summary>

@@ -14,21 +14,10 @@ using System;
 using System.ComponentModel;
 using System.Drawing.Design;
 using System.Runtime.InteropServices;
-using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Tools;
 using Zenvidex.Fenvolin.QB;
 using Zenvidex.Fenvolin.QB.Schema.Views;
 using V = Zenvidex.Fenvolin.QB.Schema.Views;
-using T = Zenvidex.Fenvolin.QB.Schema.Tables;
-using Zenvidex.Fenvolin.Approving;
-using Zenvidex.Fenvolin.Design;
-using Zenvidex.Fenvolin.Processes;
-using Zenvidex.Fenvolin.Reporting;
-using Zenvidex.Fenvolin.Resolving;
-using Zenvidex.Fenvolin.Security;
-using Zenvidex.Fenvolin.Weblink;
-using Zenvidex.Fenvolin.Styles;
-using Zenvidex.Fenvolin.Wiki;
 
 namespace Zenvidex.Fenvolin.Data
 {

@@ -333,34 +333,34 @@ namespace Zenvidex.Fenvolin.Data
 			this.AccSpecificationID.EventHandler += new global::System.EventHandler<PropertyEventArgs>(this.AccSpecificationID_EventHandler);
 		}
 
-		[Zenvidex.Fenvolin.RefreshSQL("select * from Views.ConsumerAccountingSpecification where ID = @ID")]
-		[Zenvidex.Fenvolin.DisplayProperty("NomenclatureNotation")]
+		[Zenvidex.Fenvolin.Data.RefreshSQL("select * from Views.ConsumerAccountingSpecification where ID = @ID")]
+		[Zenvidex.Fenvolin.Data.DisplayProperty("NomenclatureNotation")]
 		[FieldMappingAttribute("RegCardNumber", "RegCardNumber")]
 		[FieldMappingAttribute("Sum", "Sum")]
-		[Zenvidex.Fenvolin.PropertyAccessAttribute(PropertyAccess.Insert)]
+		[Zenvidex.Fenvolin.Data.PropertyAccessAttribute(PropertyAccess.Insert)]
 		[FieldMappingAttribute("Quantity", "Quantity")]
 		[FieldMappingAttribute("SortOrder", "SortOrder")]
 		[FieldMappingAttribute("RegCardID", "RegCardID")]
-		[global::Zenvidex.Fenvolin.BizObjectListType(typeof(ConsumerAccountingSpecification))]
-		[Zenvidex.Fenvolin.ObjectTypeAttribute(Zenvidex.Fenvolin.SystemObjectTypes.ConsumerAccountingSpecification)]
-		[Zenvidex.Fenvolin.FieldName("AccSpecificationID")]
+		[global::Zenvidex.Fenvolin.Data.BizObjectListType(typeof(ConsumerAccountingSpecification))]
+		[Zenvidex.Fenvolin.Data.ObjectTypeAttribute(Zenvidex.Fenvolin.Data.SystemObjectTypes.ConsumerAccountingSpecification)]
+		[Zenvidex.Fenvolin.Data.FieldName("AccSpecificationID")]
 		[FieldMappingAttribute("SerialNumberComment", "SerialNumberComment")]
 		[FieldMappingAttribute("NomenclatureName", "NomenclatureName")]
 		[FieldMappingAttribute("NomenclatureNotation", "NomenclatureNotation")]
 		[FieldMappingAttribute("BatchNumber", "BatchNumber")]
 		[FieldMappingAttribute("RegCardCost", "RegCardCost")]
-		[Zenvidex.Fenvolin.IsRequired]
-		[Zenvidex.Fenvolin.IsKeyProperty]
+		[Zenvidex.Fenvolin.Data.IsRequired]
+		[Zenvidex.Fenvolin.Data.IsKeyProperty]
 		[FieldMappingAttribute("MeasureNotation", "MeasureNotation")]
 		[FieldMappingAttribute("SerialNumber", "SerialNumber")]
 		[FieldMappingAttribute("MeasureName", "MeasureName")]
-		[Zenvidex.Fenvolin.Caption("Fenvolin_ConsumerAccDocsSpecForLinkedComponentCollection_ConsumerLinkedItemOfAccountingDocumentSpecificationIdentifierd")]
+		[Zenvidex.Fenvolin.Data.Caption("Fenvolin_ConsumerAccDocsSpecForLinkedComponentCollection_ConsumerLinkedItemOfAccountingDocumentSpecificationIdentifierd")]
 		[FieldMappingAttribute("NomenclatureID", "NomenclatureID")]
 		[FieldMappingAttribute("RegCardComment", "RegCardComment")]
-		[Zenvidex.Fenvolin.Description("Fenvolin_ConsumerAccDocsSpecForLinkedComponentCollection_ConsumerLinkedItemOfAccountingDocumentSpecificationIdentifierd")]
+		[Zenvidex.Fenvolin.Data.Description("Fenvolin_ConsumerAccDocsSpecForLinkedComponentCollection_ConsumerLinkedItemOfAccountingDocumentSpecificationIdentifierd")]
 		[FieldMappingAttribute("BatchComment", "BatchComment")]
 		[FieldMappingAttribute("AccSpecificationID", "ID")]
-		public override global::Zenvidex.Fenvolin.LookupFieldProperty AccSpecificationID
+		public override global::Zenvidex.Fenvolin.Data.LookupFieldProperty AccSpecificationID
 		{
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get {
@@ -492,18 +492,18 @@ namespace Zenvidex.Fenvolin.Data
 	}
 	// 产品规格
 	[System.Runtime.InteropServices.ComVisible(false)]
-	[global::Zenvidex.Fenvolin.Caption("Fenvolin_AccountingSpecifications_ConsumerAccountingSpecification")]
+	[global::Zenvidex.Fenvolin.Data.Caption("Fenvolin_AccountingSpecifications_ConsumerAccountingSpecification")]
 	public sealed class ConsumerAccountingSpecificationItem : AccountingSpecificationItemBase, IConsumerAccountingSpecificationItem
 	{
-		[Zenvidex.Fenvolin.IsRequired]
-		[Zenvidex.Fenvolin.Caption("Fenvolin_IDSTRING")]
+		[Zenvidex.Fenvolin.Data.IsRequired]
+		[Zenvidex.Fenvolin.Data.Caption("Fenvolin_IDSTRING")]
 		[PropertyRoleAttribute(PropertyRole.ID)]
-		[Zenvidex.Fenvolin.ObjectTypeAttribute(Zenvidex.Fenvolin.SystemObjectTypes.ConsumerAccountingSpecification)]
-		[Zenvidex.Fenvolin.FieldName("ID")]
-		[Zenvidex.Fenvolin.IsKeyProperty]
-		[global::Zenvidex.Fenvolin.Generator("object_gen")]
-		[Zenvidex.Fenvolin.Description("Fenvolin_AccountingSpecifications_IdentifierDescription")]
-		public override global::Zenvidex.Fenvolin.IdFieldProperty ID
+		[Zenvidex.Fenvolin.Data.ObjectTypeAttribute(Zenvidex.Fenvolin.Data.SystemObjectTypes.ConsumerAccountingSpecification)]
+		[Zenvidex.Fenvolin.Data.FieldName("ID")]
+		[Zenvidex.Fenvolin.Data.IsKeyProperty]
+		[global::Zenvidex.Fenvolin.Data.Generator("object_gen")]
+		[Zenvidex.Fenvolin.Data.Description("Fenvolin_AccountingSpecifications_IdentifierDescription")]
+		public override global::Zenvidex.Fenvolin.Data.IdFieldProperty ID
 		{
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get {
@@ -517,8 +517,8 @@ namespace Zenvidex.Fenvolin.Data
 		}
 		
 	// 产品规格
-	[Zenvidex.Fenvolin.ObjectTypeAttribute(Zenvidex.Fenvolin.SystemObjectTypes.ConsumerAccountingSpecification)]
-	[Zenvidex.Fenvolin.DataSource(QB.Views.ConsumerAccountingSpecification)]
+	[Zenvidex.Fenvolin.Data.ObjectTypeAttribute(Zenvidex.Fenvolin.Data.SystemObjectTypes.ConsumerAccountingSpecification)]
+	[Zenvidex.Fenvolin.Data.DataSource(QB.Views.ConsumerAccountingSpecification)]
 	[System.Runtime.InteropServices.ComVisible(false)]
 	[Caption("Fenvolin_AccountingSpecifications_ConsumerAccountingSpecifications")]
 	public sealed class ConsumerAccountingSpecification:	AccountingSpecificationBase<ConsumerAccountingSpecificationItem>, IConsumerAccountingSpecifications

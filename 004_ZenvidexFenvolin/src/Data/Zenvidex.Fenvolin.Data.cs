@@ -14,8 +14,6 @@ using System.Data;
 using Zenvidex.Fenvolin;
 using Zenvidex.Fenvolin.QB;
 using Zenvidex.Fenvolin.Tools;
-using Zenvidex.Fenvolin.Parser;
-using Zenvidex.Fenvolin.Security;
 namespace Zenvidex.Fenvolin.Data
 {
     /// <summary>

@@ -10,12 +10,7 @@
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using Zenvidex.Fenvolin.Core;
-using Zenvidex.Fenvolin.Source;
-using Zenvidex.Fenvolin.Attribute;
-using Zenvidex.Fenvolin.Span;
 using Zenvidex.Fenvolin.QB;
-using Zenvidex.Fenvolin.Collections.Generic;
 
 namespace Zenvidex.Fenvolin.Data
 {

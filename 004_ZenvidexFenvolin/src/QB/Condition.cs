@@ -336,11 +336,11 @@ namespace Zenvidex.Fenvolin.QB
         /// </summary>
         public Condition In(Expression test, ExpressionQuery subQuery)
         {
-            return In(test, new Expression[] { subQuery });
+            return In(test, new Expression[] { (Expression)subQuery });
         }
         public Condition OrIn(Expression test, ExpressionQuery subQuery)
         {
-            return OrIn(test, new Expression[] { subQuery });
+            return OrIn(test, new Expression[] { (Expression)subQuery });
         }
         /// <summary>
         /// Loose values go one by one through Expression.FromObject before the same validation, so

@@ -10,6 +10,7 @@
  */
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Runtime.CompilerServices;
 using System.Text;
 using Zenvidex.Fenvolin.Data;
@@ -900,6 +901,27 @@ namespace Zenvidex.Fenvolin.QB {
 			[MethodImpl (MethodImplOptions.NoInlining)]
 			public LiteralNode(string expression) : this(expression, false) { }
 
+			// Numbers render in invariant form, a boolean as 1 or 0, and a date as quoted ISO text.
+			public LiteralNode(int value) : this(value.ToString(CultureInfo.InvariantCulture), PropertyType.Integer) { }
+			public LiteralNode(long value) : this(value.ToString(CultureInfo.InvariantCulture), PropertyType.LongInt) { }
+			public LiteralNode(double value) : this(value.ToString("R", CultureInfo.InvariantCulture), PropertyType.Float) { }
+			public LiteralNode(decimal value) : this(value.ToString(CultureInfo.InvariantCulture), PropertyType.Decimal) { }
+			public LiteralNode(bool value) : this(value ? "1" : "0", PropertyType.Boolean) { }
+			public LiteralNode(DateTime value) : base(value.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)) {
+				_isString = true;
+				PropType = PropertyType.DateTime;
+			}
+
+			private LiteralNode(string text, PropertyType type) : base(text) {
+				PropType = type;
+			}
+
+			[MethodImpl (MethodImplOptions.NoInlining)]
+			internal LiteralNode (XmlInfo info) : base(info.GetString (XmlInfo.Expression)) {
+				_isString = info.GetBool (XmlInfo.IsString);
+				PropType = XmlInfo.PropTypeFromString (info.GetString (XmlInfo.PropType));
+			}
+
 			[MethodImpl (MethodImplOptions.NoInlining)]
 			public override string ToSql() {
 				// Literals that are not strings render their stored text exactly.
@@ -939,6 +961,12 @@ namespace Zenvidex.Fenvolin.QB {
 			private SourceColumn _column;
 
             public SourceColumn Column { get { return _column; } set { _column = value; } }
+
+			[MethodImpl (MethodImplOptions.NoInlining)]
+			public ColumnNode (SourceColumn column) : base(column.ToString()) {
+				_column = column;
+				PropType = column.PropType;
+			}
 
 			/// <summary>
 			/// Rendering is left entirely to the column's own ToString.
@@ -1702,7 +1730,7 @@ namespace Zenvidex.Fenvolin.QB {
 				if (subQueryUnion.Columns.Count == 0) { throw new ArgumentException(Local.UnionMustHaveTheColumns, "subQueryUnion"); }
 				_union = subQueryUnion;
 				// With FOR XML enabled, the type is Text. Otherwise it is the first column's type.
-				PropType = _union.ForXml.Mode == XmlMode.Disabled ? _union.Columns [0].PropType : PropertyType.Text;
+				PropType = _union.ForXml.Mode == ForXmlMode.Disabled ? _union.Columns [0].PropType : PropertyType.Text;
 			}
 
 

@@ -93,7 +93,7 @@ namespace Zenvidex.Fenvolin.QB
 			StringBuilder result = new StringBuilder(base.ToString());
 			// With mode None the text is just the union; otherwise the FOR XML text follows on its
 			// own line.
-			if (_forXml.Mode != ForXmlModes.None)
+			if (_forXml.Mode != ForXmlMode.Disabled)
 			{
 				result.AppendLine().Append(_forXml.ToString());
 			}

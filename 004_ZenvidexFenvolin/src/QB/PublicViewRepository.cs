@@ -26,7 +26,7 @@ namespace Zenvidex.Fenvolin.QB
             // from ViewBase through another class is skipped.
             foreach (var t in Assembly.GetExecutingAssembly()
                 .GetExportedTypes()
-                .Where(t => t.Namespace == "Fenvolin.Data.QB" && t.BaseType == typeof(ViewBase)))
+                .Where(t => t.Namespace == "Zenvidex.Fenvolin.QB.Schema.Views" && t.BaseType == typeof(ViewBase)))
             {
                 var attribute = t.GetCustomAttribute<ViewIdAttribute>();
                 if (attribute == null)

@@ -169,6 +169,20 @@ namespace Zenvidex.Fenvolin.QB
 		SelectQueryBase FirstQuery { get; }
 	}
 
+	/// <summary>
+	/// A row of a table-valued parameter; the row classes carry their own columns.
+	/// </summary>
+	public interface ITableParameterRow
+	{
+	}
+
+	/// <summary>
+	/// A keyed collection that is also an ordered list of the same items.
+	/// </summary>
+	public interface IListDictionary<TKey, TValue> : IDictionary<TKey, TValue>, IList<TValue>
+	{
+	}
+
 	public interface ITableQueryParameter
 	{
 		string DatabaseTypeName { get; }

@@ -323,7 +323,7 @@ namespace Zenvidex.Fenvolin.QB {
             //start modifying
             bool columnTypesDiffer = TypesDiffer(oldTypes, newTypes);
 
-            RaiseRootUpdating(new UnionRootChangeEventArgs(withdraw.Count == 0 ? UnionChangeAction.ClearQuery : UnionChangeAction.RemoveQuery, columnTypesDiffer));
+            RaiseRootUpdating(new UnionRootChangeEventArgs(withdraw.Count == 0 ? UnionChangeAction.Clear : UnionChangeAction.RemoveQuery, columnTypesDiffer));
         }
 
         /// <summary>
@@ -345,7 +345,7 @@ namespace Zenvidex.Fenvolin.QB {
             }
 
             //activate events
-            RaiseRootUpdated(new UnionRootChangeEventArgs(_queryCount == 0 ? UnionChangeAction.ClearQuery : UnionChangeAction.RemoveQuery, false));
+            RaiseRootUpdated(new UnionRootChangeEventArgs(_queryCount == 0 ? UnionChangeAction.Clear : UnionChangeAction.RemoveQuery, false));
         }
 
 

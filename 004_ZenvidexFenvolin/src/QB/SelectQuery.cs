@@ -12,6 +12,9 @@ namespace Zenvidex.Fenvolin.QB
     /// </summary>
     public class SelectQuery : SelectQueryBase, IOwned<SelectQueryUnion>, ICloneableInternal, Zenvidex.Fenvolin.Data.IXmlAware
     {
+        /// <summary>XML value names of this class.</summary>
+        private static class Name { internal const string Owner = "Owner"; }
+
         private readonly SelectQueryUnion _owner;
 
         internal SelectQuery(SelectQueryUnion owner)

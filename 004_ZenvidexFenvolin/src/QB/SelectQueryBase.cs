@@ -269,10 +269,10 @@ namespace Zenvidex.Fenvolin.QB {
 			// Both checks run before any field is assigned, so a rejected expression leaves the
 			// previous TOP setting unchanged.
 			if (topExpression.IsAggregate)
-				throw new InvalidOperationException(Translate.Value("Ограничительные выражения не могут быть агрегатными."));
+				throw new InvalidOperationException((string)(Translate)"Ограничительные выражения не могут быть агрегатными.");
 
 			if (topExpression.SubQueries.Count > 0)
-				throw new InvalidOperationException(Translate.Value("Ограничительные выражения не могут содержать подзапросы."));
+				throw new InvalidOperationException((string)(Translate)"Ограничительные выражения не могут содержать подзапросы.");
 
 			_topExpression = topExpression;
 			_topPercent = topType == TopType.Percent;
@@ -326,10 +326,10 @@ namespace Zenvidex.Fenvolin.QB {
 				// other query in the union, or a union used as a FROM source, gets an exception.
 				ISortableEx sq = RootUnionInternal as ISortableEx;
 				if (sq == null)
-					throw new InvalidOperationException(Translate.Value("Сортировка не поддерживается"));
+					throw new InvalidOperationException((string)(Translate)"Сортировка не поддерживается");
 				if (sq.FirstQuery != this)
 					throw new InvalidOperationException(
-						Translate.Value("Сортировка не возможна, объединенный запрос является источником в инструкции FROM"));
+						(string)(Translate)"Сортировка не возможна, объединенный запрос является источником в инструкции FROM");
 				return sq.OrderBy;
 			}
 
@@ -401,7 +401,7 @@ namespace Zenvidex.Fenvolin.QB {
 		private static string GenerateAliasHelper(SourceBase source, bool isNewSource) {
 			bool force = isNewSource;
 			if (source.AliasSetByUser)
-				throw new InvalidOperationException(Data.Translate.Value("Алиас не определен"));
+				throw new InvalidOperationException((string)(Data.Translate)"Алиас не определен");
 
 			Dictionary<string, SourceBase> visible = GetVisibleSources(source, force);
 
@@ -448,16 +448,16 @@ namespace Zenvidex.Fenvolin.QB {
 			// only the alias is checked.
 			if (string.IsNullOrEmpty(source.Alias)) {
 				if (Tools.ContainsInvalidCharacters(source.SourceName))
-					throw new InvalidOperationException(Translate.Value("Alias was not set."));
+					throw new InvalidOperationException((string)(Translate)"Alias was not set.");
 			} else if (Tools.ContainsInvalidCharacters(source.Alias))
-				throw new InvalidOperationException(Translate.Value("Alias contains invalid characters."));
+				throw new InvalidOperationException((string)(Translate)"Alias contains invalid characters.");
 
 			CteSource cteSource = source as CteSource;
 			// Except inside a CTE definition, a CTE source must come from a CTE registered in the
 			// With list of this query's own owner.
 			if (cteSource != null && !(this is CteQueryDef))
 				if (cteSource.Cte.Owner != Owner || !Owner.With.Contains(cteSource.Cte))
-					throw new InvalidOperationException(Translate.Value("CteSource is not registered in query it was taken from."));
+					throw new InvalidOperationException((string)(Translate)"CteSource is not registered in query it was taken from.");
 
 			TempTableSource tempSource = source as TempTableSource;
 			// Temporary table sources must come from the executable query's TempTables, unless
@@ -467,11 +467,11 @@ namespace Zenvidex.Fenvolin.QB {
 				TempTable selfTempTable = Owner as TempTable;
 				TempTable anotherTempTable = tempSource.TempTable;
 				if (!ownerSqlQuery.TempTables.Contains(anotherTempTable) && selfTempTable == null)
-					throw new InvalidOperationException(Translate.Value("Source belongs to another query."));
+					throw new InvalidOperationException((string)(Translate)"Source belongs to another query.");
 
 				if (selfTempTable != null) {
 					if (anotherTempTable == selfTempTable)
-						throw new InvalidOperationException(Translate.Value("Временная таблица не может ссылаться на себя"));
+						throw new InvalidOperationException((string)(Translate)"Временная таблица не может ссылаться на себя");
 
 					TempTableCollection collection = selfTempTable.Owner.TempTables;
 					int selfIdx = collection.IndexOf(selfTempTable);
@@ -482,11 +482,11 @@ namespace Zenvidex.Fenvolin.QB {
 					if (selfIdx < 0)
 						return;
 					if (anotherIdx >= selfIdx)
-						throw new InvalidOperationException(Translate.Value("Невозможно добавить источник в запрос, потому что одна или более временных таблиц имеют ссылки на исходный запрос."));
+						throw new InvalidOperationException((string)(Translate)"Невозможно добавить источник в запрос, потому что одна или более временных таблиц имеют ссылки на исходный запрос.");
 					// Reached only when the other table is missing (index -1) while self is found,
 					// because -1 is never at least a non-negative index.
 					if (anotherIdx < 0)
-						throw new InvalidOperationException(Translate.Value("Невозможно добавить источник в запрос, нет таблицы."));
+						throw new InvalidOperationException((string)(Translate)"Невозможно добавить источник в запрос, нет таблицы.");
 				}
 			}
 		}
@@ -508,14 +508,14 @@ namespace Zenvidex.Fenvolin.QB {
 			try {
 				AcceptIntoInternals(columnVisitor);
 			} catch (Exception ex) {
-				throw new InvalidOperationException(Translate.Value("Невозможно удалить источник, потому что он содержится в команде."), ex);
+				throw new InvalidOperationException((string)(Translate)"Невозможно удалить источник, потому что он содержится в команде.", ex);
 			}
 
 			// Removal is also refused while any join still contains the source.
 			if (_joins != null) {
 				foreach (Join join in _joins) {
 					if (join.Contains(value))
-						throw new InvalidOperationException(Translate.Value("Невозможно удалить источник, потому что он содержится в объекте Join."));
+						throw new InvalidOperationException((string)(Translate)"Невозможно удалить источник, потому что он содержится в объекте Join.");
 				}
 			}
 		}
@@ -531,7 +531,7 @@ namespace Zenvidex.Fenvolin.QB {
 				for (int idx = 0; idx < _sources.Count; idx++)
 					OnSourceRemove(idx, _sources[idx]);
 			} catch (Exception ex) {
-				throw new InvalidOperationException(Translate.Value("Невозможно очистить коллекцию источников"), ex);
+				throw new InvalidOperationException((string)(Translate)"Невозможно очистить коллекцию источников", ex);
 			}
 		}
 
@@ -547,12 +547,12 @@ namespace Zenvidex.Fenvolin.QB {
 			if (expression.IsSingleSourceColumn) {
 				SourceColumn column = expression.SourceColumns[0];
 				if (!From.Contains(column.Owner))
-					throw new InvalidOperationException(Translate.Value("Невозможно добавить один из элементов GROUP BY, потому что он ссылается на источник, не содержащийся в структуре FROM."));
+					throw new InvalidOperationException((string)(Translate)"Невозможно добавить один из элементов GROUP BY, потому что он ссылается на источник, не содержащийся в структуре FROM.");
 			} else {
 				if (!Columns.Exists(qfld => expression == qfld.Expression))
-					throw new InvalidOperationException(Translate.Value("Выражение группировки не найдено в списке выбираемых колонок"));
+					throw new InvalidOperationException((string)(Translate)"Выражение группировки не найдено в списке выбираемых колонок");
 				if (expression.IsAggregate)
-					throw new InvalidOperationException(Translate.Value("Невозможно добавить выражение в GROUP BY, потому что оно является агрегатным."));
+					throw new InvalidOperationException((string)(Translate)"Невозможно добавить выражение в GROUP BY, потому что оно является агрегатным.");
 			}
 		}
 
@@ -576,9 +576,9 @@ namespace Zenvidex.Fenvolin.QB {
 			List<ExpressionQuery> ownQueries = this.GetExprSubQueries();
 			foreach (ExpressionQuery subQuery in subQueries) {
 				if (ownQueries.Contains(subQuery))
-					throw new InvalidOperationException(Translate.Value("Выражение не может содержать ссылку на подзапрос, который был добавлен в список подзапросов."));
+					throw new InvalidOperationException((string)(Translate)"Выражение не может содержать ссылку на подзапрос, который был добавлен в список подзапросов.");
 				if (subQuery.Parent != this)
-					throw new InvalidOperationException(Translate.Value("Выражение не может содержать ссылку на подзапрос, потому что он относится к другому запросу."));
+					throw new InvalidOperationException((string)(Translate)"Выражение не может содержать ссылку на подзапрос, потому что он относится к другому запросу.");
 			}
 		}
 
@@ -591,7 +591,7 @@ namespace Zenvidex.Fenvolin.QB {
 				// the column being present in that source's Columns. AllSources is rebuilt on each
 				// iteration.
 				if (!AllSources.ContainsKey(source.SourceName) || !source.Columns.Contains(column))
-					throw new InvalidOperationException(Translate.Value("Выражение не может содержать ссылку на колонку источника, не содержащегося в структуре FROM."));
+					throw new InvalidOperationException((string)(Translate)"Выражение не может содержать ссылку на колонку источника, не содержащегося в структуре FROM.");
 			}
 		}
 
@@ -602,7 +602,7 @@ namespace Zenvidex.Fenvolin.QB {
 				// Parameters must be declared on the main query, the same collection that the
 				// Parameters property returns.
 				if (!this.Owner.MainQuery.Parameters.Contains(parameter))
-					throw new InvalidOperationException(Translate.Value("Выражение содержит параметр, который не объявлен в менеджере параметров."));
+					throw new InvalidOperationException((string)(Translate)"Выражение содержит параметр, который не объявлен в менеджере параметров.");
 			}
 		}
 
@@ -661,16 +661,16 @@ namespace Zenvidex.Fenvolin.QB {
 			// sources are in FROM, it shares no tables with an existing join, and its condition
 			// passes the expression checks.
 			if (item.Owner != this)
-				throw new InvalidOperationException(Translate.Value("Данный объект создан не этим запросом."));
+				throw new InvalidOperationException((string)(Translate)"Данный объект создан не этим запросом.");
 			if (_joins.Contains(item))
-				throw new InvalidOperationException(Translate.Value("Объект уже загружен."));
+				throw new InvalidOperationException((string)(Translate)"Объект уже загружен.");
 			foreach (SourceBase source in item.Sources) {
 				if (!this.From.Contains(source))
-					throw new InvalidOperationException(Translate.Value("Объект не может быть добавлен, потому что он ссылается на источник, не содержащийся в структуре FROM."));
+					throw new InvalidOperationException((string)(Translate)"Объект не может быть добавлен, потому что он ссылается на источник, не содержащийся в структуре FROM.");
 			}
 			foreach (Join existing in this.Joins) {
 				if (existing.HasCommonTablesWith(item))
-					throw new InvalidOperationException(Translate.Value("Невозможно добавить присоединение из-за того, что существующее присоединение ссылается на одни и те же таблицы."));
+					throw new InvalidOperationException((string)(Translate)"Невозможно добавить присоединение из-за того, что существующее присоединение ссылается на одни и те же таблицы.");
 			}
 			ValidateExpressionAdded(item.Condition);
 		}
@@ -734,10 +734,10 @@ namespace Zenvidex.Fenvolin.QB {
 		internal void ToXml(XmlInfo info) {
 			info.AddBool(_distinct, "distinct");
 			info.AddBool(_topPercent, "topPercent");
-			Tools.AddCollectionToXmlInfo(info, _sources, "sources");
+			Tools.AddCollectionToXmlInfo<SourceBase>(info, _sources, "sources");
 			Tools.AddCollectionToXmlInfo(info, _joins, "joins");
 			info.AddValue(_topExpression, "topExpression");
-			Tools.AddCollectionToXmlInfo(info, _queryColumns, "columns");
+			Tools.AddCollectionToXmlInfo<QueryColumn>(info, _queryColumns, "columns");
 			info.AddValue(_where, "where");
 			Tools.AddCollectionToXmlInfo(info, _groupByExpressions, "groupByExpressions");
 			info.AddValue(_having, "having");

@@ -282,7 +282,7 @@ namespace Zenvidex.Fenvolin.QB
 		{
 			// The CTEs are written before the base data; FromXml likewise fills them before
 			// reading the base data.
-			info.AddCollectionToXmlInfo(_ctes, Tokens.CtesCollection);
+			info.AddCollectionToXmlInfo<Cte>(_ctes, Tokens.CtesCollection);
 			base.ToXml(info);
 		}
 

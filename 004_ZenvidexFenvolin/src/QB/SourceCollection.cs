@@ -28,7 +28,7 @@ public class SourceCollection : NamedObjectCollection<Zenvidex.Fenvolin.QB.Sourc
     /// Adds a view of a specified type to the collection.
     /// </summary>
     /// <param name="view">The type of the view.</param>
-    public Zenvidex.Fenvolin.QB.TableBase AddView(Zenvidex.Fenvolin.Views view)
+    public Zenvidex.Fenvolin.QB.TableBase AddView(Zenvidex.Fenvolin.QB.Views view)
     {
       // Passes a null alias to the view's constructor.
       return this.AddViewCore(view, (string) null);
@@ -40,7 +40,7 @@ public class SourceCollection : NamedObjectCollection<Zenvidex.Fenvolin.QB.Sourc
     /// <param name="view">The type of the view.</param>
     /// <param name="alias">The name of the view alias within the query.</param>
     [Obsolete("Use AddView<>() to simplify queries")]
-    public Zenvidex.Fenvolin.QB.TableBase AddView(Zenvidex.Fenvolin.Views view, string alias)
+    public Zenvidex.Fenvolin.QB.TableBase AddView(Zenvidex.Fenvolin.QB.Views view, string alias)
     {
       return this.AddViewCore(view, alias);
     }
@@ -50,7 +50,7 @@ public class SourceCollection : NamedObjectCollection<Zenvidex.Fenvolin.QB.Sourc
     /// </summary>
     /// <param name="viewType">The type of the view.</param>
     /// <param name="alias">The name of the view alias within the query.</param>
-    private Zenvidex.Fenvolin.QB.ViewBase AddViewCore(Zenvidex.Fenvolin.Views viewType, string alias)
+    private Zenvidex.Fenvolin.QB.ViewBase AddViewCore(Zenvidex.Fenvolin.QB.Views viewType, string alias)
     {
       // Maps the view id to a view type through PublicViewRepository, then creates the view by
       // reflection in the same way as AddView<T>.

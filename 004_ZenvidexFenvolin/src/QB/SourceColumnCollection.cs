@@ -3,6 +3,7 @@
  * backing dictionary.
  */
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Runtime.InteropServices;
 
 namespace Zenvidex.Fenvolin.QB

@@ -53,6 +53,21 @@ namespace Zenvidex.Fenvolin.QB
             }
         }
 
+        internal SourceQuery(UnionSource source) : base(source.Owner)
+        {
+            _source = source;
+        }
+
+        /// <summary>
+        /// Copies the content of original (a SelectQuery being converted, or a SourceQuery being
+        /// cloned) into a new query of source.
+        /// </summary>
+        private SourceQuery(SelectQueryBase original, UnionSource source) : base(source.Owner, true)
+        {
+            _source = source;
+            CloneHelper(original);
+        }
+
         internal static SourceQuery FromSelectQuery(SelectQuery select, UnionSource source)
         {
             return new SourceQuery(select, source);

@@ -24,6 +24,11 @@ namespace Zenvidex.Fenvolin.QB {
     public sealed class SqlQuery : SelectQueryUnion, ICloneable, IXmlAware {
 
         /// <summary>
+        /// Prefix of a parameter name in the SQL text.
+        /// </summary>
+        public const char AtParamChar = '@';
+
+        /// <summary>
         /// Wraps the union's inner column list. It has no wrapped collection until the first
         /// AddQuery change attaches one. Each entry is a SqlQueryColumn built around one
         /// UnionColumn and carries that column's caption and property role.
@@ -166,7 +171,7 @@ namespace Zenvidex.Fenvolin.QB {
                             _columns.Add(new SqlQueryColumn(InnerReadOnlyUnionColumns[ccEvnt.Index]));
                             break;
                         default:
-                            throw new ArgumentOutOfRangeException();
+                            throw new System.ArgumentOutOfRangeException();
                     }
                     break;
                 case UnionChangeAction.AddQuery:
@@ -186,7 +191,7 @@ namespace Zenvidex.Fenvolin.QB {
                 // RemoveQuery changes nothing in the wrapper; only the base class handles it.
                 case UnionChangeAction.RemoveQuery: break;
                 default:
-                    throw new ArgumentOutOfRangeException();
+                    throw new System.ArgumentOutOfRangeException();
             }
             base.RaiseRootUpdated(args);
         }
@@ -677,9 +682,9 @@ namespace Zenvidex.Fenvolin.QB {
         /// CTE's own name. Example: CTE Orders used as o adds "o", while used as Orders it adds
         /// nothing. PrepareCtes uses the set to keep renamed CTEs clear of existing source names.
         /// </summary>
-        private static Dictionary<string, bool> GetSourceNames(List<Tools.TreeNode<FormQueryData>> nodes) {
+        private static Dictionary<string, bool> GetSourceNames(List<Zenvidex.Fenvolin.Tools.TreeNode<FormQueryData>> nodes) {
             Dictionary<string, bool> sourceNames = new Dictionary<string,bool>();
-            foreach(Tools.TreeNode<FormQueryData> node in nodes) {
+            foreach(Zenvidex.Fenvolin.Tools.TreeNode<FormQueryData> node in nodes) {
                 SqlQuery qry = node.Data.Query;
                 SourceVisitor sNameGetter = new SourceVisitor(delegate(SourceBase src) {
                     CteSource cte = src as CteSource;
@@ -706,7 +711,7 @@ namespace Zenvidex.Fenvolin.QB {
         /// rethrown as InvalidOperationException naming the query and mapping.
         /// </summary>
         private static void ExtractParametersToMergedQuery(
-                Tools.TreeNode<FormQueryData> n, ParameterCollection mergedParams,
+                Zenvidex.Fenvolin.Tools.TreeNode<FormQueryData> n, ParameterCollection mergedParams,
                 ParameterCollection sourceParams, Dictionary<string, QueryParameter> paramNameMapping) {
             FormQueryData data = n.Data;
             Dictionary<string, bool> createdParams = new Dictionary<string, bool>();
@@ -940,11 +945,11 @@ namespace Zenvidex.Fenvolin.QB {
         /// and CTEs are renamed. Each node's parent must come before it in the flat list, or the
         /// querySources lookup throws KeyNotFoundException.
         /// </summary>
-        public static SqlQuery MergeQueries(Tools.TreeNode<FormQueryData> queryTree, 
+        public static SqlQuery MergeQueries(Zenvidex.Fenvolin.Tools.TreeNode<FormQueryData> queryTree, 
                 IEnumerable<string> disabledColumns) {
             if(queryTree == null)
                 throw new ArgumentNullException("queryTree");
-            List<Tools.TreeNode<FormQueryData>> nodes = queryTree.Root.AsFlatList();
+            List<Zenvidex.Fenvolin.Tools.TreeNode<FormQueryData>> nodes = queryTree.Root.AsFlatList();
             // Source names are gathered from all nodes before any renaming, so CTE renames avoid
             // every name that appears anywhere in the tree.
             Dictionary<string, bool> sourceNames = GetSourceNames(nodes);
@@ -956,7 +961,7 @@ namespace Zenvidex.Fenvolin.QB {
             Dictionary<UnionSource, Dictionary<string,string>> mergedSrcColCaptions =
                 new Dictionary<UnionSource, Dictionary<string, string>>();
             List<SourceColumn> addedColumns = new List<SourceColumn>();
-            foreach(Tools.TreeNode<FormQueryData> node in nodes) {
+            foreach(Zenvidex.Fenvolin.Tools.TreeNode<FormQueryData> node in nodes) {
                 //create union source from query with a count of +1 to avoid namespace
                 //  for sources already existing in the union source
                 //  e.g. source name appears multiple times in the query

@@ -74,6 +74,14 @@ namespace Zenvidex.Fenvolin.QB
 			return column;
 		}
 
+		/// <summary>
+		/// The column name given by a hidden-string id, whose text is the id's decimal form.
+		/// </summary>
+		protected SourceColumn AddColumn(int nameId, PropertyType propType)
+		{
+			return AddColumn(nameId.ToString(), propType);
+		}
+
 		public string Schema
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -154,11 +162,10 @@ namespace Zenvidex.Fenvolin.QB
 			// Get the type name.
 			string typeName = info.GetString("TypeName");
 
-			// The namespace is rebuilt as TableBase's namespace plus the schema. A round trip
-			// therefore works only for subclasses that sit in a namespace directly under
-			// TableBase's.
+			// The namespace is rebuilt as TableBase's namespace, Schema, and the schema, where the
+			// table and view classes stand (Zenvidex.Fenvolin.QB.Schema.General and the like).
 			Type   type = XmlInfo.GetTypeByName(
-				typeof(TableBase).Namespace + "." + info.GetString("Schema"), typeName);
+				typeof(TableBase).Namespace + ".Schema." + info.GetString("Schema"), typeName);
 
 			SelectQueryBase owner     = (SelectQueryBase) info.GetValue("Owner");
 			string          alias     = info.GetString("Alias");

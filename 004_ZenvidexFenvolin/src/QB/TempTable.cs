@@ -225,7 +225,7 @@ namespace Zenvidex.Fenvolin.QB
                     break;
 
                 default:
-                    throw new ArgumentOutOfRangeException();
+                    throw new System.ArgumentOutOfRangeException();
             }
             base.RaiseRootUpdated(args);
         }
@@ -270,7 +270,7 @@ namespace Zenvidex.Fenvolin.QB
                     break;
 
                 default:
-                    throw new ArgumentOutOfRangeException();
+                    throw new System.ArgumentOutOfRangeException();
             }
 
             base.RaiseRootUpdating(args);
@@ -476,7 +476,7 @@ namespace Zenvidex.Fenvolin.QB
                 info.AddValue(_primaryKey, @"primary_key");
             if (_notNullColumns != null)
                 info.AddArray(_notNullColumns, @"not_null_columns");
-            Tools.AddCollectionToXmlInfo(info, _indexes, @"indexes");
+            Tools.AddCollectionToXmlInfo<TempTableIndex>(info, _indexes, @"indexes");
             ToXml(info);
         }
 

@@ -112,14 +112,14 @@ namespace Zenvidex.Fenvolin.QB
             info.AddValue(_owner, @"owner");
             info.AddString(_name, @"temp_table_name");
             info.AddBool(_unique, @"unique");
-            info.AddArray(Tools.ToArray(_columns, c => c.Name), @"columns");
+            info.AddArray(Tools.ToArray<UnionColumn, string>(_columns, c => c.Name), @"columns");
         }
 
         /// <summary>
         /// Reads the owner first because column names are resolved through its Columns, so that
         /// table must already have loaded its union.
         /// </summary>
-        private TempTableIndex(XmlInfo info)
+        protected TempTableIndex(XmlInfo info)
         {
             _owner = (TempTable)info.GetValue(@"owner");
             _name = info.GetString(@"temp_table_name");

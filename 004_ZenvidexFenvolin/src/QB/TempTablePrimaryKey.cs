@@ -13,6 +13,18 @@ namespace Zenvidex.Fenvolin.QB
     /// </summary>
     public partial class TempTablePrimaryKey:TempTableIndex
     {
+        /// <summary>
+        /// A unique index named PK_ and the table name without its # marks.
+        /// </summary>
+        internal TempTablePrimaryKey(TempTable owner, params UnionColumn[] columns)
+            : base(owner, owner == null ? null : "PK_" + owner.Name.TrimStart('#'), true, columns)
+        {
+        }
+
+        private TempTablePrimaryKey(Zenvidex.Fenvolin.Data.XmlInfo info) : base(info)
+        {
+        }
+
         public override string ToString()
         {
             // For key pk on #t over columns a and b this gives "alter table #t add constraint pk

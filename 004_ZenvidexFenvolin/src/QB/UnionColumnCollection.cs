@@ -8,6 +8,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using Zenvidex.Fenvolin.Data;
@@ -110,7 +111,7 @@ namespace Zenvidex.Fenvolin.QB
 			}
 			if (arrayIndex < 0)
 			{
-				throw new ArgumentOutOfRangeException("arrayIndex", (string)(Translate)"Cannot be less than zero");
+				throw new System.ArgumentOutOfRangeException("arrayIndex", (string)(Translate)"Cannot be less than zero");
 			}
 			// Checks for room before anything is copied, so a failure leaves the array unchanged;
 			// e.g. Count 3, length 4, arrayIndex 2 leaves room for 2 and throws.

@@ -74,7 +74,7 @@ namespace Zenvidex.Fenvolin.QB
                     break;
                 default:
                     // An unknown action throws, which also aborts the change that is in progress.
-                    throw new ArgumentOutOfRangeException();
+                    throw new System.ArgumentOutOfRangeException();
             }
         }
 

@@ -66,7 +66,7 @@ namespace Zenvidex.Fenvolin.QB
 
 			if (arrayIndex < 0)
 			{
-				throw new ArgumentOutOfRangeException("arrayIndex", (string)(Translate)"请求的索引不能为负数");
+				throw new System.ArgumentOutOfRangeException("arrayIndex", (string)(Translate)"请求的索引不能为负数");
 			}
 
 			// Example: with a length-5 array, arrayIndex 3 and 3 columns, only 2 slots remain, so
@@ -283,7 +283,7 @@ namespace Zenvidex.Fenvolin.QB
 							break;
 						}
 						default:
-							throw new ArgumentOutOfRangeException();
+							throw new System.ArgumentOutOfRangeException();
 					}
 					break;
 				}
@@ -309,7 +309,7 @@ namespace Zenvidex.Fenvolin.QB
 					break;
 				}
 				default:
-					throw new ArgumentOutOfRangeException();
+					throw new System.ArgumentOutOfRangeException();
 			}
 
 			// This is reached after every case that is handled, since unknown actions throw before

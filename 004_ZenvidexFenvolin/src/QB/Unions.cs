@@ -357,7 +357,7 @@ namespace Zenvidex.Fenvolin.QB {
 				// The outer switch rejects unknown actions, while the inner one lets other column
 				// actions through unchecked.
 				default:
-					throw new ArgumentOutOfRangeException();
+					throw new System.ArgumentOutOfRangeException();
 			}
 
 			// The base event is raised only after every check passes; a failed check ends the

@@ -144,10 +144,10 @@ namespace Zenvidex.Fenvolin.QB
 			if (array == null) throw new ArgumentNullException("array");
 			if (array.Rank != 1) throw new ArgumentException((string)(Translate)"Multidimensional Not Supported", "array");
 			if (array.GetLowerBound(0) != 0) throw new ArgumentException((string)(Translate)"Low Bound Not Zero", "array");
-			if (arrayIndex < 0) throw new ArgumentOutOfRangeException("arrayIndex", (string)(Translate)"Arg_NegativeArrayIndex");
+			if (arrayIndex < 0) throw new System.ArgumentOutOfRangeException("arrayIndex", (string)(Translate)"Arg_NegativeArrayIndex");
 			if (array.Length - arrayIndex < Count) throw new ArgumentException((string)(Translate)"Arg_ArrayPlusOffTooSmall", "arrayIndex");
 
-			foreach (KeyValuePair<string, T> pair in this)
+			foreach (KeyValuePair<string, T> pair in (IEnumerable<KeyValuePair<string, T>>)this)
 			{
 				array[arrayIndex] = pair;
 				arrayIndex++;

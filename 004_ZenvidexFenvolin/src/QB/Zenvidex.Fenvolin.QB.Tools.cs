@@ -263,7 +263,7 @@ namespace Zenvidex.Fenvolin.QB
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void FillCollectionFromArray<T>(T[] arr, ICollection<T> collection)
+        public static void FillCollectionFromArray<T>(this T[] arr, ICollection<T> collection)
         {
             // A null array adds nothing; otherwise the items are appended in order after any items
             // already in the collection.
@@ -303,7 +303,7 @@ namespace Zenvidex.Fenvolin.QB
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void AddCollectionToXmlInfo<T>(XmlInfo info, ICollection<T> collection, string name)
+        public static void AddCollectionToXmlInfo<T>(this XmlInfo info, ICollection<T> collection, string name)
         {
             // A null collection passes a null array to AddArray rather than an empty one.
             T[] arr = null;

@@ -21,6 +21,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Text;
 using Zenvidex.Fenvolin.Data;
+using Icon = System.Drawing.Icon;
 
 #endregion
 
@@ -32,6 +33,8 @@ namespace Zenvidex.Fenvolin.Tools
     [ComVisible(false)]
     public static class Converter
     {
+        public const string NULL = "NULL";
+
         /// <summary>
         /// Maps CLR types to property kinds for ToPropertyType. Both byte and byte[] map to Binary,
         /// and Single maps to Decimal, not Float. Any type missing from this map makes

@@ -10,6 +10,8 @@ namespace Zenvidex.Fenvolin.Launcher {
         public static string NewVersionDir;
         public static string Language;
         public static bool Restart;
+        // The pid switch as Parse reads it; the pid follows it directly.
+        public const string PidKey = "/pid:";
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static StartUpParams() {

@@ -99,6 +99,23 @@ namespace Zenvidex.Fenvolin.Platform
             throw new NotSupportedException(TranslateCore.VersionProvider_IsInstalled_DotNetVersionsNotInstalled);
         }
 
+        public bool IsSupportedByOperatingSystem(DotNetVersion version)
+        {
+            // .NET Framework runs on Windows NT only: 4.8.1 needs Windows 10, 4.7 and later Windows 7,
+            // 4.5 and later Vista, 4.0 XP.
+            var os = Environment.OSVersion;
+            if (os.Platform != PlatformID.Win32NT)
+                return false;
+
+            if (version >= DotNetVersion.V481)
+                return os.Version >= new Version(10, 0);
+
+            if (version >= DotNetVersion.V47)
+                return os.Version >= new Version(6, 1);
+
+            return os.Version >= (version >= DotNetVersion.V45 ? new Version(6, 0) : new Version(5, 1));
+        }
+
         public string GetVersionName(DotNetVersion version)
         {
             var builder = new StringBuilder();

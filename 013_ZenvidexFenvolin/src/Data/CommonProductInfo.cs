@@ -25,6 +25,8 @@ namespace Zenvidex.Fenvolin.Data
 
 		public const string FixName = ".8";
 
+		public const string ReleaseAction = "installed";
+
 		public static string ProgramName;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

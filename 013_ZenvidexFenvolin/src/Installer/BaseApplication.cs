@@ -44,7 +44,8 @@ namespace Zenvidex.Fenvolin.Installer
             contextValue = (IContext)Activator.CreateInstance(typeof(TContext), this);
         }
 
-        public IContext Context => contextValue;
+        public TContext Context => (TContext)contextValue;
+        IContext IApplication.Context => contextValue;
         public IFeatures Features => featuresValue;
         public ISequence Sequence => sequenceValue;
         public IFiles Files => filesValue;

@@ -67,7 +67,7 @@ namespace Zenvidex.Fenvolin.Installer
 
                 if (argument.StartsWith(LogArg, StringComparison.CurrentCultureIgnoreCase))
                 {
-                    EventLog.Start(argument.Substring(4, argument.Length - 4));
+                    EventLog.Start(argument.Substring(LogArg.Length));
                 }
 
                 if (argument.ToUpper().StartsWith(DeCuUiArg))

@@ -35,7 +35,7 @@ namespace Zenvidex.Fenvolin.Installer
                 _fileName = fileName;
                 // CreateText creates the file or empties an existing one. The writer is disposed
                 // at once so that the appends below can open the file again.
-                using (File.CreateText(_fileName))
+                using (System.IO.File.CreateText(_fileName))
                 {
                 }
 
@@ -62,7 +62,7 @@ namespace Zenvidex.Fenvolin.Installer
 
             // Exceptions from opening or writing the file are not caught here and reach the
             // caller.
-            using (StreamWriter eventStreamWriter = File.AppendText(_fileName))
+            using (StreamWriter eventStreamWriter = System.IO.File.AppendText(_fileName))
             {
                 eventStreamWriter.Write(text);
             }
@@ -87,7 +87,7 @@ namespace Zenvidex.Fenvolin.Installer
                 return;
             }
 
-            using (StreamWriter eventStreamWriter = File.AppendText(_fileName))
+            using (StreamWriter eventStreamWriter = System.IO.File.AppendText(_fileName))
             {
                 eventStreamWriter.Write(DateTime.Now.ToString(CultureInfo.InvariantCulture) + " | " + text);
             }

@@ -8,7 +8,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Zenvidex.Fenvolin.Uninstaller;
-using Crownwood.Magic.Common;
 
 namespace Zenvidex.Fenvolin.Installer
 {

@@ -173,7 +173,7 @@ namespace Zenvidex.Fenvolin.Installer
                 {
                     return false;
                 }
-                if (_action == FeatureAction.Nothing)
+                if (_action == FeatureAction.None)
                 {
                     return false;
                 }

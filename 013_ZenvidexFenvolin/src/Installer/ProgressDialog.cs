@@ -81,7 +81,7 @@ namespace Zenvidex.Fenvolin.Installer
                 var f = Application.Features[i];
 
                 // Features hidden from progress or with an undefined action get no row.
-                if (f.ShowInProgress && f.Action != InstallActionType.Undefined)
+                if (f.ShowInProgress && f.Action != FeatureAction.None)
                 {
                     features.Add(f);
                 }

@@ -44,6 +44,14 @@ namespace Zenvidex.Fenvolin.Installer {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Remove(ISequenceItem item)
+        {
+            this.CheckItemOwner(item);
+            this._items.Remove(item.ID);
+            this._items2.Remove(item);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
         private void CheckItemOwner(ISequenceItem item)
         {
             // Matches by reference. Add never stores null, so setting any special step to null

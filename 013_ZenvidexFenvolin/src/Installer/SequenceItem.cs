@@ -310,7 +310,7 @@ namespace Zenvidex.Fenvolin.Installer {
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             remove => 
-                (this._execute -= value);
+                this._execute -= value;
         }
     }
 }

@@ -28,6 +28,35 @@ namespace Zenvidex.Fenvolin.Installer
             return new Translate(id);
         }
 
+        public const string msgProductName = "msgProductName";
+        public const string msgCancelTitle = "msgCancelTitle";
+        public const string msgCancelDescription = "msgCancelDescription";
+
+        public static string Welcome_WelcomeTo => Text("Welcome_WelcomeTo");
+        public static string Welcome_Info => Text("Welcome_Info");
+        public static string Install_InstallingFor => Text("Install_InstallingFor");
+        public static string Install_PleaseWait => Text("Install_PleaseWait");
+        public static string Install_Installing => Text("Install_Installing");
+        public static string Install_Completed => Text("Install_Completed");
+        public static string Install_Failed => Text("Install_Failed");
+        public static string Uninstall_Uninstalling => Text("Uninstall_Uninstalling");
+        public static string Uninstall_Completed => Text("Uninstall_Completed");
+        public static string Error_ErrorOccured => Text("Error_ErrorOccured");
+        public static string Error_Description => Text("Error_Description");
+        public static string Error_Info => Text("Error_Info");
+        public static string Error_Message_Format => Text("Error_Message_Format");
+        public static string Common_Comments => Text("Common_Comments");
+        public static string Exit_CompletingHR21Wizard => Text("Exit_CompletingHR21Wizard");
+        public static string Exit_HRHasBeen => Text("Exit_HRHasBeen");
+
+        /// <summary>
+        /// The translated text of id, or id itself when the table has no entry for it.
+        /// </summary>
+        public static string Text(string id)
+        {
+            return new Translate(id).Value;
+        }
+
         private static void CheckResourceManager()
         {
             if (_resourceManager == null)

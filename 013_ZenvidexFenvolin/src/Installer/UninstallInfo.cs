@@ -361,10 +361,10 @@ public class UninstallInfo
             // Copies without overwrite, so an existing file at the original path throws and ends
             // the restore. A failed delete of the temp copy is only logged, because Remove deletes
             // the whole temp folder afterwards.
-            File.Copy(realFile, kvp.Value);
+            System.IO.File.Copy(realFile, kvp.Value);
             try
             {
-                File.Delete(realFile);
+                System.IO.File.Delete(realFile);
             }
             catch (Exception e)
             {
@@ -467,9 +467,9 @@ public class UninstallInfo
                 currentStep += step;
                 // A listed file that no longer exists is skipped without error but still advances
                 // progress.
-                if (File.Exists(path))
+                if (System.IO.File.Exists(path))
                 {
-                    File.Move(path, tempFile);
+                    System.IO.File.Move(path, tempFile);
                     files.Add(tempFile, path);
                 }
             }
@@ -824,12 +824,12 @@ public class UninstallInfo
         string tempFolder = Path.Combine(ShellTools.GetTempFolder(), "fenvolin_" + guid);
         Directory.CreateDirectory(tempFolder);
         string destinationFile = Path.Combine(tempFolder, "unins000.exe");
-        File.Copy(Path.Combine(tempPath, "unins000.exe"), destinationFile);
-        // /PROCESSID passes this process's id and /TEMPDIR passes the folder to clean.
+        System.IO.File.Copy(Path.Combine(tempPath, "unins000.exe"), destinationFile);
+        // --id: passes this process's id and --path: passes the folder to clean, as Program reads them.
         // Process.Start returns without waiting for the new process.
         var psi = new ProcessStartInfo(destinationFile)
         {
-            Arguments = $"\"/DELETE\" /PROCESSID={Process.GetCurrentProcess().Id} /TEMPDIR={tempPath}",
+            Arguments = $"--id:{Process.GetCurrentProcess().Id} \"--path:{tempPath}\"",
             CreateNoWindow = true,
             UseShellExecute = true,
             WindowStyle = ProcessWindowStyle.Hidden

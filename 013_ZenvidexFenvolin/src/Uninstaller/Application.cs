@@ -147,9 +147,9 @@ internal class Application : BaseApplication<Context>
 				if (feature.Action != 0)
 				{
 					e.ExecuteResult = feature.Execute();
-					// None or Error skips the remaining features, and the last result becomes the
+					// Cancel or Error skips the remaining features, and the last result becomes the
 					// step's result.
-					if (e.ExecuteResult == ExecuteResult.None || e.ExecuteResult == ExecuteResult.Error)
+					if (e.ExecuteResult == ExecuteResult.Cancel || e.ExecuteResult == ExecuteResult.Error)
 					{
 						break;
 					}

@@ -9,6 +9,11 @@ internal sealed class Context : Zenvidex.Fenvolin.Installer.CommonContext, IUnin
 {
 	private string _uninstallName;
 
+	public Context(IApplication application)
+		: base(application, null)
+	{
+	}
+
 	public override void Initialize(string[] args)
 	{
 		base.Initialize(args);

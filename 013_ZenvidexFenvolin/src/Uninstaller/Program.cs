@@ -24,7 +24,13 @@ internal class Program
 			{
 				int id = int.Parse(args[0].Substring("--id:".Length));
 				string path = args[1].Substring("--path:".Length);
-				Process.GetProcessById(id).WaitForExit();
+				Process process = Process.GetProcessById(id);
+				// Mono's WaitForExit returns at once for a process this one did not start, so the
+				// wait polls HasExited instead.
+				while (!process.HasExited)
+				{
+					Thread.Sleep(100);
+				}
 				Thread.Sleep(1000);
 				global::System.IO.Directory.Delete(path, recursive: true);
 			}

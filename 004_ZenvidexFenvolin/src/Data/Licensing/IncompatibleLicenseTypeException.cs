@@ -6,6 +6,8 @@ namespace Zenvidex.Fenvolin.Data.Licensing
 {
     internal sealed class IncompatibleLicenseTypeException : LicensingException
     {
+        public IncompatibleLicenseTypeException(LicenseType currentLicense, LicenseType expectedLicense) : base(FormatMessage(currentLicense, expectedLicense)) { }
+
         private static string FormatMessage(LicenseType currentLicense, LicenseType expectedLicense)
         {
             string current = LicenseTypeExtensions.ToLocalizedString(currentLicense); // 예) 테스트용, Demo

@@ -620,6 +620,15 @@ namespace Zenvidex.Fenvolin.Data.Licensing
     /// </summary>
     internal sealed class LicenseInvalidException : LicensingException
     {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public LicenseInvalidException() : base((string)(Translate)"The license is invalid.") { }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public LicenseInvalidException(uint status) : base(string.Format((string)(Translate)"The license is invalid (status 0x{0:X8}).", status)) { }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public LicenseInvalidException(Exception innerException) : base((string)(Translate)"The license is invalid.", innerException) { }
+
         public override bool RequiresDialog
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -682,6 +691,9 @@ namespace Zenvidex.Fenvolin.Data.Licensing
     /// </summary>
     public sealed class LostInternetConnectionException : LicensingException
     {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public LostInternetConnectionException(Exception innerException) : base((string)(Translate)"The license server cannot be reached.", innerException) { }
+
         public override bool RequiresDialog
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -694,6 +706,9 @@ namespace Zenvidex.Fenvolin.Data.Licensing
 
     public sealed class MultipleInstancesException : LicensingException
     {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public MultipleInstancesException() : base((string)(Translate)"The program is already running.") { }
+
         public override bool RequiresDialog
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -706,6 +721,9 @@ namespace Zenvidex.Fenvolin.Data.Licensing
 
     public sealed class NotSupportedVirtualMachineException : LicensingException
     {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public NotSupportedVirtualMachineException() : base((string)(Translate)"The program cannot run on this virtual machine.") { }
+
         public override bool RequiresDialog
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -721,6 +739,9 @@ namespace Zenvidex.Fenvolin.Data.Licensing
     /// </summary>
     internal sealed class ProtectionFilesCorruptedException : LicensingException
     {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ProtectionFilesCorruptedException(Exception innerException) : base((string)(Translate)"The license protection files are missing or damaged.", innerException) { }
+
         public override bool RequiresDialog
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -736,6 +757,9 @@ namespace Zenvidex.Fenvolin.Data.Licensing
     /// </summary>
     public sealed class UnknownFeatureException : LicensingException
     {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public UnknownFeatureException(int featureId) : base(string.Format((string)(Translate)"Unknown license feature {0}.", featureId)) { }
+
         public override bool RequiresDialog
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -748,6 +772,9 @@ namespace Zenvidex.Fenvolin.Data.Licensing
 
     internal sealed class UnknownLicenseTypeException : LicensingException
     {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public UnknownLicenseTypeException() : base((string)(Translate)"Unknown license type.") { }
+
         public override bool RequiresDialog
         {
             [MethodImpl(MethodImplOptions.NoInlining)]

@@ -5,7 +5,6 @@
  */
 using System;
 using System.Linq;
-using Zenvidex.Fenvolin.Data.Query.DataAccess.Server;
 using Zenvidex.Fenvolin.QB;
 
 namespace Zenvidex.Fenvolin.Data.Reporting;

@@ -13,7 +13,6 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
-using Zenvidex.Fenvolin.Reporting;
 using DevExpress.DataAccess.DataFederation;
 using DevExpress.DataAccess.Sql;
 using DevExpress.XtraReports;

@@ -21,41 +21,41 @@ namespace Zenvidex.Fenvolin.QB.Schema
 		/// </summary>
 		[ComVisible(false)]
 		[ViewId(global::Zenvidex.Fenvolin.QB.Views.ObjectTasks)]
-		public sealed class ObjectTasks : Zenvidex.Fenvolin.Data.ViewBase
+		public sealed class ObjectTasks : Zenvidex.Fenvolin.QB.ViewBase
 		{
-			private readonly Zenvidex.Fenvolin.Data.SourceColumn id;
+			private readonly Zenvidex.Fenvolin.QB.SourceColumn id;
 			/// <summary>
 			/// SortOrder is the only Integer column of this view; the rest are Identifier, Text or
 			/// DateTime.
 			/// </summary>
-			private readonly Zenvidex.Fenvolin.Data.SourceColumn sortOrder;
+			private readonly Zenvidex.Fenvolin.QB.SourceColumn sortOrder;
 			/// <summary>
 			/// OwnerID is an Identifier, the same type as ID in the objects view, so conditions can
 			/// compare the two as identifiers.
 			/// </summary>
-			private readonly Zenvidex.Fenvolin.Data.SourceColumn ownerId;
-			private readonly Zenvidex.Fenvolin.Data.SourceColumn taskId;
-			private readonly Zenvidex.Fenvolin.Data.SourceColumn notation;
-			private readonly Zenvidex.Fenvolin.Data.SourceColumn comment;
-			private readonly Zenvidex.Fenvolin.Data.SourceColumn linkTypeId;
-			private readonly Zenvidex.Fenvolin.Data.SourceColumn startDate;
-			private readonly Zenvidex.Fenvolin.Data.SourceColumn finishDate;
-			private readonly Zenvidex.Fenvolin.Data.SourceColumn executorId;
-			private readonly Zenvidex.Fenvolin.Data.SourceColumn executorType;
-			private readonly Zenvidex.Fenvolin.Data.SourceColumn statusId;
-			private readonly Zenvidex.Fenvolin.Data.SourceColumn linkTypeNotation;
-			private readonly Zenvidex.Fenvolin.Data.SourceColumn linkTypeComment;
-			private readonly Zenvidex.Fenvolin.Data.SourceColumn linkTypeUid;
-			private readonly Zenvidex.Fenvolin.Data.SourceColumn executorNotation;
-			private readonly Zenvidex.Fenvolin.Data.SourceColumn executorName;
-			private readonly Zenvidex.Fenvolin.Data.SourceColumn statusNotation;
-			private readonly Zenvidex.Fenvolin.Data.SourceColumn statusName;
+			private readonly Zenvidex.Fenvolin.QB.SourceColumn ownerId;
+			private readonly Zenvidex.Fenvolin.QB.SourceColumn taskId;
+			private readonly Zenvidex.Fenvolin.QB.SourceColumn notation;
+			private readonly Zenvidex.Fenvolin.QB.SourceColumn comment;
+			private readonly Zenvidex.Fenvolin.QB.SourceColumn linkTypeId;
+			private readonly Zenvidex.Fenvolin.QB.SourceColumn startDate;
+			private readonly Zenvidex.Fenvolin.QB.SourceColumn finishDate;
+			private readonly Zenvidex.Fenvolin.QB.SourceColumn executorId;
+			private readonly Zenvidex.Fenvolin.QB.SourceColumn executorType;
+			private readonly Zenvidex.Fenvolin.QB.SourceColumn statusId;
+			private readonly Zenvidex.Fenvolin.QB.SourceColumn linkTypeNotation;
+			private readonly Zenvidex.Fenvolin.QB.SourceColumn linkTypeComment;
+			private readonly Zenvidex.Fenvolin.QB.SourceColumn linkTypeUid;
+			private readonly Zenvidex.Fenvolin.QB.SourceColumn executorNotation;
+			private readonly Zenvidex.Fenvolin.QB.SourceColumn executorName;
+			private readonly Zenvidex.Fenvolin.QB.SourceColumn statusNotation;
+			private readonly Zenvidex.Fenvolin.QB.SourceColumn statusName;
 			/// <summary>
 			/// Don't use it directly, replace with *.From.AddView&lt;T&gt;(alias)
 			/// </summary>
 			[System.Obsolete("Don't use it directly, replace with *.From.AddView<T>(alias)")]
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			public ObjectTasks(Zenvidex.Fenvolin.Data.SelectQueryBase owner, string alias) : 
+			public ObjectTasks(Zenvidex.Fenvolin.QB.SelectQueryBase owner, string alias) : 
 					base(owner, alias)
 			{
 				// Columns are registered in the order written here, one AddColumn call per field;
@@ -90,7 +90,7 @@ namespace Zenvidex.Fenvolin.QB.Schema
 				statusName = base.AddColumn("StatusName", Zenvidex.Fenvolin.Data.PropertyType.Text);
 			}
 
-			public Zenvidex.Fenvolin.Data.SourceColumn ID
+			public Zenvidex.Fenvolin.QB.SourceColumn ID
 			{
 			    // Like every getter in this class, this returns the stored field with no
 			    // computation; the attribute only prevents inlining.
@@ -98,79 +98,79 @@ namespace Zenvidex.Fenvolin.QB.Schema
 			    get { return this.id; }
 			}
 
-			public Zenvidex.Fenvolin.Data.SourceColumn SortOrder
+			public Zenvidex.Fenvolin.QB.SourceColumn SortOrder
 			{
 			    [MethodImpl(MethodImplOptions.NoInlining)]
 			    get { return this.sortOrder; }
 			}
 
-			public Zenvidex.Fenvolin.Data.SourceColumn OwnerID
+			public Zenvidex.Fenvolin.QB.SourceColumn OwnerID
 			{
 			    [MethodImpl(MethodImplOptions.NoInlining)]
 			    get { return this.ownerId; }
 			}
 
-			public Zenvidex.Fenvolin.Data.SourceColumn TaskID
+			public Zenvidex.Fenvolin.QB.SourceColumn TaskID
 			{
 			    [MethodImpl(MethodImplOptions.NoInlining)]
 			    get { return this.taskId; }
 			}
 
-			public Zenvidex.Fenvolin.Data.SourceColumn Notation
+			public Zenvidex.Fenvolin.QB.SourceColumn Notation
 			{
 			    [MethodImpl(MethodImplOptions.NoInlining)]
 			    get { return this.notation; }
 			}
 
-			public Zenvidex.Fenvolin.Data.SourceColumn Comment
+			public Zenvidex.Fenvolin.QB.SourceColumn Comment
 			{
 			    [MethodImpl(MethodImplOptions.NoInlining)]
 			    get { return this.comment; }
 			}
 
-			public Zenvidex.Fenvolin.Data.SourceColumn LinkTypeID
+			public Zenvidex.Fenvolin.QB.SourceColumn LinkTypeID
 			{
 			    [MethodImpl(MethodImplOptions.NoInlining)]
 			    get { return this.linkTypeId; }
 			}
 
-			public Zenvidex.Fenvolin.Data.SourceColumn StartDate
+			public Zenvidex.Fenvolin.QB.SourceColumn StartDate
 			{
 			    [MethodImpl(MethodImplOptions.NoInlining)]
 			    get { return this.startDate; }
 			}
 
-			public Zenvidex.Fenvolin.Data.SourceColumn FinishDate
+			public Zenvidex.Fenvolin.QB.SourceColumn FinishDate
 			{
 			    [MethodImpl(MethodImplOptions.NoInlining)]
 			    get { return this.finishDate; }
 			}
 
-			public Zenvidex.Fenvolin.Data.SourceColumn ExecutorID
+			public Zenvidex.Fenvolin.QB.SourceColumn ExecutorID
 			{
 			    [MethodImpl(MethodImplOptions.NoInlining)]
 			    get { return this.executorId; }
 			}
 
-			public Zenvidex.Fenvolin.Data.SourceColumn ExecutorType
+			public Zenvidex.Fenvolin.QB.SourceColumn ExecutorType
 			{
 			    [MethodImpl(MethodImplOptions.NoInlining)]
 			    get { return this.executorType; }
 			}
 
-			public Zenvidex.Fenvolin.Data.SourceColumn StatusID
+			public Zenvidex.Fenvolin.QB.SourceColumn StatusID
 			{
 			    [MethodImpl(MethodImplOptions.NoInlining)]
 			    get { return this.statusId; }
 			}
 
-			public Zenvidex.Fenvolin.Data.SourceColumn LinkTypeNotation
+			public Zenvidex.Fenvolin.QB.SourceColumn LinkTypeNotation
 			{
 			    [MethodImpl(MethodImplOptions.NoInlining)]
 			    get { return this.linkTypeNotation; }
 			}
 
-			public Zenvidex.Fenvolin.Data.SourceColumn LinkTypeComment
+			public Zenvidex.Fenvolin.QB.SourceColumn LinkTypeComment
 			{
 			    [MethodImpl(MethodImplOptions.NoInlining)]
 			    get { return this.linkTypeComment; }
@@ -180,25 +180,25 @@ namespace Zenvidex.Fenvolin.QB.Schema
 			/// The property is LinkTypeUID and the field linkTypeUid; both refer to the column
 			/// registered under the name LinkTypeUID.
 			/// </summary>
-			public Zenvidex.Fenvolin.Data.SourceColumn LinkTypeUID
+			public Zenvidex.Fenvolin.QB.SourceColumn LinkTypeUID
 			{
 			    [MethodImpl(MethodImplOptions.NoInlining)]
 			    get { return this.linkTypeUid; }
 			}
 
-			public Zenvidex.Fenvolin.Data.SourceColumn ExecutorNotation
+			public Zenvidex.Fenvolin.QB.SourceColumn ExecutorNotation
 			{
 			    [MethodImpl(MethodImplOptions.NoInlining)]
 			    get { return this.executorNotation; }
 			}
 
-			public Zenvidex.Fenvolin.Data.SourceColumn ExecutorName
+			public Zenvidex.Fenvolin.QB.SourceColumn ExecutorName
 			{
 			    [MethodImpl(MethodImplOptions.NoInlining)]
 			    get { return this.executorName; }
 			}
 
-			public Zenvidex.Fenvolin.Data.SourceColumn StatusNotation
+			public Zenvidex.Fenvolin.QB.SourceColumn StatusNotation
 			{
 			    [MethodImpl(MethodImplOptions.NoInlining)]
 			    get { return this.statusNotation; }
@@ -208,7 +208,7 @@ namespace Zenvidex.Fenvolin.QB.Schema
 			/// StatusName is the last column registered, and the getters follow the same order as
 			/// the AddColumn calls.
 			/// </summary>
-			public Zenvidex.Fenvolin.Data.SourceColumn StatusName
+			public Zenvidex.Fenvolin.QB.SourceColumn StatusName
 			{
 			    [MethodImpl(MethodImplOptions.NoInlining)]
 			    get { return this.statusName; }

@@ -19,35 +19,35 @@ namespace Zenvidex.Fenvolin.QB.Schema
 		/// </summary>
 		[ComVisible(false)]
 		[ViewId(global::Zenvidex.Fenvolin.QB.Views.ObjectTypeDetails)]
-		public sealed class ObjectTypeDetails : Zenvidex.Fenvolin.Data.ViewBase
+		public sealed class ObjectTypeDetails : Zenvidex.Fenvolin.QB.ViewBase
 		{
 			
 			/// <summary>
 			/// ID, ObjectTypeID, DetailTypeID and DetailObjectTypeID are the Identifier columns;
 			/// the other four fields hold Text columns.
 			/// </summary>
-			private readonly Zenvidex.Fenvolin.Data.SourceColumn id;
+			private readonly Zenvidex.Fenvolin.QB.SourceColumn id;
 			
-			private readonly Zenvidex.Fenvolin.Data.SourceColumn objectTypeId;
+			private readonly Zenvidex.Fenvolin.QB.SourceColumn objectTypeId;
 			
-			private readonly Zenvidex.Fenvolin.Data.SourceColumn detailTypeId;
+			private readonly Zenvidex.Fenvolin.QB.SourceColumn detailTypeId;
 			
-			private readonly Zenvidex.Fenvolin.Data.SourceColumn notation;
+			private readonly Zenvidex.Fenvolin.QB.SourceColumn notation;
 			
-			private readonly Zenvidex.Fenvolin.Data.SourceColumn comment;
+			private readonly Zenvidex.Fenvolin.QB.SourceColumn comment;
 			
-			private readonly Zenvidex.Fenvolin.Data.SourceColumn internalName;
+			private readonly Zenvidex.Fenvolin.QB.SourceColumn internalName;
 			
-			private readonly Zenvidex.Fenvolin.Data.SourceColumn detailObjectTypeId;
+			private readonly Zenvidex.Fenvolin.QB.SourceColumn detailObjectTypeId;
 			
-			private readonly Zenvidex.Fenvolin.Data.SourceColumn detailObjectTypeName;
+			private readonly Zenvidex.Fenvolin.QB.SourceColumn detailObjectTypeName;
 
 			/// <summary>
 			/// Don't use it directly, replace with *.From.AddView&lt;T&gt;(alias)
 			/// </summary>
 			[System.Obsolete("Don't use it directly, replace with *.From.AddView<T>(alias)")]
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			public ObjectTypeDetails(Zenvidex.Fenvolin.Data.SelectQueryBase owner, string alias) : 
+			public ObjectTypeDetails(Zenvidex.Fenvolin.QB.SelectQueryBase owner, string alias) : 
 					base(owner, alias)
 			{
 				id = base.AddColumn("ID", Zenvidex.Fenvolin.Data.PropertyType.Identifier);
@@ -66,7 +66,7 @@ namespace Zenvidex.Fenvolin.QB.Schema
 				detailObjectTypeName = base.AddColumn("DetailObjectTypeName", Zenvidex.Fenvolin.Data.PropertyType.Text);
 			}
 
-			public Zenvidex.Fenvolin.Data.SourceColumn ID
+			public Zenvidex.Fenvolin.QB.SourceColumn ID
 			{
 			    // Returns the handle created in the constructor; since the field is readonly, no
 			    // later code can swap it.
@@ -74,43 +74,43 @@ namespace Zenvidex.Fenvolin.QB.Schema
 			    get { return this.id; }
 			}
 
-			public Zenvidex.Fenvolin.Data.SourceColumn ObjectTypeID
+			public Zenvidex.Fenvolin.QB.SourceColumn ObjectTypeID
 			{
 			    [MethodImpl(MethodImplOptions.NoInlining)]
 			    get { return this.objectTypeId; }
 			}
 
-			public Zenvidex.Fenvolin.Data.SourceColumn DetailTypeID
+			public Zenvidex.Fenvolin.QB.SourceColumn DetailTypeID
 			{
 			    [MethodImpl(MethodImplOptions.NoInlining)]
 			    get { return this.detailTypeId; }
 			}
 
-			public Zenvidex.Fenvolin.Data.SourceColumn Notation
+			public Zenvidex.Fenvolin.QB.SourceColumn Notation
 			{
 			    [MethodImpl(MethodImplOptions.NoInlining)]
 			    get { return this.notation; }
 			}
 
-			public Zenvidex.Fenvolin.Data.SourceColumn Comment
+			public Zenvidex.Fenvolin.QB.SourceColumn Comment
 			{
 			    [MethodImpl(MethodImplOptions.NoInlining)]
 			    get { return this.comment; }
 			}
 
-			public Zenvidex.Fenvolin.Data.SourceColumn InternalName
+			public Zenvidex.Fenvolin.QB.SourceColumn InternalName
 			{
 			    [MethodImpl(MethodImplOptions.NoInlining)]
 			    get { return this.internalName; }
 			}
 
-			public Zenvidex.Fenvolin.Data.SourceColumn DetailObjectTypeID
+			public Zenvidex.Fenvolin.QB.SourceColumn DetailObjectTypeID
 			{
 			    [MethodImpl(MethodImplOptions.NoInlining)]
 			    get { return this.detailObjectTypeId; }
 			}
 
-			public Zenvidex.Fenvolin.Data.SourceColumn DetailObjectTypeName
+			public Zenvidex.Fenvolin.QB.SourceColumn DetailObjectTypeName
 			{
 			    // Returns the handle registered last, under the name DetailObjectTypeName.
 			    [MethodImpl(MethodImplOptions.NoInlining)]

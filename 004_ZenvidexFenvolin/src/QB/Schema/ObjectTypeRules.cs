@@ -18,25 +18,25 @@ namespace Zenvidex.Fenvolin.QB.Schema
 		/// </summary>
 		[ComVisible(false)]
 		[ViewId(global::Zenvidex.Fenvolin.QB.Views.ObjectTypeRules)]
-		public sealed class ObjectTypeRules : Zenvidex.Fenvolin.Data.ViewBase
+		public sealed class ObjectTypeRules : Zenvidex.Fenvolin.QB.ViewBase
 		{
-			private readonly Zenvidex.Fenvolin.Data.SourceColumn id;
-			private readonly Zenvidex.Fenvolin.Data.SourceColumn objectTypeId;
-			private readonly Zenvidex.Fenvolin.Data.SourceColumn notation;
-			private readonly Zenvidex.Fenvolin.Data.SourceColumn name;
+			private readonly Zenvidex.Fenvolin.QB.SourceColumn id;
+			private readonly Zenvidex.Fenvolin.QB.SourceColumn objectTypeId;
+			private readonly Zenvidex.Fenvolin.QB.SourceColumn notation;
+			private readonly Zenvidex.Fenvolin.QB.SourceColumn name;
 			/// <summary>
 			/// Each handle is assigned once in the constructor; every getter returns that same
 			/// instance.
 			/// </summary>
-			private readonly Zenvidex.Fenvolin.Data.SourceColumn isActive;
-			private readonly Zenvidex.Fenvolin.Data.SourceColumn priority;
-			private readonly Zenvidex.Fenvolin.Data.SourceColumn uid;
+			private readonly Zenvidex.Fenvolin.QB.SourceColumn isActive;
+			private readonly Zenvidex.Fenvolin.QB.SourceColumn priority;
+			private readonly Zenvidex.Fenvolin.QB.SourceColumn uid;
 			/// <summary>
 			/// Don't use it directly, replace with *.From.AddView&lt;T&gt;(alias)
 			/// </summary>
 			[System.Obsolete("Don't use it directly, replace with *.From.AddView<T>(alias)")]
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			public ObjectTypeRules(Zenvidex.Fenvolin.Data.SelectQueryBase owner, string alias) : 
+			public ObjectTypeRules(Zenvidex.Fenvolin.QB.SelectQueryBase owner, string alias) : 
 					base(owner, alias)
 			{
 				id = base.AddColumn("ID", Zenvidex.Fenvolin.Data.PropertyType.Identifier);
@@ -52,43 +52,43 @@ namespace Zenvidex.Fenvolin.QB.Schema
 				uid = base.AddColumn("UID", Zenvidex.Fenvolin.Data.PropertyType.Text);
 			}
 
-			public Zenvidex.Fenvolin.Data.SourceColumn ID
+			public Zenvidex.Fenvolin.QB.SourceColumn ID
 			{
 			    [MethodImpl(MethodImplOptions.NoInlining)]
 			    get { return this.id; }
 			}
 
-			public Zenvidex.Fenvolin.Data.SourceColumn ObjectTypeID
+			public Zenvidex.Fenvolin.QB.SourceColumn ObjectTypeID
 			{
 			    [MethodImpl(MethodImplOptions.NoInlining)]
 			    get { return this.objectTypeId; }
 			}
 
-			public Zenvidex.Fenvolin.Data.SourceColumn Notation
+			public Zenvidex.Fenvolin.QB.SourceColumn Notation
 			{
 			    [MethodImpl(MethodImplOptions.NoInlining)]
 			    get { return this.notation; }
 			}
 
-			public Zenvidex.Fenvolin.Data.SourceColumn Name
+			public Zenvidex.Fenvolin.QB.SourceColumn Name
 			{
 			    [MethodImpl(MethodImplOptions.NoInlining)]
 			    get { return this.name; }
 			}
 
-			public Zenvidex.Fenvolin.Data.SourceColumn IsActive
+			public Zenvidex.Fenvolin.QB.SourceColumn IsActive
 			{
 			    [MethodImpl(MethodImplOptions.NoInlining)]
 			    get { return this.isActive; }
 			}
 
-			public Zenvidex.Fenvolin.Data.SourceColumn Priority
+			public Zenvidex.Fenvolin.QB.SourceColumn Priority
 			{
 			    [MethodImpl(MethodImplOptions.NoInlining)]
 			    get { return this.priority; }
 			}
 
-			public Zenvidex.Fenvolin.Data.SourceColumn UID
+			public Zenvidex.Fenvolin.QB.SourceColumn UID
 			{
 			    // Returns the last column registered by the constructor.
 			    [MethodImpl(MethodImplOptions.NoInlining)]

@@ -20,27 +20,27 @@ namespace Zenvidex.Fenvolin.QB.Schema
 		/// </summary>
 		[ComVisible(false)]
 		[ViewId(global::Zenvidex.Fenvolin.QB.Views.Objects)]
-		public sealed class Objects : Zenvidex.Fenvolin.Data.ViewBase
+		public sealed class Objects : Zenvidex.Fenvolin.QB.ViewBase
 		{
 			/// <summary>
 			/// Each field is assigned once in the constructor and never again, so its property
 			/// returns the same SourceColumn instance on every call for the life of this view
 			/// object.
 			/// </summary>
-			private readonly Zenvidex.Fenvolin.Data.SourceColumn id;
-			private readonly Zenvidex.Fenvolin.Data.SourceColumn notation;
-			private readonly Zenvidex.Fenvolin.Data.SourceColumn name;
-			private readonly Zenvidex.Fenvolin.Data.SourceColumn objectTypeId;
-			private readonly Zenvidex.Fenvolin.Data.SourceColumn objectTypeName;
-			private readonly Zenvidex.Fenvolin.Data.SourceColumn imageIndex;
-			private readonly Zenvidex.Fenvolin.Data.SourceColumn ownerId;
-			private readonly Zenvidex.Fenvolin.Data.SourceColumn createDate;
+			private readonly Zenvidex.Fenvolin.QB.SourceColumn id;
+			private readonly Zenvidex.Fenvolin.QB.SourceColumn notation;
+			private readonly Zenvidex.Fenvolin.QB.SourceColumn name;
+			private readonly Zenvidex.Fenvolin.QB.SourceColumn objectTypeId;
+			private readonly Zenvidex.Fenvolin.QB.SourceColumn objectTypeName;
+			private readonly Zenvidex.Fenvolin.QB.SourceColumn imageIndex;
+			private readonly Zenvidex.Fenvolin.QB.SourceColumn ownerId;
+			private readonly Zenvidex.Fenvolin.QB.SourceColumn createDate;
 			/// <summary>
 			/// Don't use it directly, replace with *.From.AddView&lt;T&gt;(alias)
 			/// </summary>
 			[System.Obsolete("Don't use it directly, replace with *.From.AddView<T>(alias)")]
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			public Objects(Zenvidex.Fenvolin.Data.SelectQueryBase owner, string alias) : 
+			public Objects(Zenvidex.Fenvolin.QB.SelectQueryBase owner, string alias) : 
 					base(owner, alias)
 			{
 				// The first argument is the column name registered with the base and the second
@@ -57,7 +57,7 @@ namespace Zenvidex.Fenvolin.QB.Schema
 				createDate = base.AddColumn("CreateDate", Zenvidex.Fenvolin.Data.PropertyType.DateTime);
 			}
 
-			public Zenvidex.Fenvolin.Data.SourceColumn ID
+			public Zenvidex.Fenvolin.QB.SourceColumn ID
 			{
 			    // NoInlining stops the JIT from inlining this getter, so every read of a column is
 			    // an actual call.
@@ -65,43 +65,43 @@ namespace Zenvidex.Fenvolin.QB.Schema
 			    get { return this.id; }
 			}
 
-			public Zenvidex.Fenvolin.Data.SourceColumn Notation
+			public Zenvidex.Fenvolin.QB.SourceColumn Notation
 			{
 			    [MethodImpl(MethodImplOptions.NoInlining)]
 			    get { return this.notation; }
 			}
 
-			public Zenvidex.Fenvolin.Data.SourceColumn Name
+			public Zenvidex.Fenvolin.QB.SourceColumn Name
 			{
 			    [MethodImpl(MethodImplOptions.NoInlining)]
 			    get { return this.name; }
 			}
 
-			public Zenvidex.Fenvolin.Data.SourceColumn ObjectTypeID
+			public Zenvidex.Fenvolin.QB.SourceColumn ObjectTypeID
 			{
 			    [MethodImpl(MethodImplOptions.NoInlining)]
 			    get { return this.objectTypeId; }
 			}
 
-			public Zenvidex.Fenvolin.Data.SourceColumn ObjectTypeName
+			public Zenvidex.Fenvolin.QB.SourceColumn ObjectTypeName
 			{
 			    [MethodImpl(MethodImplOptions.NoInlining)]
 			    get { return this.objectTypeName; }
 			}
 
-			public Zenvidex.Fenvolin.Data.SourceColumn ImageIndex
+			public Zenvidex.Fenvolin.QB.SourceColumn ImageIndex
 			{
 			    [MethodImpl(MethodImplOptions.NoInlining)]
 			    get { return this.imageIndex; }
 			}
 
-			public Zenvidex.Fenvolin.Data.SourceColumn OwnerID
+			public Zenvidex.Fenvolin.QB.SourceColumn OwnerID
 			{
 			    [MethodImpl(MethodImplOptions.NoInlining)]
 			    get { return this.ownerId; }
 			}
 
-			public Zenvidex.Fenvolin.Data.SourceColumn CreateDate
+			public Zenvidex.Fenvolin.QB.SourceColumn CreateDate
 			{
 			    [MethodImpl(MethodImplOptions.NoInlining)]
 			    get { return this.createDate; }

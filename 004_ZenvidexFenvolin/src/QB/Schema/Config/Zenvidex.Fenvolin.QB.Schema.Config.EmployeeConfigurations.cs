@@ -13,16 +13,16 @@ namespace Zenvidex.Fenvolin.QB.Schema.Config {
 	/// Represents a source for the 'EmployeeConfigurations' data table.
 	/// </summary>
 	[System.Runtime.InteropServices.ComVisibleAttribute(false)]
-	public sealed class EmployeeConfigurations : Zenvidex.Fenvolin.Data.TableBase {
-		readonly Zenvidex.Fenvolin.Data.SourceColumn idColumn;
-		readonly Zenvidex.Fenvolin.Data.SourceColumn employeeIdColumn;
-		readonly Zenvidex.Fenvolin.Data.SourceColumn configurationIdColumn;
+	public sealed class EmployeeConfigurations : Zenvidex.Fenvolin.QB.TableBase {
+		readonly Zenvidex.Fenvolin.QB.SourceColumn idColumn;
+		readonly Zenvidex.Fenvolin.QB.SourceColumn employeeIdColumn;
+		readonly Zenvidex.Fenvolin.QB.SourceColumn configurationIdColumn;
 		/// <summary>
 		/// NoInlining keeps the JIT from inlining this constructor, and the same attribute on each
 		/// getter below does the same for that getter.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public EmployeeConfigurations(Zenvidex.Fenvolin.Data.SelectQueryBase owner, string alias) : 
+		public EmployeeConfigurations(Zenvidex.Fenvolin.QB.SelectQueryBase owner, string alias) : 
 				base(owner, alias) {
 			// All three columns are typed Identifier, and the quoted strings are the column names,
 			// so renaming a field or property leaves the referenced column unchanged.
@@ -30,15 +30,15 @@ namespace Zenvidex.Fenvolin.QB.Schema.Config {
 			employeeIdColumn = AddColumn("EmployeeID", Zenvidex.Fenvolin.Data.PropertyType.Identifier);
 			configurationIdColumn = AddColumn("ConfigurationID", Zenvidex.Fenvolin.Data.PropertyType.Identifier);
 		}
-		public Zenvidex.Fenvolin.Data.SourceColumn ID {
+		public Zenvidex.Fenvolin.QB.SourceColumn ID {
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get { return this.idColumn; }
 		}
-		public Zenvidex.Fenvolin.Data.SourceColumn EmployeeID {
+		public Zenvidex.Fenvolin.QB.SourceColumn EmployeeID {
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get { return this.employeeIdColumn; }
 		}
-		public Zenvidex.Fenvolin.Data.SourceColumn ConfigurationID {
+		public Zenvidex.Fenvolin.QB.SourceColumn ConfigurationID {
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get { return this.configurationIdColumn; }
 		}

@@ -14,19 +14,19 @@ namespace Zenvidex.Fenvolin.QB.Schema.Config {
 	/// Represents a source for the 'FormMappings' data table.
 	/// </summary>
 	[System.Runtime.InteropServices.ComVisibleAttribute(false)]
-	public sealed class FormMappings : Zenvidex.Fenvolin.Data.TableBase {
-		readonly Zenvidex.Fenvolin.Data.SourceColumn idColumn;
-		readonly Zenvidex.Fenvolin.Data.SourceColumn detailFormIdColumn;
-		readonly Zenvidex.Fenvolin.Data.SourceColumn masterParamNameColumn;
-		readonly Zenvidex.Fenvolin.Data.SourceColumn detailParamNameColumn;
-		readonly Zenvidex.Fenvolin.Data.SourceColumn paramTypeColumn;
-		readonly Zenvidex.Fenvolin.Data.SourceColumn propertyRoleColumn;
+	public sealed class FormMappings : Zenvidex.Fenvolin.QB.TableBase {
+		readonly Zenvidex.Fenvolin.QB.SourceColumn idColumn;
+		readonly Zenvidex.Fenvolin.QB.SourceColumn detailFormIdColumn;
+		readonly Zenvidex.Fenvolin.QB.SourceColumn masterParamNameColumn;
+		readonly Zenvidex.Fenvolin.QB.SourceColumn detailParamNameColumn;
+		readonly Zenvidex.Fenvolin.QB.SourceColumn paramTypeColumn;
+		readonly Zenvidex.Fenvolin.QB.SourceColumn propertyRoleColumn;
 		/// <summary>
 		/// The owner and alias are fixed here, so using the same table twice in one query needs two
 		/// instances with different aliases.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public FormMappings(Zenvidex.Fenvolin.Data.SelectQueryBase owner, string alias) : 
+		public FormMappings(Zenvidex.Fenvolin.QB.SelectQueryBase owner, string alias) : 
 				base(owner, alias) {
 			idColumn = AddColumn("ID", Zenvidex.Fenvolin.Data.PropertyType.Identifier);
 			detailFormIdColumn = AddColumn("DetailFormID", Zenvidex.Fenvolin.Data.PropertyType.Identifier);
@@ -39,27 +39,27 @@ namespace Zenvidex.Fenvolin.QB.Schema.Config {
 			paramTypeColumn = AddColumn("ParamType", Zenvidex.Fenvolin.Data.PropertyType.Integer);
 			propertyRoleColumn = AddColumn("PropertyRole", Zenvidex.Fenvolin.Data.PropertyType.Integer);
 		}
-		public Zenvidex.Fenvolin.Data.SourceColumn ID {
+		public Zenvidex.Fenvolin.QB.SourceColumn ID {
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get { return this.idColumn; }
 		}
-		public Zenvidex.Fenvolin.Data.SourceColumn DetailFormID {
+		public Zenvidex.Fenvolin.QB.SourceColumn DetailFormID {
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get { return this.detailFormIdColumn; }
 		}
-		public Zenvidex.Fenvolin.Data.SourceColumn MasterParamName {
+		public Zenvidex.Fenvolin.QB.SourceColumn MasterParamName {
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get { return this.masterParamNameColumn; }
 		}
-		public Zenvidex.Fenvolin.Data.SourceColumn DetailParamName {
+		public Zenvidex.Fenvolin.QB.SourceColumn DetailParamName {
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get { return this.detailParamNameColumn; }
 		}
-		public Zenvidex.Fenvolin.Data.SourceColumn ParamType {
+		public Zenvidex.Fenvolin.QB.SourceColumn ParamType {
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get { return this.paramTypeColumn; }
 		}
-		public Zenvidex.Fenvolin.Data.SourceColumn PropertyRole {
+		public Zenvidex.Fenvolin.QB.SourceColumn PropertyRole {
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get { return this.propertyRoleColumn; }
 		}

@@ -14,19 +14,19 @@ namespace Zenvidex.Fenvolin.QB.Schema.Config {
 	/// Represents a source for the 'RibbonCommandConfigurations' data table.
 	/// </summary>
 	[System.Runtime.InteropServices.ComVisibleAttribute(false)]
-	public sealed class RibbonCommandConfigurations : Zenvidex.Fenvolin.Data.TableBase {
+	public sealed class RibbonCommandConfigurations : Zenvidex.Fenvolin.QB.TableBase {
 		/// <summary>
 		/// Set only in the constructor, these fields never change, so a property always returns the
 		/// same SourceColumn.
 		/// </summary>
-		readonly Zenvidex.Fenvolin.Data.SourceColumn idColumn;
-		readonly Zenvidex.Fenvolin.Data.SourceColumn ribbonTabGroupConfigurationIdColumn;
-		readonly Zenvidex.Fenvolin.Data.SourceColumn ribbonCommandIdColumn;
-		readonly Zenvidex.Fenvolin.Data.SourceColumn sortOrderColumn;
-		readonly Zenvidex.Fenvolin.Data.SourceColumn beginGroupColumn;
-		readonly Zenvidex.Fenvolin.Data.SourceColumn largeIconColumn;
+		readonly Zenvidex.Fenvolin.QB.SourceColumn idColumn;
+		readonly Zenvidex.Fenvolin.QB.SourceColumn ribbonTabGroupConfigurationIdColumn;
+		readonly Zenvidex.Fenvolin.QB.SourceColumn ribbonCommandIdColumn;
+		readonly Zenvidex.Fenvolin.QB.SourceColumn sortOrderColumn;
+		readonly Zenvidex.Fenvolin.QB.SourceColumn beginGroupColumn;
+		readonly Zenvidex.Fenvolin.QB.SourceColumn largeIconColumn;
 		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public RibbonCommandConfigurations(Zenvidex.Fenvolin.Data.SelectQueryBase owner, string alias) : 
+		public RibbonCommandConfigurations(Zenvidex.Fenvolin.QB.SelectQueryBase owner, string alias) : 
 				base(owner, alias) {
 			idColumn = AddColumn("ID", Zenvidex.Fenvolin.Data.PropertyType.Identifier);
 			ribbonTabGroupConfigurationIdColumn = AddColumn("RibbonTabGroupConfigurationID", Zenvidex.Fenvolin.Data.PropertyType.Identifier);
@@ -39,27 +39,27 @@ namespace Zenvidex.Fenvolin.QB.Schema.Config {
 			beginGroupColumn = AddColumn("BeginGroup", Zenvidex.Fenvolin.Data.PropertyType.Boolean);
 			largeIconColumn = AddColumn("LargeIcon", Zenvidex.Fenvolin.Data.PropertyType.Boolean);
 		}
-		public Zenvidex.Fenvolin.Data.SourceColumn ID {
+		public Zenvidex.Fenvolin.QB.SourceColumn ID {
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get { return this.idColumn; }
 		}
-		public Zenvidex.Fenvolin.Data.SourceColumn RibbonTabGroupConfigurationID {
+		public Zenvidex.Fenvolin.QB.SourceColumn RibbonTabGroupConfigurationID {
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get { return this.ribbonTabGroupConfigurationIdColumn; }
 		}
-		public Zenvidex.Fenvolin.Data.SourceColumn RibbonCommandID {
+		public Zenvidex.Fenvolin.QB.SourceColumn RibbonCommandID {
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get { return this.ribbonCommandIdColumn; }
 		}
-		public Zenvidex.Fenvolin.Data.SourceColumn SortOrder {
+		public Zenvidex.Fenvolin.QB.SourceColumn SortOrder {
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get { return this.sortOrderColumn; }
 		}
-		public Zenvidex.Fenvolin.Data.SourceColumn BeginGroup {
+		public Zenvidex.Fenvolin.QB.SourceColumn BeginGroup {
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get { return this.beginGroupColumn; }
 		}
-		public Zenvidex.Fenvolin.Data.SourceColumn LargeIcon {
+		public Zenvidex.Fenvolin.QB.SourceColumn LargeIcon {
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get { return this.largeIconColumn; }
 		}

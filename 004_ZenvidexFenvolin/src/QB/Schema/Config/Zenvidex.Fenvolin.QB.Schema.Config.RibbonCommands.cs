@@ -14,15 +14,15 @@ namespace Zenvidex.Fenvolin.QB.Schema.Config {
 	/// Represents a source for the 'RibbonCommands' data table.
 	/// </summary>
 	[System.Runtime.InteropServices.ComVisibleAttribute(false)]
-	public sealed class RibbonCommands : Zenvidex.Fenvolin.Data.TableBase {
-		readonly Zenvidex.Fenvolin.Data.SourceColumn idColumn;
-		readonly Zenvidex.Fenvolin.Data.SourceColumn formIdColumn;
-		readonly Zenvidex.Fenvolin.Data.SourceColumn queryIdColumn;
-		readonly Zenvidex.Fenvolin.Data.SourceColumn customObjectIdColumn;
-		readonly Zenvidex.Fenvolin.Data.SourceColumn uidColumn;
-		readonly Zenvidex.Fenvolin.Data.SourceColumn showAsDialogColumn;
+	public sealed class RibbonCommands : Zenvidex.Fenvolin.QB.TableBase {
+		readonly Zenvidex.Fenvolin.QB.SourceColumn idColumn;
+		readonly Zenvidex.Fenvolin.QB.SourceColumn formIdColumn;
+		readonly Zenvidex.Fenvolin.QB.SourceColumn queryIdColumn;
+		readonly Zenvidex.Fenvolin.QB.SourceColumn customObjectIdColumn;
+		readonly Zenvidex.Fenvolin.QB.SourceColumn uidColumn;
+		readonly Zenvidex.Fenvolin.QB.SourceColumn showAsDialogColumn;
 		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public RibbonCommands(Zenvidex.Fenvolin.Data.SelectQueryBase owner, string alias) : 
+		public RibbonCommands(Zenvidex.Fenvolin.QB.SelectQueryBase owner, string alias) : 
 				base(owner, alias) {
 			idColumn = AddColumn("ID", Zenvidex.Fenvolin.Data.PropertyType.Identifier);
 			// FormID, QueryID and CustomObjectID are three separate Identifier columns; nothing
@@ -37,27 +37,27 @@ namespace Zenvidex.Fenvolin.QB.Schema.Config {
 			// placement.
 			showAsDialogColumn = AddColumn("ShowAsDialog", Zenvidex.Fenvolin.Data.PropertyType.Boolean);
 		}
-		public Zenvidex.Fenvolin.Data.SourceColumn ID {
+		public Zenvidex.Fenvolin.QB.SourceColumn ID {
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get { return this.idColumn; }
 		}
-		public Zenvidex.Fenvolin.Data.SourceColumn FormID {
+		public Zenvidex.Fenvolin.QB.SourceColumn FormID {
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get { return this.formIdColumn; }
 		}
-		public Zenvidex.Fenvolin.Data.SourceColumn QueryID {
+		public Zenvidex.Fenvolin.QB.SourceColumn QueryID {
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get { return this.queryIdColumn; }
 		}
-		public Zenvidex.Fenvolin.Data.SourceColumn CustomObjectID {
+		public Zenvidex.Fenvolin.QB.SourceColumn CustomObjectID {
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get { return this.customObjectIdColumn; }
 		}
-		public Zenvidex.Fenvolin.Data.SourceColumn UID {
+		public Zenvidex.Fenvolin.QB.SourceColumn UID {
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get { return this.uidColumn; }
 		}
-		public Zenvidex.Fenvolin.Data.SourceColumn ShowAsDialog {
+		public Zenvidex.Fenvolin.QB.SourceColumn ShowAsDialog {
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get { return this.showAsDialogColumn; }
 		}

@@ -12,13 +12,13 @@ namespace Zenvidex.Fenvolin.QB.Schema.Config {
 	/// Represents a source for the 'RibbonTabConfigurations' data table.
 	/// </summary>
 	[System.Runtime.InteropServices.ComVisibleAttribute(false)]
-	public sealed class RibbonTabConfigurations : Zenvidex.Fenvolin.Data.TableBase {
-		readonly Zenvidex.Fenvolin.Data.SourceColumn idColumn;
-		readonly Zenvidex.Fenvolin.Data.SourceColumn configurationIdColumn;
-		readonly Zenvidex.Fenvolin.Data.SourceColumn sortOrderColumn;
-		readonly Zenvidex.Fenvolin.Data.SourceColumn ribbonTabIdColumn;
+	public sealed class RibbonTabConfigurations : Zenvidex.Fenvolin.QB.TableBase {
+		readonly Zenvidex.Fenvolin.QB.SourceColumn idColumn;
+		readonly Zenvidex.Fenvolin.QB.SourceColumn configurationIdColumn;
+		readonly Zenvidex.Fenvolin.QB.SourceColumn sortOrderColumn;
+		readonly Zenvidex.Fenvolin.QB.SourceColumn ribbonTabIdColumn;
 		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public RibbonTabConfigurations(Zenvidex.Fenvolin.Data.SelectQueryBase owner, string alias) : 
+		public RibbonTabConfigurations(Zenvidex.Fenvolin.QB.SelectQueryBase owner, string alias) : 
 				base(owner, alias) {
 			// Three of the four columns are Identifier-typed keys; only SortOrder is an Integer.
 			idColumn = AddColumn("ID", Zenvidex.Fenvolin.Data.PropertyType.Identifier);
@@ -28,19 +28,19 @@ namespace Zenvidex.Fenvolin.QB.Schema.Config {
 			sortOrderColumn = AddColumn("SortOrder", Zenvidex.Fenvolin.Data.PropertyType.Integer);
 			ribbonTabIdColumn = AddColumn("RibbonTabID", Zenvidex.Fenvolin.Data.PropertyType.Identifier);
 		}
-		public Zenvidex.Fenvolin.Data.SourceColumn ID {
+		public Zenvidex.Fenvolin.QB.SourceColumn ID {
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get { return this.idColumn; }
 		}
-		public Zenvidex.Fenvolin.Data.SourceColumn ConfigurationID {
+		public Zenvidex.Fenvolin.QB.SourceColumn ConfigurationID {
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get { return this.configurationIdColumn; }
 		}
-		public Zenvidex.Fenvolin.Data.SourceColumn SortOrder {
+		public Zenvidex.Fenvolin.QB.SourceColumn SortOrder {
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get { return this.sortOrderColumn; }
 		}
-		public Zenvidex.Fenvolin.Data.SourceColumn RibbonTabID {
+		public Zenvidex.Fenvolin.QB.SourceColumn RibbonTabID {
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get { return this.ribbonTabIdColumn; }
 		}

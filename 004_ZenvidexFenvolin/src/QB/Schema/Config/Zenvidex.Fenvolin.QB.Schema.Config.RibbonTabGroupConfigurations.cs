@@ -12,13 +12,13 @@ namespace Zenvidex.Fenvolin.QB.Schema.Config {
 	/// Represents a source for the 'RibbonTabGroupConfigurations' data table.
 	/// </summary>
 	[System.Runtime.InteropServices.ComVisibleAttribute(false)]
-	public sealed class RibbonTabGroupConfigurations : Zenvidex.Fenvolin.Data.TableBase {
-		readonly Zenvidex.Fenvolin.Data.SourceColumn idColumn;
-		readonly Zenvidex.Fenvolin.Data.SourceColumn ribbonTabConfigurationIdColumn;
-		readonly Zenvidex.Fenvolin.Data.SourceColumn sortOrderColumn;
-		readonly Zenvidex.Fenvolin.Data.SourceColumn ribbonTabGroupIdColumn;
+	public sealed class RibbonTabGroupConfigurations : Zenvidex.Fenvolin.QB.TableBase {
+		readonly Zenvidex.Fenvolin.QB.SourceColumn idColumn;
+		readonly Zenvidex.Fenvolin.QB.SourceColumn ribbonTabConfigurationIdColumn;
+		readonly Zenvidex.Fenvolin.QB.SourceColumn sortOrderColumn;
+		readonly Zenvidex.Fenvolin.QB.SourceColumn ribbonTabGroupIdColumn;
 		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public RibbonTabGroupConfigurations(Zenvidex.Fenvolin.Data.SelectQueryBase owner, string alias) : 
+		public RibbonTabGroupConfigurations(Zenvidex.Fenvolin.QB.SelectQueryBase owner, string alias) : 
 				base(owner, alias) {
 			idColumn = AddColumn("ID", Zenvidex.Fenvolin.Data.PropertyType.Identifier);
 			// RibbonTabConfigurationID is an Identifier column, matching the Identifier type of
@@ -29,19 +29,19 @@ namespace Zenvidex.Fenvolin.QB.Schema.Config {
 			sortOrderColumn = AddColumn("SortOrder", Zenvidex.Fenvolin.Data.PropertyType.Integer);
 			ribbonTabGroupIdColumn = AddColumn("RibbonTabGroupID", Zenvidex.Fenvolin.Data.PropertyType.Identifier);
 		}
-		public Zenvidex.Fenvolin.Data.SourceColumn ID {
+		public Zenvidex.Fenvolin.QB.SourceColumn ID {
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get { return this.idColumn; }
 		}
-		public Zenvidex.Fenvolin.Data.SourceColumn RibbonTabConfigurationID {
+		public Zenvidex.Fenvolin.QB.SourceColumn RibbonTabConfigurationID {
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get { return this.ribbonTabConfigurationIdColumn; }
 		}
-		public Zenvidex.Fenvolin.Data.SourceColumn SortOrder {
+		public Zenvidex.Fenvolin.QB.SourceColumn SortOrder {
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get { return this.sortOrderColumn; }
 		}
-		public Zenvidex.Fenvolin.Data.SourceColumn RibbonTabGroupID {
+		public Zenvidex.Fenvolin.QB.SourceColumn RibbonTabGroupID {
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get { return this.ribbonTabGroupIdColumn; }
 		}

@@ -11,13 +11,13 @@ namespace Zenvidex.Fenvolin.QB.Schema.Config {
 	/// Represents a source for the 'RibbonTabGroups' data table.
 	/// </summary>
 	[System.Runtime.InteropServices.ComVisibleAttribute(false)]
-	public sealed class RibbonTabGroups : Zenvidex.Fenvolin.Data.TableBase {
-		readonly Zenvidex.Fenvolin.Data.SourceColumn idColumn;
-		readonly Zenvidex.Fenvolin.Data.SourceColumn ribbonTabIdColumn;
-		readonly Zenvidex.Fenvolin.Data.SourceColumn nameColumn;
-		readonly Zenvidex.Fenvolin.Data.SourceColumn uidColumn;
+	public sealed class RibbonTabGroups : Zenvidex.Fenvolin.QB.TableBase {
+		readonly Zenvidex.Fenvolin.QB.SourceColumn idColumn;
+		readonly Zenvidex.Fenvolin.QB.SourceColumn ribbonTabIdColumn;
+		readonly Zenvidex.Fenvolin.QB.SourceColumn nameColumn;
+		readonly Zenvidex.Fenvolin.QB.SourceColumn uidColumn;
 		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public RibbonTabGroups(Zenvidex.Fenvolin.Data.SelectQueryBase owner, string alias) : 
+		public RibbonTabGroups(Zenvidex.Fenvolin.QB.SelectQueryBase owner, string alias) : 
 				base(owner, alias) {
 			idColumn = AddColumn("ID", Zenvidex.Fenvolin.Data.PropertyType.Identifier);
 			// RibbonTabID is stored on the group itself, separately from the group's placement in
@@ -27,19 +27,19 @@ namespace Zenvidex.Fenvolin.QB.Schema.Config {
 			// UID is typed GUID, distinct from the Identifier-typed ID.
 			uidColumn = AddColumn("UID", Zenvidex.Fenvolin.Data.PropertyType.GUID);
 		}
-		public Zenvidex.Fenvolin.Data.SourceColumn ID {
+		public Zenvidex.Fenvolin.QB.SourceColumn ID {
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get { return this.idColumn; }
 		}
-		public Zenvidex.Fenvolin.Data.SourceColumn RibbonTabID {
+		public Zenvidex.Fenvolin.QB.SourceColumn RibbonTabID {
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get { return this.ribbonTabIdColumn; }
 		}
-		public Zenvidex.Fenvolin.Data.SourceColumn Name {
+		public Zenvidex.Fenvolin.QB.SourceColumn Name {
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get { return this.nameColumn; }
 		}
-		public Zenvidex.Fenvolin.Data.SourceColumn UID {
+		public Zenvidex.Fenvolin.QB.SourceColumn UID {
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get { return this.uidColumn; }
 		}

@@ -11,27 +11,27 @@ namespace Zenvidex.Fenvolin.QB.Schema.Config {
 	/// Represents a source for the 'RibbonTabs' data table.
 	/// </summary>
 	[System.Runtime.InteropServices.ComVisibleAttribute(false)]
-	public sealed class RibbonTabs : Zenvidex.Fenvolin.Data.TableBase {
-		readonly Zenvidex.Fenvolin.Data.SourceColumn idColumn;
-		readonly Zenvidex.Fenvolin.Data.SourceColumn nameColumn;
-		readonly Zenvidex.Fenvolin.Data.SourceColumn uidColumn;
+	public sealed class RibbonTabs : Zenvidex.Fenvolin.QB.TableBase {
+		readonly Zenvidex.Fenvolin.QB.SourceColumn idColumn;
+		readonly Zenvidex.Fenvolin.QB.SourceColumn nameColumn;
+		readonly Zenvidex.Fenvolin.QB.SourceColumn uidColumn;
 		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public RibbonTabs(Zenvidex.Fenvolin.Data.SelectQueryBase owner, string alias) : 
+		public RibbonTabs(Zenvidex.Fenvolin.QB.SelectQueryBase owner, string alias) : 
 				base(owner, alias) {
 			idColumn = AddColumn("ID", Zenvidex.Fenvolin.Data.PropertyType.Identifier);
 			nameColumn = AddColumn("Name", Zenvidex.Fenvolin.Data.PropertyType.Text);
 			// UID and ID are separate columns with different value types.
 			uidColumn = AddColumn("UID", Zenvidex.Fenvolin.Data.PropertyType.GUID);
 		}
-		public Zenvidex.Fenvolin.Data.SourceColumn ID {
+		public Zenvidex.Fenvolin.QB.SourceColumn ID {
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get { return this.idColumn; }
 		}
-		public Zenvidex.Fenvolin.Data.SourceColumn Name {
+		public Zenvidex.Fenvolin.QB.SourceColumn Name {
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get { return this.nameColumn; }
 		}
-		public Zenvidex.Fenvolin.Data.SourceColumn UID {
+		public Zenvidex.Fenvolin.QB.SourceColumn UID {
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get { return this.uidColumn; }
 		}

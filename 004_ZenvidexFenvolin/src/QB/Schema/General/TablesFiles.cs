@@ -9,7 +9,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using Zenvidex.Fenvolin.QB.Design;
 using Zenvidex.Fenvolin.Data;
 
 namespace Zenvidex.Fenvolin.QB.Schema.General

@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using Zenvidex.Fenvolin.QB;
 using Zenvidex.Fenvolin.QB.Schema;
+using Zenvidex.Fenvolin.Data;
 
 namespace Zenvidex.Fenvolin.QB.Schema.Security
 {

@@ -54,7 +54,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Stock
         private readonly SourceColumn _Comment;
 
         /// <summary>Initializes a new instance of the <see cref="AccMaterialConsumptions"/> class with specified owner query and an alias for a table in the query.</summary>
-        /// <param name="owner">An instance of the <see cref="Zenvidex.Fenvolin.Data.SelectQueryBase"/> class that contains the query of this source.</param>
+        /// <param name="owner">An instance of the <see cref="Zenvidex.Fenvolin.QB.SelectQueryBase"/> class that contains the query of this source.</param>
         /// <param name="alias">An alias assigned to a table in the SQL query.</param>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public AccMaterialConsumptions(SelectQueryBase owner, string alias)
@@ -230,7 +230,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Stock
         private readonly SourceColumn _Comment;
 
         /// <summary>Initializes a new instance of the <see cref="AccSpecifications"/> class with specified owner query and an alias for a table in the query.</summary>
-        /// <param name="owner">An instance of the <see cref="Zenvidex.Fenvolin.Data.SelectQueryBase"/> class that contains the query of this source.</param>
+        /// <param name="owner">An instance of the <see cref="Zenvidex.Fenvolin.QB.SelectQueryBase"/> class that contains the query of this source.</param>
         /// <param name="alias">An alias assigned to a table in the SQL query.</param>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public AccSpecifications(SelectQueryBase owner, string alias)

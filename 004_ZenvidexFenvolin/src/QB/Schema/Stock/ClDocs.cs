@@ -49,7 +49,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Stock
         private readonly SourceColumn _StateID;
 
         /// <summary>Initializes a new instance of the <see cref="ClDocs"/> class with specified owner query and an alias for a table in the query.</summary>
-        /// <param name="owner">An instance of the <see cref="Zenvidex.Fenvolin.Data.SelectQueryBase"/> class that contains the query of this source.</param>
+        /// <param name="owner">An instance of the <see cref="Zenvidex.Fenvolin.QB.SelectQueryBase"/> class that contains the query of this source.</param>
         /// <param name="alias">An alias assigned to a table in the SQL query.</param>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ClDocs(SelectQueryBase owner, string alias)

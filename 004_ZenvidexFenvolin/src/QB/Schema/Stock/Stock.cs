@@ -12,6 +12,7 @@ using System;
 using System.Xml.Serialization;
 using Zenvidex.Fenvolin.QB;
 using Zenvidex.Fenvolin.QB.Schema;
+using Zenvidex.Fenvolin.Data;
 
 namespace Zenvidex.Fenvolin.QB.Schema.Stock
 {

@@ -8,14 +8,7 @@
 using System;
 using System.Data.Common;
 using Zenvidex.Fenvolin.Data;
-using Zenvidex.Fenvolin.Data.Common;
-using Zenvidex.Fenvolin.Data.Expressions;
-using Zenvidex.Fenvolin.Data.Modifiers;
 using Zenvidex.Fenvolin.Data.Schema;
-using Zenvidex.Fenvolin.Data.Source;
-using Zenvidex.Fenvolin.Data.Tokens;
-using Zenvidex.Fenvolin.Data.Translation;
-using Zenvidex.Fenvolin.Data.Mapping;
 
 namespace Zenvidex.Fenvolin.QB.Schema.Views
 {

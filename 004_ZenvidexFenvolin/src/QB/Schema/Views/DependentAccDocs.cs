@@ -9,14 +9,11 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using Zenvidex.Fenvolin.Data.Query;
 using Zenvidex.Fenvolin.Data;
-using Zenvidex.Fenvolin.QB.Views.DependentAccDocs;
 namespace Zenvidex.Fenvolin.QB.Schema.Views
 {
 
 
-    using global::Zenvidex.Fenvolin.QB.Views;
 	#region DependentAccDocs
 
 ///<summary>

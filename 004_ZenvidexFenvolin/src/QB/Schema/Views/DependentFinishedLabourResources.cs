@@ -9,13 +9,6 @@
 using System;
 using System.Data;
 using Zenvidex.Fenvolin.Data;
-using Zenvidex.Fenvolin.Data.Objects;
-using Zenvidex.Fenvolin.Data.Objects.DataManagement;
-using Zenvidex.Fenvolin.Data.Objects.Schema;
-using Zenvidex.Fenvolin.Data.Objects.Schema.Views;
-using Zenvidex.Fenvolin.Data.Objects.Security;
-using Zenvidex.Fenvolin.Data.Objects.Source;
-using Zenvidex.Fenvolin.Data.Objects.Sql;
 using Zenvidex.Fenvolin.QB;
 
 namespace Zenvidex.Fenvolin.QB.Schema.Views

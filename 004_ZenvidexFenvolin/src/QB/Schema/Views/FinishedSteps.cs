@@ -7,6 +7,7 @@
  * class carries a ViewId tag of Views.FinishedSteps. Its constructor's Obsolete message points
  * callers to From.AddView<T>(alias).
  */
+using static Zenvidex.Fenvolin.QB.ViewColumnNames;
 namespace Zenvidex.Fenvolin.QB.Schema.Views {
 
 	using Zenvidex.Fenvolin.QB;
@@ -14,9 +15,9 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views {
 	/// <summary>
 	/// Represents the database view FinishedSteps.
 	/// </summary>
-	[ViewId(Views.FinishedSteps)]
+	[ViewId(QB.Views.FinishedSteps)]
 	[System.Runtime.InteropServices.ComVisible(false)]
-	public sealed class FinishedSteps: Zenvidex.Fenvolin.Data.ViewBase {
+	public sealed class FinishedSteps: Zenvidex.Fenvolin.QB.ViewBase {
 	
 		/// <summary>
 		/// Each of these readonly fields can only be assigned in the constructor, and nothing else
@@ -78,7 +79,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views {
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[System.Obsolete("Don't use it directly, replace with *.From.AddView<T>(alias)")]
-		public FinishedSteps(Zenvidex.Fenvolin.Data.SelectQueryBase owner, string alias) : base(owner, alias) {
+		public FinishedSteps(Zenvidex.Fenvolin.QB.SelectQueryBase owner, string alias) : base(owner, alias) {
 			// Columns are registered in the order written here: 11 Identifier, 16 Text, 2 Float, 2
 			// DateTime, 1 Integer and 1 Boolean, 33 in all. When adding or removing one, keep its
 			// field, its AddColumn call and its property together.

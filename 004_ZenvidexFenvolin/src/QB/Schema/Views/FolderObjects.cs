@@ -3,6 +3,7 @@
  * added as Identifier columns in the constructor, after ViewBase takes the owning query and alias.
  * The two properties return the SourceColumn objects stored then.
  */
+using static Zenvidex.Fenvolin.QB.ViewColumnNames;
 namespace Zenvidex.Fenvolin.QB.Schema.Views {
 
 	using Zenvidex.Fenvolin.QB;
@@ -10,16 +11,16 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views {
 	/// <summary>
 	/// Represents the database view FolderObjects.
 	/// </summary>
-	[ViewId(Views.FolderObjects)]
+	[ViewId(QB.Views.FolderObjects)]
 	[System.Runtime.InteropServices.ComVisible(false)]
-	public sealed class FolderObjects: Zenvidex.Fenvolin.Data.ViewBase {
+	public sealed class FolderObjects: Zenvidex.Fenvolin.QB.ViewBase {
 	
 		private readonly SourceColumn folderId;
 		private readonly SourceColumn objectId;
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[System.Obsolete("Don't use it directly, replace with *.From.AddView<T>(alias)")]
-		public FolderObjects(Zenvidex.Fenvolin.Data.SelectQueryBase owner, string alias) : base(owner, alias) {
+		public FolderObjects(Zenvidex.Fenvolin.QB.SelectQueryBase owner, string alias) : base(owner, alias) {
 			// FolderID_640C6E7E is the same name argument, with the same Identifier type, that
 			// FolderOwnership uses for its FolderID.
 			folderId = AddColumn(FolderID_640C6E7E, Zenvidex.Fenvolin.Data.PropertyType.Identifier);

@@ -4,6 +4,7 @@
  * ViewBase takes the owning query and alias. Each property returns the SourceColumn stored for it
  * at that point.
  */
+using static Zenvidex.Fenvolin.QB.ViewColumnNames;
 namespace Zenvidex.Fenvolin.QB.Schema.Views {
 
 	using Zenvidex.Fenvolin.QB;
@@ -11,9 +12,9 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views {
 	/// <summary>
 	/// Represents the database view FolderOwnership.
 	/// </summary>
-	[ViewId(Views.FolderOwnership)]
+	[ViewId(QB.Views.FolderOwnership)]
 	[System.Runtime.InteropServices.ComVisible(false)]
-	public sealed class FolderOwnership: Zenvidex.Fenvolin.Data.ViewBase {
+	public sealed class FolderOwnership: Zenvidex.Fenvolin.QB.ViewBase {
 	
 		private readonly SourceColumn ownerId;
 		private readonly SourceColumn folderId;
@@ -25,7 +26,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views {
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[System.Obsolete("Don't use it directly, replace with *.From.AddView<T>(alias)")]
-		public FolderOwnership(Zenvidex.Fenvolin.Data.SelectQueryBase owner, string alias) : base(owner, alias) {
+		public FolderOwnership(Zenvidex.Fenvolin.QB.SelectQueryBase owner, string alias) : base(owner, alias) {
 			ownerId = AddColumn(OwnerID_09B83B22, Zenvidex.Fenvolin.Data.PropertyType.Identifier);
 			folderId = AddColumn(FolderID_640C6E7E, Zenvidex.Fenvolin.Data.PropertyType.Identifier);
 			// TreeLevel_FA849914 is the same name argument, with the same Integer type, that

@@ -6,6 +6,7 @@
  * properties return those fields unchanged. The name arguments ID_BD203D8A, SortOrder_B3B374B7 and
  * TreeLevel_FA849914 are also passed by other views in this namespace.
  */
+using static Zenvidex.Fenvolin.QB.ViewColumnNames;
 namespace Zenvidex.Fenvolin.QB.Schema.Views {
 
 	using Zenvidex.Fenvolin.QB;
@@ -13,9 +14,9 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views {
 	/// <summary>
 	/// Represents the database view Folders.
 	/// </summary>
-	[ViewId(Views.Folders)]
+	[ViewId(QB.Views.Folders)]
 	[System.Runtime.InteropServices.ComVisible(false)]
-	public sealed class Folders: Zenvidex.Fenvolin.Data.ViewBase {
+	public sealed class Folders: Zenvidex.Fenvolin.QB.ViewBase {
 	
 		/// <summary>
 		/// All twelve fields are readonly, so they are set once in the constructor and never
@@ -40,7 +41,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views {
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[System.Obsolete("Don't use it directly, replace with *.From.AddView<T>(alias)")]
-		public Folders(Zenvidex.Fenvolin.Data.SelectQueryBase owner, string alias) : base(owner, alias) {
+		public Folders(Zenvidex.Fenvolin.QB.SelectQueryBase owner, string alias) : base(owner, alias) {
 			// Of the twelve columns, four are Identifier (ID, ParentID, ObjectTypeID and
 			// CategoryID), three are Text and five are Integer.
 			id = AddColumn(ID_BD203D8A, Zenvidex.Fenvolin.Data.PropertyType.Identifier);

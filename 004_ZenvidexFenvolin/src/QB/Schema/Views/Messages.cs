@@ -17,7 +17,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
     /// the Messages entry of QB.Views.
     /// </summary>
     [System.Runtime.InteropServices.ComVisible(false)]
-    [global::Zenvidex.Fenvolin.Data.ViewId(global::Zenvidex.Fenvolin.QB.Views.Messages)]
+    [global::Zenvidex.Fenvolin.QB.ViewId(global::Zenvidex.Fenvolin.QB.Views.Messages)]
     public sealed class Messages : ViewBase
     {
         /// <summary>
@@ -58,77 +58,62 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
         /// NoInlining keeps the JIT from inlining this getter; the same attribute sits on every
         /// property and on the constructor.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SourceColumn ID => id;
+        public SourceColumn ID { [MethodImpl(MethodImplOptions.NoInlining)] get => id; }
 
         private readonly SourceColumn internalId;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SourceColumn InternalID => internalId;
+        public SourceColumn InternalID { [MethodImpl(MethodImplOptions.NoInlining)] get => internalId; }
 
         private readonly SourceColumn folderId;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SourceColumn FolderID => folderId;
+        public SourceColumn FolderID { [MethodImpl(MethodImplOptions.NoInlining)] get => folderId; }
 
         private readonly SourceColumn senderId;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SourceColumn SenderID => senderId;
+        public SourceColumn SenderID { [MethodImpl(MethodImplOptions.NoInlining)] get => senderId; }
 
         private readonly SourceColumn senderName;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SourceColumn SenderName => senderName;
+        public SourceColumn SenderName { [MethodImpl(MethodImplOptions.NoInlining)] get => senderName; }
 
         private readonly SourceColumn subject;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SourceColumn Subject => subject;
+        public SourceColumn Subject { [MethodImpl(MethodImplOptions.NoInlining)] get => subject; }
 
         private readonly SourceColumn createDate;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SourceColumn CreateDate => createDate;
+        public SourceColumn CreateDate { [MethodImpl(MethodImplOptions.NoInlining)] get => createDate; }
 
         private readonly SourceColumn sentDate;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SourceColumn SentDate => sentDate;
+        public SourceColumn SentDate { [MethodImpl(MethodImplOptions.NoInlining)] get => sentDate; }
 
         private readonly SourceColumn messageBody;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SourceColumn MessageBody => messageBody;
+        public SourceColumn MessageBody { [MethodImpl(MethodImplOptions.NoInlining)] get => messageBody; }
 
         private readonly SourceColumn priority;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SourceColumn Priority => priority;
+        public SourceColumn Priority { [MethodImpl(MethodImplOptions.NoInlining)] get => priority; }
 
         private readonly SourceColumn recipientNames;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SourceColumn RecipientNames => recipientNames;
+        public SourceColumn RecipientNames { [MethodImpl(MethodImplOptions.NoInlining)] get => recipientNames; }
 
         private readonly SourceColumn uid;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SourceColumn UID => uid;
+        public SourceColumn UID { [MethodImpl(MethodImplOptions.NoInlining)] get => uid; }
 
         private readonly SourceColumn sourceMessageId;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SourceColumn SourceMessageID => sourceMessageId;
+        public SourceColumn SourceMessageID { [MethodImpl(MethodImplOptions.NoInlining)] get => sourceMessageId; }
 
         private readonly SourceColumn isRead;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SourceColumn IsRead => isRead;
+        public SourceColumn IsRead { [MethodImpl(MethodImplOptions.NoInlining)] get => isRead; }
 
         private readonly SourceColumn employeeId;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SourceColumn EmployeeID => employeeId;
+        public SourceColumn EmployeeID { [MethodImpl(MethodImplOptions.NoInlining)] get => employeeId; }
     }
 }

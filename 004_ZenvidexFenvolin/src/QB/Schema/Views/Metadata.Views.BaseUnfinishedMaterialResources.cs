@@ -76,42 +76,39 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
         public BasePlannedMaterialResources(SelectQueryBase owner, string alias)
         : base(owner, alias)
         {
-            // The column keys are spelled with the full namespace for a reason. Inside this class,
-            // the bare name BasePlannedMaterialResources would resolve to the class itself, and
-            // Views would resolve to the enclosing Zenvidex.Fenvolin.QB.Schema.Views namespace.
-            // Neither is the constant holder in Zenvidex.Fenvolin.QB.Views that supplies these
-            // keys.
-            id = AddColumn(Zenvidex.Fenvolin.QB.Views.BasePlannedMaterialResources.ID, PropertyType.Identifier);
-            plannedMaterialResourceId = AddColumn(Zenvidex.Fenvolin.QB.Views.BasePlannedMaterialResources.PlannedMaterialResourceID, PropertyType.Identifier);
-            finishedMaterialResourceId = AddColumn(Zenvidex.Fenvolin.QB.Views.BasePlannedMaterialResources.FinishedMaterialResourceID, PropertyType.Identifier);
-            objectId = AddColumn(Zenvidex.Fenvolin.QB.Views.BasePlannedMaterialResources.ObjectID, PropertyType.Identifier);
+            // The column keys come from ViewColumns.BasePlannedMaterialResources; inside this class
+            // the bare name BasePlannedMaterialResources would resolve to the class itself.
+            id = AddColumn(ViewColumns.BasePlannedMaterialResources.ID, PropertyType.Identifier);
+            plannedMaterialResourceId = AddColumn(ViewColumns.BasePlannedMaterialResources.PlannedMaterialResourceID, PropertyType.Identifier);
+            finishedMaterialResourceId = AddColumn(ViewColumns.BasePlannedMaterialResources.FinishedMaterialResourceID, PropertyType.Identifier);
+            objectId = AddColumn(ViewColumns.BasePlannedMaterialResources.ObjectID, PropertyType.Identifier);
             // Integer typing sets SortOrder apart from the Identifier and Text columns registered
             // around it.
-            sortOrder = AddColumn(Zenvidex.Fenvolin.QB.Views.BasePlannedMaterialResources.SortOrder, PropertyType.Integer);
-            linkTypeId = AddColumn(Zenvidex.Fenvolin.QB.Views.BasePlannedMaterialResources.LinkTypeID, PropertyType.Identifier);
-            linkTypeNotation = AddColumn(Zenvidex.Fenvolin.QB.Views.BasePlannedMaterialResources.LinkTypeNotation, PropertyType.Text);
-            linkTypeComment = AddColumn(Zenvidex.Fenvolin.QB.Views.BasePlannedMaterialResources.LinkTypeComment, PropertyType.Text);
+            sortOrder = AddColumn(ViewColumns.BasePlannedMaterialResources.SortOrder, PropertyType.Integer);
+            linkTypeId = AddColumn(ViewColumns.BasePlannedMaterialResources.LinkTypeID, PropertyType.Identifier);
+            linkTypeNotation = AddColumn(ViewColumns.BasePlannedMaterialResources.LinkTypeNotation, PropertyType.Text);
+            linkTypeComment = AddColumn(ViewColumns.BasePlannedMaterialResources.LinkTypeComment, PropertyType.Text);
             // Despite the UID in its key, this column is registered as Text, so in queries it is
             // typed as text rather than as an identifier.
-            linkTypeUid = AddColumn(Zenvidex.Fenvolin.QB.Views.BasePlannedMaterialResources.LinkTypeUID, PropertyType.Text);
+            linkTypeUid = AddColumn(ViewColumns.BasePlannedMaterialResources.LinkTypeUID, PropertyType.Text);
             // Nomenclature follows the same shape as the link type group: one Identifier column
             // plus Text columns for its short name and full name.
-            nomenclatureId = AddColumn(Zenvidex.Fenvolin.QB.Views.BasePlannedMaterialResources.NomenclatureID, PropertyType.Identifier);
-            nomenclatureNotation = AddColumn(Zenvidex.Fenvolin.QB.Views.BasePlannedMaterialResources.NomenclatureNotation, PropertyType.Text);
-            nomenclatureName = AddColumn(Zenvidex.Fenvolin.QB.Views.BasePlannedMaterialResources.NomenclatureName, PropertyType.Text);
+            nomenclatureId = AddColumn(ViewColumns.BasePlannedMaterialResources.NomenclatureID, PropertyType.Identifier);
+            nomenclatureNotation = AddColumn(ViewColumns.BasePlannedMaterialResources.NomenclatureNotation, PropertyType.Text);
+            nomenclatureName = AddColumn(ViewColumns.BasePlannedMaterialResources.NomenclatureName, PropertyType.Text);
             // Float is chosen here so that fractional quantities can be represented, unlike the
             // integer sort order.
-            quantity = AddColumn(Zenvidex.Fenvolin.QB.Views.BasePlannedMaterialResources.Quantity, PropertyType.Float);
-            measureId = AddColumn(Zenvidex.Fenvolin.QB.Views.BasePlannedMaterialResources.MeasureID, PropertyType.Identifier);
-            measureNotation = AddColumn(Zenvidex.Fenvolin.QB.Views.BasePlannedMaterialResources.MeasureNotation, PropertyType.Text);
+            quantity = AddColumn(ViewColumns.BasePlannedMaterialResources.Quantity, PropertyType.Float);
+            measureId = AddColumn(ViewColumns.BasePlannedMaterialResources.MeasureID, PropertyType.Identifier);
+            measureNotation = AddColumn(ViewColumns.BasePlannedMaterialResources.MeasureNotation, PropertyType.Text);
             // Serial number and batch each get an Identifier column, a Text column for the number
             // itself, and a Text column for the comment.
-            serialNumberId = AddColumn(Zenvidex.Fenvolin.QB.Views.BasePlannedMaterialResources.SerialNumberID, PropertyType.Identifier);
-            serialNumber = AddColumn(Zenvidex.Fenvolin.QB.Views.BasePlannedMaterialResources.SerialNumber, PropertyType.Text);
-            serialNumberComment = AddColumn(Zenvidex.Fenvolin.QB.Views.BasePlannedMaterialResources.SerialNumberComment, PropertyType.Text);
-            nomenclatureBatchId = AddColumn(Zenvidex.Fenvolin.QB.Views.BasePlannedMaterialResources.NomenclatureBatchID, PropertyType.Identifier);
-            nomenclatureBatchNumber = AddColumn(Zenvidex.Fenvolin.QB.Views.BasePlannedMaterialResources.NomenclatureBatchNumber, PropertyType.Text);
-            nomenclatureBatchComment = AddColumn(Zenvidex.Fenvolin.QB.Views.BasePlannedMaterialResources.NomenclatureBatchComment, PropertyType.Text);
+            serialNumberId = AddColumn(ViewColumns.BasePlannedMaterialResources.SerialNumberID, PropertyType.Identifier);
+            serialNumber = AddColumn(ViewColumns.BasePlannedMaterialResources.SerialNumber, PropertyType.Text);
+            serialNumberComment = AddColumn(ViewColumns.BasePlannedMaterialResources.SerialNumberComment, PropertyType.Text);
+            nomenclatureBatchId = AddColumn(ViewColumns.BasePlannedMaterialResources.NomenclatureBatchID, PropertyType.Identifier);
+            nomenclatureBatchNumber = AddColumn(ViewColumns.BasePlannedMaterialResources.NomenclatureBatchNumber, PropertyType.Text);
+            nomenclatureBatchComment = AddColumn(ViewColumns.BasePlannedMaterialResources.NomenclatureBatchComment, PropertyType.Text);
         }
 
         /// <summary>

@@ -12,7 +12,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
     /// ViewId binds this class to the Nomenclature entry of QB.Views.
     /// </summary>
     [System.Runtime.InteropServices.ComVisible(false)]
-    [global::Zenvidex.Fenvolin.Data.ViewId(global::Zenvidex.Fenvolin.QB.Views.Nomenclature)]
+    [global::Zenvidex.Fenvolin.QB.ViewId(global::Zenvidex.Fenvolin.QB.Views.Nomenclature)]
     public sealed class Nomenclature : ViewBase
     {
         /// <summary>
@@ -31,22 +31,18 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 
         private readonly SourceColumn id;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SourceColumn ID => id;
+        public SourceColumn ID { [MethodImpl(MethodImplOptions.NoInlining)] get => id; }
 
         private readonly SourceColumn notation;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SourceColumn Notation => notation;
+        public SourceColumn Notation { [MethodImpl(MethodImplOptions.NoInlining)] get => notation; }
 
         private readonly SourceColumn name;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SourceColumn Name => name;
+        public SourceColumn Name { [MethodImpl(MethodImplOptions.NoInlining)] get => name; }
 
         private readonly SourceColumn comment;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SourceColumn Comment => comment;
+        public SourceColumn Comment { [MethodImpl(MethodImplOptions.NoInlining)] get => comment; }
     }
 }

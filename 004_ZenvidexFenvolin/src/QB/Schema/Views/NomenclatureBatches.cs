@@ -14,7 +14,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
     /// ViewId binds this class to the NomenclatureBatches entry of QB.Views.
     /// </summary>
     [System.Runtime.InteropServices.ComVisible(false)]
-    [global::Zenvidex.Fenvolin.Data.ViewId(global::Zenvidex.Fenvolin.QB.Views.NomenclatureBatches)]
+    [global::Zenvidex.Fenvolin.QB.ViewId(global::Zenvidex.Fenvolin.QB.Views.NomenclatureBatches)]
     public sealed class NomenclatureBatches : ViewBase
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -37,42 +37,34 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 
         private readonly SourceColumn id;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SourceColumn ID => id;
+        public SourceColumn ID { [MethodImpl(MethodImplOptions.NoInlining)] get => id; }
 
         private readonly SourceColumn nomenclatureId;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SourceColumn NomenclatureID => nomenclatureId;
+        public SourceColumn NomenclatureID { [MethodImpl(MethodImplOptions.NoInlining)] get => nomenclatureId; }
 
         private readonly SourceColumn nomenclatureNotation;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SourceColumn NomenclatureNotation => nomenclatureNotation;
+        public SourceColumn NomenclatureNotation { [MethodImpl(MethodImplOptions.NoInlining)] get => nomenclatureNotation; }
 
         private readonly SourceColumn nomenclatureName;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SourceColumn NomenclatureName => nomenclatureName;
+        public SourceColumn NomenclatureName { [MethodImpl(MethodImplOptions.NoInlining)] get => nomenclatureName; }
 
         private readonly SourceColumn sortOrder;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SourceColumn SortOrder => sortOrder;
+        public SourceColumn SortOrder { [MethodImpl(MethodImplOptions.NoInlining)] get => sortOrder; }
 
         private readonly SourceColumn number;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SourceColumn Number => number;
+        public SourceColumn Number { [MethodImpl(MethodImplOptions.NoInlining)] get => number; }
 
         private readonly SourceColumn comment;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SourceColumn Comment => comment;
+        public SourceColumn Comment { [MethodImpl(MethodImplOptions.NoInlining)] get => comment; }
 
         private readonly SourceColumn stock;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SourceColumn Stock => stock;
+        public SourceColumn Stock { [MethodImpl(MethodImplOptions.NoInlining)] get => stock; }
     }
 }

@@ -13,7 +13,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
     /// ViewId binds this class to the ObjectCategories entry of QB.Views.
     /// </summary>
     [System.Runtime.InteropServices.ComVisible(false)]
-    [global::Zenvidex.Fenvolin.Data.ViewId(global::Zenvidex.Fenvolin.QB.Views.ObjectCategories)]
+    [global::Zenvidex.Fenvolin.QB.ViewId(global::Zenvidex.Fenvolin.QB.Views.ObjectCategories)]
     public sealed class ObjectCategories : ViewBase
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -27,12 +27,10 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 
         private readonly SourceColumn objectId;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SourceColumn ObjectID => objectId;
+        public SourceColumn ObjectID { [MethodImpl(MethodImplOptions.NoInlining)] get => objectId; }
 
         private readonly SourceColumn categoryId;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SourceColumn CategoryID => categoryId;
+        public SourceColumn CategoryID { [MethodImpl(MethodImplOptions.NoInlining)] get => categoryId; }
     }
 }

@@ -14,7 +14,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
     /// ViewId binds this class to the ObjectFiles entry of QB.Views.
     /// </summary>
     [System.Runtime.InteropServices.ComVisible(false)]
-    [global::Zenvidex.Fenvolin.Data.ViewId(global::Zenvidex.Fenvolin.QB.Views.ObjectFiles)]
+    [global::Zenvidex.Fenvolin.QB.ViewId(global::Zenvidex.Fenvolin.QB.Views.ObjectFiles)]
     public sealed class ObjectFiles : ViewBase
     {
         /// <summary>
@@ -57,82 +57,66 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
         /// </summary>
         private readonly SourceColumn id;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SourceColumn ID => id;
+        public SourceColumn ID { [MethodImpl(MethodImplOptions.NoInlining)] get => id; }
 
         private readonly SourceColumn ownerId;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SourceColumn OwnerID => ownerId;
+        public SourceColumn OwnerID { [MethodImpl(MethodImplOptions.NoInlining)] get => ownerId; }
 
         private readonly SourceColumn name;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SourceColumn Name => name;
+        public SourceColumn Name { [MethodImpl(MethodImplOptions.NoInlining)] get => name; }
 
         private readonly SourceColumn fileDate;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SourceColumn FileDate => fileDate;
+        public SourceColumn FileDate { [MethodImpl(MethodImplOptions.NoInlining)] get => fileDate; }
 
         private readonly SourceColumn fileSize;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SourceColumn FileSize => fileSize;
+        public SourceColumn FileSize { [MethodImpl(MethodImplOptions.NoInlining)] get => fileSize; }
 
         private readonly SourceColumn fileAttributes;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SourceColumn FileAttributes => fileAttributes;
+        public SourceColumn FileAttributes { [MethodImpl(MethodImplOptions.NoInlining)] get => fileAttributes; }
 
         private readonly SourceColumn fileData;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SourceColumn FileData => fileData;
+        public SourceColumn FileData { [MethodImpl(MethodImplOptions.NoInlining)] get => fileData; }
 
         private readonly SourceColumn filePath;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SourceColumn FilePath => filePath;
+        public SourceColumn FilePath { [MethodImpl(MethodImplOptions.NoInlining)] get => filePath; }
 
         private readonly SourceColumn isActive;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SourceColumn IsActive => isActive;
+        public SourceColumn IsActive { [MethodImpl(MethodImplOptions.NoInlining)] get => isActive; }
 
         private readonly SourceColumn lockerId;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SourceColumn LockerID => lockerId;
+        public SourceColumn LockerID { [MethodImpl(MethodImplOptions.NoInlining)] get => lockerId; }
 
         private readonly SourceColumn lockerName;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SourceColumn LockerName => lockerName;
+        public SourceColumn LockerName { [MethodImpl(MethodImplOptions.NoInlining)] get => lockerName; }
 
         private readonly SourceColumn lockDate;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SourceColumn LockDate => lockDate;
+        public SourceColumn LockDate { [MethodImpl(MethodImplOptions.NoInlining)] get => lockDate; }
 
         private readonly SourceColumn linkTypeId;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SourceColumn LinkTypeID => linkTypeId;
+        public SourceColumn LinkTypeID { [MethodImpl(MethodImplOptions.NoInlining)] get => linkTypeId; }
 
         private readonly SourceColumn linkTypeNotation;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SourceColumn LinkTypeNotation => linkTypeNotation;
+        public SourceColumn LinkTypeNotation { [MethodImpl(MethodImplOptions.NoInlining)] get => linkTypeNotation; }
 
         private readonly SourceColumn linkTypeComment;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SourceColumn LinkTypeComment => linkTypeComment;
+        public SourceColumn LinkTypeComment { [MethodImpl(MethodImplOptions.NoInlining)] get => linkTypeComment; }
 
         private readonly SourceColumn linkTypeUid;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public SourceColumn LinkTypeUID => linkTypeUid;
+        public SourceColumn LinkTypeUID { [MethodImpl(MethodImplOptions.NoInlining)] get => linkTypeUid; }
     }
 }

@@ -101,73 +101,73 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
         /// Every getter carries NoInlining, so the JIT keeps it as a real call and does not fold
         /// the field read into the caller.
         /// </summary>
-        public Zenvidex.Fenvolin.Data.SourceColumn ID
+        public Zenvidex.Fenvolin.QB.SourceColumn ID
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return id; }
         }
 
-        public Zenvidex.Fenvolin.Data.SourceColumn ObjectID
+        public Zenvidex.Fenvolin.QB.SourceColumn ObjectID
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return objectID; }
         }
 
-        public Zenvidex.Fenvolin.Data.SourceColumn SortOrder
+        public Zenvidex.Fenvolin.QB.SourceColumn SortOrder
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return sortOrder; }
         }
 
-        public Zenvidex.Fenvolin.Data.SourceColumn LinkTypeID
+        public Zenvidex.Fenvolin.QB.SourceColumn LinkTypeID
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return linkTypeID; }
         }
 
-        public Zenvidex.Fenvolin.Data.SourceColumn LinkTypeNotation
+        public Zenvidex.Fenvolin.QB.SourceColumn LinkTypeNotation
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return linkTypeNotation; }
         }
 
-        public Zenvidex.Fenvolin.Data.SourceColumn LinkTypeComment
+        public Zenvidex.Fenvolin.QB.SourceColumn LinkTypeComment
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return linkTypeComment; }
         }
 
-        public Zenvidex.Fenvolin.Data.SourceColumn LinkTypeUID
+        public Zenvidex.Fenvolin.QB.SourceColumn LinkTypeUID
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return linkTypeUID; }
         }
 
-        public Zenvidex.Fenvolin.Data.SourceColumn EmployeeID
+        public Zenvidex.Fenvolin.QB.SourceColumn EmployeeID
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return employeeID; }
         }
 
-        public Zenvidex.Fenvolin.Data.SourceColumn EmployeeName
+        public Zenvidex.Fenvolin.QB.SourceColumn EmployeeName
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return employeeName; }
         }
 
-        public Zenvidex.Fenvolin.Data.SourceColumn StandardHours
+        public Zenvidex.Fenvolin.QB.SourceColumn StandardHours
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return standardHours; }
         }
 
-        public Zenvidex.Fenvolin.Data.SourceColumn Comment
+        public Zenvidex.Fenvolin.QB.SourceColumn Comment
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return comment; }
         }
 
-        public Zenvidex.Fenvolin.Data.SourceColumn StartDate
+        public Zenvidex.Fenvolin.QB.SourceColumn StartDate
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return startDate; }
@@ -177,7 +177,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
         /// Last column property. A new column needs a readonly field, an AddColumn call in the
         /// constructor and a getter like this one.
         /// </summary>
-        public Zenvidex.Fenvolin.Data.SourceColumn FinishDate
+        public Zenvidex.Fenvolin.QB.SourceColumn FinishDate
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return finishDate; }

@@ -125,43 +125,43 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
         /// Every getter carries NoInlining, so the JIT keeps it as a separate call and does not
         /// fold the field read into the caller.
         /// </summary>
-        public Zenvidex.Fenvolin.Data.SourceColumn ID
+        public Zenvidex.Fenvolin.QB.SourceColumn ID
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return id; }
         }
 
-        public Zenvidex.Fenvolin.Data.SourceColumn ObjectID
+        public Zenvidex.Fenvolin.QB.SourceColumn ObjectID
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return objectID; }
         }
 
-        public Zenvidex.Fenvolin.Data.SourceColumn SortOrder
+        public Zenvidex.Fenvolin.QB.SourceColumn SortOrder
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return sortOrder; }
         }
 
-        public Zenvidex.Fenvolin.Data.SourceColumn LinkTypeID
+        public Zenvidex.Fenvolin.QB.SourceColumn LinkTypeID
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return linkTypeID; }
         }
 
-        public Zenvidex.Fenvolin.Data.SourceColumn LinkTypeNotation
+        public Zenvidex.Fenvolin.QB.SourceColumn LinkTypeNotation
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return linkTypeNotation; }
         }
 
-        public Zenvidex.Fenvolin.Data.SourceColumn LinkTypeComment
+        public Zenvidex.Fenvolin.QB.SourceColumn LinkTypeComment
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return linkTypeComment; }
         }
 
-        public Zenvidex.Fenvolin.Data.SourceColumn LinkTypeUID
+        public Zenvidex.Fenvolin.QB.SourceColumn LinkTypeUID
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return linkTypeUID; }
@@ -171,19 +171,19 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
         /// The item properties start here. The getters follow the constructor's registration order,
         /// which makes the two easy to check against each other when a column is added or removed.
         /// </summary>
-        public Zenvidex.Fenvolin.Data.SourceColumn NomenclatureID
+        public Zenvidex.Fenvolin.QB.SourceColumn NomenclatureID
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return nomenclatureID; }
         }
 
-        public Zenvidex.Fenvolin.Data.SourceColumn NomenclatureNotation
+        public Zenvidex.Fenvolin.QB.SourceColumn NomenclatureNotation
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return nomenclatureNotation; }
         }
 
-        public Zenvidex.Fenvolin.Data.SourceColumn NomenclatureName
+        public Zenvidex.Fenvolin.QB.SourceColumn NomenclatureName
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return nomenclatureName; }
@@ -193,49 +193,49 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
         /// Returns the Float column, and the unit for its amount is read from MeasureID or
         /// MeasureNotation below.
         /// </summary>
-        public Zenvidex.Fenvolin.Data.SourceColumn Quantity
+        public Zenvidex.Fenvolin.QB.SourceColumn Quantity
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return quantity; }
         }
 
-        public Zenvidex.Fenvolin.Data.SourceColumn MeasureID
+        public Zenvidex.Fenvolin.QB.SourceColumn MeasureID
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return measureID; }
         }
 
-        public Zenvidex.Fenvolin.Data.SourceColumn MeasureNotation
+        public Zenvidex.Fenvolin.QB.SourceColumn MeasureNotation
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return measureNotation; }
         }
 
-        public Zenvidex.Fenvolin.Data.SourceColumn SerialNumberID
+        public Zenvidex.Fenvolin.QB.SourceColumn SerialNumberID
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return serialNumberID; }
         }
 
-        public Zenvidex.Fenvolin.Data.SourceColumn SerialNumber
+        public Zenvidex.Fenvolin.QB.SourceColumn SerialNumber
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return serialNumber; }
         }
 
-        public Zenvidex.Fenvolin.Data.SourceColumn SerialNumberComment
+        public Zenvidex.Fenvolin.QB.SourceColumn SerialNumberComment
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return serialNumberComment; }
         }
 
-        public Zenvidex.Fenvolin.Data.SourceColumn NomenclatureBatchID
+        public Zenvidex.Fenvolin.QB.SourceColumn NomenclatureBatchID
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return nomenclatureBatchID; }
         }
 
-        public Zenvidex.Fenvolin.Data.SourceColumn NomenclatureBatchNumber
+        public Zenvidex.Fenvolin.QB.SourceColumn NomenclatureBatchNumber
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return nomenclatureBatchNumber; }
@@ -245,7 +245,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
         /// Last column property. Adding a column means a readonly field, an AddColumn call with its
         /// key and PropertyType, and a getter like this one.
         /// </summary>
-        public Zenvidex.Fenvolin.Data.SourceColumn NomenclatureBatchComment
+        public Zenvidex.Fenvolin.QB.SourceColumn NomenclatureBatchComment
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return nomenclatureBatchComment; }

@@ -45,52 +45,52 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 			// That path therefore names a type holding name constants, not this class's instance
 			// properties of the same names. Each AddColumn result is stored once, and the readonly
 			// field cannot be reassigned afterwards.
-			_TaskID = AddColumn( Schema.Views.PlannedSteps.TaskID, PropertyType.Identifier );
+			_TaskID = AddColumn( ViewColumns.PlannedSteps.TaskID, PropertyType.Identifier );
 			// SortOrder is an Integer, so ordering steps compares whole numbers, such as 1 before
 			// 2 before 10, rather than text.
-			_SortOrder = AddColumn( Schema.Views.PlannedSteps.SortOrder, PropertyType.Integer );
-			_ComponentID = AddColumn( Schema.Views.PlannedSteps.ComponentID, PropertyType.Identifier );
-			_CollectionID = AddColumn( Schema.Views.PlannedSteps.CollectionID, PropertyType.Identifier );
+			_SortOrder = AddColumn( ViewColumns.PlannedSteps.SortOrder, PropertyType.Integer );
+			_ComponentID = AddColumn( ViewColumns.PlannedSteps.ComponentID, PropertyType.Identifier );
+			_CollectionID = AddColumn( ViewColumns.PlannedSteps.CollectionID, PropertyType.Identifier );
 			// Each Notation and Name column is Text and sits beside the Identifier column of the
 			// same item, as CollectionNotation and CollectionName follow CollectionID.
-			_CollectionNotation = AddColumn( Schema.Views.PlannedSteps.CollectionNotation, PropertyType.Text );
-			_CollectionName = AddColumn( Schema.Views.PlannedSteps.CollectionName, PropertyType.Text );
-			_LinkTypeID = AddColumn( Schema.Views.PlannedSteps.LinkTypeID, PropertyType.Identifier );
-			_LinkTypeNotation = AddColumn( Schema.Views.PlannedSteps.LinkTypeNotation, PropertyType.Text );
-			_ComponentNomenclatureID = AddColumn( Schema.Views.PlannedSteps.ComponentNomenclatureID, PropertyType.Identifier );
-			_ComponentNomenclatureNotation = AddColumn( Schema.Views.PlannedSteps.ComponentNomenclatureNotation, PropertyType.Text );
-			_ComponentNomenclatureName = AddColumn( Schema.Views.PlannedSteps.ComponentNomenclatureName, PropertyType.Text );
-			_ComponentMeasureID = AddColumn( Schema.Views.PlannedSteps.ComponentMeasureID, PropertyType.Identifier );
-			_ComponentMeasureNotation = AddColumn( Schema.Views.PlannedSteps.ComponentMeasureNotation, PropertyType.Text );
-			_ComponentMeasureName = AddColumn( Schema.Views.PlannedSteps.ComponentMeasureName, PropertyType.Text );
+			_CollectionNotation = AddColumn( ViewColumns.PlannedSteps.CollectionNotation, PropertyType.Text );
+			_CollectionName = AddColumn( ViewColumns.PlannedSteps.CollectionName, PropertyType.Text );
+			_LinkTypeID = AddColumn( ViewColumns.PlannedSteps.LinkTypeID, PropertyType.Identifier );
+			_LinkTypeNotation = AddColumn( ViewColumns.PlannedSteps.LinkTypeNotation, PropertyType.Text );
+			_ComponentNomenclatureID = AddColumn( ViewColumns.PlannedSteps.ComponentNomenclatureID, PropertyType.Identifier );
+			_ComponentNomenclatureNotation = AddColumn( ViewColumns.PlannedSteps.ComponentNomenclatureNotation, PropertyType.Text );
+			_ComponentNomenclatureName = AddColumn( ViewColumns.PlannedSteps.ComponentNomenclatureName, PropertyType.Text );
+			_ComponentMeasureID = AddColumn( ViewColumns.PlannedSteps.ComponentMeasureID, PropertyType.Identifier );
+			_ComponentMeasureNotation = AddColumn( ViewColumns.PlannedSteps.ComponentMeasureNotation, PropertyType.Text );
+			_ComponentMeasureName = AddColumn( ViewColumns.PlannedSteps.ComponentMeasureName, PropertyType.Text );
 			// ComponentQuantity is a Float, so it can hold fractional amounts such as 0.25.
 			// ComponentNumber on the next line is Text, so it is compared as a string, not as a
 			// number.
-			_ComponentQuantity = AddColumn( Schema.Views.PlannedSteps.ComponentQuantity, PropertyType.Float );
-			_ComponentNumber = AddColumn( Schema.Views.PlannedSteps.ComponentNumber, PropertyType.Text );
-			_NomenclatureID = AddColumn( Schema.Views.PlannedSteps.NomenclatureID, PropertyType.Identifier );
-			_NomenclatureNotation = AddColumn( Schema.Views.PlannedSteps.NomenclatureNotation, PropertyType.Text );
-			_NomenclatureName = AddColumn( Schema.Views.PlannedSteps.NomenclatureName, PropertyType.Text );
+			_ComponentQuantity = AddColumn( ViewColumns.PlannedSteps.ComponentQuantity, PropertyType.Float );
+			_ComponentNumber = AddColumn( ViewColumns.PlannedSteps.ComponentNumber, PropertyType.Text );
+			_NomenclatureID = AddColumn( ViewColumns.PlannedSteps.NomenclatureID, PropertyType.Identifier );
+			_NomenclatureNotation = AddColumn( ViewColumns.PlannedSteps.NomenclatureNotation, PropertyType.Text );
+			_NomenclatureName = AddColumn( ViewColumns.PlannedSteps.NomenclatureName, PropertyType.Text );
 			// The step has its own measure and quantity columns, separate from the component's:
 			// StepMeasureID is an Identifier and StepQuantity is a Float.
-			_StepMeasureID = AddColumn( Schema.Views.PlannedSteps.StepMeasureID, PropertyType.Identifier );
-			_StepMeasureNotation = AddColumn( Schema.Views.PlannedSteps.StepMeasureNotation, PropertyType.Text );
-			_StepQuantity = AddColumn( Schema.Views.PlannedSteps.StepQuantity, PropertyType.Float );
+			_StepMeasureID = AddColumn( ViewColumns.PlannedSteps.StepMeasureID, PropertyType.Identifier );
+			_StepMeasureNotation = AddColumn( ViewColumns.PlannedSteps.StepMeasureNotation, PropertyType.Text );
+			_StepQuantity = AddColumn( ViewColumns.PlannedSteps.StepQuantity, PropertyType.Float );
 			// Batch and serial-number data each come as an Identifier plus Text number and comment
 			// columns. The serial number itself is Text, so values with leading zeros or letters
 			// keep their form.
-			_NomenclatureBatchID = AddColumn( Schema.Views.PlannedSteps.NomenclatureBatchID, PropertyType.Identifier );
-			_NomenclatureBatchNumber = AddColumn( Schema.Views.PlannedSteps.NomenclatureBatchNumber, PropertyType.Text );
-			_NomenclatureBatchComment = AddColumn( Schema.Views.PlannedSteps.NomenclatureBatchComment, PropertyType.Text );
-			_SerialNumberID = AddColumn( Schema.Views.PlannedSteps.SerialNumberID, PropertyType.Identifier );
-			_SerialNumber = AddColumn( Schema.Views.PlannedSteps.SerialNumber, PropertyType.Text );
-			_SerialNumberComment = AddColumn( Schema.Views.PlannedSteps.SerialNumberComment, PropertyType.Text );
-			_Comment = AddColumn( Schema.Views.PlannedSteps.Comment, PropertyType.Text );
+			_NomenclatureBatchID = AddColumn( ViewColumns.PlannedSteps.NomenclatureBatchID, PropertyType.Identifier );
+			_NomenclatureBatchNumber = AddColumn( ViewColumns.PlannedSteps.NomenclatureBatchNumber, PropertyType.Text );
+			_NomenclatureBatchComment = AddColumn( ViewColumns.PlannedSteps.NomenclatureBatchComment, PropertyType.Text );
+			_SerialNumberID = AddColumn( ViewColumns.PlannedSteps.SerialNumberID, PropertyType.Identifier );
+			_SerialNumber = AddColumn( ViewColumns.PlannedSteps.SerialNumber, PropertyType.Text );
+			_SerialNumberComment = AddColumn( ViewColumns.PlannedSteps.SerialNumberComment, PropertyType.Text );
+			_Comment = AddColumn( ViewColumns.PlannedSteps.Comment, PropertyType.Text );
 			// StartDate and FinishDate are both DateTime columns.
-			_StartDate = AddColumn( Schema.Views.PlannedSteps.StartDate, PropertyType.DateTime );
-			_FinishDate = AddColumn( Schema.Views.PlannedSteps.FinishDate, PropertyType.DateTime );
+			_StartDate = AddColumn( ViewColumns.PlannedSteps.StartDate, PropertyType.DateTime );
+			_FinishDate = AddColumn( ViewColumns.PlannedSteps.FinishDate, PropertyType.DateTime );
 			// StepType is registered as Boolean, so it carries only true or false.
-			_StepType = AddColumn( Schema.Views.PlannedSteps.StepType, PropertyType.Boolean );
+			_StepType = AddColumn( ViewColumns.PlannedSteps.StepType, PropertyType.Boolean );
 		}
 
 		/// <summary>

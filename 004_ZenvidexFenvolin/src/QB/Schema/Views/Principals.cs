@@ -33,12 +33,12 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 			// The key column uses the shared QbNames.ID name. The other names come from
 			// Schema.Views.Principals constants.
 			_ID = AddColumn( QbNames.ID, PropertyType.Identifier );
-			_Name = AddColumn( Schema.Views.Principals.Name, PropertyType.Text );
-			_IconID = AddColumn( Schema.Views.Principals.IconID, PropertyType.Identifier );
+			_Name = AddColumn( ViewColumns.Principals.Name, PropertyType.Text );
+			_IconID = AddColumn( ViewColumns.Principals.IconID, PropertyType.Identifier );
 			// IconNumber is an Integer, stored alongside the Identifier IconID.
-			_IconNumber = AddColumn( Schema.Views.Principals.IconNumber, PropertyType.Integer );
-			_ObjectTypeID = AddColumn( Schema.Views.Principals.ObjectTypeID, PropertyType.Identifier );
-			_ObjectTypeName = AddColumn( Schema.Views.Principals.ObjectTypeName, PropertyType.Text );
+			_IconNumber = AddColumn( ViewColumns.Principals.IconNumber, PropertyType.Integer );
+			_ObjectTypeID = AddColumn( ViewColumns.Principals.ObjectTypeID, PropertyType.Identifier );
+			_ObjectTypeName = AddColumn( ViewColumns.Principals.ObjectTypeName, PropertyType.Text );
 		}
 
 		/// <summary>

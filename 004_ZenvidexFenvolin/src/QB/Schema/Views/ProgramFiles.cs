@@ -31,20 +31,20 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 			// The key column uses the shared QbNames.ID name, while the other names come from
 			// Schema.Views.ProgramFiles constants.
 			_ID = AddColumn( QbNames.ID, PropertyType.Identifier );
-			_Folder = AddColumn( Schema.Views.ProgramFiles.Folder, PropertyType.Text );
-			_Name = AddColumn( Schema.Views.ProgramFiles.Name, PropertyType.Text );
-			_Description = AddColumn( Schema.Views.ProgramFiles.Description, PropertyType.Text );
+			_Folder = AddColumn( ViewColumns.ProgramFiles.Folder, PropertyType.Text );
+			_Name = AddColumn( ViewColumns.ProgramFiles.Name, PropertyType.Text );
+			_Description = AddColumn( ViewColumns.ProgramFiles.Description, PropertyType.Text );
 			// Version is Text, so comparing it orders values as strings, not by numeric parts.
-			_Version = AddColumn( Schema.Views.ProgramFiles.Version, PropertyType.Text );
+			_Version = AddColumn( ViewColumns.ProgramFiles.Version, PropertyType.Text );
 			// Data is the only Binary column and holds the file content. Leave it out of a query's
 			// selected columns when only metadata is needed.
-			_Data = AddColumn( Schema.Views.ProgramFiles.Data, PropertyType.Binary );
-			_IsSystem = AddColumn( Schema.Views.ProgramFiles.IsSystem, PropertyType.Boolean );
+			_Data = AddColumn( ViewColumns.ProgramFiles.Data, PropertyType.Binary );
+			_IsSystem = AddColumn( ViewColumns.ProgramFiles.IsSystem, PropertyType.Boolean );
 			// FileSize is an Integer, stored separately from the Binary Data column beside it.
-			_FileSize = AddColumn( Schema.Views.ProgramFiles.FileSize, PropertyType.Integer );
-			_DateModified = AddColumn( Schema.Views.ProgramFiles.DateModified, PropertyType.DateTime );
+			_FileSize = AddColumn( ViewColumns.ProgramFiles.FileSize, PropertyType.Integer );
+			_DateModified = AddColumn( ViewColumns.ProgramFiles.DateModified, PropertyType.DateTime );
 			// MD5Sum is stored as Text, not Binary, so it is compared as a string.
-			_MD5Sum = AddColumn( Schema.Views.ProgramFiles.MD5Sum, PropertyType.Text );
+			_MD5Sum = AddColumn( ViewColumns.ProgramFiles.MD5Sum, PropertyType.Text );
 		}
 
 		private readonly SourceColumn _ID;

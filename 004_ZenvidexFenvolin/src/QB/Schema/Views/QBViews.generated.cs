@@ -14,23 +14,23 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 	/// class to that view. ComVisible(false) keeps the type hidden from COM clients.
 	/// </summary>
 	[global::System.Runtime.InteropServices.ComVisible(false)]
-	[global::Zenvidex.Fenvolin.QB.Schema.Views.ViewId(global::Zenvidex.Fenvolin.QB.Views.Queries)]
-	public sealed class Queries : global::Zenvidex.Fenvolin.QB.Schema.ViewBase
+	[global::Zenvidex.Fenvolin.QB.ViewId(global::Zenvidex.Fenvolin.QB.Views.Queries)]
+	public sealed class Queries : global::Zenvidex.Fenvolin.QB.ViewBase
 	{
 		/// <summary>
 		/// All six fields are readonly and set only in the constructor, so each one holds the
 		/// SourceColumn that AddColumn returned for this view instance for its whole life.
 		/// </summary>
-		private readonly global::Zenvidex.Fenvolin.QB.Schema.SourceColumn idColumn;
-		private readonly global::Zenvidex.Fenvolin.QB.Schema.SourceColumn notationColumn;
-		private readonly global::Zenvidex.Fenvolin.QB.Schema.SourceColumn nameColumn;
-		private readonly global::Zenvidex.Fenvolin.QB.Schema.SourceColumn commentColumn;
+		private readonly global::Zenvidex.Fenvolin.QB.SourceColumn idColumn;
+		private readonly global::Zenvidex.Fenvolin.QB.SourceColumn notationColumn;
+		private readonly global::Zenvidex.Fenvolin.QB.SourceColumn nameColumn;
+		private readonly global::Zenvidex.Fenvolin.QB.SourceColumn commentColumn;
 		/// <summary>
 		/// Data is declared as plain Text. Nothing in this class reads or parses what the column
 		/// holds.
 		/// </summary>
-		private readonly global::Zenvidex.Fenvolin.QB.Schema.SourceColumn dataColumn;
-		private readonly global::Zenvidex.Fenvolin.QB.Schema.SourceColumn parameterFormTypeColumn;
+		private readonly global::Zenvidex.Fenvolin.QB.SourceColumn dataColumn;
+		private readonly global::Zenvidex.Fenvolin.QB.SourceColumn parameterFormTypeColumn;
 
 		/// <summary>
 		/// Because of the Obsolete attribute, any direct call to this constructor raises a compiler
@@ -39,7 +39,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 		/// </summary>
 		[global::System.Obsolete("Don't use it directly, replace with *.From.AddView<T>(alias)")]
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public Queries(global::Zenvidex.Fenvolin.QB.Schema.SelectQueryBase owner, string alias)
+		public Queries(global::Zenvidex.Fenvolin.QB.SelectQueryBase owner, string alias)
 			: base(owner, alias)
 		{
 			// Columns are registered in the order shown, each with a name string and a
@@ -59,7 +59,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 		/// The getter is marked NoInlining, which stops the JIT from inlining it. It returns the
 		/// stored field and adds no columns, so reading it repeatedly is harmless.
 		/// </summary>
-		public global::Zenvidex.Fenvolin.QB.Schema.SourceColumn ID
+		public global::Zenvidex.Fenvolin.QB.SourceColumn ID
 		{
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
@@ -68,7 +68,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 			}
 		}
 
-		public global::Zenvidex.Fenvolin.QB.Schema.SourceColumn Notation
+		public global::Zenvidex.Fenvolin.QB.SourceColumn Notation
 		{
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
@@ -77,7 +77,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 			}
 		}
 
-		public global::Zenvidex.Fenvolin.QB.Schema.SourceColumn Name
+		public global::Zenvidex.Fenvolin.QB.SourceColumn Name
 		{
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
@@ -86,7 +86,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 			}
 		}
 
-		public global::Zenvidex.Fenvolin.QB.Schema.SourceColumn Comment
+		public global::Zenvidex.Fenvolin.QB.SourceColumn Comment
 		{
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
@@ -99,7 +99,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 		/// Returns the same SourceColumn instance on every read, so reference comparisons against
 		/// an earlier read of this property hold.
 		/// </summary>
-		public global::Zenvidex.Fenvolin.QB.Schema.SourceColumn Data
+		public global::Zenvidex.Fenvolin.QB.SourceColumn Data
 		{
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
@@ -108,7 +108,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 			}
 		}
 
-		public global::Zenvidex.Fenvolin.QB.Schema.SourceColumn ParameterFormType
+		public global::Zenvidex.Fenvolin.QB.SourceColumn ParameterFormType
 		{
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
@@ -123,27 +123,27 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 	/// a textual parameter type with one column per value storage type.
 	/// </summary>
 	[global::System.Runtime.InteropServices.ComVisible(false)]
-	[global::Zenvidex.Fenvolin.QB.Schema.Views.ViewId(global::Zenvidex.Fenvolin.QB.Views.QueryParameters)]
-	public sealed class QueryParameters : global::Zenvidex.Fenvolin.QB.Schema.ViewBase
+	[global::Zenvidex.Fenvolin.QB.ViewId(global::Zenvidex.Fenvolin.QB.Views.QueryParameters)]
+	public sealed class QueryParameters : global::Zenvidex.Fenvolin.QB.ViewBase
 	{
-		private readonly global::Zenvidex.Fenvolin.QB.Schema.SourceColumn idColumn;
+		private readonly global::Zenvidex.Fenvolin.QB.SourceColumn idColumn;
 		/// <summary>
 		/// QueryID and EmployeeID are typed as Identifier, the same type as the ID columns, so they
 		/// can be compared with Queries.ID and with other identifier columns in query conditions.
 		/// </summary>
-		private readonly global::Zenvidex.Fenvolin.QB.Schema.SourceColumn queryIdColumn;
-		private readonly global::Zenvidex.Fenvolin.QB.Schema.SourceColumn employeeIdColumn;
-		private readonly global::Zenvidex.Fenvolin.QB.Schema.SourceColumn nameColumn;
-		private readonly global::Zenvidex.Fenvolin.QB.Schema.SourceColumn parameterTypeColumn;
+		private readonly global::Zenvidex.Fenvolin.QB.SourceColumn queryIdColumn;
+		private readonly global::Zenvidex.Fenvolin.QB.SourceColumn employeeIdColumn;
+		private readonly global::Zenvidex.Fenvolin.QB.SourceColumn nameColumn;
+		private readonly global::Zenvidex.Fenvolin.QB.SourceColumn parameterTypeColumn;
 		/// <summary>
 		/// IntValue, FloatValue, DateValue, StringValue and BoolValue each hold a single storage
 		/// type. Nothing in this class ties ParameterType to the column a caller should read.
 		/// </summary>
-		private readonly global::Zenvidex.Fenvolin.QB.Schema.SourceColumn intValueColumn;
-		private readonly global::Zenvidex.Fenvolin.QB.Schema.SourceColumn floatValueColumn;
-		private readonly global::Zenvidex.Fenvolin.QB.Schema.SourceColumn dateValueColumn;
-		private readonly global::Zenvidex.Fenvolin.QB.Schema.SourceColumn stringValueColumn;
-		private readonly global::Zenvidex.Fenvolin.QB.Schema.SourceColumn boolValueColumn;
+		private readonly global::Zenvidex.Fenvolin.QB.SourceColumn intValueColumn;
+		private readonly global::Zenvidex.Fenvolin.QB.SourceColumn floatValueColumn;
+		private readonly global::Zenvidex.Fenvolin.QB.SourceColumn dateValueColumn;
+		private readonly global::Zenvidex.Fenvolin.QB.SourceColumn stringValueColumn;
+		private readonly global::Zenvidex.Fenvolin.QB.SourceColumn boolValueColumn;
 
 		/// <summary>
 		/// Takes the same owner and alias pair as the other views and passes them to ViewBase
@@ -151,7 +151,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 		/// </summary>
 		[global::System.Obsolete("Don't use it directly, replace with *.From.AddView<T>(alias)")]
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public QueryParameters(global::Zenvidex.Fenvolin.QB.Schema.SelectQueryBase owner, string alias)
+		public QueryParameters(global::Zenvidex.Fenvolin.QB.SelectQueryBase owner, string alias)
 			: base(owner, alias)
 		{
 			idColumn = base.AddColumn("ID", global::Zenvidex.Fenvolin.Data.PropertyType.Identifier);
@@ -173,7 +173,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 		/// <summary>
 		/// The NoInlining getter returns the Identifier column registered first in the constructor.
 		/// </summary>
-		public global::Zenvidex.Fenvolin.QB.Schema.SourceColumn ID
+		public global::Zenvidex.Fenvolin.QB.SourceColumn ID
 		{
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
@@ -182,7 +182,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 			}
 		}
 
-		public global::Zenvidex.Fenvolin.QB.Schema.SourceColumn QueryID
+		public global::Zenvidex.Fenvolin.QB.SourceColumn QueryID
 		{
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
@@ -191,7 +191,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 			}
 		}
 
-		public global::Zenvidex.Fenvolin.QB.Schema.SourceColumn EmployeeID
+		public global::Zenvidex.Fenvolin.QB.SourceColumn EmployeeID
 		{
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
@@ -200,7 +200,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 			}
 		}
 
-		public global::Zenvidex.Fenvolin.QB.Schema.SourceColumn Name
+		public global::Zenvidex.Fenvolin.QB.SourceColumn Name
 		{
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
@@ -209,7 +209,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 			}
 		}
 
-		public global::Zenvidex.Fenvolin.QB.Schema.SourceColumn ParameterType
+		public global::Zenvidex.Fenvolin.QB.SourceColumn ParameterType
 		{
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
@@ -222,7 +222,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 		/// Returns the LongInt column. Callers that compare it against a value should supply a
 		/// whole number that fits a long.
 		/// </summary>
-		public global::Zenvidex.Fenvolin.QB.Schema.SourceColumn IntValue
+		public global::Zenvidex.Fenvolin.QB.SourceColumn IntValue
 		{
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
@@ -231,7 +231,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 			}
 		}
 
-		public global::Zenvidex.Fenvolin.QB.Schema.SourceColumn FloatValue
+		public global::Zenvidex.Fenvolin.QB.SourceColumn FloatValue
 		{
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
@@ -240,7 +240,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 			}
 		}
 
-		public global::Zenvidex.Fenvolin.QB.Schema.SourceColumn DateValue
+		public global::Zenvidex.Fenvolin.QB.SourceColumn DateValue
 		{
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
@@ -249,7 +249,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 			}
 		}
 
-		public global::Zenvidex.Fenvolin.QB.Schema.SourceColumn StringValue
+		public global::Zenvidex.Fenvolin.QB.SourceColumn StringValue
 		{
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
@@ -262,7 +262,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 		/// Last property of this view. It returns the Boolean column registered last in the
 		/// constructor.
 		/// </summary>
-		public global::Zenvidex.Fenvolin.QB.Schema.SourceColumn BoolValue
+		public global::Zenvidex.Fenvolin.QB.SourceColumn BoolValue
 		{
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
@@ -279,39 +279,39 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 	/// placed into stock and removed from stock.
 	/// </summary>
 	[global::System.Runtime.InteropServices.ComVisible(false)]
-	[global::Zenvidex.Fenvolin.QB.Schema.Views.ViewId(global::Zenvidex.Fenvolin.QB.Views.RegCardMovementOfGoods)]
-	public sealed class RegCardMovementOfGoods : global::Zenvidex.Fenvolin.QB.Schema.ViewBase
+	[global::Zenvidex.Fenvolin.QB.ViewId(global::Zenvidex.Fenvolin.QB.Views.RegCardMovementOfGoods)]
+	public sealed class RegCardMovementOfGoods : global::Zenvidex.Fenvolin.QB.ViewBase
 	{
 		/// <summary>
 		/// AccDocID, AccSpecID and RegCardID are the Identifier columns that link a movement row to
 		/// its document, its specification line and its card. The Number columns that follow are
 		/// Text, not Identifier.
 		/// </summary>
-		private readonly global::Zenvidex.Fenvolin.QB.Schema.SourceColumn accDocIdColumn;
-		private readonly global::Zenvidex.Fenvolin.QB.Schema.SourceColumn accSpecIdColumn;
-		private readonly global::Zenvidex.Fenvolin.QB.Schema.SourceColumn regCardIdColumn;
-		private readonly global::Zenvidex.Fenvolin.QB.Schema.SourceColumn operationColumn;
-		private readonly global::Zenvidex.Fenvolin.QB.Schema.SourceColumn regCardNumberColumn;
-		private readonly global::Zenvidex.Fenvolin.QB.Schema.SourceColumn dateColumn;
-		private readonly global::Zenvidex.Fenvolin.QB.Schema.SourceColumn accDocNumberColumn;
-		private readonly global::Zenvidex.Fenvolin.QB.Schema.SourceColumn linkTypeCommentColumn;
+		private readonly global::Zenvidex.Fenvolin.QB.SourceColumn accDocIdColumn;
+		private readonly global::Zenvidex.Fenvolin.QB.SourceColumn accSpecIdColumn;
+		private readonly global::Zenvidex.Fenvolin.QB.SourceColumn regCardIdColumn;
+		private readonly global::Zenvidex.Fenvolin.QB.SourceColumn operationColumn;
+		private readonly global::Zenvidex.Fenvolin.QB.SourceColumn regCardNumberColumn;
+		private readonly global::Zenvidex.Fenvolin.QB.SourceColumn dateColumn;
+		private readonly global::Zenvidex.Fenvolin.QB.SourceColumn accDocNumberColumn;
+		private readonly global::Zenvidex.Fenvolin.QB.SourceColumn linkTypeCommentColumn;
 		/// <summary>
 		/// Supplier and consumer each come as an Identifier plus a Text name, so a query can filter
 		/// on the ID and show the name without joining another view.
 		/// </summary>
-		private readonly global::Zenvidex.Fenvolin.QB.Schema.SourceColumn supplierIdColumn;
-		private readonly global::Zenvidex.Fenvolin.QB.Schema.SourceColumn supplierNameColumn;
-		private readonly global::Zenvidex.Fenvolin.QB.Schema.SourceColumn consumerIdColumn;
-		private readonly global::Zenvidex.Fenvolin.QB.Schema.SourceColumn consumerNameColumn;
+		private readonly global::Zenvidex.Fenvolin.QB.SourceColumn supplierIdColumn;
+		private readonly global::Zenvidex.Fenvolin.QB.SourceColumn supplierNameColumn;
+		private readonly global::Zenvidex.Fenvolin.QB.SourceColumn consumerIdColumn;
+		private readonly global::Zenvidex.Fenvolin.QB.SourceColumn consumerNameColumn;
 		/// <summary>
 		/// Placement and removal figures are kept in separate columns, not as one signed value. A
 		/// net movement has to be computed by the caller, for example placement 10 and removal 4
 		/// give 6.
 		/// </summary>
-		private readonly global::Zenvidex.Fenvolin.QB.Schema.SourceColumn stockPlacementQuantityColumn;
-		private readonly global::Zenvidex.Fenvolin.QB.Schema.SourceColumn stockPlacementSumColumn;
-		private readonly global::Zenvidex.Fenvolin.QB.Schema.SourceColumn stockRemovalQuantityColumn;
-		private readonly global::Zenvidex.Fenvolin.QB.Schema.SourceColumn stockRemovalSumColumn;
+		private readonly global::Zenvidex.Fenvolin.QB.SourceColumn stockPlacementQuantityColumn;
+		private readonly global::Zenvidex.Fenvolin.QB.SourceColumn stockPlacementSumColumn;
+		private readonly global::Zenvidex.Fenvolin.QB.SourceColumn stockRemovalQuantityColumn;
+		private readonly global::Zenvidex.Fenvolin.QB.SourceColumn stockRemovalSumColumn;
 
 		/// <summary>
 		/// Registers all sixteen columns before the constructor returns, so every property is
@@ -319,7 +319,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 		/// </summary>
 		[global::System.Obsolete("Don't use it directly, replace with *.From.AddView<T>(alias)")]
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public RegCardMovementOfGoods(global::Zenvidex.Fenvolin.QB.Schema.SelectQueryBase owner, string alias)
+		public RegCardMovementOfGoods(global::Zenvidex.Fenvolin.QB.SelectQueryBase owner, string alias)
 			: base(owner, alias)
 		{
 			accDocIdColumn = base.AddColumn("AccDocID", global::Zenvidex.Fenvolin.Data.PropertyType.Identifier);
@@ -348,7 +348,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 		/// Returns the Identifier column for the document. Like every getter here, it is NoInlining
 		/// and only returns the stored field.
 		/// </summary>
-		public global::Zenvidex.Fenvolin.QB.Schema.SourceColumn AccDocID
+		public global::Zenvidex.Fenvolin.QB.SourceColumn AccDocID
 		{
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
@@ -357,7 +357,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 			}
 		}
 
-		public global::Zenvidex.Fenvolin.QB.Schema.SourceColumn AccSpecID
+		public global::Zenvidex.Fenvolin.QB.SourceColumn AccSpecID
 		{
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
@@ -366,7 +366,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 			}
 		}
 
-		public global::Zenvidex.Fenvolin.QB.Schema.SourceColumn RegCardID
+		public global::Zenvidex.Fenvolin.QB.SourceColumn RegCardID
 		{
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
@@ -375,7 +375,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 			}
 		}
 
-		public global::Zenvidex.Fenvolin.QB.Schema.SourceColumn Operation
+		public global::Zenvidex.Fenvolin.QB.SourceColumn Operation
 		{
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
@@ -384,7 +384,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 			}
 		}
 
-		public global::Zenvidex.Fenvolin.QB.Schema.SourceColumn RegCardNumber
+		public global::Zenvidex.Fenvolin.QB.SourceColumn RegCardNumber
 		{
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
@@ -393,7 +393,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 			}
 		}
 
-		public global::Zenvidex.Fenvolin.QB.Schema.SourceColumn Date
+		public global::Zenvidex.Fenvolin.QB.SourceColumn Date
 		{
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
@@ -402,7 +402,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 			}
 		}
 
-		public global::Zenvidex.Fenvolin.QB.Schema.SourceColumn AccDocNumber
+		public global::Zenvidex.Fenvolin.QB.SourceColumn AccDocNumber
 		{
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
@@ -411,7 +411,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 			}
 		}
 
-		public global::Zenvidex.Fenvolin.QB.Schema.SourceColumn LinkTypeComment
+		public global::Zenvidex.Fenvolin.QB.SourceColumn LinkTypeComment
 		{
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
@@ -424,7 +424,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 		/// SupplierID and ConsumerID return Identifier columns, while SupplierName and ConsumerName
 		/// return their Text counterparts.
 		/// </summary>
-		public global::Zenvidex.Fenvolin.QB.Schema.SourceColumn SupplierID
+		public global::Zenvidex.Fenvolin.QB.SourceColumn SupplierID
 		{
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
@@ -433,7 +433,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 			}
 		}
 
-		public global::Zenvidex.Fenvolin.QB.Schema.SourceColumn SupplierName
+		public global::Zenvidex.Fenvolin.QB.SourceColumn SupplierName
 		{
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
@@ -442,7 +442,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 			}
 		}
 
-		public global::Zenvidex.Fenvolin.QB.Schema.SourceColumn ConsumerID
+		public global::Zenvidex.Fenvolin.QB.SourceColumn ConsumerID
 		{
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
@@ -451,7 +451,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 			}
 		}
 
-		public global::Zenvidex.Fenvolin.QB.Schema.SourceColumn ConsumerName
+		public global::Zenvidex.Fenvolin.QB.SourceColumn ConsumerName
 		{
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
@@ -460,7 +460,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 			}
 		}
 
-		public global::Zenvidex.Fenvolin.QB.Schema.SourceColumn StockPlacementQuantity
+		public global::Zenvidex.Fenvolin.QB.SourceColumn StockPlacementQuantity
 		{
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
@@ -469,7 +469,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 			}
 		}
 
-		public global::Zenvidex.Fenvolin.QB.Schema.SourceColumn StockPlacementSum
+		public global::Zenvidex.Fenvolin.QB.SourceColumn StockPlacementSum
 		{
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
@@ -478,7 +478,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 			}
 		}
 
-		public global::Zenvidex.Fenvolin.QB.Schema.SourceColumn StockRemovalQuantity
+		public global::Zenvidex.Fenvolin.QB.SourceColumn StockRemovalQuantity
 		{
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
@@ -491,7 +491,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 		/// Last property of the file. It returns the Float column for the sum of goods removed from
 		/// stock, the counterpart of StockPlacementSum.
 		/// </summary>
-		public global::Zenvidex.Fenvolin.QB.Schema.SourceColumn StockRemovalSum
+		public global::Zenvidex.Fenvolin.QB.SourceColumn StockRemovalSum
 		{
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get

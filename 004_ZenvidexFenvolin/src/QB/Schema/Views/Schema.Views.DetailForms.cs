@@ -14,7 +14,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 	/// 3.1.1.2.8. Формы детализации
 	/// </summary>
 	[System.Runtime.InteropServices.ComVisible(false)]
-	[Zenvidex.Fenvolin.QB.Schema.ViewId(Zenvidex.Fenvolin.QB.Views.DetailForms)]
+	[Zenvidex.Fenvolin.QB.ViewId(Zenvidex.Fenvolin.QB.Views.DetailForms)]
 	public sealed class DetailForms : ViewBase
 	{
 		/// <summary>

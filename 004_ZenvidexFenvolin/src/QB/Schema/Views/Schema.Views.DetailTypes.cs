@@ -13,7 +13,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 	/// 3.1.1.2.15. Типы объектов
 	/// </summary>
 	[System.Runtime.InteropServices.ComVisible(false)]
-	[Zenvidex.Fenvolin.QB.Schema.ViewId(Zenvidex.Fenvolin.QB.Views.DetailTypes)]
+	[Zenvidex.Fenvolin.QB.ViewId(Zenvidex.Fenvolin.QB.Views.DetailTypes)]
 	public sealed class DetailTypes : ViewBase
 	{
 		/// <summary>

@@ -12,7 +12,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 	/// 1.5.3. Подразделения
 	/// </summary>
 	[System.Runtime.InteropServices.ComVisible(false)]
-	[Zenvidex.Fenvolin.QB.Schema.ViewId(Zenvidex.Fenvolin.QB.Views.Divisions)]
+	[Zenvidex.Fenvolin.QB.ViewId(Zenvidex.Fenvolin.QB.Views.Divisions)]
 	public sealed class Divisions : ViewBase
 	{
 		/// <summary>

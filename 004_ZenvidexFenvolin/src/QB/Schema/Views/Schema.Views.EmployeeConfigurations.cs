@@ -14,7 +14,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 	/// 1.5.17. Варианты отчётов сотрудников
 	/// </summary>
 	[System.Runtime.InteropServices.ComVisible(false)]
-	[Zenvidex.Fenvolin.QB.Schema.ViewId(Zenvidex.Fenvolin.QB.Views.EmployeeConfigurations)]
+	[Zenvidex.Fenvolin.QB.ViewId(Zenvidex.Fenvolin.QB.Views.EmployeeConfigurations)]
 	public sealed class EmployeeConfigurations : ViewBase
 	{
 		/// <summary>

@@ -14,7 +14,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 	/// 2.4.6. Отчёты сотрудников
 	/// </summary>
 	[System.Runtime.InteropServices.ComVisible(false)]
-	[Zenvidex.Fenvolin.QB.Schema.ViewId(Zenvidex.Fenvolin.QB.Views.EmployeeReports)]
+	[Zenvidex.Fenvolin.QB.ViewId(Zenvidex.Fenvolin.QB.Views.EmployeeReports)]
 	public sealed class EmployeeReports : ViewBase
 	{
 		/// <summary>

@@ -22,7 +22,6 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 	using global::System.Data;
 	using global::Zenvidex.Fenvolin;
 	using global::Zenvidex.Fenvolin.Data;
-	using global::Zenvidex.Fenvolin.Data.DBScheme;
 
 	/// <summary>
 	/// The CA2000 suppression covers the SourceColumn objects made in the constructor, which this

@@ -21,7 +21,6 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 	using global::System.Data;
 	using global::Zenvidex.Fenvolin;
 	using global::Zenvidex.Fenvolin.Data;
-	using global::Zenvidex.Fenvolin.Data.DBScheme;
 
 	/// <summary>
 	/// The attributes are the same as on the other views: the CA2000 suppression covers the columns

@@ -19,7 +19,6 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views
 	using global::System.Data;
 	using global::Zenvidex.Fenvolin;
 	using global::Zenvidex.Fenvolin.Data;
-	using global::Zenvidex.Fenvolin.Data.DBScheme;
 
 	/// <summary>
 	/// The CA2000 suppression covers the stored columns, and ViewId ties the class to

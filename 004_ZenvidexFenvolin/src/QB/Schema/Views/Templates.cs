@@ -7,7 +7,6 @@
  * callers to From.AddView<T>(alias) instead of calling it directly.
  */
 using Zenvidex.Fenvolin.Data;
-using Zenvidex.Fenvolin.Metadata;
 using System;
 
 namespace Zenvidex.Fenvolin.QB.Schema.Views

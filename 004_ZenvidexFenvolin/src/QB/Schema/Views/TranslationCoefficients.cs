@@ -8,7 +8,6 @@
  * From.AddView<T>(alias).
  */
 using Zenvidex.Fenvolin.Data;
-using Zenvidex.Fenvolin.Metadata;
 using System;
 
 namespace Zenvidex.Fenvolin.QB.Schema.Views

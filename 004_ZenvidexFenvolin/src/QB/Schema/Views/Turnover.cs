@@ -7,7 +7,6 @@
  * constructor directs callers to From.AddView<T>(alias) for creating the view.
  */
 using Zenvidex.Fenvolin.Data;
-using Zenvidex.Fenvolin.Metadata;
 using System;
 
 namespace Zenvidex.Fenvolin.QB.Schema.Views

@@ -7,7 +7,6 @@
  * directs callers to From.AddView<T>(alias).
  */
 using Zenvidex.Fenvolin.Data;
-using Zenvidex.Fenvolin.Metadata;
 using System;
 
 namespace Zenvidex.Fenvolin.QB.Schema.Views

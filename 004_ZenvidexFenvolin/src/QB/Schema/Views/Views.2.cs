@@ -12,7 +12,6 @@ using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using Zenvidex.Fenvolin.Data;
-using Zenvidex.Fenvolin.Data.Linq;
 namespace Zenvidex.Fenvolin.QB.Schema.Views
 {
 	/// <summary>

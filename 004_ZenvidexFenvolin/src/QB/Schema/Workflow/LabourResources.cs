@@ -6,8 +6,6 @@
  * return those stored columns, so every column is available as soon as the object is built.
  */
 using Zenvidex.Fenvolin.Data;
-using Zenvidex.Fenvolin.Metadata;
-using Zenvidex.Fenvolin.Metadata.Schema;
 using System;
 
 namespace Zenvidex.Fenvolin.QB.Schema.Workflow

@@ -1,0 +1,12 @@
+/*
+ * Contract of ArrangedComponentCollections, ComponentCollections. Callers reach its members through the class, so the contract names none.
+ */
+using System.Runtime.InteropServices;
+
+namespace Zenvidex.Fenvolin.Data
+{
+	[ComVisible(true)]
+	public interface IComponentCollections
+	{
+	}
+}

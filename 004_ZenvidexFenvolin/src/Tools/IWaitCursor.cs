@@ -1,0 +1,12 @@
+/*
+ * Shows the wait cursor for as long as the returned object is not disposed.
+ */
+using System;
+
+namespace Zenvidex.Fenvolin.Tools
+{
+	public interface IWaitCursor
+	{
+		IDisposable Enter();
+	}
+}
