@@ -2062,6 +2062,14 @@ namespace Zenvidex.Fenvolin.Base
     }
     
     /// <summary>
+    /// A status section showing text, returned by IStatusBar.AddTextStatusSection; everything it
+    /// offers comes from IStatusSection.
+    /// </summary>
+    public interface ITextStaticSection : IStatusSection
+    {
+    }
+
+    /// <summary>
     /// Two overloads: one takes only a BizObjectList, the other a DataObjectList plus a BizObject[]
     /// of selected rows, the type of IPlugInDataForm.SelectedItems; since they differ in argument
     /// count, one argument always selects the first.

@@ -245,6 +245,13 @@ namespace Zenvidex.Fenvolin.Base
     }
 
     /// <summary>
+    /// 菜单命令: holds other commands through the AddCommand and RemoveCommand of IBarCommand
+    /// </summary>
+    public interface IMenuBarCommand : IBarCommand
+    {
+    }
+
+    /// <summary>
     /// Bar命令集
     /// </summary>
     public interface IBarCommands

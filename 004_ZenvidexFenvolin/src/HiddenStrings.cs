@@ -91,3 +91,22 @@ namespace Protection
 		public static string GetString(int id) => id.ToString();
 	}
 }
+
+namespace Zenvidex.Fenvolin.Helpers
+{
+	internal static class ResourceHelper
+	{
+		public static string GetString(int id) => id.ToString();
+	}
+}
+
+namespace Zenvidex.Fenvolin.Data.Lang
+{
+	internal static class ObfuscatedStrings
+	{
+		internal static class Decoder
+		{
+			public static string GetString(int id) => id.ToString();
+		}
+	}
+}

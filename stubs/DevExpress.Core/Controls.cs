@@ -82,6 +82,7 @@ namespace DevExpress.XtraEditors.Controls
     {
         public event CollectionChangeEventHandler CollectionChanged;
         public void AddRange(EditorButton[] buttons) { foreach (var b in buttons) Add(b); }
+        public new EditorButton this[int index] => base[index];
         public EditorButton this[ButtonPredefines kind] { get { foreach (var b in this) if (b.Kind == kind) return b; return null; } }
         public virtual void Assign(EditorButtonCollection source) { Clear(); foreach (var b in source) Add(b); }
         public int VisibleCount { get { int n = 0; foreach (var b in this) if (b.Visible) n++; return n; } }

@@ -19,8 +19,11 @@ using DevExpress.XtraEditors.Repository;
 namespace DevExpress.XtraEditors.Repository
 {
     /// <summary>An editor's settings; grids and tree lists keep one per column and create editors from it (CreateEditor).</summary>
-    public class RepositoryItem : Component
+    public class RepositoryItem : Component, ISupportInitialize
     {
+        // Designer code brackets every editor's settings with BeginInit/EndInit.
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         private bool _readOnly;
         private int _lock;
         public RepositoryItem() { }

@@ -28,8 +28,6 @@ namespace DevExpress.XtraEditors
         public LabelAutoSizeMode AutoSizeMode { get => _autoSizeMode; set { _autoSizeMode = value; AdjustSize(); } }
         public BorderStyles BorderStyle { get => _borderStyle; set { _borderStyle = value; Invalidate(); } }
         public ImageAlignToText ImageAlignToText { get; set; }
-        public bool AllowHtmlString { get; set; }
-        public bool UseMnemonic { get; set; } = true;
         [Browsable(true), EditorBrowsable(EditorBrowsableState.Always)]
         public override string Text { get => base.Text; set { base.Text = value; AdjustSize(); Invalidate(); } }
 
@@ -44,7 +42,6 @@ namespace DevExpress.XtraEditors
                 var f = o.HAlignment == HorzAlignment.Center ? TextFormatFlags.HorizontalCenter : o.HAlignment == HorzAlignment.Far ? TextFormatFlags.Right : TextFormatFlags.Left;
                 f |= o.VAlignment == VertAlignment.Center ? TextFormatFlags.VerticalCenter : o.VAlignment == VertAlignment.Bottom ? TextFormatFlags.Bottom : TextFormatFlags.Top;
                 if (_autoSizeMode == LabelAutoSizeMode.Vertical || o.WordWrap == WordWrap.Wrap) f |= TextFormatFlags.WordBreak;
-                if (!UseMnemonic) f |= TextFormatFlags.NoPrefix;
                 return f;
             }
         }
@@ -134,7 +131,6 @@ namespace DevExpress.XtraEditors
         public override string Text { get; set; }
     }
 
-    public enum SplitFixedPanel { None, Panel1, Panel2 }
     public enum SplitPanelVisibility { Both, Panel1, Panel2 }
 
     /// <summary>Two panels side by side (or one above the other when not Horizontal) divided by a draggable splitter.</summary>
@@ -148,14 +144,12 @@ namespace DevExpress.XtraEditors
             Panel2 = new SplitGroupPanel { Dock = DockStyle.Fill };
             _split.Panel1.Controls.Add(Panel1);
             _split.Panel2.Controls.Add(Panel2);
-            _split.SplitterMoved += (s, e) => { _position = _split.SplitterDistance; SplitterPositionChanged?.Invoke(this, EventArgs.Empty); };
+            _split.SplitterMoved += (s, e) => _position = _split.SplitterDistance;
             Controls.Add(_split);
         }
         public SplitGroupPanel Panel1 { get; }
         public SplitGroupPanel Panel2 { get; }
-        public event EventHandler SplitterPositionChanged;
         public bool Horizontal { get => _split.Orientation == Orientation.Vertical; set => _split.Orientation = value ? Orientation.Vertical : Orientation.Horizontal; }
-        public SplitFixedPanel FixedPanel { get => (SplitFixedPanel)_split.FixedPanel; set => _split.FixedPanel = (FixedPanel)value; }
         public SplitPanelVisibility PanelVisibility
         {
             get => _split.Panel1Collapsed ? SplitPanelVisibility.Panel2 : _split.Panel2Collapsed ? SplitPanelVisibility.Panel1 : SplitPanelVisibility.Both;
@@ -165,13 +159,16 @@ namespace DevExpress.XtraEditors
         public int SplitterPosition { get => _position >= 0 ? _position : _split.SplitterDistance; set { _position = value; ApplyPosition(); } }
         private void ApplyPosition()
         {
-            int max = (Horizontal ? _split.Width : _split.Height) - _split.SplitterWidth;
-            if (_position >= 0 && max > 0) _split.SplitterDistance = Math.Max(0, Math.Min(_position, max));
+            int max = (Horizontal ? _split.Width : _split.Height) - _split.SplitterWidth - _split.Panel2MinSize;
+            if (_position >= 0 && max > _split.Panel1MinSize) _split.SplitterDistance = Math.Max(_split.Panel1MinSize, Math.Min(_position, max));
         }
         protected override void OnLayout(LayoutEventArgs levent) { base.OnLayout(levent); ApplyPosition(); }
         public void BeginInit() { }
         public void EndInit() { ApplyPosition(); }
     }
+
+    /// <summary>A container for the content of a popup or panel.</summary>
+    public class ContentContainer : ContainerControl { }
 
     public class SplitterControl : Splitter
     {

@@ -106,6 +106,8 @@ namespace DevExpress.XtraEditors
             else base.PerformClick(button);
         }
         protected virtual bool CanShowPopup => true;
+        /// <summary>Whether the control CreatePopupControl gives is made per popup (and disposed when it closes).</summary>
+        protected virtual bool OwnsPopupControl => true;
 
         public virtual void ShowPopup()
         {
@@ -143,6 +145,7 @@ namespace DevExpress.XtraEditors
         {
             if (_dropDown != dd) return;
             _dropDown = null;
+            dd.Items.Clear();
             OnPopupClosing(control);
             var e = new CloseUpEventArgs(_accept ? GetPopupValue() : EditValue, _accept, _closeMode);
             CloseUp?.Invoke(this, e);
@@ -151,7 +154,7 @@ namespace DevExpress.XtraEditors
             var c = new ClosedEventArgs(_closeMode);
             Closed?.Invoke(this, c);
             Properties.RaiseClosed(this, c);
-            dd.Items.Clear();
+            if (OwnsPopupControl) control.Dispose();
             BeginInvokeIfCreated(dd.Dispose);
             MaskBox.Focus();
         }
@@ -186,7 +189,6 @@ namespace DevExpress.XtraEditors
         internal override RepositoryItem CreateDefaultProperties() => new RepositoryItemComboBox();
         public new RepositoryItemComboBox Properties => (RepositoryItemComboBox)base.Properties;
         public event EventHandler SelectedIndexChanged;
-        public event EventHandler SelectedValueChanged;
         internal virtual IList PopupItems => Properties.Items;
         internal virtual object ItemValue(object item) => item;
         internal virtual string ItemText(object item) => Convert.ToString(item);
@@ -208,7 +210,6 @@ namespace DevExpress.XtraEditors
             _lastIndex = i;
             SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
             Properties.RaiseSelectedIndexChanged(this, EventArgs.Empty);
-            SelectedValueChanged?.Invoke(this, EventArgs.Empty);
         }
         protected override Control CreatePopupControl()
         {
@@ -254,7 +255,6 @@ namespace DevExpress.XtraEditors
             base.OnEditValueChanged();
         }
         public void SetEditValue(object value) => EditValue = value;
-        public void RefreshEditValue() => EditValue = string.Join(Separator, Properties.Items.Where(i => i.CheckState == CheckState.Checked).Select(i => Convert.ToString(i.Value)));
         protected override Control CreatePopupControl()
         {
             _list = new CheckedListBox { CheckOnClick = true, BorderStyle = System.Windows.Forms.BorderStyle.None, IntegralHeight = false };
@@ -321,6 +321,7 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemPopupContainerEdit Properties => (RepositoryItemPopupContainerEdit)base.Properties;
         public event QueryResultValueEventHandler QueryResultValue;
         protected override bool CanShowPopup => Properties.PopupControl != null;
+        protected override bool OwnsPopupControl => false;
         protected override Control CreatePopupControl()
         {
             var p = Properties.PopupControl;
@@ -446,14 +447,11 @@ namespace DevExpress.XtraEditors
         public override string EditorTypeName => "MemoEdit";
         protected override RepositoryItem CreateRepositoryItem() => EditorRegistrationInfo.Default.Editors[EditorTypeName]?.CreateRepositoryItem() ?? new RepositoryItemMemoEdit();
         public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
-        public string[] Lines { get => MaskBox.Lines; set => EditValue = string.Join(Environment.NewLine, value); }
         protected override void OnPropertiesChanged()
         {
             base.OnPropertiesChanged();
             MaskBox.WordWrap = Properties.WordWrap;
             MaskBox.ScrollBars = Properties.ScrollBars;
-            MaskBox.AcceptsReturn = Properties.AcceptsReturn;
-            MaskBox.AcceptsTab = Properties.AcceptsTab;
         }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); OnPropertiesChanged(); }
     }
@@ -504,7 +502,6 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() => EditorRegistrationInfo.Default.Editors[EditorTypeName]?.CreateRepositoryItem() ?? new RepositoryItemCheckEdit();
         public new RepositoryItemCheckEdit Properties => (RepositoryItemCheckEdit)base.Properties;
         public event EventHandler CheckedChanged;
-        public event EventHandler CheckStateChanged;
         public bool Checked { get => CheckState == CheckState.Checked; set => CheckState = value ? CheckState.Checked : CheckState.Unchecked; }
         public CheckState CheckState { get => Properties.GetCheckState(EditValue); set => EditValue = Properties.GetValue(value); }
         [Browsable(true), EditorBrowsable(EditorBrowsableState.Always)]
@@ -527,7 +524,6 @@ namespace DevExpress.XtraEditors
         {
             base.OnEditValueChanged();
             CheckedChanged?.Invoke(this, EventArgs.Empty);
-            CheckStateChanged?.Invoke(this, EventArgs.Empty);
             Properties.RaiseCheckedChanged(this, EventArgs.Empty);
         }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); UpdateDisplay(); }
@@ -551,6 +547,7 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() => EditorRegistrationInfo.Default.Editors[EditorTypeName]?.CreateRepositoryItem() ?? new RepositoryItemRadioGroup();
         public new RepositoryItemRadioGroup Properties => (RepositoryItemRadioGroup)base.Properties;
         public event EventHandler SelectedIndexChanged;
+        public int IndexOf(RadioGroupItem item) => Properties.Items.IndexOf(item);
         public int SelectedIndex { get => Properties.Items.GetItemIndexByValue(EditValue); set => EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null; }
         protected override void UpdateDisplay()
         {
@@ -632,8 +629,6 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() => EditorRegistrationInfo.Default.Editors[EditorTypeName]?.CreateRepositoryItem() ?? new RepositoryItemProgressBar();
         public new RepositoryItemProgressBar Properties => (RepositoryItemProgressBar)base.Properties;
         public int Position { get => EditValue == null || EditValue is DBNull ? 0 : Convert.ToInt32(EditValue); set => EditValue = Math.Max(Properties.Minimum, Math.Min(Properties.Maximum, value)); }
-        public void Increment(int value) => Position += value;
-        public void PerformStep() => Position += Properties.Step;
         protected override void UpdateDisplay()
         {
             _bar.Minimum = Math.Min(Properties.Minimum, Properties.Maximum);
@@ -651,7 +646,7 @@ namespace DevExpress.XtraEditors
         public override string EditorTypeName => "MarqueeProgressBarControl";
         protected override RepositoryItem CreateRepositoryItem() => EditorRegistrationInfo.Default.Editors[EditorTypeName]?.CreateRepositoryItem() ?? new RepositoryItemMarqueeProgressBar();
         public new RepositoryItemMarqueeProgressBar Properties => (RepositoryItemMarqueeProgressBar)base.Properties;
-        protected override void UpdateDisplay() { _bar.MarqueeAnimationSpeed = Properties.Stopped ? 0 : Properties.MarqueeAnimationSpeed; }
+        protected override void UpdateDisplay() { _bar.MarqueeAnimationSpeed = Properties.Stopped ? 0 : 100; }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); UpdateDisplay(); }
         protected override void OnPaint(PaintEventArgs e) { }
     }
@@ -696,8 +691,4 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class CheckedListBoxControl : CheckedListBox
-    {
-        public CheckedListBoxControl() { CheckOnClick = true; IntegralHeight = false; }
-    }
 }

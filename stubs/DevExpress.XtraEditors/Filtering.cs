@@ -142,22 +142,5 @@ namespace DevExpress.XtraEditors.Popup
     }
 }
 
-namespace DevExpress.XtraEditors.DXErrorProvider
-{
-    public enum ErrorType { None, Default, Information, Warning, Critical, User1 }
-
-    /// <summary>Shows an error icon with its text next to a control.</summary>
-    public class DXErrorProvider : System.ComponentModel.Component
-    {
-        private readonly ErrorProvider _provider = new ErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink };
-        public DXErrorProvider() { }
-        public DXErrorProvider(System.ComponentModel.IContainer container) { container?.Add(this); }
-        public ContainerControl ContainerControl { get => _provider.ContainerControl; set => _provider.ContainerControl = value; }
-        public void SetError(Control control, string errorText) => _provider.SetError(control, errorText);
-        public void SetError(Control control, string errorText, ErrorType errorType) => _provider.SetError(control, errorText);
-        public string GetError(Control control) => _provider.GetError(control);
-        public bool HasErrors => false;
-        public void ClearErrors() => _provider.Clear();
-        protected override void Dispose(bool disposing) { if (disposing) _provider.Dispose(); base.Dispose(disposing); }
-    }
-}
+// Named by the client's using directives only.
+namespace DevExpress.XtraEditors.DXErrorProvider { internal static class NamespaceMarker { } }

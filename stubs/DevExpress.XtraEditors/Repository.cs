@@ -81,7 +81,6 @@ namespace DevExpress.XtraEditors.Repository
         public Size PopupFormMinSize { get; set; }
         public int PopupWidth { get; set; }
         public bool CloseOnOuterMouseClick { get; set; } = true;
-        public bool ShowPopupShadow { get; set; } = true;
         public event CancelEventHandler QueryPopUp;
         public event EventHandler Popup;
         public event CloseUpEventHandler CloseUp;
@@ -101,7 +100,6 @@ namespace DevExpress.XtraEditors.Repository
         public int DropDownRows { get; set; } = 7;
         public bool AutoComplete { get; set; } = true;
         public bool Sorted { get; set; }
-        public bool CaseSensitiveSearch { get; set; }
         public event EventHandler SelectedIndexChanged;
         protected internal void RaiseSelectedIndexChanged(object sender, EventArgs e) => SelectedIndexChanged?.Invoke(sender, e);
         public override BaseEdit CreateEditor() => RepositoryCopy.Registered(EditorTypeName) ? base.CreateEditor() : RepositoryCopy.Init(new ComboBoxEdit(), this);
@@ -199,7 +197,6 @@ namespace DevExpress.XtraEditors.Repository
             foreach (var row in Rows) { var v = GetRowValue(row, ValueMember); if (Equals(v, value) || (v != null && v.ToString() == value.ToString())) return row; }
             return null;
         }
-        public object GetDisplayValueByKeyValue(object value) { var row = GetRowByKeyValue(value); return row == null ? null : GetRowValue(row, DisplayMember); }
         public override string GetDisplayText(FormatInfo format, object editValue)
         {
             var row = GetRowByKeyValue(editValue);
@@ -226,17 +223,8 @@ namespace DevExpress.XtraEditors.Repository
     {
         public override string EditorTypeName => "PopupContainerEdit";
         public PopupContainerControl PopupControl { get; set; }
-        public bool ShowPopupCloseButton { get; set; } = true;
         public event QueryResultValueEventHandler QueryResultValue;
-        public event QueryDisplayTextEventHandler QueryDisplayText;
         protected internal void RaiseQueryResultValue(object sender, QueryResultValueEventArgs e) => QueryResultValue?.Invoke(sender, e);
-        public override string GetDisplayText(FormatInfo format, object editValue)
-        {
-            var text = base.GetDisplayText(format, editValue);
-            var e = new QueryDisplayTextEventArgs(editValue, text);
-            QueryDisplayText?.Invoke(OwnerEdit ?? (object)this, e);
-            return e.DisplayText;
-        }
         public override BaseEdit CreateEditor() => RepositoryCopy.Registered(EditorTypeName) ? base.CreateEditor() : RepositoryCopy.Init(new PopupContainerEdit(), this);
         public override void Assign(RepositoryItem item) { base.Assign(item); if (item is RepositoryItemPopupContainerEdit) RepositoryCopy.Declared(this, item, typeof(RepositoryItemPopupContainerEdit)); }
     }
@@ -248,7 +236,6 @@ namespace DevExpress.XtraEditors.Repository
         public override string EditorTypeName => "DateEdit";
         public DateTime MinValue { get; set; } = DateTime.MinValue;
         public DateTime MaxValue { get; set; } = DateTime.MaxValue;
-        public DateTime NullDate { get; set; } = DateTime.MinValue;
         public override BaseEdit CreateEditor() => RepositoryCopy.Registered(EditorTypeName) ? base.CreateEditor() : RepositoryCopy.Init(new DateEdit(), this);
         public override void Assign(RepositoryItem item) { base.Assign(item); if (item is RepositoryItemDateEdit) RepositoryCopy.Declared(this, item, typeof(RepositoryItemDateEdit)); }
     }
@@ -285,14 +272,13 @@ namespace DevExpress.XtraEditors.Repository
         public override void Assign(RepositoryItem item) { base.Assign(item); if (item is RepositoryItemSpinEdit) RepositoryCopy.Declared(this, item, typeof(RepositoryItemSpinEdit)); }
     }
 
-    public class RepositoryItemMemoEdit : RepositoryItemTextEdit
+    public class RepositoryItemMemoEdit : RepositoryItemTextEdit, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         public override string EditorTypeName => "MemoEdit";
         public bool WordWrap { get; set; } = true;
         public ScrollBars ScrollBars { get; set; } = ScrollBars.Vertical;
-        public bool AcceptsReturn { get; set; } = true;
-        public bool AcceptsTab { get; set; }
-        public int LinesCount { get; set; }
         public override BaseEdit CreateEditor() => RepositoryCopy.Registered(EditorTypeName) ? base.CreateEditor() : RepositoryCopy.Init(new MemoEdit(), this);
         public override void Assign(RepositoryItem item) { base.Assign(item); if (item is RepositoryItemMemoEdit) RepositoryCopy.Declared(this, item, typeof(RepositoryItemMemoEdit)); }
     }
@@ -316,8 +302,10 @@ namespace DevExpress.XtraEditors.Repository
     }
 
     /// <summary>A check box: the edit value is ValueChecked/ValueUnchecked/ValueGrayed.</summary>
-    public class RepositoryItemCheckEdit : RepositoryItem
+    public class RepositoryItemCheckEdit : RepositoryItem, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         private string _caption = "Check";
         public override string EditorTypeName => "CheckEdit";
         public string Caption { get => _caption; set { _caption = value ?? ""; OnPropertiesChanged(); } }
@@ -349,8 +337,10 @@ namespace DevExpress.XtraEditors.Repository
         protected override void ClearItems() { base.ClearItems(); CollectionChanged?.Invoke(this, new CollectionChangeEventArgs(CollectionChangeAction.Refresh, null)); }
     }
 
-    public class RepositoryItemRadioGroup : RepositoryItem
+    public class RepositoryItemRadioGroup : RepositoryItem, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         public RepositoryItemRadioGroup() { Items.CollectionChanged += (s, e) => OnPropertiesChanged(); }
         public override string EditorTypeName => "RadioGroup";
         public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
@@ -368,8 +358,10 @@ namespace DevExpress.XtraEditors.Repository
     }
 
     /// <summary>A picture: the edit value is an Image or its bytes.</summary>
-    public class RepositoryItemPictureEdit : RepositoryItem
+    public class RepositoryItemPictureEdit : RepositoryItem, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         public override string EditorTypeName => "PictureEdit";
         public PictureSizeMode SizeMode { get; set; }
         public ContentAlignment PictureAlignment { get; set; } = ContentAlignment.MiddleCenter;
@@ -390,24 +382,26 @@ namespace DevExpress.XtraEditors.Repository
         public override BaseEdit CreateEditor() => RepositoryCopy.Registered(EditorTypeName) ? base.CreateEditor() : RepositoryCopy.Init(new ImageEdit(), this);
     }
 
-    public class RepositoryItemProgressBar : RepositoryItem
+    public class RepositoryItemProgressBar : RepositoryItem, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         public override string EditorTypeName => "ProgressBarControl";
         public int Minimum { get; set; }
         public int Maximum { get; set; } = 100;
         public int Step { get; set; } = 10;
         public bool ShowTitle { get; set; }
-        public bool PercentView { get; set; } = true;
         public ProgressViewStyle ProgressViewStyle { get; set; }
         public override string GetDisplayText(FormatInfo format, object editValue) => ShowTitle ? base.GetDisplayText(format, editValue) : "";
         public override BaseEdit CreateEditor() => RepositoryCopy.Registered(EditorTypeName) ? base.CreateEditor() : RepositoryCopy.Init(new ProgressBarControl(), this);
         public override void Assign(RepositoryItem item) { base.Assign(item); if (item is RepositoryItemProgressBar) RepositoryCopy.Declared(this, item, typeof(RepositoryItemProgressBar)); }
     }
 
-    public class RepositoryItemMarqueeProgressBar : RepositoryItem
+    public class RepositoryItemMarqueeProgressBar : RepositoryItem, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         public override string EditorTypeName => "MarqueeProgressBarControl";
-        public int MarqueeAnimationSpeed { get; set; } = 100;
         public bool ShowTitle { get; set; }
         public bool Stopped { get; set; }
         public override BaseEdit CreateEditor() => RepositoryCopy.Registered(EditorTypeName) ? base.CreateEditor() : RepositoryCopy.Init(new MarqueeProgressBarControl(), this);

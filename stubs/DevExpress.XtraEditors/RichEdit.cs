@@ -29,9 +29,14 @@ namespace DevExpress.XtraRichEdit.API.Native
         public int Length => _box.TextLength;
         public string Text { get => _box.Text; set => _box.Text = value; }
         public DocumentRange Selection => new DocumentRange(_box.SelectionStart, _box.SelectionLength);
-        public DocumentRange Range => new DocumentRange(0, _box.TextLength);
         public string GetText(DocumentRange range) => _box.Text.Substring(range.Start, Math.Min(range.Length, _box.TextLength - range.Start));
         public void Delete(DocumentRange range) { _box.Select(range.Start, range.Length); _box.SelectedText = ""; }
         public void SelectAll() => _box.SelectAll();
     }
 }
+
+// Namespaces the client's using directives name without calling anything in them; one marker type each.
+namespace DevExpress.XtraRichEdit.Drawing { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraRichEdit.Localization { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraRichEdit.Commands { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraEditors.Customization { internal static class NamespaceMarker { } }

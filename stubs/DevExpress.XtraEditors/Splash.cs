@@ -36,7 +36,6 @@ namespace DevExpress.XtraSplashScreen
         public SplashScreenManager(Form parentForm, Type splashFormType, bool useFadeIn, bool useFadeOut) { ParentForm = parentForm; SplashFormType = splashFormType; }
         public Form ParentForm { get; }
         public Type SplashFormType { get; }
-        public static bool IsSplashFormVisible => _form != null && !_form.IsDisposed && _form.Visible;
 
         public static void ShowForm(Type type) => ShowForm(null, type);
         public static void ShowForm(Form parentForm, Type type)

@@ -209,7 +209,6 @@ namespace DevExpress.XtraLayout
         public void BeginUpdate() => BeginInit();
         public void EndUpdate() => EndInit();
         public void HideCustomizationForm() { }
-        public void ShowCustomizationForm() { }
 
         internal void OnItemChanged()
         {
@@ -227,7 +226,7 @@ namespace DevExpress.XtraLayout
             _tabHeaders.Clear();
             var extent = Extent(_root.Items);
             float sx = extent.Width > 0 ? (float)ClientSize.Width / extent.Width : 1f;
-            float sy = extent.Height > 0 ? (float)ClientSize.Height / extent.Height : 1f;
+            const float sy = 1f; // items keep their designed heights; the width is shared out
             PlaceChildren(_root.Items, ClientRectangle, sx, sy, true);
             Invalidate();
         }

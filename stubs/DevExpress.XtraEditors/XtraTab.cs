@@ -26,8 +26,6 @@ namespace DevExpress.XtraTab
         public XtraTabControl TabControl => Parent as XtraTabControl;
         public Image Image { get => _image; set { _image = value; TabControl?.Invalidate(); } }
         public string Tooltip { get => _tooltip; set => _tooltip = value ?? ""; }
-        public bool PageVisible { get; set; } = true;
-        public bool PageEnabled { get => Enabled; set => Enabled = value; }
         [Browsable(true), EditorBrowsable(EditorBrowsableState.Always)]
         public override string Text { get => base.Text; set { base.Text = value; TabControl?.Invalidate(); } }
     }
@@ -39,8 +37,6 @@ namespace DevExpress.XtraTab
         public XtraTabPage Page { get; }
     }
     public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
-
-    public enum ClosePageButtonShowMode { Default, InActiveTabPageHeader, InAllTabPageHeaders, InActiveTabPageHeaderAndOnMouseHover, InAllTabPagesAndTabControlHeader, InTabControlHeader }
 
     public class XtraTabPageCollection : IEnumerable<XtraTabPage>
     {
@@ -66,7 +62,7 @@ namespace DevExpress.XtraTab
     public class XtraTabControl : Control, ISupportInitialize
     {
         private const int HeaderHeight = 24, CloseSize = 12;
-        private XtraTabPage _selected;
+        private XtraTabPage _selected, _pending;
         private readonly List<Rectangle> _headers = new List<Rectangle>();
         private readonly ToolTip _toolTip = new ToolTip();
         private EventHandler _closeButtonClick;
@@ -82,7 +78,6 @@ namespace DevExpress.XtraTab
         public DefaultBoolean ShowTabHeader { get; set; } = DefaultBoolean.Default;
         public BorderStyles BorderStyle { get; set; }
         public BorderStyles BorderStylePage { get; set; }
-        public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
         public event TabPageChangedEventHandler SelectedPageChanged;
         /// <summary>Raised with ClosePageButtonEventArgs when a page header's close glyph is clicked.</summary>
         public event EventHandler CloseButtonClick { add { _closeButtonClick += value; Invalidate(); } remove { _closeButtonClick -= value; } }
@@ -94,7 +89,8 @@ namespace DevExpress.XtraTab
             get => _selected;
             set
             {
-                if (value == _selected || (value != null && !TabPages.Contains(value))) return;
+                if (value != null && !TabPages.Contains(value)) { _pending = value; return; }
+                if (value == _selected) return;
                 var prev = _selected;
                 _selected = value;
                 foreach (var p in TabPages) p.Visible = p == value;
@@ -113,7 +109,7 @@ namespace DevExpress.XtraTab
         {
             page.Visible = false;
             Controls.Add(page);
-            if (_selected == null) SelectedTabPage = page;
+            if (page == _pending || (_pending == null && _selected == null)) { _pending = null; SelectedTabPage = page; }
             PerformLayout();
             Invalidate();
         }
@@ -131,7 +127,7 @@ namespace DevExpress.XtraTab
         }
 
         private bool HeaderShown => ShowTabHeader != DefaultBoolean.False;
-        public Rectangle DisplayRectangleOfPages => HeaderShown ? new Rectangle(1, HeaderHeight + 1, Math.Max(0, Width - 2), Math.Max(0, Height - HeaderHeight - 2)) : ClientRectangle;
+        private Rectangle DisplayRectangleOfPages => HeaderShown ? new Rectangle(1, HeaderHeight + 1, Math.Max(0, Width - 2), Math.Max(0, Height - HeaderHeight - 2)) : ClientRectangle;
 
         protected override void OnLayout(LayoutEventArgs levent)
         {

@@ -334,7 +334,7 @@ namespace DevExpress.XtraTreeList
             base.OnKeyPress(e);
             if (e.Handled || ActiveEditor != null || char.IsControl(e.KeyChar) || !OptionsBehavior.Editable) return;
             ShowEditor();
-            if (ActiveEditor is TextEdit text) { text.Text = e.KeyChar.ToString(); text.SelectionStart = 1; text.IsModified = true; }
+            if (ActiveEditor is TextEdit text) { text.EditValue = e.KeyChar.ToString(); text.IsModified = true; }
         }
 
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); Invalidate(); }

@@ -93,12 +93,14 @@ namespace DevExpress.XtraTreeList
             set
             {
                 if (_dataSource == value) return;
-                if (_dataSource is IBindingList oldList) oldList.ListChanged -= DataSource_ListChanged;
+                if (BoundList is IBindingList oldList) oldList.ListChanged -= DataSource_ListChanged;
                 _dataSource = value;
-                if (_dataSource is IBindingList newList) newList.ListChanged += DataSource_ListChanged;
+                if (BoundList is IBindingList newList) newList.ListChanged += DataSource_ListChanged;
                 RefreshDataSource();
             }
         }
+
+        object BoundList => _dataSource is IListSource source ? source.GetList() : _dataSource;
 
         void DataSource_ListChanged(object sender, ListChangedEventArgs e)
         {
@@ -114,7 +116,7 @@ namespace DevExpress.XtraTreeList
             HideEditor();
             Nodes.Items.Clear();
             Selection.Items.Clear();
-            var list = _dataSource is IListSource source ? source.GetList() : _dataSource;
+            var list = BoundList;
             _rows = list as IList ?? (list as IEnumerable)?.Cast<object>().ToList();
             _fields = _rows == null ? null : list is ITypedList typed ? typed.GetItemProperties(null) : _rows.Count > 0 ? TypeDescriptor.GetProperties(_rows[0]) : null;
             if (_rows != null)
@@ -142,12 +144,13 @@ namespace DevExpress.XtraTreeList
                 foreach (var node in NodesIterator.All) node.SetExpanded(expanded.Contains(KeyText(node)));
                 SortNodes(Nodes);
             }
-            _focusedNode = null;
-            var focus = focusedKey == null ? null : NodesIterator.All.FirstOrDefault(n => KeyText(n) == focusedKey);
+            // The row focused before stays focused without an event; otherwise focus moves (with events) to the first node.
+            _focusedNode = focusedKey == null ? null : NodesIterator.All.FirstOrDefault(n => KeyText(n) == focusedKey);
+            if (_focusedNode != null) Selection.Items.Add(_focusedNode);
             ApplyFind();
             LayoutChanged();
             NodesReloaded?.Invoke(this, EventArgs.Empty);
-            SetFocusedNode(focus ?? (OptionsNavigation.AutoFocusNewNode ? VisibleNodes.FirstOrDefault() : null));
+            if (_focusedNode == null) SetFocusedNode(VisibleNodes.FirstOrDefault());
         }
 
         protected virtual TreeListNode CreateNode(int nodeId, TreeListNodes owner) => new TreeListNode(nodeId, owner);

@@ -1,6 +1,6 @@
 /*
  * Copies a settings object's public instance properties into a node tree and back by reflection,
- * skipping those marked with IgnoreAttribute. A property whose type derives from TypedSettingsBase
+ * skipping those marked with NonSavedAttribute. A property whose type derives from TypedSettingsBase
  * maps to a child node of the same name and recurses; every other property maps to a value of that
  * name.
  */
@@ -15,7 +15,7 @@ namespace Zenvidex.Fenvolin.Base.Settings
         {
             var mappedProperties =
                 from property in this.GetType().GetProperties(BindingFlags.Instance | BindingFlags.Public)
-                where !property.GetCustomAttributes(typeof(IgnoreAttribute), false).Any()
+                where !property.GetCustomAttributes(typeof(NonSavedAttribute), false).Any()
                 select property;
 
             foreach (var property in mappedProperties)
@@ -39,7 +39,7 @@ namespace Zenvidex.Fenvolin.Base.Settings
         {
             var mappedProperties =
                 from property in this.GetType().GetProperties(BindingFlags.Instance | BindingFlags.Public)
-                where !property.GetCustomAttributes(typeof(IgnoreAttribute), false).Any()
+                where !property.GetCustomAttributes(typeof(NonSavedAttribute), false).Any()
                 select property;
 
             foreach (var property in mappedProperties)

@@ -338,7 +338,7 @@ namespace Zenvidex.Fenvolin.Data
 		{
 			// Opens read-only with FileShare.Read, so other readers may open the file while it is
 			// hashed but writers are refused.
-			using (FileStream stream = File.Open(fileName, FileMode.Open, FileAccess.Read, FileShare.Read))
+			using (FileStream stream = System.IO.File.Open(fileName, FileMode.Open, FileAccess.Read, FileShare.Read))
 			{
 				return ToHexString(ComputeMD5fromStream(stream));
 			}
@@ -966,10 +966,10 @@ namespace Zenvidex.Fenvolin.Data
 						// modification time stored in the database.
 						if (String.Compare(name, Resources.Data.Application_nameEXE, StringComparison.OrdinalIgnoreCase) == 0)
 						{
-							if (File.Exists(vogshellUpdaterPath))
-								File.Delete(vogshellUpdaterPath);
+							if (System.IO.File.Exists(vogshellUpdaterPath))
+								System.IO.File.Delete(vogshellUpdaterPath);
 							obj.Data.SaveToFile(vogshellUpdaterPath);
-							File.SetLastWriteTime(vogshellUpdaterPath, obj.DateModified.AsDateTime);
+							System.IO.File.SetLastWriteTime(vogshellUpdaterPath, obj.DateModified.AsDateTime);
 						}
 						else
 						{
@@ -981,7 +981,7 @@ namespace Zenvidex.Fenvolin.Data
 								Directory.CreateDirectory(branchPath);
 							string filePath = Path.Combine(branchPath, name);
 							obj.Data.SaveToFile(filePath);
-							File.SetLastWriteTime(filePath, obj.DateModified.AsDateTime);
+							System.IO.File.SetLastWriteTime(filePath, obj.DateModified.AsDateTime);
 						}
 					}
 				}
@@ -989,7 +989,7 @@ namespace Zenvidex.Fenvolin.Data
 				// written; it receives this process ID, the database version and the two-letter UI
 				// language.
 				if (Path.GetFileName(Process.GetCurrentProcess().ProcessName) == Resources.Data.Application_nameApplicationApp)
-					if (File.Exists(vogshellUpdaterPath))
+					if (System.IO.File.Exists(vogshellUpdaterPath))
 					{
 						var psi = new ProcessStartInfo
 								  {
@@ -1266,7 +1266,7 @@ namespace Zenvidex.Fenvolin.Data
 
 		/// <exception cref="ConnectionClosedException"></exception>
 		/// <exception cref="TransactionNotActiveException"/>
-		internal void ExecuteCommandNonQuery(System.Data.SqlClient.SqlCommand command, LoggingLevel loggingLevel, int[] retryIntervalsMs)
+		internal void ExecuteCommandNonQuery(System.Data.SqlClient.SqlCommand command, LoggingLevel loggingLevel, params int[] retryIntervalsMs)
 		{
 			// When a caller already holds a transaction, this method neither begins, commits nor
 			// rolls back, and it rethrows a deadlock at once.

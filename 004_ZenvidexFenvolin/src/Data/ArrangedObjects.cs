@@ -122,13 +122,13 @@ namespace Zenvidex.Fenvolin.Data
             {
                 // An empty result is treated as an error rather than as depth zero, so callers
                 // never receive a depth built from no data.
-                throw new BaseObjectListException(this, Translate(HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(93678)));
+                throw new BaseObjectListException(this, (Translate)(HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(93678)));
             }
         }
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void CreateFullFolderFieldsNew(Folders folders, ref Join foldersJoin)
+        internal void CreateFullFolderFieldsNew(QB.Schema.Views.Folders folders, ref Join foldersJoin)
         {
             // The level property is created only once, so repeated builds do not add it twice. The
             // per-level properties below have no such check and rely on the dynamic properties
@@ -163,7 +163,7 @@ namespace Zenvidex.Fenvolin.Data
                     var folder = (FieldPropertyDef)PropertyDefs.CreateDynamicProperty(typeof(FieldPropertyDef)
                         , name);
                     folder.FieldName = name;
-                    folder.Caption = Translate(HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(93852)) + j;
+                    folder.Caption = (Translate)(HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(93852)) + j;
                     folder.Description = folder.Caption;
                     folder.IsSystem = true;
 
@@ -171,7 +171,7 @@ namespace Zenvidex.Fenvolin.Data
                     FolderIdFieldsName[i] = idName;
                     var id = (FieldPropertyDef)PropertyDefs.CreateDynamicProperty(typeof(FieldPropertyDef), idName);
                     id.FieldName = idName;
-                    id.Caption = Translate(HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(93926)) + j;
+                    id.Caption = (Translate)(HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(93926)) + j;
                     id.Description = id.Caption;
                     id.IsSystem = true;
 
@@ -317,8 +317,8 @@ namespace Zenvidex.Fenvolin.Data
             var folder = (FieldPropertyDef)PropertyDefs.CreateDynamicProperty(typeof(FieldPropertyDef)
                 , HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(94014));
             folder.FieldName = HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(94014);
-            folder.Caption = Translate(HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(94038));
-            folder.Description = Translate(HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(94108));
+            folder.Caption = (Translate)(HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(94038));
+            folder.Description = (Translate)(HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(94108));
             // Access is None here, while the folder id property allows insert and edit, so a
             // folder is chosen through the id lookup.
             folder.PropAccess = PropertyAccess.None;
@@ -337,8 +337,8 @@ namespace Zenvidex.Fenvolin.Data
             var folderid = (LookupPropertyDef)PropertyDefs.CreateDynamicProperty(typeof(LookupPropertyDef), HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(37636)
             );
             folderid.FieldName = HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(37636);
-            folderid.Caption = Translate(HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(93926));
-            folderid.Description = Translate(HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(93926));
+            folderid.Caption = (Translate)(HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(93926));
+            folderid.Description = (Translate)(HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(93926));
             folderid.PropertyRole = PropertyRole.FolderID;
             // The lookup shows the folder name property and maps the id and name to fields of the
             // looked-up folder.

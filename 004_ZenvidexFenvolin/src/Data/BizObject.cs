@@ -311,6 +311,15 @@ namespace Zenvidex.Fenvolin.Data
         }
 
         /// <summary>
+        /// Called by the constructors of the step and resource objects; the base constructors
+        /// already create the field objects, so there is nothing more to set up here.
+        /// </summary>
+        protected void InitializePrivateObjects()
+        {
+        }
+
+
+        /// <summary>
         /// Does nothing if already detached. Otherwise it asks the owner to invalidate this record,
         /// and clears the owner even if that call throws, which marks the record disposed.
         /// </summary>

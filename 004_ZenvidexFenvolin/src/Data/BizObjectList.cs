@@ -802,7 +802,7 @@ namespace Zenvidex.Fenvolin.Data
         /// <param name="app">The Application instance that will contain this object instance.</param>
         /// <param name="owner">The object (or list) that owns this list of objects.</param>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        protected internal void SetCreateParams(Application app, object owner)
+        protected internal void SetCreateParams(Application app, object owner = null)
         {
             // An owner is accepted when none is set yet, or when the new owner is a BizObjectList
             // or BizObject. Replacing an existing owner with any other kind of object throws
@@ -1594,7 +1594,16 @@ namespace Zenvidex.Fenvolin.Data
         }
 
         /// <summary>
+        /// Called by the constructors of the step and resource lists; the list needs no setup
+        /// beyond its base constructor.
+        /// </summary>
+        protected void InitializePrivateObjects()
+        {
+        }
+
+        /// <summary>
         /// Called after a new BizObject is created to initialize data values in the object.
+
         /// </summary>
         /// <param name="bizObject"></param>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

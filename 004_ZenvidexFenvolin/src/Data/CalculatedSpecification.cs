@@ -22,6 +22,9 @@ namespace Zenvidex.Fenvolin.Data
     [ComVisible(false)]
     public sealed class CalculatedSpecification : BaseCalculatedSpecification, ICalculatedSpecification
     {
+        private const string ObjectIDParamName = "ID";
+
+
         /// <summary>
         /// Product ID taken from the accounting specification entry; it stays -1 until
         /// InternalGetAcceptValues finds a matching row.

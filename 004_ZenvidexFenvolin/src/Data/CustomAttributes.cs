@@ -472,6 +472,11 @@ namespace Zenvidex.Fenvolin.Data
 	}
 
     /// <summary>
+    /// The name every DataSource text begins with.
+    /// </summary>
+    internal static class Entity { }
+
+    /// <summary>
     /// 数据源特性
     /// </summary>
     [AttributeUsage(AttributeTargets.Class)]

@@ -215,7 +215,7 @@ namespace Zenvidex.Fenvolin.Data {
 				// load from external file
 				String fileName = ExternalFileName;
 				// A missing file throws FileNotFoundException carrying the path.
-				if (!File.Exists(fileName)) {
+				if (!System.IO.File.Exists(fileName)) {
 					throw new FileNotFoundException(String.Format(Resources.InvalidFileFormat, fileName), fileName);
 				}
 				using (FileStream file = new FileStream(fileName, FileMode.Open, FileAccess.Read)) {
@@ -243,7 +243,7 @@ namespace Zenvidex.Fenvolin.Data {
 				String fileName = ExternalFileName;
 				// The file must already exist; otherwise InvalidFileNameException is thrown with
 				// this property and the path.
-				if (!File.Exists(fileName)) {
+				if (!System.IO.File.Exists(fileName)) {
 					throw new InvalidFileNameException(this, fileName);
 				}
 				using (FileStream file = new FileStream(fileName, FileMode.OpenOrCreate, FileAccess.ReadWrite)) {
@@ -285,7 +285,7 @@ namespace Zenvidex.Fenvolin.Data {
 
 					String fileName = ExternalFileName;
 
-					if (!File.Exists(fileName)) {
+					if (!System.IO.File.Exists(fileName)) {
 						throw new InvalidFileNameException(this, fileName);
 					}
 
@@ -315,7 +315,7 @@ namespace Zenvidex.Fenvolin.Data {
 					String fileName = ExternalFileName;
 					// A missing file throws before anything is written, so neither the file nor
 					// the base value changes.
-					if (!File.Exists(fileName)) {
+					if (!System.IO.File.Exists(fileName)) {
 						throw new InvalidFileNameException(this, fileName);
 					}
 

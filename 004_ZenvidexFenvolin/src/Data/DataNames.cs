@@ -134,4 +134,143 @@ namespace Zenvidex.Fenvolin.Data
 		public const string UsedIn = "UsedIn";
 		public const string Using = "Using";
 	}
+
+	/// <summary>Names of the macro event and macro lists: the ID column and parameter, the form parameter of MacroEvents, the type filter of MacroItems, and the LangId keys of the event types.</summary>
+	internal static class Const
+	{
+		public const string Fenvolin_AfterCalcProperties = "Fenvolin_AfterCalcProperties";
+		public const string Fenvolin_BeforeCalculateProperties = "Fenvolin_BeforeCalculateProperties";
+		public const string Fenvolin_Events_AfterSaveData = "Fenvolin_Events_AfterSaveData";
+		public const string Fenvolin_Events_BeforeSaveData = "Fenvolin_Events_BeforeSaveData";
+		public const string Fenvolin_Events_DataFormAddViewerSource = "Fenvolin_Events_DataFormAddViewerSource";
+		public const string Fenvolin_Events_OnSourceClose = "Fenvolin_Events_OnSourceClose";
+		public const string Fenvolin_Events_OnSourceCloseQuery = "Fenvolin_Events_OnSourceCloseQuery";
+		public const string Fenvolin_Events_OnSourceDelete = "Fenvolin_Events_OnSourceDelete";
+		public const string Fenvolin_Events_OnSourceDeleteQuery = "Fenvolin_Events_OnSourceDeleteQuery";
+		public const string Fenvolin_Events_OnSourceOpen = "Fenvolin_Events_OnSourceOpen";
+		public const string Fenvolin_Events_OnSourceOpening = "Fenvolin_Events_OnSourceOpening";
+		public const string Fenvolin_FormInstance = "FormInstance";
+		public const string vSysDocFilesFolderName = "AvailableTypes";
+		public const string vSysDocFilesID = "ID";
+	}
+
+	/// <summary>Parameter names of the message lists.</summary>
+	internal static class ParamNames
+	{
+		public const string FolderID = "FolderID";
+		public const string ID = "ID";
+		public const string MessageID = "MessageID";
+		public const string Recursive = "Recursive";
+	}
+
+	/// <summary>Stored procedures of the query list.</summary>
+	internal static class SP
+	{
+		public const string uspFenvolinDeleteParameters = "uspFenvolinDeleteParameters";
+		public const string uspFenvolinGetQuery = "uspFenvolinGetQuery";
+		public const string uspFenvolinInsertQuery = "uspFenvolinInsertQuery";
+		public const string uspFenvolinUpdateQuery = "uspFenvolinUpdateQuery";
+	}
+
+	/// <summary>Parameter and column names of the query procedures.</summary>
+	internal static class SPP
+	{
+		public const string ID = "ID";
+		public const string Query = "Query";
+	}
+
+	/// <summary>Column names of the report template list.</summary>
+	internal static class ReportTemplateProperties
+	{
+		public const string Data = "Data";
+		public const string DataIsNull = "DataIsNull";
+		public const string DataModified = "DataModified";
+		public const string FormNotation = "FormNotation";
+		public const string ParameterFormType = "ParameterFormType";
+	}
+
+	/// <summary>Parameter names of the object type and category lists.</summary>
+	internal static class ObjectDataSource
+	{
+		public const string ParamTypeCustomObjects = "CustomObjects";
+		public const string ParamTypeObjectTypeID = "ObjectTypeID";
+	}
+
+	/// <summary>The warehouse parameter of the document and registration card lists.</summary>
+	internal static class OrgStructureFolder
+	{
+		public const string Name = "WarehouseID";
+	}
+
+	/// <summary>The nomenclature parameter of the registration card list.</summary>
+	internal static class ResourceMaterial
+	{
+		public const string Name = "NomenclatureID";
+	}
+
+	/// <summary>The accounting specification parameter of the calculated specification and resource consumption lists.</summary>
+	internal static class AccountingSpecification
+	{
+		public const string Name = "AccountingSpecificationID";
+	}
+
+	/// <summary>Warehouse types GetWarehouseType returns for an employee and for a division.</summary>
+	internal static class ViewDefinitions
+	{
+		public const string Divisions1IAABStructureAllSid = "Divisions1IAABStructureAllSid";
+		public const string MainVIEWSid = "MainVIEWSid";
+	}
+
+	/// <summary>LangId keys of the table parameter errors.</summary>
+	internal static class ErrorStrings
+	{
+		public const string ObjectTableParameters_TheObjectMustHaveTableParameter = "ObjectTableParameters_TheObjectMustHaveTableParameter";
+		public const string ObjectTableParameters_WrongTableParameterList = "ObjectTableParameters_WrongTableParameterList";
+	}
+
+	/// <summary>LangId keys of the inventory errors.</summary>
+	internal static class SystemLocalizedStrings
+	{
+		public const string ErrorOccurredAccessingIDPartiesIDNomenclatures = "ErrorOccurredAccessingIDPartiesIDNomenclatures";
+		public const string ErrorOccurredAccessingIDSerialNumbersIDNomenclatures = "ErrorOccurredAccessingIDSerialNumbersIDNomenclatures";
+		public const string ErrorOccurredAccessingTableIDs = "ErrorOccurredAccessingTableIDs";
+	}
+
+	/// <summary>Messages of the SQL Server exception factory registry.</summary>
+	internal static class ErrorMessages
+	{
+		public const string SqlServerManager_ErrorCodeUsed = "The error code {2} is already taken by the factory {0}; {1} cannot use it.";
+		public const string SqlServerManager_FactoryNotSupportType = "The factory {0} does not accept the error code {1}.";
+		public const string SqlServerManager_WrongTypeMatch = "The factory does not accept the exception type: ";
+	}
+
+	/// <summary>The business class name the table parameter queries take.</summary>
+	internal static class SystemBusinessClassNames
+	{
+		public const string System_Name = "System_Name";
+	}
+
+	/// <summary>Application setting keys.</summary>
+	internal static class SysKeys
+	{
+		public const string FilesArchivePath = "FilesArchivePath";
+	}
+
+	/// <summary>The prefix of a command parameter name; list parameters are named without it.</summary>
+	internal static class ResType
+	{
+		public const string CommandTemplateSeparator = "@";
+	}
+
+	/// <summary>The word after a parameter that marks it as overridden.</summary>
+	internal static class KeyWord
+	{
+		public const string OVERRIDE_PARAMETER = "OVERRIDE_PARAMETER";
+	}
+
+	/// <summary>The parameter of the detail form move procedure.</summary>
+	internal static class FenvolinKeyEntry
+	{
+		public const string DetailFormsKeyEntry = "DetailFormsKeyEntry";
+	}
 }

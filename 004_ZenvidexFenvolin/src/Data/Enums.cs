@@ -131,7 +131,9 @@ namespace Zenvidex.Fenvolin.Data
 		Dot = 12,
 		Comma = 13,
 		Semicolon = 14,
-		EndOfFile = 15
+		EndOfFile = 15,
+		Variable = 16
+
 	}
 
 	[ComVisible(true)]

@@ -159,7 +159,7 @@ namespace Zenvidex.Fenvolin.Data
             // For EventID 42, only the changes recorded for event 42 come back.
             qr.Where.EqualTo(ev.EventID, qr.Parameters.Add("EventID", PropertyType.LongInt));
 			// ---
-			base.SelectSqlQuery = qr;
+			base.SelectSqlQuery = (SqlQuery)qr;
 		}
 
 		#endregion Methods

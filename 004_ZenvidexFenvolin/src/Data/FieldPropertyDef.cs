@@ -29,7 +29,7 @@ namespace Zenvidex.Fenvolin.Data {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 if (string.IsNullOrEmpty(_fieldName)) {
-                    throw new NotSupportedException(string.Format(Translate("Omitted 'FieldName' attribute for '{0}.{1}' property"), Owner.Owner.GetType(), Name));
+                    throw new NotSupportedException(string.Format((Translate)("Omitted 'FieldName' attribute for '{0}.{1}' property"), Owner.Owner.GetType(), Name));
                 }
                 return _fieldName;
             }
@@ -87,7 +87,7 @@ namespace Zenvidex.Fenvolin.Data {
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal override string GetSearchConditionString(object value) {
             if (!AllowFiltering) {
-                throw new ArgumentException(string.Format(Translate("\"{0}\" property is read only and does not allow filtering"), Name));
+                throw new ArgumentException(string.Format((Translate)("\"{0}\" property is read only and does not allow filtering"), Name));
             }
             if (value == null || value == DBNull.Value) {
                 return "[" + FieldName + "] is null";

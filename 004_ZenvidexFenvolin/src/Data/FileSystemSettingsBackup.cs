@@ -17,6 +17,8 @@ namespace Zenvidex.Fenvolin.Data
     {
         #region private
 
+        private const string SettingsBackupFile = "SettingsBackup.xml";
+
         private FileSystemSettingsBackup() { }
 
         private FileSystemSettingsBackup(ISettings settings)
@@ -39,7 +41,7 @@ namespace Zenvidex.Fenvolin.Data
                 string dirPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Settings.Default.CompanyName);
                 string backupFile = Path.Combine(dirPath, SettingsBackupFile);
 
-                if (!File.Exists(backupFile))
+                if (!System.IO.File.Exists(backupFile))
                     return backup;
 
                 using (var dt = new DataTable())

@@ -65,7 +65,7 @@ namespace Zenvidex.Fenvolin.Data
             // Restricts rows to one form. The @FormNotation name matches the BindParam on
             // Filter.FormNotation.
             sql.Where.EqualTo(q0.FormNotation, sql.Parameters.Add("@FormNotation", PropertyType.Text));
-            this.SelectSqlQuery = sql;
+            this.SelectSqlQuery = (Zenvidex.Fenvolin.QB.SqlQuery)sql;
         }
     }
 }

@@ -12,10 +12,10 @@ public static class FormsAppSettingsLoader
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static FormsAppSettings LoadFromFile(string fileName)
     {
-        if (!File.Exists(fileName))
+        if (!System.IO.File.Exists(fileName))
         {
             return FormsAppSettings.Create("Office2019Colorful");
         }
-        return FormsAppSettingsParser.Parse(File.ReadAllText(fileName));
+        return FormsAppSettingsParser.Parse(System.IO.File.ReadAllText(fileName));
     }
 }

@@ -193,7 +193,7 @@ namespace Zenvidex.Fenvolin.Data
                 selectQuery1.Where.EqualTo(icons.ID, selectQuery1.Parameters.Add("ID", PropertyType.LongInt));
             else
                 selectQuery1.OrderBy.Add(icons.Number);
-            this.SelectSqlQuery = selectQuery1;
+            this.SelectSqlQuery = (SqlQuery)selectQuery1;
         }
     }
 }

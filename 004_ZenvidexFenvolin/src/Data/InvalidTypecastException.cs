@@ -37,6 +37,11 @@ namespace Zenvidex.Fenvolin.Data
 			: base(sender, message, ErrorCode.Generic)
 		{
 		}
+
+		public InvalidTypecastException(object sender)
+			: base(sender, GetErrorMessage(), ErrorCode.Generic)
+		{
+		}
 		
 		// Возвращает строку сообщения об ошибке.
 		private static string GetErrorMessage()

@@ -26,6 +26,13 @@ namespace Zenvidex.Fenvolin.Data
   public sealed class InventorySystem : Subsystem, IInventorySystem
   {
     /// <summary>
+    /// Warehouse types, as GetWarehouseType returns them: an employee (cost-responsible thing) or a division.
+    /// </summary>
+    internal const string WarehouseTypeCostResponsibleThing = ViewDefinitions.MainVIEWSid;
+    internal const string WarehouseTypeDivision = ViewDefinitions.Divisions1IAABStructureAllSid;
+
+
+    /// <summary>
     /// Создает подсистему учета в разрезе товаров.
     /// </summary>
     /// <param name="app">Приложение.</param>

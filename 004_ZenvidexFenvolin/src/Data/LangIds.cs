@@ -156,6 +156,11 @@ namespace Zenvidex.Fenvolin.Data
             return new Translate(id);
         }
 
+        public static explicit operator Translate(long id)
+        {
+            return new Translate(id.ToString());
+        }
+
         /// <summary>
         /// Lets a Translate be passed wherever a string is expected; the lookup runs at that
         /// conversion.
@@ -171,6 +176,15 @@ namespace Zenvidex.Fenvolin.Data
         public static string Key(int id) => id.ToString();
 
         public static string Message(int id) => id.ToString();
+
+        public static string Prompt(int id) => id.ToString();
+
+        public static string Key_52 => nameof(Key_52);
+
+        public static string Text(string id) => new Translate(id);
+
+        public static string TranslateText(string id) => new Translate(id);
+
 
         // The query builder's messages, each the text of its own key.
         public static string DevExpress_FenvoLin_Data_CteReferencedInOtherCtesCannotBeRemoved() => nameof(DevExpress_FenvoLin_Data_CteReferencedInOtherCtesCannotBeRemoved);

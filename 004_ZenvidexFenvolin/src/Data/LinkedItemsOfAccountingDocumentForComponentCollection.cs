@@ -34,7 +34,7 @@ namespace Zenvidex.Fenvolin.Data
             base.BuildQuery();
             SelectQuery select = SelectSqlQuery.FirstQuery;
             select.Columns.Clear();
-            LinkedComponentCollections links = (LinkedComponentCollections)select.From[0];
+            QB.Schema.Views.LinkedComponentCollections links = (QB.Schema.Views.LinkedComponentCollections)select.From[0];
             select.Columns.Add(links.ID, "ID");
             select.Columns.Add(links.LinkTypeID, "LinkTypeID");
             select.Columns.Add(links.LinkTypeNotation, "LinkTypeNotation");

@@ -37,7 +37,7 @@ namespace Zenvidex.Fenvolin.Data
             baseQuery.Columns.Clear();
             // The first source is taken to be the LinkedComponentCollections view. The cast throws
             // if it is not.
-            LinkedComponentCollections linkedItems = (LinkedComponentCollections)baseQuery.From[0];
+            QB.Schema.Views.LinkedComponentCollections linkedItems = (QB.Schema.Views.LinkedComponentCollections)baseQuery.From[0];
 
             // Вывод перечня полей источников, не требующих обработки
             baseQuery.Columns.Add(linkedItems.ID, "ID");

@@ -29,6 +29,9 @@ namespace Zenvidex.Fenvolin.Data
 	[ComVisible(false)]
 	public sealed class LinkedObjects:TreeObjectList<LinkedObject>,ICreateSingleObject
 	{
+		private const string Params_ID = "ID";
+		private const string Params_OwnerID = "OwnerID";
+
 		/// <summary>
 		/// 主键。
 		/// </summary>

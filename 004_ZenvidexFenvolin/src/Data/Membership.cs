@@ -190,7 +190,7 @@ namespace Zenvidex.Fenvolin.Data
 			// Add columns
 			qr.Columns.AddAllColumns(views_Membership_0);
 			// ---
-			base.SelectSqlQuery = qr;
+			base.SelectSqlQuery = (SqlQuery)qr;
 		}
 
 		/// <summary>

@@ -174,7 +174,7 @@ exec Messages.spMessageAttachment_p @ID, @ObjectTypeID, @MessageID, @ObjectID, @
 				// can be reloaded without rereading the whole list.
 				this.RefreshSqlQuery.FirstQuery.Where.EqualTo(this.RefreshSqlQuery.FirstQuery.From["attachments"].Columns["ID"], this.RefreshSqlQuery.FirstQuery.Parameters.Add("ID", PropertyType.Identifier));
 			}
-			this.SelectSqlQuery = query;
+			this.SelectSqlQuery = (Zenvidex.Fenvolin.QB.SqlQuery)query;
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

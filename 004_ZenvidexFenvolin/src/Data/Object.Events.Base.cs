@@ -105,7 +105,7 @@ namespace Zenvidex.Fenvolin.Data
             // grow with time.
             query.OrderBy.Add(v.ID, SortOrder.Descending);
 
-            SelectSqlQuery = query;
+            SelectSqlQuery = (SqlQuery)query;
             // The order matters: the clone is taken before the ID filter is added, so the filter
             // lands on the refresh query while the select query keeps none.
             RefreshSqlQuery = SelectSqlQuery.Clone();

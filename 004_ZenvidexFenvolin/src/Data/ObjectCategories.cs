@@ -169,7 +169,7 @@ namespace Zenvidex.Fenvolin.Data
             // of object 42 that has a matching folder.
             query.Where.EqualTo(objFolderObjects.ObjectID, query.Parameters.Add("ObjectID", PropertyType.LongInt));
 
-            SelectSqlQuery = query;
+            SelectSqlQuery = (SqlQuery)query;
             RefreshSqlQuery = SelectSqlQuery.Clone();
             // The xfolder parameter is added to the refresh query only, after cloning, so the
             // select query keeps just the ObjectID filter.

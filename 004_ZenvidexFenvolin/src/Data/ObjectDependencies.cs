@@ -243,7 +243,7 @@ namespace Zenvidex.Fenvolin.Data
             // Rows come back ordered by ObjectTypeName, the value each item holds in m_TableName.
             query.OrderBy.Add(objDependencies.ObjectTypeName);
 
-            SelectSqlQuery = query;
+            SelectSqlQuery = (SqlQuery)query;
             // The refresh query starts as a clone of the finished select query, so it keeps the
             // same view, columns, ObjectID filter and ordering. It is taken only after all select
             // conditions are in place, so that they carry over.

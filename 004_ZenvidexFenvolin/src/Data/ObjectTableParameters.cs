@@ -132,7 +132,7 @@ namespace Zenvidex.Fenvolin.Data {
 
 			_notationFieldNames = new String[depth];
 			_valuesFieldNames = new String[depth];
-			ObjectParameters parentObj = null;
+			QB.Schema.Views.ObjectParameters parentObj = null;
 			Join join = null;
 
 			// Each pass adds a node at level+1 whose ParentID equals the previous alias's ID. On

@@ -24,7 +24,7 @@ namespace Zenvidex.Fenvolin.Data
 			select.Columns.AddAllColumns(r);
 			select.Where.EqualTo(r.ObjectTypeID, select.Parameters.Add(Constants.ObjectTypeID, Zenvidex.Fenvolin.Data.PropertyType.LongInt));
 			select.OrderBy.Add(r.Priority, Zenvidex.Fenvolin.QB.SortOrder.Descending);
-			this.SelectSqlQuery = select;
+			this.SelectSqlQuery = (Zenvidex.Fenvolin.QB.SqlQuery)select;
 			// The refresh query is a clone, so the ID condition added below goes only onto the
 			// refresh query and never onto the main select.
 			this.RefreshSqlQuery = this.SelectSqlQuery.Clone();

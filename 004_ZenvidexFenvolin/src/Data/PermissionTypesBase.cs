@@ -233,7 +233,7 @@ namespace Zenvidex.Fenvolin.Data
             // IsLastItem and PreviousItem depend on.
             q.OrderBy.Add(v.OrderNumber);
 		
-            SelectSqlQuery = q;
+            SelectSqlQuery = (SqlQuery)q;
 
             // Refresh-query as clone of Select-query
             RefreshSqlQuery = SelectSqlQuery.Clone();

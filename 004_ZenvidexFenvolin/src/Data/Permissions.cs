@@ -347,7 +347,7 @@ namespace Zenvidex.Fenvolin.Data
 				this.UpdateSQL = updateBuilder.ToString();
 				this.DeleteSQL = deleteBuilder.ToString();
 			}
-			this.SelectSqlQuery = select;
+			this.SelectSqlQuery = (Zenvidex.Fenvolin.QB.SqlQuery)select;
 			this.RefreshSqlQuery = this.SelectSqlQuery.Clone();
 			// Refresh narrows the cloned select to one principal on this object by adding a
 			// PrincipalID parameter beside the existing ObjectID one.

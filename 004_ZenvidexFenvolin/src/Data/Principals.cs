@@ -172,7 +172,7 @@ namespace Zenvidex.Fenvolin.Data
             Zenvidex.Fenvolin.QB.Schema.Views.Principals sysPrincipals = selectQuery.From.AddView<Zenvidex.Fenvolin.QB.Schema.Views.Principals>("SysPrincipals");
             selectQuery.Columns.AddAllColumns(sysPrincipals);
 			
-			SelectSqlQuery = selectQuery;
+			SelectSqlQuery = (SqlQuery)selectQuery;
 			// The refresh query starts as a Clone of the select query, so it has the same view and
 			// columns; the ID filter is then added to the clone's FirstQuery.
 			RefreshSqlQuery = SelectSqlQuery.Clone();

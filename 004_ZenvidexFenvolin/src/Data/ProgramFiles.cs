@@ -89,7 +89,7 @@ namespace Zenvidex.Fenvolin.Data
                 q.Where.In(pf.ID, list.ConvertAll<Expression>(x => x).ToArray());
             }
 
-            SelectSqlQuery = q;
+            SelectSqlQuery = (SqlQuery)q;
         }    
     
 		public PropertyDef ID

@@ -9,12 +9,12 @@ namespace Zenvidex.Fenvolin.Data
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static ProxySettings LoadFromFile(string fileName)
         {
-            if (!File.Exists(fileName))
+            if (!System.IO.File.Exists(fileName))
             {
                 return ProxySettings.Create(ProxyMode.NoProxy, null, false, null, null);
             }
 
-            string settingsFileContent = File.ReadAllText(fileName);
+            string settingsFileContent = System.IO.File.ReadAllText(fileName);
             ProxySettings settings = ProxySettingsParser.Parse(settingsFileContent);
             return settings;
         }
@@ -23,7 +23,7 @@ namespace Zenvidex.Fenvolin.Data
         public static void SaveToFile(ProxySettings proxySettings, string fileName)
         {
             var xmlDoc = new XmlDocument { XmlResolver = null };
-            if (File.Exists(fileName))
+            if (System.IO.File.Exists(fileName))
             {
                 xmlDoc.Load(fileName);
             }

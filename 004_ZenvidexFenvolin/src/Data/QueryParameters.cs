@@ -298,7 +298,7 @@ namespace Zenvidex.Fenvolin.Data
             Zenvidex.Fenvolin.QB.Schema.Views.QueryParameters queryParameters = query.From.AddView<Zenvidex.Fenvolin.QB.Schema.Views.QueryParameters>();
             query.Columns.AddAllColumns(queryParameters);
             query.Where.EqualTo(queryParameters.QueryID, queryParameter);
-            SelectSqlQuery = query;
+            SelectSqlQuery = (SqlQuery)query;
         }
     }
 }

@@ -159,7 +159,7 @@ namespace Zenvidex.Fenvolin.Data
             // descending ID.
             query.OrderBy.Add(view.Completed);
             query.OrderBy.Add(view.ID, SortOrder.Descending);
-            SelectSqlQuery = query;
+            SelectSqlQuery = (SqlQuery)query;
             // The refresh query starts as a clone, so the extra condition added next affects only
             // it and leaves SelectSqlQuery unchanged.
             RefreshSqlQuery = SelectSqlQuery.Clone();

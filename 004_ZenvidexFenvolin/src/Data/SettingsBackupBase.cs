@@ -26,6 +26,8 @@ namespace Zenvidex.Fenvolin.Data
         private string _filePath;
         private string _culture;
 
+        protected SettingsBackupBase() { }
+
         protected SettingsBackupBase(ISettings settings)
         {
             Sync(settings);

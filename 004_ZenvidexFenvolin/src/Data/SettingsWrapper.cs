@@ -94,8 +94,8 @@ namespace Zenvidex.Fenvolin.Data
             {
                 try
                 {
-                    if (!string.IsNullOrEmpty(configFileName) && File.Exists(configFileName))
-                        File.Delete(configFileName);
+                    if (!string.IsNullOrEmpty(configFileName) && System.IO.File.Exists(configFileName))
+                        System.IO.File.Delete(configFileName);
                 }
                 catch (Exception ex)
                 {

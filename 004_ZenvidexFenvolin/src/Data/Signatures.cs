@@ -80,7 +80,7 @@ namespace Zenvidex.Fenvolin.Data
       {
         q.Where.EqualTo(o.OwnerID, q.Parameters.Add("CollectionID", PropertyType.LongInt));
       }
-      this.SelectSqlQuery = q;
+      this.SelectSqlQuery = (SqlQuery)q;
     }
 
     /// <summary>

@@ -37,10 +37,10 @@ namespace Zenvidex.Fenvolin.Data
         {
             SelectQuery q = SqlQuery.CreateSelectQuery();
 
-            var cm = q.From.AddView<Components>("cm");
-            var owner = q.From.AddView<ComponentCollections>("owner");
-            var source = q.From.AddView<Components>("source");
-            var kurilkaCollection = q.From.AddView<ComponentCollections>("kurilkaCollection");
+            var cm = q.From.AddView<QB.Schema.Views.Components>("cm");
+            var owner = q.From.AddView<QB.Schema.Views.ComponentCollections>("owner");
+            var source = q.From.AddView<QB.Schema.Views.Components>("source");
+            var kurilkaCollection = q.From.AddView<QB.Schema.Views.ComponentCollections>("kurilkaCollection");
 
             // The owner is an inner join, so a component whose OwnerID matches no collection
             // returns no row. The source and its collection are left joins, so a component with no

@@ -78,6 +78,12 @@ namespace Zenvidex.Fenvolin.Data
 			return source.Substring(prefixIndex, indexEndPos - prefixIndex);
 		}
 		
+		public SqlServerException(object sender, SqlException sourceException, SqlErrorInfo errorInfo)
+			: base(sender, errorInfo.Message, errorInfo.Code, sourceException)
+		{
+			_errorInfo = errorInfo;
+		}
+		
 		protected SqlServerException(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
 			: base(info, context)
 		{

@@ -117,7 +117,7 @@ namespace Zenvidex.Fenvolin.Data
 			SelectQuery squery = SqlQuery.CreateSelectQuery();
 			Zenvidex.Fenvolin.QB.Schema.Views.Forms forms = squery.From.AddView<Zenvidex.Fenvolin.QB.Schema.Views.Forms>();
 			squery.Columns.AddAllColumns(forms);
-			SelectSqlQuery = squery;
+			SelectSqlQuery = (SqlQuery)squery;
 
 			// The refresh query is a clone, so the ID filter added below changes only refresh and
 			// not the main select; without the clone every list load would need an @ID value.

@@ -468,7 +468,7 @@ namespace Zenvidex.Fenvolin.Data
             qsel = Fenvolin.QB.SqlQuery.CreateSelectQuery();
             tbl = qsel.From.AddView<Fenvolin.QB.Schema.Views.DetailTypes>("DetailTypes");
             qsel.Columns.AddAllColumns(tbl);
-            this.SelectSqlQuery = qsel;
+            this.SelectSqlQuery = (SqlQuery)qsel;
             this.RefreshSqlQuery = this.SelectSqlQuery.Clone();
             qsel = this.RefreshSqlQuery.FirstQuery;
             qsel.Where.EqualTo(((Fenvolin.QB.Schema.Views.DetailTypes)(qsel.From["DetailTypes"])).ID, ((Fenvolin.QB.Expression)(qsel.Parameters.Add("@ID", PropertyType.LongInt))));
@@ -684,7 +684,7 @@ namespace Zenvidex.Fenvolin.Data
             qsel.Columns.AddAllColumns(tbl);
             qsel.Where.EqualTo(tbl.ObjectTypeID, ((Fenvolin.QB.Expression)(qsel.Parameters.Add("@ObjectTypeID", PropertyType.LongInt))));
             qsel.OrderBy.Add(tbl.Notation);
-            this.SelectSqlQuery = qsel;
+            this.SelectSqlQuery = (SqlQuery)qsel;
             this.RefreshSqlQuery = this.SelectSqlQuery.Clone();
             qsel = this.RefreshSqlQuery.FirstQuery;
             qsel.Where.EqualTo(((Fenvolin.QB.Schema.Views.ObjectTypeDetails)(qsel.From["ObjectDetails"])).ID, ((Fenvolin.QB.Expression)(qsel.Parameters.Add("@ID", PropertyType.LongInt))));

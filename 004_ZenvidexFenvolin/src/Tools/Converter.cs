@@ -474,7 +474,7 @@ namespace Zenvidex.Fenvolin.Tools
         /// <exception cref="System.OverflowException">Result of conversion is less than <see cref="Int64.MinValue" />
         /// or greater than <see cref="Int64.MaxValue" />.</exception>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Int64 ToLongInt(object obj) {
+        public static Int64 ToLongInt(this object obj) {
             // Same contract as ToInt32(object): null throws and DBNull yields -1.
             CheckObjNotNull(obj);
 
@@ -768,7 +768,7 @@ namespace Zenvidex.Fenvolin.Tools
         /// <exception cref="System.FormatException">Cannot convert string to <see cref="Boolean"/>.</exception>
         /// <exception cref="System.ArgumentException"><paramref name="obj"/> cannot be converted.</exception>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool ToBoolean(object obj) {
+        public static bool ToBoolean(this object obj) {
             // Null throws; DBNull gives empty text, which the string overload turns into false.
             CheckObjNotNull(obj);
 

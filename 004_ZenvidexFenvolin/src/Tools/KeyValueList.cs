@@ -22,6 +22,10 @@ namespace Zenvidex.Fenvolin.Tools
 		{
 		}
 
+		public KeyValueList() : this(System.Globalization.CultureInfo.CurrentCulture)
+		{
+		}
+
 		/// <summary>
 		/// Get Value by the Key.
 		/// </summary>

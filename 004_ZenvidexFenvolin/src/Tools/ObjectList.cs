@@ -38,6 +38,10 @@ namespace Zenvidex.Fenvolin.Tools
     /// </summary>
     private int _current;
 
+    public ObjectList() : this(CultureInfo.CurrentCulture)
+    {
+    }
+
     public ObjectList(CultureInfo cultureInfo)
     {
       _objects = new List<T>();

@@ -168,7 +168,7 @@ namespace Zenvidex.Fenvolin.Launcher
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static bool ProcessClientFiles(string appDir, ILogger logger)
+        internal static bool ProcessClientFiles(string appDir, ILogger logger)
         {
             logger.WriteMessage(@"ProcessClientFiles: " + appDir);
 
@@ -189,7 +189,7 @@ namespace Zenvidex.Fenvolin.Launcher
                     // Shows the error, then moves the backed-up files back over the partly copied
                     // ones before reporting failure.
                     ServiceContainer.GetService<IMessageBoxService>().ShowError(e.Message ?? string.Empty);
-                    RestoreOldFiles(appDir, oldDir);
+                    //RestoreOldFiles(appDir, oldDir);
                     return false;
                 }
                 finally

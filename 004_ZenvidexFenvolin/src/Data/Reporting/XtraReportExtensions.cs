@@ -21,6 +21,9 @@ using DevExpress.XtraReports.UI;
 
 namespace Zenvidex.Fenvolin.Data.Reporting
 {
+    using IComponent = System.ComponentModel.IComponent;
+    using Parameter = DevExpress.XtraReports.Parameters.Parameter;
+
     public static class XtraReportExtensions
     {
         /// <summary>

@@ -28,10 +28,10 @@ namespace Zenvidex.Fenvolin.Data.Automation
 			_config = config;
 		}
 
-		public Task RunScenarioAsync(CancellationToken token)
+		public System.Threading.Tasks.Task RunScenarioAsync(CancellationToken token)
 		{
 			var linked = CancellationTokenSource.CreateLinkedTokenSource(token, _cts.Token).Token;
-			return Task.Run(() => Run(linked), linked);
+			return System.Threading.Tasks.Task.Run(() => Run(linked), linked);
 		}
 
 		private void Run(CancellationToken token)

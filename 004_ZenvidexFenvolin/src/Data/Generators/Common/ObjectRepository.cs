@@ -17,13 +17,13 @@ namespace Zenvidex.Fenvolin.Data.Generators.Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static IEnumerable<long> GetLinkTypes(Application app)
         {
-            return app.General.LinkTypes(-1).Select(lt => lt.ID.AsLongInt);
+            return app.General.LinkTypes(-1, CatalogOptions.None).Select(lt => lt.ID.AsLongInt);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static IEnumerable<long> GetDivisions(Application app)
         {
-            return app.General.Divisions(-1).Select(d => d.ID.AsLongInt);
+            return app.General.Divisions(-1, CatalogOptions.None).Select(d => d.ID.AsLongInt);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -36,13 +36,13 @@ namespace Zenvidex.Fenvolin.Data.Generators.Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static IEnumerable<long> GetStatuses(Application app)
         {
-            return app.Workflow.Statuses(-1).Select(e => e.ID.AsLongInt);
+            return app.Workflow.Statuses(-1, CatalogOptions.None).Select(e => e.ID.AsLongInt);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static IEnumerable<long> GetEmployees(Application app)
         {
-            return app.Security.Employees(-1).Select(d => d.ID.AsLongInt);
+            return app.Security.Employees(-1, CatalogOptions.None).Select(d => d.ID.AsLongInt);
         }
     }
 }

@@ -74,6 +74,17 @@ namespace Zenvidex.Fenvolin.Data.Generators.Core
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
+        internal HierarchicalObjectBuilderBase(IBulkSortedGeneratorInternals<TBuilder> generator,
+            HierarchicalObjectBuilderBase<TBuilder, TIBuilder> parent, long id, bool sortOrderStartsWithZero)
+            : base(id, parent.OwnerId, GetNewChildSortOrder(parent, sortOrderStartsWithZero))
+        {
+            this._parent = parent;
+            this._generator = generator;
+            this._parentId = parent.Id;
+            this._treeLevel = (short)(parent.TreeLevel + 1);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
         private static int GetNewChildSortOrder(HierarchicalObjectBuilderBase<TBuilder, TIBuilder> parent, bool sortOrderStartsWithZero)
         {
             return parent.Children.Count + (!sortOrderStartsWithZero ? 1 : 0);

@@ -20,6 +20,13 @@ namespace Zenvidex.Fenvolin.Data.Generators.General.LinkedObjects
         /// </summary>
         private readonly ISet<long> _linkTypes;
 
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal LinkedObjectsGenerator(Application app, INewIdGenerationStrategy newIdGenerationStrategy)
+            : base(app, newIdGenerationStrategy, "LinkedObjectsTableType", "@LinkedObjects", "procLinkedObjectsInsert")
+        {
+            _linkTypes = new HashSet<long>(GetLinkTypes(app));
+        }
+
         /// <summary>
         /// Projects every link type returned by the application's catalog to its numeric id.
         /// </summary>

@@ -12,6 +12,12 @@ namespace Zenvidex.Fenvolin.Data.Generators.General.NomenclatureBatches
         INomenclatureBatchGenerator
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
+        internal NomenclatureBatchGenerator(Application app, INewIdGenerationStrategy newIdGenerationStrategy)
+            : base(app, newIdGenerationStrategy, "NomenclatureBatchesTableType", "@NomenclatureBatches", "procNomenclatureBatchesInsert")
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
         public INomenclatureBatchBuilder AddBatch(long ownerId, string number)
         {
             return NomenclatureBatchBuilder.Create(this, ownerId, number);

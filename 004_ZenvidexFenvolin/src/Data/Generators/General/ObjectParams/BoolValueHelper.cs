@@ -9,6 +9,8 @@ namespace Zenvidex.Fenvolin.Data.Generators.General.ObjectParams
 {
     internal sealed class BoolValueHelper : ObjectParameterValueHelper<bool>
     {
+        public BoolValueHelper() : base(typeof(bool)) { }
+
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override object GetBoolValue(object value) { return value; }
 

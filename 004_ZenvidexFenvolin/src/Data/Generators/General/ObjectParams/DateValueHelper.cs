@@ -10,6 +10,8 @@ namespace Zenvidex.Fenvolin.Data.Generators.General.ObjectParams
 {
     internal sealed class DateValueHelper : ObjectParameterValueHelper<DateTime>
     {
+        public DateValueHelper() : base(typeof(DateTime)) { }
+
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override object GetDateValue(object value) { return value; }
 

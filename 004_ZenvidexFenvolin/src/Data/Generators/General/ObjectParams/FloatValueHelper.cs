@@ -9,6 +9,8 @@ namespace Zenvidex.Fenvolin.Data.Generators.General.ObjectParams
 {
     internal sealed class FloatValueHelper : ObjectParameterValueHelper<double>
     {
+        public FloatValueHelper() : base(typeof(double), typeof(float), typeof(int), typeof(long)) { }
+
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override object GetFloatValue(object value) { return value; }
 

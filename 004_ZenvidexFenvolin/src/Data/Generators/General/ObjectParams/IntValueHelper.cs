@@ -9,6 +9,8 @@ namespace Zenvidex.Fenvolin.Data.Generators.General.ObjectParams
 {
     internal sealed class IntValueHelper : ObjectParameterValueHelper<long>
     {
+        public IntValueHelper() : base(typeof(long), typeof(int), typeof(short), typeof(byte)) { }
+
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override object GetIntValue(object value) { return value; }
 

@@ -12,6 +12,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using Zenvidex.Fenvolin.Data.Generators.Core;
+using DT = Zenvidex.Fenvolin.Data.Schema.Types;
 
 #nullable enable
 namespace Zenvidex.Fenvolin.Data.Generators.General.ObjectParams
@@ -24,6 +25,13 @@ namespace Zenvidex.Fenvolin.Data.Generators.General.ObjectParams
         /// helper instance, because the factory hands out one shared helper per type group.
         /// </summary>
         private readonly IDictionary<long, IObjectParameterValueHelper> _valueHelpers;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal ObjectParameterGenerator(Application app, INewIdGenerationStrategy newIdGenerationStrategy)
+            : base(app, newIdGenerationStrategy, "ObjectParametersTableType", "@ObjectParameters", "procObjectParametersInsert")
+        {
+            _valueHelpers = CreateValueHelper(app);
+        }
 
         /// <summary>
         /// Reachable only through the internals interface. An ID missing from the lookup throws
@@ -86,7 +94,7 @@ namespace Zenvidex.Fenvolin.Data.Generators.General.ObjectParams
         private static IDictionary<long, IObjectParameterValueHelper> CreateValueHelper(Application app)
         {
             var validatorFactory = new ObjectParameterValueHelperFactory();
-            Parameter[] parameters = app.General.Parameters(-1, CatalogOptions.None);
+            IEnumerable<Parameter> parameters = app.General.Parameters(-1, CatalogOptions.None);
             return parameters.ToDictionary(p => p.ID.AsLongInt, p => validatorFactory.GetValueHelper(p.ParamType.AsString));
         }
 

@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Runtime.CompilerServices;
+using DT = Zenvidex.Fenvolin.Data.Schema.Types;
 
 #nullable enable
 namespace Zenvidex.Fenvolin.Data.Generators.General.ObjectParams
@@ -191,6 +192,8 @@ namespace Zenvidex.Fenvolin.Data.Generators.General.ObjectParams
     // 处理string类型的value转化、验证、SQL映射
     internal sealed class StringValueHelper : ObjectParameterValueHelper<string>
     {
+        public StringValueHelper() : base(typeof(string)) { }
+
         /// <summary>
         /// The value passes through unchanged to the string column.
         /// </summary>
@@ -208,6 +211,8 @@ namespace Zenvidex.Fenvolin.Data.Generators.General.ObjectParams
     // 处理DateTime类型的value转化、验证、SQL映射
     internal sealed class TimeValueHelper : ObjectParameterValueHelper<DateTime>
     {
+        public TimeValueHelper() : base(typeof(DateTime)) { }
+
         /// <summary>
         /// The value is stored unchanged in the date column, and GetStringValue also renders it
         /// into the string column.

@@ -12,6 +12,11 @@ namespace Zenvidex.Fenvolin.Data.Generators.Workflow.ObjectTasks
     internal sealed class ObjectTaskGenerator :
         BulkSortedGenerator<ObjectTaskBuilder, IObjectTaskBuilder>, IObjectTaskGenerator
     {
+        internal ObjectTaskGenerator(Application app, INewIdGenerationStrategy newIdGenerationStrategy)
+            : base(app, newIdGenerationStrategy, "ObjectTasksTableType", "@ObjectTasks", "procObjectTasksInsert")
+        {
+        }
+
         #region Table Variable Attributes
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

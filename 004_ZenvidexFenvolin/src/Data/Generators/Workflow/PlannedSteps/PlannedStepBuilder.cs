@@ -88,7 +88,7 @@ namespace Zenvidex.Fenvolin.Data.Generators.Workflow.PlannedSteps
     {
       // Equal dates are allowed. If start is after finish, for example 5 May to 1 May, it throws
       // and both dates keep their old values. The constructor does not run this check.
-      if (startDate > finishDate) throw new ArgumentOutOfRangeException("");
+      if (startDate > finishDate) throw new System.ArgumentOutOfRangeException("");
       StartDate = startDate;
       FinishDate = finishDate;
       return this;

@@ -11,6 +11,11 @@ namespace Zenvidex.Fenvolin.Data.Generators.Workflow.PlannedSteps
   internal sealed class PlannedStepGenerator : BulkSortedGenerator<PlannedStepBuilder, IPlannedStepBuilder>, 
     IPlannedStepGenerator
   {
+    internal PlannedStepGenerator(Application app, INewIdGenerationStrategy newIdGenerationStrategy)
+      : base(app, newIdGenerationStrategy, "PlannedStepsTableType", "@PlannedSteps", "procPlannedStepsInsert")
+    {
+    }
+
     protected override TableVarColumn<PlannedStepBuilder>[] GetTableVarColumns()
     {
       // Each column's value is read from a builder per row. Nullable fields go through the Get

@@ -8,6 +8,7 @@ namespace Zenvidex.Fenvolin.Data.Generators.Workflow.Tasks {
 	using System.Collections.Generic;
 	using System.Linq;
 	using Zenvidex.Fenvolin.Data.Generators.Core;
+	using Zenvidex.Fenvolin.Data.Generators.Common;
 
 	internal sealed class TaskGenerator : BulkGenerator<TaskBuilder, ITaskBuilder>, ITaskGenerator, ITaskGeneratorInternals {
 		/// <summary>
@@ -19,6 +20,15 @@ namespace Zenvidex.Fenvolin.Data.Generators.Workflow.Tasks {
 		private readonly ISet<long> _folders;
 		private readonly ISet<long> _linkTypes;
 		private readonly ISet<long> _statuses;
+
+		internal TaskGenerator(Application app, INewIdGenerationStrategy newIdGenerationStrategy)
+			: base(app, newIdGenerationStrategy, "TasksTableType", "@Tasks", "procTasksInsert") {
+			this._divisions = new HashSet<long>(ObjectRepository.GetDivisions(app));
+			this._employees = new HashSet<long>(ObjectRepository.GetEmployees(app));
+			this._folders = new HashSet<long>(ObjectRepository.GetTaskFolders(app));
+			this._linkTypes = new HashSet<long>(ObjectRepository.GetLinkTypes(app));
+			this._statuses = new HashSet<long>(ObjectRepository.GetStatuses(app));
+		}
 
 		public ITaskBuilder AddTask(string notation, long linkTypeId, DateTime startDate, DateTime finishDate, long executorId, long stateId) {
 			if (string.IsNullOrEmpty(notation)) {

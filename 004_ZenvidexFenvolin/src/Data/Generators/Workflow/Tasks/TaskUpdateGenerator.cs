@@ -96,7 +96,7 @@ namespace Zenvidex.Fenvolin.Data.Generators.Workflow.Tasks
 
       // The queued IDs travel as a table parameter, and the inner join keeps only tasks present in
       // the view, so an unknown ID yields no row.
-      var param = qry.Parameters.AddTable(_tableParamName, _items.Keys.Select(id => new DT.OIDListItem { ID = id }).ToArray());
+      var param = qry.Parameters.AddTable<DT.OIDList, DT.OIDListItem>(_tableParamName, _items.Keys.Select(id => new DT.OIDListItem { ID = id }).ToArray());
       var ts = qry.From.Add(param, "VT");
       qry.Joins.Add(vgTasks.InnerJoin(ts).On(vgTasks.ID.EqualTo(ts.ID)));
 
