@@ -13,7 +13,7 @@ namespace DevExpress.XtraBars.Customization
     {
         protected XtraTabControl tabControl = new XtraTabControl { Dock = DockStyle.Fill };
         protected XtraTabPage tpToolbars = new XtraTabPage { Text = "Toolbars" }, tpCommands = new XtraTabPage { Text = "Commands" }, tpOptions = new XtraTabPage { Text = "Options" };
-        protected CheckedListBoxControl toolBarsList = new CheckedListBoxControl { Dock = DockStyle.Fill };
+        protected ListBoxControl toolBarsList = new ListBoxControl { Dock = DockStyle.Fill };
         protected ListBoxControl lbCategories = new ListBoxControl { Dock = DockStyle.Left, Width = 150 }, lbCommands = new ListBoxControl { Dock = DockStyle.Fill };
         protected CheckEdit cbOptionsShowFullMenus = new CheckEdit(), cbOptions_showFullMenusAfterDelay = new CheckEdit(), cbOptions_showTips = new CheckEdit(),
             cbOptions_ShowShortcutInTips = new CheckEdit(), cbOptions_largeIcons = new CheckEdit();

@@ -52,7 +52,7 @@ namespace DevExpress.XtraGrid
             _dgv.SelectionChanged += (s, e) => { if (!_syncing && _mainView != null && _mainView.MultiSelect) _mainView.SetSelectionFromGrid(_dgv.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index)); };
             _dgv.ColumnHeaderMouseClick += Dgv_ColumnHeaderMouseClick;
             _dgv.CellPainting += Dgv_CellPainting;
-            _dgv.CellClick += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && _mainView is GridView g && g.OptionsBehavior.Editable) BeginInvoke((Action)_mainView.ShowEditor); };
+            _dgv.CellClick += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && _mainView.Editable) BeginInvoke((Action)_mainView.ShowEditor); };
             _dgv.ColumnWidthChanged += (s, e) => { if (!_syncing && e.Column.Tag is GridColumn c) c.Width = e.Column.Width; };
             _dgv.ColumnDisplayIndexChanged += (s, e) => { if (!_syncing && e.Column.Tag is GridColumn c) { _syncing = true; try { c.VisibleIndex = e.Column.DisplayIndex; } finally { _syncing = false; } } };
             _dgv.KeyDown += (s, e) => { if (e.KeyCode == Keys.F2 && _mainView != null) { _mainView.ShowEditor(); e.Handled = true; } };
@@ -146,7 +146,7 @@ namespace DevExpress.XtraGrid
                     dc.Width = Math.Max(c.Width, dc.MinimumWidth);
                     dc.HeaderCell.SortGlyphDirection = c.SortOrder == ColumnSortOrder.Ascending ? SortOrder.Ascending : c.SortOrder == ColumnSortOrder.Descending ? SortOrder.Descending : SortOrder.None;
                 }
-                (_mainView as GridView)?.ApplyOptions(_dgv);
+                _mainView.ApplyOptions(_dgv);
                 var rows = _dgv.Columns.Count > 0 ? _mainView.RowCount : 0;
                 if (_dgv.RowCount != rows) _dgv.RowCount = rows;
                 _dgv.Invalidate();

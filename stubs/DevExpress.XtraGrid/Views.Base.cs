@@ -22,6 +22,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Filtering;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
 
 namespace DevExpress.XtraGrid.Views.Base
@@ -204,7 +205,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         internal IEnumerable<GridColumn> SortedColumns => Columns.Where(c => c.SortOrder != ColumnSortOrder.None).OrderBy(c => c.SortIndex < 0 ? int.MaxValue : c.SortIndex);
-        public IList<GridColumn> VisibleColumns => Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
+        public virtual IList<GridColumn> VisibleColumns => Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
         public GridColumn GetVisibleColumn(int visibleIndex) => visibleIndex >= 0 && visibleIndex < VisibleColumns.Count ? VisibleColumns[visibleIndex] : null;
         public void ClearSorting() { foreach (var c in Columns) c.SortOrder = ColumnSortOrder.None; }
         #endregion
@@ -433,6 +434,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool IsEditorFocused => _editor != null && _editor.ContainsFocus;
         public object EditingValue { get => _editor?.EditValue; set { if (_editor != null) _editor.EditValue = value; } }
         internal virtual bool Editable => true;
+        internal virtual void ApplyOptions(DataGridView dgv) { }
         internal virtual RepositoryItem GetRowCellRepositoryItem(int rowHandle, GridColumn column) => column.ColumnEdit;
 
         /// <summary>Opens the focused cell's editor (the column's repository item, or a text editor) over the cell.</summary>

@@ -82,7 +82,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>What lies under a point of the grid control: a header, a row cell, the row indicator or nothing.</summary>
         public GridHitInfo CalcHitInfo(Point pt)
         {
-            var hit = new GridHitInfo { HitPoint = pt, View = this };
+            var hit = CreateHitInfo();
+            hit.HitPoint = pt;
+            hit.View = this;
             if (GridControl == null) return hit;
             var t = GridControl.HitTest(pt);
             hit.Column = GridControl.ColumnAt(t.ColumnIndex);
@@ -96,6 +98,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             return hit;
         }
+        internal virtual GridHitInfo CreateHitInfo() => new GridHitInfo();
         public GridHitInfo CalcHitInfo(int x, int y) => CalcHitInfo(new Point(x, y));
 
         void Subscribe()
@@ -122,7 +125,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         /// <summary>Carries the options to the DataGridView that shows this view.</summary>
-        internal virtual void ApplyOptions(DataGridView dgv)
+        internal override void ApplyOptions(DataGridView dgv)
         {
             dgv.RowHeadersVisible = OptionsView.ShowIndicator;
             dgv.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;

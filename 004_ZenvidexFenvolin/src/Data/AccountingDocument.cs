@@ -14,6 +14,9 @@ namespace Zenvidex.Fenvolin.Data
 	[ComVisible(false)]
 	public sealed class AccountingDocument : AccountingDocumentBase, IAccountingDocument
 	{
+		/// <summary>The list parameter an accounting document's ID is passed under.</summary>
+		internal new const string Name = "AccDocID";
+
 		protected internal override bool InternalPropAllowEdit(Property prop, bool allow)
 		{
 			// && binds tighter than ||, so the supplier ID is locked only while the supplier type

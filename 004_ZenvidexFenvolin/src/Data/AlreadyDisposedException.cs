@@ -25,6 +25,12 @@ namespace Zenvidex.Fenvolin.Data
 		{
 		}
 		
+		public AlreadyDisposedException(object sender)
+			: this(sender, FormatMessage((string)(Translate)LangId.ObjectAlreadyDisposed, sender))
+		{
+		}
+
+		
 		/// <summary>
 		/// Places the sender's ToString() into placeholder {0} of message, and a null sender is
 		/// replaced by a fixed resource string. string.Format throws FormatException if message

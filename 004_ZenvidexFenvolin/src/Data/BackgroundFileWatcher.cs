@@ -39,6 +39,21 @@ namespace Zenvidex.Fenvolin.Data
 		/// </summary>
 		private readonly AutoResetEvent _queueSignal;
 
+		/// <summary>
+		/// A null timeout or interval takes the default: one minute idle, one second between checks.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public BackgroundFileWatcher(IUIThreadContext uiThreadContext, IFileSystem fileSystem, ILogger logger,
+			TimeSpan? idleTimeout, TimeSpan? waitInterval)
+			: base(nameof(BackgroundFileWatcher), logger)
+		{
+			_uiThreadContext = uiThreadContext;
+			_fileSystem = fileSystem;
+			_idleTimeout = idleTimeout ?? TimeSpan.FromMinutes(1);
+			_waitInterval = waitInterval ?? TimeSpan.FromSeconds(1);
+			_fileQueue = new ConcurrentQueue<IFile>();
+			_queueSignal = new AutoResetEvent(false);
+		}
 
 		/// <summary>
 		/// Enqueues the specified file.
@@ -78,7 +93,7 @@ namespace Zenvidex.Fenvolin.Data
 		{
 			// Status is read without a lock. An InvalidOperationException from Start or Resume is
 			// swallowed, so Enqueue never fails because of worker state.
-			if (this.Status == WorkerStatus.Idle)
+			if (this.Status == WorkerStatus.Stopped)
 			{
 				try
 				{

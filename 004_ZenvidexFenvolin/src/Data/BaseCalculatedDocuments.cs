@@ -80,7 +80,7 @@ namespace Zenvidex.Fenvolin.Data {
 			var lIDs = Application.SqlQuery("select ObjTypeID from Objects where ID = @ID", false, "ID", Params["ObjectID"].AsLongInt);
 
 			// A missing row, for example with the default ObjectID of -1, leaves the flag false.
-			if(lIDs.Count > 0 && lIDs[0].Value.ToLongInt() == (long)SystemObjectTypes.AccDocs) {
+			if(lIDs.Count > 0 && lIDs[0].Value.ToLongInt() == (long)SystemObjectTypes.AccountingDocuments) {
 
 				_objectIsAccountingDocument = true;
 			}

@@ -16,6 +16,9 @@ namespace Zenvidex.Fenvolin.Data
     [ComVisible(false)]
     public abstract class BaseObject : DataObject
     {
+        /// <summary>The list parameter the object's ID is passed under.</summary>
+        internal const string Name = "ObjectID";
+
         private readonly IdFieldProperty ehd = null;
         private readonly BizObjectListProperty ehe = null;
         protected BaseObject() 

@@ -16,6 +16,9 @@ namespace Zenvidex.Fenvolin.Data
 	[System.Runtime.InteropServices.ComVisible(false)]
 	public sealed class CalculatedDocument : CalculatedDocumentBase, ICalculatedDocument
 	{
+		/// <summary>The list parameter a calculated document's ID is passed under.</summary>
+		internal new const string Name = "ClDocID";
+
 		/// <summary>Событие при создании объекта.</summary>
 		protected internal override void InitializeInternal()
 		{

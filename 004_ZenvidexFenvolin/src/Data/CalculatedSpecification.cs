@@ -22,6 +22,9 @@ namespace Zenvidex.Fenvolin.Data
     [ComVisible(false)]
     public sealed class CalculatedSpecification : BaseCalculatedSpecification, ICalculatedSpecification
     {
+        /// <summary>The list parameter a calculated specification's ID is passed under.</summary>
+        internal const string Name = "CalculatedSpecificationID";
+
         private const string ObjectIDParamName = "ID";
 
 

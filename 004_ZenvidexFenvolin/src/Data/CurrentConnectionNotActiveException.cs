@@ -13,6 +13,11 @@ namespace Zenvidex.Fenvolin.Data
 	[Serializable]
 	public sealed class CurrentConnectionNotActiveException : CustomException
 	{
+		internal CurrentConnectionNotActiveException(object sender)
+			: base(sender, null, ErrorCode.ConnectionNotActive)
+		{
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal CurrentConnectionNotActiveException(SerializationInfo info, StreamingContext context)
 			: base(info, context)

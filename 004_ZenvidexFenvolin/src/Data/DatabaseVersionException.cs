@@ -17,6 +17,14 @@ namespace Zenvidex.Fenvolin.Data
 		{
 		}
 		
+		public DatabaseVersionException(object sender, Version clientVersion, Version databaseVersion)
+			: base(sender, UpdateMode.Required, GetErrorMessage((string)(Translate)LangId.DatabaseVersionRequiredBut, clientVersion, databaseVersion), ErrorCode.IncorrectDatabaseVersion)
+		{
+			m_clientVersion = clientVersion;
+			m_databaseVersion = databaseVersion;
+		}
+
+		
 		/// <summary>
 		/// Both versions are rendered by ProductVersion.GetVersionName, with the client name as {0}
 		/// and the database name as {1}. For example, format "client {0}, db {1}" yields the two

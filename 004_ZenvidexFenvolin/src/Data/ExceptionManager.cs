@@ -24,6 +24,10 @@ namespace Zenvidex.Fenvolin.Data
         public ArgumentOutOfRangeException(string paramName, string message) : base(null, message + " (" + paramName + ")", ErrorCode.Undefined, null)
         {
         }
+
+        public ArgumentOutOfRangeException(object sender, int index) : base(sender, "Index out of range (" + index + ")", ErrorCode.Undefined, null)
+        {
+        }
     }
 
     [Serializable]
@@ -48,6 +52,11 @@ namespace Zenvidex.Fenvolin.Data
         {
         }
 
+        public UpdateRequiredException(object sender, List<string> updateFiles, UpdateMode updateMode) : this(sender, updateMode, null, ErrorCode.UpdateRequired)
+        {
+            fUpdateFiles = updateFiles;
+        }
+
         /// <summary>
         /// Both getters return the fields as they are, so a caller of UpdateFiles gets the List
         /// instance itself and any change made to it is visible to every other holder of the
@@ -67,6 +76,10 @@ namespace Zenvidex.Fenvolin.Data
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal InstallFolderAccessDeniedException(SerializationInfo info, StreamingContext context) : base(info, context)
+        {
+        }
+
+        internal InstallFolderAccessDeniedException(Exception innerException) : base(innerException.Message, innerException)
         {
         }
     }

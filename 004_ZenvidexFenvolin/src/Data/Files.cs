@@ -450,5 +450,11 @@ namespace Zenvidex.Fenvolin.Data
             : base(info, context)
         {
         }
+
+        public InvalidFolderValueException(object sender)
+            : base(sender, (string)(Translate)LangId.InvalidFolderValue, ErrorCode.InvalidFolderValue)
+        {
+        }
     }
 }
+

@@ -749,7 +749,7 @@ namespace Zenvidex.Fenvolin.Data {
             // Sends each object type to the matching subsystem's folder -1 list with no options,
             // so LinkTypes gets the cached list; any type not handled by the switch gives null.
             switch (objectTypeId) {
-                case SystemObjectTypes.WorkflowStatus:
+                case SystemObjectTypes.Statuses:
                     return this.Application.Workflow.Statuses(-1, CatalogOptions.None);
                 case SystemObjectTypes.Roles:
                     return this.Application.Security.Roles(-1, CatalogOptions.None);
@@ -771,17 +771,17 @@ namespace Zenvidex.Fenvolin.Data {
                     return this.Application.General.ComponentCollections(-1, CatalogOptions.None);
                 case SystemObjectTypes.Components:
                     return this.Application.General.Components(-1, CatalogOptions.None);
-                case SystemObjectTypes.QueryLists:
+                case SystemObjectTypes.Queries:
                     return this.Application.General.Queries(-1, CatalogOptions.None);
                 case SystemObjectTypes.ObjectTypes:
                     return this.Application.General.ObjectTypes(-1, CatalogOptions.None);
                 case SystemObjectTypes.LinkTypes:
                     return this.Application.General.LinkTypes(-1, CatalogOptions.None);
-                case SystemObjectTypes.Documents:
+                case SystemObjectTypes.AccountingDocuments:
                     return this.Application.Inventory.AccountingDocuments(-1, CatalogOptions.None);
                 case SystemObjectTypes.CalculatedDocuments:
                     return this.Application.Inventory.CalculatedDocuments(-1, CatalogOptions.None);
-                case SystemObjectTypes.RegCards:
+                case SystemObjectTypes.RegistrationCards:
                     return this.Application.Inventory.RegistrationCards(-1, CatalogOptions.None);
                 case SystemObjectTypes.Macros:
                     return this.Application.MacroSystem.Macros(-1, CatalogOptions.None);

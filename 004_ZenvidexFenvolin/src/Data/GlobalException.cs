@@ -34,6 +34,11 @@ namespace Zenvidex.Fenvolin.Data
     [ComVisible(false)]
     public class InvalidFolderNameException : CustomException
     {
+        public InvalidFolderNameException(object sender, string folderName)
+            : base(sender, FormatMessage(LangId.InvalidFolderName, folderName), ErrorCode.InvalidFolderName)
+        {
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         static string FormatMessage(string format, string parameter)
         {
@@ -47,6 +52,12 @@ namespace Zenvidex.Fenvolin.Data
     [ComVisible(false)]
     public class InvalidFileNameException : CustomException
     {
+        public InvalidFileNameException(object sender, string fileName)
+            : base(sender, FormatMessage(LangId.InvalidFileName, fileName), ErrorCode.InvalidFileName)
+        {
+        }
+
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         static string FormatMessage(string format, string parameter)
         {

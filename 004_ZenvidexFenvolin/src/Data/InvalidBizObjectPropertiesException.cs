@@ -21,7 +21,7 @@ namespace Zenvidex.Fenvolin.Data
         {
         }
 
-        public InvalidBizObjectPropertiesException(string message, BizObject bizObject, IProperty[] invalidProperties) : base(message)
+        public InvalidBizObjectPropertiesException(string message, BizObject bizObject, params IProperty[] invalidProperties) : base(message)
         {
             _bizObject = bizObject;
             _invalidProperties = invalidProperties;

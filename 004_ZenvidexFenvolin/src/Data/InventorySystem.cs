@@ -105,7 +105,7 @@ namespace Zenvidex.Fenvolin.Data
     {
       // Only ids that pass the BaseRegisters test reach the list. Any other id yields null before
       // an object is created, so callers must check the result before use.
-      if (!this.Application.General.IsInstanceOfObjectTypeOrNewObject(objectId, (long)(SystemObjectTypes.BaseRegisters)))
+      if (!this.Application.General.IsInstanceOfObjectTypeOrNewObject(objectId, (long)(SystemObjectTypes.RegistrationCards)))
         return null;
       
       BaseCalculatedDocuments BaseCalculatedDocuments = new BaseCalculatedDocuments();
@@ -129,7 +129,7 @@ namespace Zenvidex.Fenvolin.Data
     {
       // Same BaseRegisters test as BaseCalculatedDocuments. The two methods differ only in the
       // list type they create and in the Params key they fill.
-      if (!this.Application.General.IsInstanceOfObjectTypeOrNewObject(ownerId, (long)(SystemObjectTypes.BaseRegisters)))
+      if (!this.Application.General.IsInstanceOfObjectTypeOrNewObject(ownerId, (long)(SystemObjectTypes.RegistrationCards)))
         return null;
       
       DependentCalculatedDocuments Documents = new DependentCalculatedDocuments();
@@ -189,7 +189,7 @@ namespace Zenvidex.Fenvolin.Data
     {
       // Null for any id failing the BaseRegisters test. The list is only built after the test
       // passes.
-      if (!this.Application.General.IsInstanceOfObjectTypeOrNewObject(objectId, (long)(SystemObjectTypes.BaseRegisters)))
+      if (!this.Application.General.IsInstanceOfObjectTypeOrNewObject(objectId, (long)(SystemObjectTypes.RegistrationCards)))
         return null;
 
       BaseAccountingDocuments BaseAccountingDocuments = new BaseAccountingDocuments();
@@ -212,7 +212,7 @@ namespace Zenvidex.Fenvolin.Data
     {
       // The id is tested against BaseRegisters even though the parameter is named as an owner. Ids
       // of other types return null.
-      if (!this.Application.General.IsInstanceOfObjectTypeOrNewObject(ownerId, (long)(SystemObjectTypes.BaseRegisters)))
+      if (!this.Application.General.IsInstanceOfObjectTypeOrNewObject(ownerId, (long)(SystemObjectTypes.RegistrationCards)))
         return null;
       
       DependentAccountingDocuments Documents = new DependentAccountingDocuments();
@@ -415,7 +415,7 @@ namespace Zenvidex.Fenvolin.Data
       // example, an id that fails the NomenclatureTree test paired with a Divisions id as
       // warehouseId makes the last two operands disagree. The condition is then false and both ids
       // are written.
-      if (!this.Application.General.IsInstanceOfObjectTypeOrNewObject(nomenclatureId, (long)(SystemObjectTypes.NomenclatureTree)) &&
+      if (!this.Application.General.IsInstanceOfObjectTypeOrNewObject(nomenclatureId, (long)(SystemObjectTypes.Nomenclature)) &&
           !this.Application.General.IsInstanceOfObjectTypeOrNewObject(warehouseId, (long)(SystemObjectTypes.Divisions)) &&
           !this.Application.General.IsInstanceOfObjectTypeOrNewObject(warehouseId, (long)(SystemObjectTypes.Employees)))
         return null;
@@ -459,7 +459,7 @@ namespace Zenvidex.Fenvolin.Data
       // SerialNumbers fills only SerialNumber.Name, and the other three keys stay unset.
       switch(objectType)
       {
-        case (long)SystemObjectTypes.NomenclatureTree:
+        case (long)SystemObjectTypes.Nomenclature:
           registrationCards.Params[ResourceMaterial.Name].AsLongInt = objectId;
           break;
         case (long)SystemObjectTypes.Employees:
@@ -471,7 +471,7 @@ namespace Zenvidex.Fenvolin.Data
         case (long)SystemObjectTypes.SerialNumbers:
           registrationCards.Params[SerialNumber.Name].AsLongInt = objectId;
           break;
-        case (long)SystemObjectTypes.NomenclaturesBatches:
+        case (long)SystemObjectTypes.NomenclatureBatches:
           registrationCards.Params[NomenclatureBatch.Name].AsLongInt = objectId;
           break;
         // Any other type, including a lookup result matching none of the four cases, returns null.
@@ -494,7 +494,7 @@ namespace Zenvidex.Fenvolin.Data
     {
       // Only ids passing the RegistrationCard test produce a turnovers list.
       // RegCardMovementOfGoods applies the same test.
-      if (!this.Application.General.IsInstanceOfObjectTypeOrNewObject(registrationCardId, (long)(SystemObjectTypes.RegistrationCard)))
+      if (!this.Application.General.IsInstanceOfObjectTypeOrNewObject(registrationCardId, (long)(SystemObjectTypes.RegistrationCards)))
         return null;
       
       RegistrationCardTurnovers RegistrationCardTurnovers = new RegistrationCardTurnovers();
@@ -516,7 +516,7 @@ namespace Zenvidex.Fenvolin.Data
     public RegCardMovementOfGoods RegCardMovementOfGoods(long registrationCardId)
     {
       // Same RegistrationCard test as RegistrationCardTurnovers; other ids return null.
-      if (!this.Application.General.IsInstanceOfObjectTypeOrNewObject(registrationCardId, (long)(SystemObjectTypes.RegistrationCard)))
+      if (!this.Application.General.IsInstanceOfObjectTypeOrNewObject(registrationCardId, (long)(SystemObjectTypes.RegistrationCards)))
         return null;
       
       RegCardMovementOfGoods RegCardMovementOfGoods = new RegCardMovementOfGoods();
@@ -566,7 +566,7 @@ namespace Zenvidex.Fenvolin.Data
     {
       // Requires an id passing the NomenclaturesBatches test, the same type that
       // RegistrationCards(long) maps to NomenclatureBatch.Name.
-      if (!this.Application.General.IsInstanceOfObjectTypeOrNewObject(nomenclatureBatchId, (long)(SystemObjectTypes.NomenclaturesBatches)))
+      if (!this.Application.General.IsInstanceOfObjectTypeOrNewObject(nomenclatureBatchId, (long)(SystemObjectTypes.NomenclatureBatches)))
         return null;
       
       var accountingDocuments = new AccountingDocuments() as AccountingDocuments;
@@ -1072,7 +1072,7 @@ namespace Zenvidex.Fenvolin.Data
     {
       // Every linked-collection method requires an id passing the Collections test and fills
       // Collection.Name. These methods have no explicit interface wrapper in this class.
-      if (!this.Application.General.IsInstanceOfObjectTypeOrNewObject(collectionId, (long)(SystemObjectTypes.Collections)))
+      if (!this.Application.General.IsInstanceOfObjectTypeOrNewObject(collectionId, (long)(SystemObjectTypes.ComponentCollections)))
         return null;
       
       CalculatedDocumentsLinkedToComponentCollection CalculatedDocuments = new CalculatedDocumentsLinkedToComponentCollection();
@@ -1093,7 +1093,7 @@ namespace Zenvidex.Fenvolin.Data
     public LinkedItemsOfCalculatedDocumentSpecificationForComponentCollection LinkedCalculatedDocumentSpecificationItemsForComponentCollection(long collectionId)
     {
       // Same Collections test; only the list type created differs from the neighbouring methods.
-      if (!this.Application.General.IsInstanceOfObjectTypeOrNewObject(collectionId, (long)(SystemObjectTypes.Collections)))
+      if (!this.Application.General.IsInstanceOfObjectTypeOrNewObject(collectionId, (long)(SystemObjectTypes.ComponentCollections)))
         return null;
       
       LinkedItemsOfCalculatedDocumentSpecificationForComponentCollection Specifications = new LinkedItemsOfCalculatedDocumentSpecificationForComponentCollection();
@@ -1114,7 +1114,7 @@ namespace Zenvidex.Fenvolin.Data
     public LinkedItemsOfAccountingDocumentForComponentCollection LinkedAccountingDocumentsForComponentCollection(long collectionId)
     {
       // Ids failing the Collections test return null before any list is created.
-      if (!this.Application.General.IsInstanceOfObjectTypeOrNewObject(collectionId, (long)(SystemObjectTypes.Collections)))
+      if (!this.Application.General.IsInstanceOfObjectTypeOrNewObject(collectionId, (long)(SystemObjectTypes.ComponentCollections)))
         return null;
       
       LinkedItemsOfAccountingDocumentForComponentCollection AccountingDocuments = new LinkedItemsOfAccountingDocumentForComponentCollection();
@@ -1135,7 +1135,7 @@ namespace Zenvidex.Fenvolin.Data
     public LinkedItemsOfConsumerAccountingDocumentSpecificationForComponentCollection LinkedItemsOfConsumerAccountingDocumentSpecificationForComponentCollection(long collectionId)
     {
       // Same Collections guard, here for the consumer specification items list.
-      if (!this.Application.General.IsInstanceOfObjectTypeOrNewObject(collectionId, (long)(SystemObjectTypes.Collections)))
+      if (!this.Application.General.IsInstanceOfObjectTypeOrNewObject(collectionId, (long)(SystemObjectTypes.ComponentCollections)))
         return null;
       
       LinkedItemsOfConsumerAccountingDocumentSpecificationForComponentCollection Specifications = new LinkedItemsOfConsumerAccountingDocumentSpecificationForComponentCollection();
@@ -1156,7 +1156,7 @@ namespace Zenvidex.Fenvolin.Data
     public LinkedItemsOfSupplierAccountingDocumentSpecificationForComponentCollection LinkedItemsOfSupplierAccountingDocumentSpecificationsForComponentCollection(long collectionId)
     {
       // Same Collections guard for the supplier specification items list.
-      if (!this.Application.General.IsInstanceOfObjectTypeOrNewObject(collectionId, (long)(SystemObjectTypes.Collections)))
+      if (!this.Application.General.IsInstanceOfObjectTypeOrNewObject(collectionId, (long)(SystemObjectTypes.ComponentCollections)))
         return null;
       
       LinkedItemsOfSupplierAccountingDocumentSpecificationForComponentCollection Specifications = new LinkedItemsOfSupplierAccountingDocumentSpecificationForComponentCollection();

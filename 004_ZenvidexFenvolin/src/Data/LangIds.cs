@@ -181,7 +181,28 @@ namespace Zenvidex.Fenvolin.Data
 
         public static string Key_52 => nameof(Key_52);
 
-        public static string Text(string id) => new Translate(id);
+        /// <summary>
+        /// Texts read as they are, each written from its name.
+        /// </summary>
+        public static class Text
+        {
+            public const string _1_day_ = "1 day";
+            public const string _0_day_utc_day__utc_day_utc_1u = "{0} day";
+            public const string _0_day_utc_day_utc_day_utc_day_utc_2u = "{0} days";
+            public const string _0_day_utc_day_utc_day_utc_day_utc_3u = "{0} days";
+            public const string __h_0__02d__m_1__02d__s_2__ = "{0}h {1:00}m {2:00}s";
+            public const string Argument__0__value_could_not_be_converted_to_SqlDateTime = "Argument {0} value could not be converted to SqlDateTime";
+            public const string Unknown_PropertyType_value_0 = "Unknown PropertyType value {0}";
+        }
+
+        // Keys of the connection's messages, each the text of its own key.
+        public const string TEXT_SDNtxBOfMVQfjFXlrNrH = nameof(TEXT_SDNtxBOfMVQfjFXlrNrH);
+        public const string TEXT_kLEZpwqYABRMhQvDNZOm = nameof(TEXT_kLEZpwqYABRMhQvDNZOm);
+        public const string TEXT_vVDIvXoHuxscgKEBebqo = nameof(TEXT_vVDIvXoHuxscgKEBebqo);
+        public const string TEXT_XvZznVxKHcuzFYJsOMJn = nameof(TEXT_XvZznVxKHcuzFYJsOMJn);
+        public const string TEXT_hLTCwVeKISgUUqpgHTDK = nameof(TEXT_hLTCwVeKISgUUqpgHTDK);
+        public const string TEXT_DQeoqiXpJWmyKEHVBHRw = nameof(TEXT_DQeoqiXpJWmyKEHVBHRw);
+        public const string TEXT_nJqMkiAKVAByRCZUEBMf = nameof(TEXT_nJqMkiAKVAByRCZUEBMf);
 
         public static string TranslateText(string id) => new Translate(id);
 

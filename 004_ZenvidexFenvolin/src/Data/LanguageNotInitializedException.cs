@@ -15,6 +15,11 @@ namespace Zenvidex.Fenvolin.Data
     [global::System.Runtime.InteropServices.ComVisible(false)]
     public class LanguageNotInitializedException : ApplicationException
     {
+        public LanguageNotInitializedException()
+        {
+        }
+
+
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected LanguageNotInitializedException(
           SerializationInfo info,

@@ -12,6 +12,11 @@ namespace Zenvidex.Fenvolin.Data
     [global::System.Runtime.InteropServices.ComVisible(false)]
     public class LanguageStringNotFoundException : ApplicationException
     {
+        public LanguageStringNotFoundException()
+        {
+        }
+
+
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected LanguageStringNotFoundException(
           SerializationInfo info,

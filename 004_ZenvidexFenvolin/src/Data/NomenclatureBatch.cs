@@ -17,6 +17,9 @@ namespace Zenvidex.Fenvolin.Data
 	[ComVisible(false)]
 	public sealed class NomenclatureBatch : MultiArrangedObject, INomenclatureBatch 
 	{ 
+		/// <summary>The list parameter a nomenclature batch's ID is passed under.</summary>
+		internal new const string Name = "NomenclatureBatchID";
+
 		public NomenclatureBatch()
 		{
 			// The fields are readonly and are built here rather than inline, so each one gets this

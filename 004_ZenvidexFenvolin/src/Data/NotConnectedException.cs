@@ -13,6 +13,11 @@ namespace Zenvidex.Fenvolin.Data
 	[Serializable]
 	public sealed class NotConnectedException : CustomException
 	{
+		internal NotConnectedException(object sender)
+			: base(sender, null, ErrorCode.ConnectionNotActive)
+		{
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal NotConnectedException(SerializationInfo info, StreamingContext context)
 			: base(info, context)

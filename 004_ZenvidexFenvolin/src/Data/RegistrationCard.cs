@@ -12,6 +12,9 @@ namespace Zenvidex.Fenvolin.Data
     [Caption(@"Vogbit_RegistrationCards_RegistrationCard")]
     public sealed class RegistrationCard : MultiArrangedObject, IRegistrationCard
     {
+        /// <summary>The list parameter a registration card's ID is passed under.</summary>
+        internal new const string Name = "RegCardID";
+
         /// <summary>
         /// Lookup for the item. Its Changed handler clears the batch and serial number, and its
         /// value is passed to their lookup lists, so both depend on it.

@@ -93,7 +93,7 @@ namespace Zenvidex.Fenvolin.Data
     /// </summary>
     public TemplateQueries GetUseDialogQueries(long reportId)
     {
-      if (!this.Application.General.IsInstanceOfObjectTypeOrNewObject(reportId, (int)SystemObjectTypes.Reports))
+      if (!this.Application.General.IsInstanceOfObjectTypeOrNewObject(reportId, (int)SystemObjectTypes.Objects))
         return null;
       var q = Application.SqlQuery(SqlTexts.REPORT_TEMPLATE_ID, false,
         CommonObjectProperties.ID, reportId);

@@ -16,6 +16,9 @@ namespace Zenvidex.Fenvolin.Data
 	[ComVisible(false)]
 	public sealed class SerialNumber : MultiArrangedObject, ISerialNumber 
 	{ 
+		/// <summary>The list parameter a serial number's ID is passed under.</summary>
+		internal new const string Name = "SerialNumberID";
+
 		public SerialNumber()
 		{
 			// Each field gets this row as its owner, which is why they are created here and not in

@@ -49,7 +49,7 @@ namespace Zenvidex.Fenvolin.Data
 				return key;
 			else
 				throw new StringListFieldPropertyException(this, 
-					String.Format(Translate.Text("Fenvolin_StringListFieldProperty_NOT_NULL_ITEM"), key));
+					String.Format(Translate.TranslateText("Fenvolin_StringListFieldProperty_NOT_NULL_ITEM"), key));
 		}
 
 		private bool IsDisplayValue(string value)
@@ -84,7 +84,7 @@ namespace Zenvidex.Fenvolin.Data
 			if (kvItems.Contains(value))
 				return value;
 			throw new StringListFieldPropertyException(this, 
-				String.Format(Translate.Text("Fenvolin_StringListFieldProperty_ITEM_NOT_EXIST"), value));
+				String.Format(Translate.TranslateText("Fenvolin_StringListFieldProperty_ITEM_NOT_EXIST"), value));
 		}
 
 		protected override object InternalGetValue()

@@ -189,7 +189,7 @@ namespace Zenvidex.Fenvolin.Launcher
                     // Shows the error, then moves the backed-up files back over the partly copied
                     // ones before reporting failure.
                     ServiceContainer.GetService<IMessageBoxService>().ShowError(e.Message ?? string.Empty);
-                    //RestoreOldFiles(appDir, oldDir);
+                    RestoreOldFiles(appDir, oldDir);
                     return false;
                 }
                 finally
@@ -276,7 +276,7 @@ namespace Zenvidex.Fenvolin.Launcher
                 System.Threading.Thread.Sleep(100);
                 try
                 {
-                    Process.GetProcessById(pid);
+                    Process.GetProcessById(pid).Dispose();
                 }
                 catch
                 {
