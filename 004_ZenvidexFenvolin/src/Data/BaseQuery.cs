@@ -290,7 +290,7 @@ namespace Zenvidex.Fenvolin.Data
 				if (_parameters == null)
 				{
 					_parameters = new QueryParameters(this.Application, null);
-					_parameters.Params[Zenvidex.Fenvolin.QB.SqlQueryParameter.QueryIDParamName].AsLongInt = ID.AsLongInt;
+					_parameters.Params["QueryID"].AsLongInt = ID.AsLongInt;
 					_parameters.Open();
 				}
 				return _parameters;
@@ -547,15 +547,15 @@ namespace Zenvidex.Fenvolin.Data
 				case Zenvidex.Fenvolin.Data.PropertyType.Text:
 					return typeof(StringFieldProperty);
 				case Zenvidex.Fenvolin.Data.PropertyType.Integer:
-					return typeof(IntegerFieldProperty);
+					return typeof(IntFieldProperty);
 				case Zenvidex.Fenvolin.Data.PropertyType.LongInt:
-					return typeof(LongIntFieldProperty);
+					return typeof(LongFieldProperty);
 				case Zenvidex.Fenvolin.Data.PropertyType.Float:
 					return typeof(FloatFieldProperty);
 				case Zenvidex.Fenvolin.Data.PropertyType.Currency:
 					return typeof(CurrencyFieldProperty);
 				case Zenvidex.Fenvolin.Data.PropertyType.Boolean:
-					return typeof(BooleanFieldProperty);
+					return typeof(BoolFieldProperty);
 				case Zenvidex.Fenvolin.Data.PropertyType.DateTime:
 					return typeof(DateTimeFieldProperty);
 				case Zenvidex.Fenvolin.Data.PropertyType.Date:
@@ -563,9 +563,9 @@ namespace Zenvidex.Fenvolin.Data
 				case Zenvidex.Fenvolin.Data.PropertyType.Time:
 					return typeof(TimeFieldProperty);
 				case Zenvidex.Fenvolin.Data.PropertyType.GUID:
-					return typeof(GuidFieldProperty);
+					return typeof(GUIDFieldProperty);
 				case Zenvidex.Fenvolin.Data.PropertyType.Binary:
-					return typeof(BinaryFieldProperty);
+					return typeof(BlobFieldProperty);
 				case Zenvidex.Fenvolin.Data.PropertyType.Identifier:
 					return typeof(IdFieldProperty);
 				default:

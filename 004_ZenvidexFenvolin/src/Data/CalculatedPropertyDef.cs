@@ -63,9 +63,9 @@ namespace Zenvidex.Fenvolin.Data
 			if (_propertyInfo != null)
 			{
 				SetPropType(this._propType);
-				Attribute[] attr = (Attribute[])_propertyInfo.GetType().GetCustomAttributes(typeof(CommonPropertyAttribute), true);
+				Attribute[] attr = (Attribute[])_propertyInfo.GetType().GetCustomAttributes(typeof(CustomAttribute), true);
 				ProcessAttributesArray(attr, true);
-				attr = (Attribute[])_propertyInfo.GetCustomAttributes(typeof(CommonPropertyAttribute), true);
+				attr = (Attribute[])_propertyInfo.GetCustomAttributes(typeof(CustomAttribute), true);
 				ProcessAttributesArray(attr, false);
 				if (String.IsNullOrEmpty(Caption))
 					this.Caption = Name;
@@ -79,9 +79,9 @@ namespace Zenvidex.Fenvolin.Data
 			if (_methodInfo != null)
 			{
 				SetPropType(this._propType);
-				Attribute[] attr = (Attribute[])_methodInfo.GetType().GetCustomAttributes(typeof(CommonPropertyAttribute), true);
+				Attribute[] attr = (Attribute[])_methodInfo.GetType().GetCustomAttributes(typeof(CustomAttribute), true);
 				ProcessAttributesArray(attr, true);
-				attr = (Attribute[])_methodInfo.GetCustomAttributes(typeof(CommonPropertyAttribute), true);
+				attr = (Attribute[])_methodInfo.GetCustomAttributes(typeof(CustomAttribute), true);
 				ProcessAttributesArray(attr, false);
 				if (String.IsNullOrEmpty(Caption))
 					this.Caption = Name;

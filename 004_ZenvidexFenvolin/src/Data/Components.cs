@@ -138,7 +138,7 @@ where ID = @ID";
 		{
 			base.BuildQuery();
 			SelectQuery query = SqlQuery.CreateSelectQuery();
-			var q = query.From.AddView< QB.Schema.Views.LinkedComponentCollections >( Views.LinkedComponentCollections );
+			var q = query.From.AddView< QB.Schema.Views.LinkedComponentCollections >( Views.LinkedComponentCollections.ToString() );
 			query.Columns.AddAllColumns( q );
 			// A positive ID selects exactly that row and ignores OwnerID; otherwise rows are
 			// filtered by OwnerID and ordered by SortOrder. With the default ID of -1 the owner

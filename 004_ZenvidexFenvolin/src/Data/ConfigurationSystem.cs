@@ -31,7 +31,7 @@ namespace Zenvidex.Fenvolin.Data
 		{
 			// Hands a fresh Configurations list, together with the folder and catalog options, to
 			// the inherited SetObjectCatalogParams and returns its result.
-			return SetObjectCatalogParams(folderId, catalogOptions, new Configurations());
+			return SetObjectCatalogParams(folderId, catalogOptions, new Configurations()) as Configurations;
 		}
 
 		public DetailForms AttachedForms(string formClassName, long configurationId)

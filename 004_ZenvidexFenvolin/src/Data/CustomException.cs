@@ -57,7 +57,7 @@ namespace Zenvidex.Fenvolin.Data
             else
             {
                 IApplication appSender = sender as IApplication;
-                handlingType = appSender != null ? appSender.ErrorHandling : ErrorHandlingType.Standard;
+                handlingType = appSender != null ? appSender.ErrorHandling : ErrorHandlingType.Default;
             }
             if (handlingType == ErrorHandlingType.HResult)
             {

@@ -274,3 +274,12 @@ namespace Zenvidex.Fenvolin.Data
 		public const string DetailFormsKeyEntry = "DetailFormsKeyEntry";
 	}
 }
+
+namespace Zenvidex.Fenvolin
+{
+	/// <summary>Parameter names of the system property procedures.</summary>
+	internal static class SystemObjectFields
+	{
+		public const string VALUE = "VALUE";
+	}
+}

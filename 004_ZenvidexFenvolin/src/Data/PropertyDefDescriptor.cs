@@ -15,6 +15,11 @@ namespace Zenvidex.Fenvolin.Data {
 
         private readonly PropertyDef _propDef;
 
+        internal PropertyDefDescriptor(PropertyDef propDef) : base(propDef.Name, null) {
+            _propDef = propDef;
+        }
+
+
         internal PropertyDef PropertyDef {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {

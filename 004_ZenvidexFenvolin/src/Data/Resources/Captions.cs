@@ -1,35 +1,38 @@
 /*
  * Messages of the report objects.
  */
-namespace Zenvidex.Fenvolin.Data.Resources
+namespace Zenvidex.Fenvolin.Data
 {
-	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
-	[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-	[global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-	internal class Captions
+	internal static partial class Resources
 	{
-		private static global::System.Resources.ResourceManager resourceMan;
-
-		private static global::System.Globalization.CultureInfo resourceCulture;
-
-		internal static global::System.Resources.ResourceManager ResourceManager
+		[global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
+		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+		[global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+		internal class Captions
 		{
-			get
+			private static global::System.Resources.ResourceManager resourceMan;
+
+			private static global::System.Globalization.CultureInfo resourceCulture;
+
+			internal static global::System.Resources.ResourceManager ResourceManager
 			{
-				if (object.ReferenceEquals(resourceMan, null))
-					resourceMan = new global::System.Resources.ResourceManager("Zenvidex.Fenvolin.Data.Resources.Captions", typeof(Captions).Assembly);
-				return resourceMan;
+				get
+				{
+					if (object.ReferenceEquals(resourceMan, null))
+						resourceMan = new global::System.Resources.ResourceManager("Zenvidex.Fenvolin.Data.Resources.Captions", typeof(Captions).Assembly);
+					return resourceMan;
+				}
 			}
+
+			internal static global::System.Globalization.CultureInfo Culture
+			{
+				get { return resourceCulture; }
+				set { resourceCulture = value; }
+			}
+
+			internal static string NO_ASSOCIATE_EXCEL_TEMPLATE => ResourceManager.GetString("NO_ASSOCIATE_EXCEL_TEMPLATE", resourceCulture);
+
+			internal static string REPORT_TEMPLATE_REQUIED_DATA => ResourceManager.GetString("REPORT_TEMPLATE_REQUIED_DATA", resourceCulture);
 		}
-
-		internal static global::System.Globalization.CultureInfo Culture
-		{
-			get { return resourceCulture; }
-			set { resourceCulture = value; }
-		}
-
-		internal static string NO_ASSOCIATE_EXCEL_TEMPLATE => ResourceManager.GetString("NO_ASSOCIATE_EXCEL_TEMPLATE", resourceCulture);
-
-		internal static string REPORT_TEMPLATE_REQUIED_DATA => ResourceManager.GetString("REPORT_TEMPLATE_REQUIED_DATA", resourceCulture);
 	}
 }
