@@ -38,6 +38,11 @@ namespace Zenvidex.Fenvolin.Data
 		public static string Get(int id) => id.ToString();
 	}
 
+	internal static class StringCipher
+	{
+		public static string Decrypt(int id) => id.ToString();
+	}
+
 	internal static class VFS
 	{
 		public static string New(int id) => id.ToString();

@@ -46,7 +46,7 @@ namespace Zenvidex.Fenvolin.Forms
         private static Application _instance = null;
 		private static MainForm _mainForm = null;
 		private static PlugInMgr _plugInMgr = null;
-		private static ApplicationStyle _style = ApplicationStyle.STYLE_EXPLORERBAR;
+		private static ApplicationStyle _style = ApplicationStyle.Tabbed;
 		private static IApplicationTheme _theme = null;
 		/// <summary>
 		/// Guards InitializeWinFormsUI so its global settings are applied once, whichever caller
@@ -208,7 +208,7 @@ namespace Zenvidex.Fenvolin.Forms
 				Theme = PlugInThemeMgr.ActiveTheme;
 				// Assigning through the properties calls ThemeChanged and AppStyleChanged on the
 				// form that now exists.
-				Style = ApplicationStyle.STYLE_EXPLORERBAR;
+				Style = ApplicationStyle.Tabbed;
 
 				//Must occur after plug-ins are loaded so that docking items are added.
 

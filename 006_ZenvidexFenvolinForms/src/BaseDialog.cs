@@ -20,7 +20,7 @@ namespace Zenvidex.Fenvolin.Forms
 	/// <summary>
 	/// Zusammenfassung für BaseDlg.
 	/// </summary>
-	public partial class BaseDialog : XtraForm
+	public partial class BaseDialog : DevExpress.XtraEditors.XtraForm
 	{
 		/// <summary>
 		/// Re-entrancy flags, one per button, so a click raised again while its own handling is

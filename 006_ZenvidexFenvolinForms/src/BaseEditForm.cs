@@ -54,7 +54,7 @@ namespace Zenvidex.Fenvolin.Forms
 		public BaseEditForm(IExtensibleApplication app) : base(app)
 		{
 			InitializeComponent();
-			((IPlugInForm)this).Buttons = PlugInFormButtons.Application | PlugInFormButtons.CustomizationButton | PlugInFormButtons.Print | PlugInFormButtons.PrintPreview | PlugInFormButtons.PriorButton | PlugInFormButtons.NextButton | PlugInFormButtons.NewItemButton | PlugInFormButtons.EditButton;
+			((IPlugInForm)this).Buttons = PlugInFormButtons.Application | PlugInFormButtons.CustomizationButton | PlugInFormButtons.Print | PlugInFormButtons.PrintPreview | PlugInFormButtons.Previous | PlugInFormButtons.Next | PlugInFormButtons.NewItem | PlugInFormButtons.Edit;
 			Action action = new Action(actionList);
 			action.ActionExecute += new EventHandler<ActionExecuteEventArgs>(barBtnLayoutSaveToResources_ItemClick);
 			action.Shortcut = Shortcut.F8;
@@ -263,7 +263,7 @@ namespace Zenvidex.Fenvolin.Forms
 					{
 						// Required and not read-only, and either null or, for strings, an empty
 						// value text.
-						if (baseEditCtrl2.Property != null && baseEditCtrl2.Property.IsRequired && baseEditCtrl2.Property.PropAccess != PropertyAccess.ReadOnly && (baseEditCtrl2.Property.IsNull || (baseEditCtrl2.Property.PropType == PropertyType.String && string.IsNullOrEmpty(baseEditCtrl2.Value.ToString()))))
+						if (baseEditCtrl2.Property != null && baseEditCtrl2.Property.IsRequired && baseEditCtrl2.Property.PropAccess != PropertyAccess.None && (baseEditCtrl2.Property.IsNull || (baseEditCtrl2.Property.PropType == PropertyType.Text && string.IsNullOrEmpty(baseEditCtrl2.Value.ToString()))))
 						{
 							baseEditCtrl2.ErrorText = (string)(Translate)Translate.LabelRequired;
 							baseEditCtrl = BaseEditForm.CheckSearchResult(baseEditCtrl, baseEditCtrl2);
@@ -331,7 +331,7 @@ namespace Zenvidex.Fenvolin.Forms
 							// Recovery is tried only for a new item, saved from an object view
 							// that has a current folder (id above zero), failing with the
 							// common-field constraint code; every other failure is rethrown below.
-							if (arrangedObjects != null && arrangedObjects.CurrentFolderId > 0L && ex.Code == SqlServerErrorCodes.AddCommonFieldConstraintViolation && this._bizObject.IsNewItem)
+							if (arrangedObjects != null && arrangedObjects.CurrentFolderId > 0L && ex.Code == ErrorCode.ThisObjectAlreadyExistsInThisFolder && this._bizObject.IsNewItem)
 							{
 								long folderRootId = arrangedObjects.FolderRootId;
 								Property property = this._bizObject[PropertyRole.Notation];
@@ -439,10 +439,10 @@ namespace Zenvidex.Fenvolin.Forms
 			this._dlg = new EditDialog(this.DataForm as IPlugInForm);
 			IPlugInForm form = this;
 			// Dialog buttons mirror the flags set on this form.
-			this._dlg.ShowPriorButton = form.Buttons.HasAnyFlag(PlugInFormButtons.PriorButton);
-			this._dlg.ShowNextButton = form.Buttons.HasAnyFlag(PlugInFormButtons.NextButton);
-			this._dlg.ShowNewItemButton = form.Buttons.HasAnyFlag(PlugInFormButtons.NewItemButton);
-			this._dlg.ShowEditButton = form.Buttons.HasAnyFlag(PlugInFormButtons.EditButton);
+			this._dlg.ShowPriorButton = form.Buttons.HasAnyFlag(PlugInFormButtons.Previous);
+			this._dlg.ShowNextButton = form.Buttons.HasAnyFlag(PlugInFormButtons.Next);
+			this._dlg.ShowNewItemButton = form.Buttons.HasAnyFlag(PlugInFormButtons.NewItem);
+			this._dlg.ShowEditButton = form.Buttons.HasAnyFlag(PlugInFormButtons.Edit);
 			this._dlg.SetEditForm(this);
 			return this._dlg;
 		}

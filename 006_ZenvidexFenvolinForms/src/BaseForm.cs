@@ -84,8 +84,8 @@ namespace Zenvidex.Fenvolin.Forms
         /// Top-level window hosting the screen, meaning the modal dialog or an MDI main-style
         /// window; null when the screen sits in an ordinary control.
         /// </summary>
-        XtraForm _parentForm;
-        PlugInFormState _plugInFormState = PlugInFormState.Unknown;
+        DevExpress.XtraEditors.XtraForm _parentForm;
+        PlugInFormState _plugInFormState = PlugInFormState.Hidden;
 
         /// <summary>
         /// Normal-state bounds captured when a minimized or maximized host closes or when a dialog
@@ -135,7 +135,7 @@ namespace Zenvidex.Fenvolin.Forms
             _extensibleApplication = app;
             // Screens built through this constructor start as NotShown; the parameterless path
             // leaves the state Unknown.
-            _plugInFormState = PlugInFormState.NotShown;
+            _plugInFormState = PlugInFormState.Hidden;
             ((IPlugInForm)this).Buttons = PlugInFormButtons.OK | PlugInFormButtons.Cancel | PlugInFormButtons.Help | PlugInFormButtons.Modal;
 
             // The Disposed handler undoes the AppEvent subscription made next and removes the
@@ -215,7 +215,7 @@ namespace Zenvidex.Fenvolin.Forms
 			set
 			{
 				_defaultCaption = value;
-				RaiseNotifyEvent(this, new PlugInFormEventArgsCode(PlugInFormEventType.NotifyCaptionChanged));
+				RaiseNotifyEvent(this, new PlugInFormEventArgsCode(PlugInFormEventType.CaptionChanged));
 			}
 		}
 		/// <summary>
@@ -265,7 +265,7 @@ namespace Zenvidex.Fenvolin.Forms
 					_icon = new PlugInFormIcon(value.Icon);
 				else
 					_icon.Assign(value);
-				RaiseNotifyEvent(this, new PlugInFormEventArgsCode(PlugInFormEventType.NotifyIconChanged));
+				RaiseNotifyEvent(this, new PlugInFormEventArgsCode(PlugInFormEventType.IconChanged));
 			}
 		}
         
@@ -449,7 +449,7 @@ namespace Zenvidex.Fenvolin.Forms
 			{
 				if (_notify != null)
 				{
-					PlugInFormEventArgs args = new PlugInFormEventArgsCode(PlugInFormEventType.AskForOwnerForm);
+					PlugInFormEventArgs args = new PlugInFormEventArgsCode(PlugInFormEventType.GetOwnerForm);
 					_notify(this, args);
 					return args.PlugInForm;
 				}
@@ -479,7 +479,7 @@ namespace Zenvidex.Fenvolin.Forms
 			{
 				switch (_plugInFormState)
 				{ 
-					case PlugInFormState.ShownAsRoot:
+					case PlugInFormState.Root:
 						this.Parent = null;
 						if (Application.Style == ApplicationStyle.MDI)
 						{
@@ -494,7 +494,7 @@ namespace Zenvidex.Fenvolin.Forms
 							}
 						}
 						break;
-					case PlugInFormState.ShownAsModal:
+					case PlugInFormState.Dialog:
 						this.Parent = null;
 						if (_parentForm != null)
 						{
@@ -504,7 +504,7 @@ namespace Zenvidex.Fenvolin.Forms
 							_parentForm = null;
 						}
 						break;
-					case PlugInFormState.ShownAsFloat:
+					case PlugInFormState.Floating:
 						IPlugInForm plugInForm = this;
 						DevExpress.XtraBars.Docking.DockPanel dockPanel = null;
 						if (plugInForm.ParentControl != null)
@@ -535,7 +535,7 @@ namespace Zenvidex.Fenvolin.Forms
 				((IExtensibleForms)ExtensibleApplication).ShowForm(this);
 				// State is set only after the host has shown the screen, so a ShowForm callback
 				// during the call still sees the old state.
-				_plugInFormState = PlugInFormState.ShownAsRoot;
+				_plugInFormState = PlugInFormState.Root;
 			}
 			finally
 			{
@@ -549,7 +549,7 @@ namespace Zenvidex.Fenvolin.Forms
 			{
 				_showingOnMainForm = true;
 				// Unlike ShowRootForm, the floating state is set before the host call.
-				_plugInFormState = PlugInFormState.ShownAsFloat;
+				_plugInFormState = PlugInFormState.Floating;
 				((IExtensibleForms)ExtensibleApplication).ShowForm(this, dock);
 			}
 			finally
@@ -566,7 +566,7 @@ namespace Zenvidex.Fenvolin.Forms
 		public virtual PlugInFormShowResult ShowDialog()
 		{
 			CloseOldParentControl();
-			_plugInFormState = PlugInFormState.ShownAsModal;
+			_plugInFormState = PlugInFormState.Dialog;
 			Visible = false;
 			// Read while still hidden and before re-parenting, so it yields the previous host's or
 			// the control's own bounds, which then size the dialog's client area.
@@ -641,16 +641,16 @@ namespace Zenvidex.Fenvolin.Forms
 				if (!_showingOnMainForm)
 				{
 					// Shown as a plain MDI child, so there is no top-level window to manage.
-					_plugInFormState = PlugInFormState.ShownAsMdiChild;
+					_plugInFormState = PlugInFormState.Child;
 					_parentForm = null;
 				}
 				else
 				{
 					// In MDI style a window parent becomes the managed host; its bounds are
 					// reapplied unless the window uses the Windows default position.
-					if (Application.Style == ApplicationStyle.MDI && parentControl is XtraForm)
+					if (Application.Style == ApplicationStyle.MDI && parentControl is DevExpress.XtraEditors.XtraForm)
 					{
-						_parentForm = (XtraForm)parentControl;
+						_parentForm = (DevExpress.XtraEditors.XtraForm)parentControl;
 
 						if (_parentForm.StartPosition != FormStartPosition.WindowsDefaultLocation)
 						{
@@ -762,14 +762,14 @@ namespace Zenvidex.Fenvolin.Forms
 
 				}
 
-				XtraForm parentForm = null;
+				DevExpress.XtraEditors.XtraForm parentForm = null;
 				try
 				{
 					// Only a modal or root screen owns a parent window to close; for docked or
 					// MDI-child screens parentForm stays null.
-					if (((IPlugInForm)this).FormState == PlugInFormState.ShownAsModal || ((IPlugInForm)this).FormState == PlugInFormState.ShownAsRoot)
+					if (((IPlugInForm)this).FormState == PlugInFormState.Dialog || ((IPlugInForm)this).FormState == PlugInFormState.Root)
 					{
-						parentForm = Parent as XtraForm;
+						parentForm = Parent as DevExpress.XtraEditors.XtraForm;
 					}
 					if (parentForm != null)
 					{
@@ -778,7 +778,7 @@ namespace Zenvidex.Fenvolin.Forms
 
 					// Marked Closing before Parent is cleared, so handlers running during
 					// un-parenting see that state.
-					_plugInFormState = PlugInFormState.Closing;
+					_plugInFormState = PlugInFormState.Disposed;
 					Visible = false;
 					Parent = null;
 				}
@@ -816,17 +816,17 @@ namespace Zenvidex.Fenvolin.Forms
 			if (ExtensibleFormSettingsNode != null)
 				SaveFormSettings(ExtensibleFormSettingsNode);
 
-			XtraForm parentForm = null;
+			DevExpress.XtraEditors.XtraForm parentForm = null;
 			try
 			{
-				if (((IPlugInForm)this).FormState == PlugInFormState.ShownAsModal ||
-					 ((IPlugInForm)this).FormState == PlugInFormState.ShownAsRoot)
+				if (((IPlugInForm)this).FormState == PlugInFormState.Dialog ||
+					 ((IPlugInForm)this).FormState == PlugInFormState.Root)
 				{
-					parentForm = Parent as XtraForm;
+					parentForm = Parent as DevExpress.XtraEditors.XtraForm;
 				}
 				Visible = false;
 				Parent = null;
-				_plugInFormState = PlugInFormState.NotShown;
+				_plugInFormState = PlugInFormState.Hidden;
 			}
 			finally
 			{
@@ -884,20 +884,20 @@ namespace Zenvidex.Fenvolin.Forms
 		{
 			switch (e.Event)
 			{
-				case PlugInFormEventType.NotifyScroll:
+				case PlugInFormEventType.Scroll:
 					ProcessNotifyScroll(e);
 					break;
-				case PlugInFormEventType.OpeningDetailForm:
+				case PlugInFormEventType.DetailFormOpening:
 					ProcessDetailFormOpening(
 							e.FormParams[FormParamName.Value].Value as IPlugInForm, e);
 					break;
 				case PlugInFormEventType.SetFolderID:
 					ProcessSetFolderID(e);
 					break;
-				case PlugInFormEventType.NotifyApply:
+				case PlugInFormEventType.Apply:
 					ProcessNotifyApply(e.SelectedItem);
 					break;
-				case PlugInFormEventType.NotifyCancel:
+				case PlugInFormEventType.Cancel:
 					ProcessNotifyCancel(e.SelectedItem);
 					break;
 				case PlugInFormEventType.ClickOk:
@@ -982,7 +982,7 @@ namespace Zenvidex.Fenvolin.Forms
 
 		protected virtual void AppEventHandler(object sender, AppEventArgs e)
 		{
-			if (e.EventType == AppEventType.SettingsChanged)
+			if (e.EventType == AppEventType.ChangeSettings)
 				ChangeDisplaySettings();
 		}
 
@@ -1119,7 +1119,7 @@ namespace Zenvidex.Fenvolin.Forms
 
 			// The CloseRootForm notice is sent only for an unlocked root screen in MDI style with
 			// listeners present.
-			if (_notify != null && !Locked && PlugInForm.FormState == PlugInFormState.ShownAsRoot && Application.Style == ApplicationStyle.MDI)
+			if (_notify != null && !Locked && PlugInForm.FormState == PlugInFormState.Root && Application.Style == ApplicationStyle.MDI)
 			{
 				PlugInFormEventArgs args = new PlugInFormEventArgsCode(PlugInFormEventType.CloseRootForm);
 				_notify(this, args);
@@ -1458,7 +1458,7 @@ namespace Zenvidex.Fenvolin.Forms
             _isSendingNotifyScroll = true;
             try
             {
-                PlugInFormEventArgs args = new PlugInFormEventArgsCode(PlugInFormEventType.NotifyScroll, pendingItem);
+                PlugInFormEventArgs args = new PlugInFormEventArgsCode(PlugInFormEventType.Scroll, pendingItem);
                 args.PlugInForm = (IPlugInForm)this;
                 ((PlugInFormParams)args.FormParams).Assign(FormParams);
                 PrepareNotifyScrollArgs(args);
@@ -1589,7 +1589,7 @@ namespace Zenvidex.Fenvolin.Forms
             if (IsDisposed || formNode == null)
                 return;
 
-            if (PlugInForm.FormState != PlugInFormState.ShownAsRoot && PlugInForm.FormState != PlugInFormState.ShownAsFloat)
+            if (PlugInForm.FormState != PlugInFormState.Root && PlugInForm.FormState != PlugInFormState.Floating)
             {
                 if (_saveRestoreBounds)
                 {
@@ -1718,7 +1718,7 @@ namespace Zenvidex.Fenvolin.Forms
             }
             _parentForm.MinimizeBox = ((_buttons & PlugInFormButtons.Minimize) != 0);
             _parentForm.MaximizeBox = ((_buttons & PlugInFormButtons.Maximize) != 0);
-            _parentForm.ShowInTaskbar = ((_buttons & PlugInFormButtons.BarVisible) != 0);
+            _parentForm.ShowInTaskbar = ((_buttons & PlugInFormButtons.TaskBar) != 0);
         }
         protected override void Dispose(bool disposing)
         {

@@ -85,19 +85,19 @@ namespace Zenvidex.Fenvolin.Forms
                 case PropertyType.Date:
                     col.Width = 100;
                     break;
-                case PropertyType.Short:
+                case PropertyType.SmallInt:
                 case PropertyType.Integer:
-                case PropertyType.Long:
+                case PropertyType.LongInt:
                     col.Width = 80;
                     break;
-                case PropertyType.String:
+                case PropertyType.Text:
                     col.Width = 120;
                     break;
                 case PropertyType.Currency:
-                case PropertyType.Real:
+                case PropertyType.Float:
                     col.Width = 80;
                     break;
-                case PropertyType.DataSet:
+                case PropertyType.Table:
                     // DataSet values are shown as a centred, clipped picture, and an empty cell
                     // shows placeholder text instead.
                     RepositoryItemPictureEdit edit = new RepositoryItemPictureEdit();
@@ -109,7 +109,6 @@ namespace Zenvidex.Fenvolin.Forms
                     edit.NullText = "< Chart >";
                     break;
                 case PropertyType.Binary:
-                case PropertyType.Single:
                     break;
             }
 
@@ -120,7 +119,7 @@ namespace Zenvidex.Fenvolin.Forms
             // Appends the field after the existing ones: with three columns already present, the
             // new one gets visible index 3.
             col.VisibleIndex = cardView.Columns.Count;
-            if (propDef.PropAccess == PropertyAccess.ReadOnly)
+            if (propDef.PropAccess == PropertyAccess.None)
                 col.OptionsColumn.AllowEdit = false;
             cardView.Columns.Add(col);
         }

@@ -122,11 +122,11 @@ namespace Zenvidex.Fenvolin.Forms
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
-					if ( _propType == PropertyType.String || _propType == PropertyType.SBlob )
+					if ( _propType == PropertyType.Text || _propType == PropertyType.Binary )
 					{
 						return FilterColumnClauseClass.String;
 					}
-					if ( _propType == PropertyType.Char )
+					if ( _propType == PropertyType.Text )
 					{
 						return FilterColumnClauseClass.Generic;
 					}
@@ -168,17 +168,15 @@ namespace Zenvidex.Fenvolin.Forms
 					return new RepositoryItemDateEdit {
 						Mask = { MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTimeAdvancingCaret, EditMask = "[a-fA-F0-9]{8}-[a-fA-F0-9]{4}-[a-fA-F0-9]{4}-[a-fA-F0-9]{4}-[a-fA-F0-9]{12}", UseMaskAsDisplayFormat = true }
 					};
-				case PropertyType.Byte:
-				case PropertyType.Int32:
-				case PropertyType.Int64:
-				case PropertyType.UInt64:
-				case PropertyType.Double:
-				case PropertyType.Single:
+				case PropertyType.SmallInt:
+				case PropertyType.Integer:
+				case PropertyType.LongInt:
+				case PropertyType.Float:
 				case PropertyType.Decimal:
 					return new RepositoryItemCalcEdit();
 				case PropertyType.Boolean:
 					return new RepositoryItemCheckEdit();
-				case PropertyType.Char:
+				case PropertyType.Text:
 					return new RepositoryItemTextEdit();
 				default:
 					return new RepositoryItemMemoExEdit {ShowIcon = false};
@@ -525,16 +523,16 @@ namespace Zenvidex.Fenvolin.Forms
 				switch ( theOperand.AggregateType )
 				{
 					case Aggregate.Min:
-						func= AggregateFunction.Minimum;
+						func= AggregateFunction.Min;
 						break;
 					case Aggregate.Max:
-						func= AggregateFunction.Maximum;
+						func= AggregateFunction.Max;
 						break;
 					case Aggregate.Count:
-						func= AggregateFunction.CountAll;
+						func= AggregateFunction.Count;
 						break;
 					case Aggregate.Avg:
-						func= AggregateFunction.Average;
+						func= AggregateFunction.Avg;
 						break;
 					case Aggregate.Sum:
 						func= AggregateFunction.Sum;

@@ -744,14 +744,14 @@ namespace Zenvidex.Fenvolin.Forms
 			// HierarchyLevel, TreeParentId and SortOrder together select the tree order, SortOrder
 			// alone selects plain sort order, and otherwise the selection order is kept.
 			if (rows.Length <= 1) return;
-			if (rows[0][PropertyRole.Id] != null
+			if (rows[0][PropertyRole.ID] != null
 				&& rows[0][PropertyRole.HierarchyLevel] != null
-				&& rows[0][PropertyRole.TreeParentId] != null
-				&& rows[0][PropertyRole.SortOrder] != null)
+				&& rows[0][PropertyRole.ParentID] != null
+				&& rows[0][PropertyRole.OrderNumber] != null)
 			{
 				Array.Sort(rows, new BizObjectTreeComparer());
 			}
-			else if (rows[0][PropertyRole.SortOrder] != null)
+			else if (rows[0][PropertyRole.OrderNumber] != null)
 			{
 				Array.Sort(rows, new BizObjectSortOrderComparer());
 			}
@@ -778,8 +778,8 @@ namespace Zenvidex.Fenvolin.Forms
 			public int Compare(object x, object y)
 			{
 				return
-					((BizObject)x)[PropertyRole.SortOrder].AsInteger -
-					((BizObject)y)[PropertyRole.SortOrder].AsInteger;
+					((BizObject)x)[PropertyRole.OrderNumber].AsInteger -
+					((BizObject)y)[PropertyRole.OrderNumber].AsInteger;
 			}
 		}
 
@@ -798,10 +798,10 @@ namespace Zenvidex.Fenvolin.Forms
 
 				int level = xObject[PropertyRole.HierarchyLevel].AsInteger - yObject[PropertyRole.HierarchyLevel].AsInteger;
 				if (level != 0) return level;
-				long parentId = xObject[PropertyRole.TreeParentId].AsLongInt - yObject[PropertyRole.TreeParentId].AsLongInt;
+				long parentId = xObject[PropertyRole.ParentID].AsLongInt - yObject[PropertyRole.ParentID].AsLongInt;
 				// The long difference is reduced to -1 or 1 because Compare returns int.
 				if (parentId != 0) return parentId < 0 ? -1 : 1;
-				return xObject[PropertyRole.SortOrder].AsInteger - yObject[PropertyRole.SortOrder].AsInteger;
+				return xObject[PropertyRole.OrderNumber].AsInteger - yObject[PropertyRole.OrderNumber].AsInteger;
 			}
 		}
 
@@ -1175,7 +1175,7 @@ namespace Zenvidex.Fenvolin.Forms
 				// A copy of the opening parameters travels with the scroll event, so the new
 				// detail form gets both the current item and the caller's parameters;
 				// PrepareNotifyScrollArgs and AfterNotifyScroll run around the send.
-				PlugInFormEventArgsCode eventArgs = new PlugInFormEventArgsCode(PlugInFormEventType.NotifyScroll, CurrentItem);
+				PlugInFormEventArgsCode eventArgs = new PlugInFormEventArgsCode(PlugInFormEventType.Scroll, CurrentItem);
 				((PlugInFormParams)eventArgs.FormParams).Assign(e.FormParams);
 				PrepareNotifyScrollArgs(eventArgs);
 				detailFormEvents.NotifyPlugInForm(this, eventArgs);
@@ -1224,7 +1224,7 @@ namespace Zenvidex.Fenvolin.Forms
 						// stored.
 						FormParams[map.DetailFieldName].Value = 
 							(map.MasterFieldName == "Id" || e.SelectedItem[map.MasterFieldName] == null) ? 
-							e.SelectedItem[PropertyRole.Id].Value :
+							e.SelectedItem[PropertyRole.ID].Value :
 							e.SelectedItem[map.MasterFieldName].Value;
 						_storedDetailBindings[map.DetailFieldName] = FormParams[map.DetailFieldName].Value;
 					}
@@ -1290,11 +1290,11 @@ namespace Zenvidex.Fenvolin.Forms
 					for (int I = 0; I < mItem.Count; I++)
 					{
 						PropertyType propType = mItem[I].PropType;
-						if (propType == PropertyType.Byte
+						if (propType == PropertyType.SmallInt
 							|| propType == PropertyType.Integer
-							|| propType == PropertyType.Word
+							|| propType == PropertyType.Integer
 							|| propType == PropertyType.LongInt
-							|| propType == PropertyType.Double)
+							|| propType == PropertyType.Float)
 						{
 							kItem.Add(new KeyValue(mItem[I].Name, mItem[I].AsString));
 						}
@@ -1356,7 +1356,7 @@ namespace Zenvidex.Fenvolin.Forms
 						masterFieldName = _mappings[0].MasterFieldName;
 						if (masterFieldName == "Id")
 						{
-							return moduleItem[PropertyRole.Id].Name;
+							return moduleItem[PropertyRole.ID].Name;
 						}
 						return masterFieldName;
 					
@@ -1606,7 +1606,7 @@ namespace Zenvidex.Fenvolin.Forms
 			Data.MessageAttachments attachments = DataApplication.Messaging.Attachments(mess.ID.AsLongInt);
 			foreach (BizObject bo in ((IPlugInDataForm)this).SelectedItems)
 			{
-				attachments.AddNew().ObjectID.AsLongInt = bo[PropertyRole.Id].AsLongInt;
+				attachments.AddNew().ObjectID.AsLongInt = bo[PropertyRole.ID].AsLongInt;
 			}
 			attachments.SaveAll();
 			IPlugInForm form = ExtensibleForms.GetForm(CommonRepository.MessageEditForm.ToString(), true);
@@ -1620,7 +1620,7 @@ namespace Zenvidex.Fenvolin.Forms
 			Data.IIdPropertyDef idProp = null;
 			if (DataSource != null)
 			{
-				idProp = DataSource.PropertyDefs[PropertyRole.Id] as Data.IIdPropertyDef;
+				idProp = DataSource.PropertyDefs[PropertyRole.ID] as Data.IIdPropertyDef;
 			}
 			e.Action.Visible = (idProp != null && idProp.ObjectType != Data.SystemObjectTypes.SystemObject && CommonRepository.MessageEditForm != null);
 			e.Action.Enabled = e.Action.Visible && DataSource.Count > 0;
@@ -2419,7 +2419,7 @@ namespace Zenvidex.Fenvolin.Forms
 		}
 		protected virtual void Cut()
 		{
-			CreateDragObject(DragAction.Move).SaveToClipboard();
+			CreateDragObject(DragAction.Cut).SaveToClipboard();
 		}
 
 		protected virtual void LockForm(bool locked)
@@ -2577,7 +2577,7 @@ namespace Zenvidex.Fenvolin.Forms
 			// LoadSettings can locate the same record; nothing is stored without a current item or
 			// Id property.
 			if (currentItem == null) return;
-			PropertyDef idProp = DataSource.PropertyDefs[PropertyRole.Id];
+			PropertyDef idProp = DataSource.PropertyDefs[PropertyRole.ID];
 			if (idProp != null)
 			{
 				settings["CurrItemIDName"] = idProp.Name;

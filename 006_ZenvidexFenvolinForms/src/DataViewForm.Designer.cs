@@ -49,7 +49,7 @@ namespace Zenvidex.Fenvolin.Forms
             {
                 get
                 {
-                    if (_dataColumn.EditorStyle == ColumnEditorStyle.BracketLookupEdit
+                    if (_dataColumn.EditorStyle == ColumnEditorStyle.Lookup
                         || ColumnEditor is RepositoryItemImageComboBox
                         || ColumnEditor is RepositoryItemRadioGroup)
                     {
@@ -59,7 +59,7 @@ namespace Zenvidex.Fenvolin.Forms
                     {
                         return DevExpress.Data.Filtering.Helpers.FilterColumnClauseClass.Blob;
                     }
-                    if (_propType != PropertyType.String)
+                    if (_propType != PropertyType.Text)
                     {
                         return DevExpress.Data.Filtering.Helpers.FilterColumnClauseClass.Generic;
                     }
@@ -103,9 +103,9 @@ namespace Zenvidex.Fenvolin.Forms
                 ColumnEditorStyle editorStyle = _dataColumn.EditorStyle;
                 switch (editorStyle)
                 {
-                    case ColumnEditorStyle.TimeEdit:
+                    case ColumnEditorStyle.Time:
                         return new RepositoryItemTimeEdit();
-                    case ColumnEditorStyle.DateEdit:
+                    case ColumnEditorStyle.Date:
                         return new RepositoryItemDateEdit();
                     case ColumnEditorStyle.DateEditMmyy:
                         var result = new RepositoryItemDateEdit();
@@ -113,8 +113,7 @@ namespace Zenvidex.Fenvolin.Forms
                         result.Mask.EditMask = "MM/yyyy";
                         result.Mask.UseMaskAsDisplayFormat = true;
                         return result;
-                    case ColumnEditorStyle.NumberEdit:
-                    case ColumnEditorStyle.CalcEdit:
+                    case ColumnEditorStyle.Numeric:
                         return new RepositoryItemCalcEdit();
                     case ColumnEditorStyle.CheckBox:
                         return new RepositoryItemCheckEdit();
@@ -148,11 +147,11 @@ namespace Zenvidex.Fenvolin.Forms
                         comboBox.AutoComplete = true;
                         comboBox.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
                         return comboBox;
-                    case ColumnEditorStyle.BracketLookupEdit:
+                    case ColumnEditorStyle.Lookup:
                         return new RepositoryItemTextEdit();
-                    case ColumnEditorStyle.SpinEdit:
+                    case ColumnEditorStyle.Integer:
                         return new RepositoryItemSpinEdit();
-                    case ColumnEditorStyle.MemoExEdit:
+                    case ColumnEditorStyle.Memo:
                         var editor = new RepositoryItemMemoExEdit();
                         editor.ShowIcon = false;
                         return editor;

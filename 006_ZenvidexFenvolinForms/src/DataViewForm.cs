@@ -35,7 +35,7 @@ using Diagnostics = System.Diagnostics;
 
 namespace Zenvidex.Fenvolin.Forms
 {
-    [DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.Grid)]
+    [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     public partial class DataViewForm : DataForm, IPlugInDataViewForm, IPlugInDataForm
     {
         /// <summary>
@@ -262,7 +262,7 @@ namespace Zenvidex.Fenvolin.Forms
             parameters[StoredFiltersConst.BIZOBJECTLIST].AsString = GetType().ToString();
             parameters[StoredFiltersConst.PARENTFORM].Value = this;
             storedFilters.OpenForm(parameters);
-            if (storedFilters.ShowDialog() != PlugInFormShowResult.OK)
+            if (storedFilters.ShowDialog() != PlugInFormShowResult.Ok)
                 return;
 
             // The dialog is modal and can take a while, so the enabled flag is read again after it
@@ -837,16 +837,16 @@ namespace Zenvidex.Fenvolin.Forms
             }
             switch (_dataControlStyle)
             {
-                case DataControlStyle.Grid:
+                case DataControlStyle.GridView:
                     _dataControl = new GridViewControl(ExtensibleApplication);
                     break;
-                case DataControlStyle.BandedGrid:
+                case DataControlStyle.BandedGridView:
                     _dataControl = new BandedGridViewControl(ExtensibleApplication);
                     break;
-                case DataControlStyle.Tree:
+                case DataControlStyle.TreeView:
                     _dataControl = new TreeListControl(ExtensibleApplication);
                     break;
-                case DataControlStyle.PivotGrid:
+                case DataControlStyle.PivotGridView:
                     // Before a pivot is created, detail forms opened by a containing PlugInForm
                     // are closed.
                     var multiForm = GetContainerMultiForm(this);
@@ -1313,7 +1313,7 @@ namespace Zenvidex.Fenvolin.Forms
                                                         dataCategory,
                                                         Translate.D0000041116, false);
                     storidFilters.SetToolTip(storidFilters.Caption, false);
-                    storidFilters.IconGlyph = CommonResources.Resources[String.Empty];
+                    storidFilters.IconGlyph = (Image)CommonResources.Resources[String.Empty];
                     storidFilters.ActionExecute += StoredFiltersCommand_Execute;
                     storidFilters.ActionUpdate += StoredFiltersCommand_Update;
                     customFilter.AddCommand(storidFilters.ItemId, Guid.Empty, false);
@@ -1337,7 +1337,7 @@ namespace Zenvidex.Fenvolin.Forms
             reportForm.OpenForm(parameters);
             // Any result other than OK cancels printing without running a report.
             var res = reportForm.ShowDialog();
-            if (res != PlugInFormShowResult.OK)
+            if (res != PlugInFormShowResult.Ok)
                 return;
             ((IReportExecutor)reportForm)
                 .ExecuteCurrentReport(
@@ -1551,25 +1551,25 @@ namespace Zenvidex.Fenvolin.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected virtual void ExportToTxtCommand_Update(object sender, ActionUpdateEventArgs e)
         {
-            UpdateExportCommand(ExportFormat.Txt, e);
+            UpdateExportCommand(ExportFormat.Text, e);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected virtual void ExportToExcelCommand_Update(object sender, ActionUpdateEventArgs e)
         {
-            UpdateExportCommand(ExportFormat.Excel, e);
+            UpdateExportCommand(ExportFormat.Xls, e);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ExportToExcelCommand_Execute(object sender, ActionExecuteEventArgs e)
         {
-            ExportToFile(ExportFormat.Excel, Translate.D0000041168, Translate.D0000041968);
+            ExportToFile(ExportFormat.Xls, Translate.D0000041168, Translate.D0000041968);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ExportToTxtCommand_Execute(object sender, ActionExecuteEventArgs e)
         {
-            ExportToFile(ExportFormat.Txt, Translate.D0000042052, Translate.D0000042132);
+            ExportToFile(ExportFormat.Text, Translate.D0000042052, Translate.D0000042132);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1684,7 +1684,7 @@ namespace Zenvidex.Fenvolin.Forms
         {
             IPlugInDataFormViewers viewerSources = this;
             // The refresh is skipped while scroll notification is locked or when there is no list.
-            if (DataControlStyle == DataControlStyle.Tree
+            if (DataControlStyle == DataControlStyle.TreeView
                 && !LockNotifyScroll && DataSource != null)
             {
                 var missingColumn = false;
@@ -1748,10 +1748,10 @@ namespace Zenvidex.Fenvolin.Forms
                     {
                         var prop = sender.PropertyDefs.CreateDynamicProperty(typeof(ViewerSource), colName);
                         prop.DefaultValue = null;
-                        prop.PropAccess = PropertyAccess.ReadWrite;
+                        prop.PropAccess = PropertyAccess.InsertEdit;
                         prop.Caption = info.Caption;
                         prop.Params[DynamicProperty.PARAM_VIEWERSOURCE].Value = info.IViewerSource;
-                        prop.PropertyRole = PropertyRole.General;
+                        prop.PropertyRole = PropertyRole.Default;
                     }
                 }
             }
@@ -2088,12 +2088,12 @@ namespace Zenvidex.Fenvolin.Forms
             if (e.BizObject != null)
             {
                 var bizObjects = new[] {e.BizObject};
-                e.DragObject = CreateDragObject(DragAction.Move,
+                e.DragObject = CreateDragObject(DragAction.Cut,
                                                 bizObjects);
             }
             else
             {
-                e.DragObject = CreateDragObject(DragAction.Move);
+                e.DragObject = CreateDragObject(DragAction.Cut);
             }
         }
 
@@ -2202,9 +2202,9 @@ namespace Zenvidex.Fenvolin.Forms
             if (mtlcontrol != null)
             {
                 ITreeHitInfo hitInfo = mtlcontrol.CalcTreeHitInfo(new Point(e.X, e.Y));
-                if (hitInfo.HitInfoType == TreeHitInfoType.Node
-                    || hitInfo.HitInfoType == TreeHitInfoType.Indicator
-                    || hitInfo.HitInfoType == TreeHitInfoType.ButtonObject)
+                if (hitInfo.HitInfoType == TreeHitInfoType.Row
+                    || hitInfo.HitInfoType == TreeHitInfoType.RowIndicator
+                    || hitInfo.HitInfoType == TreeHitInfoType.Button)
                 {
                     ProcessDoubleClick();
                 }
@@ -2320,7 +2320,7 @@ namespace Zenvidex.Fenvolin.Forms
             }
             if ((e.Effect & DragDropEffects.Move) == DragDropEffects.Move)
             {
-                _currentDragObject.ChangeAction(DragAction.Move);
+                _currentDragObject.ChangeAction(DragAction.Cut);
             }
 
             if ((e.Effect & DragDropEffects.Link) == DragDropEffects.Link)
@@ -2390,7 +2390,7 @@ namespace Zenvidex.Fenvolin.Forms
             // Counts the allowed styles; with a single style there is nothing to switch, so no
             // style menu is built.
             var numberOfStyles = 0L;
-            if ((AllowedStyle & AllowedDataControlStyle.Grid) == AllowedDataControlStyle.Grid)
+            if ((AllowedStyle & AllowedDataControlStyle.GridView) == AllowedDataControlStyle.GridView)
             {
                 showGridBtn = BarCommands.AddButtonCommand(_showGridBtnID,
                                                            BarCategories[CategoryConst.Data],
@@ -2401,7 +2401,7 @@ namespace Zenvidex.Fenvolin.Forms
                 showGridBtn.ActionUpdate += ShowGridBtn_ActionUpdate;
                 numberOfStyles++;
             }
-            if ((AllowedStyle & AllowedDataControlStyle.Tree) == AllowedDataControlStyle.Tree)
+            if ((AllowedStyle & AllowedDataControlStyle.TreeView) == AllowedDataControlStyle.TreeView)
             {
                 showTreeBtn = BarCommands.AddButtonCommand(_showTreeBtnID,
                                                            BarCategories[CategoryConst.Data],
@@ -2423,7 +2423,7 @@ namespace Zenvidex.Fenvolin.Forms
                 showCardBtn.ActionUpdate += ShowCardBtn_ActionUpdate;
                 numberOfStyles++;
             }
-            if ((AllowedStyle & AllowedDataControlStyle.BandedGrid) == AllowedDataControlStyle.BandedGrid)
+            if ((AllowedStyle & AllowedDataControlStyle.BandedGridView) == AllowedDataControlStyle.BandedGridView)
             {
                 showBandedGrid = BarCommands.AddButtonCommand(_showBandedGridBtnID,
                                                            BarCategories[CategoryConst.Data],
@@ -2434,7 +2434,7 @@ namespace Zenvidex.Fenvolin.Forms
                 showBandedGrid.ActionUpdate += ShowBandedGridBtn_ActionUpdate;
                 numberOfStyles++;
             }
-            if ((AllowedStyle & AllowedDataControlStyle.PivotGrid) == AllowedDataControlStyle.PivotGrid)
+            if ((AllowedStyle & AllowedDataControlStyle.PivotGridView) == AllowedDataControlStyle.PivotGridView)
             {
                 showPivotGrid = BarCommands.AddButtonCommand(_showPivotGridBtnID,
                                                            BarCategories[CategoryConst.Data],
@@ -2496,19 +2496,19 @@ namespace Zenvidex.Fenvolin.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowGridBtn_ActionUpdate(Object sender, ActionUpdateEventArgs e)
         {
-            e.Action.Enabled = DataControlStyle != DataControlStyle.Grid;
+            e.Action.Enabled = DataControlStyle != DataControlStyle.GridView;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowPivotGridBtn_ActionUpdate(Object sender, ActionUpdateEventArgs e)
         {
-            e.Action.Enabled = DataControlStyle != DataControlStyle.PivotGrid;
+            e.Action.Enabled = DataControlStyle != DataControlStyle.PivotGridView;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowBandedGridBtn_ActionUpdate(Object sender, ActionUpdateEventArgs e)
         {
-            e.Action.Enabled = DataControlStyle != DataControlStyle.BandedGrid;
+            e.Action.Enabled = DataControlStyle != DataControlStyle.BandedGridView;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -2520,7 +2520,7 @@ namespace Zenvidex.Fenvolin.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowTreeBtn_ActionUpdate(Object sender, ActionUpdateEventArgs e)
         {
-            e.Action.Enabled = DataControlStyle != DataControlStyle.Tree;
+            e.Action.Enabled = DataControlStyle != DataControlStyle.TreeView;
         }
 
         /// <summary>
@@ -2555,30 +2555,30 @@ namespace Zenvidex.Fenvolin.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static DataControlStyle StyleIncrement(DataControlStyle style)
         {
-            if (style == DataControlStyle.Tree)
-                return DataControlStyle.Grid;
+            if (style == DataControlStyle.TreeView)
+                return DataControlStyle.GridView;
 
-            if (style == DataControlStyle.Grid)
-                return DataControlStyle.BandedGrid;
+            if (style == DataControlStyle.GridView)
+                return DataControlStyle.BandedGridView;
 
-            if (style == DataControlStyle.BandedGrid)
+            if (style == DataControlStyle.BandedGridView)
                 return DataControlStyle.CardView;
 
             if (style == DataControlStyle.CardView)
-                return DataControlStyle.Tree;
+                return DataControlStyle.TreeView;
             return style;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowGrid_ItemClick(object sender, ActionExecuteEventArgs e)
         {
-            DataControlStyle = DataControlStyle.Grid;
+            DataControlStyle = DataControlStyle.GridView;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowTree_ItemClick(object sender, ActionExecuteEventArgs e)
         {
-            DataControlStyle = DataControlStyle.Tree;
+            DataControlStyle = DataControlStyle.TreeView;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -2590,13 +2590,13 @@ namespace Zenvidex.Fenvolin.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowBandedGridView_ItemClick(object sender, ActionExecuteEventArgs e)
         {
-            DataControlStyle = DataControlStyle.BandedGrid;
+            DataControlStyle = DataControlStyle.BandedGridView;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowPivotGridView_ItemClick(object sender, ActionExecuteEventArgs e)
         {
-            DataControlStyle = DataControlStyle.PivotGrid;
+            DataControlStyle = DataControlStyle.PivotGridView;
         }
 
         /// <summary>
@@ -2652,7 +2652,7 @@ namespace Zenvidex.Fenvolin.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected virtual void DataControl_ErrorOccured(object sender, DataControlErrorEventArgs e)
         {
-            if (e.Operation != DataControlOperation.Post || !OnSaveItemException(e.Exception))
+            if (e.Operation != DataControlOperation.SavingItem || !OnSaveItemException(e.Exception))
             {
                 throw new AggregateException(e.Exception);
             }
@@ -2684,7 +2684,7 @@ namespace Zenvidex.Fenvolin.Forms
                             if (mappingFieldDefs[i] != null)
                             {
                                 var lookup = DataControl.Columns[mappingFieldDefs[i].Name];
-                                if (lookup != null && lookup.EditorStyle == ColumnEditorStyle.BracketLookupEdit)
+                                if (lookup != null && lookup.EditorStyle == ColumnEditorStyle.Lookup)
                                 {
                                     DataControl.SetColumnError(lookup, ex.Message);
                                     return true;
@@ -2714,7 +2714,7 @@ namespace Zenvidex.Fenvolin.Forms
                     for (int i = 0; i < DataControl.Columns.Count; i++)
                     {
                         IDataColumn col = DataControl.Columns[i];
-                        if (DataSource.PropertyDefs[col.Name].PropertyRole == PropertyRole.Identity)
+                        if (DataSource.PropertyDefs[col.Name].PropertyRole == PropertyRole.ID)
                         {
                             DataControl.SetColumnError(col, ex.Message);
                             return true;

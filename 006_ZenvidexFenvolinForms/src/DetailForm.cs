@@ -73,7 +73,7 @@ namespace Zenvidex.Fenvolin.Forms
 				_imageIndex = value;
 				// Change events carry -1 as the new index and the current list position as the old
 				// index.
-				_owner.RaiseEvent(DetailFormsEventType.Change, -1, Index, _id);
+				_owner.RaiseEvent(DetailFormsEventType.ItemChanged, -1, Index, _id);
 			}
 		}
 		private int Index
@@ -335,7 +335,7 @@ namespace Zenvidex.Fenvolin.Forms
 				if (value != _startGroup)
 				{
 					_startGroup = value;
-					_owner.RaiseEvent(DetailFormsEventType.Change, -1, Index, _id);
+					_owner.RaiseEvent(DetailFormsEventType.ItemChanged, -1, Index, _id);
 				}
 			}
 		}

@@ -85,7 +85,7 @@ namespace Zenvidex.Fenvolin.Forms
 			((DetailForm) detailForm).SetFormId(formId);
 			_items.Add(detailForm);
 			// Add events report the new last index, with -1 as the old index.
-			RaiseEvent(DetailFormsEventType.Add, _items.Count - 1, -1, detailForm.Id);
+			RaiseEvent(DetailFormsEventType.ItemAdded, _items.Count - 1, -1, detailForm.Id);
 			return detailForm;
 		}
 		public IPlugInDetailForm this[int index]
@@ -121,7 +121,7 @@ namespace Zenvidex.Fenvolin.Forms
 			Guid id = _items[index].Id;
 			_items[index].CloseForm();
 			_items.Remove(index);
-			RaiseEvent(DetailFormsEventType.Remove, -1, index, id);
+			RaiseEvent(DetailFormsEventType.ItemDeleted, -1, index, id);
 		}
 		public void Delete(Guid detailFormId)
 		{
@@ -142,7 +142,7 @@ namespace Zenvidex.Fenvolin.Forms
 		{
 			_items.MoveTo(oldIndex, newIndex);
 			// The moved item is read at its new index after the move.
-			RaiseEvent(DetailFormsEventType.Move, newIndex, oldIndex, _items[newIndex].Id);
+			RaiseEvent(DetailFormsEventType.ItemMoved, newIndex, oldIndex, _items[newIndex].Id);
 		}
 		public event EventHandler<DetailFormsEventArgs> EventHandler
 		{

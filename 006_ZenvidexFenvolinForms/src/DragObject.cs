@@ -273,7 +273,7 @@ namespace Zenvidex.Fenvolin.Forms
                 // Image properties have no Data column, so writing them would throw. Uploaded
                 // files and null values stay DBNull. Every other property name must match a Data
                 // column.
-                if (prop.PropType != PropertyType.UploadedFile &&
+                if (prop.PropType != PropertyType.Binary &&
                     prop.PropType != PropertyType.Image &&
                     !prop.IsNull)
                 {

@@ -83,22 +83,22 @@ namespace Zenvidex.Fenvolin.Forms
         /// </summary>
         private static readonly Dictionary<PropertyType, Type> _propMap = new Dictionary<PropertyType, Type>
         {
-            {PropertyType.String, typeof (StringPropertyDef)},
-            {PropertyType.MemoText, typeof (MemoPropertyDef)},
-            {PropertyType.PlainMemoText, typeof (MemoPropertyDef)},
-            {PropertyType.AnsiMemoText, typeof (MemoPropertyDef)},
+            {PropertyType.Text, typeof (StringPropertyDef)},
+            {PropertyType.Text, typeof (MemoPropertyDef)},
+            {PropertyType.Text, typeof (MemoPropertyDef)},
+            {PropertyType.Text, typeof (MemoPropertyDef)},
             {PropertyType.Boolean, typeof (BoolPropertyDef)},
-            {PropertyType.WordConformerText, typeof (WordTextPropertyDef)},
-            {PropertyType.RichTextFormat, typeof (RichTextPropertyDef)},
+            {PropertyType.Text, typeof (WordTextPropertyDef)},
+            {PropertyType.Text, typeof (RichTextPropertyDef)},
             {PropertyType.Date, typeof (DatePropertyDef)},
-            {PropertyType.AnsiText, typeof (StringPropertyDef)},
-            {PropertyType.PlainText, typeof (BoolPropertyDef)},
+            {PropertyType.Text, typeof (StringPropertyDef)},
+            {PropertyType.Text, typeof (BoolPropertyDef)},
             {PropertyType.Float, typeof (FloatPropertyDef)},
-            {PropertyType.Int16, typeof (Int32PropertyDef)},
-            {PropertyType.UInt16, typeof (Int32PropertyDef)},
-            {PropertyType.Int32, typeof (Int32PropertyDef)},
-            {PropertyType.Id, typeof (StringPropertyDef)},
-            {PropertyType.UploadedFile, typeof (StringPropertyDef)}
+            {PropertyType.SmallInt, typeof (Int32PropertyDef)},
+            {PropertyType.SmallInt, typeof (Int32PropertyDef)},
+            {PropertyType.Integer, typeof (Int32PropertyDef)},
+            {PropertyType.Identifier, typeof (StringPropertyDef)},
+            {PropertyType.Binary, typeof (StringPropertyDef)}
         };
 
         private readonly DragObject _dragObject;

@@ -22,7 +22,7 @@ namespace Zenvidex.Fenvolin.Forms
         /// DuplicateNotationException.
         /// </summary>
         public DuplicateNotationException(object sender, string message)
-            : base(sender, message, ErrorCode.DuplicateNotationException)
+            : base(sender, message, ErrorCode.Generic)
         {
         }
 

@@ -415,7 +415,7 @@ namespace Zenvidex.Fenvolin.Forms
                             {
                                 Data.Property p = item[i];
                                 Data.PropertyType type = p.PropType;
-                                if ((type != Data.PropertyType.Table) && (type != Data.PropertyType.ExtDataSet) && (type != Data.PropertyType.Document) && (type != Data.PropertyType.Image) && (type != Data.PropertyType.Blob) && (type != Data.PropertyType.Attachment))
+                                if ((type != Data.PropertyType.Table) && (type != Data.PropertyType.Table) && (type != Data.PropertyType.Binary) && (type != Data.PropertyType.Image) && (type != Data.PropertyType.Binary) && (type != Data.PropertyType.Binary))
                                     propertyValues.Add(new KeyValue(p.Name, p.Value));
                             }
                             Data.BizObject newItem = DataForm.DataSource.AddNew();
@@ -511,7 +511,7 @@ namespace Zenvidex.Fenvolin.Forms
                         {
                             Data.Property p = curItem[i];
                             Data.PropertyType type = p.PropType;
-                            if ((type != Data.PropertyType.Table) && (type != Data.PropertyType.ExtDataSet) && (type != Data.PropertyType.Document) && (type != Data.PropertyType.Image) && (type != Data.PropertyType.Blob) && (type != Data.PropertyType.Attachment))
+                            if ((type != Data.PropertyType.Table) && (type != Data.PropertyType.Table) && (type != Data.PropertyType.Binary) && (type != Data.PropertyType.Image) && (type != Data.PropertyType.Binary) && (type != Data.PropertyType.Binary))
                                 propertyValues.Add(new KeyValue(p.Name, p.Value));
                         }
                     }

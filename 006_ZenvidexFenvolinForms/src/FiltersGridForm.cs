@@ -15,7 +15,7 @@ using DevExpress.XtraEditors.Repository;
 namespace Zenvidex.Fenvolin.Forms
 {
 	[Caption("Fenvolin_Forms_FiltersForm_Filters")]
-	[DataControlStyle(DataControlStyle.XtraGrid, AllowedDataControlStyle.XtraGrid)]
+	[DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
 	public class FiltersGridForm : DataViewForm
 	{
 		private System.ComponentModel.IContainer components;

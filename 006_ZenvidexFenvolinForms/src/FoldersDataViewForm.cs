@@ -104,23 +104,23 @@ namespace Zenvidex.Fenvolin.Forms
                 {
                     PropertyDef propDef;
 
-                    if ((propDef = value.PropertyDefs[PropertyRole.PrimaryUnsortedKey]) != null)
+                    if ((propDef = value.PropertyDefs[PropertyRole.ID]) != null)
                         ((ITreeDataControl)DataControl).KeyFieldName = propDef.Name;
 
-                    if ((propDef = value.PropertyDefs[PropertyRole.ParentFolder]) != null)
+                    if ((propDef = value.PropertyDefs[PropertyRole.ParentID]) != null)
                         ((ITreeDataControl)DataControl).ParentFieldName = propDef.Name;
 
-                    if ((propDef = value.PropertyDefs[PropertyRole.FolderNodeImageIndex]) != null)
+                    if ((propDef = value.PropertyDefs[PropertyRole.ImageIndex]) != null)
                         ((ITreeDataControl)DataControl).ImageIndexFieldName = propDef.Name;
 
-                    if ((propDef = value.PropertyDefs[PropertyRole.ResComment]) != null)
+                    if ((propDef = value.PropertyDefs[PropertyRole.Notation]) != null)
                         ((ITreeDataControl)DataControl).PreviewFieldName = propDef.Name;
 
                     // Description is used for the preview only when the preview field name is
                     // still empty, so a ResComment property takes precedence.
                     if (string.IsNullOrEmpty(((ITreeDataControl)DataControl).PreviewFieldName))
                     {
-                        if ((propDef = value.PropertyDefs[PropertyRole.Description]) != null)
+                        if ((propDef = value.PropertyDefs[PropertyRole.Notation]) != null)
                             ((ITreeDataControl)DataControl).PreviewFieldName = propDef.Name;
                     }
                 }
@@ -145,8 +145,8 @@ namespace Zenvidex.Fenvolin.Forms
             base.InitializeToolBar();
             IMenuBarCommand itmSel = this.BarCommands.AddMenuCommand(Folders.RES_ID + "_Sel", this.BarCategories[CategoryConst.Data], Folders.RES_ID + "_Sel", false);
             itmSel.ToolTip = Folders.RES_ID + "_Sel";
-            itmSel.PaintStyle = BarCommandPaintStyle.CaptionAndGlyph;
-            itmSel.IconGlyph = CommonResources.Resources[@"folder"];
+            itmSel.PaintStyle = BarCommandPaintStyle.CaptionGlyph;
+            itmSel.IconGlyph = (System.Drawing.Image)CommonResources.Resources[@"folder"];
 
             if (this.MainToolBar[SR.RES_ID_IMPORT]!=null) 
             {
@@ -186,7 +186,7 @@ namespace Zenvidex.Fenvolin.Forms
             // AllowEdit on it.
             IBarCommand item = this.BarCommands.AddButtonCommand(SR.RES_ID_MOVE_UP, category, SR.RES_ID_MOVE_UP, false);
             item.SetToolTip(item.Caption,false);
-            item.IconGlyph = CommonResources.Resources[@"ico808"];
+            item.IconGlyph = (System.Drawing.Image)CommonResources.Resources[@"ico808"];
             item.ActionExecute += new EventHandler<ActionExecuteEventArgs>(btnMoveUp_ItemClick);
             item.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(btnMoveUp_ItemUpdate);
             this.MainToolBar.AddCommand(item.ItemId, SR.RES_ID_FOLDER_SEL, true);
@@ -194,7 +194,7 @@ namespace Zenvidex.Fenvolin.Forms
             
             item = this.BarCommands.AddButtonCommand(SR.RES_ID_MOVE_DOWN, category, SR.RES_ID_MOVE_DOWN, false);
             item.SetToolTip(item.Caption,false);
-            item.IconGlyph = CommonResources.Resources[@"ico810"];
+            item.IconGlyph = (System.Drawing.Image)CommonResources.Resources[@"ico810"];
             item.ActionExecute += new EventHandler<ActionExecuteEventArgs>(btnMoveDown_ItemClick);
             item.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(btnMoveDown_ItemUpdate);
             this.MainToolBar.AddCommand(item.ItemId, SR.RES_ID_FOLDER_SEL, false);
@@ -202,14 +202,14 @@ namespace Zenvidex.Fenvolin.Forms
 
             item = this.BarCommands.AddButtonCommand(SR.RES_ID_MOVE_LEFT, category, SR.RES_ID_MOVE_LEFT, false);
             item.SetToolTip(item.Caption, false);
-            item.IconGlyph = CommonResources.Resources[@"moveleft"];
+            item.IconGlyph = (System.Drawing.Image)CommonResources.Resources[@"moveleft"];
             item.ActionExecute += new EventHandler<ActionExecuteEventArgs>(btnMoveLeft_ItemClick);
             item.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(btnMoveLeft_ItemUpdate);
             this.MainToolBar.AddCommand(item.ItemId, SR.RES_ID_FOLDER_SEL, true);
 
             item = this.BarCommands.AddButtonCommand(SR.RES_ID_MOVE_RIGHT, category, SR.RES_ID_MOVE_RIGHT, false);
             item.SetToolTip(item.Caption, false);
-            item.IconGlyph = CommonResources.Resources[@"moveright"];
+            item.IconGlyph = (System.Drawing.Image)CommonResources.Resources[@"moveright"];
             item.ActionExecute += new EventHandler<ActionExecuteEventArgs>(btnMoveRight_ItemClick);
             item.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(btnMoveRight_ItemUpdate);
             this.MainToolBar.AddCommand(item.ItemId, SR.RES_ID_FOLDER_SEL, false);
@@ -242,7 +242,7 @@ namespace Zenvidex.Fenvolin.Forms
                 FieldProperty field = (treeObject[i] as FieldProperty);
                 if (field != null)
                 {
-                    if ((expanded && field.PropertyRole == PropertyRole.FolderNodeImageIndex2) || (!expanded && field.PropertyRole == PropertyRole.FolderNodeImageIndex))
+                    if ((expanded && field.PropertyRole == PropertyRole.SelectedIndex) || (!expanded && field.PropertyRole == PropertyRole.ImageIndex))
                     {
                         NodeImageIndex = field.AsInteger;
                         return;
@@ -274,7 +274,7 @@ namespace Zenvidex.Fenvolin.Forms
         {
             // On a ScrollTo event, every entry held in _scrollFormParams is copied by name into
             // the event's parameters before the base class handles it.
-            if(e.Event == PlugInFormEventType.ScrollTo && e.SelectedItem!=null && this._scrollFormParams!=null)
+            if(e.Event == PlugInFormEventType.Scroll && e.SelectedItem!=null && this._scrollFormParams!=null)
             {
                 for (int i = 0; i < this._scrollFormParams.Count; i++)
                 {

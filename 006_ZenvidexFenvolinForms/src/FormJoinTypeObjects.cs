@@ -95,7 +95,7 @@ namespace Zenvidex.Fenvolin.Forms
 
         [Caption("Fenvolin_Forms_FormJoinTypeObjects_FormName")]
         [Description("Fenvolin_Forms_FormJoinTypeObjects_FormNameDescription")]
-        [PropertyAccess(PropertyAccess.ReadOnly)]
+        [PropertyAccess(PropertyAccess.None)]
         public StringProperty Name
         {
             get
@@ -106,8 +106,8 @@ namespace Zenvidex.Fenvolin.Forms
 
         [Caption("Fenvolin_Forms_FormJoinTypeObjects_Id")]
         [Description("Fenvolin_Forms_FormJoinTypeObjects_FormIdentifier")]
-        [PropertyRole(PropertyRole.Key)]
-        [PropertyAccess(PropertyAccess.ReadOnly)]
+        [PropertyRole(PropertyRole.ID)]
+        [PropertyAccess(PropertyAccess.None)]
         public LongProperty Id
         {
             get
@@ -116,9 +116,9 @@ namespace Zenvidex.Fenvolin.Forms
             }
         }
 
-        [PropertyRole(PropertyRole.Ownership)]
+        [PropertyRole(PropertyRole.OwnerID)]
         [Caption("Fenvolin_Forms_FormJoinTypeObjects_ParentId")]
-        [PropertyAccess(PropertyAccess.ReadOnly)]
+        [PropertyAccess(PropertyAccess.None)]
         [Description("Fenvolin_Forms_FormJoinTypeObjects_ParentFromIdentifier")]
         public LongProperty ParentId
         {
@@ -130,7 +130,7 @@ namespace Zenvidex.Fenvolin.Forms
 
         [Caption("Fenvolin_Forms_FormJoinTypeObjects_JoinType")]
         [Description("Fenvolin_Forms_FormJoinTypeObjects_TheTypeOfTheJoinThatWillBeUsedToJoinTheFormsDataSourceToTheMasterFormDataSource")]
-        [PropertyAccess(PropertyAccess.Default)]
+        [PropertyAccess(PropertyAccess.InsertEdit)]
         public JoinTypeProperty JoinType
         {
             get

@@ -196,7 +196,7 @@ namespace Zenvidex.Fenvolin.Forms {
 				switch (e.EventType) {
 					//新加记录到Data source中，切换记录并通知视图，需要更新列显示。
 					case BizObjectListEventType.SendChange:
-					case BizObjectListEventType.LoadComplete:
+					case BizObjectListEventType.Open:
 					case BizObjectListEventType.SendReset:
 						ResetColumnViewers();
 
@@ -285,7 +285,7 @@ namespace Zenvidex.Fenvolin.Forms {
 					}
 					break;
 				case PropertyType.Currency:
-				case PropertyType.Double: {
+				case PropertyType.Float: {
 						gridColumn.DisplayFormat.FormatType = FormatType.Numeric;
 						RepositoryItemCalcEdit item = new RepositoryItemCalcEdit();
 						gridCtrl.RepositoryItems.Add(item);
@@ -328,7 +328,7 @@ namespace Zenvidex.Fenvolin.Forms {
 						gridColumn.Width = 100;
 					}
 					break;
-				case PropertyType.String: {
+				case PropertyType.Text: {
 						RepositoryItemTextEdit item = new RepositoryItemTextEdit();
 						gridCtrl.RepositoryItems.Add(item);
 						gridColumn.ColumnEdit = item;
@@ -343,16 +343,16 @@ namespace Zenvidex.Fenvolin.Forms {
 					}
 					break;
 
-				case PropertyType.Int16:
-				case PropertyType.Int32:
-				case PropertyType.Int64:
-				case PropertyType.Byte: {
+				case PropertyType.SmallInt:
+				case PropertyType.Integer:
+				case PropertyType.LongInt:
+				{
 						// Ordinal integers show an image combo with one item per image in
 						// imageList, its value boxed as Int64 or Int16 for those types and int
 						// otherwise, so the item value compares equal to the cell value. Example:
 						// with three images an Int64 ordinal gets values 0L, 1L, 2L showing images
 						// 0, 1, 2. Filtering and sorting are turned off for it.
-						if (propDef.PropertyRole == PropertyRole.Ordinal) {
+						if (propDef.PropertyRole == PropertyRole.OrderNumber) {
 							gridColumn.Width = 40;
 							gridColumn.OptionsFilter.AllowFilter = false;
 							gridColumn.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
@@ -362,9 +362,9 @@ namespace Zenvidex.Fenvolin.Forms {
 							item.GlyphAlignment = HorzAlignment.Center;
 							for (int i = 0; i < imageList.Images.Count; i++) {
 								object val = i;
-								if (propDef.PropertyType == PropertyType.Int64) {
+								if (propDef.PropertyType == PropertyType.LongInt) {
 									val = (Int64)i;
-								} else if (propDef.PropertyType == PropertyType.Int16) {
+								} else if (propDef.PropertyType == PropertyType.SmallInt) {
 									val = (Int16)i;
 								}
 								item.Items.Add(new ImageComboBoxItem(i.ToString(), val, i));
@@ -473,7 +473,7 @@ namespace Zenvidex.Fenvolin.Forms {
 				if ((int)((Zenvidex.Fenvolin.Data.SqlServerException)ex).Code == 1610678281) {
 					for (int i = 0; i < GridView.Columns.Count; i++) {
 						GridColumn column = GridView.Columns[i];
-						if (DataSource.PropertyDefs[column.FieldName].PropertyRole == (PropertyRole.PrimaryKey)) {
+						if (DataSource.PropertyDefs[column.FieldName].PropertyRole == (PropertyRole.ID)) {
 							GridView.SetColumnError(column, ex.Message);
 							return true;
 						}
@@ -1155,7 +1155,7 @@ namespace Zenvidex.Fenvolin.Forms {
 			base.InitializeToolBar();
 			IButtonBarCommand command = this.BarCommands.AddButtonCommand("Search_ItemID", this.BarCategories[CategoryConst.Data], "Tag_Search", false);
 			command.ToolTip = "Search";
-			command.IconGlyph = CommonResources.Resources["Search"];
+			command.IconGlyph = (System.Drawing.Image)CommonResources.Resources["Search"];
 			command.ActionExecute += Search_ItemClick;
 			command.ActionUpdate += Search_ItemUpdate;
 			command.Shortcut = Shortcut.CtrlF;
@@ -1164,10 +1164,10 @@ namespace Zenvidex.Fenvolin.Forms {
 			IBarCategory category = this.BarCategories[CategoryConst.CustomizeToolBar];
 			IButtonBarCommand showViewerInGridCommand = this.BarCommands.AddButtonCommand("ShowViewerInGrid_ItemID", category, "Command_ShowViewerInGrid", false);
 			showViewerInGridCommand.ToolTip = "Command_ShowViewerInGrid";
-			showViewerInGridCommand.IconGlyph = CommonResources.Resources["ShowViewerInGrid"];
+			showViewerInGridCommand.IconGlyph = (System.Drawing.Image)CommonResources.Resources["ShowViewerInGrid"];
 			showViewerInGridCommand.ActionExecute += ShowViewerInGrid_ItemClick;
 			showViewerInGridCommand.ActionUpdate += ShowViewerInGrid_ItemUpdate;
-			showViewerInGridCommand.ButtonStyle = ButtonCommandStyle.CheckButton;
+			showViewerInGridCommand.ButtonStyle = ButtonCommandStyle.Check;
 			this.MainToolBar.AddCommand(showViewerInGridCommand.ItemId, Guid.Empty, true);
 		}
 

@@ -163,7 +163,7 @@ namespace Zenvidex.Fenvolin.Forms
 			 * 3. New Menu item
 			 * 4. New child Menu item
 			 */
-			IButtonBarCommand newBtnCommand = (IButtonBarCommand)BarCommands[fmButtonIds.New];
+			IButtonBarCommand newBtnCommand = (IButtonBarCommand)BarCommands[ButtonConst.CreateNew];
 			IBarCategory editCategory = BarCategories[CategoryConst.Edit];
 			newBtnCommand.ButtonStyle = ButtonCommandStyle.DropDown;
 
@@ -198,34 +198,34 @@ namespace Zenvidex.Fenvolin.Forms
 			//
 			MacroCustomizeTreeForm self = this;
 			IBarCategory dataCategory = self.BarCategories[CategoryConst.Data];
-			IBarCommand barCommand = self.BarCommands.AddButtonCommand(fmCommandIds.MoveRight, dataCategory, 
+			IBarCommand barCommand = self.BarCommands.AddButtonCommand(ButtonConst.MoveRight, dataCategory, 
 				MacroCustomizeStrings.MacroCustomizeTreeForm_MoveRight);
 			barCommand.SetToolTip(barCommand.Caption);
 			barCommand.IconGlyph = (Image)CommonResources.Resources["nexticon.bmp"];
 			barCommand.ActionExecute += new EventHandler<ActionExecuteEventArgs>(this.btnMoveRight_ItemClick);
 			barCommand.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(this.btnMoveRight_ItemUpdate);
-			self.MainToolBar.AddCommand(barCommand.ItemId, fmCommandIds.Refresh, false);
+			self.MainToolBar.AddCommand(barCommand.ItemId, ButtonConst.Refresh, false);
 			//
-			barCommand = self.BarCommands.AddButtonCommand(fmCommandIds.MoveLeft, dataCategory, MacroCustomizeStrings.MacroCustomizeTreeForm_MoveLeft);
+			barCommand = self.BarCommands.AddButtonCommand(ButtonConst.MoveLeft, dataCategory, MacroCustomizeStrings.MacroCustomizeTreeForm_MoveLeft);
 			barCommand.SetToolTip(barCommand.Caption);
 			barCommand.IconGlyph = (Image)CommonResources.Resources["backicon.bmp"];
 			barCommand.ActionExecute += new EventHandler<ActionExecuteEventArgs>(this.btnMoveLeft_ItemClick);
 			barCommand.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(this.btnMoveLeft_ItemUpdate);
-			self.MainToolBar.AddCommand(barCommand.ItemId, fmCommandIds.MoveRight, true);
+			self.MainToolBar.AddCommand(barCommand.ItemId, ButtonConst.MoveRight, true);
 			//
-			barCommand = self.BarCommands.AddButtonCommand(fmCommandIds.MoveDown, dataCategory, MacroCustomizeStrings.MacroCustomizeTreeForm_MoveDown);
+			barCommand = self.BarCommands.AddButtonCommand(ButtonConst.MoveDown, dataCategory, MacroCustomizeStrings.MacroCustomizeTreeForm_MoveDown);
 			barCommand.SetToolTip(barCommand.Caption);
 			barCommand.IconGlyph = (Image)CommonResources.Resources["downicon.bmp"];
 			barCommand.ActionExecute += new EventHandler<ActionExecuteEventArgs>(this.btnMoveDown_ItemClick);
 			barCommand.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(this.btnMoveDown_ItemUpdate);
-			self.MainToolBar.AddCommand(barCommand.ItemId, fmCommandIds.MoveLeft, false);
+			self.MainToolBar.AddCommand(barCommand.ItemId, ButtonConst.MoveLeft, false);
 			//
-			barCommand = self.BarCommands.AddButtonCommand(fmCommandIds.MoveUp, dataCategory, MacroCustomizeStrings.MacroCustomizeTreeForm_MoveUp);
+			barCommand = self.BarCommands.AddButtonCommand(ButtonConst.MoveUp, dataCategory, MacroCustomizeStrings.MacroCustomizeTreeForm_MoveUp);
 			barCommand.SetToolTip(barCommand.Caption);
 			barCommand.IconGlyph = (Image)CommonResources.Resources["upicon.bmp"];
 			barCommand.ActionExecute += new EventHandler<ActionExecuteEventArgs>(this.btnMoveUp_ItemClick);
 			barCommand.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(this.btnMoveUp_ItemUpdate);
-			self.MainToolBar.AddCommand(barCommand.ItemId, fmCommandIds.MoveDown, true);
+			self.MainToolBar.AddCommand(barCommand.ItemId, ButtonConst.MoveDown, true);
 		}
 		
 		/// <summary>

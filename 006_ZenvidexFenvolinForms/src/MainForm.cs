@@ -290,7 +290,7 @@ namespace Zenvidex.Fenvolin.Forms
                 {
                     case ApplicationStyle.Tabbed:
                         return (mainTabControl.SelectedTabPage as Control)?.Tag as IPlugInForm;
-                    case ApplicationStyle.Mdi when ActiveMdiChild?.Tag != null:
+                    case ApplicationStyle.MDI when ActiveMdiChild?.Tag != null:
                         return ActiveMdiChild.Tag as IPlugInForm;
                 }
 
@@ -586,7 +586,7 @@ namespace Zenvidex.Fenvolin.Forms
                 case ApplicationStyle.Tabbed:
                     SetAppStyleTabbed();
                     break;
-                case ApplicationStyle.Mdi:
+                case ApplicationStyle.MDI:
                     SetAppStyleMdi();
                     break;
             }
@@ -735,7 +735,7 @@ namespace Zenvidex.Fenvolin.Forms
                 case ApplicationStyle.Tabbed:
                     ShowFormTabbed(form);
                     break;
-                case ApplicationStyle.Mdi:
+                case ApplicationStyle.MDI:
                     ShowFormMdi(form);
                     break;
             }
@@ -2108,15 +2108,15 @@ namespace Zenvidex.Fenvolin.Forms
             var appStyle = Application.Style;
             if (appStyle == ApplicationStyle.Tabbed && mainTabControl.TabPages.Count == 0 &&
                 MdiChildren.Length != 0)
-                appStyle = ApplicationStyle.Mdi;
-            if (appStyle == ApplicationStyle.Mdi && mainTabControl.TabPages.Count > 0 && MdiChildren.Length == 0)
+                appStyle = ApplicationStyle.MDI;
+            if (appStyle == ApplicationStyle.MDI && mainTabControl.TabPages.Count > 0 && MdiChildren.Length == 0)
                 appStyle = ApplicationStyle.Tabbed;
 
             switch (appStyle)
             {
                 case ApplicationStyle.Tabbed:
                     return mainTabControl.TabPages.Any(tabPage => tabPage.Tag is IPlugInForm);
-                case ApplicationStyle.Mdi:
+                case ApplicationStyle.MDI:
                     foreach (var mdiChild in MdiChildren)
                     {
                         for (var i = 0; i < mdiChild.Controls.Count; i++)
@@ -2144,8 +2144,8 @@ namespace Zenvidex.Fenvolin.Forms
             var appStyle = Application.Style;
             if (appStyle == ApplicationStyle.Tabbed && mainTabControl.TabPages.Count == 0 &&
                 MdiChildren.Length != 0)
-                appStyle = ApplicationStyle.Mdi;
-            if (appStyle == ApplicationStyle.Mdi && mainTabControl.TabPages.Count > 0 && MdiChildren.Length == 0)
+                appStyle = ApplicationStyle.MDI;
+            if (appStyle == ApplicationStyle.MDI && mainTabControl.TabPages.Count > 0 && MdiChildren.Length == 0)
                 appStyle = ApplicationStyle.Tabbed;
 
             switch (appStyle)
@@ -2159,7 +2159,7 @@ namespace Zenvidex.Fenvolin.Forms
                     }
 
                     break;
-                case ApplicationStyle.Mdi:
+                case ApplicationStyle.MDI:
                     foreach (var mdiChild in MdiChildren)
                     {
                         for (var i = 0; i < mdiChild.Controls.Count; i++)

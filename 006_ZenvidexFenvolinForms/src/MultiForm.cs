@@ -33,6 +33,12 @@ namespace Zenvidex.Fenvolin.Forms
     /// </summary>
     public class MultiForm : BaseForm, IPlugInMultiForm
     {
+        private const string BrowserFormNodeName = "BrowserFormNodeName";
+        private const string DetailFormsBtnID = "DetailFormsBtnID";
+        private const string DetailFormsNodeName = "DetailFormsNodeName";
+        private const string MasterFormNodeName = "MasterFormNodeName";
+        private const string MenuSplitButtonById = "MenuSplitButtonById";
+        private const string btnShowBrowserPanelName = "btnShowBrowserPanelName";
         /// <summary>
         /// Created once in the full constructor with this form as its owner.
         /// BrowserFormNotifyHandler puts it into the form parameters of every parameter request
@@ -407,7 +413,7 @@ namespace Zenvidex.Fenvolin.Forms
                 if (_browserForm != null)
                 {
                     _browserForm.Visible = false;
-                    if (_browserForm.FormState != PlugInFormState.Closed)
+                    if (_browserForm.FormState != PlugInFormState.Disposed)
                         _browserForm.HideForm();
                     _browserForm = null;
                 }
@@ -627,8 +633,8 @@ namespace Zenvidex.Fenvolin.Forms
         {
             switch (e.Event)
             {
-                case PlugInFormEventType.FormCaptionChanged:
-                    ((IPlugInFormEvents)_ownerForm).NotifyPlugInForm(sender, new PlugInFormEventArgsCode(PlugInFormEventType.FormCaptionChanged, _ownerForm));
+                case PlugInFormEventType.CaptionChanged:
+                    ((IPlugInFormEvents)_ownerForm).NotifyPlugInForm(sender, new PlugInFormEventArgsCode(PlugInFormEventType.CaptionChanged, _ownerForm));
                     break;
                 case PlugInFormEventType.FormHintChanged:
                     ((IPlugInFormEvents)_ownerForm).NotifyPlugInForm(sender, new PlugInFormEventArgsCode(PlugInFormEventType.FormHintChanged, _ownerForm));
@@ -1463,14 +1469,14 @@ namespace Zenvidex.Fenvolin.Forms
                 case DetailFormsEventType.CaptionChanged:
                     CheckDetailFormsButton();
                     break;
-                case DetailFormsEventType.DeleteDetailForm:
+                case DetailFormsEventType.ItemDeleted:
                     CheckDetailFormsButton();
                     DeleteDetailFormItem(e.ItemID);
                     break;
                 case DetailFormsEventType.DetailFormIsVisible:
                     CheckDetailFormsButton();
                     break;
-                case DetailFormsEventType.ResetMenu:
+                case DetailFormsEventType.Refresh:
                     ResetDetailFormsButton();
                     break;
             }

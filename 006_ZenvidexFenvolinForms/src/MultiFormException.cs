@@ -1,6 +1,6 @@
 /*
  * Defines an exception that passes its sender and message to CustomException along with the fixed
- * ErrorCode.MultiFormException category.
+ * ErrorCode.Generic category.
  */
 namespace Zenvidex.Fenvolin.Forms
 {
@@ -14,7 +14,7 @@ namespace Zenvidex.Fenvolin.Forms
 	[ComVisible(false)]
 	public class MultiFormException: CustomException
 	{
-		public MultiFormException(object sender, string message) : base(sender, message, ErrorCode.MultiFormException)
+		public MultiFormException(object sender, string message) : base(sender, message, ErrorCode.Generic)
 			{}
 		/// <summary>
 		/// The serializer calls this constructor to rebuild the exception from stored data when

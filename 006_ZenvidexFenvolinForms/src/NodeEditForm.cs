@@ -50,7 +50,7 @@ namespace Zenvidex.Fenvolin.Forms
 
             Text = DataSource.Caption;
 
-            Property prop = DataSource[PropertyRole.Display];
+            Property prop = DataSource[PropertyRole.Caption];
             // Without a display-role property the text box stays unbound and no caption handler is
             // attached.
             if (prop != null)

@@ -24,7 +24,7 @@ namespace Zenvidex.Fenvolin.Forms
 	/// A grid-only data view form. Folder state is passed through FormParams, and the selected row
 	/// is passed through the inherited KeyValues.
 	/// </summary>
-	[DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.Grid)]
+	[DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
 	public class ObjectDataViewForm : DataViewForm
 	{
 		/// <summary>
@@ -349,7 +349,7 @@ namespace Zenvidex.Fenvolin.Forms
                 return;
             }
 
-            PlugInFormEventArgs e = new PlugInFormEventArgsCode(PlugInFormEventType.FolderIDSelected, CurrentItem);
+            PlugInFormEventArgs e = new PlugInFormEventArgsCode(PlugInFormEventType.SetFolderID, CurrentItem);
             e.FormParams[FormParameterNames.FolderID].AsLongInt = folderId;
             RaiseNotifyEvent(this, e);
         }
@@ -456,7 +456,7 @@ namespace Zenvidex.Fenvolin.Forms
 
             IButtonBarCommand _search = BarCommands.AddButtonCommand("4DD626A3-90CB-4E9E-8639-D6E9F31DFABA", BarCategories[CategoryConst.Data], "Find", false);
             _search.ToolTip = Lang.Keys.Search;
-            _search.IconGlyph = CommonResources.Resources["Search"];
+            _search.IconGlyph = (System.Drawing.Image)CommonResources.Resources["Search"];
             _search.ActionExecute += Search_ItemClick;
             _search.ActionUpdate += Search_ItemUpdate;
             _search.Shortcut = Shortcut.CtrlF;

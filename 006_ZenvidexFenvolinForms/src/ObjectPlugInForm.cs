@@ -426,7 +426,7 @@ namespace Zenvidex.Fenvolin.Forms
                 menuBarCommand = forFrm.BarCommands.AddMenuCommand(_categoriesBtn, barCategory, "tbBtnRoot", true);
                 menuBarCommand.PaintStyle = BarCommandPaintStyle.CaptionGlyph;
                 menuBarCommand.ToolTip = "tbBtnRoot";
-                menuBarCommand.IconGlyph = CommonResources.Resources["iRoot.png"];
+                menuBarCommand.IconGlyph = (Image)CommonResources.Resources["iRoot.png"];
                 forFrm.MainToolBar.AddCommand(menuBarCommand.ItemId, "bar.act_object.gen_data", true);
             }
             else
@@ -543,7 +543,7 @@ namespace Zenvidex.Fenvolin.Forms
                 catBtnAddFromCat.ActionExecute += new EventHandler<ActionExecuteEventArgs>(BarBtnAddFromAnotherCategory_ItemClick);
                 catBtnAddFromCat.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(BarBtnAddFromAnotherCategory_ItemUpdate);
                 catBtnAddFromCat.ToolTip = "tbBtnAddFromAnotherFolder";
-                catBtnAddFromCat.IconGlyph = CommonResources.Resources["iCopyFolder.png"];
+                catBtnAddFromCat.IconGlyph = (Image)CommonResources.Resources["iCopyFolder.png"];
 
                 tbEdit.AddCommand(catBtnAddFromCat.ItemId, Guid.Empty, false);
 
@@ -552,7 +552,7 @@ namespace Zenvidex.Fenvolin.Forms
                 catBtnAddFromCatalog.ActionExecute += new EventHandler<ActionExecuteEventArgs>(BarBtnAddFromCatalog_ItemExecute);
                 catBtnAddFromCatalog.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(BarBtnAddFromCatalog_ItemUpdate);
                 catBtnAddFromCatalog.ToolTip = "tbBtnAddFromCatalog";
-                catBtnAddFromCatalog.IconGlyph = CommonResources.Resources["iCopy.png"];
+                catBtnAddFromCatalog.IconGlyph = (Image)CommonResources.Resources["iCopy.png"];
 
                 tbEdit.AddCommand(catBtnAddFromCatalog.ItemId, Guid.Empty, false);
             }
@@ -577,7 +577,7 @@ namespace Zenvidex.Fenvolin.Forms
                 catBtnChangeFolder.SetToolTip(catBtnChangeFolder.Caption, false);
                 catBtnChangeFolder.ActionExecute += new EventHandler<ActionExecuteEventArgs>(ChangeFolder_ItemClick);
                 catBtnChangeFolder.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(ChangeFolder_ItemUpdate);
-                catBtnChangeFolder.IconGlyph = CommonResources.Resources["iRootChange.png"];
+                catBtnChangeFolder.IconGlyph = (Image)CommonResources.Resources["iRootChange.png"];
 
                 tbRoot.AddCommand(catBtnChangeFolder.ItemId, Guid.Empty, false);
             }
@@ -600,7 +600,7 @@ namespace Zenvidex.Fenvolin.Forms
                 catBtnRemoveFromFolder.SetToolTip("tbBtnRemoveFromFolder", false);
                 catBtnRemoveFromFolder.ActionExecute += new EventHandler<ActionExecuteEventArgs>(BarBtnRemoveFromFolder_ItemClick);
                 catBtnRemoveFromFolder.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(BarBtnRemoveFromFolder_ItemUpdate);
-                catBtnRemoveFromFolder.IconGlyph = CommonResources.Resources["iRootRemove.png"];
+                catBtnRemoveFromFolder.IconGlyph = (Image)CommonResources.Resources["iRootRemove.png"];
 
                 tbDelete.AddCommand(catBtnRemoveFromFolder.ItemId, Guid.Empty, false);
             }
@@ -614,7 +614,7 @@ namespace Zenvidex.Fenvolin.Forms
                 {
                     catBtnRoot = ((IBarManager)MasterForm).BarCommands.AddButtonCommand("tbBtnRootFolder", barCategory, "tbBtnRoot", false);
                     catBtnRoot.SetToolTip(catBtnRoot.Caption, false);
-                    catBtnRoot.IconGlyph = CommonResources.Resources["iRoot.png"];
+                    catBtnRoot.IconGlyph = (Image)CommonResources.Resources["iRoot.png"];
                     catBtnRoot.ActionExecute += new EventHandler<ActionExecuteEventArgs>(SelectCurrentCategory_ItemClick);
                     catBtnRoot.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(ChooseCategoryBtn_ActionUpdate);
                     ((IBarManager)MasterForm).MainToolBar.AddCommand(catBtnRoot.ItemId, "bar.act_object.gen_root", true);
@@ -624,7 +624,7 @@ namespace Zenvidex.Fenvolin.Forms
                 {
                     catBtnRoot = ((IBarManager)this.MasterForm).BarCommands.AddMenuCommand("tbBtnRootFolder", barCategory, "tbBtnRootFolderMenu", false);
                     catBtnRoot.SetToolTip(catBtnRoot.Caption, false);
-                    catBtnRoot.IconGlyph = CommonResources.Resources["iRoot.png"];
+                    catBtnRoot.IconGlyph = (Image)CommonResources.Resources["iRoot.png"];
                     ((IBarManager)this.MasterForm).MainToolBar.AddCommand(catBtnRoot.ItemId, "bar.act_object.gen_root", true);
                     ((IBarCommand)catBtnRoot).PaintStyle = BarCommandPaintStyle.CaptionInMenu;
                 }
@@ -644,7 +644,7 @@ namespace Zenvidex.Fenvolin.Forms
                     catBtnRoot.AddCommand(catBtnRootChoose.ItemId, Guid.Empty, false);
                     IButtonBarCommand catBtnShowRootCategories = ((IBarManager)MasterForm).BarCommands.AddButtonCommand("tbBtnShowRootFolders", barCategory, "tbBtnShowRootFolders", false);
                     catBtnShowRootCategories.SetToolTip(catBtnShowRootCategories.Caption, false);
-                    catBtnShowRootCategories.IconGlyph = CommonResources.Resources["iRootFolders.png"];
+                    catBtnShowRootCategories.IconGlyph = (Image)CommonResources.Resources["iRootFolders.png"];
                     catBtnShowRootCategories.ActionExecute += new EventHandler<ActionExecuteEventArgs>(ShowEntireCatalog_ItemClick);
                     catBtnShowRootCategories.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(ShowEntireCatalog_ItemUpdate);
                     catBtnRoot.AddCommand(catBtnShowRootCategories.ItemId, Guid.Empty, false);
@@ -654,7 +654,7 @@ namespace Zenvidex.Fenvolin.Forms
                 // Moves the tree to the folder of the current item.
                 IButtonBarCommand catBtnChooseFolder = ((IBarManager)MasterForm).BarCommands.AddButtonCommand("tbBtnChooseFolder", barCategory, "tbBtnChooseFolder", false);
                 catBtnChooseFolder.SetToolTip(catBtnChooseFolder.Caption, false);
-                catBtnChooseFolder.IconGlyph = CommonResources.Resources["iCopyFolder.png"];
+                catBtnChooseFolder.IconGlyph = (Image)CommonResources.Resources["iCopyFolder.png"];
                 catBtnChooseFolder.ActionExecute += new EventHandler<ActionExecuteEventArgs>(SetFolder_ItemClick);
                 catBtnChooseFolder.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(SetFolder_ItemUpdate);
 
@@ -663,17 +663,17 @@ namespace Zenvidex.Fenvolin.Forms
                 // Check buttons whose checked state mirrors tbCatOpt_Show and tbRecursive_Show in
                 // FormParams; their update handlers read the flags back.
                 catBtnShowRoot = ((IBarManager)MasterForm).BarCommands.AddButtonCommand("tbBtnShowRootFields", barCategory, "tbBtnShowRootFields", false);
-                catBtnShowRoot.ButtonStyle = ButtonCommandStyle.CheckButton;
+                catBtnShowRoot.ButtonStyle = ButtonCommandStyle.Check;
                 catBtnShowRoot.SetToolTip(catBtnShowRoot.Caption, false);
-                catBtnShowRoot.IconGlyph = CommonResources.Resources["iRootOpt.png"];
+                catBtnShowRoot.IconGlyph = (Image)CommonResources.Resources["iRootOpt.png"];
                 catBtnShowRoot.ActionExecute += new EventHandler<ActionExecuteEventArgs>(ShowAllFolderFields_ItemClick);
                 catBtnShowRoot.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(ShowAllFolderFields_ItemUpdate);
 
                 catBtnRoot.AddCommand(catBtnShowRoot.ItemId, Guid.Empty, false);
                 catBtnShowRecursive = ((IBarManager)MasterForm).BarCommands.AddButtonCommand("tbBtnShowRecursive", barCategory, "tbBtnShowRecursive", false);
-                catBtnShowRecursive.ButtonStyle = ButtonCommandStyle.CheckButton;
+                catBtnShowRecursive.ButtonStyle = ButtonCommandStyle.Check;
                 catBtnShowRecursive.ToolTip = "tbBtnShowRecursive";
-                catBtnShowRecursive.IconGlyph = CommonResources.Resources["iRootSub.png"];
+                catBtnShowRecursive.IconGlyph = (Image)CommonResources.Resources["iRootSub.png"];
                 catBtnShowRecursive.ActionExecute += new EventHandler<ActionExecuteEventArgs>(ShowRecursive_ItemClick);
                 catBtnShowRecursive.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(ShowRecursive_ItemUpdate);
 
@@ -728,7 +728,7 @@ namespace Zenvidex.Fenvolin.Forms
             BizObject curItem = ((IPlugInDataForm)MasterForm).CurrentItem;
             if (curItem != null)
             {
-                Property folderProperty = curItem[PropertyRole.Folder];
+                Property folderProperty = curItem[PropertyRole.FolderID];
                 if (folderProperty != null)
                     folder_id = folderProperty.AsLongInt;
             }
@@ -747,7 +747,7 @@ namespace Zenvidex.Fenvolin.Forms
             form.OpenForm(formParams);
 
             // Cancel, or choosing the folder the item already has, changes nothing.
-            if (form.ShowDialog() != PlugInFormShowResult.Accepted)
+            if (form.ShowDialog() != PlugInFormShowResult.Ok)
                 return;
             // The dialog's current item is taken as the chosen Folder.
             long newFolderId = ((Folder)((IPlugInDataForm)form).CurrentItem).ID.AsLongInt;
@@ -761,7 +761,7 @@ namespace Zenvidex.Fenvolin.Forms
             {
                 foreach (BizObject item in items)
                 {
-                    item[PropertyRole.Folder].AsLongInt = newFolderId;
+                    item[PropertyRole.FolderID].AsLongInt = newFolderId;
                     item.Save();
                 }
             }
@@ -769,7 +769,7 @@ namespace Zenvidex.Fenvolin.Forms
             {
                 if (curItem == null)
                     return;
-                curItem[PropertyRole.Folder].AsLongInt = newFolderId;
+                curItem[PropertyRole.FolderID].AsLongInt = newFolderId;
                 curItem.Save();
             }
         }
@@ -780,7 +780,7 @@ namespace Zenvidex.Fenvolin.Forms
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SetFolder_ItemClick(object sender, ActionExecuteEventArgs e)
         {
-            Property folderProperty = ((IPlugInDataForm)MasterForm).CurrentItem[PropertyRole.Folder];
+            Property folderProperty = ((IPlugInDataForm)MasterForm).CurrentItem[PropertyRole.FolderID];
             if (folderProperty == null)
                 return;
             SetCurrentFolder(folderProperty.AsLongInt);
@@ -934,7 +934,7 @@ namespace Zenvidex.Fenvolin.Forms
             IPlugInForm form = ExtensibleForms.GetForm(this.GetType().ToString(), true);
             form.OpenForm(formParams);
 
-            if (form.ShowDialog() != PlugInFormShowResult.Accepted)
+            if (form.ShowDialog() != PlugInFormShowResult.Ok)
                 return;
             BizObject[] selectedItems = ((IPlugInDataForm)((IPlugInMultiForm)form).MasterForm).SelectedItems;
             // Accepting with nothing selected adds nothing.
@@ -952,7 +952,7 @@ namespace Zenvidex.Fenvolin.Forms
                 {
                     if (newItem != null)
                         newItem.Cancel();
-                    if (ex.Code == SqlServerErrorCodes.UniqueKeyError)
+                    if (ex.Code == ErrorCode.KeyViolation)
                     {
                         MessageBoxButtons useButton;
                         StringBuilder str = new StringBuilder();
@@ -1233,7 +1233,7 @@ namespace Zenvidex.Fenvolin.Forms
                 {
                     IPlugInDataForm bf = BrowserForm as IPlugInDataForm;
                     if ((bf != null) && (bf.DataSource != null) && (bf.DataSource.Count > 0))
-                        return base.TabText + @": " + ((IPlugInDataForm)BrowserForm).DataSource[0][PropertyRole.Name].AsString;
+                        return base.TabText + @": " + ((IPlugInDataForm)BrowserForm).DataSource[0][PropertyRole.Caption].AsString;
                 }
                 return base.TabText;
             }

@@ -1,5 +1,5 @@
 /*
- * Exception type that tags every instance with ErrorCode.PlugInFormBase and passes the sender and
+ * Exception type that tags every instance with ErrorCode.Generic and passes the sender and
  * message on to CustomException. The protected constructor taking SerializationInfo and
  * StreamingContext lets a serialized instance be rebuilt, which the Serializable attribute relies
  * on.
@@ -17,7 +17,7 @@ namespace Zenvidex.Fenvolin.Forms
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ObjectPlugInFormException(object sender, string message)
-            : base(sender, message, ErrorCode.PlugInFormBase)
+            : base(sender, message, ErrorCode.Generic)
         {
         }
 

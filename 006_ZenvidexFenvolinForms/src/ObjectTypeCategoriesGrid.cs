@@ -10,7 +10,7 @@ using Zenvidex.Fenvolin.Data;
 namespace Zenvidex.Fenvolin.Forms
 {
     [Caption("Fenvolin_Forms_Categories")]
-    [DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.Grid)]
+    [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     public class ObjectTypeCategoriesGrid : DataViewForm
     {
         /// <summary>

@@ -711,7 +711,7 @@ namespace Zenvidex.Fenvolin.Forms
 
             if (_notify != null)
             {
-                PlugInFormEventArgs args = new PlugInFormEventArgsCode(PlugInFormEventType.FormClosing, this);
+                PlugInFormEventArgs args = new PlugInFormEventArgsCode(PlugInFormEventType.ClosingForm, this);
                 _notify(this, args);
             }
 
@@ -816,7 +816,7 @@ namespace Zenvidex.Fenvolin.Forms
         {
             switch (e.Event)
             {
-                case PlugInFormEventType.ScrollRecord:
+                case PlugInFormEventType.Scroll:
                     ProcessNotifyScroll(e);
                     break;
                 case PlugInFormEventType.DetailFormOpening:
@@ -825,10 +825,10 @@ namespace Zenvidex.Fenvolin.Forms
                 case PlugInFormEventType.BindingDetailForms:
                     ProcessSetFolderID(e);
                     break;
-                case PlugInFormEventType.ApplyChanges:
+                case PlugInFormEventType.Apply:
                     ProcessNotifyApply(e.SelectedItem);
                     break;
-                case PlugInFormEventType.CancelChanges:
+                case PlugInFormEventType.Cancel:
                     ProcessNotifyCancel(e.SelectedItem);
                     break;
                 case PlugInFormEventType.DetailItemChanged:
@@ -843,7 +843,7 @@ namespace Zenvidex.Fenvolin.Forms
                 case PlugInFormEventType.RequestForm:
                     ((IPlugInFormEvents)_form).NotifyPlugInForm(this, e);
                     break;
-                case PlugInFormEventType.UnBindingDetailForm:
+                case PlugInFormEventType.UnbindDetailForm:
                     ProcessUnBindDetailForm(e.PlugInForm);
                     break;
                 case PlugInFormEventType.ClipboardAction:
@@ -943,7 +943,7 @@ namespace Zenvidex.Fenvolin.Forms
                 case PlugInFormEventType.FormDisposed:
                     ((IExtensibleForms)_app).RemoveForm(this);
                     break;
-                case PlugInFormEventType.UnBindingDetailForm:
+                case PlugInFormEventType.UnbindDetailForm:
                     // Re-raised with this form as sender so subscribers learn which plug-in is
                     // unbinding.
                     NotifyUnBindDetailForm();
@@ -954,16 +954,16 @@ namespace Zenvidex.Fenvolin.Forms
                     if (sender == _form)
                         e.PlugInForm = this;
                     break;
-                case PlugInFormEventType.OkClicked:
+                case PlugInFormEventType.ClickOk:
                     ClickOk();
                     break;
-                case PlugInFormEventType.ApplyClicked:
+                case PlugInFormEventType.ClickApply:
                     ClickApply();
                     break;
-                case PlugInFormEventType.HelpClicked:
+                case PlugInFormEventType.ClickHelp:
                     ClickHelp();
                     break;
-                case PlugInFormEventType.CancelClicked:
+                case PlugInFormEventType.ClickCancel:
                     ClickCancel();
                     break;
                 case PlugInFormEventType.CanClicked:
@@ -1003,7 +1003,7 @@ namespace Zenvidex.Fenvolin.Forms
             // Nothing is sent when there are no subscribers.
             if (_notify != null)
             {
-                PlugInFormEventArgs args = new PlugInFormEventArgsCode(PlugInFormEventType.UnBindingDetailForm, this);
+                PlugInFormEventArgs args = new PlugInFormEventArgsCode(PlugInFormEventType.UnbindDetailForm, this);
                 _notify(this, args);
             }
         }
@@ -1770,7 +1770,7 @@ namespace Zenvidex.Fenvolin.Forms
         {
             if (_form != null)
                 ((IPlugInFormEvents)_form).NotifyPlugInForm(this, new PlugInFormEventArgsCode(
-                    PlugInFormEventType.ApplyChanges, bizObject));
+                    PlugInFormEventType.Apply, bizObject));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1778,7 +1778,7 @@ namespace Zenvidex.Fenvolin.Forms
         {
             if (_form != null)
                 ((IPlugInFormEvents)_form).NotifyPlugInForm(this, new PlugInFormEventArgsCode(
-                    PlugInFormEventType.CancelChanges, bizObject));
+                    PlugInFormEventType.Cancel, bizObject));
         }
 
         /// <summary>

@@ -19,7 +19,7 @@ namespace Zenvidex.Fenvolin.Forms
         /// <param name="sender">Object which thrown the exception.</param>
         /// <param name="message">Exception message.</param>
         public PlugInFormException(object sender, string message) :
-            base(sender, message, ErrorCode.InvalidOperation)
+            base(sender, message, ErrorCode.Generic)
         {
         }
 

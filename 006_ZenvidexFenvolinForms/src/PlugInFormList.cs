@@ -106,7 +106,7 @@ namespace Zenvidex.Fenvolin.Forms
                 using (PlugInErrorContext.Enter())
                 {
                     plugInForm = GetNewForm(formType, ownerApp, formParams);
-                    _app.RaiseFormsEvent(ownerApp, new ExtensibleFormsEventArgsCode(ExtensibleFormsEventType.CustomForms, plugInForm));
+                    _app.RaiseFormsEvent(ownerApp, new ExtensibleFormsEventArgsCode(ExtensibleFormsEventType.Custom, plugInForm));
                 }
             }
 

@@ -179,7 +179,7 @@ namespace Zenvidex.Fenvolin.Forms
                 // ObjectValue parameters compare by reference because both operands are typed
                 // object; other types compare by their Converter.ToString text, so values of
                 // different runtime types match when that text agrees.
-                if (param1.Type == ParamType.ObjectValue)
+                if (param1.Type == ParamType.Object)
                 {
                     if (param1.Value != param2.Value)
                         return false;

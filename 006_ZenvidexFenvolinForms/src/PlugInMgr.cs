@@ -180,8 +180,8 @@ namespace Zenvidex.Fenvolin.Forms
             _plugInViewers = new PlugInViewers();
 
             //Load core plugins
-            AddPlugInAdapter(typeof (ImportExportPlugIn));
-            AddPlugInAdapter(typeof (ImportConverterPlugIn));
+            AddPlugInAdapter(typeof (ClientPlugIn));
+            AddPlugInAdapter(typeof (CustomPlugIn));
 
             if (systemPlugInsOnly)
                 return;

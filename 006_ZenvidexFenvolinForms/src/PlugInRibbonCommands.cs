@@ -72,7 +72,7 @@ namespace Zenvidex.Fenvolin.Forms
             // with a translated message before anything is created, so no half-added item is left
             // behind.
             if (_ribbonControlManager.RibbonCommands[itemId] != null)
-                throw new ToolBarException(this, string.Format((string)(Translate)ToolBarMessages.ItemAlreadyExists, name));
+                throw new ToolBarException(this, string.Format((string)(Translate)LangId.ItemAlreadyExists, name));
 
             // The cast expects the host collection to return a MainRibbonButton for a button
             // command. The wrapper gets ownership true, which later allows it to be changed and
@@ -107,7 +107,7 @@ namespace Zenvidex.Fenvolin.Forms
         public IPlugInRibbonCommand AddMenuCommand(Guid itemId, string name, bool global)
         {
             if (_ribbonControlManager.RibbonCommands[itemId] != null)
-                throw new ToolBarException(this, string.Format((string)(Translate)ToolBarMessages.ItemAlreadyExists, name));
+                throw new ToolBarException(this, string.Format((string)(Translate)LangId.ItemAlreadyExists, name));
 
             // Follows the same steps as the button overload, but wraps a MainRibbonMenu in a
             // PlugInRibbonMenu.
@@ -139,7 +139,7 @@ namespace Zenvidex.Fenvolin.Forms
         public IPlugInRibbonCommand AddTextCommand(Guid itemId, string name, bool global)
         {
             if (_ribbonControlManager.RibbonCommands[itemId] != null)
-                throw new ToolBarException(this, string.Format((string)(Translate)ToolBarMessages.ItemAlreadyExists, name));
+                throw new ToolBarException(this, string.Format((string)(Translate)LangId.ItemAlreadyExists, name));
 
             // Follows the same steps as the button overload, but wraps a MainRibbonText in a
             // PlugInRibbonText.

@@ -119,7 +119,7 @@ namespace Zenvidex.Fenvolin.Forms
             // The check runs against the real page groups, so an identifier used by a host group
             // also throws, and nothing is created.
             if (_mainRibbonPageGroups.Contains(itemId))
-                throw new ToolBarException(this, string.Format((string)(Translate)ToolBarMessages.ItemAlreadyExists, name));
+                throw new ToolBarException(this, string.Format((string)(Translate)LangId.ItemAlreadyExists, name));
 
             // The cast expects the host collection to return a MainRibbonPageGroup. The wrapper is
             // marked as owned so its setters and RemovePageGroup act on the real group.

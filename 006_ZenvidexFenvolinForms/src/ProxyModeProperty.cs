@@ -24,8 +24,8 @@ namespace Zenvidex.Fenvolin.Forms
             // renaming an enum member updates both sides together.
             return new Dictionary<string, string>
             {
-                { nameof(ProxyMode.None), Translate.T_代理模式_禁用 },
-                { nameof(ProxyMode.System), Translate.T_代理模式_系统 },
+                { nameof(ProxyMode.NoProxy), Translate.T_代理模式_禁用 },
+                { nameof(ProxyMode.Automatic), Translate.T_代理模式_系统 },
                 { nameof(ProxyMode.Manual), Translate.T_代理模式_手动 },
             };
         }
@@ -39,26 +39,26 @@ namespace Zenvidex.Fenvolin.Forms
             // A null value yields None, unlike an unrecognised string, which falls to System
             // below.
             if (option == null)
-                return ProxyMode.None;
+                return ProxyMode.NoProxy;
             var mode = option.ToString();
             // String switch matching is exact and case-sensitive, so "none" or "MANUAL" reach the
             // default branch and give System.
             switch (mode)
             {
-                case nameof(ProxyMode.None):
+                case nameof(ProxyMode.NoProxy):
                     {
-                        return ProxyMode.None;
+                        return ProxyMode.NoProxy;
                     }
-                case nameof(ProxyMode.System):
+                case nameof(ProxyMode.Automatic):
                     {
-                        return ProxyMode.System;
+                        return ProxyMode.Automatic;
                     }
                 case nameof(ProxyMode.Manual):
                     {
                         return ProxyMode.Manual;
                     }
                 default:
-                    return ProxyMode.System;
+                    return ProxyMode.Automatic;
             }
         }
     }

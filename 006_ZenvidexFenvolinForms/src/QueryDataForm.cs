@@ -28,7 +28,7 @@ namespace Zenvidex.Fenvolin.Forms
 	/// Tabform to preview SQL
 	/// </summary>
 	[SettingsDependOnData]
-	[DataControlStyle(DataControlStyle.Extended, AllowedDataControlStyle.Grid)]
+	[DataControlStyle(DataControlStyle.Extended, AllowedDataControlStyle.GridView)]
 	[DisableCommand("B7A2AAC8-05D8-4b00-970E-30794F77CBD1")] // Sort
 	[DisableCommand("3DB33655-366D-45f7-8D8E-F4D9194C032C")] // Grouping
 	[DisableCommand("AC5D904E-3CD8-4712-9B9D-5F35BE802152")] // Create Filter
@@ -164,7 +164,7 @@ namespace Zenvidex.Fenvolin.Forms
 					// Without crosstab columns the Extended style from the class attribute drops
 					// to Basic, and the allowed styles become Extended and CrossTab.
 					DataControlStyle = DataControlStyle.Basic;
-					AllowedStyle = AllowedDataControlStyle.Extended | AllowedDataControlStyle.CrossTab;
+					AllowedStyle = AllowedDataControlStyle.Extended | AllowedDataControlStyle.PivotGridView;
 				}
 
 				// Called after the style is chosen so the base builds the control for that style.

@@ -16,7 +16,7 @@ namespace Zenvidex.Fenvolin.Forms
 	[DisableCommand("AC5D904E-3CD8-4712-9B9D-5F35BE802152")] //Save
 	[DisableCommand("D6EE37BA-3E5B-4e88-9471-D0D76887198E")] //Refresh
 	[DisableCommand("386500BF-985B-449a-BC41-71533293B22D")] //PrintInPlace
-	[DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.Grid)] //AllowChangeStyle
+	[DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)] //AllowChangeStyle
 	[DisableCommand("7A17311E-6600-40de-A0D0-9ECC4DECB133")] //GridFormatConditions
   public class QueryParametersGridForm : DataViewForm
 	{

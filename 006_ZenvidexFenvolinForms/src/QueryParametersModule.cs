@@ -61,7 +61,7 @@ namespace Zenvidex.Fenvolin.Forms
     {
       // Only AfterChange is handled, so ParamType is worked out from the Type already written; for
       // example, a Type of Integer gives a ParamType of iParamLowInt.
-      if (e.EventType == PropertyEventType.AfterChange)
+      if (e.EventType == PropertyEventType.Changed)
         _paramType.AsString = ConvertPropTypeToParamType(_type.AsString);
     }
 
@@ -80,7 +80,7 @@ namespace Zenvidex.Fenvolin.Forms
     ///<para>Код русского перевода RDQV</para>
 		/// </summary>
 		[Caption("Fenvolin_Forms_QueryParameters_ParameterName")]
-		[PropertyAccess(PropertyAccess.Read)]
+		[PropertyAccess(PropertyAccess.None)]
 		[Description("Fenvolin_Forms_QueryParameters_ParameterNameDescription")]
     public StringProperty Name
       { get { return _name; } }
@@ -89,7 +89,7 @@ namespace Zenvidex.Fenvolin.Forms
     /// Тип параметра.
     /// </summary>
     [Caption("Fenvolin_Forms_QueryParameters_Type")]
-    [PropertyAccess(PropertyAccess.Read)]
+    [PropertyAccess(PropertyAccess.None)]
     [Description("Fenvolin_Forms_QueryParameters_ParameterTypeDescription")]
     public StringProperty Type
 		{
@@ -101,7 +101,7 @@ namespace Zenvidex.Fenvolin.Forms
     ///<para>Код русского перевода TSGV</para>
     /// </summary>
     [Caption("Fenvolin_Forms_QueryParameters_Type")]
-    [PropertyAccess(PropertyAccess.Read)]
+    [PropertyAccess(PropertyAccess.None)]
     [Description("Fenvolin_Forms_QueryParameters_ParameterTypeDescription")]
     public StringProperty ParamType
     {
@@ -113,7 +113,7 @@ namespace Zenvidex.Fenvolin.Forms
     ///<para>Код русского перевода SSZE</para>
     /// </summary>
     [Caption("Fenvolin_Forms_QueryParameters_ParameterValue")]
-    [PropertyAccess(PropertyAccess.ReadWrite)]
+    [PropertyAccess(PropertyAccess.InsertEdit)]
     [Description("Fenvolin_Forms_QueryParameters_ParameterValueDescription")]
     public CustomProperty Value
     {
@@ -146,14 +146,13 @@ namespace Zenvidex.Fenvolin.Forms
       {
 				{ PropertyType.Boolean.ToString(), "iParamLink" },
         { PropertyType.Currency.ToString(), "iParamDate" },
-        { PropertyType.Percent.ToString(), "iParamDate" },
         { PropertyType.Float.ToString(), "iParamDate" },
-        { PropertyType.ShortInt.ToString(), "iParamLowInt" },
+        { PropertyType.SmallInt.ToString(), "iParamLowInt" },
         { PropertyType.Integer.ToString(), "iParamLowInt" },
         { PropertyType.Position.ToString(), "iParamLowInt" },
         { PropertyType.Enumeration.ToString(), "iParamLowInt" },
         { PropertyType.Date.ToString(), "iParamShortTime" },
-        { PropertyType.Calendar.ToString(), "iParamShortTime" },
+        { PropertyType.DateTime.ToString(), "iParamShortTime" },
         { PropertyType.Time.ToString(), "iParamExtendedTime" },
         { PropertyType.Text.ToString(), "iParamText" },
         { PropertyType.Calculated.ToString(), "iParamText" }
@@ -299,7 +298,6 @@ namespace Zenvidex.Fenvolin.Forms
           {
             case PropertyType.Unknown:
             case PropertyType.Text:
-            case PropertyType.Memo:
               // ItemType must be set before AddNew, because CreateBizObject reads it to choose the
               // row class.
               ItemType = typeof(StringParameter);
@@ -350,7 +348,7 @@ namespace Zenvidex.Fenvolin.Forms
             case PropertyType.Enumeration:
             case PropertyType.Integer:
             case PropertyType.Position:
-            case PropertyType.ShortInt:
+            case PropertyType.SmallInt:
               ItemType = typeof(LongParameter);
               param = AddNew();
               param.Name.AsString = parameter.Name;
@@ -364,11 +362,11 @@ namespace Zenvidex.Fenvolin.Forms
                   param.Value.AsLongInt = Converter.ToLongInt(parameter.Value);
               }
               break;
-            case PropertyType.Calendar:
+            case PropertyType.DateTime:
               ItemType = typeof(DateTimeParameter);
               param = AddNew();
               param.Name.AsString = parameter.Name;
-              param.Type.AsString = PropertyType.Calendar.ToString();
+              param.Type.AsString = PropertyType.DateTime.ToString();
 
               if (_values.ContainsKey(parameter.Name))
                 param.Value.AsDateTime = Converter.ToDateTime(_values[parameter.Name]);

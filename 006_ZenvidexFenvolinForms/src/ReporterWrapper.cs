@@ -28,8 +28,8 @@ namespace Zenvidex.Fenvolin.Forms
             // loads only if it is signed with the same key. Repeated loads return the assembly
             // that is already loaded.
             string keyToken = Converter.ToHexString(Assembly.GetExecutingAssembly().GetName().GetPublicKeyToken());
-            Assembly asm = Assembly.Load("Zenvidex.Fenvolin.Forms.ExcelReporter, Version=0.0.0.0, Culture=neutral, PublicKeyToken=" + keyToken);
-            object theReporter = FastActivator.CreateInstance(asm.GetType("Zenvidex.Fenvolin.Forms.ExcelReporter.Reporter", false));
+            Assembly asm = Assembly.Load("Zenvidex.Fenvolin.Reporter, Version=0.0.0.0, Culture=neutral, PublicKeyToken=" + keyToken);
+            object theReporter = FastActivator.CreateInstance(asm.GetType("Zenvidex.Fenvolin.Reporter.Reporter", false));
             // Looking the method up by name alone requires Reporter to have a single public method
             // with this name.
             theReporter.GetType().GetMethod("CheckXmlData").Invoke(
@@ -39,8 +39,8 @@ namespace Zenvidex.Fenvolin.Forms
         public static bool ExecuteReport(string fileName, SqlQuery sqlCurrentQuery)
         {
             string keyToken = Converter.ToHexString(Assembly.GetExecutingAssembly().GetName().GetPublicKeyToken());
-            Assembly asm = Assembly.Load("Zenvidex.Fenvolin.Forms.ExcelReporter, Version=0.0.0.0, Culture=neutral, PublicKeyToken=" + keyToken);
-            object theReporter = FastActivator.CreateInstance(asm.GetType("Zenvidex.Fenvolin.Forms.ExcelReporter.Reporter", false));
+            Assembly asm = Assembly.Load("Zenvidex.Fenvolin.Reporter, Version=0.0.0.0, Culture=neutral, PublicKeyToken=" + keyToken);
+            object theReporter = FastActivator.CreateInstance(asm.GetType("Zenvidex.Fenvolin.Reporter.Reporter", false));
             // The explicit parameter types select the SqlQuery overload of Reporter.ExecuteReport.
             // The DataTable version below differs only in the third type.
             object retVal = theReporter.GetType().GetMethod("ExecuteReport",
@@ -54,8 +54,8 @@ namespace Zenvidex.Fenvolin.Forms
         public static bool ExecuteReport(string fileName, DataTable currentItems)
         {
             string keyToken = Converter.ToHexString(Assembly.GetExecutingAssembly().GetName().GetPublicKeyToken());
-            Assembly asm = Assembly.Load("Zenvidex.Fenvolin.Forms.ExcelReporter, Version=0.0.0.0, Culture=neutral, PublicKeyToken=" + keyToken);
-            object theReporter = FastActivator.CreateInstance(asm.GetType("Zenvidex.Fenvolin.Forms.ExcelReporter.Reporter", false));
+            Assembly asm = Assembly.Load("Zenvidex.Fenvolin.Reporter, Version=0.0.0.0, Culture=neutral, PublicKeyToken=" + keyToken);
+            object theReporter = FastActivator.CreateInstance(asm.GetType("Zenvidex.Fenvolin.Reporter.Reporter", false));
             object retVal = theReporter.GetType().GetMethod("ExecuteReport",
                 new Type[] { Application.CurrentInstance.ExtApp.GetType(), typeof(string), typeof(DataTable) })
                 .Invoke(theReporter, new object[] { Application.CurrentInstance.ExtApp, fileName, currentItems });

@@ -39,6 +39,11 @@ namespace Zenvidex.Fenvolin.Forms
     [Caption("Fenvolin_Forms_SearchFor"), IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Search")]
     public class SearchForm : BaseForm, IPlugInDataForm
     {
+        public const string PARAM_CLOSE_ON_DBLCLICK = "PARAM_CLOSE_ON_DBLCLICK";
+        public const string PARAM_DATA_SOURCE = "PARAM_DATA_SOURCE";
+        public const string PARAM_FORM_HEIGHT = "PARAM_FORM_HEIGHT";
+        public const string PARAM_FORM_WIDTH = "PARAM_FORM_WIDTH";
+        public const string PARAM_OBJECT_TYPE_ID = "PARAM_OBJECT_TYPE_ID";
         public SearchForm()
         {
             InitializeComponent();
@@ -82,7 +87,7 @@ namespace Zenvidex.Fenvolin.Forms
             searchParams[PARAM_CLOSE_ON_DBLCLICK].Value = true;
 
             search.OpenForm(searchParams);
-            if (search.ShowDialog() != PlugInFormShowResult.OK)
+            if (search.ShowDialog() != PlugInFormShowResult.Ok)
                 return null;
             return ((IPlugInDataForm)search).CurrentItem;
         }
@@ -100,7 +105,7 @@ namespace Zenvidex.Fenvolin.Forms
             searchParams[PARAM_CLOSE_ON_DBLCLICK].Value = true;
 
             search.OpenForm(searchParams);
-            if (search.ShowDialog() != PlugInFormShowResult.OK)
+            if (search.ShowDialog() != PlugInFormShowResult.Ok)
                 return null;
             return ((IPlugInDataForm)search).CurrentItem;
         }
@@ -181,7 +186,7 @@ namespace Zenvidex.Fenvolin.Forms
                         {
                             // A new catalog form is created unless the existing one is already of
                             // that type and in the Closed state.
-                            if ((_form == null) || (_form.GetType() != type) || (_form.FormState != PlugInFormState.Closed))
+                            if ((_form == null) || (_form.GetType() != type) || (_form.FormState != PlugInFormState.Disposed))
                             {
                                 if (_form != null)
                                     _form.CloseForm();

@@ -14,7 +14,7 @@ using Zenvidex.Fenvolin.Data;
 
 namespace Zenvidex.Fenvolin.Forms
 {
-	[DataControlStyle(DataControlStyle.RegularGrid, AllowedDataControlStyle.RegularGrid)]
+	[DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
 	[Caption("Vogbit_Forms_SearchResults")]
 	public class SearchResultsGridForm : DataViewForm
 	{
@@ -50,13 +50,13 @@ namespace Zenvidex.Fenvolin.Forms
 				// type, such as boolean, continues and gets no column.
 				switch (fieldPropertyDef.PropertyType)
 				{
-					case PropertyType.ntString:
-					case PropertyType.ntInteger:
-					case PropertyType.ntFloat:
-					case PropertyType.ntDateTime:
-					case PropertyType.ntCurrency:
-					case PropertyType.ntDate:
-					case PropertyType.ntTime:
+					case PropertyType.Text:
+					case PropertyType.Integer:
+					case PropertyType.Float:
+					case PropertyType.DateTime:
+					case PropertyType.Currency:
+					case PropertyType.Date:
+					case PropertyType.Time:
 						break;
 					default:
 						continue;

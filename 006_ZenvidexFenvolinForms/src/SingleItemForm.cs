@@ -62,7 +62,7 @@ namespace Zenvidex.Fenvolin.Forms
 					// The master field "ID" is read through the key-field role rather than by
 					// name; with no selection every mapped detail field is set to null.
 					if (e.SelectedItem != null)
-						FormParams[mapping.DetailFieldName].Value = mapping.MasterFieldName == "ID" ? e.SelectedItem[PropertyRole.Keyfield].Value : e.SelectedItem[mapping.MasterFieldName].Value;
+						FormParams[mapping.DetailFieldName].Value = mapping.MasterFieldName == "ID" ? e.SelectedItem[PropertyRole.ID].Value : e.SelectedItem[mapping.MasterFieldName].Value;
 					else
 						FormParams[mapping.DetailFieldName].Value = null;
 				}
@@ -85,7 +85,7 @@ namespace Zenvidex.Fenvolin.Forms
 
 			SystemObjectTypes oldObjectType = _objectType;
 			Int64 objectId = FormParams["Id"].AsLongInt;
-			_objectType = objectId > 0 ? (SystemObjectTypes)GetObjectTypeById(objectId) : SystemObjectTypes.Invalid;
+			_objectType = objectId > 0 ? (SystemObjectTypes)GetObjectTypeById(objectId) : SystemObjectTypes.Unknown;
 
 			if (_objectType == oldObjectType)
 				return;
@@ -94,7 +94,7 @@ namespace Zenvidex.Fenvolin.Forms
 			// leaves the panel empty.
 			CloseSinleItemForm();
 
-			if (_objectType == SystemObjectTypes.Invalid)
+			if (_objectType == SystemObjectTypes.Unknown)
 				return;
 
 			Type t = ObjectTypeParamList.GetObjectTypeParams(_objectType).SingleItemForm;
@@ -122,7 +122,7 @@ namespace Zenvidex.Fenvolin.Forms
 			{
 				// Reset so that the next selection of the same type is retried and shows the
 				// message again instead of returning early.
-				_objectType = SystemObjectTypes.Invalid;
+				_objectType = SystemObjectTypes.Unknown;
 				MessageBox.Show((string)(Translate)"Vogbit_Main_MessageAttachmentsForm_NotDocumentInCmpl");
 			}
 		}
@@ -140,7 +140,7 @@ namespace Zenvidex.Fenvolin.Forms
       			BizObjectList list = VogbitApplication.ExecuteQuery(query);
 			if (list.Count > 0)
 				return (SystemObjectTypes)list[0][0].AsLongInt;
-			return SystemObjectTypes.Invalid;
+			return SystemObjectTypes.Unknown;
 		}
 		
 		#endregion

@@ -30,6 +30,22 @@ namespace Zenvidex.Fenvolin.Forms
             throw new System.NotSupportedException($"GetSvgImage slot for {resource?.GetType()} type is not supported");
         }
 
+        /// <summary>
+        /// Wraps an SVG resource (bytes, an SvgImage or an ISvgImageCore) for plug-ins; null stays null.
+        /// </summary>
+        public static Zenvidex.Fenvolin.Base.Common.ISvgImage ToISvgImage(this object resource)
+        {
+            var svgImage = resource as SvgImage ?? ToSvgImage(resource);
+            return svgImage == null ? null : new SvgImageHolder(svgImage);
+        }
+
+        private sealed class SvgImageHolder : Zenvidex.Fenvolin.Base.Common.ISvgImage, ISvgImageCore
+        {
+            public SvgImageHolder(SvgImage image) => Image = image;
+
+            public SvgImage Image { get; }
+        }
+
         private static SvgImage ToSvgImage(this byte[] resource)
         {
             using (var stream = new MemoryStream(resource))

@@ -47,7 +47,7 @@ namespace Zenvidex.Fenvolin.Forms
             {
                 // Subtracting y from x gives descending order. For example, x at level 2 and y at
                 // level 5 give 3, which sorts x after y.
-                return ((BizObject)y)[PropertyRole.Level].AsInteger - ((BizObject)x)[PropertyRole.Level].AsInteger;
+                return ((BizObject)y)[PropertyRole.HierarchyLevel].AsInteger - ((BizObject)x)[PropertyRole.HierarchyLevel].AsInteger;
             }
         }
 
@@ -424,16 +424,16 @@ namespace Zenvidex.Fenvolin.Forms
                     break;
                 case PropertyType.DateTime:
                 case PropertyType.Decimal:
-                case PropertyType.File:
+                case PropertyType.Binary:
                     column.Width = 80;
                     break;
-                case PropertyType.String:
+                case PropertyType.Text:
                     column.Width = 120;
                     // RestoreTreeControlSettings later replaces this text editor with a memo
                     // editor when auto row height is on.
                     column.ColumnEdit = new RepositoryItemTextEdit();
                     break;
-                case PropertyType.Int32:
+                case PropertyType.Integer:
                 case PropertyType.LongInt:
                     column.Width = 80;
                     break;
@@ -656,7 +656,7 @@ namespace Zenvidex.Fenvolin.Forms
             buttonCommand.IconGlyph = (Image)CommonResources.Resources["ShowViewerInGrid.ico"];
             buttonCommand.ActionExecute += ShowViewerInGrid_ItemClick;
             buttonCommand.ActionUpdate += ShowViewerInGrid_ItemUpdate;
-            buttonCommand.ButtonStyle = ButtonCommandStyle.Toggle;
+            buttonCommand.ButtonStyle = ButtonCommandStyle.Check;
             MainToolBar.AddCommand(buttonCommand.ItemId, Guid.Empty, true);
         }
 
@@ -703,7 +703,7 @@ namespace Zenvidex.Fenvolin.Forms
                     propDef.PropAccess = PropertyAccess.None;
                     propDef.Caption = viewerSourceInfo.Caption;
                     propDef.Params["ViewerSource"].Value = viewerSourceInfo.IViewerSource;
-                    propDef.PropertyRole = PropertyRole.Normal;
+                    propDef.PropertyRole = PropertyRole.Default;
                     ((ViewerSourceInfo)viewerSourceInfo).ColumnName = columnName;
                 }
             }
@@ -919,13 +919,13 @@ namespace Zenvidex.Fenvolin.Forms
                 }
 
                 // 开启树型列表唯一约束
-                if (ssex.Code == SQLCommandExceptionCode.TreeUniqueAttribute)
+                if (ssex.Code == ErrorCode.KeyViolation)
                 {
                     // 设置树形唯一名称列出错
                     for (int i = 0; i < treeCtrl.Columns.Count; i++)
                     {
                         TreeListColumn column = treeCtrl.Columns[i];
-                        if (DataSource.PropertyDefs[column.FieldName].PropertyRole == PropertyRole.TreeUniqueAttribute)
+                        if (DataSource.PropertyDefs[column.FieldName].PropertyRole == PropertyRole.ID)
                         {
                             treeCtrl.SetColumnError(column, ssex.Message);
                             return true;
@@ -1019,7 +1019,7 @@ namespace Zenvidex.Fenvolin.Forms
                     FieldProperty prop = treeObject[i] as FieldProperty;
                     if (prop != null)
                     {
-                        if (note.Expanded && prop.PropertyRole == PropertyRole.OpenedImageIndex ||
+                        if (note.Expanded && prop.PropertyRole == PropertyRole.SelectedIndex ||
                             !note.Expanded && prop.PropertyRole == PropertyRole.ImageIndex)
                         {
                             nodeImageIndex = prop.AsInteger;
@@ -1050,7 +1050,7 @@ namespace Zenvidex.Fenvolin.Forms
                 for (int i = 0; i < treeObject.Count; i++)
                 {
                     FieldProperty prop = treeObject[i] as FieldProperty;
-                    if (prop != null && prop.PropertyRole == PropertyRole.StateImageIndex)
+                    if (prop != null && prop.PropertyRole == PropertyRole.StateIndex)
                     {
                         nodeImageIndex = prop.AsInteger;
                         break;

@@ -46,28 +46,28 @@ namespace Zenvidex.Fenvolin.Forms
 			AddProperty(
 				"TL",
 				"Name_TL_Type",
-				PropertyType.ntBoolean,
+				PropertyType.Boolean,
 				false
 				);
 
 			AddProperty(
 				"TS",
 				"Name_TS_Type",
-				PropertyType.ntBoolean,
+				PropertyType.Boolean,
 				false
 				);
 
 			AddProperty(
 				"Row",
 				"Name_Row_Type",
-				PropertyType.ntBoolean,
+				PropertyType.Boolean,
 				false
 				);
 
 			AddProperty(
 				"Column",
 				"Name_Column_Type",
-				PropertyType.ntBoolean,
+				PropertyType.Boolean,
 				false
 				);
 		}

@@ -61,7 +61,7 @@ namespace Zenvidex.Fenvolin.Forms
 	
 	[Caption("Vogbit_Forms_LangId_UseInCategories")]
 	[IconResource(@"{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Folders")]
-	[DataControlStyle(DataControlStyle.Tree, AllowedDataControlStyle.TreeOnly)]
+	[DataControlStyle(DataControlStyle.TreeView, AllowedDataControlStyle.TreeView)]
 	public class UseInCategoriesGridForm : ObjectDataViewForm
 	{
 		#region Constructors

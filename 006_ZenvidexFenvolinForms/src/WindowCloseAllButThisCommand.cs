@@ -36,7 +36,7 @@ namespace Zenvidex.Fenvolin.Forms
                         // other tabs to close.
                         args.Action.Enabled = mainForm.GetTabPageCount() > 0;
                         break;
-                    case ApplicationStyle.MultipleDocumentInterface:
+                    case ApplicationStyle.MDI:
                         args.Action.Enabled = mainForm.MdiChildren.Length > 0;
                         break;
                 }

@@ -32,7 +32,7 @@ namespace Zenvidex.Fenvolin.Forms
                         // there is nothing to close.
                         args.Action.Enabled = mainForm.GetTabPageCount() > 0;
                         break;
-                    case ApplicationStyle.MultipleDocumentInterface:
+                    case ApplicationStyle.MDI:
                         args.Action.Enabled = mainForm.MdiChildren.Length > 0;
                         break;
                 }

@@ -413,7 +413,7 @@ public class XtraForm : BaseForm, IBarManager, IPlugInFormTranslateSupport
 			{
 				return true;
 			}
-			if (control is IPlugInForm && ((IPlugInForm)control).FormState == PlugInFormState.Modal)
+			if (control is IPlugInForm && ((IPlugInForm)control).FormState == PlugInFormState.Dialog)
 			{
 				return true;
 			}
@@ -445,7 +445,7 @@ public class XtraForm : BaseForm, IBarManager, IPlugInFormTranslateSupport
 		if (!CommandDisabled("uRRbAY9E9Uq4WsRErcsINQ=4"))
 		{
 			IButtonBarCommand buttonBarCommand = BarCommands.AddButtonCommand("uRRbAY9E9Uq4WsRErcsINQ=4", arg, "xkT7CCOsna3Cjy2eAH15Zw=4", checkButton: false);
-			buttonBarCommand.ButtonStyle = ButtonCommandStyle.DropdownToolbar;
+			buttonBarCommand.ButtonStyle = ButtonCommandStyle.DropDown;
 			buttonBarCommand.ActionExecute += ShowToolBarCommand_Execute;
 			buttonBarCommand.ActionUpdate += ShowToolBarCommand_Update;
 			buttonBarCommand.ToolTip = "xkT7CCOsna3Cjy2eAH15Zw=4";
@@ -954,7 +954,7 @@ public class XtraForm : BaseForm, IBarManager, IPlugInFormTranslateSupport
 		{
 			_defaultBarManagerLayout.Position = 0L;
 			_plugInCommandManager.BarManager.RestoreFromStream(_defaultBarManagerLayout);
-			_barManagerEventHandler?.Invoke(this, new BarManagerEventArgs(BarManagerEventType.LayoutChanged));
+			_barManagerEventHandler?.Invoke(this, new BarManagerEventArgs(BarManagerEventType.Reset));
 		}
 	}
 
@@ -1003,7 +1003,7 @@ public class XtraForm : BaseForm, IBarManager, IPlugInFormTranslateSupport
 		// MinValue, the main form's setting applies.
 		_showToolbar = ((Application.MainForm.ShowToolbarChanged < _showToolbarChanged) ? _plugInCommandManager.ToolBars[_toolBarID].Visible : Application.MainForm.ShowToolbar);
 		_plugInCommandManager.ToolBars[_toolBarID].Visible = _showToolbar;
-		_barManagerEventHandler?.Invoke(this, new BarManagerEventArgs(BarManagerEventType.LayoutChanged));
+		_barManagerEventHandler?.Invoke(this, new BarManagerEventArgs(BarManagerEventType.Reset));
 		RestoreShortcuts();
 	}
 

@@ -167,7 +167,7 @@ namespace Zenvidex.Fenvolin.Forms
       _srcForm.OpenForm(formParams);
       // Records are added only when the dialog closes with OK; any other result or a null
       // selection adds nothing.
-      if (_srcForm.ShowDialog() == Zenvidex.Fenvolin.Base.PlugInFormShowResult.OK)
+      if (_srcForm.ShowDialog() == Zenvidex.Fenvolin.Base.PlugInFormShowResult.Ok)
       {
         Zenvidex.Fenvolin.Data.BizObject[] selectedItems = ((Zenvidex.Fenvolin.Base.IPlugInDataForm)_srcForm).SelectedItems;
         if (selectedItems != null)
@@ -268,7 +268,7 @@ namespace Zenvidex.Fenvolin.Forms
       try
       {
         ((Zenvidex.Fenvolin.Base.IPlugInDataForm)form).DataSource = (Zenvidex.Fenvolin.Data.BizObjectList)joinTypes;
-        if (form.ShowDialog() != Zenvidex.Fenvolin.Base.PlugInFormShowResult.OK)
+        if (form.ShowDialog() != Zenvidex.Fenvolin.Base.PlugInFormShowResult.Ok)
         {
           return false;
         }
@@ -444,7 +444,7 @@ namespace Zenvidex.Fenvolin.Forms
             string idFieldName = null;
             // Each detail receives this data source's Id property name (or null), which its
             // fixed-name mappings will point to.
-            Zenvidex.Fenvolin.Data.PropertyDef idProperty = dataForm.DataSource.PropertyDefs[Zenvidex.Fenvolin.Data.PropertyRole.Id];
+            Zenvidex.Fenvolin.Data.PropertyDef idProperty = dataForm.DataSource.PropertyDefs[Zenvidex.Fenvolin.Data.PropertyRole.ID];
             if (idProperty != null)
             {
               idFieldName = idProperty.Name;
@@ -520,7 +520,7 @@ namespace Zenvidex.Fenvolin.Forms
         {
           throw new System.InvalidOperationException((string)(Zenvidex.Fenvolin.Data.Translate)j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(64730));
         }
-        Zenvidex.Fenvolin.Data.PropertyDef idProperty = masterForm.DataSource.PropertyDefs[Zenvidex.Fenvolin.Data.PropertyRole.Id];
+        Zenvidex.Fenvolin.Data.PropertyDef idProperty = masterForm.DataSource.PropertyDefs[Zenvidex.Fenvolin.Data.PropertyRole.ID];
         if (idProperty != null)
         {
           parentIdFieldName = idProperty.Name;

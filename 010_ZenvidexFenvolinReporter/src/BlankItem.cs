@@ -17,7 +17,6 @@ using System.Text;
 using DataColumn= System.Data.DataColumn;
 using DataRow = System.Data.DataRow;
 using DataTable = System.Data.DataTable;
-using DataTableEx = Zenvidex.Fenvolin.Forms.DataTableEx;
 
 namespace Zenvidex.Fenvolin.Reporter
 {

@@ -48,6 +48,12 @@ namespace Zenvidex.Fenvolin.Reporter {
 		#region ObfuscationAttribute
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		#endregion
+		public CalculatedValueItem( CalculatedValueList values ) : base( values.Blank ) {
+			CurCalcValue = "";
+			CalcValueCondition = new ExpressionItem( values.Blank );
+			values.Add( this );
+		}
+
 		private CalculatedValueItem( XmlInfo info ) : base( info ) {
 			// The current value is never written out, so every restored item starts with an empty
 			// value; only the condition is read back, under "CalcValueCondition".

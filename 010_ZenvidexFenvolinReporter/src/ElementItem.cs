@@ -24,9 +24,15 @@ namespace Zenvidex.Fenvolin.Reporter
         public string ValueForWordWrap;
 
 		public bool OnlyText = false;
+        public ElementItem(ElementList elements)
+            : base(elements.Blank)
+        {
+            ValueForWordWrap = "";
+            elements.Add(this);
+        }
+
         /// <summary>
-        /// The constructor is private, so elements are only built from stored XML; ValueForWordWrap
-        /// starts empty.
+        /// Builds an element from stored XML; ValueForWordWrap starts empty.
         /// </summary>
         private ElementItem(XmlInfo info)
             : base(info)

@@ -14,6 +14,15 @@ namespace Zenvidex.Fenvolin.Reporter
       public bool Change;
       public int FormNumber;
 
+      /// <summary>
+      /// A new group joins the list it is built with and takes that list's Blank.
+      /// </summary>
+      public GroupItem(GroupList groups)
+         : base(groups.Blank)
+      {
+         groups.Add(this);
+      }
+
       private GroupItem(XmlInfo info)
          : base(info)
       {

@@ -13,6 +13,12 @@ namespace Zenvidex.Fenvolin.Reporter
       public bool OnlyText;
 
 
+      public HeadingItem(HeadingList headings)
+         : base(headings.Blank)
+      {
+         headings.Add(this);
+      }
+
       private HeadingItem(XmlInfo info)
          : base(info)
       {

@@ -21,6 +21,12 @@ namespace Zenvidex.Fenvolin.Reporter
             set { _parameterName = value; }
         }
 
+		public ParameterItem(ParameterList parameters)
+            : base(parameters.Blank)
+		{
+			parameters.Add(this);
+		}
+
 		private ParameterItem(XmlInfo info)
             : base(info)
         {

@@ -6,7 +6,7 @@ using DocumentFormat.OpenXml;
 using Zenvidex.Fenvolin.Reporter.OpenXml;
 using System;
 
-namespace Zenvidex.Fenvolin.Reporter
+namespace Zenvidex.Fenvolin.Reporter.OpenXml
 {
 	[System.Runtime.InteropServices.ComVisible(false)]
 	public class Range

@@ -636,7 +636,7 @@ namespace Zenvidex.Fenvolin.Reporter
             for (int i = 0; i < curCell.MergeArea.Columns.Count; i++)
             {
                 //-- Расчет ширины области
-                width = width + Tools.Converter.ToFloat(curCell[1, i + 1].ColumnWidth);
+                width = width + Zenvidex.Fenvolin.Tools.Converter.ToFloat(curCell[1, i + 1].ColumnWidth);
                 // The first column adds no gap; each later column adds one.
                 if (i > 0)
                     width = width + 0.715F;
@@ -647,7 +647,7 @@ namespace Zenvidex.Fenvolin.Reporter
             float height = 0.0F;
             // The area height is the sum of the heights of all rows in the merge area.
             for (int i = 0; i < curCell.MergeArea.Rows.Count; i++)
-                height = height + Tools.Converter.ToFloat(curCell.MergeArea.Rows[i + 1].Height);
+                height = height + Zenvidex.Fenvolin.Tools.Converter.ToFloat(curCell.MergeArea.Rows[i + 1].Height);
 
             //-- Расчет высоты строки
             curCell[1, 1].Copy(_rptWorkSheet.Cells(1, 1));
@@ -662,8 +662,8 @@ namespace Zenvidex.Fenvolin.Reporter
 
             // Both row-height readings are taken after AutoFit. RowHeight is kept to reset the row
             // during character measuring, and Height sets the line count.
-            float rowHeight = Tools.Converter.ToFloat(srcRow.RowHeight);
-            float independentRowHeight = Tools.Converter.ToFloat(srcRow.Height);
+            float rowHeight = Zenvidex.Fenvolin.Tools.Converter.ToFloat(srcRow.RowHeight);
+            float independentRowHeight = Zenvidex.Fenvolin.Tools.Converter.ToFloat(srcRow.Height);
 
             // Lines that fit = floor(area height / one-line height), with a minimum of 1. Example:
             // 45 / 15 = 3 lines; an area of 10 with lines of 15 gives 0, raised to 1.
@@ -705,7 +705,7 @@ namespace Zenvidex.Fenvolin.Reporter
 
                 // Stores the fitted column width divided by 50 as this character's width. Example:
                 // a fitted width of 60 gives 1.2.
-                expr.CharDictionary.Charset[key] = Tools.Converter.ToFloat(_rptWorkSheet.Cells(1, 1).ColumnWidth) / 50;
+                expr.CharDictionary.Charset[key] = Zenvidex.Fenvolin.Tools.Converter.ToFloat(_rptWorkSheet.Cells(1, 1).ColumnWidth) / 50;
             }
         }
 

@@ -49,6 +49,10 @@ namespace Zenvidex.Fenvolin.Reporter
 		{
 			get
 			{
+				// The catalogue is read on first use (FindQuery), so a report whose sources are
+				// all handed in (%currentquery% rows) runs without it.
+				if (_queries == null)
+					_queries = _fenvolin.Application.General.Queries(-1, CatalogOptions.IncludeDeleted);
 				return _queries;
 			}
 		}
@@ -147,7 +151,7 @@ namespace Zenvidex.Fenvolin.Reporter
 
 		#region Methods
 		// --------------------------------------------------------------------------------------
-		public bool Report(Zenvidex.Fenvolin.Base.IExtensibleApplication fenvolinApplication, string fileName)
+		public bool ExecuteReport(Zenvidex.Fenvolin.Base.IExtensibleApplication fenvolinApplication, string fileName)
 		{
 			// All three overloads funnel into ExecReport. They differ only in which source a
 			// "%currentquery%" data source falls back to: the caller's query, the caller's rows,
@@ -155,12 +159,12 @@ namespace Zenvidex.Fenvolin.Reporter
 			return ExecReport(fenvolinApplication, fileName, null, null);
 		}
 
-		public bool Report(Zenvidex.Fenvolin.Base.IExtensibleApplication fenvolinApplication, string fileName, SqlQuery sqlCurrentQuery)
+		public bool ExecuteReport(Zenvidex.Fenvolin.Base.IExtensibleApplication fenvolinApplication, string fileName, SqlQuery sqlCurrentQuery)
 		{
 			return ExecReport(fenvolinApplication, fileName, sqlCurrentQuery, null);
 		}
 
-		public bool Report(Zenvidex.Fenvolin.Base.IExtensibleApplication fenvolinApplication, string fileName, DataTable currentItems)
+		public bool ExecuteReport(Zenvidex.Fenvolin.Base.IExtensibleApplication fenvolinApplication, string fileName, DataTable currentItems)
 		{
 			return ExecReport(fenvolinApplication, fileName, null, currentItems);
 		}
@@ -173,7 +177,7 @@ namespace Zenvidex.Fenvolin.Reporter
 				// starts with fresh page-total cells and a fresh counter.
 				_counter = 0;
 				_cellsForBlankPagesTotal = new Zenvidex.Fenvolin.Reporter.OpenXml.CellList();
-				_progressBar = new Zenvidex.Fenvolin.Forms.ProgressInfo("Reporter", Zenvidex.Fenvolin.Forms.ProgressFormOptions.ShowCancelButton);
+				_progressBar = new Zenvidex.Fenvolin.Forms.ProgressInfo("Reporter", Zenvidex.Fenvolin.Forms.ProgressFormOptions.CancelButton);
 				try
 				{
 					_fenvolin = fenvolinApplication;
@@ -208,7 +212,7 @@ namespace Zenvidex.Fenvolin.Reporter
 		{
 			_progressBar.Theme = _fenvolin.Theme;
 
-			_queries = _fenvolin.Application.General.Queries(-1, CatalogOptions.IncludeDeleted);
+			_queries = null;
 
 			_progressBar.Text = Translate.Key("poluchenieopisaniyaotchetov");
 			_progressBar.Open();
@@ -737,7 +741,7 @@ namespace Zenvidex.Fenvolin.Reporter
 				#region Try to catch
 				try
 				{
-					if (form.ShowDialog() == PlugInFormShowResult.OK)
+					if (form.ShowDialog() == PlugInFormShowResult.Ok)
 					{
 					#region Getting Values
 					result = ((IReportParametersForm)form).GetParameterArray();
@@ -753,7 +757,7 @@ namespace Zenvidex.Fenvolin.Reporter
 				#endregion
 			}
 		
-			_progressBar = new ProgressInfo("Reporter", ProgressFormOptions.ShowCancelButton);
+			_progressBar = new ProgressInfo("Reporter", ProgressFormOptions.CancelButton);
 			_progressBar.Text = string.Format(Translate.Key("zapolnayustsyaOtchet"), _pageNumber.ToString());
 			_progressBar.Theme = _fenvolin.Theme;
 			_progressBar.Open();

@@ -524,7 +524,7 @@ namespace Zenvidex.Fenvolin.Reporter
                         bool changedBlank = false;
                         for (int i = 0; i < _groupBlank.Count; i++)
                         {
-                            if (_groupBlank[i].JumpCondition.Rule != Rule.NoRule && Tools.CheckCondition(_groupBlank[i].JumpCondition))
+                            if (_groupBlank[i].JumpCondition.Rule != Rule.None && Tools.CheckCondition(_groupBlank[i].JumpCondition))
                             {
                                 GroupRecord = _dataSourceRecord;
                                 // When the main blank is at record 0, its empty page is discarded.
@@ -560,7 +560,7 @@ namespace Zenvidex.Fenvolin.Reporter
                         // back to the main blank when ReturnCondition holds. The main blank then
                         // resumes at ReturnFormNumber, and the record is not treated as the first
                         // one.
-                        if (!changedBlank && !blank.Equals(_groupBlank.Blank) && blank.JumpCondition.Rule != Rule.NoRule && blank.ReturnCondition.Rule != Rule.NoRule)
+                        if (!changedBlank && !blank.Equals(_groupBlank.Blank) && blank.JumpCondition.Rule != Rule.None && blank.ReturnCondition.Rule != Rule.None)
                         {
                             if (Tools.CheckCondition(blank.ReturnCondition))
                             {
@@ -628,7 +628,7 @@ namespace Zenvidex.Fenvolin.Reporter
             // When the page-counter reset holds, every cell collected for the blank's page total
             // is given the number of pages counted so far. The list and the counter are then
             // cleared, before this page is counted.
-            if (blank.BlankPageCounterReset.Rule != Rule.NoRule && Tools.CheckCondition(blank.BlankPageCounterReset))
+            if (blank.BlankPageCounterReset.Rule != Rule.None && Tools.CheckCondition(blank.BlankPageCounterReset))
             {
                 for (int i = 0; i < blank.CellsForBlankPagesTotal.Count; i++)
                     blank.CellsForBlankPagesTotal[i].Value = blank.PageNumber.ToString();
@@ -651,7 +651,7 @@ namespace Zenvidex.Fenvolin.Reporter
             _insertEmptyForm = false;
             // An empty form is requested only on form 1. _insertEmptyForm later makes EndOffPage
             // keep the page even if no record was printed on it.
-            if (blank.CurFormNumber == 1 && blank.InsertEmptyFormCondition.Rule != Rule.NoRule)
+            if (blank.CurFormNumber == 1 && blank.InsertEmptyFormCondition.Rule != Rule.None)
             {
                 if (Tools.CheckCondition(blank.InsertEmptyFormCondition))
                     _insertEmptyForm = true;

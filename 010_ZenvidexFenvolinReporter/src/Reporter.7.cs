@@ -157,6 +157,12 @@ namespace Zenvidex.Fenvolin.Reporter
   [ComVisible(false)]
   sealed class ConstRpt
   {
+    public const string ATTRIBUTE_Name = "Name";
+    public const string ATTRIBUTE_ConnectionString = "ConnectionString";
+    /// <summary>
+    /// The single parameter name that asks for the values on a form.
+    /// </summary>
+    public const string PARAM_Form = "%formsquery%";
   }
 
   /// <summary>

@@ -16,6 +16,7 @@ using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Forms;
 using Zenvidex.Fenvolin.Reporter.Excel;
+using Range = Zenvidex.Fenvolin.Reporter.Excel.Range;
 
 
 namespace  Zenvidex.Fenvolin.Reporter
@@ -29,7 +30,7 @@ namespace  Zenvidex.Fenvolin.Reporter
 	{
 		private Zenvidex.Fenvolin.Reporter.Excel.Application _excelAppl;
 		private Zenvidex.Fenvolin.Reporter.Excel.Workbook _activeWorkbook;
-		private IExtensibleApplication _vogbit;
+		private IExtensibleApplication _fenvolin;
 		private Zenvidex.Fenvolin.Reporter.OpenXml.Workbook _workbook;
 		private int _counter;
 		private Zenvidex.Fenvolin.Reporter.OpenXml.CellList _cellsForBlankPagesTotal;
@@ -178,14 +179,14 @@ namespace  Zenvidex.Fenvolin.Reporter
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void CheckXmlData(IExtensibleApplication vogbitApplication, object exApp)
 		{
-			this._vogbit = vogbitApplication;
+			this._fenvolin = vogbitApplication;
 			this._excelAppl = new Zenvidex.Fenvolin.Reporter.Excel.Application(exApp);
 			this._activeWorkbook = this._excelAppl.ActiveWorkbook;
 			this._startSheetCount = this._activeWorkbook.Worksheets.Count;
 			// The progress window is a marquee with no step count; the finally block below closes
 			// it even when a sheet fails.
-			this._progressBar = new ProgressInfo("Check of data in \"XMLDataPointer\" ranges", ProgressFormOptions.Marquee);
-			this._progressBar.Theme = this._vogbit.Theme;
+			this._progressBar = new ProgressInfo("Check of data in \"XMLDataPointer\" ranges", ProgressFormOptions.Default);
+			this._progressBar.Theme = this._fenvolin.Theme;
 			this._progressBar.Text = (string)(Translate)"Key_0284";
 			this._progressBar.Open();
 			try

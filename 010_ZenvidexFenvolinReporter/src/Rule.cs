@@ -378,6 +378,11 @@ namespace Zenvidex.Fenvolin.Reporter
         /// </summary>
         Numeric = 700,
 
+        /// <summary>
+        /// End marker of the range Numeric..EndCurNode that a query parameter's rule may take
+        /// </summary>
+        EndCurNode = 701,
+
         #endregion
 
         #region 【类型 = 文本型】

@@ -13,7 +13,6 @@ using System.Data;
 using System.Runtime.InteropServices;
 
 using Zenvidex.Fenvolin.Data;
-using Zenvidex.Fenvolin.Forms.Data;
 
 namespace Zenvidex.Fenvolin.Reporter {
 	/// <summary>
@@ -24,6 +23,11 @@ namespace Zenvidex.Fenvolin.Reporter {
 	[global::System.Reflection.Obfuscation(Feature = "renaming", ApplyToMembers = true)]
 	#endregion
 	internal class Tools {
+
+		/// <summary>
+		/// Line break put between the parts of a message or a multi-row value.
+		/// </summary>
+		internal const string NewRowCode = "\n";
 
 		#region Имена ячеек, номера столбцов и строк
 

@@ -49,8 +49,7 @@ namespace DevExpress.XtraBars
         public BarShortcut(Keys key) { Key = key; }
         public BarShortcut(Shortcut shortcut) : this((Keys)shortcut) { }
         public Keys Key { get; }
-        public bool IsExist => Key != Keys.None;
-        public override string ToString() => IsExist ? new KeysConverter().ConvertToString(Key) : "";
+        public override string ToString() => Key != Keys.None ? new KeysConverter().ConvertToString(Key) : "";
     }
 
     public class BarItemImageOptions : ImageOptions { }
@@ -80,27 +79,28 @@ namespace DevExpress.XtraBars
         public int Id { get; set; } = -1;
         public string Name { get; set; } = "";
         public object Tag { get; set; }
-        public string Description { get; set; } = "";
         public string Caption { get => _caption; set { _caption = value ?? ""; Refresh(); } }
         public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
         public Image Glyph { get => ImageOptions.Image; set { ImageOptions.Image = value; Refresh(); } }
-        public Image LargeGlyph { get => ImageOptions.LargeImage; set { ImageOptions.LargeImage = value; Refresh(); } }
         public bool Enabled { get => _enabled; set { _enabled = value; Refresh(); } }
         public BarItemVisibility Visibility { get => _visibility; set { _visibility = value; Refresh(); } }
         public SuperToolTip SuperTip { get => _superTip; set { _superTip = value; Refresh(); } }
         public BarShortcut ItemShortcut { get => _shortcut; set { _shortcut = value ?? BarShortcut.Empty; Refresh(); } }
         public BarItemPaintStyle PaintStyle { get => _paintStyle; set { _paintStyle = value; Refresh(); } }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+        private int _width;
+        private BarItemLinkAlignment _alignment;
+        public virtual int Width { get => _width; set { _width = value; Refresh(); } }
+        public BarItemLinkAlignment Alignment { get => _alignment; set { _alignment = value; Refresh(); } }
         public BarManagerCategory Category { get; set; }
         public Guid CategoryGuid { get => Category?.Guid ?? Guid.Empty; set => Category = _manager?.Categories.FirstOrDefault(c => c.Guid == value); }
         /// <summary>The links that show this item, on every bar and menu.</summary>
-        public IEnumerable<BarItemLink> Links => Views.Select(v => v.Tag as BarItemLink).Where(l => l != null).Distinct();
+        internal IEnumerable<BarItemLink> Links => Views.Select(v => v.Tag as BarItemLink).Where(l => l != null).Distinct();
 
         public event ItemClickEventHandler ItemClick;
         public event ItemClickEventHandler ItemDoubleClick;
         public event ItemClickEventHandler ItemPress;
 
-        public void PerformClick() => OnClick(null);
         protected internal virtual void OnClick(BarItemLink link) => ItemClick?.Invoke(this, new ItemClickEventArgs(this, link));
         protected internal virtual void OnPress(BarItemLink link) => ItemPress?.Invoke(this, new ItemClickEventArgs(this, link));
         protected internal virtual void OnDoubleClick(BarItemLink link) => ItemDoubleClick?.Invoke(this, new ItemClickEventArgs(this, link));
@@ -119,6 +119,7 @@ namespace DevExpress.XtraBars
             v.ToolTipText = _superTip?.ToString() ?? "";
             if (Appearance.Options.UseBackColor) v.BackColor = Appearance.BackColor;
             if (Appearance.Options.UseForeColor) v.ForeColor = Appearance.ForeColor;
+            v.Alignment = _alignment == BarItemLinkAlignment.Right ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
             if (v is ToolStripMenuItem m) m.ShortcutKeyDisplayString = _shortcut.ToString();
         }
 
@@ -153,8 +154,7 @@ namespace DevExpress.XtraBars
         public BarButtonStyle ButtonStyle { get; set; }
         public bool ActAsDropDown { get; set; }
         public PopupMenu DropDownControl { get; set; }
-        public bool Down { get => _down; set { if (_down == value) return; _down = value; Refresh(); DownChanged?.Invoke(this, new ItemClickEventArgs(this, null)); } }
-        public event ItemClickEventHandler DownChanged;
+        public bool Down { get => _down; set { _down = value; Refresh(); } }
         protected internal override void OnClick(BarItemLink link)
         {
             if (ButtonStyle == BarButtonStyle.Check || ButtonStyle == BarButtonStyle.CheckDropDown) Down = !Down;
@@ -174,37 +174,22 @@ namespace DevExpress.XtraBars
         }
     }
 
-    public class BarCheckItem : BarItem
-    {
-        private bool _checked;
-        public BarCheckItem() { }
-        public BarCheckItem(BarManager manager, bool check) : base(manager) { _checked = check; }
-        public bool Checked { get => _checked; set { if (_checked == value) return; _checked = value; Refresh(); CheckedChanged?.Invoke(this, new ItemClickEventArgs(this, null)); } }
-        public event ItemClickEventHandler CheckedChanged;
-        protected internal override void OnClick(BarItemLink link) { Checked = !Checked; base.OnClick(link); }
-        protected internal override void UpdateView(ToolStripItem v) { base.UpdateView(v); ((ToolStripMenuItem)v).Checked = _checked; }
-    }
-
     /// <summary>A text item; on a status bar it shows as a status label.</summary>
     public class BarStaticItem : BarItem
     {
-        private int _width;
         public BarStaticItem() { }
         public BarStaticItemSize AutoSize { get; set; } = BarStaticItemSize.Content;
-        public int Width { get => _width; set { _width = value; Refresh(); } }
         public BorderStyles Border { get; set; }
-        public BarItemLinkAlignment Alignment { get; set; }
         public StringAlignment TextAlignment { get; set; } = StringAlignment.Near;
-        public Size Size => Views.FirstOrDefault()?.Size ?? new Size(_width, 0);
+        public Size Size => Views.FirstOrDefault()?.Size ?? new Size(Width, 0);
         protected override ToolStripItem CreateView() => new ToolStripStatusLabel();
         protected internal override void UpdateView(ToolStripItem v)
         {
             base.UpdateView(v);
-            v.Alignment = Alignment == BarItemLinkAlignment.Right ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
             ((ToolStripStatusLabel)v).BorderSides = Border == BorderStyles.NoBorder ? ToolStripStatusLabelBorderSides.None : ToolStripStatusLabelBorderSides.All;
             ((ToolStripStatusLabel)v).Spring = AutoSize == BarStaticItemSize.Spring;
-            v.AutoSize = AutoSize != BarStaticItemSize.None || _width <= 0;
-            if (!v.AutoSize) v.Width = _width;
+            v.AutoSize = AutoSize != BarStaticItemSize.None || Width <= 0;
+            if (!v.AutoSize) v.Width = Width;
         }
     }
 
@@ -213,58 +198,63 @@ namespace DevExpress.XtraBars
     {
         private object _editValue;
         private RepositoryItem _edit;
-        private int _width = 100, _editHeight = -1;
-        public BarEditItem() { }
-        public BarEditItem(BarManager manager) : base(manager) { }
-        public BarEditItem(BarManager manager, RepositoryItem edit) : base(manager) { _edit = edit; }
-        public RepositoryItem Edit { get => _edit; set { _edit = value; foreach (var v in Views.OfType<ToolStripControlHost>()) SetEditor(v); Refresh(); } }
+        private int _editHeight = -1;
+        public BarEditItem() { Width = 100; }
+        public BarEditItem(BarManager manager) : base(manager) { Width = 100; }
+        public BarEditItem(BarManager manager, RepositoryItem edit) : this(manager) { _edit = edit; }
+        public RepositoryItem Edit { get => _edit; set { _edit = value; foreach (var v in Views.OfType<EditHost>()) SetEditor(v); Refresh(); } }
         public object EditValue { get => _editValue; set { if (Equals(_editValue, value)) return; _editValue = value; Refresh(); EditValueChanged?.Invoke(this, EventArgs.Empty); } }
-        public int Width { get => _width; set { _width = value; Refresh(); } }
-        public int EditWidth { get => _width; set => Width = value; }
         public int EditHeight { get => _editHeight; set { _editHeight = value; Refresh(); } }
         public bool AutoFillWidth { get; set; }
         public bool AutoHideEdit { get; set; } = true;
         public bool CanOpenEdit { get; set; } = true;
         public BorderStyles Border { get; set; }
-        public BarItemLinkAlignment Alignment { get; set; }
         public event EventHandler EditValueChanged;
 
+        /// <summary>The view: a panel with the caption (and glyph) on the left and the editor filling the rest.</summary>
         private sealed class EditHost : ToolStripControlHost
         {
-            public EditHost() : base(new Panel { Height = 20 }) { }
+            public readonly Label Caption = new Label { Dock = DockStyle.Left, AutoSize = true, TextAlign = ContentAlignment.MiddleLeft, ImageAlign = ContentAlignment.MiddleLeft };
+            public EditHost() : base(new Panel { Height = 20 }) { Control.Controls.Add(Caption); }
+            public BaseEdit Editor;
         }
         protected override ToolStripItem CreateView() { var h = new EditHost(); SetEditor(h); return h; }
-        private void SetEditor(ToolStripControlHost h)
+        private void SetEditor(EditHost h)
         {
-            var p = (Panel)h.Control;
-            foreach (Control c in p.Controls.Cast<Control>().ToArray()) c.Dispose();
+            h.Editor?.Dispose();
+            h.Editor = null;
+            h.Caption.Click += (s, e) => OnClick(h.Tag as BarItemLink);
+            h.Caption.DoubleClick += (s, e) => OnDoubleClick(h.Tag as BarItemLink);
             if (_edit == null) return;
-            var edit = _edit.CreateEditor();
+            var edit = h.Editor = _edit.CreateEditor();
             edit.Dock = DockStyle.Fill;
-            edit.Enabled = CanOpenEdit;
             edit.EditValue = _editValue;
             edit.EditValueChanged += (s, e) => EditValue = edit.EditValue;
             edit.Click += (s, e) => OnClick(h.Tag as BarItemLink);
             edit.DoubleClick += (s, e) => OnDoubleClick(h.Tag as BarItemLink);
-            p.Controls.Add(edit);
+            h.Control.Controls.Add(edit);
+            edit.BringToFront();
         }
         protected internal override void UpdateView(ToolStripItem v)
         {
             base.UpdateView(v);
-            var p = (Panel)((ToolStripControlHost)v).Control;
-            v.Alignment = Alignment == BarItemLinkAlignment.Right ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
+            var h = (EditHost)v;
+            h.Caption.Text = PaintStyle == BarItemPaintStyle.Standard && h.Editor != null ? "" : Caption;
+            h.Caption.Image = PaintStyle == BarItemPaintStyle.Caption ? null : Glyph;
+            h.Caption.Visible = h.Caption.Text != "" || h.Caption.Image != null;
+            h.Caption.ForeColor = Appearance.Options.UseForeColor ? Appearance.ForeColor : SystemColors.ControlText;
+            h.Control.BackColor = Appearance.Options.UseBackColor ? Appearance.BackColor : SystemColors.Control;
+            ((Panel)h.Control).BorderStyle = Border == BorderStyles.NoBorder ? BorderStyle.None : BorderStyle.FixedSingle;
             v.AutoSize = false;
-            v.Size = new Size(_width > 0 ? _width : 100, _editHeight > 0 ? Math.Max(_editHeight, 5) : 20);
-            p.BorderStyle = Border == BorderStyles.NoBorder ? BorderStyle.None : BorderStyle.FixedSingle;
-            if (p.Controls.Count == 1 && p.Controls[0] is BaseEdit e && !Equals(e.EditValue, _editValue)) e.EditValue = _editValue;
-            if (p.Controls.Count == 0) { p.Text = Caption; p.BackgroundImage = Glyph; }
+            v.Size = new Size(Width > 0 ? Width : h.Editor == null ? h.Caption.PreferredWidth + 4 : 100, _editHeight > 0 ? Math.Max(_editHeight, 5) : 20);
+            if (h.Editor != null && !Equals(h.Editor.EditValue, _editValue)) h.Editor.EditValue = _editValue;
         }
     }
 
     /// <summary>A submenu: its links show in the drop-down of each of its views.</summary>
     public class BarSubItem : BarItem
     {
-        public BarSubItem() { ItemLinks = new BarItemLinkCollection(this); ItemLinks.Changed += () => { foreach (var v in Views.OfType<ToolStripMenuItem>()) ItemLinks.Fill(v.DropDownItems); }; }
+        public BarSubItem() { ItemLinks = new BarItemLinkCollection(); ItemLinks.Changed += () => { foreach (var v in Views.OfType<ToolStripMenuItem>()) ItemLinks.Fill(v.DropDownItems); }; }
         public BarSubItem(BarManager manager, string caption) : this() { Manager = manager; Caption = caption; }
         public BarItemLinkCollection ItemLinks { get; }
         public event EventHandler Popup;
@@ -272,7 +262,6 @@ namespace DevExpress.XtraBars
         public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
         public BarItemLink InsertItem(BarItemLink beforeLink, BarItem item) => ItemLinks.Insert(beforeLink, item);
         public void RemoveLink(BarItemLink link) => ItemLinks.Remove(link);
-        public void ClearLinks() => ItemLinks.Clear();
         protected override ToolStripItem CreateView()
         {
             var m = new ToolStripMenuItem();
@@ -290,31 +279,26 @@ namespace DevExpress.XtraBars
         private bool _beginGroup, _visible = true;
         internal BarItemLink(BarItemLinkCollection links, BarItem item) { Links = links; Item = item; }
         public BarItem Item { get; }
-        public BarItemLinkCollection Links { get; internal set; }
-        public object Data { get; set; }
-        public string Caption => Item.Caption;
+        internal BarItemLinkCollection Links { get; set; }
         public bool BeginGroup { get => _beginGroup; set { if (_beginGroup == value) return; _beginGroup = value; Links?.OnChanged(); } }
         public bool Visible { get => _visible; set { _visible = value; Item.Refresh(); } }
         /// <summary>The view currently showing this link, if any.</summary>
-        public ToolStripItem View => Item.Views.LastOrDefault(v => v.Tag == this);
-        public Rectangle ScreenBounds { get { var v = View; return v?.Owner == null ? Rectangle.Empty : v.Owner.RectangleToScreen(v.Bounds); } }
+        internal ToolStripItem View => Item.Views.LastOrDefault(v => v.Tag == this);
     }
 
     /// <summary>The links of a bar, menu, submenu or ribbon group, in display order.</summary>
     public class BarItemLinkCollection : IEnumerable<BarItemLink>
     {
         private readonly List<BarItemLink> _list = new List<BarItemLink>();
-        public BarItemLinkCollection(object owner) { Owner = owner; }
-        public object Owner { get; }
+        internal BarItemLinkCollection() { }
         internal event System.Action Changed;
         internal void OnChanged() => Changed?.Invoke();
         public int Count => _list.Count;
         public BarItemLink this[int index] => _list[index];
         public BarItemLink Add(BarItem item) => Insert(_list.Count, item);
         public BarItemLink Add(BarItem item, bool beginGroup) { var l = Add(item); l.BeginGroup = beginGroup; return l; }
-        public void AddRange(BarItem[] items) { foreach (var i in items) Add(i); }
         public BarItemLink Insert(BarItemLink beforeLink, BarItem item) { var i = _list.IndexOf(beforeLink); return Insert(i < 0 ? _list.Count : i, item); }
-        public BarItemLink Insert(int index, BarItem item)
+        private BarItemLink Insert(int index, BarItem item)
         {
             var link = new BarItemLink(this, item);
             _list.Insert(index, link);
@@ -322,11 +306,7 @@ namespace DevExpress.XtraBars
             return link;
         }
         public void Remove(BarItemLink link) { if (_list.Remove(link)) { link.Links = null; OnChanged(); } }
-        public void Remove(BarItem item) { foreach (var l in _list.Where(l => l.Item == item).ToArray()) Remove(l); }
-        public void RemoveAt(int index) => Remove(_list[index]);
         public void Clear() { _list.Clear(); OnChanged(); }
-        public int IndexOf(BarItemLink link) => _list.IndexOf(link);
-        public bool Contains(BarItemLink link) => _list.Contains(link);
         public IEnumerator<BarItemLink> GetEnumerator() => _list.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => _list.GetEnumerator();
 
@@ -353,7 +333,6 @@ namespace DevExpress.XtraBars
         public string Name { get; set; }
         public Guid Guid { get; set; }
         public bool Visible { get; set; } = true;
-        public string Caption => Name;
         internal IList<BarManagerCategory> Owner;
         internal Func<IEnumerable<BarItem>> AllItems = () => Enumerable.Empty<BarItem>();
         public int Index => Owner?.IndexOf(this) ?? -1;
@@ -368,8 +347,6 @@ namespace DevExpress.XtraBars
         private readonly Func<IEnumerable<BarItem>> _items;
         public BarManagerCategoryCollection(Func<IEnumerable<BarItem>> items) { _items = items; }
         public void AddRange(BarManagerCategory[] categories) { foreach (var c in categories) Add(c); }
-        public BarManagerCategory this[string name] => this.FirstOrDefault(c => c.Name == name);
-        public BarManagerCategory this[Guid guid] => this.FirstOrDefault(c => c.Guid == guid);
         protected override void InsertItem(int index, BarManagerCategory item)
         {
             base.InsertItem(index, item);
@@ -382,8 +359,7 @@ namespace DevExpress.XtraBars
         private readonly BarManager _manager;
         internal BarItems(BarManager manager) { _manager = manager; }
         public void AddRange(BarItem[] items) { foreach (var i in items) Add(i); }
-        public BarItem FindById(int id) => this.FirstOrDefault(i => i.Id == id);
-        public BarItem this[string name] => this.FirstOrDefault(i => i.Name == name);
+        internal BarItem FindById(int id) => this.FirstOrDefault(i => i.Id == id);
         protected override void InsertItem(int index, BarItem item)
         {
             if (item == null || Contains(item)) return;
@@ -391,23 +367,22 @@ namespace DevExpress.XtraBars
             item.SetManager(_manager);
             if (_manager != null && item.Id < 0) item.Id = _manager.MaxItemId++;
         }
+        /// <summary>An item leaving the manager leaves every bar and menu too.</summary>
         protected override void RemoveItem(int index)
         {
             var item = this[index];
             base.RemoveItem(index);
             item.SetManager(null);
+            foreach (var link in item.Links.ToArray()) link.Links?.Remove(link);
         }
+        protected override void ClearItems() { while (Count > 0) RemoveItem(Count - 1); }
     }
 
     public class BarOptions
     {
         internal System.Action Changed;
-        private bool _drawSizeGrip, _useWholeRow, _multiLine;
+        private bool _drawSizeGrip;
         public bool DrawSizeGrip { get => _drawSizeGrip; set { _drawSizeGrip = value; Changed?.Invoke(); } }
-        public bool UseWholeRow { get => _useWholeRow; set { _useWholeRow = value; Changed?.Invoke(); } }
-        public bool MultiLine { get => _multiLine; set { _multiLine = value; Changed?.Invoke(); } }
-        public bool AllowQuickCustomization { get; set; } = true;
-        public bool DrawDragBorder { get; set; } = true;
     }
 
     /// <summary>A toolbar, main menu or status bar of a BarManager, shown as a ToolStrip docked on the manager's form.</summary>
@@ -415,23 +390,19 @@ namespace DevExpress.XtraBars
     {
         private bool _visible = true;
         private BarDockStyle _dockStyle = BarDockStyle.Top;
-        public Bar() { ItemLinks = new BarItemLinkCollection(this); ItemLinks.Changed += () => ItemLinks.Fill(Strip.Items); OptionsBar.Changed = ApplyOptions; }
-        public Bar(BarManager manager) : this(manager, "") { }
+        public Bar() { ItemLinks = new BarItemLinkCollection(); ItemLinks.Changed += () => ItemLinks.Fill(Strip.Items); OptionsBar.Changed = ApplyOptions; }
         public Bar(BarManager manager, string name) : this() { BarName = name; Text = name; manager?.Bars.Add(this); }
         public BarManager Manager { get; internal set; }
-        public ToolStrip Strip { get; } = new ToolStrip { Stretch = true };
-        public string BarName { get; set; } = "";
+        internal ToolStrip Strip { get; } = new ToolStrip { Stretch = true };
+        internal string BarName { get; set; } = "";
         public string Text { get => Strip.Text; set => Strip.Text = value; }
         public BarItemLinkCollection ItemLinks { get; }
         public BarOptions OptionsBar { get; } = new BarOptions();
         public BarCanDockStyle CanDockStyle { get; set; } = BarCanDockStyle.All;
-        public int Index => Manager?.Bars.IndexOf(this) ?? -1;
         public bool Visible { get => _visible; set { _visible = value; Strip.Visible = value; } }
         public BarDockStyle DockStyle { get => _dockStyle; set { _dockStyle = value; Place(); } }
         public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
         public BarItemLink InsertItem(BarItemLink beforeLink, BarItem item) => ItemLinks.Insert(beforeLink, item);
-        public void RemoveLink(BarItemLink link) => ItemLinks.Remove(link);
-        public void ClearLinks() => ItemLinks.Clear();
         private void ApplyOptions() { Strip.GripStyle = ToolStripGripStyle.Hidden; if (Strip is StatusStrip s) s.SizingGrip = OptionsBar.DrawSizeGrip; }
 
         /// <summary>Docks the strip on the manager's form at the bar's side.</summary>
@@ -453,7 +424,6 @@ namespace DevExpress.XtraBars
     {
         private readonly BarManager _manager;
         internal Bars(BarManager manager) { _manager = manager; }
-        public Bar this[string name] => this.FirstOrDefault(b => b.BarName == name);
         protected override void InsertItem(int index, Bar bar) { base.InsertItem(index, bar); bar.Manager = _manager; bar.Place(); }
         protected override void RemoveItem(int index)
         {
@@ -469,7 +439,6 @@ namespace DevExpress.XtraBars
     public class BarAndDockingControllerPropertiesBar
     {
         public bool AllowLinkLighting { get; set; } = true;
-        public bool LargeIcons { get; set; }
     }
 
     /// <summary>Look-and-feel settings shared by bar managers, ribbons and dock managers.</summary>
@@ -496,7 +465,7 @@ namespace DevExpress.XtraBars
     {
         private readonly ContextMenuStrip _strip = new ContextMenuStrip();
         private BarManager _manager;
-        public PopupMenu() { ItemLinks = new BarItemLinkCollection(this); ItemLinks.Changed += () => ItemLinks.Fill(_strip.Items);
+        public PopupMenu() { ItemLinks = new BarItemLinkCollection(); ItemLinks.Changed += () => ItemLinks.Fill(_strip.Items);
             _strip.Opened += (s, e) => Popup?.Invoke(this, EventArgs.Empty); _strip.Closed += (s, e) => CloseUp?.Invoke(this, EventArgs.Empty); }
         public PopupMenu(IContainer container) : this() { container?.Add(this); }
         public PopupMenu(BarManager manager) : this() { Manager = manager; }
@@ -504,28 +473,21 @@ namespace DevExpress.XtraBars
         public BarManager Manager { get => _manager ?? Ribbon?.Manager; set => _manager = value; }
         public Ribbon.RibbonControl Ribbon { get; set; }
         public MenuDrawMode MenuDrawMode { get; set; }
-        public int MinWidth { get; set; }
         public BarItemLinkCollection ItemLinks { get; }
-        public bool Visible => _strip.Visible;
-        public ContextMenuStrip Strip => _strip;
         public event CancelEventHandler BeforePopup;
         public event EventHandler Popup;
         public event EventHandler CloseUp;
         public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
-        public void AddItems(BarItem[] items) => ItemLinks.AddRange(items);
         public BarItemLink InsertItem(BarItemLink beforeLink, BarItem item) => ItemLinks.Insert(beforeLink, item);
         public void RemoveLink(BarItemLink link) => ItemLinks.Remove(link);
         public void ClearLinks() => ItemLinks.Clear();
-        public void ShowPopup(Point screenPoint) => ShowPopup(Manager, screenPoint);
-        public void ShowPopup(BarManager manager, Point screenPoint)
+        public void ShowPopup(Point screenPoint)
         {
             var e = new CancelEventArgs();
             BeforePopup?.Invoke(this, e);
             if (e.Cancel) return;
-            _strip.MinimumSize = new Size(MinWidth, 0);
             _strip.Show(screenPoint);
         }
-        public void HidePopup() => _strip.Close();
         public void BeginInit() { }
         public void EndInit() { }
         protected override void Dispose(bool disposing) { if (disposing) _strip.Dispose(); base.Dispose(disposing); }
@@ -536,7 +498,7 @@ namespace DevExpress.XtraBars
     public class BarManager : Component, ISupportInitialize
     {
         private Control _form;
-        private Bar _mainMenu, _statusBar;
+        private Bar _statusBar;
         public BarManager() { Bars = new Bars(this); Items = new BarItems(this); Categories = new BarManagerCategoryCollection(() => Items); }
         public BarManager(IContainer container) : this() { container?.Add(this); }
         public Bars Bars { get; }
@@ -545,27 +507,31 @@ namespace DevExpress.XtraBars
         public int MaxItemId { get; set; }
         public string LayoutVersion { get; set; } = "";
         public BarAndDockingController Controller { get; set; }
+        public ToolTipController ToolTipController { get; set; }
         public object Images { get; set; }
-        public object LargeImages { get; set; }
-        public bool AllowCustomization { get; set; } = true;
-        public bool AllowQuickCustomization { get; set; } = true;
-        public bool AllowShowToolbarsPopup { get; set; } = true;
         public Control Form { get => _form; set { _form = value; foreach (var b in Bars) b.Place(); } }
-        public Bar MainMenu { get => _mainMenu; set { _mainMenu = value; if (value != null) value.OptionsBar.UseWholeRow = true; } }
-        public Bar StatusBar
-        {
-            get => _statusBar;
-            set { _statusBar = value; if (value != null) { value.DockStyle = BarDockStyle.Bottom; value.OptionsBar.UseWholeRow = true; } }
-        }
+        public Bar MainMenu { get; set; }
+        public Bar StatusBar { get => _statusBar; set { _statusBar = value; if (value != null) value.DockStyle = BarDockStyle.Bottom; } }
         public event ShortcutItemClickEventHandler ShortcutItemClick;
         public event LayoutAllowEventHandler BeforeLoadLayout;
-        public event LayoutUpgradeEventHandler LayoutUpgrade;
 
         public BarAndDockingController GetController() => Controller ?? (Controller = new BarAndDockingController());
+        /// <summary>Opens the Customize dialog listing this manager's toolbars, categories and commands.</summary>
+        public void Customize()
+        {
+            using (var form = new Form { Text = "Customize", FormBorderStyle = FormBorderStyle.SizableToolWindow, StartPosition = FormStartPosition.CenterParent, ShowInTaskbar = false })
+            {
+                var control = new Customization.CustomizationControl { Dock = DockStyle.Fill };
+                control.Bind(this);
+                form.ClientSize = control.Size;
+                form.Controls.Add(control);
+                form.ShowDialog(Form?.FindForm());
+            }
+        }
         public void BeginInit() { }
         public void EndInit() { }
-        public void BeginUpdate() { }
-        public void EndUpdate() { }
+        public void BeginUpdate() => _form?.SuspendLayout();
+        public void EndUpdate() => _form?.ResumeLayout();
 
         public void SaveLayoutToStream(Stream stream) => SaveToStream(stream);
         public void RestoreLayoutFromStream(Stream stream) => RestoreFromStream(stream);
@@ -590,13 +556,12 @@ namespace DevExpress.XtraBars
             var e = new LayoutAllowEventArgs(version);
             BeforeLoadLayout?.Invoke(this, e);
             if (!e.Allow) return;
-            if (version != (LayoutVersion ?? "")) LayoutUpgrade?.Invoke(this, new LayoutUpgradeEventArgs(version));
             for (int n = r.ReadInt32(), i = 0; i < n; i++)
             {
                 string name = r.ReadString(); bool visible = r.ReadBoolean(); var dock = (BarDockStyle)r.ReadInt32();
                 var links = new List<(int id, bool group, bool visible)>();
                 for (int m = r.ReadInt32(), j = 0; j < m; j++) links.Add((r.ReadInt32(), r.ReadBoolean(), r.ReadBoolean()));
-                var bar = Bars[name] ?? (i < Bars.Count ? Bars[i] : null);
+                var bar = Bars.FirstOrDefault(b => b.BarName == name) ?? (i < Bars.Count ? Bars[i] : null);
                 if (bar == null) continue;
                 bar.Visible = visible; bar.DockStyle = dock;
                 if (links.Any(l => Items.FindById(l.id) == null)) continue;

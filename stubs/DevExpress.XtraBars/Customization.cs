@@ -49,6 +49,19 @@ namespace DevExpress.XtraBars.Customization
             Controls.Add(btClose);
             Size = new Size(420, 360);
         }
+
+        /// <summary>Lists the manager's toolbars and categories; picking a category lists its commands; Close closes the dialog.</summary>
+        internal void Bind(BarManager manager)
+        {
+            foreach (var bar in manager.Bars) toolBarsList.Items.Add(bar.Text);
+            foreach (var category in manager.Categories) if (category != null) lbCategories.Items.Add(category);
+            lbCategories.SelectedIndexChanged += (s, e) =>
+            {
+                lbCommands.Items.Clear();
+                if (lbCategories.SelectedItem is BarManagerCategory c) for (var i = 0; i < c.GetItemCount(); i++) lbCommands.Items.Add(c.GetItem(i));
+            };
+            btClose.Click += (s, e) => FindForm()?.Close();
+        }
     }
 }
 

@@ -30,17 +30,10 @@ namespace DevExpress.XtraBars.Docking
         public DockPanel Panel { get; }
     }
     public delegate void DockPanelEventHandler(object sender, DockPanelEventArgs e);
-    public class DockPanelCancelEventArgs : DockPanelEventArgs
-    {
-        public DockPanelCancelEventArgs(DockPanel panel) : base(panel) { }
-        public bool Cancel { get; set; }
-    }
-    public delegate void DockPanelCancelEventHandler(object sender, DockPanelCancelEventArgs e);
     public class VisibilityChangedEventArgs : DockPanelEventArgs
     {
-        public VisibilityChangedEventArgs(DockPanel panel, DockVisibility visibility, DockVisibility oldVisibility) : base(panel) { Visibility = visibility; OldVisibility = oldVisibility; }
+        public VisibilityChangedEventArgs(DockPanel panel, DockVisibility visibility) : base(panel) { Visibility = visibility; }
         public DockVisibility Visibility { get; }
-        public DockVisibility OldVisibility { get; }
     }
     public delegate void VisibilityChangedEventHandler(object sender, VisibilityChangedEventArgs e);
     public class PopupMenuShowingEventArgs : EventArgs
@@ -54,24 +47,19 @@ namespace DevExpress.XtraBars.Docking
 
     public class DockPanelOptions
     {
-        public bool AllowDockLeft { get; set; } = true;
         public bool AllowDockRight { get; set; } = true;
         public bool AllowDockTop { get; set; } = true;
         public bool AllowDockBottom { get; set; } = true;
         public bool AllowDockFill { get; set; } = true;
-        public bool AllowDockAsTabbedDocument { get; set; } = true;
         public bool AllowFloating { get; set; } = true;
         public bool FloatOnDblClick { get; set; } = true;
         public bool ShowCloseButton { get; set; } = true;
         public bool ShowMaximizeButton { get; set; } = true;
-        public bool ShowAutoHideButton { get; set; } = true;
     }
 
     public class DockingOptions
     {
         public HidePanelsImmediatelyMode HidePanelsImmediately { get; set; }
-        public bool ShowCloseButton { get; set; } = true;
-        public bool FloatOnDblClick { get; set; } = true;
     }
 
     /// <summary>The area of a dock panel that holds its content.</summary>
@@ -111,8 +99,6 @@ namespace DevExpress.XtraBars.Docking
         internal DockPanelCollection(System.Action<DockPanel> added = null) { _added = added; }
         public int Count => _list.Count;
         public DockPanel this[int index] => _list[index];
-        public DockPanel this[Guid id] => _list.FirstOrDefault(p => p.ID == id);
-        public DockPanel this[string name] => _list.FirstOrDefault(p => p.Name == name);
         public bool Contains(DockPanel panel) => _list.Contains(panel);
         public int IndexOf(DockPanel panel) => _list.IndexOf(panel);
         public void Add(DockPanel panel) { if (panel != null && !_list.Contains(panel)) { _list.Add(panel); _added?.Invoke(panel); } }
@@ -159,19 +145,21 @@ namespace DevExpress.XtraBars.Docking
         public ControlContainer ControlContainer { get; private set; }
         public FloatForm FloatForm { get; private set; }
         public Point FloatLocation { get; set; }
-        public Size FloatSize { get; set; } = new Size(300, 300);
+        internal Size FloatSize { get; set; } = new Size(300, 300);
         public int ImageIndex { get; set; } = -1;
+        /// <summary>The side and position the panel goes back to when shown again.</summary>
+        public DockingStyle SavedDock { get; set; }
+        public int SavedIndex { get; set; }
         public TabsPosition TabsPosition { get => _tabsPosition; set { _tabsPosition = value; if (_tabs != null) _tabs.Dock = TabsDock; } }
         public string TabText { get => _tabText ?? Text; set { _tabText = value; ParentPanel?.UpdateTabs(); } }
         /// <summary>The container panel this panel is a tab of.</summary>
         public DockPanel ParentPanel => Parent as DockPanel;
-        public bool IsTab => ParentPanel != null;
+        internal bool IsTab => ParentPanel != null;
         internal bool IsContainer => _tabs != null;
         internal IEnumerable<DockPanel> Members => Controls.OfType<DockPanel>();
-        public int Count => Members.Count();
-        public DockPanel ActiveChild { get; private set; }
+        internal int Count => Members.Count();
+        private DockPanel ActiveChild { get; set; }
 
-        public event DockPanelCancelEventHandler ClosingPanel;
         public event DockPanelEventHandler ClosedPanel;
         public event VisibilityChangedEventHandler VisibilityChanged;
 
@@ -196,24 +184,19 @@ namespace DevExpress.XtraBars.Docking
             set
             {
                 if (_visibility == value) return;
-                var old = _visibility;
                 _visibility = value;
                 ApplyVisibility();
-                VisibilityChanged?.Invoke(this, new VisibilityChangedEventArgs(this, value, old));
+                VisibilityChanged?.Invoke(this, new VisibilityChangedEventArgs(this, value));
             }
         }
 
         public new void Show() => Visibility = DockVisibility.Visible;
         public new void Hide() => Visibility = DockVisibility.Hidden;
-        /// <summary>Raises ClosingPanel; unless cancelled hides the panel and raises ClosedPanel.</summary>
+        /// <summary>Hides the panel and raises ClosedPanel.</summary>
         public void Close()
         {
-            var e = new DockPanelCancelEventArgs(this);
-            ClosingPanel?.Invoke(this, e);
-            if (e.Cancel) return;
             Visibility = DockVisibility.Hidden;
             ClosedPanel?.Invoke(this, new DockPanelEventArgs(this));
-            _manager?.OnClosedPanel(this);
         }
         public void MakeFloat() => MakeFloat(FloatLocation);
         public void MakeFloat(Point location)
@@ -232,10 +215,6 @@ namespace DevExpress.XtraBars.Docking
             FloatForm.Controls.Add(this);
             ApplyVisibility();
         }
-        public void DockTo(DockingStyle dock) => Dock = dock;
-        public void DockTo(DockPanel panel) => DockAsTab(panel);
-        public void DockTop() => Dock = DockingStyle.Top;
-        public void Restore() => Show();
 
         /// <summary>Makes this panel a tab next to the target: both go into one container panel that takes the target's place.</summary>
         public DockPanel DockAsTab(DockPanel target)
@@ -287,6 +266,8 @@ namespace DevExpress.XtraBars.Docking
         {
             if (_tabs == null) return;
             foreach (var b in _tabs.Items.Cast<ToolStripItem>().ToArray()) b.Dispose();
+            if (ActiveChild == null || ActiveChild._visibility == DockVisibility.Hidden)
+                ActiveChild = Members.LastOrDefault(m => m._visibility != DockVisibility.Hidden) ?? ActiveChild;
             foreach (var m in Members.Where(m => m._visibility != DockVisibility.Hidden))
             {
                 var member = m;
@@ -319,7 +300,10 @@ namespace DevExpress.XtraBars.Docking
         {
             var f = FloatForm;
             FloatForm = null;
-            f?.Dispose();
+            if (f == null) return;
+            // Deferred when possible: this may run inside the float form's own FormClosing.
+            f.Hide();
+            if (f.IsHandleCreated) f.BeginInvoke(new MethodInvoker(f.Dispose)); else f.Dispose();
         }
         private void ApplyVisibility()
         {
@@ -330,6 +314,7 @@ namespace DevExpress.XtraBars.Docking
                 if (visible && !FloatForm.Visible) FloatForm.Show();
                 else if (!visible && FloatForm.Visible) FloatForm.Hide();
             }
+            if (visible && ParentPanel != null) ParentPanel.ActiveChild = this;
             ParentPanel?.UpdateTabs();
         }
 
@@ -370,8 +355,6 @@ namespace DevExpress.XtraBars.Docking
         public object Images { get; set; }
         public DockPanel ActivePanel { get; set; }
         public event PopupMenuShowingEventHandler PopupMenuShowing;
-        public event DockPanelEventHandler ClosedPanel;
-        public event DockPanelEventHandler RegisterDockPanel;
 
         public BarAndDockingController GetController() => Controller ?? (Controller = new BarAndDockingController());
         public void BeginInit() { }
@@ -385,7 +368,6 @@ namespace DevExpress.XtraBars.Docking
             panel.DockManager = this;
             if (Panels.Contains(panel)) return;
             Panels.Add(panel);
-            RegisterDockPanel?.Invoke(this, new DockPanelEventArgs(panel));
         }
         /// <summary>Adds a panel docked at a side of the form.</summary>
         public DockPanel AddPanel(DockingStyle dock)
@@ -420,8 +402,6 @@ namespace DevExpress.XtraBars.Docking
             panel.Dispose();
             if (container != null && container.Count == 0) RemovePanel(container);
         }
-
-        internal void OnClosedPanel(DockPanel panel) => ClosedPanel?.Invoke(this, new DockPanelEventArgs(panel));
 
         /// <summary>Keeps docked panels outside the form's fill content, and the ribbon, bars and status bar outside the panels.</summary>
         internal void Arrange(DockPanel panel)

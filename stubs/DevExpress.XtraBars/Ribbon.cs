@@ -17,7 +17,6 @@ namespace DevExpress.XtraBars.Ribbon
     public enum RibbonQuickAccessToolbarLocation { Default, Above, Below, Hidden }
     public enum RibbonControlColorScheme { Default, Yellow, Blue, Orange, Green, Red, Purple }
     public enum CommandLayout { Default, Classic, Simplified }
-    public enum ShowPageHeadersMode { Default, Show, Hide, ShowOnMultiplePages }
 
     /// <summary>A tab of the ribbon; its groups show side by side on its tab page.</summary>
     public class RibbonPage : Component
@@ -26,11 +25,9 @@ namespace DevExpress.XtraBars.Ribbon
         internal readonly TabPage Tab = new TabPage();
         internal readonly FlowLayoutPanel Panel = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, AutoScroll = true };
         public RibbonPage() { Tab.Controls.Add(Panel); Groups = new RibbonPageGroupCollection(this); }
-        public RibbonPage(string text) : this() { Text = text; }
         public string Name { get; set; } = "";
         public string Text { get => Tab.Text; set => Tab.Text = value; }
         public string KeyTip { get; set; } = "";
-        public object Tag { get; set; }
         public bool Visible { get => _visible; set { _visible = value; Ribbon?.UpdatePages(); } }
         public RibbonPageGroupCollection Groups { get; }
         public RibbonControl Ribbon { get; internal set; }
@@ -50,10 +47,9 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonPageGroup()
         {
             Box.Controls.Add(_strip);
-            ItemLinks = new BarItemLinkCollection(this);
+            ItemLinks = new BarItemLinkCollection();
             ItemLinks.Changed += () => { ItemLinks.Fill(_strip.Items); Box.Width = Math.Max(60, _strip.PreferredSize.Width + 8); };
         }
-        public RibbonPageGroup(string text) : this() { Text = text; }
         public string Name { get; set; } = "";
         public string Text { get => Box.Text; set => Box.Text = value; }
         public object Tag { get; set; }
@@ -67,8 +63,6 @@ namespace DevExpress.XtraBars.Ribbon
     {
         private readonly RibbonPage _page;
         internal RibbonPageGroupCollection(RibbonPage page) { _page = page; }
-        public RibbonPageGroup this[string name] => this.FirstOrDefault(g => g.Name == name);
-        public void AddRange(RibbonPageGroup[] groups) { foreach (var g in groups) Add(g); }
         protected override void InsertItem(int index, RibbonPageGroup item) { base.InsertItem(index, item); item.Page = _page; _page.UpdateGroups(); }
         protected override void RemoveItem(int index) { this[index].Page = null; base.RemoveItem(index); _page.UpdateGroups(); }
         protected override void ClearItems() { foreach (var g in this) g.Page = null; base.ClearItems(); _page.UpdateGroups(); }
@@ -78,8 +72,6 @@ namespace DevExpress.XtraBars.Ribbon
     {
         private readonly RibbonControl _ribbon;
         internal RibbonPageCollection(RibbonControl ribbon) { _ribbon = ribbon; }
-        public RibbonPage this[string text] => this.FirstOrDefault(p => p.Text == text);
-        public void AddRange(RibbonPage[] pages) { foreach (var p in pages) Add(p); }
         protected override void InsertItem(int index, RibbonPage item) { base.InsertItem(index, item); item.Ribbon = _ribbon; _ribbon.UpdatePages(); }
         protected override void RemoveItem(int index) { this[index].Ribbon = null; base.RemoveItem(index); _ribbon.UpdatePages(); }
         protected override void ClearItems() { foreach (var p in this) p.Ribbon = null; base.ClearItems(); _ribbon.UpdatePages(); }
@@ -94,17 +86,14 @@ namespace DevExpress.XtraBars.Ribbon
 
     public class RibbonQuickAccessToolbar
     {
-        internal RibbonQuickAccessToolbar(RibbonControl ribbon) { ItemLinks = new BarItemLinkCollection(ribbon); }
+        internal RibbonQuickAccessToolbar(RibbonControl ribbon) { ItemLinks = new BarItemLinkCollection(); }
         public BarItemLinkCollection ItemLinks { get; }
-        public bool ShowCustomizeItem { get; set; } = true;
     }
 
     public class RibbonHitInfo
     {
         public BarItemLink Item { get; internal set; }
         public bool InItem => Item != null;
-        public RibbonPage Page { get; internal set; }
-        public bool InPage => Page != null;
     }
 
     public class RibbonEmptyAreaImageOptions : ImageOptions { public Padding ImagePadding { get; set; } }
@@ -130,7 +119,7 @@ namespace DevExpress.XtraBars.Ribbon
             Manager = new RibbonBarManager(this);
             Pages = new RibbonPageCollection(this);
             Toolbar = new RibbonQuickAccessToolbar(this);
-            CaptionBarItemLinks = new BarItemLinkCollection(this);
+            CaptionBarItemLinks = new BarItemLinkCollection();
             Toolbar.ItemLinks.Changed += () => Toolbar.ItemLinks.Fill(_qat.Items, 1);
             CaptionBarItemLinks.Changed += () => CaptionBarItemLinks.Fill(_caption.Items);
             _qat.Items.Add(_appButton);
@@ -151,7 +140,6 @@ namespace DevExpress.XtraBars.Ribbon
         public int MaxItemId { get => Manager.MaxItemId; set => Manager.MaxItemId = value; }
         public BarAndDockingController Controller { get => Manager.Controller; set => Manager.Controller = value; }
         public object Images { get => Manager.Images; set => Manager.Images = value; }
-        public object LargeImages { get => Manager.LargeImages; set => Manager.LargeImages = value; }
         public RibbonPageCollection Pages { get; }
         public RibbonQuickAccessToolbar Toolbar { get; }
         public BarItemLinkCollection CaptionBarItemLinks { get; }
@@ -160,18 +148,16 @@ namespace DevExpress.XtraBars.Ribbon
         public PopupMenu ApplicationButtonDropDownControl { get; set; }
         public ImageOptions ApplicationButtonImageOptions { get; } = new ImageOptions();
         public RibbonEmptyAreaImageOptions EmptyAreaImageOptions { get; } = new RibbonEmptyAreaImageOptions();
-        public string ApplicationButtonText { get => _appButton.Text; set => _appButton.Text = value; }
         public RibbonControlStyle RibbonStyle { get; set; }
         public RibbonCaptionAlignment RibbonCaptionAlignment { get; set; }
         public RibbonControlColorScheme ColorScheme { get; set; }
         public CommandLayout CommandLayout { get; set; }
-        public ShowPageHeadersMode ShowPageHeadersMode { get; set; }
         public DefaultBoolean TransparentEditorsMode { get; set; }
-        public DefaultBoolean ShowApplicationButton { get => _appButton.Visible ? DefaultBoolean.True : DefaultBoolean.False; set => _appButton.Visible = value != DefaultBoolean.False; }
         public int OptionsMenuMinWidth { get; set; }
-        public bool ShowToolbarCustomizeItem { get; set; } = true;
-        public bool ShowExpandCollapseButton { get; set; } = true;
-        public bool AllowMinimizeRibbon { get; set; } = true;
+        public bool AllowCustomization { get; set; }
+        public bool ShowQatLocationSelector { get; set; } = true;
+        public bool ShowItemCaptionsInQAT { get; set; }
+        public bool ShowItemCaptionsInCaptionBar { get; set; }
         public RibbonQuickAccessToolbarLocation ToolbarLocation
         {
             get => _toolbarLocation;
@@ -182,7 +168,7 @@ namespace DevExpress.XtraBars.Ribbon
         public bool Minimized
         {
             get => _minimized;
-            set { if (_minimized == value) return; _minimized = value; Height = value ? _top.Height + _tabs.ItemSize.Height + 6 : 140; MinimizedChanged?.Invoke(this, EventArgs.Empty); }
+            set { if (_minimized == value) return; _minimized = value; Height = value ? _top.Height + _tabs.ItemSize.Height + 6 : 140; }
         }
         public RibbonPage SelectedPage
         {
@@ -190,7 +176,6 @@ namespace DevExpress.XtraBars.Ribbon
             set { if (value != null && _tabs.TabPages.Contains(value.Tab)) _tabs.SelectedTab = value.Tab; }
         }
         public event EventHandler SelectedPageChanged;
-        public event EventHandler MinimizedChanged;
 
         internal void UpdatePages()
         {
@@ -203,7 +188,7 @@ namespace DevExpress.XtraBars.Ribbon
         /// <summary>Finds the item link (and page) under a point in the ribbon's client coordinates.</summary>
         public RibbonHitInfo CalcHitInfo(Point pt)
         {
-            var hit = new RibbonHitInfo { Page = SelectedPage };
+            var hit = new RibbonHitInfo();
             Control c = this;
             var p = pt;
             for (var child = c.GetChildAtPoint(p); child != null; child = c.GetChildAtPoint(p))
@@ -229,7 +214,7 @@ namespace DevExpress.XtraBars.Ribbon
             Dock = DockStyle.Bottom;
             Height = 24;
             Controls.Add(_strip);
-            ItemLinks = new BarItemLinkCollection(this);
+            ItemLinks = new BarItemLinkCollection();
             ItemLinks.Changed += () => ItemLinks.Fill(_strip.Items);
         }
         public BarItemLinkCollection ItemLinks { get; }
@@ -241,8 +226,6 @@ namespace DevExpress.XtraBars.Ribbon
     {
         public ApplicationMenu() { }
         public ApplicationMenu(IContainer container) : base(container) { }
-        public bool ShowRightPane { get; set; }
-        public int RightPaneWidth { get; set; }
     }
 
     /// <summary>A form hosting a ribbon and its status bar.</summary>
@@ -252,6 +235,5 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonControl Ribbon { get; set; }
         public RibbonStatusBar StatusBar { get; set; }
         public DefaultBoolean AllowFormGlass { get; set; }
-        public bool RibbonVisibility { get => Ribbon?.Visible ?? false; set { if (Ribbon != null) Ribbon.Visible = value; } }
     }
 }

@@ -46,6 +46,8 @@ namespace DevExpress.XtraGrid.Columns
         public ColumnSortMode SortMode { get; set; }
         public ColumnFilterMode FilterMode { get; set; }
         public int GroupIndex { get; set; } = -1;
+        public void Group() { if (GroupIndex < 0) GroupIndex = View?.Columns.Count(c => c.GroupIndex >= 0) ?? 0; if (SortOrder == ColumnSortOrder.None) SortOrder = ColumnSortOrder.Ascending; }
+        public void UnGroup() => GroupIndex = -1;
         public int MinWidth { get; set; } = 20;
         public int MaxWidth { get; set; }
         public int ImageIndex { get; set; } = -1;

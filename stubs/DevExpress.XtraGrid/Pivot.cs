@@ -70,6 +70,8 @@ namespace DevExpress.XtraPivotGrid
         public PivotGridOptionsHint OptionsHint { get; } = new PivotGridOptionsHint();
         public override bool AllowDrop { get => base.AllowDrop; set { base.AllowDrop = value; _dgv.AllowDrop = value; } }
         internal DataGridView Grid => _dgv;
+        /// <summary>The cells are read-only here, so no editor is ever open.</summary>
+        public DevExpress.XtraEditors.BaseEdit ActiveEditor => null;
 
         public event PivotCustomDrawCellEventHandler CustomDrawCell;
         public event PopupMenuShowingEventHandler PopupMenuShowing;

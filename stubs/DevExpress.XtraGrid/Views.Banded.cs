@@ -217,3 +217,4 @@ namespace DevExpress.XtraGrid.Views.Card.ViewInfo { internal static class Namesp
 namespace DevExpress.XtraGrid.Menu { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraGrid.Helpers { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraGrid.Localization { internal static class NamespaceMarker { } }
+namespace DevExpress.Accessibility { internal static class NamespaceMarker { } }

@@ -226,6 +226,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public void ClearColumnsFilter() { foreach (var c in Columns) c.FilterInfo = new ColumnFilterInfo(); ActiveFilterCriteria = null; }
         public string FindFilterText { get => _findText; set { _findText = value ?? ""; RefreshData(); } }
         public bool IsFindPanelVisible { get; private set; }
+        public bool FindPanelVisible { get => IsFindPanelVisible; set { if (value) ShowFindPanel(); else HideFindPanel(); } }
         public void ShowFindPanel() { IsFindPanelVisible = true; OnLayoutChanged(); }
         public void HideFindPanel() { IsFindPanelVisible = false; FindFilterText = ""; OnLayoutChanged(); }
         public void ApplyFindFilter(string text) => FindFilterText = text;
@@ -431,6 +432,7 @@ namespace DevExpress.XtraGrid.Views.Base
         int _editRow;
         public BaseEdit ActiveEditor => _editor;
         public bool IsEditing => _editor != null;
+        public bool EditingValueModified => _editor != null && (_editor.IsModified || !Equals(_editor.EditValue, GetRowCellValue(_editRow, _editColumn)));
         public bool IsEditorFocused => _editor != null && _editor.ContainsFocus;
         public object EditingValue { get => _editor?.EditValue; set { if (_editor != null) _editor.EditValue = value; } }
         internal virtual bool Editable => true;

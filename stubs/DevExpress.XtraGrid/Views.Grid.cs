@@ -16,7 +16,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 namespace DevExpress.XtraGrid.Views.Base
 {
-    public enum EditorShowingStyle { Default, ShowAlways, ShowForFocusedRow, ShowForFocusedCell, ShowOnlyInEditor }
+    public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedRow, ShowForFocusedCell, ShowOnlyInEditor }
 }
 
 namespace DevExpress.XtraGrid.Views.Grid
@@ -40,6 +40,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsMenu OptionsMenu { get; } = new GridOptionsMenu();
         public GridOptionsPrint OptionsPrint { get; } = new GridOptionsPrint();
         public int RowHeight { get; set; } = -1;
+        public int GroupCount { get; set; }
         public DrawFocusRectStyle FocusRectStyle { get; set; }
         public string GroupPanelText { get; set; } = "";
         public string ViewCaption { get; set; } = "";
@@ -160,7 +161,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowViewCaption { get; set; }
         public DefaultBoolean ShowHorizontalLines { get; set; } = DefaultBoolean.Default;
         public DefaultBoolean ShowVerticalLines { get; set; } = DefaultBoolean.Default;
-        public EditorShowingStyle ShowButtonMode { get; set; } = EditorShowingStyle.Default;
+        public ShowButtonModeEnum ShowButtonMode { get; set; } = ShowButtonModeEnum.Default;
         public FilterCriteriaDisplayStyle FilterCriteriaDisplayStyle { get; set; }
         public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
     }

@@ -232,14 +232,14 @@ namespace Zenvidex.Fenvolin.Data
 			{
 				if (result.Exists)
 				{
-					file.FileDate.SetDirectValueNoModified(result.LastWriteTime);
-					file.FileSize.SetDirectValueNoModified(result.Size);
+					((Property)file.FileDate).SetDirectValueNoModified(result.LastWriteTime);
+					((Property)file.FileSize).SetDirectValueNoModified(result.Size);
 					file.ExternalState = ExternalFileState.OK;
 				}
 				else
 				{
-					file.FileDate.SetDirectValueNoModified(null);
-					file.FileSize.SetDirectValueNoModified(null);
+					((Property)file.FileDate).SetDirectValueNoModified(null);
+					((Property)file.FileSize).SetDirectValueNoModified(null);
 					file.ExternalState = ExternalFileState.NotFound;
 				}
 			}

@@ -9,6 +9,7 @@ namespace Zenvidex.Fenvolin.Data {
 	using System.Data.SqlClient;
 	using System.Runtime.CompilerServices;
 	using Zenvidex.Fenvolin.QB;
+	using Zenvidex.Fenvolin.Tools;
 	using Zenvidex.Fenvolin.QB.Schema;
 	using Zenvidex.Fenvolin.QB.Schema.Views;
 

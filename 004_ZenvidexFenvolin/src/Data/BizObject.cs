@@ -16,7 +16,7 @@ namespace Zenvidex.Fenvolin.Data
     using System.Runtime.InteropServices;
 
     [ComVisible(false)]
-    public abstract class BizObject : MarshalByRefObject, IDisposable, IBizObject
+    public abstract class BizObject : MarshalByRefObject, IDisposable, IBizObject, IDataPackage2
     {
         /// <summary>
         /// Null means disposed: Disposed, CheckLive and the early return in Dispose all depend on

@@ -28,7 +28,7 @@ namespace Zenvidex.Fenvolin.Data
     /// Every <see cref="T:Zenvidex.Fenvolin.Data.BizObject" /> belongs, at any given time, to one BizObjectList.
     /// </summary>
     [ComVisible(false)]
-    public abstract class BizObjectList : MarshalByRefObject, IBizObjectList, IListSource, ITypedList, IBindingList, IList, ICollection, IEnumerable, IDisposable, ICreateSingleObject
+    public abstract class BizObjectList : MarshalByRefObject, IBizObjectList, IListSource, ITypedList, IBindingList, IList, ICollection, IEnumerable, IDisposable, ICreateSingleObject, IDataPackage2
     {
         /// <summary>
         /// Pairs a reflected property with a compiled delegate that reads it from any BizObject, so

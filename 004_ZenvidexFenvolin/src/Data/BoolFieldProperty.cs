@@ -15,6 +15,13 @@ namespace Zenvidex.Fenvolin.Data
     public class BoolFieldProperty : FieldProperty
     {
         private bool? _value;
+        private bool _nullable = true;
+
+        /// <summary>A property that is not nullable stores false where null is set.</summary>
+        internal void SetNullable(bool nullable)
+        {
+            _nullable = nullable;
+        }
 
         public BoolFieldProperty(BizObject item) : base(item)
         {
@@ -43,7 +50,8 @@ namespace Zenvidex.Fenvolin.Data
         {
             if ((value == null) || (value == DBNull.Value))
             {
-                this._value = null;
+                this._value = _nullable ? null : (bool?)false;
+
             }
             else
             {

@@ -273,6 +273,12 @@ namespace Zenvidex.Fenvolin.Data
 	{
 		public const string DetailFormsKeyEntry = "DetailFormsKeyEntry";
 	}
+
+	/// <summary>The ID parameter of the macro event procedures.</summary>
+	internal static class SR
+	{
+		public const string Fenvolin_ID = "ID";
+	}
 }
 
 namespace Zenvidex.Fenvolin

@@ -45,7 +45,7 @@ namespace Zenvidex.Fenvolin.Data
             // The text is derived from AsTimeSpan, so it goes through the same DateTime
             // conversion.
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get => Tools.Converter.ToDurationString(AsTimeSpan);
+            get => Zenvidex.Fenvolin.Tools.Converter.ToDurationString(AsTimeSpan);
             // Only reading as text is supported. A duration must be set through AsTimeSpan or the
             // inherited setters.
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -279,7 +279,7 @@ namespace Zenvidex.Fenvolin.Data
 				{
 					throw new AccessDeniedException(this, "Vogbit_Employees_PersonCanNotBeLoginWithoutSecurityAdministratorRights");
 				}
-				Owner.Application.ProcExec("adm_CreateOrAlterUser", isQuery: false, "Login", login, "Password", Guid.NewGuid().ToString());
+				Owner.Application.ProcExec("adm_CreateOrAlterUser", false, "Login", login, "Password", Guid.NewGuid().ToString());
 			}
 		}
 
@@ -320,7 +320,7 @@ namespace Zenvidex.Fenvolin.Data
 			base.SavedInternal();
 			if (!string.IsNullOrEmpty(_oldLoginName))
 			{
-				Owner.Application.ProcExec("adm_DropOrRenameUser", isQuery: false, "Login", _oldLoginName);
+				Owner.Application.ProcExec("adm_DropOrRenameUser", false, "Login", _oldLoginName);
 			}
 		}
 
@@ -334,7 +334,7 @@ namespace Zenvidex.Fenvolin.Data
 			base.DeleteInternal();
 			if (!string.IsNullOrEmpty(text))
 			{
-				application.ProcExec("adm_DropOrRenameUser", isQuery: false, "Login", text);
+				application.ProcExec("adm_DropOrRenameUser", false, "Login", text);
 			}
 		}
 
@@ -351,7 +351,7 @@ namespace Zenvidex.Fenvolin.Data
 			{
 				throw new NotSupportedException();
 			}
-			Owner.Application.ProcExec("adm_CreateOrAlterUser", isQuery: false, "Old", null, "New", password, "Login", LoginName.AsString);
+			Owner.Application.ProcExec("adm_CreateOrAlterUser", false, "Old", null, "New", password, "Login", LoginName.AsString);
 		}
 
 		/// <summary>

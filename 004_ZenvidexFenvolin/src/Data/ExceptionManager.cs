@@ -28,6 +28,11 @@ namespace Zenvidex.Fenvolin.Data
         public ArgumentOutOfRangeException(object sender, int index) : base(sender, "Index out of range (" + index + ")", ErrorCode.Undefined, null)
         {
         }
+
+        public ArgumentOutOfRangeException(string message) : base(null, message, ErrorCode.Undefined, null)
+        {
+        }
+
     }
 
     [Serializable]

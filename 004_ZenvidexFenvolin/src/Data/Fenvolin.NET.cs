@@ -638,7 +638,7 @@ namespace Zenvidex.Fenvolin.Data
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool IsContextParam(System.Reflection.ParameterInfo pi) {
             return ((pi.ParameterType == typeof(Zenvidex.Fenvolin.Data.MacroContext)) 
-                        || pi.ParameterType.FullName == "Zenvidex.Fenvolin.Data.IMacroContext");
+                        || pi.ParameterType.FullName == "Zenvidex.Fenvolin.Base.IMacroContext");
         }
         
         /// <summary>

@@ -309,7 +309,7 @@ namespace Zenvidex.Fenvolin.Data
                     // is written, replacing any local copy.
                     if (LockerId != Application.CurrentUserId)
                     {
-                        if (f.Actuality.AsInteger != (int)Data.Actuality.NoFile)
+                        if (f.Actuality.AsInteger != (int)Data.Actuality.MissedOnArchive)
                             f.FileData.SaveToFile(fn);
                     }
                     else

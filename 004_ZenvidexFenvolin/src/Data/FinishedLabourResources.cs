@@ -56,7 +56,7 @@ namespace Zenvidex.Fenvolin.Data
 			// ObjectID and SortOrder columns.
 			select.Where.EqualTo(select.From[0].Columns[PropertyNames.ObjectID], p1);
 			// Ascending order means rows with sort orders 3, 1, 2 load as 1, 2, 3.
-			select.OrderBy.Add(select.From[0].Columns[PropertyNames.SortOrder], SortOrder.Ascending);
+			select.OrderBy.Add(select.From[0].Columns[PropertyNames.SortOrder], QB.SortOrder.Ascending);
     }
     /// <summary>
     /// Initializes a new instance of the <see cref="FinishedLabourResources"/> class.

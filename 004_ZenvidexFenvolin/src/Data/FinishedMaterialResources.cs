@@ -56,7 +56,7 @@ namespace Zenvidex.Fenvolin.Data
 			Zenvidex.Fenvolin.QB.Schema.Views.FinishedMaterialResources from = (Zenvidex.Fenvolin.QB.Schema.Views.FinishedMaterialResources)select.From[DataSourceAlias()];
 			// The parameter name comes from the view's ObjectID column definition, so it matches
 			// that column's name.
-			QueryParameter ObjectID_p = SelectSqlQuery.Parameters.Add(((PropertyDef)from.ObjectID).Name, PropertyType.LongInt);
+			QueryParameter ObjectID_p = SelectSqlQuery.Parameters.Add(from.ObjectID.Name, PropertyType.LongInt);
 			select.Where.EqualTo(from.ObjectID, ObjectID_p);
 			// No direction is given, so the order follows the default of OrderBy.Add.
 			select.OrderBy.Add(from.SortOrder);

@@ -57,7 +57,7 @@ namespace Zenvidex.Fenvolin.Data
 			Zenvidex.Fenvolin.QB.Schema.Views.FinishedSteps from = (Zenvidex.Fenvolin.QB.Schema.Views.FinishedSteps)select.From[DataSourceAlias()];
 			// The parameter is named after the view's TaskID column, which matches the TaskID
 			// Param on this class and the @TaskID bind on FinishedStep.
-			QueryParameter TaskID_p = SelectSqlQuery.Parameters.Add(((PropertyDef)from.TaskID).Name, PropertyType.LongInt);
+			QueryParameter TaskID_p = SelectSqlQuery.Parameters.Add(from.TaskID.Name, PropertyType.LongInt);
 			select.Where.EqualTo(from.TaskID, TaskID_p);
 			// Sorts by SortOrder in the default direction of OrderBy.Add.
 			select.OrderBy.Add(from.SortOrder);

@@ -482,11 +482,11 @@ namespace Zenvidex.Fenvolin.Data
             
             Zenvidex.Fenvolin.QB.Schema.Views.Folders xc2 = (Zenvidex.Fenvolin.QB.Schema.Views.Folders)single.From["Folders"];
 
-            single.Where.EqualTo(xc2.ID, this.RefreshSqlQuery.Parameters.Add("ID", Zenvidex.Fenvolin.QB.PropertyType.Identifier));
+            single.Where.EqualTo(xc2.ID, this.RefreshSqlQuery.Parameters.Add("ID", Zenvidex.Fenvolin.Data.PropertyType.Identifier));
 
             // FolderRootID defaults to -1 through the class's Param attribute, so the list filters
             // on CategoryID = -1 unless a value is supplied.
-            select.Where.EqualTo(xc.CategoryID, select.Parameters.Add("FolderRootID", Zenvidex.Fenvolin.QB.PropertyType.LongInt));
+            select.Where.EqualTo(xc.CategoryID, select.Parameters.Add("FolderRootID", Zenvidex.Fenvolin.Data.PropertyType.LongInt));
 
             this.SelectSqlQuery = ((Zenvidex.Fenvolin.QB.SqlQuery)select);
 

@@ -37,7 +37,7 @@ namespace Zenvidex.Fenvolin.Data
 			{
 				// Marking new items modified makes Post write this field instead of copying a
 				// parameter default into the row.
-				SetModified(value: true);
+				SetModified(true);
 			}
 		}
 		/// <summary>

@@ -21,7 +21,7 @@ namespace Zenvidex.Fenvolin.Data
 	public class ImageFieldProperty : BlobFieldProperty
 	{
 		Image _image;
-		Icon _icon;
+		System.Drawing.Icon _icon;
 
 		public ImageFieldProperty(BizObject item) : base(item) { }
 
@@ -52,10 +52,10 @@ namespace Zenvidex.Fenvolin.Data
 				}
 			}
 			else
-				if (itemType == typeof(Icon))
+				if (itemType == typeof(System.Drawing.Icon))
 				{
-					Icon objIcon;
-					objIcon = (Icon)value;
+					System.Drawing.Icon objIcon;
+					objIcon = (System.Drawing.Icon)value;
 					using (Stream serializeStream = new MemoryStream())
 					{
 						objIcon.Save(serializeStream);
@@ -88,7 +88,7 @@ namespace Zenvidex.Fenvolin.Data
 							{
 								using (MemoryStream ico = new MemoryStream(bytes))
 								{
-									using (new Icon(ico))
+									using (new System.Drawing.Icon(ico))
 									{
 									}
 								}
@@ -137,7 +137,7 @@ namespace Zenvidex.Fenvolin.Data
 				}
 				catch (Exception)
 				{
-					_icon = new Icon(img);
+					_icon = new System.Drawing.Icon(img);
 				}
 
 				// Whichever form decoded, the other is derived from it: an icon gives a bitmap,
@@ -171,7 +171,7 @@ namespace Zenvidex.Fenvolin.Data
 			}
 		}
 
-		public Icon AsIcon
+		public System.Drawing.Icon AsIcon
 		{
 			get
 			{

@@ -31,6 +31,11 @@ namespace Zenvidex.Fenvolin.Data
     internal const string WarehouseTypeCostResponsibleThing = ViewDefinitions.MainVIEWSid;
     internal const string WarehouseTypeDivision = ViewDefinitions.Divisions1IAABStructureAllSid;
 
+    /// <summary>The parameters the dependent lists take their owner's ID under, and the lists linked to a component collection the collection's ID.</summary>
+    private static class Owner { public const string Name = "OwnerID"; }
+    private static class Collection { public const string Name = "CollectionID"; }
+
+
 
     /// <summary>
     /// Создает подсистему учета в разрезе товаров.

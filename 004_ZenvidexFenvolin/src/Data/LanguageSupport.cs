@@ -347,8 +347,8 @@ namespace Zenvidex.Fenvolin.Data
             
                 // The type names give the full names of the resource tables embedded in this
                 // assembly.
-                AddRuntimeStringTable(Assembly.GetExecutingAssembly(), typeof(LanguageSupport.Resource).ToString());
-                AddRuntimeStringTable(Assembly.GetExecutingAssembly(), typeof(DataAccess.Resource).ToString());
+                AddRuntimeStringTable(Assembly.GetExecutingAssembly(), typeof(Lang.ForeignKeys).ToString());
+                AddRuntimeStringTable(Assembly.GetExecutingAssembly(), typeof(Lang.DataStrings).ToString());
             
             
             Assembly assembly = null;

@@ -101,7 +101,7 @@ namespace Zenvidex.Fenvolin.Data
             RefreshSqlQuery = SelectSqlQuery.Clone();
             QueryParameter updateParam = RefreshSqlQuery.Parameters.Add("ID", PropertyType.Identifier);
             // The ID column comes from the list's main data source, found through DataSourceAlias.
-            RefreshSqlQuery.FirstQuery.Where.EqualTo(((SourceView)RefreshSqlQuery.FirstQuery.From[DataSourceAlias()]).Columns["ID"], updateParam);
+            RefreshSqlQuery.FirstQuery.Where.EqualTo(((QB.ViewBase)RefreshSqlQuery.FirstQuery.From[DataSourceAlias()]).Columns["ID"], updateParam);
             QueryParameter collectionIdParam = SelectSqlQuery.Parameters.Add("CollectionID", PropertyType.LongInt);
             // The main select returns only the links of one collection.
             baseQuery.Where.EqualTo(linkedItems.CollectionID, collectionIdParam);

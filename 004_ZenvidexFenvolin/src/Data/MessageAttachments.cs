@@ -162,14 +162,14 @@ exec Messages.spMessageAttachment_p @ID, @ObjectTypeID, @MessageID, @ObjectID, @
 				// In single mode the refresh query is an exact copy of the select, already
 				// filtered by ID.
 				query.Where.EqualTo(attachments.ID, query.Parameters.Add("ID", PropertyType.LongInt));
-				this.RefreshSqlQuery = query.Clone();
+				this.RefreshSqlQuery = ((Zenvidex.Fenvolin.QB.SqlQuery)query).Clone();
 			}
 			else
 			{
 				query.Where.EqualTo(attachments.MessageID, messageParam);
 				query.OrderBy.Add(attachments.ObjectNotation);
 				query.OrderBy.Add(attachments.ObjectName);
-				this.RefreshSqlQuery = query.Clone();
+				this.RefreshSqlQuery = ((Zenvidex.Fenvolin.QB.SqlQuery)query).Clone();
 				// The refresh copy keeps the MessageID filter and adds an ID filter, so one row
 				// can be reloaded without rereading the whole list.
 				this.RefreshSqlQuery.FirstQuery.Where.EqualTo(this.RefreshSqlQuery.FirstQuery.From["attachments"].Columns["ID"], this.RefreshSqlQuery.FirstQuery.Parameters.Add("ID", PropertyType.Identifier));

@@ -224,7 +224,7 @@ namespace Zenvidex.Fenvolin.Data
             SelectQuery q = SqlQuery.CreateSelectQuery();
             // The view is added under a fetched alias key; the refresh step later fetches the same
             // key to find this view again in the cloned query.
-            Vogbit.QB.Schema.Views.PermissionTypes v = q.From.AddView<Vogbit.QB.Schema.Views.PermissionTypes>(j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(107656));
+            QB.Schema.Views.PermissionTypes v = q.From.AddView<QB.Schema.Views.PermissionTypes>(j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(107656));
             q.Columns.AddAllColumns(v);
             // The filter is bound as a LongInt parameter, matching the class's Param attribute, so
             // a load returns the permissions of one object type only.
@@ -242,7 +242,7 @@ namespace Zenvidex.Fenvolin.Data
             q = RefreshSqlQuery.FirstQuery;
             // The refresh query therefore needs both the ObjectTypeID and ID parameters, and it
             // returns only the row with that ID within that object type.
-            q.Where.EqualTo(((Vogbit.QB.Schema.Views.PermissionTypes)q.From[j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(107656)]).ID, 
+            q.Where.EqualTo(((QB.Schema.Views.PermissionTypes)q.From[j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(107656)]).ID, 
             q.Parameters.Add(j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(31818), PropertyType.LongInt));
         }
 	#endregion

@@ -323,7 +323,7 @@ namespace Zenvidex.Fenvolin.Data
 					// true by default, -1 makes Denied true, and 0 leaves both false.
 					int defaultValue = Converter.ToInt32(rec[Constants.DefaultValue]);
 					long permissionTypeId = long.Parse(rec[Constants.ID].ToString());
-					QB.Condition permissionTypeIDIsMatched = result.PermissionTypeID.EqualTo(permissionTypeId);
+					QB.Condition permissionTypeIDIsMatched = QB.ConditionExtensions.EqualTo(result.PermissionTypeID, permissionTypeId);
 					// This pivots one permission type into a column. CASE gives the row's Allowed
 					// value as an integer when its PermissionTypeID matches, and 0 otherwise. SUM
 					// adds these over the group, ISNULL turns an empty sum into 0, and the result
@@ -352,7 +352,7 @@ namespace Zenvidex.Fenvolin.Data
 			// Refresh narrows the cloned select to one principal on this object by adding a
 			// PrincipalID parameter beside the existing ObjectID one.
 			QB.QueryParameter principalId = this.RefreshSqlQuery.Parameters.Add(Constants.PrincipalID, Zenvidex.Fenvolin.Data.PropertyType.LongInt);
-			this.RefreshSqlQuery.FirstQuery.Where.And(objectId.EqualTo(result.ObjectID).And(principalId.EqualTo(result.PrincipalID)));
+			this.RefreshSqlQuery.FirstQuery.Where.And(QB.ConditionExtensions.EqualTo(objectId, result.ObjectID).And(QB.ConditionExtensions.EqualTo(principalId, result.PrincipalID)));
 		}
 	}
 

@@ -52,7 +52,7 @@ namespace Zenvidex.Fenvolin.Data
 			// ObjectID and SortOrder.
 			select.Where.EqualTo(select.From[0].Columns[PropertyNames.ObjectID], p1);
 			// Rows with sort orders 2, 1 load as 1, 2.
-			select.OrderBy.Add(select.From[0].Columns[PropertyNames.SortOrder], SortOrder.Ascending);
+			select.OrderBy.Add(select.From[0].Columns[PropertyNames.SortOrder], QB.SortOrder.Ascending);
     }
     /// <summary>
     /// Initializes a new instance of the <see cref="PlannedLabourResources"/> class.

@@ -55,7 +55,7 @@ namespace Zenvidex.Fenvolin.Data
 			Zenvidex.Fenvolin.QB.Schema.Views.PlannedMaterialResources from = (Zenvidex.Fenvolin.QB.Schema.Views.PlannedMaterialResources)select.From[DataSourceAlias()];
 			// The parameter takes the view's ObjectID column name, so callers must pass the owner
 			// under that name.
-			QueryParameter ObjectID_p = SelectSqlQuery.Parameters.Add(((PropertyDef)from.ObjectID).Name, PropertyType.LongInt);
+			QueryParameter ObjectID_p = SelectSqlQuery.Parameters.Add(from.ObjectID.Name, PropertyType.LongInt);
 			select.Where.EqualTo(from.ObjectID, ObjectID_p);
 			// Sorts by SortOrder in the default direction of OrderBy.Add.
 			select.OrderBy.Add(from.SortOrder);

@@ -71,7 +71,7 @@ namespace Zenvidex.Fenvolin.Data
 
 			// The query is cloned before ordering and the ID filter are added. The refresh query
 			// therefore matches one row by an ID parameter, with no sort and no list restriction.
-			SqlQuery sq = q.Clone();
+			SqlQuery sq = ((SqlQuery)q).Clone();
 
 			SelectQuery sq2 = sq.FirstQuery;
 			sq2.Where.EqualTo(sq2.From[0].Columns[Resources.GetString(31818)], sq.Parameters.Add(Resources.GetString(31818), PropertyType.LongInt));

@@ -268,7 +268,7 @@ namespace Zenvidex.Fenvolin.Data {
             get {
                 if (Owner.AllowEdit) {
                     return (PropertyDef.PropAccess & ((Owner.IsNewItem) 
-                                    ? PropertyAccess.Create : PropertyAccess.Modify)) != 0;
+                                    ? PropertyAccess.Insert : PropertyAccess.Edit)) != 0;
                 }
                 return false;
             }

@@ -11,6 +11,7 @@ using System;
 namespace Zenvidex.Fenvolin.Data
 {
 	using QB;
+	using Tools;
 	using Schema;
 	using Schema.Views;
 

@@ -298,12 +298,12 @@ namespace Zenvidex.Fenvolin.Data
         {
           Zenvidex.Fenvolin.QB.SelectQuery refreshQuery = this.RefreshSqlQuery.FirstQuery;
           Zenvidex.Fenvolin.QB.Schema.Views.RibbonTabConfigurations refreshView = (Zenvidex.Fenvolin.QB.Schema.Views.RibbonTabConfigurations)refreshQuery.From["v"];
-          Zenvidex.Fenvolin.QB.QueryParameter ID = this.RefreshSqlQuery.Parameters.Add("ID", Zenvidex.Fenvolin.PropertyType.Identifier);
+          Zenvidex.Fenvolin.QB.QueryParameter ID = this.RefreshSqlQuery.Parameters.Add("ID", Zenvidex.Fenvolin.Data.PropertyType.Identifier);
           refreshQuery.Where.Clear();
           refreshQuery.Where.EqualTo(refreshView.ID, ID);
         }
         // The select loads only the tabs of the list's configuration, ordered by SortOrder.
-        Zenvidex.Fenvolin.QB.QueryParameter ConfigurationID = this.SelectSqlQuery.Parameters.Add("ConfigurationID", Zenvidex.Fenvolin.PropertyType.Identifier);
+        Zenvidex.Fenvolin.QB.QueryParameter ConfigurationID = this.SelectSqlQuery.Parameters.Add("ConfigurationID", Zenvidex.Fenvolin.Data.PropertyType.Identifier);
         selectQuery.Where.EqualTo(v.ConfigurationID, ConfigurationID);
         selectQuery.OrderBy.Add(v.SortOrder);
       }
@@ -731,7 +731,7 @@ namespace Zenvidex.Fenvolin.Data
         {
           Zenvidex.Fenvolin.QB.SelectQuery refreshQuery = this.RefreshSqlQuery.FirstQuery;
           Zenvidex.Fenvolin.QB.Schema.Views.RibbonCommands refreshView = (Zenvidex.Fenvolin.QB.Schema.Views.RibbonCommands)refreshQuery.From["v"];
-          Zenvidex.Fenvolin.QB.QueryParameter ID = this.RefreshSqlQuery.Parameters.Add("ID", Zenvidex.Fenvolin.PropertyType.Identifier);
+          Zenvidex.Fenvolin.QB.QueryParameter ID = this.RefreshSqlQuery.Parameters.Add("ID", Zenvidex.Fenvolin.Data.PropertyType.Identifier);
           refreshQuery.Where.EqualTo(refreshView.ID, ID);
         }
       }

@@ -11,5 +11,8 @@ namespace Zenvidex.Fenvolin.Data
 		public StorageProperty(BizObject item) : base(item)
 		{
 		}
+
+		public StorageType AsStorageType => AsBoolean ? StorageType.External : StorageType.Database;
+
 	}
 }

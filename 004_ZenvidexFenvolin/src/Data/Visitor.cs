@@ -22,7 +22,7 @@ namespace Zenvidex.Fenvolin.Data
 				{
 					// The walk stops before BusinessObject, so an overload taking BusinessObject
 					// matches only when that is the exact runtime type.
-					for(Type current = visitable.GetType().BaseType; current != typeof(BusinessObject); current = current.BaseType)
+					for(Type current = visitable.GetType().BaseType; current != typeof(BizObject); current = current.BaseType)
 					{
 						method = GetType().GetMethod("Visit", BindingFlags.Public | BindingFlags.Instance | BindingFlags.ExactBinding, Type.DefaultBinder, new Type[] {current}, new ParameterModifier[] {});
 						if(method != null)

@@ -48,8 +48,8 @@ namespace Zenvidex.Fenvolin.Data {
       request.Proxy = proxySettings.GetProxy();
       // Example: Mode None clears both flags; otherwise UseAuthentication true sets only
       // PreAuthenticate, and false sets only UseDefaultCredentials.
-      request.PreAuthenticate = proxySettings.Mode != ProxyMode.None && proxySettings.UseAuthentication;
-      request.UseDefaultCredentials = proxySettings.Mode != ProxyMode.None && !proxySettings.UseAuthentication;
+      request.PreAuthenticate = proxySettings.Mode != ProxyMode.NoProxy && proxySettings.UseAuthentication;
+      request.UseDefaultCredentials = proxySettings.Mode != ProxyMode.NoProxy && !proxySettings.UseAuthentication;
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     private static WebRequest CreateWebRequest(string url, string method, ProxySettings proxySettings) {

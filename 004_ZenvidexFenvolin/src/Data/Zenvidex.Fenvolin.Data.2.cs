@@ -136,8 +136,8 @@ and ObjectTypeID = :ObjectTypeID";
 			// When an owner is present and its owner's property definitions include OwnerArranged,
 			// the owner's OwnerArranged value is returned and neither the cache nor the database
 			// is used.
-			if (this.Owner != null && this.Owner.Owner.PropertyDefs.Contains("OwnerArranged"))
-				return this.Owner["OwnerArranged"].AsBoolean;
+			if (this.Owner != null && ((BizObject)this.Owner).Owner.PropertyDefs.Contains("OwnerArranged"))
+				return ((BizObject)this.Owner)["OwnerArranged"].AsBoolean;
 			if (!this._arrangedAssigned)
 			{
 				try

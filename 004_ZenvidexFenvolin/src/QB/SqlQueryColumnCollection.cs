@@ -26,6 +26,18 @@ namespace Zenvidex.Fenvolin.QB
 			get { return ((IDictionary<string, SqlQueryColumn>)_collection)[name]; }
 		}
 
+		// The first column with that role in column order, or null when none has it.
+		public SqlQueryColumn this[PropertyRole role]
+		{
+			get
+			{
+				foreach (SqlQueryColumn column in this)
+					if (column.PropertyRole == role)
+						return column;
+				return null;
+			}
+		}
+
 		public bool Contains(string name)
 		{
 			return _collection.ContainsKey(name);

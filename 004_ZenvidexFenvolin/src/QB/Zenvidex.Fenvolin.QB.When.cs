@@ -11,7 +11,7 @@ namespace Zenvidex.Fenvolin.QB
     {
         #region Case
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static WhenExpression When(Condition condition)
+        public static WhenExpression When(this Condition condition)
         {
             return new WhenExpression {Condition = condition};
         }

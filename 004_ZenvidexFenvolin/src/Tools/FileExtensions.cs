@@ -15,7 +15,7 @@ namespace Zenvidex.Fenvolin.Tools
 		static ObjectList<FileExtension> _extensions;
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public static FileExtension GetFileExtension(string fileExtension)
+		public static FileExtension GetFileExtension(this string fileExtension)
 		{
 			// Only this method creates the list; the other members treat a null list as empty.
 			if (_extensions == null)

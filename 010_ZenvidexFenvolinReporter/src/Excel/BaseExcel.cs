@@ -1,6 +1,7 @@
 /*
  * Base of every wrapper here: the constructor wraps the raw automation object in one LateBoundCom
- * exposed through Obj, and the private setter keeps it fixed after construction.
+ * exposed through Obj, and the private setter keeps it fixed after construction. Obj is typed
+ * dynamic, so wrappers may also name the automation member directly (Obj.Name, Obj.Delete()).
  */
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -13,7 +14,7 @@ internal class BaseExcel
 {
 	private LateBoundCom comObject;
 
-	public LateBoundCom Obj
+	public dynamic Obj
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		get

@@ -7,6 +7,7 @@
  * as an argument to another COM call.
  */
 using System;
+using System.Dynamic;
 using System.Reflection;
 using System.Runtime.InteropServices;
 
@@ -20,7 +21,7 @@ namespace Zenvidex.Fenvolin.Reporter.Excel {
     /// сборки приводят к зависанию Excel.
     /// </remarks>
     [ComVisible(false)]
-    internal class LateBoundCom {
+    internal class LateBoundCom : DynamicObject {
 
         /// <summary>
         /// Тип объекта Excel.
@@ -152,6 +153,25 @@ namespace Zenvidex.Fenvolin.Reporter.Excel {
                 ThrowIfDisposed();
                 return _type.InvokeMember( "Item", BindingFlags.GetProperty, null, _obj , new object[]{index1, index2} );
             }
+        }
+
+        /// <summary>
+        /// A member named directly on the wrapper (Obj.Name, Obj.Delete()) that the class itself
+        /// does not declare goes to the same by-name calls as the indexer and Invoke.
+        /// </summary>
+        public override bool TryGetMember( GetMemberBinder binder, out object result ) {
+            result = this[binder.Name];
+            return true;
+        }
+
+        public override bool TrySetMember( SetMemberBinder binder, object value ) {
+            this[binder.Name] = value;
+            return true;
+        }
+
+        public override bool TryInvokeMember( InvokeMemberBinder binder, object[] args, out object result ) {
+            result = Invoke( binder.Name, args );
+            return true;
         }
 
         /// <summary>

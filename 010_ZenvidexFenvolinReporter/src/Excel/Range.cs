@@ -48,6 +48,8 @@ namespace Zenvidex.Fenvolin.Reporter.Excel {
         /// selects this[int, int]; Type.Missing works. The string indexer below passes both of its
         /// arguments to Obj, and that indexer sends only the string to Item.
         /// </summary>
+        public Range this[ int index ] { [ System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.NoInlining ) ] get { return new Range( Obj[index] ); } }
+
         public Range this[ int rowIndex, object systemTypeMissing ] { [ System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.NoInlining ) ] get { return new Range( Obj[rowIndex] ); } }
 
         /// <summary>

@@ -13,7 +13,7 @@ namespace Zenvidex.Fenvolin.Reporter.Excel
     [ComVisible(false)]
     class Shape : BaseExcel
     {
-        internal Shape(dynamic obj) : base(obj)
+        internal Shape(object obj) : base(obj)
         {
         }
 

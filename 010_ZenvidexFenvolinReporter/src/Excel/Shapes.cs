@@ -10,7 +10,7 @@ namespace Zenvidex.Fenvolin.Reporter.Excel
     [ComVisible(false)]
     class Shapes : BaseExcel
     {
-        internal Shapes(dynamic obj) : base(obj)
+        internal Shapes(object obj) : base(obj)
         {
         }
 

@@ -10,7 +10,7 @@ namespace Zenvidex.Fenvolin.Reporter.Excel
     [ComVisible(false)]
     class Sheets : BaseExcel
     {
-        internal Sheets(dynamic obj) : base(obj)
+        internal Sheets(object obj) : base(obj)
         {
         }
 

@@ -9,7 +9,7 @@ namespace Zenvidex.Fenvolin.Reporter.Excel
     [ComVisible(false)]
     class TextFrame:BaseExcel
     {
-        internal TextFrame(dynamic obj) : base(obj)
+        internal TextFrame(object obj) : base(obj)
         {
         }
 

@@ -10,7 +10,7 @@ namespace Zenvidex.Fenvolin.Reporter.Excel
     [ComVisible(false)]
     class Window : BaseExcel
     {
-        internal Window(dynamic obj) : base(obj)
+        internal Window(object obj) : base(obj)
         {
         }
 

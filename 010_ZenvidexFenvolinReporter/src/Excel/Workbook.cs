@@ -13,7 +13,7 @@ namespace Zenvidex.Fenvolin.Reporter.Excel
         /// <summary>
         /// This constructor is public, unlike the other wrappers' internal ones.
         /// </summary>
-        public Workbook(dynamic obj) : base(obj)
+        public Workbook(object obj) : base(obj)
         {
         }
 

@@ -11,7 +11,7 @@ namespace Zenvidex.Fenvolin.Reporter.Excel
     [ComVisible(false)]
     class Worksheet : BaseExcel
     {
-        internal Worksheet(dynamic obj) : base(obj)
+        internal Worksheet(object obj) : base(obj)
         {
         }
 

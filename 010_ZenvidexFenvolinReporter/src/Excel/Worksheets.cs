@@ -9,7 +9,7 @@ namespace Zenvidex.Fenvolin.Reporter.Excel
     [ComVisible(false)]
     class Worksheets : BaseExcel
     {
-        internal Worksheets(dynamic obj) : base(obj)
+        internal Worksheets(object obj) : base(obj)
         {
         }
 

@@ -15,6 +15,7 @@ using System.IO;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Spreadsheet;
 using DocumentFormat.OpenXml.Packaging;
+using Spreadsheet = DocumentFormat.OpenXml.Spreadsheet;
 
 namespace Zenvidex.Fenvolin.Reporter.OpenXml
 {
@@ -230,7 +231,7 @@ namespace Zenvidex.Fenvolin.Reporter.OpenXml
                 Row copiedRow = (Row)fromWorksheet.FindRow(fromRow + i).CloneNode(true);
                 copiedRow.RowIndex.Value = curRowIndex + (uint)i;
 
-                foreach (Cell cell in copiedRow.Elements<Cell>())
+                foreach (Spreadsheet.Cell cell in copiedRow.Elements<Spreadsheet.Cell>())
                 {
                     // Each cell keeps its column but takes the new row number, e.g. B7 copied to
                     // row 12 becomes B12.
@@ -446,7 +447,7 @@ namespace Zenvidex.Fenvolin.Reporter.OpenXml
             }
         }
 
-        public Cell CopyCell(Worksheet fromWorksheet, string cellReferenceFrom, Worksheet toWorksheet, string cellReferenceTo)
+        public Spreadsheet.Cell CopyCell(Worksheet fromWorksheet, string cellReferenceFrom, Worksheet toWorksheet, string cellReferenceTo)
         {
             // Splits both A1-style references into row and column and delegates to the overload
             // below.
@@ -466,11 +467,11 @@ namespace Zenvidex.Fenvolin.Reporter.OpenXml
         /// <param name="toWorksheet">目标工作表</param>
         /// <param name="rowIndexTo">目标工作表的行号</param>
         /// <param name="columnNameTo">目标工作表的列名</param>
-        public Cell CopyCell(Worksheet fromWorksheet, uint rowIndexFrom, string columnNameFrom, Worksheet toWorksheet, uint rowIndexTo, string columnNameTo)
+        public Spreadsheet.Cell CopyCell(Worksheet fromWorksheet, uint rowIndexFrom, string columnNameFrom, Worksheet toWorksheet, uint rowIndexTo, string columnNameTo)
         {
             // The source cell must exist; the clone keeps style, data type, value and formula, and
             // a shared-string cell keeps its index into the workbook's string table.
-            Cell copiedCell = (Cell)fromWorksheet.FindCell(columnNameFrom, rowIndexFrom).CloneNode(true);
+            Spreadsheet.Cell copiedCell = (Spreadsheet.Cell)fromWorksheet.FindCell(columnNameFrom, rowIndexFrom).CloneNode(true);
 
             string cellReferenceTo = columnNameTo + rowIndexTo.ToString();
             int columnIndexTo = Tools.GetColumnIndex(columnNameTo);
@@ -478,16 +479,16 @@ namespace Zenvidex.Fenvolin.Reporter.OpenXml
             Row row = toWorksheet.FindRow(rowIndexTo);
             // Any cell already at the target reference is removed, so the row holds one cell per
             // reference.
-            if (row.Elements<Cell>().Where(c => c.CellReference.Value == cellReferenceTo).Count() > 0)
+            if (row.Elements<Spreadsheet.Cell>().Where(c => c.CellReference.Value == cellReferenceTo).Count() > 0)
             {
-                row.Elements<Cell>().Where(c => c.CellReference.Value == cellReferenceTo).First().Remove();
+                row.Elements<Spreadsheet.Cell>().Where(c => c.CellReference.Value == cellReferenceTo).First().Remove();
             }
 
-            Cell existCell = null;
+            Spreadsheet.Cell existCell = null;
             // Cells in a row must be ordered by column, so the loop looks for the first cell with
             // a higher numeric column index (AA comes after Z). When none is found, existCell
             // stays null and InsertBefore appends.
-            foreach (Cell currentCell in row.Elements<Cell>())
+            foreach (Spreadsheet.Cell currentCell in row.Elements<Spreadsheet.Cell>())
             {
                 if (Tools.GetColumnIndex(Tools.ColumnFromReference(currentCell.CellReference.Value)) > columnIndexTo)
                 {

@@ -561,12 +561,12 @@ namespace Zenvidex.Fenvolin.Reporter.OpenXml
             if (columns.Elements<Column>().Where(co => co.Min <= columnIndex && co.Max >= columnIndex).Count() != 0)
                 c = columns.Elements<Column>().Where(co => co.Min <= columnIndex && co.Max >= columnIndex).First();
             else if (_worksheetPart.Worksheet.Elements<SheetFormatProperties>().Count() != 0)
-                return _worksheetPart.Worksheet.Elements<SheetFormatProperties>().First().DefaultColumnWidth.ToDouble();
+                return _worksheetPart.Worksheet.Elements<SheetFormatProperties>().First().DefaultColumnWidth.Value;
             else
                 return 0;
 
             // The Width attribute is returned as stored, without any conversion.
-            return c.Width.ToDouble();
+            return c.Width.Value;
         }
 
         /// <summary>
@@ -581,9 +581,9 @@ namespace Zenvidex.Fenvolin.Reporter.OpenXml
             // DefaultRowHeight, then 0.
             Row r = FindRow(rowIndex);
             if (r.Height != null)
-                return r.Height.ToDouble();
+                return r.Height.Value;
             else if (_worksheetPart.Worksheet.Elements<SheetFormatProperties>().Count() != 0)
-                return _worksheetPart.Worksheet.Elements<SheetFormatProperties>().First().DefaultRowHeight.ToDouble();
+                return _worksheetPart.Worksheet.Elements<SheetFormatProperties>().First().DefaultRowHeight.Value;
             else
                 return 0;
         }

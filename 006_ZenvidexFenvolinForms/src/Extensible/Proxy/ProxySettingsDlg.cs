@@ -436,7 +436,7 @@ namespace Zenvidex.Fenvolin.Forms.Extensible.Proxy
             public void Update()
             {
                 // Enabled for every mode except None, including system settings.
-                _control.Enabled = _proxySettings.Mode != ProxyMode.None;
+                _control.Enabled = _proxySettings.Mode != ProxyMode.NoProxy;
             }
         }
 
@@ -459,7 +459,7 @@ namespace Zenvidex.Fenvolin.Forms.Extensible.Proxy
             public void Update()
             {
                 // Needs both conditions: authentication turned on and a mode other than None.
-                _control.Enabled = _proxySettings.UseAuthentication && _proxySettings.Mode != ProxyMode.None;
+                _control.Enabled = _proxySettings.UseAuthentication && _proxySettings.Mode != ProxyMode.NoProxy;
             }
         }
 
@@ -534,7 +534,7 @@ namespace Zenvidex.Fenvolin.Forms.Extensible.Proxy
                 // Ties ReadOnly to Enabled, and the ReadOnly setter refreshes the eye button. For
                 // example, with Mode None, Enabled becomes false, ReadOnly becomes true and the
                 // eye button is hidden.
-                _control.Enabled = _proxySettings.UseAuthentication && _proxySettings.Mode != ProxyMode.None;
+                _control.Enabled = _proxySettings.UseAuthentication && _proxySettings.Mode != ProxyMode.NoProxy;
                 ReadOnly = !_control.Enabled;
             }
         } 
