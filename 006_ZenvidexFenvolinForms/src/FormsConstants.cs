@@ -1,138 +1,126 @@
 /*
- * Holds the fixed string identifiers the data forms read through class names: toolbar and menu
- * command ids, the resource names of their glyphs, group ids the toolbars place commands after,
- * and the names of form parameters and settings nodes. Each value is the text of its own name.
+ * Named keys, ids and captions the shell reads through small constant classes that were missing.
+ * Translation keys carry their own name as text (LanguageSupport resolves them); ids the code only
+ * compares or looks up are fixed values chosen here; keys shared with a settings group are taken
+ * from the place that registers them, so both sides read the same name.
  */
+using System;
+using Zenvidex.Fenvolin.Data;
+
 namespace Zenvidex.Fenvolin.Forms
 {
-	/// <summary>Ids of the print, export, viewer, folder and filter commands of a data view form.</summary>
-	internal static class CommonCommands
+	internal static class Names
 	{
-		public const string AllFoldersExpandAll = "AllFoldersExpandAll";
-		public const string CollapseFolders = "CollapseFolders";
-		public const string CollapseFoldersAll = "CollapseFoldersAll";
-		public const string CreateFolder = "CreateFolder";
-		public const string CreateFoldersExpandAll = "CreateFoldersExpandAll";
-		public const string CustomFilter = "CustomFilter";
-		public const string CustomFilter2 = "CustomFilter2";
-		public const string ExportToExcel = "ExportToExcel";
-		public const string ExportToHtml = "ExportToHtml";
-		public const string ExportToTxt = "ExportToTxt";
-		public const string ExportToXml = "ExportToXml";
-		public const string Folder = "Folder";
-		public const string PrintSelected = "PrintSelected";
-		public const string PrintToViewer = "PrintToViewer";
-		public const string ResetAll = "ResetAll";
-		public const string ShowViewerColumns = "ShowViewerColumns";
-		public const string StoredFilters = "StoredFilters";
+		// Plug-in files are named Zenvidex.Fenvolin.<Name>.plug-in.
+		public const string StandardPlugInPrefix = "Zenvidex.Fenvolin.";
+		public const string rbnViewDetailsTab = nameof(rbnViewDetailsTab);
+		public const string pgEditCommandsId = nameof(pgEditCommandsId);
+		public const string pgActionsCommandsId = nameof(pgActionsCommandsId);
+		public const string mnActionsItemId = "{6F0E7B52-0C1D-4C7B-9E51-3A2B9D4C8E10}";
+		// The proxy settings group (ProxySettings.BeforeInitialize) registers its mode and
+		// authentication properties under these keys; the mode holds a ProxyMode member name.
+		public static string rbProxyMode => EncodedStrings.Get(15252);
+		public static string cbIsAuthenticate => EncodedStrings.Get(15274);
+		public const string rbProxyModeManual = nameof(ProxyMode.Manual);
+		public const string rbProxyModeSystem = nameof(ProxyMode.Automatic);
 	}
 
-	/// <summary>Resource names of the glyphs of the common commands.</summary>
-	internal static class CommonBarCommands
+	internal static class PlugInConstants
 	{
-		public const string CardView = "CardView";
-		public const string CustomFilter = "CustomFilter";
-		public const string ExportToExcel = "ExportToExcel";
-		public const string ExportToHtml = "ExportToHtml";
-		public const string ExportToTxt = "ExportToTxt";
-		public const string ExportToXml = "ExportToXml";
-		public const string Grid = "Grid";
-		public const string NextStyle = "NextStyle";
-		public const string PivotGrid = "PivotGrid";
-		public const string PrintToViewer = "PrintToViewer";
-		public const string ShowViewerColumns = "ShowViewerColumns";
-		public const string Tree = "Tree";
+		public static readonly Guid FavoritesRibbonPageId = new Guid("{2D8B5F4A-7E61-4C0F-A1B3-5C9E7D2F4A60}");
+		public static readonly Guid WorkspaceButtonsRibbonPageId = new Guid("{8A3C1E7D-4B2F-4E95-B6D0-1F7A9C3E5B28}");
 	}
 
-	/// <summary>Resource names of the glyphs of the edit and data commands of a data form.</summary>
-	internal static class EmbeddedResources
+	internal static class Caption
 	{
-		public const string ApplyImage = "ApplyImage";
-		public const string CancelImage = "CancelImage";
-		public const string CopyImage = "CopyImage";
-		public const string CreateNewImage = "CreateNewImage";
-		public const string CreateReportImage = "CreateReportImage";
-		public const string CutImage = "CutImage";
-		public const string DeleteImage = "DeleteImage";
-		public const string MakeWindowTopImage = "MakeWindowTopImage";
-		public const string PasteAsImage = "PasteAsImage";
-		public const string PasteImage = "PasteImage";
-		public const string PrintImage = "PrintImage";
-		public const string RefreshImage = "RefreshImage";
-		public const string SaveFormsAsQueryImage = "SaveFormsAsQueryImage";
-		public const string SelectAllImage = "SelectAllImage";
-		public const string SendToRecipientImage = "SendToRecipientImage";
-		public const string ViewPropertiesImage = "ViewPropertiesImage";
+		public static Translate CompanyProduct => (Translate)nameof(CompanyProduct);
+		public static Translate Error => (Translate)nameof(Error);
+		public static Translate Start => (Translate)nameof(Start);
+		public static Translate Root => (Translate)nameof(Root);
+		public static Translate Db_ConnectionLost => (Translate)nameof(Db_ConnectionLost);
+		public static Translate Db_StartTran => (Translate)nameof(Db_StartTran);
+		public static Translate Db_CommitTran => (Translate)nameof(Db_CommitTran);
+		public static Translate Db_RollbackTran => (Translate)nameof(Db_RollbackTran);
+		public static Translate Db_UserLoggedOut => (Translate)nameof(Db_UserLoggedOut);
+		public static Translate Menu_MakeTopWindow => (Translate)nameof(Menu_MakeTopWindow);
+		public static Translate Message_Error_FileNotExists => (Translate)nameof(Message_Error_FileNotExists);
+		public static Translate StateLoadProgress => (Translate)nameof(StateLoadProgress);
+		public static Translate ConfirmServerExit => (Translate)nameof(ConfirmServerExit);
+		public static Translate InterfaceProcessServer => (Translate)nameof(InterfaceProcessServer);
+		public static Translate ConfirmDatabaseShortExit1 => (Translate)nameof(ConfirmDatabaseShortExit1);
+		public static Translate ConfirmDatabaseShortExit2 => (Translate)nameof(ConfirmDatabaseShortExit2);
+		public static Translate InterfaceServerExit => (Translate)nameof(InterfaceServerExit);
 	}
 
-	/// <summary>Ids of the groups and commands the toolbars place data commands by.</summary>
-	internal static class BarCommandConsts
+	internal static class Captions
 	{
-		public const string AddGroup = "AddGroup";
-		public const string FormsDepended = "FormsDepended";
+		public static Translate PartBefore => (Translate)nameof(PartBefore);
+		public static Translate ConfirmExitNoSettings => (Translate)nameof(ConfirmExitNoSettings);
+		public static Translate InterfaceServerAppExit => (Translate)nameof(InterfaceServerAppExit);
+		public static Translate ProcessServerAppExit => (Translate)nameof(ProcessServerAppExit);
 	}
 
-	internal static class CommandPlacement
+	internal static class ResourceStrings
 	{
-		public const string ShortcutGroup = "ShortcutGroup";
+		public const string CommandIdExit = "{B1E5A7C3-2D4F-4A86-9C0B-7E3F1D5A9B42}";
+		public const string LocalDb = nameof(LocalDb);
+		public const string StatusSectionServerName = nameof(StatusSectionServerName);
+		public const string StatusSectionDatabaseSize = nameof(StatusSectionDatabaseSize);
+		public const string StatusSectionMemorySize = nameof(StatusSectionMemorySize);
+		public const string StatusSectionQueryPlanStatistics = nameof(StatusSectionQueryPlanStatistics);
 	}
 
-	internal static class MenuConst
+	internal static class TranslateTokenNames
 	{
-		public const string ToolTabParameters = "ToolTabParameters";
+		public const string tokenMessageForm1 = nameof(tokenMessageForm1);
+		public const string tokenMessageForm2 = nameof(tokenMessageForm2);
+		public const string tokenMessageForm3 = nameof(tokenMessageForm3);
 	}
 
-	/// <summary>Names of the data control settings.</summary>
-	internal static class ControlSettingNames
+	internal static class MainTitle
 	{
-		public const string AUTOROWHEIGHT = "AUTOROWHEIGHT";
+		public const string ExecExcelReportEmployeeReportIdParameterError = nameof(ExecExcelReportEmployeeReportIdParameterError);
+		public const string ExecExcelReportFileNameCheckError = nameof(ExecExcelReportFileNameCheckError);
+		public const string ExecExcelReportRerportDataSourceErrorSQL = nameof(ExecExcelReportRerportDataSourceErrorSQL);
 	}
 
-	/// <summary>Names of the parameters plug-in forms hand each other.</summary>
-	internal static class FormParamName
+	internal enum MsgCode
 	{
-		public const string CanClosing = "CanClosing";
-		public const string ChildRecordCount = "ChildRecordCount";
-		public const string Value = "Value";
+		ToolIndexInvalid,
+		ToolMenuExist,
+		ToolNotExist
 	}
 
-	internal static class FormParameterNames
+	internal static class DBLoc
 	{
-		public const string CategoryFormVersionNew = "CategoryFormVersionNew";
-		public const string FolderID = "FolderID";
+		public const int LogIn_WindowsAuthenticationDescription = 1;
+		public const int LogIn_SqlServerAuthenticationDescription = 2;
 	}
 
-	internal static class ParameterNames
+	internal static class DevMessages
 	{
-		public const string CategoryFormVersionNew = "CategoryFormVersionNew";
-		public const string ObjectsProjectID = "ObjectsProjectID";
-		public const string SmartCategoryAssign = "SmartCategoryAssign";
-	}
-
-	internal static class StoredFiltersConst
-	{
-		public const string BIZOBJECTLIST = "BIZOBJECTLIST";
-		public const string PARENTFORM = "PARENTFORM";
-	}
-
-	internal static class ReportSelectorConst
-	{
-		public const string FILTERCRITERIA = "FILTERCRITERIA";
-		public const string SELECTEDITEMS = "SELECTEDITEMS";
-	}
-
-	/// <summary>Names of the entries of a form's settings node.</summary>
-	internal static class SettingsTags
-	{
-		public const string Type = "Type";
+		public const string TitleDisconnectStatus = nameof(TitleDisconnectStatus);
 	}
 
 	internal static class Consts
 	{
-		public const string DefaultThemeName = "DefaultThemeName";
-		public const string EmptyDetailFieldName = "EmptyDetailFieldName";
-		public const string EmptyDetailFieldNameParam = "detailFieldName";
-		public const string EmptyMasterFieldName = "EmptyMasterFieldName";
+		public const string DefaultThemeName = nameof(DefaultThemeName);
+		public const string EmptyMasterFieldName = nameof(EmptyMasterFieldName);
 		public const string EmptyMasterFieldNameParam = "masterFieldName";
+		public const string EmptyDetailFieldName = nameof(EmptyDetailFieldName);
+		public const string EmptyDetailFieldNameParam = "detailFieldName";
+	}
+
+	internal static class ConstantString
+	{
+		internal static class EditorConstant
+		{
+			public const string ValidatePlugInCommands = nameof(ValidatePlugInCommands);
+		}
+	}
+
+	internal static class Naming
+	{
+		public const string Caption_EditCommands = nameof(Caption_EditCommands);
 	}
 }

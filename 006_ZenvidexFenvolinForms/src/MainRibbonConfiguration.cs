@@ -325,7 +325,7 @@ namespace Zenvidex.Fenvolin.Forms
             }
             _app.RaiseAppEvent(this, new ExtensibleApplicationEventArgsCode(ExtensibleApplicationEventType.AfterAddCommands));
             _app.RaiseAppEvent(this, new ExtensibleApplicationEventArgsCode(ExtensibleApplicationEventType.AfterLoadPagesAndCommands));
-            LoadFavorites(ribbonControlManager.RibbonPages[FavoritesRibbonPageId]);
+            LoadFavorites(ribbonControlManager.RibbonPages[PlugInConstants.FavoritesRibbonPageId]);
             _app.RaiseAppEvent(this, new ExtensibleApplicationEventArgsCode(ExtensibleApplicationEventType.AfterLoadFavorites));
         }
 
@@ -353,7 +353,7 @@ namespace Zenvidex.Fenvolin.Forms
             if (_pageList != null)
             {
                 var ribbonControlManager = _ribbonControlManagerProvider.GetManager();
-                var page = ribbonControlManager.RibbonPages[FavoritesRibbonPageId];
+                var page = ribbonControlManager.RibbonPages[PlugInConstants.FavoritesRibbonPageId];
                 var dataService = new FavoritesPageDataService(_app);
                 var emptyPageMessageService = new FavoritesEmptyPageMessageService(ribbonControlManager, page);
                 var favoritesPageService = new FavoritesPageService(ribbonControlManager, page, dataService, new NullFavoritesDialogManager(), emptyPageMessageService);

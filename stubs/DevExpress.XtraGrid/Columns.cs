@@ -27,7 +27,12 @@ namespace DevExpress.XtraGrid.Columns
         public string Name { get; set; } = "";
         public object Tag { get; set; }
         public BaseView View { get; internal set; }
-        public int AbsoluteIndex => View?.Columns.IndexOf(this) ?? -1;
+        /// <summary>The column's place in its view's Columns; setting it moves the column there.</summary>
+        public int AbsoluteIndex
+        {
+            get => View?.Columns.IndexOf(this) ?? -1;
+            set { var cs = View?.Columns; if (cs == null || value == AbsoluteIndex) return; cs.Move(this, value); }
+        }
         public string FieldName { get => _fieldName; set { _fieldName = value ?? ""; Changed(true); } }
         public string Caption { get => _caption; set { _caption = value ?? ""; Changed(false); } }
         public string CustomizationCaption { get; set; } = "";
@@ -132,6 +137,7 @@ namespace DevExpress.XtraGrid.Columns
         public GridColumn AddVisible(string fieldName) { var c = AddField(fieldName); c.Visible = true; return c; }
         public GridColumn AddVisible(string fieldName, string caption) { var c = AddVisible(fieldName); c.Caption = caption; return c; }
         public void AddRange(GridColumn[] columns) { foreach (var c in columns) Add(c); }
+        internal void Move(GridColumn column, int index) { Items.Remove(column); Items.Insert(Math.Max(0, Math.Min(index, Count)), column); _view.OnLayoutChanged(); }
         protected override void InsertItem(int index, GridColumn item)
         {
             base.InsertItem(index, item);

@@ -66,8 +66,7 @@ namespace DevExpress.XtraGrid.Views.Base
         #region events
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event FocusedColumnChangedEventHandler FocusedColumnChanged;
-        public event RowObjectEventHandler BeforeLeaveRow;
-        public event RowAllowEventHandler LeavingRow;
+        public event RowAllowEventHandler BeforeLeaveRow;
         public event RowObjectEventHandler RowUpdated;
         public event CellValueChangedEventHandler CellValueChanged;
         public event CellValueChangedEventHandler CellValueChanging;
@@ -248,7 +247,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public int GetParentRowHandle(int rowHandle) => GridControl.InvalidRowHandle;
         public int GetChildRowCount(int rowHandle) => 0;
         public int GetChildRowHandle(int rowHandle, int childIndex) => GridControl.InvalidRowHandle;
-        public void ExpandGroupRow(int rowHandle) { }
+        public void ExpandGroupRow(int rowHandle, bool recursive = false) { }
         public void ExpandAllGroups() { }
         public void CollapseAllGroups() { }
         public object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) ? _list[_rows[rowHandle]] : null;
@@ -365,10 +364,9 @@ namespace DevExpress.XtraGrid.Views.Base
             var prev = _focused;
             if (!fromRefresh && IsValidRowHandle(prev))
             {
-                BeforeLeaveRow?.Invoke(this, new RowObjectEventArgs(prev, GetRow(prev)));
                 var leave = new RowAllowEventArgs(prev, true);
-                LeavingRow?.Invoke(this, leave);
-                if (!leave.Allow) return;
+                BeforeLeaveRow?.Invoke(this, leave);
+                if (!leave.Allow) { _grid?.SyncFocus(); return; }
             }
             HideEditor();
             _focused = handle;

@@ -1,0 +1,109 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Spreadsheet;
+using Xunit;
+using Zenvidex.Fenvolin.Base;
+using Zenvidex.Fenvolin.Reporter;
+
+namespace Reporter.Tests
+{
+    public class ReportFillTests
+    {
+        /// <summary>The host as the shell hands it in; the report below needs no database from it.</summary>
+        class HostApp : IExtensibleApplication
+        {
+            public Zenvidex.Fenvolin.Data.Application Application => null;
+            public IApplicationTheme Theme { get; set; }
+            public ApplicationStyle Style { get; set; }
+            public ApplicationUsage Usage => default;
+            public void SetStatusText(string text) { }
+            public void SetWaitCursor(bool on) { }
+            public IDragEngine DragEngine => null;
+            public IPlugInManager PlugIns => null;
+            public event EventHandler<ExtensibleApplicationEventArgs> EventHandler { add { } remove { } }
+        }
+
+        /// <summary>
+        /// The template's definition as the authoring step stores it: form 1 is rows 1-3 (a title row and
+        /// a two-row area from row 2), row 5 holds the row template, the heading B1 shows the record count
+        /// and the source is the caller's rows (%CURRENTQUERY%).
+        /// </summary>
+        static string Definition()
+        {
+            var blank = new BlankItem(new BlankList(new Zenvidex.Fenvolin.Reporter.Reporter()));
+            blank.Row_Form1 = 1; blank.RowsCount_Form1 = 3;
+            blank.X_MultiRowArea1 = 1; blank.Y_MultiRowArea1 = 1; blank.RowsCount_MultiRowArea1 = 2; blank.ColumnsCount_MultiRowArea = 2;
+            blank.ExistRowTemplates = true; blank.RowTemplates_StartRow = 5; blank.RowTemplates_StartColumn = "A"; blank.RowTemplates_EndColumn = "B";
+            blank.DataSource.Expression = "#SQL%CURRENTQUERY%"; blank.DataSource.Rule = Rule.Query;
+            var heading = new HeadingItem(blank.HeadingF1) { X = 0, Y = 2 };
+            heading.Rule = Rule.DataSourceRecordCount;
+            var row = new RowItem(blank.Rows) { UnitedRowCount = 1, NumberFirstRow = 0, MaxRowF1 = 2 };
+            var name = new ElementItem(row.Elements) { Column = 1, Expression = "+Name" };
+            name.Rule = Rule.FieldDS;
+            var qty = new ElementItem(row.Elements) { Column = 2, Expression = "+1" };
+            qty.Rule = Rule.FieldDS;
+            return blank.SaveToXml();
+        }
+
+        static Cell TextCell(string reference, string text) =>
+            new Cell { CellReference = reference, DataType = CellValues.String, CellValue = new CellValue(text) };
+
+        static void WriteTemplate(string file)
+        {
+            using (var doc = SpreadsheetDocument.Create(file, DocumentFormat.OpenXml.SpreadsheetDocumentType.Workbook))
+            {
+                var book = doc.AddWorkbookPart();
+                var sheet = book.AddNewPart<WorksheetPart>();
+                sheet.Worksheet = new Worksheet(
+                    new SheetViews(new SheetView { WorkbookViewId = 0 }),
+                    new SheetData(
+                        new Row(TextCell("A1", "Title"), TextCell("B1", "")) { RowIndex = 1 },
+                        new Row(TextCell("A2", ""), TextCell("B2", "")) { RowIndex = 2 },
+                        new Row(TextCell("A3", ""), TextCell("B3", "")) { RowIndex = 3 },
+                        new Row(TextCell("A5", ""), TextCell("B5", "")) { RowIndex = 5 },
+                        new Row(TextCell("A7", "'" + Definition())) { RowIndex = 7 }));
+                book.Workbook = new Workbook(
+                    new Sheets(new Sheet { Name = "Blank", SheetId = 1, Id = book.GetIdOfPart(sheet) }),
+                    new DefinedNames(
+                        new DefinedName { Name = "xml", Text = "'Blank'!$A$7" },
+                        new DefinedName { Name = "xml.DATA", Text = "'Blank'!$A$7" }));
+            }
+        }
+
+        [Fact]
+        public void Report_fills_template_rows_from_handed_in_rows()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
+            WriteTemplate(file);
+            var rows = new DataTable();
+            rows.Columns.Add("Name", typeof(string));
+            rows.Columns.Add("Qty", typeof(int));
+            rows.Rows.Add("alpha", 5);
+            rows.Rows.Add("beta", 7);
+
+            // The report runs on its own thread: a failure would end in the (modal) error dialog.
+            bool done = false;
+            var run = new Thread(() => done = new Zenvidex.Fenvolin.Reporter.Reporter().ExecuteReport(new HostApp(), file, rows)) { IsBackground = true };
+            run.SetApartmentState(ApartmentState.STA);
+            run.Start();
+            Assert.True(run.Join(TimeSpan.FromMinutes(2)), "the report did not finish");
+            Assert.True(done);
+
+            using (var doc = SpreadsheetDocument.Open(file, false))
+            {
+                var book = doc.WorkbookPart;
+                var result = book.Workbook.Descendants<Sheet>().Single();
+                Assert.Equal("rep", result.Name.Value);
+                var cells = ((WorksheetPart)book.GetPartById(result.Id)).Worksheet.Descendants<Cell>()
+                    .ToDictionary(c => c.CellReference.Value, c => c.CellValue?.Text);
+                Assert.Equal("Title", cells["A1"]);
+                Assert.Equal("2", cells["B1"]);
+                Assert.Equal(new[] { "alpha", "5", "beta", "7" }, new[] { cells["A2"], cells["B2"], cells["A3"], cells["B3"] });
+            }
+        }
+    }
+}
