@@ -334,9 +334,9 @@ namespace Zenvidex.Fenvolin.Forms
                 return;
             }
 
-            // Application.DoEvents processes the queued window messages, so controls repaint with
+            // System.Windows.Forms.Application.DoEvents processes the queued window messages, so controls repaint with
             // the refreshed state before the handlers run.
-            Application.DoEvents();
+            System.Windows.Forms.Application.DoEvents();
 
             // The argument object is disposed once the handlers return, which clears its
             // references, so handlers should read it during the call only.

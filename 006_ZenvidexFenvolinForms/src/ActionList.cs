@@ -951,7 +951,7 @@ namespace Zenvidex.Fenvolin.Forms
                 // order, so the sort can differ between cultures.
                 string catY = (y as Action).Text;
                 // compare with case sensitivity
-                return Application.CurrentCulture.CompareInfo.Compare(catX, catY, System.Globalization.CompareOptions.StringSort);
+                return System.Windows.Forms.Application.CurrentCulture.CompareInfo.Compare(catX, catY, System.Globalization.CompareOptions.StringSort);
             }
 
 

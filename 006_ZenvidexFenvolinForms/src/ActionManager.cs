@@ -47,8 +47,8 @@ namespace Zenvidex.Fenvolin.Forms
       _lists = new Collection<IActionList>();
       _shortcuts = new HashSet<Shortcut>();
       _typeMap = new Dictionary<Type, Type>();
-      Application.Idle += ApplicationIdleHandler;
-      Application.AddMessageFilter(this);
+      System.Windows.Forms.Application.Idle += ApplicationIdleHandler;
+      System.Windows.Forms.Application.AddMessageFilter(this);
     }
 
     #endregion
@@ -190,7 +190,7 @@ namespace Zenvidex.Fenvolin.Forms
     /// </summary>
     private void ApplicationIdleHandler(Object sender, EventArgs e)
     {
-      Application.DoEvents();
+      System.Windows.Forms.Application.DoEvents();
       try
       {
         foreach (IActionList actionList in _lists)
@@ -216,15 +216,15 @@ namespace Zenvidex.Fenvolin.Forms
         control = tabControl.SelectedTabPage;
       if (control == null) return false;
       if (ProcessCheckFormUp(shortcut, control, false)) return true;
-      if (Application.OpenForms.Count <= 0) return false;
+      if (System.Windows.Forms.Application.OpenForms.Count <= 0) return false;
       // The first form in OpenForms is the root of the global search.
-      Form openForm = Application.OpenForms[0];
+      Form openForm = System.Windows.Forms.Application.OpenForms[0];
       return ProcessCheckFormDown(shortcut, openForm.Controls, openForm, true);
     }
 
     private static Control GetControl(IntPtr hwnd)
     {
-      foreach (Form openForm in Application.OpenForms)
+      foreach (Form openForm in System.Windows.Forms.Application.OpenForms)
       {
         Control control = FindControl(openForm, hwnd);
         if (control != null) return control;
@@ -296,7 +296,7 @@ namespace Zenvidex.Fenvolin.Forms
               {
                 // The failure is reported through the application's thread-exception handler, and
                 // the shortcut is still treated as handled.
-                Application.OnThreadException(e);
+                System.Windows.Forms.Application.OnThreadException(e);
               }
               return true;
             }
@@ -313,8 +313,8 @@ namespace Zenvidex.Fenvolin.Forms
 
     public void Dispose()
     {
-      Application.Idle -= ApplicationIdleHandler;
-      Application.RemoveMessageFilter(this);
+      System.Windows.Forms.Application.Idle -= ApplicationIdleHandler;
+      System.Windows.Forms.Application.RemoveMessageFilter(this);
       // The loop below ends only if each list's Dispose removes that list from _lists.
       ClearDisposableCollection(_lists);
       _typeMap.Clear();

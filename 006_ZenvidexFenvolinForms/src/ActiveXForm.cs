@@ -64,7 +64,7 @@ namespace Zenvidex.Fenvolin.Forms
         private void CreateHost()
         {
             _creating = true;
-            Application.Idle += Application_Idle;
+            System.Windows.Forms.Application.Idle += Application_Idle;
         }
         private void AddingToControls()
         {
@@ -92,7 +92,7 @@ namespace Zenvidex.Fenvolin.Forms
                 {
                     if (IsDisposed)
                     {
-                        Application.Idle -= Application_Idle;
+                        System.Windows.Forms.Application.Idle -= Application_Idle;
                         return;
                     }
                     if (_creating)
@@ -119,12 +119,12 @@ namespace Zenvidex.Fenvolin.Forms
                     }
                     if (_delayActions.Count == 0)
                     {
-                        Application.Idle -= Application_Idle;
+                        System.Windows.Forms.Application.Idle -= Application_Idle;
                     }
                 }
                 finally
                 {
-                    Application.DoEvents();
+                    System.Windows.Forms.Application.DoEvents();
                     if (focused)
                     {
                         NativeMethods.SetFocus(ptr);
@@ -133,7 +133,7 @@ namespace Zenvidex.Fenvolin.Forms
             }
             catch (Exception ex)
             {
-                Application.OnThreadException(ex);
+                System.Windows.Forms.Application.OnThreadException(ex);
             }
         }
 
@@ -342,7 +342,7 @@ namespace Zenvidex.Fenvolin.Forms
 
             internal void Execute()
             {
-                Application.DoEvents();
+                System.Windows.Forms.Application.DoEvents();
                 switch (_action)
                 {
                     case 0:

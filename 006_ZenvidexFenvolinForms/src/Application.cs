@@ -762,7 +762,7 @@ namespace Zenvidex.Fenvolin.Forms
 			}
 		}
 
-		protected override void InternalInvokeOnUIThread(Action action)
+		protected override void InternalInvokeOnUIThread(System.Action action)
 		{
 			// Invoke blocks until the action has run on the main form's thread; without a main
 			// form the base implementation runs it.

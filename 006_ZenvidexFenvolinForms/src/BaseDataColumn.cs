@@ -168,7 +168,7 @@ namespace Zenvidex.Fenvolin.Forms
                 case PropertyType.SByte:
                 case PropertyType.Int8:
                 case PropertyType.UInt8:
-                    EditorStyle = ColumnEditorStyle.Number;
+                    EditorStyle = ColumnEditorStyle.Numeric;
                     break;
                 // A Guid column gets a lookup popup when some definition in the data source is a
                 // LookupPropertyDef whose DisplayProperty names this column's property. The first
@@ -179,14 +179,14 @@ namespace Zenvidex.Fenvolin.Forms
                         if ((item is LookupPropertyDef lookupPropDef) &&
                             lookupPropDef.DisplayProperty == this.PropertyDef.Name)
                         {
-                            EditorStyle = ColumnEditorStyle.PopupContainerEdit;
+                            EditorStyle = ColumnEditorStyle.Lookup;
                             return;
                         }
                     }
                     EditorStyle = ColumnEditorStyle.Text;
                     break;
                 case PropertyType.Image:
-                    EditorStyle = ColumnEditorStyle.Picture;
+                    EditorStyle = ColumnEditorStyle.Image;
                     break;
                 case PropertyType.Shortcut:
                     EditorStyle = ColumnEditorStyle.Shortcut;
@@ -224,15 +224,15 @@ namespace Zenvidex.Fenvolin.Forms
                     {
                         Mask = { EditMask = "yyyy-MM-dd", UseMaskAsDisplayFormat = true }
                     };
-                case ColumnEditorStyle.Number:
+                case ColumnEditorStyle.Numeric:
                     return new DataColumnRepositoryItemCalcEdit(column) { Precision = 19 };
                 case ColumnEditorStyle.CheckBox:
                     return new DataColumnRepositoryItemCheckEdit(column);
                 case ColumnEditorStyle.ComboBox:
                     return new DataColumnRepositoryItemComboBox(column);
-                case ColumnEditorStyle.PopupContainerEdit:
+                case ColumnEditorStyle.Lookup:
                     return new DataControlPopupContainerEdit(column);
-                case ColumnEditorStyle.Picture:
+                case ColumnEditorStyle.Image:
                     // Clip mode keeps the image at its own size. Zoom rises to 200 percent when
                     // the display scale factor is 1.75 or more, e.g. a factor of 2.0 gives 200 and
                     // 1.5 gives 100.

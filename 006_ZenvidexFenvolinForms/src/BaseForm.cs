@@ -18,7 +18,6 @@ using DevExpress.XtraEditors;
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Base.Settings;
-using Zenvidex.Fenvolin.Base.Data;
 
 namespace Zenvidex.Fenvolin.Forms
 {

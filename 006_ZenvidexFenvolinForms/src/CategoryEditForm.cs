@@ -4,9 +4,6 @@
  */
 using DevExpress.XtraEditors;
 using Zenvidex.Fenvolin.Data;
-using Zenvidex.Fenvolin.Localizer;
-using Zenvidex.Fenvolin.QB.Sql;
-using Zenvidex.Fenvolin.QB.Schema.Models;
 using Zenvidex.Fenvolin.QB;
 using Zenvidex.Fenvolin.Base;
 

@@ -93,7 +93,7 @@ namespace Zenvidex.Fenvolin.Forms
                 getCustomEditorArgs.ColumnEditorStyle = dataColumn.EditorStyle;
                 _dataControl.RaiseGetCustomColumnEditorEvent(getCustomEditorArgs);
                 // Cells whose editor resolves to the icon style are left to the grid.
-                if (getCustomEditorArgs.ColumnEditorStyle == ColumnEditorStyle.Icon)
+                if (getCustomEditorArgs.ColumnEditorStyle == ColumnEditorStyle.Image)
                 {
                     e.Handled = false;
                     return;

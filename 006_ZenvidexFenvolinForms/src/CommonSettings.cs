@@ -23,7 +23,7 @@ namespace Zenvidex.Fenvolin.Forms
 
         internal CommonSettings()
         {
-            _cfgFileName = Path.Combine(Application.UserAppDataPath, "CommonUserSettings_" + System.Globalization.CultureInfo.CurrentUICulture.Name);
+            _cfgFileName = Path.Combine(System.Windows.Forms.Application.UserAppDataPath, "CommonUserSettings_" + System.Globalization.CultureInfo.CurrentUICulture.Name);
             _doc = GetSettingsFileLoader().LoadSettings(_cfgFileName, GetEmptyConfigFileContent);
             _nodes = new Dictionary<string, WeakReference>();
         }

@@ -177,7 +177,7 @@ internal abstract class CustomGridViewControl : BaseDataControl, IGridControl, I
                 if (!Locked)
                 {
                     SetSelectedItems(null);
-                    ExecEventHandler(DataControlEventType.AfterFocusRowChanged, CurrentItem, new PlugInFormEventArgsCode(PlugInFormEventType.ItemFocusChanged, CurrentItem));
+                    ExecEventHandler(DataControlEventType.FocusedRowChanged, CurrentItem, new PlugInFormEventArgsCode(PlugInFormEventType.Custom, CurrentItem));
                 }
 
                 // The grid's own column filtering is allowed only when the list reports
@@ -1484,7 +1484,7 @@ internal abstract class CustomGridViewControl : BaseDataControl, IGridControl, I
                 GridCtrl.DragLeave -= GridCtrl_DragLeave;
                 GridCtrl.DragLeave += GridCtrl_DragLeave;
                 break;
-            case DataControlEventType.Leaving:
+            case DataControlEventType.BeforeLeaveRow:
                 GridViewCtrl.BeforeLeaveRow -= GridView_BeforeLeaveRow;
                 GridViewCtrl.BeforeLeaveRow += GridView_BeforeLeaveRow;
                 break;
@@ -1492,7 +1492,7 @@ internal abstract class CustomGridViewControl : BaseDataControl, IGridControl, I
                 GridViewCtrl.CustomDrawCell -= GridView_CustomDrawCell;
                 GridViewCtrl.CustomDrawCell += GridView_CustomDrawCell;
                 break;
-            case DataControlEventType.GetCustomColumnEditor:
+            case DataControlEventType.CustomControlEdit:
                 GridViewCtrl.CustomRowCellEdit -= GridView_CustomRowCellEdit;
                 GridViewCtrl.CustomRowCellEdit += GridView_CustomRowCellEdit;
                 GridViewCtrl.ShowingEditor -= GridView_ShowingEditorForCustomColumnEditor;
@@ -1504,15 +1504,15 @@ internal abstract class CustomGridViewControl : BaseDataControl, IGridControl, I
                 GridViewCtrl.InvalidRowException += GridView_InvalidRowException;
                 GridViewCtrl.InvalidValueException += GridView_InvalidValueException;
                 break;
-            case DataControlEventType.AfterCellValueChange:
+            case DataControlEventType.CellValueChanging:
                 GridViewCtrl.CellValueChanging -= GridView_CellValueChanging;
                 GridViewCtrl.CellValueChanging += GridView_CellValueChanging;
                 break;
-            case DataControlEventType.CustomSortColumn:
+            case DataControlEventType.CustomColumnSort:
                 GridViewCtrl.CustomColumnSort -= GridViewCtrl_CustomColumnSort;
                 GridViewCtrl.CustomColumnSort += GridViewCtrl_CustomColumnSort;
                 break;
-            case DataControlEventType.CellKeyPress:
+            case DataControlEventType.LeaveFocus:
                 GridCtrl.Leave -= GridCtrl_LeaveFocus;
                 GridCtrl.Leave += GridCtrl_LeaveFocus;
                 break;
@@ -1579,13 +1579,13 @@ internal abstract class CustomGridViewControl : BaseDataControl, IGridControl, I
             case DataControlEventType.DragLeave:
                 GridCtrl.DragLeave -= GridCtrl_DragLeave;
                 break;
-            case DataControlEventType.Leaving:
+            case DataControlEventType.BeforeLeaveRow:
                 GridViewCtrl.BeforeLeaveRow -= GridView_BeforeLeaveRow;
                 break;
             case DataControlEventType.CustomDrawCell:
                 GridViewCtrl.CustomDrawCell -= GridView_CustomDrawCell;
                 break;
-            case DataControlEventType.GetCustomColumnEditor:
+            case DataControlEventType.CustomControlEdit:
                 GridViewCtrl.CustomRowCellEdit -= GridView_CustomRowCellEdit;
                 GridViewCtrl.ShowingEditor -= GridView_ShowingEditorForCustomColumnEditor;
                 break;
@@ -1593,10 +1593,10 @@ internal abstract class CustomGridViewControl : BaseDataControl, IGridControl, I
                 GridViewCtrl.InvalidRowException -= GridView_InvalidRowException;
                 GridViewCtrl.InvalidValueException -= GridView_InvalidValueException;
                 break;
-            case DataControlEventType.AfterCellValueChange:
+            case DataControlEventType.CellValueChanging:
                 GridViewCtrl.CellValueChanging -= GridView_CellValueChanging;
                 break;
-            case DataControlEventType.CustomSortColumn:
+            case DataControlEventType.CustomColumnSort:
                 GridViewCtrl.CustomColumnSort -= GridViewCtrl_CustomColumnSort;
                 break;
             case DataControlEventType.CustomRowFilter:

@@ -21,6 +21,7 @@ using DevExpress.Utils.Menu;
 using DevExpress.XtraBars;
 using DevExpress.XtraPivotGrid;
 using DevExpress.XtraPrinting;
+using PivotArea = DevExpress.XtraPivotGrid.PivotArea;
 
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Data;
@@ -43,7 +44,7 @@ namespace Zenvidex.Fenvolin.Forms {
     /// </summary>
     readonly bool _settingsDependOnData;
     ImageList _imageList = new ImageList();
-    PivotGridControl _pivotGridCtrl;
+    DevExpress.XtraPivotGrid.PivotGridControl _pivotGridCtrl;
     /// <summary>
     /// Layout snapshot taken before the first saved layout is applied; ResetControl restores from
     /// it.
@@ -61,7 +62,7 @@ namespace Zenvidex.Fenvolin.Forms {
         _settingsDependOnData = dataViewForm.SettingsDependOnData;
     }
 
-    internal PivotGridControl RealPivotGridControl => _pivotGridCtrl;
+    internal DevExpress.XtraPivotGrid.PivotGridControl RealPivotGridControl => _pivotGridCtrl;
 
     public override bool Bof => _pivotGridCtrl.Cells.FocusedCell.X == 0;
 
@@ -89,7 +90,7 @@ namespace Zenvidex.Fenvolin.Forms {
           // Locked suppresses the DataChanged notification; CurrentItem is always null here, so
           // the event carries null.
           if (!Locked)
-            ExecEventHandler(DataControlEventType.DataChanged, CurrentItem, new PlugInFormEventArgsCode(PlugInFormEventType.DataChanged, CurrentItem));
+            ExecEventHandler(DataControlEventType.FocusedRowChanged, CurrentItem, new PlugInFormEventArgsCode(PlugInFormEventType.Custom, CurrentItem));
         }
       }
     }
@@ -142,7 +143,7 @@ namespace Zenvidex.Fenvolin.Forms {
     /// is attached here so every menu the grid shows passes through PivotGridCtrl_ShowMenu.
     /// </summary>
     protected override Control CreateControl() {
-      _pivotGridCtrl = new PivotGridControl {
+      _pivotGridCtrl = new DevExpress.XtraPivotGrid.PivotGridControl {
         Name = "_pivotGridCtrl"
       };
       _pivotGridCtrl.OptionsDataField.Area = PivotDataArea.ColumnArea;

@@ -744,7 +744,7 @@ namespace Zenvidex.Fenvolin.Forms
 
                 InternalDataControlEvents.RaiseGetCustomColumnEditorEvent(this, dataControlGetCustomEditorEventArg);
 
-                if (dataControlGetCustomEditorEventArg.ColumnEditorStyle == ColumnEditorStyle.Hyperlink)
+                if (dataControlGetCustomEditorEventArg.ColumnEditorStyle == ColumnEditorStyle.Image)
                 {
                     e.Handled = false;
                     return;
@@ -1232,7 +1232,7 @@ namespace Zenvidex.Fenvolin.Forms
                     {
                         // Runs after Locked is cleared, so handlers see an unlocked control with
                         // the first node focused.
-                        this.ExecEventHandler(DataControlEventType.AppendDataControl, CurrentItem, new PlugInFormEventArgsCode(PlugInFormEventType.DataSource, CurrentItem));
+                        this.ExecEventHandler(DataControlEventType.FocusedRowChanged, CurrentItem, new PlugInFormEventArgsCode(PlugInFormEventType.Custom, CurrentItem));
                         if (_treeListCtrl.Nodes.Count > 0 && _treeListCtrl.FocusedNode == _treeListCtrl.Nodes[0])
                         {
                             var temp = _treeListCtrl.FocusedNode.Expanded;
@@ -2055,7 +2055,7 @@ namespace Zenvidex.Fenvolin.Forms
         {
             switch (eventType)
             {
-                case DataControlEventType.DoubleClick:
+                case DataControlEventType.MouseDoubleClick:
 
                     _treeListCtrl.DoubleClick += TreeCtrl_DoubleClick;
                     break;
@@ -2086,7 +2086,7 @@ namespace Zenvidex.Fenvolin.Forms
                     _treeListCtrl.DragLeave += TreeListCtrl_DragLeave;
                     break;
 
-                case DataControlEventType.LeavingRow:
+                case DataControlEventType.BeforeLeaveRow:
                     _treeListCtrl.BeforeFocusNode += TreeListCtrl_BeforeFocusNode;
                     break;
 
@@ -2094,14 +2094,14 @@ namespace Zenvidex.Fenvolin.Forms
                     _treeListCtrl.CustomDrawNodeCell += TreeListCtrl_CustomDrawNodeCell;
                     break;
 
-                case DataControlEventType.GetCustomEditor:
+                case DataControlEventType.CustomControlEdit:
                     _treeListCtrl.CustomNodeCellEdit -= TreeListCtrl_CustomNodeCellEdit;
                     _treeListCtrl.CustomNodeCellEdit += TreeListCtrl_CustomNodeCellEdit;
                     _treeListCtrl.ShowingEditor -= TreeListCtrl_ShowingEditorForCustomColumnEditor;
                     _treeListCtrl.ShowingEditor += TreeListCtrl_ShowingEditorForCustomColumnEditor;
                     break;
 
-                case DataControlEventType.AttachEvents:
+                case DataControlEventType.ErrorOccured:
                     _treeListCtrl.InvalidNodeException -= TreeListCtrl_InvalidNodeException;
                     _treeListCtrl.InvalidValueException -= TreeListCtrl_InvalidValueException;
                     _treeListCtrl.InvalidNodeException += TreeListCtrl_InvalidNodeException;
@@ -2149,7 +2149,7 @@ namespace Zenvidex.Fenvolin.Forms
         {
             switch (eventType)
             {
-                case DataControlEventType.DoubleClick:
+                case DataControlEventType.MouseDoubleClick:
 
                     _treeListCtrl.DoubleClick -= TreeCtrl_DoubleClick;
                     break;
@@ -2180,7 +2180,7 @@ namespace Zenvidex.Fenvolin.Forms
                     _treeListCtrl.DragLeave -= TreeListCtrl_DragLeave;
                     break;
 
-                case DataControlEventType.LeavingRow:
+                case DataControlEventType.BeforeLeaveRow:
                     _treeListCtrl.BeforeFocusNode -= TreeListCtrl_BeforeFocusNode;
                     break;
 
@@ -2188,12 +2188,12 @@ namespace Zenvidex.Fenvolin.Forms
                     _treeListCtrl.CustomDrawNodeCell -= TreeListCtrl_CustomDrawNodeCell;
                     break;
 
-                case DataControlEventType.GetCustomEditor:
+                case DataControlEventType.CustomControlEdit:
                     _treeListCtrl.CustomNodeCellEdit -= TreeListCtrl_CustomNodeCellEdit;
                     _treeListCtrl.ShowingEditor -= TreeListCtrl_ShowingEditorForCustomColumnEditor;
                     break;
 
-                case DataControlEventType.AttachEvents:
+                case DataControlEventType.ErrorOccured:
                     _treeListCtrl.InvalidNodeException -= TreeListCtrl_InvalidNodeException;
                     _treeListCtrl.InvalidValueException -= TreeListCtrl_InvalidValueException;
                     break;

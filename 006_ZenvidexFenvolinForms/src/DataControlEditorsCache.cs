@@ -137,10 +137,10 @@ namespace Zenvidex.Fenvolin.Forms
                     }
                     repositoryItem = _textEdit;
                     break;
-                case ColumnEditorStyle.Numeric:
+                case ColumnEditorStyle.Integer:
                     if (_integerEdit == null)
                     {
-                        _integerEdit = (DataColumnRepositoryItemCalcEdit)column.GetColumnEditor(ColumnEditorStyle.Numeric);
+                        _integerEdit = (DataColumnRepositoryItemCalcEdit)column.GetColumnEditor(ColumnEditorStyle.Integer);
                     }
                     repositoryItem = _integerEdit;
                     break;
@@ -165,10 +165,10 @@ namespace Zenvidex.Fenvolin.Forms
                     }
                     repositoryItem = _dateTimeEdit;
                     break;
-                case ColumnEditorStyle.Currency:
+                case ColumnEditorStyle.Numeric:
                     if (_numericEdit == null)
                     {
-                        _numericEdit = (DataColumnRepositoryItemCalcEdit)column.GetColumnEditor(ColumnEditorStyle.Currency);
+                        _numericEdit = (DataColumnRepositoryItemCalcEdit)column.GetColumnEditor(ColumnEditorStyle.Numeric);
                     }
                     repositoryItem = _numericEdit;
                     break;
@@ -179,17 +179,17 @@ namespace Zenvidex.Fenvolin.Forms
                     }
                     repositoryItem = _checkBoxEdit;
                     break;
-                case ColumnEditorStyle.KeywordList:
+                case ColumnEditorStyle.ComboBox:
                     if (_comboBoxEditor == null)
                     {
-                        _comboBoxEditor = (DataColumnRepositoryItemComboBox)column.GetColumnEditor(ColumnEditorStyle.KeywordList);
+                        _comboBoxEditor = (DataColumnRepositoryItemComboBox)column.GetColumnEditor(ColumnEditorStyle.ComboBox);
                     }
                     repositoryItem = _comboBoxEditor;
                     break;
-                case ColumnEditorStyle.PopupCustomEdit:
+                case ColumnEditorStyle.Lookup:
                     if (_popupContainerEditor == null)
                     {
-                        _popupContainerEditor = (DataControlPopupContainerEdit)column.GetColumnEditor(ColumnEditorStyle.PopupCustomEdit);
+                        _popupContainerEditor = (DataControlPopupContainerEdit)column.GetColumnEditor(ColumnEditorStyle.Lookup);
                     }
                     repositoryItem = _popupContainerEditor;
                     break;

@@ -178,7 +178,7 @@ internal class DataControlEvents : IDataControlEvents
         add
         {
             if (_leavingRow == null)
-                DataControl.AddControlEventHandler(DataControlEventType.LeavingRow);
+                DataControl.AddControlEventHandler(DataControlEventType.BeforeLeaveRow);
             _leavingRow -= value;
             _leavingRow += value;
         }
@@ -186,7 +186,7 @@ internal class DataControlEvents : IDataControlEvents
         {
             _leavingRow -= value;
             if (_leavingRow == null)
-                DataControl.RemoveControlEventHandler(DataControlEventType.LeavingRow);
+                DataControl.RemoveControlEventHandler(DataControlEventType.BeforeLeaveRow);
         }
     }
 
@@ -229,7 +229,7 @@ internal class DataControlEvents : IDataControlEvents
         add
         {
             if (_getCustomColumnEditor == null)
-                DataControl.AddControlEventHandler(DataControlEventType.GetCustomColumnEditor);
+                DataControl.AddControlEventHandler(DataControlEventType.CustomControlEdit);
             _getCustomColumnEditor -= value;
             _getCustomColumnEditor += value;
         }
@@ -237,7 +237,7 @@ internal class DataControlEvents : IDataControlEvents
         {
             _getCustomColumnEditor -= value;
             if (_getCustomColumnEditor == null)
-                DataControl.RemoveControlEventHandler(DataControlEventType.GetCustomColumnEditor);
+                DataControl.RemoveControlEventHandler(DataControlEventType.CustomControlEdit);
         }
     }
 
@@ -250,7 +250,7 @@ internal class DataControlEvents : IDataControlEvents
         add
         {
             if (_getDragObject == null)
-                DataControl.AddControlEventHandler(DataControlEventType.GetDragObject);
+                DataControl.AddControlEventHandler(DataControlEventType.DragGetDragObject);
             _getDragObject -= value;
             _getDragObject += value;
         }
@@ -258,7 +258,7 @@ internal class DataControlEvents : IDataControlEvents
         {
             _getDragObject -= value;
             if (_getDragObject == null)
-                DataControl.RemoveControlEventHandler(DataControlEventType.GetDragObject);
+                DataControl.RemoveControlEventHandler(DataControlEventType.DragGetDragObject);
         }
     }
 

@@ -138,11 +138,11 @@ namespace Zenvidex.Fenvolin.Forms
 		{
 			get
 			{
-				return (EditorStyle == ColumnEditorStyle.PopupTagSelector) ? ((DataControlPopupContainerEdit) RealColumn.ColumnEdit).DefaultLookupFormType : null;
+				return (EditorStyle == ColumnEditorStyle.Lookup) ? ((DataControlPopupContainerEdit) RealColumn.ColumnEdit).DefaultLookupFormType : null;
 			}
 			set
 			{
-				if(EditorStyle == ColumnEditorStyle.PopupTagSelector)
+				if(EditorStyle == ColumnEditorStyle.Lookup)
 					((DataControlPopupContainerEdit) RealColumn.ColumnEdit).DefaultLookupFormType = value;
 			}
 		}

@@ -399,14 +399,14 @@ namespace Zenvidex.Fenvolin.Forms
         {
             get
             {
-                if (EditorStyle == ColumnEditorStyle.PopupCustom)
+                if (EditorStyle == ColumnEditorStyle.Lookup)
                     return ((DataControlPopupContainerEdit)RealColumn.ColumnEdit).DefaultLookupFormType;
                 else
                     return null;
             }
             set
             {
-                if (EditorStyle == ColumnEditorStyle.PopupCustom)
+                if (EditorStyle == ColumnEditorStyle.Lookup)
                     ((DataControlPopupContainerEdit)RealColumn.ColumnEdit).DefaultLookupFormType = value;
             }
         }

@@ -8,7 +8,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Data;
-using Zenvidex.Fenvolin.Data.UI;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 

@@ -9,7 +9,6 @@
 using System;
 using Zenvidex.Fenvolin.Tools;
 using Zenvidex.Fenvolin.Data;
-using Zenvidex.Fenvolin.Data.SqlClient;
 using Zenvidex.Fenvolin.QB;
 
 namespace Zenvidex.Fenvolin.Forms

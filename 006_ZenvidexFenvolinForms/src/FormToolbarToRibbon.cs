@@ -11,7 +11,7 @@
 using System;
 using System.Collections.Generic;
 using Zenvidex.Fenvolin.Base;
-using Zenvidex.Fenvolin.Base.Properties;
+using Zenvidex.Fenvolin.Forms.Properties;
 
 namespace Zenvidex.Fenvolin.Forms
 {

@@ -430,7 +430,7 @@ namespace Zenvidex.Fenvolin.Forms {
 		/// Clears the errors of every column in the view, not only the edited one.
 		/// </summary>
 		private void ColumnEdit_EditValueChanging(object sender, ChangingEventArgs e) {
-			((ColumnView)base.GridView).ClearColumnErrors();
+			((ColumnView)GridView).ClearColumnErrors();
 		}
 
 		/// <summary>

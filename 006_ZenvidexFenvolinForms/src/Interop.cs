@@ -292,7 +292,7 @@ namespace Zenvidex.Fenvolin.Forms
         {
             get
             {
-                string path = Application.UserAppDataPath + @"\Interops";
+                string path = System.Windows.Forms.Application.UserAppDataPath + @"\Interops";
                 if (!File.Exists(path))
                     System.IO.Directory.CreateDirectory(path);
 

@@ -5,7 +5,7 @@
  * instead, so this case still yields a string.
  */
 using Zenvidex.Fenvolin.Base;
-using Zenvidex.Fenvolin.Base.Properties;
+using Zenvidex.Fenvolin.Forms.Properties;
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Data.Licensing;
 

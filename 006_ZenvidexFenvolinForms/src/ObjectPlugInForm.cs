@@ -125,27 +125,27 @@ namespace Zenvidex.Fenvolin.Forms
             {
                 case ObjectPlugInFormStyle.NoArranged:
                     if (tbRoot != null)
-                        tbRoot.ButtonStyle = ButtonCommandStyle.ShowText;
+                        tbRoot.PaintStyle = BarCommandPaintStyle.Caption;
                     if (tbEdit != null)
-                        tbEdit.ButtonStyle = ButtonCommandStyle.ShowText;
+                        tbEdit.PaintStyle = BarCommandPaintStyle.Caption;
                     if (tbBar != null)
-                        tbBar.ButtonStyle = ButtonCommandStyle.ShowText;
+                        tbBar.PaintStyle = BarCommandPaintStyle.Caption;
                     break;
                 case ObjectPlugInFormStyle.Arranged:
                     if (tbRoot != null)
-                        tbRoot.ButtonStyle = ButtonCommandStyle.ShowTextInMenu;
+                        tbRoot.PaintStyle = BarCommandPaintStyle.CaptionInMenu;
                     if (tbEdit != null)
-                        tbEdit.ButtonStyle = ButtonCommandStyle.ShowText;
+                        tbEdit.PaintStyle = BarCommandPaintStyle.Caption;
                     if (tbBar != null)
-                        tbBar.ButtonStyle = ButtonCommandStyle.ShowText;
+                        tbBar.PaintStyle = BarCommandPaintStyle.Caption;
                     break;
                 case ObjectPlugInFormStyle.MultiArranged:
                     if (tbRoot != null)
-                        tbRoot.ButtonStyle = ButtonCommandStyle.ShowTextInMenu;
+                        tbRoot.PaintStyle = BarCommandPaintStyle.CaptionInMenu;
                     if (tbEdit != null)
-                        tbEdit.ButtonStyle = ButtonCommandStyle.ShowTextInMenu;
+                        tbEdit.PaintStyle = BarCommandPaintStyle.CaptionInMenu;
                     if (tbBar != null)
-                        tbBar.ButtonStyle = ButtonCommandStyle.ShowTextInMenu;
+                        tbBar.PaintStyle = BarCommandPaintStyle.CaptionInMenu;
                     break;
             }
         }
@@ -524,7 +524,7 @@ namespace Zenvidex.Fenvolin.Forms
 
             if (tbEdit != null)
             {
-                tbEdit.ButtonStyle = ButtonCommandStyle.ShowTextInMenu;
+                tbEdit.PaintStyle = BarCommandPaintStyle.CaptionInMenu;
 
                 // The first subcommand copies the parent button's caption, icon and tooltip, so
                 // the parent, now shown as a menu, still offers its own action as a menu entry.
@@ -558,7 +558,7 @@ namespace Zenvidex.Fenvolin.Forms
             }
             if (tbRoot != null)
             {
-                tbRoot.ButtonStyle = ButtonCommandStyle.ShowTextInMenu;
+                tbRoot.PaintStyle = BarCommandPaintStyle.CaptionInMenu;
 
                 // The root button's own action becomes its first menu entry and opens the
                 // properties of the current item.
@@ -583,7 +583,7 @@ namespace Zenvidex.Fenvolin.Forms
             }
             if (tbDelete != null)
             {
-                tbDelete.ButtonStyle = ButtonCommandStyle.ShowTextInMenu;
+                tbDelete.PaintStyle = BarCommandPaintStyle.CaptionInMenu;
 
                 // The delete button's own action is kept as the first entry, beside a removal that
                 // only drops the folder link.
@@ -618,7 +618,7 @@ namespace Zenvidex.Fenvolin.Forms
                     catBtnRoot.ActionExecute += new EventHandler<ActionExecuteEventArgs>(SelectCurrentCategory_ItemClick);
                     catBtnRoot.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(ChooseCategoryBtn_ActionUpdate);
                     ((IBarManager)MasterForm).MainToolBar.AddCommand(catBtnRoot.ItemId, "bar.act_object.gen_root", true);
-                    ((IButtonBarCommand)catBtnRoot).ButtonStyle = ButtonCommandStyle.ShowTextInMenu;
+                    ((IButtonBarCommand)catBtnRoot).PaintStyle = BarCommandPaintStyle.CaptionInMenu;
                 }
                 else
                 {

@@ -10,11 +10,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Zenvidex.Fenvolin.Base;
-using Zenvidex.Fenvolin.Base.EDMX;
 using Zenvidex.Fenvolin.Data;
-using Zenvidex.Fenvolin.AdvTools;
-using Zenvidex.Fenvolin.Lib;
-using Zenvidex.Fenvolin.Forms.Attributes;
 using Zenvidex.Fenvolin.Forms.Controls;
 using Zenvidex.Fenvolin.Tools;
 

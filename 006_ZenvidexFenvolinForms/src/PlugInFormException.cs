@@ -41,6 +41,11 @@ namespace Zenvidex.Fenvolin.Forms
     [ComVisible(false)]
     public class ParentFormNotAssignedException : PlugInFormException
     {
+        public ParentFormNotAssignedException(object sender) :
+            base(sender, "Parent form is not assigned.")
+        {
+        }
+
         /// <summary>
         /// Initializes a new instance of the ParentFormNotAssignedException exception with serialized data.
         /// </summary>

@@ -27,7 +27,7 @@ namespace Zenvidex.Fenvolin.Forms
 		}
 		public static string GetConfigNameFile()
 		{			
-			return Path.Combine(Application.UserAppDataPath, "MdiSession.config.xml");
+			return Path.Combine(System.Windows.Forms.Application.UserAppDataPath, "MdiSession.config.xml");
 		}
 		internal void SaveSettings()
 		{		

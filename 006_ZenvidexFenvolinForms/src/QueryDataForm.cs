@@ -13,12 +13,7 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using Zenvidex.Fenvolin.Base;
-using Zenvidex.Fenvolin.Base.EDMX;
-using Zenvidex.Fenvolin.AppServer;
-using Zenvidex.Fenvolin.AppServer.Interface;
-using Zenvidex.Fenvolin.Forms.Attributes;
 using Zenvidex.Fenvolin.Data;
-using Zenvidex.Fenvolin.Lib;
 using Zenvidex.Fenvolin.QB;
 using Zenvidex.Fenvolin.Tools;
 

@@ -8,9 +8,7 @@
  * the main form's setting by comparing the times each was last changed.
  */
 using Zenvidex.Fenvolin.Base;
-using Zenvidex.Fenvolin.Configuration;
 using Zenvidex.Fenvolin.Data;
-using Zenvidex.Fenvolin.DataModule;
 using Zenvidex.Fenvolin.Forms.Controls;
 using Zenvidex.Fenvolin.Forms.Properties;
 using DevExpress.Printing.Localization;
@@ -444,7 +442,7 @@ public class XtraForm : BaseForm, IBarManager, IPlugInFormTranslateSupport
 		IBarCategory arg = BarCategories.Add(CategoryConst.CustomizeToolBar, "reRJASZSNi2M+UD(0*0=*0(*KYp(0*0=*0(*22nWO2X66NF2RYmBS/nJAQ=4");
 		if (!CommandDisabled("uRRbAY9E9Uq4WsRErcsINQ=4"))
 		{
-			IButtonBarCommand buttonBarCommand = BarCommands.AddButtonCommand("uRRbAY9E9Uq4WsRErcsINQ=4", arg, "xkT7CCOsna3Cjy2eAH15Zw=4", checkButton: false);
+			IButtonBarCommand buttonBarCommand = BarCommands.AddButtonCommand("uRRbAY9E9Uq4WsRErcsINQ=4", arg, "xkT7CCOsna3Cjy2eAH15Zw=4", global: false);
 			buttonBarCommand.ButtonStyle = ButtonCommandStyle.DropDown;
 			buttonBarCommand.ActionExecute += ShowToolBarCommand_Execute;
 			buttonBarCommand.ActionUpdate += ShowToolBarCommand_Update;
@@ -453,7 +451,7 @@ public class XtraForm : BaseForm, IBarManager, IPlugInFormTranslateSupport
 		}
 		if (!CommandDisabled("Rsblw6icqEytrWZg5YAmuA=4"))
 		{
-			IButtonBarCommand buttonBarCommand2 = BarCommands.AddButtonCommand("Rsblw6icqEytrWZg5YAmuA=4", arg, "12JlgLokL0aXB+5HVyyLsg=4", checkButton: false);
+			IButtonBarCommand buttonBarCommand2 = BarCommands.AddButtonCommand("Rsblw6icqEytrWZg5YAmuA=4", arg, "12JlgLokL0aXB+5HVyyLsg=4", global: false);
 			buttonBarCommand2.ToolTip = "12JlgLokL0aXB+5HVyyLsg=4";
 			buttonBarCommand2.IconGlyph = (Image)CommonResources.Resources["largeSettingsImage"];
 			buttonBarCommand2.ActionExecute += SettingsCommand_Execute;
@@ -462,7 +460,7 @@ public class XtraForm : BaseForm, IBarManager, IPlugInFormTranslateSupport
 		}
 		if (!CommandDisabled("Mbu2t+s(0*0=*0(*BNUeUfEH+kSqjYOuTL(0*0=*0(*7PHjy3Q8v8yevEaf8K/(0*0=*0(*+DHXVVrJdUCp0AiJj2dHSA=4"))
 		{
-			IButtonBarCommand buttonBarCommand3 = BarCommands.AddButtonCommand("Mbu2t+s(0*0=*0(*BNUeUfEH+kSqjYOuTL(0*0=*0(*7PHjy3Q8v8yevEaf8K/(0*0=*0(*+DHXVVrJdUCp0AiJj2dHSA=4", arg, "3AbO5XAwfE2cMetBfUrtGA=4", checkButton: false);
+			IButtonBarCommand buttonBarCommand3 = BarCommands.AddButtonCommand("Mbu2t+s(0*0=*0(*BNUeUfEH+kSqjYOuTL(0*0=*0(*7PHjy3Q8v8yevEaf8K/(0*0=*0(*+DHXVVrJdUCp0AiJj2dHSA=4", arg, "3AbO5XAwfE2cMetBfUrtGA=4", global: false);
 			buttonBarCommand3.ActionExecute += CustomizeToolBar_ItemClick;
 			buttonBarCommand3.ActionUpdate += CustomizeToolBar_ItemUpdate;
 			buttonBarCommand3.ToolTip = "3AbO5XAwfE2cMetBfUrtGA=4";
@@ -470,7 +468,7 @@ public class XtraForm : BaseForm, IBarManager, IPlugInFormTranslateSupport
 		}
 		if (!CommandDisabled("OSlGDuYQbEKS6nBQa1sD/Q=4"))
 		{
-			IButtonBarCommand buttonBarCommand = BarCommands.AddButtonCommand("OSlGDuYQbEKS6nBQa1sD/Q=4", arg, "skY1VnxhzEiDnkWnV3ENUQ=4", checkButton: false);
+			IButtonBarCommand buttonBarCommand = BarCommands.AddButtonCommand("OSlGDuYQbEKS6nBQa1sD/Q=4", arg, "skY1VnxhzEiDnkWnV3ENUQ=4", global: false);
 			buttonBarCommand.ActionExecute += ResetLayoutCommand_Execute;
 			buttonBarCommand.ActionUpdate += ResetLayoutCommand_Update;
 			buttonBarCommand.IconGlyph = (Image)CommonResources.Resources["largeResetImage"];
@@ -482,7 +480,7 @@ public class XtraForm : BaseForm, IBarManager, IPlugInFormTranslateSupport
 		IBarCategory barCategory = BarCategories.Add(CategoryConst.DetailFormsCatID, "AAB8zb/(0*0=*0(*DqKKoeL0ZEqA5a0CRW0+8Q=4");
 		if (!CommandDisabled("9advA9dph0m/uB92c2Ej6g=4"))
 		{
-			IMenuBarCommand menuBarCommand = BarCommands.AddMenuCommand("9advA9dph0m/uB92c2Ej6g=4", barCategory, "EIesw9TbdEGgVVUZ9sgo+g=4", checkButton: false);
+			IMenuBarCommand menuBarCommand = BarCommands.AddMenuCommand("9advA9dph0m/uB92c2Ej6g=4", barCategory, "EIesw9TbdEGgVVUZ9sgo+g=4", global: false);
 			((IBarCommand)menuBarCommand).PaintStyle = BarCommandPaintStyle.DropDown;
 			((IBarCommand)menuBarCommand).IconGlyph = (Image)CommonResources.Resources["formImage"];
 			((IBarCommand)menuBarCommand).Visible = false;
@@ -491,7 +489,7 @@ public class XtraForm : BaseForm, IBarManager, IPlugInFormTranslateSupport
 		}
 		if (!CommandDisabled("6Aw4IN2YD0KVkmJXaDWB0A=4"))
 		{
-			IButtonBarCommand buttonBarCommand = BarCommands.AddButtonCommand("6Aw4IN2YD0KVkmJXaDWB0A=4", arg, "NLlohjTlqUSDLH6RI/gCcg=4", checkButton: false);
+			IButtonBarCommand buttonBarCommand = BarCommands.AddButtonCommand("6Aw4IN2YD0KVkmJXaDWB0A=4", arg, "NLlohjTlqUSDLH6RI/gCcg=4", global: false);
 			buttonBarCommand.ActionExecute += SaveDefaultsCommand_Execute;
 			buttonBarCommand.ActionUpdate += SaveDefaultsCommand_Update;
 			buttonBarCommand.ToolTip = "NLlohjTlqUSDLH6RI/gCcg=4";
@@ -607,7 +605,7 @@ public class XtraForm : BaseForm, IBarManager, IPlugInFormTranslateSupport
 			// tag, shortcut, handlers and a rich tooltip.
 			if ((bool)item2.IsMenu)
 			{
-				barCommand2 = BarCommands.AddMenuCommand(guid, barCategory, (string)item2.MacroName, checkButton: false);
+				barCommand2 = BarCommands.AddMenuCommand(guid, barCategory, (string)item2.MacroName, global: false);
 				barCommand2.SetCaption((string)item2.MacroName, false);
 				barCommand2.SetToolTip((string)item2.MacroName, false);
 				barCommand2.IconGlyph = imageList.Images[(int)item2.ImageIndex];
@@ -615,7 +613,7 @@ public class XtraForm : BaseForm, IBarManager, IPlugInFormTranslateSupport
 			}
 			else
 			{
-				barCommand2 = BarCommands.AddButtonCommand(guid, barCategory, (string)item2.MacroName, checkButton: false);
+				barCommand2 = BarCommands.AddButtonCommand(guid, barCategory, (string)item2.MacroName, global: false);
 				barCommand2.SetCaption((string)item2.MacroName, false);
 				barCommand2.SetToolTip((string)item2.Comment, false);
 				barCommand2.Shortcut = (Shortcut)item2.Shortcut.AsInteger;
@@ -659,7 +657,7 @@ public class XtraForm : BaseForm, IBarManager, IPlugInFormTranslateSupport
 				if (barCommand3.Count == 0)
 				{
 					key = IdToGuid((ulong)item2.ParentID.AsLongInt, 1);
-					IButtonBarCommand buttonBarCommand2 = BarCommands.AddButtonCommand(key, barCategory, barCommand3.Caption, checkButton: false);
+					IButtonBarCommand buttonBarCommand2 = BarCommands.AddButtonCommand(key, barCategory, barCommand3.Caption, global: false);
 					buttonBarCommand2.SetCaption(barCommand3.Caption, false);
 					buttonBarCommand2.SetToolTip(barCommand3.ToolTip, false);
 					buttonBarCommand2.Shortcut = Shortcut.None;
@@ -726,7 +724,7 @@ public class XtraForm : BaseForm, IBarManager, IPlugInFormTranslateSupport
 			barItem.SuperTip.Items.Add(toolTipItem);
 		}
 		toolTipItem.Text = errorText;
-		toolTipItem.Image = Resources.Warning;
+		toolTipItem.Image = Properties.Resources.Warning;
 	}
 
 	/// <summary>

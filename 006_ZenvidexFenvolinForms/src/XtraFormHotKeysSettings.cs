@@ -12,7 +12,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Data;
-using Zenvidex.Fenvolin.Properties;
+using Zenvidex.Fenvolin.Forms.Properties;
 using Zenvidex.Fenvolin.Tools;
 
 namespace Zenvidex.Fenvolin.Forms

@@ -69,17 +69,23 @@ namespace DevExpress.XtraGrid.Columns
             get => _visibleIndex;
             set
             {
-                if (View == null) { _visibleIndex = value; return; }
+                if (View == null || View.IsLoading) { _visibleIndex = value; return; }
                 var shown = View.Columns.Where(c => c != this && c._visibleIndex >= 0).OrderBy(c => c._visibleIndex).ToList();
                 if (value >= 0) shown.Insert(Math.Min(value, shown.Count), this); else _visibleIndex = -1;
                 for (var i = 0; i < shown.Count; i++) shown[i]._visibleIndex = i;
                 Changed(false);
             }
         }
+        /// <summary>Numbers the shown columns 0, 1, ... in the order of the places they asked for.</summary>
+        internal static void Renumber(IEnumerable<GridColumn> columns)
+        {
+            var i = 0;
+            foreach (var c in columns.Where(c => c._visibleIndex >= 0).OrderBy(c => c._visibleIndex).ToList()) c._visibleIndex = i++;
+        }
         public virtual bool Visible
         {
             get => _visibleIndex >= 0;
-            set { if (value != Visible) VisibleIndex = value ? (View?.Columns.Count(c => c.Visible) ?? 0) : -1; }
+            set { if (value != Visible) VisibleIndex = value ? (View == null ? int.MaxValue : View.Columns.Count(c => c.Visible)) : -1; }
         }
 
         public ColumnSortOrder SortOrder
@@ -142,7 +148,7 @@ namespace DevExpress.XtraGrid.Columns
         {
             base.InsertItem(index, item);
             item.View = _view;
-            if (item.VisibleIndex >= 0 && !_view.IsLoading) item.VisibleIndex = item.VisibleIndex;
+            if (!_view.IsLoading) GridColumn.Renumber(this);
             _view.RefreshData();
         }
         protected override void RemoveItem(int index)

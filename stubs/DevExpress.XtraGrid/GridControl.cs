@@ -34,6 +34,7 @@ namespace DevExpress.XtraGrid
             SelectionMode = DataGridViewSelectionMode.FullRowSelect, RowHeadersWidth = 24, BackgroundColor = SystemColors.Window, BorderStyle = BorderStyle.None,
             AutoGenerateColumns = false, StandardTab = true
         };
+        readonly TextBox _find = new TextBox { Dock = DockStyle.Top, Visible = false };
         object _dataSource;
         string _dataMember = "";
         BaseView _mainView;
@@ -45,7 +46,9 @@ namespace DevExpress.XtraGrid
             EmbeddedNavigator = new ControlNavigator(this);
             ViewCollection = new ViewCollection(this);
             Controls.Add(_dgv);
+            Controls.Add(_find);
             Controls.Add(EmbeddedNavigator);
+            _find.TextChanged += (s, e) => { if (_mainView != null) _mainView.FindFilterText = _find.Text; };
             Size = new Size(400, 200);
             _dgv.CellValueNeeded += (s, e) => { var c = ColumnAt(e.ColumnIndex); if (c != null) e.Value = _mainView.GetRowCellDisplayText(e.RowIndex, c); };
             _dgv.CurrentCellChanged += Dgv_CurrentCellChanged;
@@ -56,8 +59,8 @@ namespace DevExpress.XtraGrid
             _dgv.ColumnWidthChanged += (s, e) => { if (!_syncing && e.Column.Tag is GridColumn c) c.Width = e.Column.Width; };
             _dgv.ColumnDisplayIndexChanged += (s, e) => { if (!_syncing && e.Column.Tag is GridColumn c) { _syncing = true; try { c.VisibleIndex = e.Column.DisplayIndex; } finally { _syncing = false; } } };
             _dgv.KeyDown += (s, e) => { if (e.KeyCode == Keys.F2 && _mainView != null) { _mainView.ShowEditor(); e.Handled = true; } };
-            _dgv.MouseDown += (s, e) => OnMouseDown(Translate(e));
-            _dgv.MouseUp += (s, e) => OnMouseUp(Translate(e));
+            _dgv.MouseDown += (s, e) => { OnMouseDown(Translate(e)); _mainView?.RaiseMouseDown(Translate(e)); };
+            _dgv.MouseUp += (s, e) => { OnMouseUp(Translate(e)); _mainView?.RaiseMouseUp(Translate(e)); };
             _dgv.MouseMove += (s, e) => OnMouseMove(Translate(e));
             _dgv.MouseClick += (s, e) => OnMouseClick(Translate(e));
             _dgv.MouseDoubleClick += (s, e) => OnMouseDoubleClick(Translate(e));
@@ -105,7 +108,8 @@ namespace DevExpress.XtraGrid
         public ViewCollection ViewCollection { get; }
         public GridRepositoryItems RepositoryItems { get; } = new GridRepositoryItems();
         public ControlNavigator EmbeddedNavigator { get; }
-        public bool UseEmbeddedNavigator { get => EmbeddedNavigator.Visible; set => EmbeddedNavigator.Visible = value; }
+        bool _useNavigator;
+        public bool UseEmbeddedNavigator { get => _useNavigator; set => EmbeddedNavigator.Visible = _useNavigator = value; }
         public bool ShowOnlyPredefinedDetails { get; set; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public IDXMenuManager MenuManager { get; set; }
@@ -147,6 +151,7 @@ namespace DevExpress.XtraGrid
                     dc.HeaderCell.SortGlyphDirection = c.SortOrder == ColumnSortOrder.Ascending ? SortOrder.Ascending : c.SortOrder == ColumnSortOrder.Descending ? SortOrder.Descending : SortOrder.None;
                 }
                 _mainView.ApplyOptions(_dgv);
+                _find.Visible = _mainView.IsFindPanelVisible;
                 var rows = _dgv.Columns.Count > 0 ? _mainView.RowCount : 0;
                 if (_dgv.RowCount != rows) _dgv.RowCount = rows;
                 _dgv.Invalidate();

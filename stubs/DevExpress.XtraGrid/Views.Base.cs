@@ -61,7 +61,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public UserLookAndFeel GetLookAndFeel() => _grid?.LookAndFeel ?? new UserLookAndFeel();
         public bool IsLoading { get; private set; }
         public void BeginInit() => IsLoading = true;
-        public void EndInit() { IsLoading = false; RefreshData(); }
+        public void EndInit() { IsLoading = false; GridColumn.Renumber(Columns); RefreshData(); }
 
         #region events
         public event FocusedRowChangedEventHandler FocusedRowChanged;
@@ -455,7 +455,7 @@ namespace DevExpress.XtraGrid.Views.Base
             _editor.EditValue = GetRowCellValue(_focused, column);
             _editor.Bounds = bounds;
             _editor.KeyDown += Editor_KeyDown;
-            _editor.Leave += (s, a) => { if (_editor == s) CloseEditor(); };
+            _editor.Leave += (s, a) => { if (_editor == s) _grid.BeginInvoke((Action)CloseEditor); };
             _grid.ShowEditorControl(_editor);
             ShownEditor?.Invoke(this, EventArgs.Empty);
         }
@@ -468,8 +468,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool PostEditor()
         {
             if (_editor == null || !_editor.IsModified && Equals(_editor.EditValue, GetRowCellValue(_editRow, _editColumn))) return true;
-            SetRowCellValue(_editRow, _editColumn, _editor.EditValue);
-            _editor.IsModified = false;
+            var editor = _editor;
+            SetRowCellValue(_editRow, _editColumn, editor.EditValue);
+            editor.IsModified = false;
             return true;
         }
         public void CloseEditor() { PostEditor(); HideEditor(); }
@@ -477,10 +478,11 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (_editor == null) return;
             var editor = _editor;
+            var hadFocus = editor.ContainsFocus;
             _editor = null;
             editor.Parent?.Controls.Remove(editor);
             editor.Dispose();
-            _grid?.Focus();
+            if (hadFocus) _grid?.Focus();
             HiddenEditor?.Invoke(this, EventArgs.Empty);
         }
         #endregion

@@ -8,6 +8,8 @@ using DocumentFormat.OpenXml.Spreadsheet;
 using Xunit;
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Reporter;
+using Rule = Zenvidex.Fenvolin.Reporter.Rule;
+using RowItem = Zenvidex.Fenvolin.Reporter.RowItem;
 
 namespace Reporter.Tests
 {

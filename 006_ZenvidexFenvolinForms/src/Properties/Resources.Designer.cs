@@ -3839,5 +3839,40 @@ namespace Zenvidex.Fenvolin.Forms.Properties {
                 return ((byte[])(obj));
             }
         }
+            internal static string LicenseWillExpire {
+            get {
+                return ResourceManager.GetString("LicenseWillExpire", resourceCulture);
+            }
+        }
+        
+        internal static string YourLicenseWillExpire {
+            get {
+                return ResourceManager.GetString("YourLicenseWillExpire", resourceCulture);
+            }
+        }
+        
+        internal static string Sales {
+            get {
+                return ResourceManager.GetString("Sales", resourceCulture);
+            }
+        }
+        
+        internal static string ResetAll {
+            get {
+                return ResourceManager.GetString("ResetAll", resourceCulture);
+            }
+        }
+        
+        internal static string ResetAllAccelerators {
+            get {
+                return ResourceManager.GetString("ResetAllAccelerators", resourceCulture);
+            }
+        }
+        
+        internal static string hintHotKey_ResetAll {
+            get {
+                return ResourceManager.GetString("hintHotKey_ResetAll", resourceCulture);
+            }
+        }
     }
 }

@@ -1,0 +1,129 @@
+/*
+ * Holds the fixed string identifiers the data forms read through class names: toolbar and menu
+ * command ids, the resource names of their glyphs, group ids the toolbars place commands after,
+ * and the names of form parameters and settings entries. Each value is the text of its own name.
+ */
+namespace Zenvidex.Fenvolin.Forms
+{
+	/// <summary>Ids of the print, export, viewer, folder and filter commands of a data view form.</summary>
+	internal static class CommonCommands
+	{
+		public const string AllFoldersExpandAll = nameof(AllFoldersExpandAll);
+		public const string CollapseFolders = nameof(CollapseFolders);
+		public const string CollapseFoldersAll = nameof(CollapseFoldersAll);
+		public const string CreateFolder = nameof(CreateFolder);
+		public const string CreateFoldersExpandAll = nameof(CreateFoldersExpandAll);
+		public const string CustomFilter = nameof(CustomFilter);
+		public const string CustomFilter2 = nameof(CustomFilter2);
+		public const string ExportToExcel = nameof(ExportToExcel);
+		public const string ExportToHtml = nameof(ExportToHtml);
+		public const string ExportToTxt = nameof(ExportToTxt);
+		public const string ExportToXml = nameof(ExportToXml);
+		public const string Folder = nameof(Folder);
+		public const string PrintSelected = nameof(PrintSelected);
+		public const string PrintToViewer = nameof(PrintToViewer);
+		public const string ResetAll = nameof(ResetAll);
+		public const string ShowViewerColumns = nameof(ShowViewerColumns);
+		public const string StoredFilters = nameof(StoredFilters);
+	}
+
+	/// <summary>Resource names of the glyphs of the common commands.</summary>
+	internal static class CommonBarCommands
+	{
+		public const string CardView = nameof(CardView);
+		public const string CustomFilter = nameof(CustomFilter);
+		public const string ExportToExcel = nameof(ExportToExcel);
+		public const string ExportToHtml = nameof(ExportToHtml);
+		public const string ExportToTxt = nameof(ExportToTxt);
+		public const string ExportToXml = nameof(ExportToXml);
+		public const string Grid = nameof(Grid);
+		public const string NextStyle = nameof(NextStyle);
+		public const string PivotGrid = nameof(PivotGrid);
+		public const string PrintToViewer = nameof(PrintToViewer);
+		public const string ShowViewerColumns = nameof(ShowViewerColumns);
+		public const string Tree = nameof(Tree);
+	}
+
+	/// <summary>Resource names of the glyphs of the edit and data commands of a data form.</summary>
+	internal static class EmbeddedResources
+	{
+		public const string ApplyImage = nameof(ApplyImage);
+		public const string CancelImage = nameof(CancelImage);
+		public const string CopyImage = nameof(CopyImage);
+		public const string CreateNewImage = nameof(CreateNewImage);
+		public const string CreateReportImage = nameof(CreateReportImage);
+		public const string CutImage = nameof(CutImage);
+		public const string DeleteImage = nameof(DeleteImage);
+		public const string MakeWindowTopImage = nameof(MakeWindowTopImage);
+		public const string PasteAsImage = nameof(PasteAsImage);
+		public const string PasteImage = nameof(PasteImage);
+		public const string PrintImage = nameof(PrintImage);
+		public const string RefreshImage = nameof(RefreshImage);
+		public const string SaveFormsAsQueryImage = nameof(SaveFormsAsQueryImage);
+		public const string SelectAllImage = nameof(SelectAllImage);
+		public const string SendToRecipientImage = nameof(SendToRecipientImage);
+		public const string ViewPropertiesImage = nameof(ViewPropertiesImage);
+	}
+
+	/// <summary>Ids of the groups and commands the toolbars place data commands by.</summary>
+	internal static class BarCommandConsts
+	{
+		public const string AddGroup = nameof(AddGroup);
+		public const string FormsDepended = nameof(FormsDepended);
+	}
+
+	internal static class CommandPlacement
+	{
+		public const string ShortcutGroup = nameof(ShortcutGroup);
+	}
+
+	internal static class MenuConst
+	{
+		public const string ToolTabParameters = nameof(ToolTabParameters);
+	}
+
+	/// <summary>Names of the data control settings.</summary>
+	internal static class ControlSettingNames
+	{
+		public const string AUTOROWHEIGHT = nameof(AUTOROWHEIGHT);
+	}
+
+	/// <summary>Names of the parameters plug-in forms hand each other.</summary>
+	internal static class FormParamName
+	{
+		public const string CanClosing = nameof(CanClosing);
+		public const string ChildRecordCount = nameof(ChildRecordCount);
+		public const string Value = nameof(Value);
+	}
+
+	internal static class FormParameterNames
+	{
+		public const string CategoryFormVersionNew = nameof(CategoryFormVersionNew);
+		public const string FolderID = nameof(FolderID);
+	}
+
+	internal static class ParameterNames
+	{
+		public const string CategoryFormVersionNew = nameof(CategoryFormVersionNew);
+		public const string ObjectsProjectID = nameof(ObjectsProjectID);
+		public const string SmartCategoryAssign = nameof(SmartCategoryAssign);
+	}
+
+	internal static class StoredFiltersConst
+	{
+		public const string BIZOBJECTLIST = nameof(BIZOBJECTLIST);
+		public const string PARENTFORM = nameof(PARENTFORM);
+	}
+
+	internal static class ReportSelectorConst
+	{
+		public const string FILTERCRITERIA = nameof(FILTERCRITERIA);
+		public const string SELECTEDITEMS = nameof(SELECTEDITEMS);
+	}
+
+	/// <summary>Names of the entries of a form's settings node.</summary>
+	internal static class SettingsTags
+	{
+		public const string Type = nameof(Type);
+	}
+}
