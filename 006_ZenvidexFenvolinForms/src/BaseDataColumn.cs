@@ -162,18 +162,13 @@ namespace Zenvidex.Fenvolin.Forms
                 // All the integer types listed share the Number style. The Integer style, with
                 // zero precision, is never chosen here and is reached only by setting EditorStyle
                 // directly.
-                case PropertyType.Int32:
-                case PropertyType.Int16:
-                case PropertyType.Int64:
-                case PropertyType.SByte:
-                case PropertyType.Int8:
-                case PropertyType.UInt8:
-                    EditorStyle = ColumnEditorStyle.Numeric;
-                    break;
+                case PropertyType.Integer:
+                case PropertyType.SmallInt:
+                case PropertyType.LongInt:
                 // A Guid column gets a lookup popup when some definition in the data source is a
                 // LookupPropertyDef whose DisplayProperty names this column's property. The first
                 // match wins, and with no match the Guid is shown as plain text.
-                case PropertyType.Guid:
+                case PropertyType.GUID:
                     foreach (var item in this.DataSource.PropertyDefs)
                     {
                         if ((item is LookupPropertyDef lookupPropDef) &&

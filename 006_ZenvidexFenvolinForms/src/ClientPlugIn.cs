@@ -1,5 +1,5 @@
 /*
- * Keeps three settings groups (client, application and proxy), each built with the plug-in's
+ * Keeps three settings groups (application, client and proxy), each built with the plug-in's
  * ExtApp, as a collection that callers can index by position or by Id. Connect fills the list
  * after the base connect, and Disconnect empties it before the base disconnect, so the collection
  * is empty outside a connection.
@@ -45,8 +45,9 @@ namespace Zenvidex.Fenvolin.Forms
 		protected override void Connect( )
 		{
 			base.Connect();
-			_settings.Add(new ClientSettings(ExtApp));
+			// The first group is the common settings MainForm and PlugInMgr read at index 0.
 			_settings.Add(new ApplicationSettings(ExtApp));
+			_settings.Add(new ClientSettings(ExtApp));
 			_settings.Add(new ProxySettings(ExtApp));
 		}
 		protected override void Disconnect( )

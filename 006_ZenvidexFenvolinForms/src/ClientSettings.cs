@@ -12,13 +12,19 @@ namespace Zenvidex.Fenvolin.Forms
 	sealed class ClientSettings : PlugInSettings
 	{
 		readonly IExtensibleApplication _extApp;
-		readonly Guid id;
+		readonly Guid id = new Guid("{5E2B8C41-9D7A-4F13-B0C6-2A8E4D1F7C93}");
+
+		public ClientSettings(IExtensibleApplication extApp)
+			: base(extApp.Application)
+		{
+			_extApp = extApp;
+		}
 		protected override void BeforeInitialize( )
 		{
 			base.BeforeInitialize( );
 			//权限相关
-			AddProperty(CommonResources.Login, "登录名", PropertyType.String, string.Empty, typeof (StringRule));
-			AddProperty(CommonResources.Password, "密码", PropertyType.String, 0);
+			AddProperty(CommonResources.Login, "登录名", PropertyType.Text, string.Empty, typeof (StringProperty));
+			AddProperty(CommonResources.Password, "密码", PropertyType.Text, 0);
 			AddProperty(CommonResources.SaveOnDisconnect, CommonResources.SaveOnDisconnect_Description, PropertyType.Boolean, true);
 			AddProperty(CommonResources.UseLocalDBSettings, "登录时使用本地数据库设置", PropertyType.Boolean, true);
 			AddProperty(CommonResources.PersonalLogonTime, "登录时使用本地数据库设置", PropertyType.DateTime, DateTime.MinValue);

@@ -843,7 +843,7 @@ namespace Zenvidex.Fenvolin.Forms
             {
                 for (int i = 0; i < treeObject.Count; i++)
                 {
-                    if (treeObject[i] is FieldProperty p && p.PropertyRole == PropertyRole.DefaultImageIndex)
+                    if (treeObject[i] is FieldProperty p && p.PropertyRole == PropertyRole.StateIndex)
                     {
                         nodeImageIndex = p.AsInteger;
                         return;
@@ -1032,8 +1032,8 @@ namespace Zenvidex.Fenvolin.Forms
                 {
                     if (treeObject[i] is FieldProperty p)
                     {
-                        if (note.Expanded && p.PropertyRole == PropertyRole.ExpandedSelectedImageIndex ||
-                            !note.Expanded && p.PropertyRole == PropertyRole.CollapsedSelectedImageIndex)
+                        if (note.Expanded && p.PropertyRole == PropertyRole.SelectedIndex ||
+                            !note.Expanded && p.PropertyRole == PropertyRole.SelectedIndex)
                         {
                             nodeImageIndex = p.AsInteger;
                             return;
@@ -1164,33 +1164,33 @@ namespace Zenvidex.Fenvolin.Forms
                         // the preview field. DisplayName is used when the preview field name is
                         // still empty. Roles missing from the list leave the earlier field name in
                         // place.
-                        var propDef = value.PropertyDefs[PropertyRole.RecordID];
+                        var propDef = value.PropertyDefs[PropertyRole.ID];
                         if (propDef != null)
                         {
                             _treeListCtrl.KeyFieldName = propDef.Name;
                         }
 
-                        propDef = value.PropertyDefs[PropertyRole.ParentRecordID];
+                        propDef = value.PropertyDefs[PropertyRole.ParentID];
                         if (propDef != null)
                         {
                             _treeListCtrl.ParentFieldName = propDef.Name;
                         }
 
-                        propDef = value.PropertyDefs[PropertyRole.CollapsedSelectedImageIndex];
+                        propDef = value.PropertyDefs[PropertyRole.ImageIndex];
                         if (propDef != null)
                         {
                             _treeListCtrl.ImageIndexFieldName = propDef.Name;
                         }
 
-                        propDef = value.PropertyDefs[PropertyRole.PreviewTextThis];
+                        propDef = value.PropertyDefs[PropertyRole.Notation];
                         if (propDef != null)
                         {
                             _treeListCtrl.PreviewFieldName = propDef.Name;
                         }
 
-                        if (string.IsNullOrEmpty(_treeListCtrl.PreviewFieldName) && value.PropertyDefs[PropertyRole.DisplayName] != null)
+                        if (string.IsNullOrEmpty(_treeListCtrl.PreviewFieldName) && value.PropertyDefs[PropertyRole.Caption] != null)
                         {
-                            _treeListCtrl.PreviewFieldName = value.PropertyDefs[PropertyRole.DisplayName].Name;
+                            _treeListCtrl.PreviewFieldName = value.PropertyDefs[PropertyRole.Caption].Name;
                         }
 
                         this.SetDataSourceEventHandler(true, value);
@@ -2258,7 +2258,7 @@ namespace Zenvidex.Fenvolin.Forms
             var focusedControl = MainForm.GetFocusedControl();
             // Maps each node's record id to the node, reading the record at the node's Id as a
             // list index; duplicate record ids make ToDictionary throw.
-            var idToNodeMap = _treeListCtrl.NodesIterator.All.ToDictionary(n => dataSource[n.Id][PropertyRole.RecordID].Value, n => n);
+            var idToNodeMap = _treeListCtrl.NodesIterator.All.ToDictionary(n => dataSource[n.Id][PropertyRole.ID].Value, n => n);
 
             using (ControlPaintingLock.Lock(_treeListCtrl))
             {
@@ -2298,7 +2298,7 @@ namespace Zenvidex.Fenvolin.Forms
         /// </summary>
         private bool TryFindText(IBizObject item, IEnumerable<string> fieldNames, IDictionary<object, TreeListNode> nodesMap, out TreeListNode parentNode)
         {
-            if (!nodesMap.TryGetValue(item[PropertyRole.ParentRecordID].Value, out var parent) || parent == null || parent.Expanded)
+            if (!nodesMap.TryGetValue(item[PropertyRole.ParentID].Value, out var parent) || parent == null || parent.Expanded)
             {
                 parentNode = null;
                 return false;

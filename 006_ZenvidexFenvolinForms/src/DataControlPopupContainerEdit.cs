@@ -414,14 +414,14 @@ namespace Zenvidex.Fenvolin.Forms
     {
       if (LookupForm == null) return;
       OpenLookupForm();
-      if (LookupForm.ShowDialog() == PlugInFormShowResult.OK)
+      if (LookupForm.ShowDialog() == PlugInFormShowResult.Ok)
       {
         BizObject[] objs = ((IPlugInDataForm)LookupForm).SelectedItems;
         if (objs == null || objs.Length == 0)
           return;
 
         // Only the first record is used when several are selected.
-        LookupFieldProperty.Value = objs[0][PropertyRole.Key].Value;
+        LookupFieldProperty.Value = objs[0][PropertyRole.ID].Value;
         RefreshControl();
         RaiseValueChangedEvent();
       }
@@ -438,7 +438,7 @@ namespace Zenvidex.Fenvolin.Forms
       BizObject obj = SearchForm.ShowSearchDialog(DataControl.ParentForm.ExtensibleApplication, LookupDataSource);
       if (obj != null)
       {
-        LookupFieldProperty.Value = obj[PropertyRole.Key].Value;
+        LookupFieldProperty.Value = obj[PropertyRole.ID].Value;
         PopupContainerClosePopup();
         RefreshControl();
         RaiseValueChangedEvent();
@@ -623,13 +623,13 @@ namespace Zenvidex.Fenvolin.Forms
           {
             switch (fieldPropDef.PropertyType)
             {
-              case PropertyType.String:
+              case PropertyType.Text:
               case PropertyType.SmallInt:
               case PropertyType.Float:
               case PropertyType.Date:
               case PropertyType.DateTime:
-              case PropertyType.Money:
-              case PropertyType.BCD:
+              case PropertyType.Currency:
+              case PropertyType.Decimal:
                 AddLookupColumn(fieldPropDef);
                 break;
               default:
@@ -739,13 +739,12 @@ namespace Zenvidex.Fenvolin.Forms
           GridCtrl.RepositoryItems.Add(bEdit);
           gridColumn.ColumnEdit = bEdit;
           break;
-        case PropertyType.Byte:
         case PropertyType.SmallInt:
         case PropertyType.Integer:
         case PropertyType.LongInt:
           // Columns with the Masterstay role become narrow image combo columns with filtering and
           // sorting turned off.
-          if (propDef.PropertyRole == PropertyRole.Masterstay)
+          if (propDef.PropertyRole == PropertyRole.ImageIndex)
           {
             gridColumn.Width = 40;
             gridColumn.OptionsFilter.AllowFilter = false;
@@ -769,7 +768,7 @@ namespace Zenvidex.Fenvolin.Forms
           }
           break;
         case PropertyType.Float:
-        case PropertyType.Money:
+        case PropertyType.Currency:
           gridColumn.DisplayFormat.FormatType = FormatType.Numeric;
           RepositoryItemCalcEdit calcRepository = new RepositoryItemCalcEdit();
           GridCtrl.RepositoryItems.Add(calcRepository);
@@ -777,7 +776,7 @@ namespace Zenvidex.Fenvolin.Forms
           gridColumn.DisplayFormat.FormatString = propDef.Mask;
           gridColumn.Width = 80;
           break;
-        case PropertyType.String:
+        case PropertyType.Text:
           RepositoryItemTextEdit strRepository = new RepositoryItemTextEdit();
           GridCtrl.RepositoryItems.Add(strRepository);
           gridColumn.ColumnEdit = strRepository;

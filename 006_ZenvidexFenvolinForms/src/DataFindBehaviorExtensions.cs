@@ -28,11 +28,11 @@ namespace Zenvidex.Fenvolin.Forms
                 case FindPanelBehavior.Filter:
                     return Base.DataFindBehavior.Filter;
 
-                // The grid's Search pairs with FilterAdvanced, while the app's Search pairs with
-                // the grid's Default; for example, Search becomes FilterAdvanced and converts back
+                // The grid's Search pairs with Default, while the app's Search pairs with
+                // the grid's Default; for example, Search becomes Default and converts back
                 // to Search.
                 case FindPanelBehavior.Search:
-                    return Base.DataFindBehavior.FilterAdvanced;
+                    return Base.DataFindBehavior.Default;
 
                 default:
                     return Base.DataFindBehavior.Search;
@@ -52,7 +52,7 @@ namespace Zenvidex.Fenvolin.Forms
                     return FindPanelBehavior.Default;
                 case Base.DataFindBehavior.Filter:
                     return FindPanelBehavior.Filter;
-                case Base.DataFindBehavior.FilterAdvanced:
+                case Base.DataFindBehavior.Default:
                     return FindPanelBehavior.Search;
                 default:
                     return FindPanelBehavior.Default;

@@ -216,11 +216,7 @@ namespace Zenvidex.Fenvolin.Forms
 					RealColumn.DisplayFormat.FormatType = FormatType.None;
 					RealColumn.DisplayFormat.FormatString = null;
 					break;
-				case TextStyle.Raw:
-					RealColumn.DisplayFormat.FormatType = FormatType.None;
-					RealColumn.DisplayFormat.FormatString = null;
-					break;
-				case TextStyle.RawBinary:
+				case TextStyle.Text:
 					RealColumn.DisplayFormat.FormatType = FormatType.None;
 					RealColumn.DisplayFormat.FormatString = null;
 					break;
@@ -236,19 +232,15 @@ namespace Zenvidex.Fenvolin.Forms
 					RealColumn.DisplayFormat.FormatType = FormatType.DateTime;
 					RealColumn.DisplayFormat.FormatString = "g";
 					break;
-				case TextStyle.CheckBox:
-					RealColumn.DisplayFormat.FormatType = FormatType.None;
-					RealColumn.DisplayFormat.FormatString = null;
-					break;
 				case TextStyle.Numeric:
 					RealColumn.DisplayFormat.FormatType = FormatType.Numeric;
 					RealColumn.DisplayFormat.FormatString = "n0";
 					break;
-				case TextStyle.Money:
+				case TextStyle.Currency:
 					RealColumn.DisplayFormat.FormatType = FormatType.Custom;
 					RealColumn.DisplayFormat.FormatString = "c2";
 					break;
-				case TextStyle.Percentage:
+				case TextStyle.Percent:
 					RealColumn.DisplayFormat.FormatType = FormatType.Custom;
 					RealColumn.DisplayFormat.FormatString = "p2";
 					break;
@@ -445,17 +437,14 @@ namespace Zenvidex.Fenvolin.Forms
 					return TextStyle.Date;
 				case PropertyType.DateTime:
 					return TextStyle.DateTime;
-				case PropertyType.VaryingTime:
-					return TextStyle.Percentage;
 				case PropertyType.TimeSpan:
 					return TextStyle.Numeric;
-				case PropertyType.Numeric:
 				case PropertyType.Decimal:
 				case PropertyType.Float:
 				case PropertyType.Integer:
 					return TextStyle.Numeric;
-				case PropertyType.String:
-					return TextStyle.Raw;
+				case PropertyType.Text:
+					return TextStyle.Text;
 				default:
 					return TextStyle.Default;
 			}
@@ -471,7 +460,6 @@ namespace Zenvidex.Fenvolin.Forms
 				case PropertyType.Decimal:
 				case PropertyType.Float:
 				case PropertyType.Integer:
-				case PropertyType.Numeric:
 				case PropertyType.Boolean:
 				case PropertyType.Date:
 				case PropertyType.DateTime:
@@ -479,9 +467,7 @@ namespace Zenvidex.Fenvolin.Forms
 				case PropertyType.Time:
 					return 100;
 				case PropertyType.TimeSpan:
-				case PropertyType.VaryingTime:
-					return 80;
-				case PropertyType.String:
+				case PropertyType.Text:
 					return 120;
 				default:
 					return 80;

@@ -154,17 +154,13 @@ namespace Zenvidex.Fenvolin.Forms
                         _pivotGridField.ValueFormat.FormatType = FormatType.None;
                         _pivotGridField.ValueFormat.FormatString = null;
                         break;
-                    case TextStyle.Text1:
-                        _pivotGridField.ValueFormat.FormatType = FormatType.None;
-                        _pivotGridField.ValueFormat.FormatString = null;
-                        break;
                     // "g" is the general date with short time, "d" the short date, and Time uses a
                     // fixed 24-hour pattern.
                     case TextStyle.DateTime:
                         _pivotGridField.ValueFormat.FormatType = FormatType.DateTime;
                         _pivotGridField.ValueFormat.FormatString = "g";
                         break;
-                    case TextStyle.ShortDate:
+                    case TextStyle.Date:
                         _pivotGridField.ValueFormat.FormatType = FormatType.DateTime;
                         _pivotGridField.ValueFormat.FormatString = "d";
                         break;
@@ -172,24 +168,16 @@ namespace Zenvidex.Fenvolin.Forms
                         _pivotGridField.ValueFormat.FormatType = FormatType.DateTime;
                         _pivotGridField.ValueFormat.FormatString = "HH:mm:ss";
                         break;
-                    case TextStyle.Boolean:
-                        _pivotGridField.ValueFormat.FormatType = FormatType.None;
-                        _pivotGridField.ValueFormat.FormatString = null;
-                        break;
                     // "N2" shows two decimals with group separators, so 1234.5 becomes 1,234.50 in
                     // an English culture. Money also uses two decimals and Dbl six, both under the
                     // custom format type.
-                    case TextStyle.Number:
+                    case TextStyle.Numeric:
                         _pivotGridField.ValueFormat.FormatType = FormatType.Numeric;
                         _pivotGridField.ValueFormat.FormatString = "N2";
                         break;
-                    case TextStyle.Money:
+                    case TextStyle.Currency:
                         _pivotGridField.ValueFormat.FormatType = FormatType.Custom;
                         _pivotGridField.ValueFormat.FormatString = "N2";
-                        break;
-                    case TextStyle.Dbl:
-                        _pivotGridField.ValueFormat.FormatType = FormatType.Custom;
-                        _pivotGridField.ValueFormat.FormatString = "N6";
                         break;
                 }
                 // Stored even when no case matched, so the getter can report a style the field's
@@ -205,7 +193,7 @@ namespace Zenvidex.Fenvolin.Forms
 		{
 			get
 			{
-				return TextAlignment.LeftCenter;
+				return TextAlignment.Left;
 			}
 			set
 			{

@@ -37,7 +37,7 @@ namespace Zenvidex.Fenvolin.Forms
         internal DataTreeListColumn(BaseDataColumns owner, PropertyDef propDef)
             : base(owner, propDef)
         {
-            _textStyle = TextStyle.Normal;
+            _textStyle = TextStyle.Default;
             // Columns.Add creates the column inside the tree control, so this wrapper and the
             // control's column list always refer to the same object.
             _treeListColumn = TreeListCtrl.Columns.Add();
@@ -64,7 +64,7 @@ namespace Zenvidex.Fenvolin.Forms
             // The column count already includes the new column here, so the column is placed after
             // every column added before it.
             _treeListColumn.VisibleIndex = _treeListColumn.TreeList.Columns.Count;
-            _treeListColumn.OptionsColumn.ReadOnly = propDef.PropAccess == PropertyAccess.ReadOnly;
+            _treeListColumn.OptionsColumn.ReadOnly = propDef.PropAccess == PropertyAccess.None;
             // Sorting, moving and sizing permissions come from the owning control's options at
             // creation time. Later changes to those options do not reach columns that already
             // exist.
@@ -162,26 +162,20 @@ namespace Zenvidex.Fenvolin.Forms
             switch (propType)
             {
                 case PropertyType.Boolean:
-                    return TextStyle.Normal;
+                    return TextStyle.Default;
                 case PropertyType.DateTime:
-                    return TextStyle.ShortDateTime;
+                    return TextStyle.DateTime;
                 case PropertyType.Date:
                     return TextStyle.Date;
                 case PropertyType.Time:
-                    return TextStyle.LongDateTime;
-                case PropertyType.Html:
-                    return TextStyle.Html;
-                case PropertyType.Double:
-                    return TextStyle.Number;
+                    return TextStyle.Time;
                 case PropertyType.Decimal:
                 case PropertyType.Integer:
                 case PropertyType.Float:
                 case PropertyType.Currency:
-                    return TextStyle.Number;
-                case PropertyType.StringMemo:
-                    return TextStyle.Memo;
+                    return TextStyle.Numeric;
                 default:
-                    return TextStyle.Normal;
+                    return TextStyle.Default;
             }
         }
 
@@ -207,11 +201,6 @@ namespace Zenvidex.Fenvolin.Forms
                     return 60;
                 case PropertyType.DateTime:
                     return 100;
-                case PropertyType.Double:
-                case PropertyType.Html:
-                    return 80;
-                case PropertyType.StringMemo:
-                    return 120;
                 default:
                     return 80;
             }
@@ -272,15 +261,11 @@ namespace Zenvidex.Fenvolin.Forms
         {
             switch (textStyle)
             {
-                case TextStyle.Normal:
+                case TextStyle.Default:
                     RealColumn.Format.FormatType = FormatType.None;
                     RealColumn.Format.FormatString = null;
                     break;
-                case TextStyle.Memo:
-                    RealColumn.Format.FormatType = FormatType.None;
-                    RealColumn.Format.FormatString = null;
-                    break;
-                case TextStyle.ShortText:
+                case TextStyle.Text:
                     RealColumn.Format.FormatType = FormatType.None;
                     RealColumn.Format.FormatString = null;
                     break;
@@ -288,27 +273,19 @@ namespace Zenvidex.Fenvolin.Forms
                     RealColumn.Format.FormatType = FormatType.DateTime;
                     RealColumn.Format.FormatString = StringExtensions.FDU_3002_3E64();
                     break;
-                case TextStyle.ShortDateTime:
+                case TextStyle.DateTime:
                     RealColumn.Format.FormatType = FormatType.DateTime;
                     RealColumn.Format.FormatString = StringExtensions.FDU_3002_6E3F();
                     break;
-                case TextStyle.LongDateTime:
+                case TextStyle.Time:
                     RealColumn.Format.FormatType = FormatType.DateTime;
                     RealColumn.Format.FormatString = StringExtensions.FDU_3002_D9F2();
                     break;
-                case TextStyle.Picture:
-                    RealColumn.Format.FormatType = FormatType.None;
-                    RealColumn.Format.FormatString = null;
-                    break;
-                case TextStyle.Number:
+                case TextStyle.Numeric:
                     RealColumn.Format.FormatType = FormatType.Numeric;
                     RealColumn.Format.FormatString = StringExtensions.FDU_3002_7E40();
                     break;
-                case TextStyle.IDCard:
-                    RealColumn.Format.FormatType = FormatType.Custom;
-                    RealColumn.Format.FormatString = StringExtensions.FDU_3002_6E91();
-                    break;
-                case TextStyle.Html:
+                case TextStyle.Custom:
                     RealColumn.Format.FormatType = FormatType.Custom;
                     RealColumn.Format.FormatString = StringExtensions.FDU_3002_E7F7();
                     break;

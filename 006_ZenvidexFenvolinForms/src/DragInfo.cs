@@ -8,6 +8,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
+using DragAction = Zenvidex.Fenvolin.Base.DragAction;
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Tools;
 using CaptionAttribute = Zenvidex.Fenvolin.Data.CaptionAttribute;

@@ -19,13 +19,13 @@ namespace Zenvidex.Fenvolin.Forms
         {
             switch (editorShowingStyle)
             {
-                case EditorShowingStyle.ShowAlways:
+                case EditorShowingStyle.Always:
                     return ShowButtonModeEnum.ShowAlways;
-                case EditorShowingStyle.ShowForFocusedRow:
+                case EditorShowingStyle.FocusedRow:
                     return ShowButtonModeEnum.ShowForFocusedRow;
-                case EditorShowingStyle.ShowForFocusedCell:
+                case EditorShowingStyle.FocusedCell:
                     return ShowButtonModeEnum.ShowForFocusedCell;
-                case EditorShowingStyle.ShowOnlyInEditor:
+                case EditorShowingStyle.InEditor:
                     return ShowButtonModeEnum.ShowOnlyInEditor;
                 // Values outside the four named ones fall back to ShowOnlyInEditor, giving the
                 // same result as ShowOnlyInEditor itself, so the conversion never throws.
@@ -44,17 +44,17 @@ namespace Zenvidex.Fenvolin.Forms
             switch (showButtonMode)
             {
                 case ShowButtonModeEnum.ShowAlways:
-                    return EditorShowingStyle.ShowAlways;
+                    return EditorShowingStyle.Always;
                 case ShowButtonModeEnum.ShowForFocusedRow:
-                    return EditorShowingStyle.ShowForFocusedRow;
+                    return EditorShowingStyle.FocusedRow;
                 case ShowButtonModeEnum.ShowForFocusedCell:
-                    return EditorShowingStyle.ShowForFocusedCell;
+                    return EditorShowingStyle.FocusedCell;
                 case ShowButtonModeEnum.ShowOnlyInEditor:
-                    return EditorShowingStyle.ShowOnlyInEditor;
+                    return EditorShowingStyle.InEditor;
                 // Same fallback in the reverse direction: an unlisted ShowButtonModeEnum value,
                 // for example one cast from an integer, yields ShowOnlyInEditor.
                 default:
-                    return EditorShowingStyle.ShowOnlyInEditor;
+                    return EditorShowingStyle.InEditor;
             }
         }
     }

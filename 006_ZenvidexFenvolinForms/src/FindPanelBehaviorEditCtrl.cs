@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Zenvidex.Fenvolin.Data;
 using DevExpress.XtraEditors;
-using Zenvidex.Fenvolin.Base.UI;
 using Zenvidex.Fenvolin.Tools;
 
 namespace Zenvidex.Fenvolin.Forms

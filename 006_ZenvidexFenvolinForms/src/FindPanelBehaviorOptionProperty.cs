@@ -9,7 +9,6 @@ using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Base;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using Zenvidex.Fenvolin.Base.UI;
 using Zenvidex.Fenvolin.Tools;
 
 namespace Zenvidex.Fenvolin.Forms
@@ -23,9 +22,9 @@ namespace Zenvidex.Fenvolin.Forms
         {
             _captionValueMap = new Dictionary<string, DataFindBehavior>();
             _valueCaptionMap = new Dictionary<DataFindBehavior, string>();
-            RegisterBehavior(DataFindBehavior.ViewOnly, (string)(Translate)"By rows in current view");
-            RegisterBehavior(DataFindBehavior.Extending, (string)(Translate)"By rows in current view and stepping rows by scrolling the list");
-            RegisterBehavior(DataFindBehavior.Interactive, (string)(Translate)"By rows for search on Fenvolin Enterprise interactive UI server");
+            RegisterBehavior(DataFindBehavior.Default, (string)(Translate)"By rows in current view");
+            RegisterBehavior(DataFindBehavior.Filter, (string)(Translate)"By rows in current view and stepping rows by scrolling the list");
+            RegisterBehavior(DataFindBehavior.Search, (string)(Translate)"By rows for search on Fenvolin Enterprise interactive UI server");
         }
 
         #region Public API

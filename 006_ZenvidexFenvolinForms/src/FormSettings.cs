@@ -25,13 +25,22 @@ namespace Zenvidex.Fenvolin.Forms
         private readonly IExtensibleApplication _app;
 
         // 属性绑定集
-        private readonly ICollection<IPropertySettingsBinding> _bindings;
+        private readonly ICollection<IPropertySettingsBinding> _bindings = new List<IPropertySettingsBinding>();
 
         ///<summary>
         /// 正处于反序列化属性内容到窗体
         /// </summary>
         private Boolean _restoring;
 
+        /// <summary>
+        /// The properties are registered and bound by the base constructor; AfterSave runs after each save.
+        /// </summary>
+        protected FormSettings(IExtensibleApplication app)
+            : base(app.Application)
+        {
+            _app = app;
+            Saved += FormSettings_Saved;
+        }
 
 
         /// <summary>

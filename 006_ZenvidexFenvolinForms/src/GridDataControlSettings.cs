@@ -39,7 +39,7 @@ namespace Zenvidex.Fenvolin.Forms
             Bind(() => this.DataControl.Options, "CacheRecords").ToProperty("CacheRecords", "允许记录缓存，加强数据浏览速度（建议禁用）", PropertyType.Boolean, false);
             // The enum setting passes typeof(DataFindBehavior) as the property class, which the
             // four-argument overload leaves null.
-            Bind(() => this.DataControl.Options, "FindBehavior").ToProperty("FindBehavior", "数据浏览行的跳转方式，快速模式不能支持对多个字段混合查询，慢速模式则必须将数据读取至本地缓存（必须设置），若非仅有唯一主索引，可实现范围行数的查询过滤", PropertyType.Enum, DataFindBehavior.FastMode, typeof(DataFindBehavior));
+            Bind(() => this.DataControl.Options, "FindBehavior").ToProperty("FindBehavior", "数据浏览行的跳转方式，快速模式不能支持对多个字段混合查询，慢速模式则必须将数据读取至本地缓存（必须设置），若非仅有唯一主索引，可实现范围行数的查询过滤", PropertyType.Integer, DataFindBehavior.Default, typeof(DataFindBehavior));
         }
     }
 }

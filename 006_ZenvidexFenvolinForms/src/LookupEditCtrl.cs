@@ -272,7 +272,7 @@ namespace Zenvidex.Fenvolin.Forms
 			{
                 // Stores only the chosen record's Id. A cancelled search returns null and leaves
                 // the property unchanged.
-                Property.AsLongInt = bo[PropertyRole.Id].AsLongInt;
+                Property.AsLongInt = bo[PropertyRole.ID].AsLongInt;
 
 			}
 		}

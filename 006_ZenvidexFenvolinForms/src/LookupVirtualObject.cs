@@ -34,10 +34,10 @@ namespace Zenvidex.Fenvolin.Forms
         }
 
         [IsRequired]
-        [PropertyRole(PropertyRole.Hierarchy)]
+        [PropertyRole(PropertyRole.HierarchyLevel)]
         [Caption("Fenvolin_IDSTRING")]
         [Description("Fenvolin_IDSTRING")]
-        [PropertyAccess(PropertyAccess.ReadOnly)]
+        [PropertyAccess(PropertyAccess.None)]
         [IsKeyProperty]
         public IdProperty ID
         {
@@ -47,7 +47,7 @@ namespace Zenvidex.Fenvolin.Forms
         [PropertyRole(PropertyRole.Editable)]
         [Caption("Fenvolin_Name")]
         [Description("Fenvolin_MultiClassifiedObjects_NameDescription")]
-        [PropertyAccess(PropertyAccess.ReadOnly)]
+        [PropertyAccess(PropertyAccess.None)]
         public StringProperty Name
         {
             get { return _name; }
@@ -56,7 +56,7 @@ namespace Zenvidex.Fenvolin.Forms
         [PropertyRole(PropertyRole.Notation)]
         [Description("Fenvolin_MultiClassifiedObjects_ObjectNotationDescription")]
         [Caption("Fenvolin_Notation")]
-        [PropertyAccess(PropertyAccess.ReadOnly)]
+        [PropertyAccess(PropertyAccess.None)]
         public StringProperty Notation
         {
             get { return _notation; }

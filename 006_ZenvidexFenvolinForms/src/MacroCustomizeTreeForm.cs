@@ -397,14 +397,14 @@ namespace Zenvidex.Fenvolin.Forms
 			try
 			{
 				ExtensibleApplication.SetWaitCursor(true);
-				long selectItemID = obj[PropertyRole.Id].AsLongInt;
+				long selectItemID = obj[PropertyRole.ID].AsLongInt;
 				ArrayList expandedItem = new ArrayList();
 				foreach (DevExpress.XtraTreeList.Nodes.TreeListNode node in this.treeCtrl.Nodes) 
 				{
 					if (node.Expanded)
 					{
 						BizObject srcObj = (BizObject)this.treeCtrl.GetDataRecordByNode(node);
-						expandedItem.Add(srcObj[PropertyRole.Id].AsLongInt);
+						expandedItem.Add(srcObj[PropertyRole.ID].AsLongInt);
 					}
 				}
 				
@@ -412,7 +412,7 @@ namespace Zenvidex.Fenvolin.Forms
 
 				// The moved item is found again by its Id, with at most one result, instead of
 				// reusing obj. If it is not found, the selection is left as it is.
-				BizObject[] objs = DataSource.QuickSearch(new string[]{DataSource.PropertyDefs[PropertyRole.Id].Name}, new object[]{selectItemID}, 1);
+				BizObject[] objs = DataSource.QuickSearch(new string[]{DataSource.PropertyDefs[PropertyRole.ID].Name}, new object[]{selectItemID}, 1);
 				if(objs.Length > 0)
 				{
 					this.CurrentItem = objs[0];
@@ -425,7 +425,7 @@ namespace Zenvidex.Fenvolin.Forms
 						BizObject srcObj = (BizObject)this.treeCtrl.GetDataRecordByNode(node);
 						// Only collapsed nodes are touched. A node that is expanded after the move
 						// stays expanded.
-						node.Expanded = expandedItem.Contains(srcObj[PropertyRole.Id].AsLongInt);
+						node.Expanded = expandedItem.Contains(srcObj[PropertyRole.ID].AsLongInt);
 					}
 				}
 			}

@@ -220,7 +220,7 @@ namespace Zenvidex.Fenvolin.Forms
 		{
 			get
 			{
-				return EditorShowingStyle.Inplace;
+				return EditorShowingStyle.InEditor;
 			}
 			set
 			{

@@ -26,8 +26,6 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
 using AConvert = Zenvidex.Fenvolin.Tools.Converter;
-using DisposeState = Zenvidex.Fenvolin.Base.RemoteData.DisposeState;
-using Encoding = Zenvidex.Fenvolin.Tools.Encoding;
 
 namespace Zenvidex.Fenvolin.Forms
 {

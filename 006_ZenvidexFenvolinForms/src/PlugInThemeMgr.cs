@@ -29,6 +29,15 @@ namespace Zenvidex.Fenvolin.Forms
             = new Dictionary<string, IApplicationTheme>();
 
 		#region Properties
+        // Names of the common (application) settings, registered by ApplicationSettings.
+        internal const string ApplicationThemePropertyId = "ApplicationTheme";
+        internal const string ApplicationStylePropertyId = "ApplicationStyle";
+        internal const string ShowToolBarPropertyId = "ShowToolBar";
+        internal const string ShowToolBarChargedPropertyId = "ShowToolBarChanged";
+        internal const string ExitWithoutConfirmationPropertyId = "ExitWithoutConfirmation";
+        internal const string SaveCommonSettingsPropertyId = "SaveCommonSettings";
+        internal const string OpenEditDialogLockedPropertyId = "OpenEditDialogLocked";
+
         internal static int Count
         {
             get { return Themes.Count; }

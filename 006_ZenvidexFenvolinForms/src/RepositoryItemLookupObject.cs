@@ -165,26 +165,24 @@ namespace Zenvidex.Fenvolin.Forms
 
                 switch (prop.PropertyType)
                 {
-                    case PropertyType.ptInt:
-                    case PropertyType.ptLongInt:
-                    case PropertyType.ptFloat:
-                    case PropertyType.ptCurrency:
+                    case PropertyType.Integer:
+                    case PropertyType.LongInt:
+                    case PropertyType.Float:
+                    case PropertyType.Currency:
                         AddLookupColumn(prop);
                         break;
 
-                    case PropertyType.ptBlob: continue;
+                    case PropertyType.Binary: continue;
 
-                    case PropertyType.ptString:
+                    case PropertyType.Text:
                         AddLookupColumn(prop);
                         break;
 
-                    case PropertyType.ptBytes: continue;
 
-                    case PropertyType.ptBoolean:
-                    case PropertyType.ptEnumeration: continue;
+                    case PropertyType.Boolean: continue;
 
-                    case PropertyType.ptDate:
-                    case PropertyType.ptDateTime:
+                    case PropertyType.Date:
+                    case PropertyType.DateTime:
                         AddLookupColumn(prop);
                         break;
 
@@ -288,7 +286,7 @@ namespace Zenvidex.Fenvolin.Forms
             if (selectedItems.Length == 0) return;
 
             // 从用户窗体分离出需要的属性
-            var lookupId = selectedItems[0][PropertyRole.Key].Value;
+            var lookupId = selectedItems[0][PropertyRole.ID].Value;
 
             // 设置新的属性值，使列表指向不同的对象
             _owner.CurrentItem[_lookupFieldName].Value = lookupId;
@@ -316,7 +314,7 @@ namespace Zenvidex.Fenvolin.Forms
             // A null result means the dialog was closed without a choice.
             if (obj != null)
             {
-                var lookupId = obj[PropertyRole.Key].Value;
+                var lookupId = obj[PropertyRole.ID].Value;
 
                 _owner.CurrentItem[_lookupFieldName].Value = lookupId;
                 OnLookupPropertyChanged(lookupId);

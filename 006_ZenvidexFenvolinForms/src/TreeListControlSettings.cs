@@ -33,7 +33,7 @@ namespace Zenvidex.Fenvolin.Forms
                 .ToProperty("GenerateImagesForKeyValues", "强制显示图片", PropertyType.Boolean, true);
             // The enumeration setting also passes the enum type, and its default is All.
             this.Bind<IDataOptions>(new Func<IDataOptions>(this.GetFindOptions), "FindBehavior")
-                .ToProperty("FindBehavior", "查找", PropertyType.Enumeration, DataFindBehavior.All, typeof(DataFindBehavior));
+                .ToProperty("FindBehavior", "查找", PropertyType.Integer, DataFindBehavior.Default, typeof(DataFindBehavior));
         }
 
         /// <summary>

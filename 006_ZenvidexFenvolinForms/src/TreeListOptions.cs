@@ -171,15 +171,15 @@ namespace Zenvidex.Fenvolin.Forms
                 switch (_treeList.TreeListCtrl.ShowButtonMode)
 				{
                     case ShowButtonModeEnum.ShowAlways:
-                        return EditorShowingStyle.ShowAlways;
+                        return EditorShowingStyle.Always;
                     case ShowButtonModeEnum.ShowForFocusedRow:
-                        return EditorShowingStyle.ShowOnRow;
+                        return EditorShowingStyle.FocusedRow;
                     case ShowButtonModeEnum.ShowForFocusedCell:
-                        return EditorShowingStyle.ShowInActiveRow;
+                        return EditorShowingStyle.FocusedCell;
                     case ShowButtonModeEnum.ShowOnlyInEditor:
-                        return EditorShowingStyle.ShowWhenFocused;
+                        return EditorShowingStyle.InEditor;
 					default:
-						return EditorShowingStyle.ShowWhenFocused;
+						return EditorShowingStyle.InEditor;
 				}
 			}
 			set
@@ -187,16 +187,16 @@ namespace Zenvidex.Fenvolin.Forms
 				// A style with no case here leaves ShowButtonMode as it was.
 				switch(value)
 				{
-					case EditorShowingStyle.ShowAlways:
+					case EditorShowingStyle.Always:
                         _treeList.TreeListCtrl.ShowButtonMode = ShowButtonModeEnum.ShowAlways;
 						break;
-					case EditorShowingStyle.ShowOnRow:
+					case EditorShowingStyle.FocusedRow:
                         _treeList.TreeListCtrl.ShowButtonMode = ShowButtonModeEnum.ShowForFocusedRow;
 						break;
-                    case EditorShowingStyle.ShowInActiveRow:
+                    case EditorShowingStyle.FocusedCell:
                         _treeList.TreeListCtrl.ShowButtonMode = ShowButtonModeEnum.ShowForFocusedCell;
                         break;
-					case EditorShowingStyle.ShowWhenFocused:
+					case EditorShowingStyle.InEditor:
                         _treeList.TreeListCtrl.ShowButtonMode = ShowButtonModeEnum.ShowOnlyInEditor;
 						break;
 				}
@@ -310,19 +310,19 @@ namespace Zenvidex.Fenvolin.Forms
                 switch(_treeList.TreeListCtrl.TreeLineStyle)
                 {
                     case DevExpress.XtraTreeList.LineStyle.Dark:
-                        return TreeLineStyle.Cross;
+                        return TreeLineStyle.Dark;
                     case DevExpress.XtraTreeList.LineStyle.Light:
-                        return TreeLineStyle.Dashed;
+                        return TreeLineStyle.Light;
                     case DevExpress.XtraTreeList.LineStyle.Large:
-                        return TreeLineStyle.DashDotted;
+                        return TreeLineStyle.Large;
                     case DevExpress.XtraTreeList.LineStyle.Percent50:
-                        return TreeLineStyle.Dotted;
+                        return TreeLineStyle.Percent50;
                     case DevExpress.XtraTreeList.LineStyle.None:
                         return TreeLineStyle.None;
                     case DevExpress.XtraTreeList.LineStyle.Wide:
                         return TreeLineStyle.Solid;
                     default:
-                        return TreeLineStyle.Default;
+                        return TreeLineStyle.None;
                 }
             }
             set
@@ -331,16 +331,16 @@ namespace Zenvidex.Fenvolin.Forms
                 // reading back then gives whatever style was set before.
                 switch(value)
                 {
-                    case TreeLineStyle.Cross:
+                    case TreeLineStyle.Dark:
                         _treeList.TreeListCtrl.TreeLineStyle = DevExpress.XtraTreeList.LineStyle.Dark;
                         break;
-                    case TreeLineStyle.Dashed:
+                    case TreeLineStyle.Light:
                         _treeList.TreeListCtrl.TreeLineStyle = DevExpress.XtraTreeList.LineStyle.Light;
                         break;
-                    case TreeLineStyle.DashDotted:
+                    case TreeLineStyle.Large:
                         _treeList.TreeListCtrl.TreeLineStyle = DevExpress.XtraTreeList.LineStyle.Large;
                         break;
-                    case TreeLineStyle.Dotted:
+                    case TreeLineStyle.Percent50:
                         _treeList.TreeListCtrl.TreeLineStyle = DevExpress.XtraTreeList.LineStyle.Percent50;
                         break;
                     case TreeLineStyle.None:

@@ -126,7 +126,7 @@ namespace Zenvidex.Fenvolin.Forms
         /// </summary>
         TextStyle IDataColumn.TextStyle
         {
-            get { return Zenvidex.Fenvolin.Base.TextStyle.Normal; }
+            get { return Zenvidex.Fenvolin.Base.TextStyle.Default; }
             set { }
         }
 
@@ -138,7 +138,7 @@ namespace Zenvidex.Fenvolin.Forms
 
         TextAlignment IDataColumn.TextAlignment
         {
-            get { return TextAlignment.Near; }
+            get { return TextAlignment.Left; }
             set { }
         }
 

@@ -140,7 +140,7 @@ namespace Zenvidex.Fenvolin.Forms
         {
             get
             {
-                return TextStyle.Normal;
+                return TextStyle.Default;
             }
             set
             {

@@ -11,7 +11,7 @@ using Zenvidex.Fenvolin.Base;
 
 namespace Zenvidex.Fenvolin.Forms
 {
-    [ComVisible(false), PropertyDataTypeAttribute(PropertyType.String),CalculatedAttribute()]
+    [ComVisible(false), PropertyDataTypeAttribute(PropertyType.Text),CalculatedAttribute()]
     public class ViewerSourceProperty : CustomProperty
     {
         private IViewerSource _source;
@@ -38,7 +38,7 @@ namespace Zenvidex.Fenvolin.Forms
 
         public override PropertyType PropType
         {
-            get { return PropertyType.String; }
+            get { return PropertyType.Text; }
         }
 
         protected override void Post()

@@ -107,7 +107,7 @@ namespace Zenvidex.Fenvolin.Forms
 		{
 			foreach (BizObject command in DataSource)
 			{
-				System.Windows.Forms.Shortcut shortcut = XtraFormHotKeysSettings.GetDefaultShortCut(command[PropertyRole.Id].AsGuid);
+				System.Windows.Forms.Shortcut shortcut = XtraFormHotKeysSettings.GetDefaultShortCut(command[PropertyRole.ID].AsGuid);
 				command["shortcut"].Value = shortcut;
 			}
 			MakeEdited();
@@ -223,7 +223,7 @@ namespace Zenvidex.Fenvolin.Forms
 				BizObjectList data = DataSource;
 				foreach (BizObject item in data)
 				{
-					Guid currentCommand = item[PropertyRole.Id].AsGuid;
+					Guid currentCommand = item[PropertyRole.ID].AsGuid;
 					item["shortcut"].Value = _cancelData[currentCommand];
 				}
 				data.SaveAll();
@@ -288,9 +288,9 @@ namespace Zenvidex.Fenvolin.Forms
 		#region Свойства
 		[CustomFormat("shortcut", "Zenvidex.Fenvolin.Forms.ShortCutProvider")]
 		[Caption("Fenvolin_Macros_Shortcut")]
-		[PropertyDataType(PropertyType.Int)]
+		[PropertyDataType(PropertyType.Integer)]
 		[Description("Fenvolin_Macros_ShortcutDescription")]
-		[PropertyRole(PropertyRole.None)]
+		[PropertyRole(PropertyRole.Default)]
 		[DefaultValue(0)]
 		public int Shortcut
 		{
@@ -312,7 +312,7 @@ namespace Zenvidex.Fenvolin.Forms
 			get { return _command.ToolTip; }
 		}
 
-		[PropertyRole(PropertyRole.Id)]
+		[PropertyRole(PropertyRole.ID)]
 		[Caption("Fenvolin_IDSTRING")]
 		public Guid Id
 		{

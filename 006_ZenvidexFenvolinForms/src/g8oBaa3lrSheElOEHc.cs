@@ -121,7 +121,13 @@ namespace Zenvidex.Fenvolin.Forms
 
         public const string SettingsId = "{B3C41546-4726-4283-BBEA-E553532CD81A}";
 
-        private readonly Guid _id;
+        private readonly Guid _id = new Guid(SettingsId);
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ProxySettings(IExtensibleApplication extApp) : base(extApp.Application)
+        {
+            _extApp = extApp;
+        }
 
         public override Guid Id
         {
@@ -162,13 +168,13 @@ namespace Zenvidex.Fenvolin.Forms
             // Each call passes a key, a second encoded string, the value type, a default value and
             // the property class to create. The property classes read keys 15252 and 15274 by
             // name, so those keys must keep matching what is registered here.
-            AddProperty(EncodedStrings.Get(15252), EncodedStrings.Get(33308), PropertyType.String, (object)EncodedStrings.Get(32236), Type.GetTypeFromHandle(TypeTokens.Resolve(33554777)));
-            AddProperty(EncodedStrings.Get(15264), EncodedStrings.Get(33372), PropertyType.String, (object)EncodedStrings.Get(33434), Type.GetTypeFromHandle(TypeTokens.Resolve(33554775)));
+            AddProperty(EncodedStrings.Get(15252), EncodedStrings.Get(33308), PropertyType.Text, (object)EncodedStrings.Get(32236), Type.GetTypeFromHandle(TypeTokens.Resolve(33554777)));
+            AddProperty(EncodedStrings.Get(15264), EncodedStrings.Get(33372), PropertyType.Text, (object)EncodedStrings.Get(33434), Type.GetTypeFromHandle(TypeTokens.Resolve(33554775)));
             // This is the Boolean property, defaulting to false, that ProxyPasswordProperty checks
             // together with key 15252.
             AddProperty(EncodedStrings.Get(15274), EncodedStrings.Get(33484), PropertyType.Boolean, (object)false, Type.GetTypeFromHandle(TypeTokens.Resolve(33554782)));
-            AddProperty(EncodedStrings.Get(15312), EncodedStrings.Get(33574), PropertyType.String, (object)string.Empty, Type.GetTypeFromHandle(TypeTokens.Resolve(33554776)));
-            AddProperty(EncodedStrings.Get(616), EncodedStrings.Get(33640), PropertyType.String, (object)string.Empty, Type.GetTypeFromHandle(TypeTokens.Resolve(33554779)));
+            AddProperty(EncodedStrings.Get(15312), EncodedStrings.Get(33574), PropertyType.Text, (object)string.Empty, Type.GetTypeFromHandle(TypeTokens.Resolve(33554776)));
+            AddProperty(EncodedStrings.Get(616), EncodedStrings.Get(33640), PropertyType.Text, (object)string.Empty, Type.GetTypeFromHandle(TypeTokens.Resolve(33554779)));
         }
     }
 

@@ -16,10 +16,12 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
 {
     public class BandedGridView : GridView
     {
-        public BandedGridView() { Bands = new GridBandCollection(this, null); }
-        public BandedGridView(GridControl ownerGrid) : base(ownerGrid) { Bands = new GridBandCollection(this, null); }
-        public GridBandCollection Bands { get; }
-        public new BandedGridOptionsCustomization OptionsCustomization { get; } = new BandedGridOptionsCustomization();
+        public BandedGridView() { }
+        public BandedGridView(GridControl ownerGrid) : base(ownerGrid) { }
+        GridBandCollection _bands;
+        public GridBandCollection Bands => _bands ??= new GridBandCollection(this, null);
+        public new BandedGridOptionsCustomization OptionsCustomization => (BandedGridOptionsCustomization)base.OptionsCustomization;
+        internal override GridOptionsCustomization CreateOptionsCustomization() => new BandedGridOptionsCustomization();
         public override GridColumn CreateColumn() => new BandedGridColumn();
 
         /// <summary>The shown columns: those of visible bands (all ancestors visible), in band order, then in their band's order.</summary>

@@ -31,7 +31,9 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
         public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
-        public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
+        GridOptionsCustomization _customization;
+        public GridOptionsCustomization OptionsCustomization => _customization ??= CreateOptionsCustomization();
+        internal virtual GridOptionsCustomization CreateOptionsCustomization() => new GridOptionsCustomization();
         public GridOptionsNavigation OptionsNavigation { get; } = new GridOptionsNavigation();
         public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
         public GridOptionsHint OptionsHint { get; } = new GridOptionsHint();

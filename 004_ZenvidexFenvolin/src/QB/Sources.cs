@@ -166,7 +166,7 @@ namespace Zenvidex.Fenvolin.QB
 		#region Operators
 
 		/// <summary>
-		/// The new column has no owner, so it prints as Column(name) and equals only other
+		/// The new column has no owner, so it prints as [name] and equals only other
 		/// ownerless columns of the same name and type.
 		/// </summary>
 		public static explicit operator SourceColumn(PropertyDef f) { return new TableColumn(null, f.Name, f.PropertyType); }
@@ -181,11 +181,11 @@ namespace Zenvidex.Fenvolin.QB
 
 		public override string ToString()
 		{
-			// For example, a column Id on a source aliased t prints as [t].Column(Id), and without
-			// an owner as Column(Id).
+			// This is the column's SQL text: a column Id on a source aliased t prints as [t].[Id],
+			// and without an owner as [Id].
 			return _source == null ?
-					 string.Format(@"Column({0})", Name) :
-					 string.Format(@"{0}.Column({1})", _source.BracketedName, Name);
+					 string.Format(@"[{0}]", Name) :
+					 string.Format(@"{0}.[{1}]", _source.BracketedName, Name);
 		}
 
 		#region Fun With Equatables!
