@@ -140,13 +140,13 @@ namespace Zenvidex.Fenvolin.Forms
             var expirationAlert = Data.Licensing.LicenseInfo.Expiration.GetAlert();
             // Warning shows orange-red text on yellow, and CriticalWarning swaps the two colours;
             // any other alert keeps the default look.
-            if (expirationAlert == Data.Licensing.LicenseExpirationAlert.Warning)
+            if (expirationAlert == Data.Licensing.LicenseExpirationAlert.Normal)
             {
                 lbExpirationDate.BackColor = Color.Yellow;
                 lbExpirationDate.ForeColor = Color.OrangeRed;
                 lbExpirationDate.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
             }
-            else if (expirationAlert == Data.Licensing.LicenseExpirationAlert.CriticalWarning)
+            else if (expirationAlert == Data.Licensing.LicenseExpirationAlert.Critical)
             {
                 lbExpirationDate.BackColor = Color.OrangeRed;
                 lbExpirationDate.ForeColor = Color.Yellow;

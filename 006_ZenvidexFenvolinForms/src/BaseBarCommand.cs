@@ -95,17 +95,17 @@ namespace Zenvidex.Fenvolin.Forms
 
         private void BarItem_ItemPress(object sender, ItemClickEventArgs e)
         {
-            _itemHandler?.Invoke(this, new BarCommandEventArgsCode(BarCommandEventType.ItemPress));
+            _itemHandler?.Invoke(this, new BarCommandEventArgsCode(BarCommandEventType.Press));
         }
 
         private void BarItem_ItemDoubleClick(object sender, ItemClickEventArgs e)
         {
-            _itemHandler?.Invoke(this, new BarCommandEventArgsCode(BarCommandEventType.ItemDoubleClick));
+            _itemHandler?.Invoke(this, new BarCommandEventArgsCode(BarCommandEventType.DoubleClick));
         }
 
         private void BarItem_ItemClick(object sender, ItemClickEventArgs e)
         {
-            _itemHandler?.Invoke(this, new BarCommandEventArgsCode(BarCommandEventType.ItemClick));
+            _itemHandler?.Invoke(this, new BarCommandEventArgsCode(BarCommandEventType.Click));
         }
 
         /// <summary>

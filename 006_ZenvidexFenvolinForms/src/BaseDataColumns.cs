@@ -36,7 +36,7 @@ namespace Zenvidex.Fenvolin.Forms
         public IDataColumn InsertAt(PropertyDef propDef, int position)
         {
             if (position <= 0 || position > this._columns.Count + 1)
-                throw new ApplicationException(Translate.Text("越界了"));
+                throw new ApplicationException(Translate.TranslateText("越界了"));
             var result = Add(propDef);
             int pos = this._columns.IndexOf(result);
             if (pos != position)

@@ -50,6 +50,10 @@ namespace Zenvidex.Fenvolin.Forms
         /// 数据控件的构造函数，传入数据控件事件以及显示数据控件的父控件
         /// </summary>
         /// <param name="parent">具体的数据控件需要显示于的父控件</param>
+        protected BaseDataControl(Control parent) : this(parent, new DataControlEvents())
+        {
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected BaseDataControl(Control parent, DataControlEvents events)
         {
@@ -448,7 +452,7 @@ namespace Zenvidex.Fenvolin.Forms
             {
                 // Failures from WriteValue or Save are not rethrown; they are reported through the
                 // error event with operation Save and the item that failed.
-                this.InternalDataControlEvents.RaiseErrorOccuredEvent((BaseDataControl)this, new DataControlErrorEventArgs(DataControlOperation.Save, bizObject, ex, (object)null, (string)null));
+                this.InternalDataControlEvents.RaiseErrorOccuredEvent((BaseDataControl)this, new DataControlErrorEventArgs(DataControlOperation.SavingItem, bizObject, ex, (object)null, (string)null));
             }
         }
 

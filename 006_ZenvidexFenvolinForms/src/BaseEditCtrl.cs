@@ -220,7 +220,7 @@ namespace Zenvidex.Fenvolin.Forms
             }
             _prop = prop;
             _prop.EventHandler += PropertyEventHandler;
-            ReadOnly = (!Property.AllowEdit |(_editMode!= EditMode.DataEdit));
+            ReadOnly = (!Property.AllowEdit |(_editMode!= EditMode.UnLocked));
             UpdateCaption();
         }
 
@@ -269,9 +269,9 @@ namespace Zenvidex.Fenvolin.Forms
 
         protected virtual void PropertyEventHandler(object sender, PropertyEventArgs e)
         {
-            // Only AfterRead is handled: the control reloads from the property, notifies
+            // Only Changed is handled: the control reloads from the property, notifies
             // listeners, then drops any stale error.
-            if (e.EventType == PropertyEventType.AfterRead)
+            if (e.EventType == PropertyEventType.Changed)
             {
                 ReadValue();
                 RaiseChangedEvent();
@@ -289,7 +289,7 @@ namespace Zenvidex.Fenvolin.Forms
             // Subscribers may replace the caption through the event args; since all handlers share
             // one args object, the last to write wins.
             RaiseGetCaption(ref caption);
-            ReadOnly = ((Property == null) || !Property.AllowEdit || EditMode == EditMode.DataEdit);
+            ReadOnly = ((Property == null) || !Property.AllowEdit || EditMode != EditMode.UnLocked);
             picEdited.Visible = Property != null && Property.Modified && !ReadOnly;
             if(LayoutControlItem != null)
             {

@@ -215,7 +215,7 @@ namespace Zenvidex.Fenvolin.Forms
         {
             // 如果对话框标识存在，并且已经初始化。
             // 则返回该对话框
-            if (_form != null && _form.FormState == PlugInFormState.Initialized)
+            if (_form != null && _form.FormState == PlugInFormState.Hidden)
                 return _form;
 
             // Parameters are prepared only when a new form is requested. A form already in the
@@ -322,7 +322,7 @@ namespace Zenvidex.Fenvolin.Forms
                 // A modal dialog counts as a choice for any result other than DialogResult.None. A
                 // form shown inside a parent always reports true, because no choice has been made
                 // yet at that point.
-                retValue = form.ShowDialog() != DialogResult.None;
+                retValue = form.ShowDialog() != PlugInFormShowResult.Cancel;
             }
             else
             {

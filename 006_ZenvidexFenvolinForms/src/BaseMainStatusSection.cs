@@ -174,10 +174,10 @@ namespace Zenvidex.Fenvolin.Forms
 		}
 
 		/// <summary>
-		/// Default becomes Left, Left becomes Center and Right stays Right, and any other bar
+		/// Default becomes Left, Left becomes Default and Right stays Right, and any other bar
 		/// alignment throws NotSupportedException. ToBarItemLinkAlignment is the exact inverse, so
-		/// a value written through Alignment reads back unchanged: Center is stored as Left and
-		/// read back as Center.
+		/// a value written through Alignment reads back unchanged: Default is stored as Left and
+		/// read back as Default.
 		/// </summary>
 		internal static Zenvidex.Fenvolin.Base.Alignment ToAlignment(DevExpress.XtraBars.BarItemLinkAlignment alignment)
 		{
@@ -186,7 +186,7 @@ namespace Zenvidex.Fenvolin.Forms
 				case DevExpress.XtraBars.BarItemLinkAlignment.Default:
 					return Zenvidex.Fenvolin.Base.Alignment.Left;
 				case DevExpress.XtraBars.BarItemLinkAlignment.Left:
-					return Zenvidex.Fenvolin.Base.Alignment.Center;
+					return Zenvidex.Fenvolin.Base.Alignment.Default;
 				case DevExpress.XtraBars.BarItemLinkAlignment.Right:
 					return Zenvidex.Fenvolin.Base.Alignment.Right;
 				default:
@@ -200,7 +200,7 @@ namespace Zenvidex.Fenvolin.Forms
 			{
 				case Zenvidex.Fenvolin.Base.Alignment.Left:
 					return DevExpress.XtraBars.BarItemLinkAlignment.Default;
-				case Zenvidex.Fenvolin.Base.Alignment.Center:
+				case Zenvidex.Fenvolin.Base.Alignment.Default:
 					return DevExpress.XtraBars.BarItemLinkAlignment.Left;
 				case Zenvidex.Fenvolin.Base.Alignment.Right:
 					return DevExpress.XtraBars.BarItemLinkAlignment.Right;

@@ -13,6 +13,7 @@ using System.IO;
 using System.Runtime.CompilerServices;
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Base;
+using File = System.IO.File;
 
 namespace Zenvidex.Fenvolin.Forms
 {

@@ -11,6 +11,7 @@ namespace Zenvidex.Fenvolin.Forms
 {
 	internal sealed class CultureStatusSectionCommand : BaseStatusSectionCommand<ITextStaticSection>
 	{
+		public CultureStatusSectionCommand(IStatusSectionCommandManager commandManager) : base(commandManager, StatusBarSection.Culture) { }
 		#region Methods
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		protected override void DoUpdate(IStatusSection section)
@@ -22,7 +23,7 @@ namespace Zenvidex.Fenvolin.Forms
 		{
 			IStatusSection parent = StatusBar[StatusBarSection.QueryPlan] ?? StatusBar[StatusBarSection.Memory];
 			var languageSection = (IStatusSection)StatusBar.AddTextStatusSection(SectionId, parent.ItemId, CultureInfo.CurrentUICulture.Name, true, false);
-			languageSection.Alignment = Alignment.Far;
+			languageSection.Alignment = Alignment.Right;
 			languageSection.BeginGroup = true;
 		}
 		#endregion

@@ -25,6 +25,7 @@ using DevExpress.Skins;
 using DevExpress.Utils;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Filtering;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraExport;
@@ -51,6 +52,10 @@ namespace Zenvidex.Fenvolin.Forms;
 /// </summary>
 internal abstract class CustomGridViewControl : BaseDataControl, IGridControl, IDataExport
 {
+    protected CustomGridViewControl(Control parent) : base(parent, new GridDataControlEvents())
+    {
+    }
+
     /// <summary>
     /// Returned by Options, GridOptions and the explicit IGridControl.Options, so all three give
     /// the same object.
@@ -593,7 +598,7 @@ internal abstract class CustomGridViewControl : BaseDataControl, IGridControl, I
                         if (items != null && items.Length > 0 && DataSource != null)
                         {
                             if (ParentForm?.ExtensibleApplication?.DragEngine != null)
-                                dragObject = ParentForm.ExtensibleApplication.DragEngine.CreateDragObject(DataSource, items, DragAction.Copy, Guid.Empty);
+                                dragObject = ParentForm.ExtensibleApplication.DragEngine.CreateDragObject(DataSource, items, Base.DragAction.Copy, Guid.Empty);
                         }
                     }
                     else
@@ -750,21 +755,21 @@ internal abstract class CustomGridViewControl : BaseDataControl, IGridControl, I
 
         if (_hideField == null)
         {
-            _hideField = new DXMenuItem((string)(Translate)Resources.FormsMenuItemHideField);
+            _hideField = new DXMenuItem((string)(Translate)Properties.Resources.FormsMenuItemHideField);
             _hideField.Click += HideField_Click;
             _hideField.Tag = _hideFieldMenuId;
         }
 
         if (_hideAllFields == null)
         {
-            _hideAllFields = new DXMenuItem((string)(Translate)Resources.FormsMenuItemHideAllFields);
+            _hideAllFields = new DXMenuItem((string)(Translate)Properties.Resources.FormsMenuItemHideAllFields);
             _hideAllFields.Click += HideAllFields_Click;
             _hideAllFields.Tag = _hideAllFieldsMenuId;
         }
 
         if (_showAllFields == null)
         {
-            _showAllFields = new DXMenuItem((string)(Translate)Resources.FormsMenuItemShowAllFields);
+            _showAllFields = new DXMenuItem((string)(Translate)Properties.Resources.FormsMenuItemShowAllFields);
             _showAllFields.Click += ShowAllFields_Click;
             _showAllFields.Tag = _showAllFieldsMenuId;
         }
@@ -1627,7 +1632,7 @@ internal abstract class CustomGridViewControl : BaseDataControl, IGridControl, I
         // Reported as a cell-leave error against the current item, carrying the rejected value and
         // error text; the grid's args are not changed.
         InternalDataControlEvents.RaiseErrorOccuredEvent(this,
-            new DataControlErrorEventArgs(DataControlOperation.CellLeave, CurrentItem, e.Exception, e.Value,
+            new DataControlErrorEventArgs(DataControlOperation.InvalidValue, CurrentItem, e.Exception, e.Value,
                 e.ErrorText));
     }
 
@@ -1636,7 +1641,7 @@ internal abstract class CustomGridViewControl : BaseDataControl, IGridControl, I
     {
         // Row errors use the row object as both the item and the value.
         InternalDataControlEvents.RaiseErrorOccuredEvent(this,
-            new DataControlErrorEventArgs(DataControlOperation.RowLeave, (BizObject)e.Row, e.Exception, e.Row,
+            new DataControlErrorEventArgs(DataControlOperation.InvalidRow, (BizObject)e.Row, e.Exception, e.Row,
                 e.ErrorText));
     }
 

@@ -34,12 +34,12 @@ namespace Zenvidex.Fenvolin.Forms {
     }
 
     /// <summary>
-    /// Only the dark variant carries RequiresWhiteCaptionIcons with IconDrawMode.Always. The blue
+    /// Only the dark variant carries RequiresWhiteCaptionIcons with IconDrawMode.Bitmap. The blue
     /// and light variants have no such attribute.
     /// </summary>
     [Zenvidex.Fenvolin.Data.Description("Fenvolin_Forms_BonusSkinThemes_VisualStudio2013DarkTheme")]
     [SkinName("Visual Studio 2013 Dark")]
-    [RequiresWhiteCaptionIcons(IconDrawMode.Always)]
+    [RequiresWhiteCaptionIcons(IconDrawMode.Bitmap)]
     [Caption("Fenvolin_Forms_BonusSkinThemes_VisualStudio2013Dark")]
     [ID("{401D1690-338B-4E89-9C2A-41A5ACF0A26F}")]
     [Zenvidex.Fenvolin.Data.Name("Visual Studio 2013 Dark")]

@@ -168,8 +168,6 @@ namespace Zenvidex.Fenvolin.Forms
             // focused cell.
             _treeListCtrl.ShowButtonMode = ShowButtonModeEnum.ShowForFocusedCell;
 
-            _treeListCtrl.ContextMenuChanged += TreeListCtrl_ContextMenuChanged;
-            _treeListCtrl.ContextMenuStripChanged += TreeListCtrl_ContextMenuStripChanged;
             _treeListCtrl.NodesReloaded += TreeListCtrl_NodesReloaded;
             _treeListCtrl.MouseDown += TreeListCtrl_MouseDown;
             _treeListCtrl.MouseMove += TreeListCtrl_MouseMove;
@@ -239,7 +237,7 @@ namespace Zenvidex.Fenvolin.Forms
             // column to be sortable and currently sorted. The hide-all and unhide-all items stay
             // enabled.
             _hideField.Enabled = _inColumnHitInfo != null;
-            _clearSorting.Enabled = _inColumnHitInfo != null && _inColumnHitInfo.Column.OptionsColumn.AllowSort && _inColumnHitInfo.Column.SortOrder != SortOrder.None;
+            _clearSorting.Enabled = _inColumnHitInfo != null && _inColumnHitInfo.Column.OptionsColumn.AllowSort && _inColumnHitInfo.Column.SortOrder.ToSortOrder() != SortOrder.None;
 
             // Reset-sort goes in at index 2, making it the third entry, when the menu has at least
             // two items; on a shorter menu it is added at the end.
@@ -283,7 +281,7 @@ namespace Zenvidex.Fenvolin.Forms
         {
             if (_inColumnHitInfo != null)
             {
-                _inColumnHitInfo.Column.SortOrder = SortOrder.None;
+                _inColumnHitInfo.Column.SortOrder = SortOrder.None.ToCustomSortOrder();
                 if (DataSource != null)
                 {
                     DataSource.Refresh();
@@ -383,7 +381,7 @@ namespace Zenvidex.Fenvolin.Forms
                 {
                     if (ParentForm?.ExtensibleApplication?.DragEngine != null)
                     {
-                        dragObject = ParentForm.ExtensibleApplication.DragEngine.CreateDragObject(DataSource, items, DragAction.None, Guid.Empty);
+                        dragObject = ParentForm.ExtensibleApplication.DragEngine.CreateDragObject(DataSource, items, Base.DragAction.None, Guid.Empty);
                     }
                 }
             }
@@ -1250,7 +1248,7 @@ namespace Zenvidex.Fenvolin.Forms
         /// </summary>
         private void DataSource_EventHandler(object sender, BizObjectListEventArgs e)
         {
-            if (e.EventType == BizObjectListEventType.Cleared)
+            if (e.EventType == BizObjectListEventType.Deleted)
             {
                 for (int i = 0; i < _nodes.Count; i++)
                 {
@@ -2138,7 +2136,7 @@ namespace Zenvidex.Fenvolin.Forms
         private void TreeListCtrl_CustomColumnSort(object sender, CustomColumnSortEventArgs e)
         {
             var eventArg = new DataControlCustomColumnSortEventArgs(Columns[e.Column.FieldName],
-                e.SortOrder, (BizObject)e.RowObject1, (BizObject)e.RowObject2, e.NodeValue1, e.NodeValue2);
+                e.SortOrder.ToSortOrder(), (BizObject)e.RowObject1, (BizObject)e.RowObject2, e.NodeValue1, e.NodeValue2);
             e.Result = eventArg.ComparisonResult;
         }
 
@@ -2420,7 +2418,7 @@ namespace Zenvidex.Fenvolin.Forms
         /// </summary>
         private void TreeListCtrl_InvalidValueException(object sender, DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs e)
         {
-            InternalDataControlEvents.RaiseErrorOccuredEvent(this, new DataControlErrorEventArgs(DataControlOperation.SetValue, this.CurrentItem, e.Exception, e.Value, e.ErrorText));
+            InternalDataControlEvents.RaiseErrorOccuredEvent(this, new DataControlErrorEventArgs(DataControlOperation.InvalidValue, this.CurrentItem, e.Exception, e.Value, e.ErrorText));
         }
 
         /// <summary>
@@ -2428,7 +2426,7 @@ namespace Zenvidex.Fenvolin.Forms
         /// </summary>
         private void TreeListCtrl_InvalidNodeException(object sender, InvalidNodeExceptionEventArgs e)
         {
-            InternalDataControlEvents.RaiseErrorOccuredEvent(this, new DataControlErrorEventArgs(DataControlOperation.AddRecord, this.GetDataTreeListNode(e.Node).Row, e.Exception, e.Node, e.ErrorText));
+            InternalDataControlEvents.RaiseErrorOccuredEvent(this, new DataControlErrorEventArgs(DataControlOperation.InvalidRow, this.GetDataTreeListNode(e.Node).Row, e.Exception, e.Node, e.ErrorText));
         }
 
         internal static void SetRowAutoHeight(bool value)

@@ -95,7 +95,7 @@ namespace Zenvidex.Fenvolin.Forms
 			_gridColumn.OptionsColumn.AllowSort = DefaultBoolean.True;
 			_gridColumn.OptionsFilter.AllowFilter = true;
 			_gridColumn.OptionsFilter.AllowAutoFilter = true;
-			_gridColumn.FilterMode = ColumnFilterMode.DisplayText;
+			_gridColumn.FilterMode = DevExpress.Data.ColumnFilterMode.DisplayText;
 		}
 
 		protected GridControl GridCtrl

@@ -92,8 +92,8 @@ namespace Zenvidex.Fenvolin.Forms
                 return;
             TreeListCtrl.PostEditor();
             TreeListCtrl.HideEditor();
-            ((DataViewForm)Columns.DataControl.ParentForm).SaveItem(Columns.DataControl.CurrentItem, false);
-            Columns.DataControl.CheckLastColumnFocused();
+            ((DataViewForm)Columns.Owner.ParentForm).SaveItem(Columns.DataControl.CurrentItem, false);
+            Columns.Owner.CheckLastColumnFocused();
             e.Handled = true;
         }
 
@@ -390,8 +390,8 @@ namespace Zenvidex.Fenvolin.Forms
 
         public System.Windows.Forms.SortOrder SortOrder
         {
-            get { return RealColumn.SortOrder; }
-            set { RealColumn.SortOrder = value; }
+            get { return RealColumn.SortOrder.ToSortOrder(); }
+            set { RealColumn.SortOrder = value.ToCustomSortOrder(); }
         }
 
         public int SortIndex
@@ -422,8 +422,8 @@ namespace Zenvidex.Fenvolin.Forms
                 return;
             TreeListCtrl.PostEditor();
             TreeListCtrl.HideEditor();
-            ((DataViewForm)Columns.DataControl.ParentForm).SaveItem(Columns.DataControl.CurrentItem, false);
-            Columns.DataControl.CheckLastColumnFocused();
+            ((DataViewForm)Columns.Owner.ParentForm).SaveItem(Columns.DataControl.CurrentItem, false);
+            Columns.Owner.CheckLastColumnFocused();
             e.Handled = true;
         }
 

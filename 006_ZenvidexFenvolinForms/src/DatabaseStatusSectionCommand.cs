@@ -15,6 +15,7 @@ namespace Zenvidex.Fenvolin.Forms
 {
 	internal sealed class DatabaseStatusSectionCommand : BaseStatusSectionCommand<ITextStaticSection>
 	{
+		public DatabaseStatusSectionCommand(IStatusSectionCommandManager commandManager) : base(commandManager, StatusBarSection.Database) { }
 		#region Properties
 		public override CommandLifetime Lifetime
 		{
@@ -31,7 +32,7 @@ namespace Zenvidex.Fenvolin.Forms
 		public override void Prepare()
 		{
 			var databaseSection = StatusBar.AddTextStatusSection(SectionId, StatusBarSection.User, ResourceStrings.StatusSectionDatabaseSize, true, false);
-			((IStatusSection)databaseSection).Alignment = Alignment.Far;
+			((IStatusSection)databaseSection).Alignment = Alignment.Right;
 			((IStatusSection)databaseSection).BeginGroup = true;
 			((IStatusSection)databaseSection).ItemDoubleClick += (sender, args) =>
 			{

@@ -43,7 +43,7 @@ internal static class EditControls {
 	/// <summary>
 	/// Paste depends on the system clipboard holding text, not on the control's own content.
 	/// </summary>
-	internal static bool CanPaste(Control ctrl) => ExecuteCanCheck(ctrl, h => h.SupportsPaste && System.Windows.Clipboard.ContainsText());
+	internal static bool CanPaste(Control ctrl) => ExecuteCanCheck(ctrl, h => h.SupportsPaste && Clipboard.ContainsText());
 	internal static bool CanDelete(Control ctrl) => ExecuteCanCheck(ctrl, h => h.SupportsDelete && !String.IsNullOrEmpty(h.GetSelectedText(ctrl)));
 	internal static bool CanSelectAll(Control ctrl) => ExecuteCanCheck(ctrl, h => h.HasText(ctrl));
 

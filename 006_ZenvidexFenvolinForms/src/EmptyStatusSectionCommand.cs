@@ -8,6 +8,7 @@ namespace Zenvidex.Fenvolin.Forms
 {
 	internal sealed class EmptyStatusSectionCommand : BaseStatusSectionCommand<IStatusSection>
 	{
+		public EmptyStatusSectionCommand(IStatusSectionCommandManager commandManager) : base(commandManager, StatusBarSection.Common) { }
 		#region Properties
 		public override CommandLifetime Lifetime
 		{
@@ -25,7 +26,7 @@ namespace Zenvidex.Fenvolin.Forms
 		{
 			var serverSection = (IStatusSection)StatusBar.AddTextStatusSection(SectionId, StatusBarSection.Server, string.Empty, true, false);
 			serverSection.Width = 1;
-			serverSection.Alignment = Alignment.Far;
+			serverSection.Alignment = Alignment.Right;
 			serverSection.Visible = Application.Theme.Features.MissesStatusSectionSeparator;
 		}
 

@@ -11,7 +11,7 @@ namespace Zenvidex.Fenvolin.Forms
 {
 	[SkinName("Glass Oceans")]
 	[IncreaseCaptionHeight(true)]
-	[RequiresWhiteCaptionIcons(IconDrawMode.Disabled)]
+	[RequiresWhiteCaptionIcons(IconDrawMode.None)]
 	[Description("Vogbit_Forms_BonusSkinThemes_GlassOceansTheme")]
 	[Caption("Vogbit_Forms_BonusSkinThemes_GlassOceans")]
 	[Name("Glass Oceans")]

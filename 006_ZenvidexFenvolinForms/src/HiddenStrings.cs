@@ -3,6 +3,22 @@
  * the id's decimal text, so distinct ids stay distinct while the hidden texts themselves are not
  * available. A lookup that needs the real text (a resource key, an option name) misses there.
  */
+namespace j5wkyNJoEQPLa8Rspw
+{
+	internal static class HRi1oSK7k1NQfXUmwB
+	{
+		public static string jaF3pdf1Vb(int id) => id.ToString();
+	}
+}
+
+namespace Zenvidex.Fenvolin
+{
+	internal static class StringDecryptor
+	{
+		public static string Decrypt(int id) => id.ToString();
+	}
+}
+
 namespace StringProtection
 {
 	internal static class StringTable

@@ -13,12 +13,13 @@ namespace Zenvidex.Fenvolin.Forms
 {
 	internal sealed class LicenseExpirationStatusSectionCommand : BaseStatusSectionCommand<ITextStaticSection>
 	{
+		public LicenseExpirationStatusSectionCommand(IStatusSectionCommandManager commandManager) : base(commandManager, StatusBarSection.LicenseExpiration) { }
 		#region Methods
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override void Prepare()
 		{
 			var section = (IStatusSection)StatusBar.AddTextStatusSection(SectionId, Guid.Empty, string.Empty, true, false);
-			section.Alignment = Alignment.Far;
+			section.Alignment = Alignment.Right;
 			section.BeginGroup = true;
 			section.Visible = false;
 			section.ItemClick += (o, args) => MessageBox.Show(LicenseExpiration.GetFullDescription(), Application.MainForm.Text, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
@@ -32,12 +33,12 @@ namespace Zenvidex.Fenvolin.Forms
 			// hides the section without resetting its colors.
 			switch (LicenseInfo.Expiration.GetAlert())
 			{
-				case LicenseExpirationAlert.Warning:
+				case LicenseExpirationAlert.Normal:
 					section.BackColor = System.Drawing.Color.Yellow;
 					section.TextColor = System.Drawing.Color.Red;
 					section.Visible = true;
 					break;
-				case LicenseExpirationAlert.Error:
+				case LicenseExpirationAlert.Critical:
 					section.BackColor = System.Drawing.Color.Red;
 					section.TextColor = System.Drawing.Color.Yellow;
 					section.Visible = true;

@@ -12,7 +12,7 @@ namespace Zenvidex.Fenvolin.Forms
 {
 	[SkinName("Liquid Sky")]
 	[IncreaseCaptionHeight(true)]
-	[RequiresWhiteCaptionIcons(IconDrawMode.Disabled)]
+	[RequiresWhiteCaptionIcons(IconDrawMode.None)]
 	[Description("Vogbit_Forms_BonusSkinThemes_LiquidSkyTheme")]
 	[Caption("Vogbit_Forms_BonusSkinThemes_LiquidSky")]
 	[Name("Liquid Sky")]

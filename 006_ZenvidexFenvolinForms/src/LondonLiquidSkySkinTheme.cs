@@ -11,7 +11,7 @@ using DevExpress.Skins;
 namespace Zenvidex.Fenvolin.Forms
 {
 	[SkinName("London Liquid Sky")]
-	[RequiresWhiteCaptionIcons(IconDrawMode.Disabled)]
+	[RequiresWhiteCaptionIcons(IconDrawMode.None)]
 	[Description("Vogbit_Forms_BonusSkinThemes_LondonLiquidSkyTheme")]
 	[Caption("Vogbit_Forms_BonusSkinThemes_LondonLiquidSky")]
 	[Name("London Liquid Sky")]

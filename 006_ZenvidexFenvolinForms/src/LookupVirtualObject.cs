@@ -44,7 +44,7 @@ namespace Zenvidex.Fenvolin.Forms
             get { return _id; }
         }
 
-        [PropertyRole(PropertyRole.Editable)]
+        [PropertyRole(PropertyRole.Caption)]
         [Caption("Fenvolin_Name")]
         [Description("Fenvolin_MultiClassifiedObjects_NameDescription")]
         [PropertyAccess(PropertyAccess.None)]
@@ -77,7 +77,7 @@ namespace Zenvidex.Fenvolin.Forms
         void ID_EventHandler(object sender, PropertyEventArgs e)
         {
             // Only current-value changes start a lookup; all other property events are ignored.
-            if (e.EventType == PropertyEventType.CurrentValueChanged)
+            if (e.EventType == PropertyEventType.Changed)
             {
                 RefreshNameNotation();
             }
@@ -97,23 +97,23 @@ namespace Zenvidex.Fenvolin.Forms
                 // Selects every column of the objects view, filtered to rows whose object id
                 // equals this object's id.
                 var qy = SqlQuery.CreateSelectQuery();
-                var v = qy.From.AddView<Objects>(11206);
+                var v = qy.From.AddView<QB.Schema.Views.Objects>(EncryptedStrings.Get(11206));
                 qy.Columns.AddAllColumns(v);
-                qy.Where.EqualTo(ID.AsLongInt, v.Columns[Objects.Columns.ObjectId]);
+                qy.Where.EqualTo(ID.AsLongInt, v.ID);
                 var array = this.Application.ExecuteQuery(qy);
                 // Only an exact single match updates the fields; zero or several rows leave name
                 // and notation as they were and skip Save.
                 if (array.Count == 1)
                 {
                     var obj = array[0];
-                    var prop = obj[VirtualColumns.ObjectName];
+                    var prop = obj[v.Name.Name];
                     // A column absent from the result leaves the matching string unchanged instead
                     // of clearing it.
                     if (prop != null)
                     {
                         Name.AsString = prop.AsString;
                     }
-                    prop = obj[VirtualColumns.ObjectNotation];
+                    prop = obj[v.Notation.Name];
                     if (prop != null)
                     {
                         Notation.AsString = prop.AsString;

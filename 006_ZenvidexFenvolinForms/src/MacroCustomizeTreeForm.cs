@@ -624,13 +624,13 @@ namespace Zenvidex.Fenvolin.Forms
 		}
 		private EditMode GetDefaultEditMode()
 		{
-			return EditMode.Browser;
+			return EditMode.Locked;
 		}
 		private void UpdateEditMode(EditMode editMode)
 		{
 			EditMode = editMode;
 			// ReadOnly is true exactly when the mode is Browser.
-			this.ReadOnly = editMode == EditMode.Browser;
+			this.ReadOnly = editMode == EditMode.Locked;
 		}
 
 		/// <summary>

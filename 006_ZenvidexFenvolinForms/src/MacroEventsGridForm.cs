@@ -16,7 +16,7 @@ using DevExpress.XtraGrid.Columns;
 
 namespace Zenvidex.Fenvolin.Forms
 {
-    [DataControlStyle(DataControlStyle.CardView, AllowedDataControlStyle.Both)]
+    [DataControlStyle(DataControlStyle.CardView, AllowedDataControlStyle.GridView | AllowedDataControlStyle.CardView)]
     [Caption("Fenvolin_Forms_ScriptEventsGridForm_ScriptEvents")]
     [DisableCustomizeMacro]
     public class MacroEventsGridForm : DataViewForm, IPlugInEditForm
@@ -88,7 +88,7 @@ namespace Zenvidex.Fenvolin.Forms
 
 		EditMode GetDefaultEditMode()
 		{
-			return EditMode.View;
+			return EditMode.Locked;
 		}
 
 		void UpdateEditMode(EditMode editMode)
@@ -96,7 +96,7 @@ namespace Zenvidex.Fenvolin.Forms
 			this.EditMode = editMode;
 			// ReadOnly is true exactly when the mode is View, so EditMode and ReadOnly always
 			// change together.
-			this.ReadOnly = editMode == EditMode.View;
+			this.ReadOnly = editMode == EditMode.Locked;
 		}
 
 		/// <summary>

@@ -596,7 +596,7 @@ namespace Zenvidex.Fenvolin.Forms
         }
 
         /// <summary>
-        /// Builds a page only when the form is not already on a tab in Showing state; otherwise
+        /// Builds a page only when the form is not already on a tab in Root state; otherwise
         /// only the selection logic in the finally block runs. The page carries the form in Tag, is
         /// sized to the tab control before form.ShowForm places the form on it, and subscribes to
         /// Resize and VisibleChanged so the form follows the page. The very first page is shown and
@@ -611,7 +611,7 @@ namespace Zenvidex.Fenvolin.Forms
 
             try
             {
-                if (!(form.ParentControl is XtraTabPage) || form.FormState != PlugInFormState.Showing)
+                if (!(form.ParentControl is XtraTabPage) || form.FormState != PlugInFormState.Root)
                 {
                     // Lets icon, caption and detach events of the form update its page;
                     // CloseTabPage and IWindowManager.RemoveRootPluginFormEventHandler remove this
@@ -682,7 +682,7 @@ namespace Zenvidex.Fenvolin.Forms
             try
             {
                 form.Visible = false;
-                var container = new XtraForm
+                var container = new DevExpress.XtraEditors.XtraForm
                 {
                     MdiParent = this,
                     FormBorderStyle = FormBorderStyle.Sizable,
@@ -697,7 +697,7 @@ namespace Zenvidex.Fenvolin.Forms
         }
 
         /// <summary>
-        /// A form already in Showing state is only brought forward, by selecting its page in tabbed
+        /// A form already in Root state is only brought forward, by selecting its page in tabbed
         /// style. Otherwise the outer call hands over to form.ShowRootForm and returns; only a call
         /// made while _showingRootForm is true, such as one nested inside ShowRootForm, creates the
         /// tab or MDI host. The flag is reset in finally, so an exception cannot leave later calls
@@ -706,7 +706,7 @@ namespace Zenvidex.Fenvolin.Forms
         [DebuggerNonUserCode]
         internal void ShowForm(IPlugInForm form)
         {
-            if (form.FormState == PlugInFormState.Showing)
+            if (form.FormState == PlugInFormState.Root)
             {
                 if (Application.Style == ApplicationStyle.Tabbed)
                 {
@@ -747,12 +747,12 @@ namespace Zenvidex.Fenvolin.Forms
         /// <summary>
         /// Same two-phase entry as the root overload: the outer call hands over to
         /// form.ShowFloatingForm, and a call made while _showingFloatForm is set builds the dock
-        /// panel. A form already in Showing state is left untouched, even in tabbed style.
+        /// panel. A form already in Root state is left untouched, even in tabbed style.
         /// </summary>
         [DebuggerNonUserCode]
         internal void ShowForm(IPlugInForm form, DockStyle dock)
         {
-            if (form.FormState == PlugInFormState.Showing)
+            if (form.FormState == PlugInFormState.Root)
                 return;
 
             if (!_showingFloatForm)
@@ -820,14 +820,14 @@ namespace Zenvidex.Fenvolin.Forms
             }
 
             // The form is placed in the panel before Tag and ClosedPanel are set, so closing the
-            // panel later closes the form through DockPanel_ClosedPanel; the FloatingFormShown
+            // panel later closes the form through DockPanel_ClosedPanel; the MakeFloat
             // notice goes out before the dock style is applied.
             form.ShowForm(panel);
             panel.Tag = form;
             panel.ClosedPanel += DockPanel_ClosedPanel;
             if (form is IPlugInFormEvents events)
                 events.NotifyPlugInForm(this,
-                    new PlugInFormEventArgsCode(PlugInFormEventType.FloatingFormShown));
+                    new PlugInFormEventArgsCode(PlugInFormEventType.MakeFloat));
             panel.Dock = DockConverter.ToDockingStyle(dock);
 
             // A form owned by an ObjectPlugInForm is listed under its owner instead of itself.
@@ -876,7 +876,7 @@ namespace Zenvidex.Fenvolin.Forms
         }
 
         /// <summary>
-        /// Reacts only to FormCloseQuery. It detaches itself first so it runs once per form, then
+        /// Reacts only to ClosingForm. It detaches itself first so it runs once per form, then
         /// unlists the root form and walks up from that form's host: the first DockPanel owned by
         /// _dockManager is removed, or the first FloatForm without a parent is closed, whichever
         /// comes first.
@@ -884,7 +884,7 @@ namespace Zenvidex.Fenvolin.Forms
         [DebuggerNonUserCode]
         private void CloseFloatingForm_EventHandler(object sender, PlugInFormEventArgs e)
         {
-            if (e.Event != PlugInFormEventType.FormCloseQuery)
+            if (e.Event != PlugInFormEventType.ClosingForm)
                 return;
 
             if (!(sender is IPlugInForm plugInForm))
@@ -958,7 +958,7 @@ namespace Zenvidex.Fenvolin.Forms
 
         /// <summary>
         /// Ignored outside tabbed style and for forms without a page. Icon and caption changes are
-        /// copied to the page. On FormDetached the currently selected page has its Tag cleared and
+        /// copied to the page. On ParentChanged the currently selected page has its Tag cleared and
         /// is removed from the tabs and from the history, without a close query or CloseForm call.
         /// </summary>
         [DebuggerNonUserCode]
@@ -979,7 +979,7 @@ namespace Zenvidex.Fenvolin.Forms
                 case PlugInFormEventType.CaptionChanged:
                     tabPage.Text = e.PlugInForm.Caption;
                     break;
-                case PlugInFormEventType.FormDetached:
+                case PlugInFormEventType.ParentChanged:
                     tabPage = mainTabControl.SelectedTabPage;
                     tabPage.Tag = null;
                     mainTabControl.TabPages.Remove(tabPage);
@@ -1206,7 +1206,7 @@ namespace Zenvidex.Fenvolin.Forms
 
         /// <summary>
         /// Works in two passes over root and floating forms. First every form with events receives
-        /// FormCloseQuery, and one that sets Cancel to true stops everything with false before any
+        /// ClosingForm, and one that sets Cancel to true stops everything with false before any
         /// form closes; forms without events are not asked. Then every form except exceptForm is
         /// closed with per-form collection suppressed, followed by one aggressive collection. Each
         /// pass takes its own list copy, so forms leaving _floatForms or the tabs while closing do
@@ -1223,7 +1223,7 @@ namespace Zenvidex.Fenvolin.Forms
                 {
                     if (!(f is IPlugInFormEvents events))
                         continue;
-                    var args = new PlugInFormEventArgsCode(PlugInFormEventType.FormCloseQuery);
+                    var args = new PlugInFormEventArgsCode(PlugInFormEventType.ClosingForm);
                     events.NotifyPlugInForm(this, args);
 
                     if (args.FormParams.NotAssigned("Cancel") || !args.FormParams["Cancel"].AsBoolean)
@@ -1325,7 +1325,7 @@ namespace Zenvidex.Fenvolin.Forms
             {
                 if (events != null)
                 {
-                    var args = new PlugInFormEventArgsCode(PlugInFormEventType.FormCloseQuery);
+                    var args = new PlugInFormEventArgsCode(PlugInFormEventType.ClosingForm);
                     events.NotifyPlugInForm(this, args);
 
                     if (!args.FormParams.NotAssigned("Cancel") && args.FormParams["Cancel"].AsBoolean)

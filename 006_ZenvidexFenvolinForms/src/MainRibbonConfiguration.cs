@@ -249,12 +249,12 @@ namespace Zenvidex.Fenvolin.Forms
         /// method has to have run first. A button already in its group is skipped. A command id
         /// already registered with the manager reuses that button, so one command shared by several
         /// groups is created and wired once. The application events are raised in a fixed order
-        /// around this work, with favorites loaded between AfterLoadPagesAndCommands and
-        /// AfterLoadFavorites.
+        /// around this work, with favorites loaded between LoadingFavoriteCommands and
+        /// LoadedFavoriteCommands.
         /// </summary>
         internal void LoadRibbonConfigurationCommands()
         {
-            _app.RaiseAppEvent(this, new ExtensibleApplicationEventArgsCode(ExtensibleApplicationEventType.BeforeLoadFavorites));
+            _app.RaiseAppEvent(this, new ExtensibleApplicationEventArgsCode(ExtensibleApplicationEventType.LoadingRibbonCommands));
             var ribbonControlManager = _ribbonControlManagerProvider.GetManager();
             foreach (var pageItem in _pageList)
             {
@@ -323,10 +323,10 @@ namespace Zenvidex.Fenvolin.Forms
                     }
                 }
             }
-            _app.RaiseAppEvent(this, new ExtensibleApplicationEventArgsCode(ExtensibleApplicationEventType.AfterAddCommands));
-            _app.RaiseAppEvent(this, new ExtensibleApplicationEventArgsCode(ExtensibleApplicationEventType.AfterLoadPagesAndCommands));
+            _app.RaiseAppEvent(this, new ExtensibleApplicationEventArgsCode(ExtensibleApplicationEventType.LoadedRibbonCommands));
+            _app.RaiseAppEvent(this, new ExtensibleApplicationEventArgsCode(ExtensibleApplicationEventType.LoadingFavoriteCommands));
             LoadFavorites(ribbonControlManager.RibbonPages[PlugInConstants.FavoritesRibbonPageId]);
-            _app.RaiseAppEvent(this, new ExtensibleApplicationEventArgsCode(ExtensibleApplicationEventType.AfterLoadFavorites));
+            _app.RaiseAppEvent(this, new ExtensibleApplicationEventArgsCode(ExtensibleApplicationEventType.LoadedFavoriteCommands));
         }
 
         /// <summary>

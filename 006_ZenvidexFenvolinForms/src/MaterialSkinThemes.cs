@@ -15,7 +15,7 @@ namespace Zenvidex.Fenvolin.Forms {
     /// Declared once on the base so the four themes below do not repeat them.
     /// </summary>
     [RoundedWindowsCorners(true)]
-    [RequiresWhiteCaptionIcons(IconDrawMode.Always)]
+    [RequiresWhiteCaptionIcons(IconDrawMode.Bitmap)]
     [MissesStatusSectionSeparator(true)]
     public abstract class Windows11SkinThemeBase : ModernSkinThemeBase {
         [MethodImpl(MethodImplOptions.NoInlining)]

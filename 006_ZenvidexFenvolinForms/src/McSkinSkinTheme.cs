@@ -10,14 +10,13 @@ using Zenvidex.Fenvolin.Data;
 using Vogbit = Zenvidex.Fenvolin.Base;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraToolbox;
 using DevExpress.Skins;
 
 namespace Zenvidex.Fenvolin.Forms
 {
 	[SkinName("McSkin")]
 	[MissesStatusSectionSeparator(true)]
-	[RequiresWhiteCaptionIcons(IconDrawMode.Disabled)]
+	[RequiresWhiteCaptionIcons(IconDrawMode.None)]
 	[RoundedWindowsCorners(true)]
 	[Description("Vogbit_Forms_BonusSkinThemes_McSkinTheme")]
 	[Caption("Vogbit_Forms_BonusSkinThemes_McSkin")]

@@ -11,6 +11,7 @@ namespace Zenvidex.Fenvolin.Forms
 {
 	internal sealed class MemoryStatusSectionCommand : BaseStatusSectionCommand<ITextStaticSection>
 	{
+		public MemoryStatusSectionCommand(IStatusSectionCommandManager commandManager) : base(commandManager, StatusBarSection.Memory) { }
 		#region Fields
 		private readonly CachedValue<long> _processTotalMemorySizeMb;
 		#endregion
@@ -20,7 +21,7 @@ namespace Zenvidex.Fenvolin.Forms
 		public override void Prepare()
 		{
 			var memorySizeSection = (IStatusSection)StatusBar.AddTextStatusSection(SectionId, StatusBarSection.LicenseExpiration, ResourceStrings.StatusSectionMemorySize, true, false);
-			memorySizeSection.Alignment = Alignment.Far;
+			memorySizeSection.Alignment = Alignment.Right;
 			memorySizeSection.BeginGroup = true;
 		}
 

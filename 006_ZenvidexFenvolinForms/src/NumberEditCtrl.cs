@@ -50,7 +50,7 @@ namespace Zenvidex.Fenvolin.Forms
             // Clearing first stops repeated Bind calls from stacking a second binding.
             this.CalcEditControl.DataBindings.Clear();
             this.CalcEditControl.DataBindings.DefaultDataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
-            this.CalcEditControl.DataBindings.Add(Default.Val, this.Property, Property.DataFields.Value);
+            this.CalcEditControl.DataBindings.Add(FieldID.Value, this.Property, FieldID.Value);
 
             this.CalcEditControl.Enabled = true;
         }

@@ -9,7 +9,7 @@ using Zenvidex.Fenvolin.Data;
 namespace Zenvidex.Fenvolin.Forms
 {
 	[SkinName("Office 2007 Black")]
-	[RequiresWhiteCaptionIcons(IconDrawMode.Disabled)]
+	[RequiresWhiteCaptionIcons(IconDrawMode.None)]
 	[Description("Vogbit_Forms_OfficeSkinThemes_Office2007BlackTheme")]
 	[Caption("Vogbit_Forms_OfficeSkinThemes_Office2007Black")]
 	[Name("Office 2007 Black")]

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
-using DevExpress.XtraToolbox;
 using DevExpress.Skins;
 using DevExpress.Utils;
 using DevExpress.Utils.Drawing;

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
-using DevExpress.XtraToolbox;
 using DevExpress.Skins;
 using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
@@ -22,7 +21,7 @@ using DevExpress.LookAndFeel.Helpers;
 
 namespace Zenvidex.Fenvolin.Forms
 {
-	[RequiresWhiteCaptionIcons(Zenvidex.Fenvolin.Base.IconDrawMode.Normal)]
+	[RequiresWhiteCaptionIcons(Zenvidex.Fenvolin.Base.IconDrawMode.Svg)]
 	[MissesStatusSectionSeparator(true)]
 	public abstract class Office2016SkinThemeBase : ClassicSkinThemeBase
 	{

@@ -41,7 +41,7 @@ namespace Zenvidex.Fenvolin.Forms
   [Description("Fenvolin_Forms_OfficeSkinThemes_Office2019BlackDescription")]
   [ID("{81AB73BB-26C8-4E81-ABE6-DC8437BAD773}")]
   [Caption("Fenvolin_Forms_OfficeSkinThemes_Office2019Black")]
-  [RequiresWhiteCaptionIcons(Base.IconDrawMode.Gray)]
+  [RequiresWhiteCaptionIcons(Base.IconDrawMode.Svg)]
   public class Office2019BlackSkinTheme : Office2019SkinThemeBase
   {
     /// <summary>
@@ -74,7 +74,7 @@ namespace Zenvidex.Fenvolin.Forms
   [SkinName("Office 2019 Dark Gray")]
   [Caption("Fenvolin_Forms_OfficeSkinThemes_Office2019Dark")]
   [MissesStatusSectionSeparator(true)]
-  [RequiresWhiteCaptionIcons(Base.IconDrawMode.Gray)]
+  [RequiresWhiteCaptionIcons(Base.IconDrawMode.Svg)]
   public class Office2019DarkSkinTheme : ClassicSkinThemeBase
   {
   }
@@ -86,7 +86,7 @@ namespace Zenvidex.Fenvolin.Forms
   [Description("Fenvolin_Forms_OfficeSkinThemes_Office2019GrayDescription")]
   [ID("{601F0727-C339-4F9B-A9F8-BEABD5544884}")]
   [Caption("Fenvolin_Forms_OfficeSkinThemes_Office2019Gray")]
-  [RequiresWhiteCaptionIcons(Base.IconDrawMode.Gray)]
+  [RequiresWhiteCaptionIcons(Base.IconDrawMode.Svg)]
   public class Office2019GraySkinTheme : Office2019SkinThemeBase
   {
     /// <summary>

@@ -116,7 +116,7 @@ namespace Zenvidex.Fenvolin.Forms {
 		private ApplicationUsage Usage {
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { 
-				return ApplicationUsage.Client; 
+				return ApplicationUsage.Regular; 
 			}
 		}
 		/// <summary>
@@ -277,7 +277,7 @@ namespace Zenvidex.Fenvolin.Forms {
 					CheckForm(frm);
 				}
                 _app.RaiseFormsEvent(_plugIn, new ExtensibleFormsEventArgsCode(
-                  ExtensibleFormsEventType.FormCreating, frm));
+                  ExtensibleFormsEventType.NewForm, frm));
                 LoadFormSettings(frm);
                 return frm;
             }
@@ -312,7 +312,7 @@ namespace Zenvidex.Fenvolin.Forms {
                     if (pi._localFormList != null && pi._localFormList.Contains(plugInForm)) {
                         // A closed form is not saved, because its state has presumably been saved
                         // already when it closed.
-                        if (plugInForm.FormState != PlugInFormState.Closed) {
+                        if (plugInForm.FormState != PlugInFormState.Disposed) {
                             SaveFormSettings(plugInForm);
                         }
                         pi.RemoveFrom(plugInForm);
@@ -416,7 +416,7 @@ namespace Zenvidex.Fenvolin.Forms {
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void RemoveFrom(IPlugInForm form) {
-			if (form.FormState == PlugInFormState.Closed) {
+			if (form.FormState == PlugInFormState.Disposed) {
 				if (_localFormList.Contains(form)) {
 					_localFormList.Remove(form);
 				}

@@ -16,11 +16,11 @@ namespace Zenvidex.Fenvolin.Forms
         {
             switch (iconDrawMode)
             {
-                case IconDrawMode.MonochromeCaptionIcon:
+                case IconDrawMode.Svg:
                     command.SvgImage = CommonResources.Resources[monoIconResourceName].ToISvgImage();
                     command.IconGlyph = null;
                     break;
-                case IconDrawMode.WhiteCaptionIcon:
+                case IconDrawMode.Bitmap:
                     // In white mode the SVG is cleared and the white resource is drawn as a bitmap
                     // glyph 16 units wide, scaled by Display.ScaleToDpi.
                     command.SvgImage = null;

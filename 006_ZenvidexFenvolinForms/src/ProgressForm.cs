@@ -23,7 +23,7 @@ using Zenvidex.Fenvolin.Forms.Controls;
 
 namespace Zenvidex.Fenvolin.Forms;
 
-public class ProgressForm : XtraForm
+public class ProgressForm : DevExpress.XtraEditors.XtraForm
 {
     private readonly bool _reportsPercentage;
     private IApplicationTheme _theme;
@@ -42,9 +42,9 @@ public class ProgressForm : XtraForm
 
         // Each flag is tested by masking, so any combination of options can be passed in one
         // value.
-        _reportsPercentage = (options & ProgressFormOptions.ReportsPercentage) == ProgressFormOptions.ReportsPercentage;
-        var useCustomListBox = (options & ProgressFormOptions.UseCustomListBox) == ProgressFormOptions.UseCustomListBox;
-        var useAlertCancel = (options & ProgressFormOptions.ShowCancelButton) == ProgressFormOptions.ShowCancelButton;
+        _reportsPercentage = (options & ProgressFormOptions.Percentage) == ProgressFormOptions.Percentage;
+        var useCustomListBox = (options & ProgressFormOptions.Log) == ProgressFormOptions.Log;
+        var useAlertCancel = (options & ProgressFormOptions.CancelButton) == ProgressFormOptions.CancelButton;
         var allowCancel = (options & ProgressFormOptions.AllowCancellation) == ProgressFormOptions.AllowCancellation;
 
         StartPosition = FormStartPosition.CenterScreen;
@@ -53,7 +53,7 @@ public class ProgressForm : XtraForm
         buttonCancel.Parent = this;
         imageListBoxControl1.Parent = this;
 
-        if ((options & ProgressFormOptions.AlertStageCentered) == ProgressFormOptions.AlertStageCentered)
+        if ((options & ProgressFormOptions.TextCentered) == ProgressFormOptions.TextCentered)
             lblState.Appearance.TextOptions.HAlignment = HorzAlignment.Center;
 
         if (!useCustomListBox)

@@ -12,6 +12,7 @@ namespace Zenvidex.Fenvolin.Forms
 {
 	internal sealed class QueryPlanStatusSectionCommand : BaseStatusSectionCommand<ITextStaticSection>
 	{
+		public QueryPlanStatusSectionCommand(IStatusSectionCommandManager commandManager) : base(commandManager, StatusBarSection.QueryPlan) { }
 		#region Methods
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override void Prepare()
@@ -24,7 +25,7 @@ namespace Zenvidex.Fenvolin.Forms
 			}
 
 			var memorySizeSection = (IStatusSection)StatusBar.AddTextStatusSection(SectionId, StatusBarSection.Memory, ResourceStrings.StatusSectionQueryPlanStatistics, true, false);
-			memorySizeSection.Alignment = Alignment.Far;
+			memorySizeSection.Alignment = Alignment.Right;
 			memorySizeSection.BeginGroup = true;
 			memorySizeSection.Tooltip = SqlQueryPlanAnalyzer.Statistics.ToString();
 		}

@@ -62,7 +62,7 @@ namespace Zenvidex.Fenvolin.Forms
             EditValueChanging += RepositoryItemLookupObject_EditValueChanging;
             CustomDisplayText += RepositoryItemLookupObject_CustomDisplayText;
             ButtonClick += RepositoryItemLookupObject_ButtonClick;
-            _owner.EventHandler += Owner_EventHandler;
+            ((PlugInForm)_owner).EventHandler += Owner_EventHandler;
         }
 
         /// <summary>
@@ -102,8 +102,7 @@ namespace Zenvidex.Fenvolin.Forms
             switch (e.Event)
             {
                 // Only row moves re-broadcast the value, and every other owner event is ignored.
-                case PlugInFormEventType.RowChanged:
-                case PlugInFormEventType.DoAfterDataMove:
+                case PlugInFormEventType.Scroll:
                     SendFocusedRowChanged();
                     break;
             }
@@ -137,7 +136,7 @@ namespace Zenvidex.Fenvolin.Forms
             // 搜索
             var searchBtn = new EditorButton(ButtonPredefines.Glyph)
             {
-                Tag = ButtonTag.SearchBtn, Image = CommonResources.Resources["Search"]
+                Tag = ButtonTag.SearchBtn, Image = (System.Drawing.Image)CommonResources.Resources["Search"]
             };
 
             // Search is added before select, and this order is the order of the buttons.
@@ -272,7 +271,7 @@ namespace Zenvidex.Fenvolin.Forms
         private void SelectObject()
         {
             var formParams = new PlugInFormParams();
-            var childForm = ((PlugInForm) _owner).ExtensibleApplication.GetForm(_formType, true);
+            var childForm = ((PlugInForm) _owner).ExtensibleForms.GetForm(_formType, true);
             FullFormParams(formParams);
             childForm.OpenForm(formParams);
             // Anything but Ok leaves the record unchanged.
@@ -281,7 +280,7 @@ namespace Zenvidex.Fenvolin.Forms
             var multiForm = childForm as IPlugInMultiForm;
             // The child form is expected to be a multi-form, and the selection is read from its
             // master form.
-            var selectedItems = multiForm.MasterForm.SelectedItems;
+            var selectedItems = ((IPlugInDataForm)multiForm.MasterForm).SelectedItems;
             // With several items selected, only the first one's key is used.
             if (selectedItems.Length == 0) return;
 
@@ -298,9 +297,9 @@ namespace Zenvidex.Fenvolin.Forms
         {
             // Complex types get no list, so columns, search and form parameters are skipped for
             // them.
-            if (_lookupObjectType == SystemObjectTypes.ComplexType)
+            if (_lookupObjectType == SystemObjectTypes.Unknown)
                 return null;
-            return _owner.ExtensibleApplication.Application.General.GetObjects(lookUpObjectType);
+            return ((PlugInForm)_owner).ExtensibleApplication.Application.General.GetObjects(lookUpObjectType);
         }
 
         private void SearchObject()
@@ -310,7 +309,7 @@ namespace Zenvidex.Fenvolin.Forms
             var dataSource = DataSource as BizObjectList;
             if (dataSource == null) return;
 
-            var obj = SearchForm.ShowSearchDialog(_owner.ExtensibleApplication, dataSource);
+            var obj = SearchForm.ShowSearchDialog(((PlugInForm)_owner).ExtensibleApplication, dataSource);
             // A null result means the dialog was closed without a choice.
             if (obj != null)
             {
@@ -336,7 +335,7 @@ namespace Zenvidex.Fenvolin.Forms
                         // The loop does not stop at the first match, so the last Code-role
                         // property wins. For example, definitions ID, No(Code), Name, Alt(Code)
                         // give "Alt".
-                        if (propDef.PropertyRole == PropertyRole.Code) DisplayMember = propDef.Name;
+                        if (propDef.PropertyRole == PropertyRole.Notation) DisplayMember = propDef.Name;
                     }
 
                     // With no Code-role property, the ID is displayed.

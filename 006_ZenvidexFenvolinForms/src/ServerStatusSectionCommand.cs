@@ -11,6 +11,7 @@ namespace Zenvidex.Fenvolin.Forms
 {
 	internal sealed class ServerStatusSectionCommand : BaseStatusSectionCommand<ITextStaticSection>
 	{
+		public ServerStatusSectionCommand(IStatusSectionCommandManager commandManager) : base(commandManager, StatusBarSection.Server) { }
 		#region Properties
 		public override CommandLifetime Lifetime
 		{
@@ -27,7 +28,7 @@ namespace Zenvidex.Fenvolin.Forms
 		public override void Prepare()
 		{
 			var serverSection = StatusBar.AddTextStatusSection(SectionId, StatusBarSection.Database, ResourceStrings.StatusSectionServerName, true, false);
-			((IStatusSection)serverSection).Alignment = Alignment.Far;
+			((IStatusSection)serverSection).Alignment = Alignment.Right;
 			((IStatusSection)serverSection).BeginGroup = true;
 			((IStatusSection)serverSection).ItemDoubleClick += (sender, args) =>
 				MessageBox.Show(((IStatusSection)serverSection).Tooltip, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);

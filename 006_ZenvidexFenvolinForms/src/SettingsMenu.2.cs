@@ -17,10 +17,10 @@ namespace Zenvidex.Fenvolin.Forms
         public static IPlugInRibbonCommand Create(IPlugInRibbonControlManager ribbonControlManager, IStateFileManager fileStateManager, IApplicationLifecycle applicationLifecycle, IApplicationTheme activeTheme, Guid beforeItemId)
         {
             IPlugInRibbonCommand command;
-            // The empty caption together with CaptionAndGlyph leaves the menu showing its icon
+            // The empty caption together with CaptionGlyph leaves the menu showing its icon
             // alone.
             command = ribbonControlManager.RibbonCommands.AddMenuCommand(CaptionCommandId.SettingsMenu, string.Empty, false);
-            command.PaintStyle = BarCommandPaintStyle.CaptionAndGlyph;
+            command.PaintStyle = BarCommandPaintStyle.CaptionGlyph;
             // The menu item is inserted in front of the toolbar item beforeItemId, and the cast
             // expects the toolbar to return a menu command.
             IPlugInRibbonMenuCommand captionBarMenuCommand = (IPlugInRibbonMenuCommand)ribbonControlManager.CaptionToolBar.AddCommand(CaptionCommandId.SettingsMenu, beforeItemId, false);

@@ -200,7 +200,7 @@ ribbonControl.CommandLayout = CommandLayout.Classic;
   [SkinName("Caramel")]
   [ID("{AFF4CE17-D621-492b-BD20-BF87CD0FA035}")]
   [Caption("Fenvolin_Forms_SkinThemes_Caramel")]
-  [RequiresWhiteCaptionIcons(Base.IconDrawMode.Caramel)]
+  [RequiresWhiteCaptionIcons(Base.IconDrawMode.Bitmap)]
   public sealed class CaramelSkinTheme : ClassicSkinThemeBase
   {
   }
@@ -214,7 +214,7 @@ ribbonControl.CommandLayout = CommandLayout.Classic;
   [ID("{00F238D3-88E5-4d4c-8ED8-816B18FFBA10}")]
   [Caption("Fenvolin_Forms_SkinThemes_MoneyTwins")]
   [IncreaseCaptionHeight(true)]
-  [RequiresWhiteCaptionIcons(Base.IconDrawMode.Caramel)]
+  [RequiresWhiteCaptionIcons(Base.IconDrawMode.Bitmap)]
   public sealed class MoneyTwinsSkinTheme : ClassicSkinThemeBase
   {
   }
@@ -228,7 +228,7 @@ ribbonControl.CommandLayout = CommandLayout.Classic;
   [ID("{9F08DCFD-5545-403b-8FEA-DDC47576F1B4}")]
   [Caption("Fenvolin_Forms_SkinThemes_Lilian")]
   [IncreaseCaptionHeight(true)]
-  [RequiresWhiteCaptionIcons(Base.IconDrawMode.Caramel)]
+  [RequiresWhiteCaptionIcons(Base.IconDrawMode.Bitmap)]
   public sealed class LilianSkinTheme : ClassicSkinThemeBase
   {
   }
@@ -242,7 +242,7 @@ ribbonControl.CommandLayout = CommandLayout.Classic;
   [ID("{AA9A56AB-DA31-48fa-86BD-0B7EA9CBA60C}")]
   [Caption("Fenvolin_Forms_SkinThemes_iMaginary")]
   [IncreaseCaptionHeight(true)]
-  [RequiresWhiteCaptionIcons(Base.IconDrawMode.Caramel)]
+  [RequiresWhiteCaptionIcons(Base.IconDrawMode.Bitmap)]
   public sealed class MaginarySkinTheme : ClassicSkinThemeBase
   {
   }
@@ -256,7 +256,7 @@ ribbonControl.CommandLayout = CommandLayout.Classic;
   [ID("{A4D024B8-5B34-4e1b-83AE-B541E1E9A2AF}")]
   [Caption("Fenvolin_Forms_SkinThemes_TheAsphaltWorld")]
   [IncreaseCaptionHeight(true)]
-  [RequiresWhiteCaptionIcons(Base.IconDrawMode.Caramel)]
+  [RequiresWhiteCaptionIcons(Base.IconDrawMode.Bitmap)]
   public sealed class AsphaltWorldSkinTheme : ClassicSkinThemeBase
   {
   }
@@ -283,7 +283,7 @@ ribbonControl.CommandLayout = CommandLayout.Classic;
   [ID("{2D5535F4-38EA-438e-97CC-FF737F9B0A06}")]
   [Caption("Fenvolin_Forms_SkinThemes_Black")]
   [IncreaseCaptionHeight(true)]
-  [RequiresWhiteCaptionIcons(Base.IconDrawMode.Caramel)]
+  [RequiresWhiteCaptionIcons(Base.IconDrawMode.Bitmap)]
   public sealed class BlackSkinTheme : ClassicSkinThemeBase
   {
   }

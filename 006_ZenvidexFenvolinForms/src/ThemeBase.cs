@@ -125,7 +125,7 @@ namespace Zenvidex.Fenvolin.Forms
     #region Private fields
     
     /// <summary>
-    /// The constructor defaults to Gray, so writing the attribute without an argument means Gray.
+    /// The constructor defaults to Svg, so writing the attribute without an argument means Svg.
     /// Omitting the attribute entirely is different: ThemeBase then uses None.
     /// </summary>
     private readonly IconDrawMode m_Value;
@@ -138,7 +138,7 @@ namespace Zenvidex.Fenvolin.Forms
         /// Initializes a new instance of the <see cref="RequiresWhiteCaptionIconsAttribute"/> class.
         /// </summary>
         /// <param name="value">Attribute value.</param>
-    public RequiresWhiteCaptionIconsAttribute(IconDrawMode value = IconDrawMode.Gray)
+    public RequiresWhiteCaptionIconsAttribute(IconDrawMode value = IconDrawMode.Svg)
     {
   m_Value = value;
     }
@@ -298,7 +298,7 @@ bool roundedWindowsCorners = roundedWindowsCornersAttrs.Length > 0 &&
 
 object[] requiresWhiteCaptionIconsAttrs = GetType().GetCustomAttributes(typeof(RequiresWhiteCaptionIconsAttribute), true);
 // Absence maps to None. BlueSkinTheme declares no such attribute and gets None, while
-// CaramelSkinTheme declares Caramel and gets Caramel.
+// CaramelSkinTheme declares Bitmap and gets Bitmap.
 IconDrawMode requiresWhiteCaptionIcons = requiresWhiteCaptionIconsAttrs.Length > 0
     ? ((RequiresWhiteCaptionIconsAttribute)requiresWhiteCaptionIconsAttrs[0]).Value
     : IconDrawMode.None;

@@ -10,6 +10,7 @@ namespace Zenvidex.Fenvolin.Forms;
 
 internal sealed class UserStatusSectionCommand : BaseStatusSectionCommand<ITextStaticSection>
 {
+	public UserStatusSectionCommand(IStatusSectionCommandManager commandManager) : base(commandManager, StatusBarSection.User) { }
     public override CommandLifetime Lifetime => CommandLifetime.Connect;
 
     public override void Prepare()

@@ -132,7 +132,7 @@ namespace Zenvidex.Fenvolin.Forms
 
         ColumnEditorStyle IDataColumn.EditorStyle
         {
-            get { return Zenvidex.Fenvolin.Base.ColumnEditorStyle.None; }
+            get { return Zenvidex.Fenvolin.Base.ColumnEditorStyle.Text; }
             set { }
         }
 

@@ -151,7 +151,7 @@ namespace Zenvidex.Fenvolin.Forms
         {
             get
             {
-                return ColumnEditorStyle.TextBox;
+                return ColumnEditorStyle.Text;
             }
             set
             {

@@ -106,7 +106,7 @@ namespace Zenvidex.Fenvolin.Forms
 			base.NotifyPlugInForm(sender, e);
 			// There is nothing to show when the form was built without a viewer source.
 			if (_vss == null) return;
-			if (e.Event == PlugInFormEventType.CurrentChanged)
+			if (e.Event == PlugInFormEventType.Scroll)
 			{
 				if (e.SelectedItem != null && !e.SelectedItem.Disposed)
 				{

@@ -30,7 +30,7 @@ namespace Zenvidex.Fenvolin.Forms
         public override string EditorTypeName
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return "Zenvidex.Fenvolin.Viewers"; }
+            get { return typeof(ViewerRepositoryItem).Name; }
         }
 
       

@@ -105,9 +105,20 @@ namespace Zenvidex.Fenvolin.Forms
 
 			// Also reached for an empty file name; false tells the caller that no registered
 			// viewer took the file and the default viewer is shown instead.
-			IPlugInForm f1 = (app as IExtensibleForms).GetNewForm(typeof(DefaultViewer).FullName);
+			IPlugInForm f1 = (app as IExtensibleForms).GetNewForm(typeof(NullViewerForm).FullName);
 			SetViewer(null, f1 as IPlugInViewerForm);
 			return false;
+		}
+
+		/// <summary>
+		/// Id of the registered extension with this name (compared without the dot and case), or -1.
+		/// </summary>
+		private long FindId(string extension)
+		{
+			for (int i = 0; i < _extensions.Count; i++)
+				if (string.Equals(_extensions[i].Name.AsString.TrimStart('.'), extension.TrimStart('.'), StringComparison.OrdinalIgnoreCase))
+					return _extensions[i].ID.AsLongInt;
+			return -1;
 		}
 
 		private void SetViewer(IPlugInViewer viewer, IPlugInViewerForm viewerForm)

@@ -32,7 +32,7 @@ namespace Zenvidex.Fenvolin.Forms
         {
             // Answers only value requests, passing the record's index and its owner. Other event
             // types are left unchanged.
-            if (e.EventType == PropertyEventType.ValueOfProperty)
+            if (e.EventType == PropertyEventType.Asking)
                 e.Value = _source.GetFileName(base.Owner.Index, base.Owner.Owner, -1);
         }
 

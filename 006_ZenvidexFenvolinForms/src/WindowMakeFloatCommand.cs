@@ -3,7 +3,7 @@
  * floating window, and adds it to the main popup menu. Execution runs in a fixed order. First it
  * captures the selected tab page in Tabbed style. Next it unhooks the form's events from the main
  * form. It then shows the form floating while mainForm.ShowingFloatForm is set, removes the
- * captured tab page and activates the previous one. Finally it sends the form a LeaveMainForm
+ * captured tab page and activates the previous one. Finally it sends the form a MakeFloat
  * notification. The update handler disables the button for a floating focused form and otherwise
  * enables it from the selected tab page or active MDI child.
  */
@@ -75,13 +75,13 @@ namespace Zenvidex.Fenvolin.Forms
                         mainForm.RemoveTabPageAndActivatePreviousTabPage(selectTabPage);
 
                     // A form that does not implement IPlugInFormEvents was never unhooked from the
-                    // main form, and it receives no LeaveMainForm notification, so the handler
+                    // main form, and it receives no MakeFloat notification, so the handler
                     // ends here for it.
                     if (plugInFormEvents == null)
                         return;
 
                     // 窗体离开主窗体.
-                    plugInFormEvents.NotifyPlugInForm(mainForm, new PlugInFormEventArgsCode(PlugInFormEventType.LeaveMainForm));
+                    plugInFormEvents.NotifyPlugInForm(mainForm, new PlugInFormEventArgsCode(PlugInFormEventType.MakeFloat));
                 }
                 finally
                 {

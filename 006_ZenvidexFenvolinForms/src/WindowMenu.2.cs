@@ -18,7 +18,7 @@ namespace Zenvidex.Fenvolin.Forms
         public static IPlugInRibbonCommand Create(IPlugInRibbonControlManager ribbonControlManager, IMainFormInternals mainForm, Guid beforeItemId)
         {
             IPlugInRibbonCommand windowCommand = ribbonControlManager.RibbonCommands.AddMenuCommand(CaptionCommandId.WindowMenu, HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(22194), true);
-            windowCommand.PaintStyle = BarCommandPaintStyle.CaptionAndGlyph;
+            windowCommand.PaintStyle = BarCommandPaintStyle.CaptionGlyph;
             // The caption toolbar entry is cast to IPlugInRibbonMenuCommand, so this line throws
             // if AddCommand returns another kind of command.
             IPlugInRibbonCommand popupMenu = (IPlugInRibbonMenuCommand)ribbonControlManager.CaptionToolBar.AddCommand(CaptionCommandId.WindowMenu, CaptionCommandId.SettingsMenu, false);

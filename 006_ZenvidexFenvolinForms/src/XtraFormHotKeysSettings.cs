@@ -17,7 +17,7 @@ using Zenvidex.Fenvolin.Tools;
 
 namespace Zenvidex.Fenvolin.Forms
 {
-	[DataControlStyle(DataControlStyle.Large, AllowedDataControlStyle.Large)]
+	[DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
 	[DisableCustomizeMacro]
 	[DisableCustomizeShortcuts]
 	public class XtraFormCustomizeDataForm : DataViewForm, IPlugInEditForm
@@ -174,9 +174,9 @@ namespace Zenvidex.Fenvolin.Forms
 			set
 			{
 				m_DataSource = value;
-				// A new host item opens the form in Insert mode. Any other host item, or none,
-				// gives Edit mode.
-				UpdateEditMode(m_DataSource != null && m_DataSource.IsNewItem ? EditMode.Insert : GetDefaultEditMode());
+				// A new host item opens the form unlocked. Any other host item, or none,
+				// leaves it locked.
+				UpdateEditMode(m_DataSource != null && m_DataSource.IsNewItem ? EditMode.UnLocked : GetDefaultEditMode());
 			}
 		}
 
@@ -190,14 +190,14 @@ namespace Zenvidex.Fenvolin.Forms
 
 		private EditMode GetDefaultEditMode()
 		{
-			return EditMode.Edit;
+			return EditMode.Locked;
 		}
 
 		private void UpdateEditMode(EditMode editMode)
 		{
 			EditMode = editMode;
-			// ReadOnly is true only in Edit mode.
-			ReadOnly = editMode == EditMode.Edit;
+			// ReadOnly is true only when locked.
+			ReadOnly = editMode == EditMode.Locked;
 		}
 
 		bool IPlugInEditForm.Apply()

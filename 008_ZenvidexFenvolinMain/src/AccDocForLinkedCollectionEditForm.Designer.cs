@@ -50,7 +50,7 @@ namespace Zenvidex.Fenvolin.Main
 	
 		private static void AccountingDocumentLookupCtrl_EventHandler(object sender, EditCtrlEventArgs e)
 		{
-			if (e.EventType == EditCtrlEventType.DataControlAttributesInitialized)
+			if (e.EventType == EditCtrlEventType.Preparing)
 			{
 				e.Caption = (string)Translate.Key(42986);
 			}
@@ -119,7 +119,7 @@ namespace Zenvidex.Fenvolin.Main
 			// linkTypeLookupCtrl
 			// 
             this.linkTypeLookupCtrl.BackColor = System.Drawing.Color.Transparent;
-			this.linkTypeLookupCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.Autonomous;
+			this.linkTypeLookupCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.UnLocked;
 			this.linkTypeLookupCtrl.ErrorText = "";
 			this.linkTypeLookupCtrl.Location = new System.Drawing.Point(2, 27);
 			this.linkTypeLookupCtrl.MinimumSize = new System.Drawing.Size(0, 23);
@@ -148,7 +148,7 @@ namespace Zenvidex.Fenvolin.Main
 			// accountingDocumentLookupCtrl
 			// 
             this.accountingDocumentLookupCtrl.BackColor = System.Drawing.Color.Transparent;
-			this.accountingDocumentLookupCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.Autonomous;
+			this.accountingDocumentLookupCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.UnLocked;
 			this.accountingDocumentLookupCtrl.ErrorText = "";
 			this.accountingDocumentLookupCtrl.Location = new System.Drawing.Point(2, 107);
 			this.accountingDocumentLookupCtrl.MinimumSize = new System.Drawing.Size(0, 23);
@@ -177,7 +177,7 @@ namespace Zenvidex.Fenvolin.Main
 			// commentMemoEditCtrl
 			// 
             this.commentMemoEditCtrl.BackColor = System.Drawing.Color.Transparent;
-			this.commentMemoEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.Autonomous;
+			this.commentMemoEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.UnLocked;
 			this.commentMemoEditCtrl.ErrorText = "";
 			this.commentMemoEditCtrl.Location = new System.Drawing.Point(2, 190);
 			this.commentMemoEditCtrl.MinimumSize = new System.Drawing.Size(0, 22);

@@ -13,8 +13,8 @@ namespace Zenvidex.Fenvolin.Main
     [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "AccountingDocument")]
     [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "AccountingDocument32")]
     [MasterForm(typeof(AccDocsByWarehouseGridForm))]
-    [ObjectPlugInForm(ObjectPlugInFormStyle.NavigatorPlugIn)]
-    [ObjectType(SystemObjectTypes.AccountingDocument)]
+    [ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
+    [ObjectType(SystemObjectTypes.AccountingDocuments)]
     public class AccDocsByWarehouseForm : ObjectPlugInForm
     {
         #region Public Constructor

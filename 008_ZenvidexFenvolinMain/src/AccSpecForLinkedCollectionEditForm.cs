@@ -68,7 +68,7 @@ namespace Zenvidex.Fenvolin.Main
 		/// </summary>
 		private void AccountingDocumentLookupCtrl_EventHandler(object sender, EditCtrlEventArgs e)
 		{
-			if (e.EventType == EditCtrlEventType.BindEditControl && this.DataSource != null)
+			if (e.EventType == EditCtrlEventType.Preparing && this.DataSource != null)
 				e.Caption = (string)(Translate)"Syverex_Main_WhichDocumentLinkedToThisCollection";
 		}
 
@@ -78,7 +78,7 @@ namespace Zenvidex.Fenvolin.Main
 		/// </summary>
 		private void AccountingSpecificationLookupCtrl_EventHandler(object sender, EditCtrlEventArgs e)
 		{
-			if (e.EventType == EditCtrlEventType.BindEditControl && this.DataSource != null)
+			if (e.EventType == EditCtrlEventType.Preparing && this.DataSource != null)
 			{
 				if (this.DataSource is LinkedItemOfConsumerAccountingDocumentSpecificationForComponentCollection)
 					e.Caption = (string)(Translate)"Syverex_Main_WhatConsumerSpecificationPositionLinkedWithCollection";

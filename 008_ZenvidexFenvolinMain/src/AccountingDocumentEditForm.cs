@@ -54,7 +54,7 @@ namespace Zenvidex.Fenvolin.Main
 		/// </summary>
 		private void EditCtrl_EventHandler(object sender, EditCtrlEventArgs e)
 		{	
-			if (e.EventType == EditCtrlEventType.QueryCaption)
+			if (e.EventType == EditCtrlEventType.Caption)
 			{
 				// Each lookup is captioned with its party type's language text, consumer or
 				// supplier.

@@ -11,10 +11,10 @@ namespace Zenvidex.Fenvolin.Main
 	/// <summary>
 	/// Плагин "Первичный документ"
 	/// </summary>
-	[ObjectPlugInForm(ObjectPlugInFormStyle.AccountingDocumentForm)]
+	[ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
 	[MasterForm(typeof(AccountingDocumentsGridForm))]
-	[DetailForm, DetailFormParameter("ID", PropertyType.Reference)]
-	[ObjectType(SystemObjectTypes.AccountingDocument)]
+	[DetailForm, DetailFormParameter("ID", PropertyType.Identifier)]
+	[ObjectType(SystemObjectTypes.AccountingDocuments)]
 	[Caption("Fenvolin_Main_LangId_AccountingDocument")]
 	[IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "AccountingDocument")]
 	[LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "AccountingDocument32")]

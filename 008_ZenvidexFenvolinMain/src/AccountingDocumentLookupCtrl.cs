@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 
 namespace Zenvidex.Fenvolin.Main
 {
-	[Data.ObjectType(Data.SystemObjectTypes.AccountingDocument)]
+	[Data.ObjectType(Data.SystemObjectTypes.AccountingDocuments)]
 	public class AccountingDocumentLookupCtrl : Forms.LookupEditCtrl
 	{
 		private System.ComponentModel.IContainer components;

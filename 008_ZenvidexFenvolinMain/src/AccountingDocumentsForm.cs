@@ -8,8 +8,8 @@ using Zenvidex.Fenvolin.Forms;
 namespace Zenvidex.Fenvolin.Main
 {
 	[About(typeof(AccountingDocumentsForm))]
-	[ObjectType(SystemObjectTypes.AccountingDocument)]
-	[ObjectPlugInForm(ObjectPlugInFormStyle.General)]
+	[ObjectType(SystemObjectTypes.AccountingDocuments)]
+	[ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
 	[Caption("Fenvolin_Main_AccountingDocumentsForm_AccountingDocuments")]
 	[LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "AccountingDocument32")]
 	[IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "AccountingDocument")]

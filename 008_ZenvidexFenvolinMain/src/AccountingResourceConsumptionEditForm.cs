@@ -91,13 +91,13 @@ namespace Zenvidex.Fenvolin.Main
         /// </summary>
         private static void RecepientMeasure_EventHandler(object sender, global::Zenvidex.Fenvolin.Forms.EditCtrlEventArgs e)
         {
-            if (e.EventType == EditCtrlEventType.LabelCaptionChanged)
+            if (e.EventType == EditCtrlEventType.Caption)
                 e.Caption = TranslateHelper.GetValue("{3892FA87-BCC4-4AAB-8F71-065FC242A5AE}#Measure");
         }
 
         private static void RecepientQuantity_EventHandler(object sender, global::Zenvidex.Fenvolin.Forms.EditCtrlEventArgs e)
         {
-            if (e.EventType == EditCtrlEventType.LabelCaptionChanged)
+            if (e.EventType == EditCtrlEventType.Caption)
                 e.Caption = TranslateHelper.GetValue("{3892FA87-BCC4-4AAB-8F71-065FC242A5AE}#Quantity");
         }
         /// <summary>

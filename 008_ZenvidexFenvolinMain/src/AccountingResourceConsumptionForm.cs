@@ -9,7 +9,7 @@ namespace Zenvidex.Fenvolin.Main
     /// <summary>
     /// Плагин "Данные о расходе инфраструктуры, учтенном первичным документом"
     /// </summary>
-    [DetailForm, DetailFormParameter("ID",  PropertyType.Reference)]
+    [DetailForm, DetailFormParameter("ID",  PropertyType.Identifier)]
 	[MasterForm(typeof(AccountingResourceConsumptionsGridForm))]
 	[Caption("Fenvolin_Main_LangId_MaterialConsumption")]
 	[IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "AccountingResourceConsumption")]

@@ -16,8 +16,8 @@ namespace Zenvidex.Fenvolin.Main
     /// Вогбит - список расходных материалов.
     /// </summary>
     [Caption("Vogbit_Main_LangId_MaterialConsumptions")]
-    [DataControlStyle(DataControlStyle.Grid, 
-        AllowedDataControlStyle.Grid)]
+    [DataControlStyle(DataControlStyle.GridView, 
+        AllowedDataControlStyle.GridView)]
     public class AccountingResourceConsumptionsGridForm : DataViewForm
     {
         #region Public Constructors
@@ -100,9 +100,9 @@ namespace Zenvidex.Fenvolin.Main
                 return;
             // The nomenclature grid form is taken from the application and shown as a modal
             // picker. A None result is taken as a cancel.
-            IPlugInForm nomenclatureForm = ((IExtensibleForms)ExtensibleApplication).GetForm(typeof(NomenclaturesGridForm).ToString(), true);
+            IPlugInForm nomenclatureForm = ((IExtensibleForms)ExtensibleApplication).GetForm(typeof(NomenclatureGridForm).ToString(), true);
             nomenclatureForm.OpenForm(null);
-            if (nomenclatureForm.ShowDialog() == PlugInFormShowResult.None)
+            if (nomenclatureForm.ShowDialog() == PlugInFormShowResult.Cancel)
                 return;
             // The picked items are read from the picker's master form. That form must be an
             // IPlugInDataForm inside an IPlugInMultiForm, or these casts throw.

@@ -25,8 +25,8 @@ namespace Zenvidex.Fenvolin.Main
 	/// </summary>
 	[MasterForm(typeof(Main.ArrangedComponentsGridForm))]
 	[Caption("Vogbit_Main_Components"), LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Component32"), IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Component")]
-	[ObjectType(SystemObjectTypes.Component), MainForm]
-	[ObjectPlugInForm(ObjectPlugInFormStyle.Persistent)]
+	[ObjectType(SystemObjectTypes.Components), MainForm]
+	[ObjectPlugInForm(ObjectPlugInFormStyle.Arranged)]
 	public class ArrangedComponentsForm : ObjectPlugInForm
 	{
 		/// <summary>

@@ -24,9 +24,9 @@ namespace Zenvidex.Fenvolin.Main
 	/// <summary>
 	/// ArrangedComponentsGridForm 组件列表的表格视图。
 	/// </summary>
-	[ObjectType(SystemObjectTypes.Component)]
+	[ObjectType(SystemObjectTypes.Components)]
 	[Caption("Vogbit_Main_Components")]
-	[DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.Grid)]
+	[DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
 	public sealed class ArrangedComponentsGridForm : ObjectDataViewForm
 	{
 		public ArrangedComponentsGridForm(IExtensibleApplication app) : base(app)

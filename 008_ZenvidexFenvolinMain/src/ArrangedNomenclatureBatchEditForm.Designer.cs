@@ -69,7 +69,7 @@ namespace Zenvidex.Fenvolin.Main
             // NomenclatureCtrl
             // 
             this.nomenclatureLookupCtrl.BackColor = System.Drawing.Color.Transparent;
-            this.nomenclatureLookupCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.Browsing;
+            this.nomenclatureLookupCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.Locked;
             this.nomenclatureLookupCtrl.ErrorText = "";
             this.nomenclatureLookupCtrl.Location = new System.Drawing.Point(2, 27);
             this.nomenclatureLookupCtrl.MinimumSize = new System.Drawing.Size(0, 23);
@@ -98,7 +98,7 @@ namespace Zenvidex.Fenvolin.Main
             // commentEditCtrl
             // 
             this.commentEditCtrl.BackColor = System.Drawing.Color.Transparent;
-            this.commentEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.Browsing;
+            this.commentEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.Locked;
             this.commentEditCtrl.ErrorText = "";
             this.commentEditCtrl.Location = new System.Drawing.Point(2, 170);
             this.commentEditCtrl.MinimumSize = new System.Drawing.Size(0, 22);
@@ -123,7 +123,7 @@ namespace Zenvidex.Fenvolin.Main
             // numberEditCtrl
             // 
             this.numberEditCtrl.BackColor = System.Drawing.Color.Transparent;
-            this.numberEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.Browsing;
+            this.numberEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.Locked;
             this.numberEditCtrl.ErrorText = "";
             this.numberEditCtrl.Location = new System.Drawing.Point(2, 98);
             this.numberEditCtrl.MinimumSize = new System.Drawing.Size(0, 22);

@@ -11,8 +11,8 @@ namespace Zenvidex.Fenvolin.Main
     /// Справочник партий номенклатуры.
     /// </summary>
     [MainForm]
-    [ObjectPlugInForm(ObjectPlugInFormStyle.Normal | ObjectPlugInFormStyle.External)]
-    [ObjectType(SystemObjectTypes.NomenclatureBatch)]
+    [ObjectPlugInForm(ObjectPlugInFormStyle.Arranged)]
+    [ObjectType(SystemObjectTypes.NomenclatureBatches)]
     [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "NomenclatureBatch")]
     [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "NomenclatureBatch32")]
     [Caption("Fenvolin_NomenclatureBatchs_NomenclatureBatchs")]

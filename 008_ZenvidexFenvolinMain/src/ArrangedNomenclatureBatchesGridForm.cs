@@ -16,7 +16,7 @@ namespace Zenvidex.Fenvolin.Main
     /// <summary>
     /// Вид справочника партий номенклатуры.
     /// </summary>
-    [DataControlStyle(DataControlStyle.VirtualGrid, AllowedDataControlStyle.VirtualGrid)]
+    [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     [Caption("Fenvolin_Main_NomenclatureBatchsForm_NomenclatureBatchs")]
     public class ArrangedNomenclatureBatchesGridForm : ObjectDataViewForm
     {

@@ -17,8 +17,8 @@ namespace Zenvidex.Fenvolin.Main
     [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "RegistrationCard32")]
     [MainForm]
     [MasterForm(typeof(RegistrationCardsGridForm))]
-    [ObjectPlugInForm(ObjectPlugInFormStyle.ObjectListMasterDetail)]
-    [ObjectType(SystemObjectTypes.RegistrationCard)]
+    [ObjectPlugInForm(ObjectPlugInFormStyle.Arranged)]
+    [ObjectType(SystemObjectTypes.RegistrationCards)]
     public class ArrangedRegistrationCardsForm : ObjectPlugInForm
     {
         #region конструктор

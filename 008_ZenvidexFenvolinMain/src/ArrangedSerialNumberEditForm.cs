@@ -89,7 +89,7 @@ namespace Zenvidex.Fenvolin.Main
             // nomenclatureLookupCtrl
             // 
             nomenclatureLookupCtrl.BackColor = Color.Transparent;
-            nomenclatureLookupCtrl.EditMode = Base.EditMode.Read;
+            nomenclatureLookupCtrl.EditMode = Base.EditMode.Locked;
             nomenclatureLookupCtrl.ErrorText = "";
             nomenclatureLookupCtrl.Location = new Point(2, 27);
             nomenclatureLookupCtrl.MinimumSize = new Size(0, 23);
@@ -118,7 +118,7 @@ namespace Zenvidex.Fenvolin.Main
             // numberTextEditCtrl
             // 
             numberTextEditCtrl.BackColor = Color.Transparent;
-            numberTextEditCtrl.EditMode = Base.EditMode.Read;
+            numberTextEditCtrl.EditMode = Base.EditMode.Locked;
             numberTextEditCtrl.ErrorText = "";
             numberTextEditCtrl.Location = new Point(2, 108);
             numberTextEditCtrl.MinimumSize = new Size(0, 22);
@@ -144,7 +144,7 @@ namespace Zenvidex.Fenvolin.Main
             // commentMemoEditCtrl
             // 
             commentMemoEditCtrl.BackColor = Color.Transparent;
-            commentMemoEditCtrl.EditMode = Base.EditMode.Read;
+            commentMemoEditCtrl.EditMode = Base.EditMode.Locked;
             commentMemoEditCtrl.ErrorText = "";
             commentMemoEditCtrl.Location = new Point(2, 189);
             commentMemoEditCtrl.MinimumSize = new Size(0, 22);

@@ -10,8 +10,8 @@ using Zenvidex.Fenvolin.Forms;
 namespace Zenvidex.Fenvolin.Main
 {
     [Caption("Vogbit_Main_NomenclatureSerialNumbersForm_SerialNumbers")]
-    [ObjectType(SystemObjectTypes.NomenclatureSerialNumber)]
-    [ObjectPlugInForm(ObjectPlugInFormStyle.ObjectPlugInFormMode | ObjectPlugInFormStyle.MasterFormMode)]
+    [ObjectType(SystemObjectTypes.SerialNumbers)]
+    [ObjectPlugInForm(ObjectPlugInFormStyle.Arranged)]
     [MasterForm(typeof(ArrangedSerialNumbersGridForm))]
     [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "SerialNumber")]
     [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "SerialNumber32")]

@@ -12,7 +12,7 @@ using Zenvidex.Fenvolin.Forms;
 namespace Zenvidex.Fenvolin.Main
 {
     [Caption("Vogbit_Main_NomenclatureSerialNumbersGridForm_NomenclatureSerialNumbers")]
-    [DataControlStyle(DataControlStyle.GridControl, AllowedDataControlStyle.GridControl)]
+    [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     public class ArrangedSerialNumbersGridForm : ObjectDataViewForm
     {
         public ArrangedSerialNumbersGridForm(IExtensibleApplication app) : base(app)

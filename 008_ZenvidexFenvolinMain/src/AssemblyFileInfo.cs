@@ -39,7 +39,7 @@ namespace Zenvidex.Fenvolin.Main
 
         }
 
-        [PropertyAccess(PropertyAccess.ReadOnly)]
+        [PropertyAccess(PropertyAccess.None)]
         [Description("Fenvolin_Files_FileNameDescription")]
         [Caption("Fenvolin_Name")]
         public StringProperty FileName

@@ -17,7 +17,7 @@ using MessageBox = Zenvidex.Fenvolin.Forms.MessageBox;
 
 namespace Zenvidex.Fenvolin.Main
 {
-    [DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.Grid)]
+    [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     [Caption("Fenvolin_Main_AssemblyFilesDataForm_CustomAssemblies")]
     [DisableCustomizeMacro]
     public class AssemblyFilesDataForm : DataViewForm

@@ -113,8 +113,8 @@ namespace Zenvidex.Fenvolin.Main
 		/// <summary>
 		/// 标识符
 		/// </summary>
-		[PropertyRole(PropertyRole.PrimaryKey)]
-		[PropertyAccess(PropertyAccess.ReadOnly)]
+		[PropertyRole(PropertyRole.ID)]
+		[PropertyAccess(PropertyAccess.None)]
 		[Caption("Fenvolin_IDSTRING")]
 		[Description("Fenvolin_BaseObjectList_IdentifierDescription")]
 		public LongProperty ID
@@ -125,7 +125,7 @@ namespace Zenvidex.Fenvolin.Main
 		/// <summary>
 		/// 查询标识符
 		/// </summary>
-		[PropertyAccess(PropertyAccess.ReadOnly)]
+		[PropertyAccess(PropertyAccess.None)]
 		[Caption("Fenvolin_TemplateQueries_QueryIdentifierDescription")]
 		[Description("Fenvolin_TemplateQueries_QueryIdentifierDescription")]
 		public LongProperty QueryID
@@ -136,7 +136,7 @@ namespace Zenvidex.Fenvolin.Main
 		/// <summary>
 		/// 主窗体类名
 		/// </summary>
-		[PropertyAccess(PropertyAccess.Update)]
+		[PropertyAccess(PropertyAccess.Edit)]
 		[Caption("Fenvolin_DetailForms_MasterFormClassName")]
 		[Description("Fenvolin_DetailForms_MasterFormClassName")]
 		public StringProperty MasterFormClassName
@@ -147,7 +147,7 @@ namespace Zenvidex.Fenvolin.Main
 		/// <summary>
 		/// 窗体类名
 		/// </summary>
-		[PropertyAccess(PropertyAccess.Update)]
+		[PropertyAccess(PropertyAccess.Edit)]
 		[Caption("Fenvolin_DetailForms_FormClassName")]
 		[Description("Fenvolin_DetailForms_FormClassName")]
 		public StringProperty FormClassName
@@ -158,7 +158,7 @@ namespace Zenvidex.Fenvolin.Main
 		/// <summary>
 		/// 标题
 		/// </summary>
-		[PropertyAccess(PropertyAccess.ReadOnly)]
+		[PropertyAccess(PropertyAccess.None)]
 		[Caption("Fenvolin_DetailForms_Caption")]
 		public StringProperty Caption
 		{
@@ -168,7 +168,7 @@ namespace Zenvidex.Fenvolin.Main
 		/// <summary>
 		/// 可视
 		/// </summary>
-		[PropertyAccess(PropertyAccess.ReadOnly)]
+		[PropertyAccess(PropertyAccess.None)]
 		[Caption("Fenvolin_DetailForms_Visible")]
 		public BoolProperty Visible
 		{
@@ -178,7 +178,7 @@ namespace Zenvidex.Fenvolin.Main
 		/// <summary>
 		/// 单据样式
 		/// </summary>
-		[PropertyAccess(PropertyAccess.ReadOnly)]
+		[PropertyAccess(PropertyAccess.None)]
 		[Caption("Fenvolin_DetailForms_DocStyle", false)]
 		public LongProperty DocStyle
 		{
@@ -188,7 +188,7 @@ namespace Zenvidex.Fenvolin.Main
 		/// <summary>
 		/// 图标标识符
 		/// </summary>
-		[PropertyAccess(PropertyAccess.ReadOnly)]
+		[PropertyAccess(PropertyAccess.None)]
 		[Caption("Fenvolin_ObjectTypes_Image")]
 		[Description("Fenvolin_ObjectTypes_ImageDescription")]
 		public LongProperty IconID
@@ -199,7 +199,7 @@ namespace Zenvidex.Fenvolin.Main
 		/// <summary>
 		/// 图标序号
 		/// </summary>
-		[PropertyAccess(PropertyAccess.ReadOnly)]
+		[PropertyAccess(PropertyAccess.None)]
 		[Caption("Fenvolin_ObjectTypes_ImageIndex")]
 		[Description("Fenvolin_ObjectTypes_ImageIndexDescription")]
 		public LongProperty ImageIndex
@@ -210,7 +210,7 @@ namespace Zenvidex.Fenvolin.Main
 		/// <summary>
 		/// 全局唯一标识
 		/// </summary>
-		[PropertyAccess(PropertyAccess.ReadOnly)]
+		[PropertyAccess(PropertyAccess.None)]
 		[Caption("Fenvolin_GUID")]
 		public GUIDProperty UID
 		{
@@ -220,7 +220,7 @@ namespace Zenvidex.Fenvolin.Main
 		/// <summary>
 		/// 关系式标识名
 		/// </summary>
-		[PropertyAccess(PropertyAccess.ReadOnly)]
+		[PropertyAccess(PropertyAccess.None)]
 		[Caption("Fenvolin_DetailForms_QueryNotation")]
 		[Description("Fenvolin_DetailForms_QueryNotation")]
 		public StringProperty QueryNotation
@@ -231,7 +231,7 @@ namespace Zenvidex.Fenvolin.Main
 		/// <summary>
 		/// 关系式名称
 		/// </summary>
-		[PropertyAccess(PropertyAccess.ReadOnly)]
+		[PropertyAccess(PropertyAccess.None)]
 		[Caption("Fenvolin_DetailForms_QueryName")]
 		[Description("Fenvolin_DetailForms_QueryName")]
 		public StringProperty QueryName
@@ -242,7 +242,7 @@ namespace Zenvidex.Fenvolin.Main
 		/// <summary>
 		/// 主关系式标识符
 		/// </summary>
-		[PropertyAccess(PropertyAccess.ReadOnly)]
+		[PropertyAccess(PropertyAccess.None)]
 		[Caption("Fenvolin_DetailForms_MasterQueryIdentifier")]
 		[Description("Fenvolin_DetailForms_MasterQueryIdentifier")]
 		public LongProperty MasterQueryID
@@ -253,7 +253,7 @@ namespace Zenvidex.Fenvolin.Main
 		/// <summary>
 		/// 主关系式标识名
 		/// </summary>
-		[PropertyAccess(PropertyAccess.ReadOnly)]
+		[PropertyAccess(PropertyAccess.None)]
 		[Caption("Fenvolin_DetailForms_MasterQueryNotation")]
 		[Description("Fenvolin_DetailForms_MasterQueryNotation")]
 		public StringProperty MasterQueryNotation
@@ -264,7 +264,7 @@ namespace Zenvidex.Fenvolin.Main
 		/// <summary>
 		/// 主关系式名称
 		/// </summary>
-		[PropertyAccess(PropertyAccess.ReadOnly)]
+		[PropertyAccess(PropertyAccess.None)]
 		[Caption("Fenvolin_DetailForms_MasterQueryName")]
 		[Description("Fenvolin_DetailForms_MasterQueryName")]
 		public StringProperty MasterQueryName
@@ -275,7 +275,7 @@ namespace Zenvidex.Fenvolin.Main
 		/// <summary>
 		/// 开始分组
 		/// </summary>
-		[PropertyAccess(PropertyAccess.ReadOnly)]
+		[PropertyAccess(PropertyAccess.None)]
 		[Caption("Fenvolin_DetailForms_BeginGroup")]
 		[Description("Fenvolin_DetailForms_BeginGroup")]
 		public BoolProperty BeginGroup
@@ -286,8 +286,8 @@ namespace Zenvidex.Fenvolin.Main
 		/// <summary>
 		/// 排序号
 		/// </summary>
-		[PropertyRole(PropertyRole.Order)]
-		[PropertyAccess(PropertyAccess.ReadOnly)]
+		[PropertyRole(PropertyRole.OrderNumber)]
+		[PropertyAccess(PropertyAccess.None)]
 		[Caption("Fenvolin_SortOrder")]
 		[Description("Fenvolin_SortOrder")]
 		public LongProperty SortOrder

@@ -16,7 +16,7 @@ using System.Collections.Generic;
 
 namespace Zenvidex.Fenvolin.Main
 {
-    [DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.None)]
+    [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     [DisableCommand("386500BF-985B-449a-BC41-71533293B22D")]
     [Caption("Fenvolin_Main_AttachedPlugInFormsForm_AttachedForms")]
     public class AttachedPlugInFormsGridForm : DataViewForm
@@ -121,13 +121,13 @@ namespace Zenvidex.Fenvolin.Main
             if (DataSource == null)
                 return;
 
-            var attachedPlugInFormSelectProjectFormsForm = ExtensibleApplication.GetForm(typeof(AttachedPlugInFormSelectProjectFormsForm).ToString(), true);
+            var attachedPlugInFormSelectProjectFormsForm = ((IExtensibleForms)ExtensibleApplication).GetForm(typeof(AttachedPlugInFormSelectProjectFormsForm).ToString(), true);
             PlugInFormParams formParams = new PlugInFormParams();
             formParams["LoadProjectFormsType"].AsLongInt = 0;
             attachedPlugInFormSelectProjectFormsForm.OpenForm(formParams);
             // A result of None means no choice was made; any other result goes on to read the
             // selection.
-            if (attachedPlugInFormSelectProjectFormsForm.ShowDialog() == PlugInFormShowResult.None)
+            if (attachedPlugInFormSelectProjectFormsForm.ShowDialog() == PlugInFormShowResult.Cancel)
                 return;
 
             var selectedItems = attachedPlugInFormSelectProjectFormsForm.MasterForm.SelectedItems;
@@ -137,7 +137,7 @@ namespace Zenvidex.Fenvolin.Main
             // Checked once, before any record is created, so the exception leaves nothing half
             // built.
             if (DataApplication.Configuration.EmployeeConfigurations(DataApplication.CurrentUserId).Count <= 0)
-                throw new NotSupportedException(Translate.Key("PlugInForm_NoEmployeeConfiguration")); //Для входа в систему сотруднику нужно добавить какую-либо конфигурацию
+                throw new NotSupportedException((string)(Translate)"PlugInForm_NoEmployeeConfiguration"); //Для входа в систему сотруднику нужно добавить какую-либо конфигурацию
 
             // Each selected form gets its own record. An exception ends the loop, but records
             // finished for earlier items stay.
@@ -238,9 +238,9 @@ namespace Zenvidex.Fenvolin.Main
             if (DataSource == null)
                 return;
 
-            var attachedPlugInFormSelectQueriesForm = ExtensibleApplication.GetForm(typeof(AttachedPlugInFormSelectQueriesForm).ToString(), true);
+            var attachedPlugInFormSelectQueriesForm = ((IExtensibleForms)ExtensibleApplication).GetForm(typeof(AttachedPlugInFormSelectQueriesForm).ToString(), true);
             attachedPlugInFormSelectQueriesForm.OpenForm(null);
-            if (attachedPlugInFormSelectQueriesForm.ShowDialog() == PlugInFormShowResult.None)
+            if (attachedPlugInFormSelectQueriesForm.ShowDialog() == PlugInFormShowResult.Cancel)
                 return;
 
             var selectedItems = attachedPlugInFormSelectQueriesForm.MasterForm.SelectedItems;
@@ -317,12 +317,12 @@ namespace Zenvidex.Fenvolin.Main
         /// </summary>
         private bool ShowParamMapingsForm(long detailFormId, FieldList masterFields)
         {
-            var attachedPlugInFormParamsToMappingForm = ExtensibleApplication.GetForm(typeof(AttachedPlugInFormParamsToMappingForm).ToString(), true);
+            var attachedPlugInFormParamsToMappingForm = ((IExtensibleForms)ExtensibleApplication).GetForm(typeof(AttachedPlugInFormParamsToMappingForm).ToString(), true);
             IPlugInFormParams formParams = new PlugInFormParams();
             formParams["DetailFormId"].AsLongInt = detailFormId;
             formParams["MasterParams"].Value = masterFields;
             attachedPlugInFormParamsToMappingForm.OpenForm(formParams);
-            return attachedPlugInFormParamsToMappingForm.ShowDialog() == PlugInFormShowResult.OK;
+            return attachedPlugInFormParamsToMappingForm.ShowDialog() == PlugInFormShowResult.Ok;
         }
 
         /// <summary>
@@ -331,11 +331,11 @@ namespace Zenvidex.Fenvolin.Main
         /// </summary>
         private bool ShowMapingConfigurationsForm(long detailFormId)
         {
-            var attachedPlugInFormMapingConfigurationsForm = ExtensibleApplication.GetForm(typeof(AttachedPlugInFormMapingConfigurationsForm).ToString(), true);
+            var attachedPlugInFormMapingConfigurationsForm = ((IExtensibleForms)ExtensibleApplication).GetForm(typeof(AttachedPlugInFormMapingConfigurationsForm).ToString(), true);
             IPlugInFormParams formParams = new PlugInFormParams();
             formParams["DetailFormId"].AsLongInt = detailFormId;
             attachedPlugInFormMapingConfigurationsForm.OpenForm(formParams);
-            return attachedPlugInFormMapingConfigurationsForm.ShowDialog() == PlugInFormShowResult.OK;
+            return attachedPlugInFormMapingConfigurationsForm.ShowDialog() == PlugInFormShowResult.Ok;
         }
 
         /// <summary>
@@ -349,8 +349,8 @@ namespace Zenvidex.Fenvolin.Main
             if (collection == null)
                 return;
 
-            string[] names = { collection[PropertyRole.SortOrder].Name };
-            object[] values = { collection[PropertyRole.SortOrder].AsLongInt };
+            string[] names = { collection[PropertyRole.OrderNumber].Name };
+            object[] values = { collection[PropertyRole.OrderNumber].AsLongInt };
             ((ISupportOrdering)collection).Move(direction);
 
             // The search runs on the value taken before Move, because Move changes the item's sort

@@ -67,7 +67,7 @@ namespace Zenvidex.Fenvolin.Main
                 progressLabel.Visible = true;
                 // While the task is not completed, the button is disabled only in the Canceled and
                 // Starting states.
-                startStopBtn.Enabled = task.State != BackgroundTaskState.Canceled && task.State != BackgroundTaskState.Starting;
+                startStopBtn.Enabled = task.State != BackgroundTaskState.Stopping && task.State != BackgroundTaskState.Created;
                 progressLabel.Text = task.Message;
                 progressBar.Position = task.ProgressValue;
                 return;

@@ -10,10 +10,10 @@ namespace Zenvidex.Fenvolin.Main
     [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "BarCode32")]
     [Caption("Fenvolin_Main_BarCodeForm_BarCode")]
     [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "BarCode")]
-    [ObjectType(SystemObjectTypes.BarCode)]
-    [ObjectPlugInForm(ObjectPlugInFormStyle.ViewOnly)]
+    [ObjectType(SystemObjectTypes.BarCodes)]
+    [ObjectPlugInForm(ObjectPlugInFormStyle.NoArranged)]
     [DetailForm()]
-    [DetailFormParameter("ID", PropertyType.Int)]
+    [DetailFormParameter("ID", PropertyType.Integer)]
     public class BarCodeForm : BaseForm.ObjectPlugInForm
     {
         // 新建条码窗口。

@@ -15,10 +15,10 @@ namespace Zenvidex.Fenvolin.Main
     [Caption("Fenvolin_Main_BarCodesForm_BarCodes")]
     [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "BarCode32")]
     [DetailForm()]
-    [DetailFormParameter("ObjectID", PropertyType.Int)]
+    [DetailFormParameter("ObjectID", PropertyType.Integer)]
     [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "BarCode")]
-    [ObjectPlugInForm(ObjectPlugInFormStyle.ViewOnly)]
-    [ObjectType(SystemObjectTypes.BarCode)]
+    [ObjectPlugInForm(ObjectPlugInFormStyle.NoArranged)]
+    [ObjectType(SystemObjectTypes.BarCodes)]
     public class BarCodesForm : BaseForm.ObjectPlugInForm
     {
 
@@ -32,7 +32,7 @@ namespace Zenvidex.Fenvolin.Main
     }
 
     // 条码窗口。
-    [DataControlStyle(DataControlStyle.List, AllowedDataControlStyle.List)]
+    [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     [Caption("Fenvolin_Main_BarCodesForm_BarCodes")]
     public class BarCodesGridForm : BaseForm.ObjectDataViewForm
     {

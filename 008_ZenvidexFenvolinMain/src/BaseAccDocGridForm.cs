@@ -18,7 +18,7 @@ using Zenvidex.Fenvolin.Forms;
 namespace Zenvidex.Fenvolin.Main
 {
 	[Caption("Vogbit_Main_AccountingDocumentsForm_AccountingDocuments")]
-	[DataControlStyle(DataControlStyle.Bands, AllowedDataControlStyle.Bands)]
+	[DataControlStyle(DataControlStyle.BandedGridView, AllowedDataControlStyle.BandedGridView)]
 	public class BaseAccDocGridForm : ObjectDataViewForm
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -97,7 +97,7 @@ namespace Zenvidex.Fenvolin.Main
 			// Refreshes only on DocumentItemChanged, when there is a current item that is not new
 			// and the parameters carry "Item". The base notification always runs afterwards,
 			// whether or not a refresh happened.
-			if (e.Event == PlugInFormEventType.DocumentItemChanged && base.CurrentItem != null && !e.FormParams.NotAssigned("Item") && !base.CurrentItem.IsNewItem)
+			if (e.Event == PlugInFormEventType.DetailFormChanged && base.CurrentItem != null && !e.FormParams.NotAssigned("Item") && !base.CurrentItem.IsNewItem)
 			{
 				base.CurrentItem.Refresh();
 			}

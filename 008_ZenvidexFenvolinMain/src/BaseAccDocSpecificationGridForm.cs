@@ -49,7 +49,7 @@ namespace Zenvidex.Fenvolin.Main
 			}
 			// The same args go to the found master and, through RaiseNotifyEvent, to this form's
 			// other listeners.
-			PlugInFormEventArgs args = new PlugInFormEventArgsCode(PlugInFormEventType.CloseForm);
+			PlugInFormEventArgs args = new PlugInFormEventArgsCode(PlugInFormEventType.ClosingForm);
 			args.FormParams["NeedUpdate"].Value = true;
 
 			if (masterForm != null)
@@ -174,8 +174,8 @@ namespace Zenvidex.Fenvolin.Main
 				return;
 			// The key name and value are captured before Move so the same line can be found by key
 			// and made current again afterwards.
-			string[] n = new string[]{item[PropertyRole.KeyField].Name};
-			object[] v = new object[]{item[PropertyRole.KeyField].AsLongInt};
+			string[] n = new string[]{item[PropertyRole.ID].Name};
+			object[] v = new object[]{item[PropertyRole.ID].AsLongInt};
 			item.Move(direction);
 			{
 				// If the search finds nothing, the current item stays as it was.
@@ -188,26 +188,26 @@ namespace Zenvidex.Fenvolin.Main
 
 		private void btnMoveUp_ItemClick(object sender, ActionExecuteEventArgs e)
 		{
-			// Up maps to MoveDirection.Forward and down to Backward.
-			MoveItem((AccountingSpecificationItemBase)CurrentItem, MoveDirection.Forward);
+			// Up maps to MoveDirection.Up and down to Down.
+			MoveItem((AccountingSpecificationItemBase)CurrentItem, MoveDirection.Up);
 		}
 
 		private void btnMoveUp_ItemUpdate(object sender, ActionUpdateEventArgs e)
 		{
 			// Items that do not implement ISupportOrdering keep the button disabled.
 			var item = CurrentItem as ISupportOrdering;
-			e.Action.Enabled = item != null && item.AllowMove(MoveDirection.Forward);
+			e.Action.Enabled = item != null && item.AllowMove(MoveDirection.Up);
 		}
 
 		private void btnMoveDown_ItemClick(object sender, ActionExecuteEventArgs e)
 		{
-			MoveItem((AccountingSpecificationItemBase)CurrentItem, MoveDirection.Backward);
+			MoveItem((AccountingSpecificationItemBase)CurrentItem, MoveDirection.Down);
 		}
 
 		private void btnMoveDown_ItemUpdate(object sender, ActionUpdateEventArgs e)
 		{
 			var item = CurrentItem as ISupportOrdering;
-			e.Action.Enabled = item != null && item.AllowMove(MoveDirection.Backward);
+			e.Action.Enabled = item != null && item.AllowMove(MoveDirection.Down);
 		}
 	}
 }

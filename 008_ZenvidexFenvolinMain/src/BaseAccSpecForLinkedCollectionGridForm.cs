@@ -9,7 +9,7 @@ using Zenvidex.Fenvolin.Forms;
 
 namespace Zenvidex.Fenvolin.Main
 {
-	[DataControlStyle(DataControlStyle.GalleryList, AllowedDataControlStyle.GalleryList)]
+	[DataControlStyle(DataControlStyle.CardView, AllowedDataControlStyle.CardView)]
 	public class BaseAccSpecForLinkedCollectionGridForm : DataViewForm
 	{
 		public BaseAccSpecForLinkedCollectionGridForm(IExtensibleApplication app)

@@ -21,7 +21,7 @@ namespace Zenvidex.Fenvolin.Main
 		protected override void InitializeColumns(BizObjectList module)
 		{
 			base.InitializeColumns(module);
-			EditFormType = typeof(InvTransferDocumentEditForm);
+			EditFormType = typeof(AccountingDocumentEditForm);
 		}
 
 		protected override BizObjectList GetDataSource()

@@ -15,7 +15,7 @@ using Zenvidex.Fenvolin.Forms;
 namespace Zenvidex.Fenvolin.Main
 {
 	[Caption("Fenvolin_Main_CalculatedDocumentsForm_CalculatedDocuments"), 
-	 DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.Grid)]	
+	 DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]	
 	public class BaseCalcDocGridForm : ObjectDataViewForm
 	{
 		public BaseCalcDocGridForm(IExtensibleApplication app) : base(app)
@@ -71,7 +71,7 @@ namespace Zenvidex.Fenvolin.Main
 		/// </summary>
 		public override void NotifyPlugInForm(object sender, PlugInFormEventArgs e)
 		{
-			if (e.Event == PlugInFormEventType.Saved)
+			if (e.Event == PlugInFormEventType.Apply)
 			{
 				if (this.CurrentItem != null && !e.FormParams.NotAssigned("LinkValues") && !this.CurrentItem.IsNewItem)
 				{

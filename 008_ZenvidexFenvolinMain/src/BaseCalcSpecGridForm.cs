@@ -13,7 +13,7 @@ using Zenvidex.Fenvolin.Forms;
 namespace Zenvidex.Fenvolin.Main
 {
 	[Caption("Fenvolin_Main_CalculatedSpecificationForm_CalculatedDocumentSpecification"),
-	DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.Grid)]
+	DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
 	public class BaseCalcSpecGridForm : DataViewForm
 	{
 		public BaseCalcSpecGridForm()

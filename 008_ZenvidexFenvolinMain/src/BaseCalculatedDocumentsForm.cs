@@ -9,13 +9,13 @@ using Zenvidex.Fenvolin.Forms;
 
 namespace Zenvidex.Fenvolin.Main;
 
-[ObjectPlugInForm(ObjectPlugInFormStyle.DetailOnly)]
+[ObjectPlugInForm(ObjectPlugInFormStyle.NoArranged)]
 [MasterForm(typeof(BaseCalculatedDocumentsGridForm))]
-[ObjectType(SystemObjectTypes.CalculatedDocument)]
+[ObjectType(SystemObjectTypes.CalculatedDocuments)]
 [Caption("Fenvolin_Main_BaseCalculatedDocumentsForm_BaseCalculatedDocuments")]
 [DetailForm]
 [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "CalculatedDocument32")]
-[DetailFormParameter("ObjectID", PropertyType.ltInt)]
+[DetailFormParameter("ObjectID", PropertyType.LongInt)]
 [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "CalculatedDocument")]
 public class BaseCalculatedDocumentsForm : ObjectPlugInForm
 {

@@ -12,7 +12,7 @@ using Zenvidex.Fenvolin.Data;
 namespace Zenvidex.Fenvolin.Main
 {
 	[ObjectTypeAttribute(SystemObjectTypes.Files)]
-	[ObjectPlugInFormAttribute(ObjectPlugInFormStyle.FormSet)]
+	[ObjectPlugInFormAttribute(ObjectPlugInFormStyle.MultiArranged)]
 	[LargeIconResourceAttribute("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "File32")]
 	[IconResourceAttribute("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "File")]
 	public abstract class BaseFilesForm : ObjectPlugInForm
@@ -29,7 +29,7 @@ namespace Zenvidex.Fenvolin.Main
 	/// </summary>
 	[MasterFormAttribute(typeof(FilesGridForm))]
 	[DetailFormAttribute]
-	[DetailFormParameterAttribute("OwnerID", PropertyType.Int64)]
+	[DetailFormParameterAttribute("OwnerID", PropertyType.LongInt)]
 	[CaptionAttribute("Fenvolin_Main_FilesForm_Files")]
 	[IconResourceAttribute("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "File")]
 	[LargeIconResourceAttribute("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "File32")]

@@ -18,7 +18,7 @@ using Zenvidex.Fenvolin.Tools;
 
 namespace Zenvidex.Fenvolin.Main
 {
-	[DataControlStyle(DataControlStyle.Icons, AllowedDataControlStyle.Icons)]
+	[DataControlStyle(DataControlStyle.CardView, AllowedDataControlStyle.CardView)]
 	[ObjectTypeAttribute(SystemObjectTypes.Files)]
 	[CaptionAttribute("Fenvolin_Main_FilesForm_Files")]
 	public class BaseFilesGridForm : ObjectDataViewForm
@@ -98,12 +98,12 @@ namespace Zenvidex.Fenvolin.Main
 			{
 				switch (((IFile)e.Property.Owner).ExternalState)
 				{
-					case ExternalFileState.Changed:
+					case ExternalFileState.Processing:
 						e.ForeColor = SystemColors.InactiveCaptionText;
 						e.Handled = true;
 						break;
 						
-					case ExternalFileState.Deleted:
+					case ExternalFileState.NotFound:
 						e.ForeColor = Color.Red;
 						e.Handled = true;
 						break;
@@ -236,7 +236,7 @@ namespace Zenvidex.Fenvolin.Main
 			using (OpenFileDialog openFileDlg = new OpenFileDialog())
 			{
 				openFileDlg.Multiselect = true;
-				openFileDlg.Filter = Translate.Key("Fenvolin_Main_FilesForm_SelectFilesDialogFilter") + CommonFileDialogs.GetAllFilesFilterCaption();
+				openFileDlg.Filter = (string)(Translate)"Fenvolin_Main_FilesForm_SelectFilesDialogFilter" + CommonFileDialogs.GetAllFilesFilterCaption();
 				
 				if (openFileDlg.ShowDialog() == DialogResult.OK)
 				{

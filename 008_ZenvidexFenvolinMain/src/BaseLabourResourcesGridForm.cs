@@ -15,7 +15,7 @@ using Zenvidex.Fenvolin.Data.Resource;
 
 namespace Zenvidex.Fenvolin.Main
 {
-	[DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.Grid)]
+	[DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
 	public class BaseLabourResourcesGridForm : DataViewForm
 	{
 		public BaseLabourResourcesGridForm(IExtensibleApplication app) : base(app) { }
@@ -23,7 +23,7 @@ namespace Zenvidex.Fenvolin.Main
 		protected override void InitializeColumns(BizObjectList module)
 		{
 			base.InitializeColumns(module);
-			EditFormType = typeof(BaseLabourResourcesForm);
+			EditFormType = typeof(LabourResourceEditForm);
 			IBaseLabourResources data = (IBaseLabourResources)module;
 			// Casting null to IGridBand picks the overload that takes a band, and a null band
 			// places the column outside any band.

@@ -15,7 +15,7 @@ using Zenvidex.Fenvolin.Data.Resource;
 
 namespace Zenvidex.Fenvolin.Main
 {
-	[DataControlStyle(DataControlStyle.BandedGrid, AllowedDataControlStyle.BandedGrid)]
+	[DataControlStyle(DataControlStyle.BandedGridView, AllowedDataControlStyle.BandedGridView)]
 	public class BaseMaterialResourcesGridForm : DataViewForm
 	{
 		public BaseMaterialResourcesGridForm(IExtensibleApplication app) : base(app) { }
@@ -23,7 +23,7 @@ namespace Zenvidex.Fenvolin.Main
 		protected override void InitializeColumns(BizObjectList module)
 		{
 			base.InitializeColumns(module);
-			EditFormType = typeof(BaseMaterialResourcesForm);
+			EditFormType = typeof(MaterialResourceEditForm);
 			IBaseMaterialResources data = (IBaseMaterialResources)module;
 			// The `as` cast yields null for a control that is not banded, so all three bands stay
 			// null and the columns are added without bands.

@@ -65,7 +65,7 @@ namespace Zenvidex.Fenvolin.Main
 		private void NomenclaturePropEventHandler(object sender, PropertyEventArgs e)
 		{
 			// Only the Null event type triggers a reset; every other property event is ignored.
-			if (e.EventType == PropertyEventType.Null)
+			if (e.EventType == PropertyEventType.Reset)
 			{
 				ResetProperty();
 			}

@@ -88,7 +88,7 @@ public abstract class BaseObjectParametersDataViewForm : DataViewForm
         switch (e.BizObject["ParameterTypeName"].AsString)
         {
         case "S":
-            e.ColumnEditorStyle = ColumnEditorStyle.String;
+            e.ColumnEditorStyle = ColumnEditorStyle.Text;
             break;
         case "M":
             e.ColumnEditorStyle = ColumnEditorStyle.Memo;
@@ -97,7 +97,7 @@ public abstract class BaseObjectParametersDataViewForm : DataViewForm
             e.ColumnEditorStyle = ColumnEditorStyle.DateTime;
             break;
         case "F":
-            e.ColumnEditorStyle = ColumnEditorStyle.Double;
+            e.ColumnEditorStyle = ColumnEditorStyle.Numeric;
             break;
         case "T":
             e.ColumnEditorStyle = ColumnEditorStyle.Integer;
@@ -106,7 +106,7 @@ public abstract class BaseObjectParametersDataViewForm : DataViewForm
             e.ColumnEditorStyle = ColumnEditorStyle.Date;
             break;
         case "B":
-            e.ColumnEditorStyle = ColumnEditorStyle.Boolean;
+            e.ColumnEditorStyle = ColumnEditorStyle.CheckBox;
             break;
         case "FK":
             e.ColumnEditorStyle = ColumnEditorStyle.Lookup;
@@ -256,7 +256,7 @@ public abstract class BaseObjectParametersDataViewForm : DataViewForm
     {
         PlugInFormParams val = new PlugInFormParams();
         val["ParentParameterID"].AsLongInt = ((DataForm)this).DataSource.Params["ParentParameterID"].AsLongInt;
-        IPlugInForm form = base.ExtensibleForms.GetForm(typeof(ObjectParameterTableForm).ToString(), true);
+        IPlugInForm form = base.ExtensibleForms.GetForm(typeof(ObjectParametersTableForm).ToString(), true);
         form.OpenForm((IPlugInFormParams)val);
         form.ShowDialog();
     }
@@ -378,7 +378,7 @@ public abstract class BaseObjectParametersDataViewForm : DataViewForm
         IPlugInForm form = base.ExtensibleForms.GetForm(typeof(WizardObjectParametersForm).ToString(), true);
         val["WizardParameters"].Value = new WizardParameters(base.ExtensibleApplication.Application);
         form.OpenForm((IPlugInFormParams)val);
-        if (form.ShowDialog() == PlugInFormShowResult.OK)
+        if (form.ShowDialog() == PlugInFormShowResult.Ok)
         {
             BuildTableFromWizard((WizardParameters)(object)((IPlugInDataForm)form).DataSource);
         }

@@ -11,15 +11,15 @@ using System.Windows.Forms;
 
 namespace Zenvidex.Fenvolin.Main
 {
-	[ObjectPlugInForm(ObjectPlugInFormStyle.ObjectOwned)]
+	[ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
 	[Caption("Fenvolin_Main_BasePlannedLabourResourceForm_BasePlannedLabourResources")]
 	[IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "LabourResource")]
 	[LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "LabourResource32")]
 	[DetailForm]
-	[ObjectType(SystemObjectTypes.LabourResource)]
+	[ObjectType(SystemObjectTypes.LinkedLabourResources)]
 	[MasterForm(typeof(BasePlannedLabourResourcesGridForm))]
-	[DetailFormParameter("ObjectID", PropertyType.Long)]
-	[DetailFormParameter("FinishedLabourResourceID", PropertyType.Long)]
+	[DetailFormParameter("ObjectID", PropertyType.LongInt)]
+	[DetailFormParameter("FinishedLabourResourceID", PropertyType.LongInt)]
 	public class BasePlannedLabourResourcesForm : ObjectPlugInForm
 	{
 		public BasePlannedLabourResourcesForm(IExtensibleApplication app) : base(app) { }

@@ -41,7 +41,7 @@ namespace Zenvidex.Fenvolin.Main
 			IPlugInFormParams formParams = new PlugInFormParams();
 			formParams["FinishedLabourResourceID"].AsLongInt = FormParams["FinishedLabourResourceID"].AsLongInt;
 			plugInForm.OpenForm(formParams);
-			if (plugInForm.ShowDialog() != PlugInFormShowResult.OK)
+			if (plugInForm.ShowDialog() != PlugInFormShowResult.Ok)
 			{
 				return;
 			}
@@ -56,7 +56,7 @@ namespace Zenvidex.Fenvolin.Main
 			{
 				BasePlannedLabourResource item = ownItems.AddNew();
 				// Each new planned entry points at the Oid of the picked completed entry.
-				item.PlannedLabourResourceID.AsLongInt = selectedItems[i][PropertyRole.Oid].AsLongInt;
+				item.PlannedLabourResourceID.AsLongInt = selectedItems[i][PropertyRole.ID].AsLongInt;
 				try
 				{
 					item.Save();

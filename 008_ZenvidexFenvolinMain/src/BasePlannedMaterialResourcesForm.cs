@@ -11,15 +11,15 @@ using System.Windows.Forms;
 
 namespace Zenvidex.Fenvolin.Main
 {
-	[ObjectPlugInForm(ObjectPlugInFormStyle.ObjectOwned)]
+	[ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
 	[Caption("Fenvolin_Main_BasePlannedMaterialResourceForm_BasePlannedMaterialResources")]
 	[IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "MaterialResource")]
 	[LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "MaterialResource32")]
 	[DetailForm]
-	[ObjectType(SystemObjectTypes.MaterialResource)]
+	[ObjectType(SystemObjectTypes.LinkedMaterialResources)]
 	[MasterForm(typeof(BasePlannedMaterialResourcesGridForm))]
-	[DetailFormParameter("ObjectID", PropertyType.Long)]
-	[DetailFormParameter("FinishedMaterialResourceID", PropertyType.Long)]
+	[DetailFormParameter("ObjectID", PropertyType.LongInt)]
+	[DetailFormParameter("FinishedMaterialResourceID", PropertyType.LongInt)]
 	public class BasePlannedMaterialResourcesForm : ObjectPlugInForm
 	{
 		public BasePlannedMaterialResourcesForm(IExtensibleApplication app) : base(app) { }

@@ -34,11 +34,11 @@ public class BasePlannedMaterialResourcesGridForm : BaseMaterialResourcesGridFor
         if (FormParams.NotAssigned("Object"))
             return;
         var at = (BasePlannedMaterialResources)DataSource;
-        var atForm = ExtensibleForms.GetNewForm(typeof(MainMaterialResourcesForm).ToString());
+        var atForm = ExtensibleForms.GetNewForm(typeof(PlannedMaterialResourcesForm).ToString());
         var plugInformParams = (IPlugInFormParams)new PlugInFormParams();
         plugInformParams["Object"].AsLongInt = FormParams["Object"].AsLongInt;
         atForm.OpenForm(plugInformParams);
-        if (atForm.ShowDialog() != PlugInFormShowResult.OK)
+        if (atForm.ShowDialog() != PlugInFormShowResult.Ok)
             return;
         BizObject[] selItems = ((IPlugInDataForm)atForm).SelectedItems;
         if (selItems.Length == 0)

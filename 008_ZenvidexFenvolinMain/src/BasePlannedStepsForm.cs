@@ -12,12 +12,12 @@ namespace Zenvidex.Fenvolin.Main;
 [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "PlannedStep")]
 [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "PlannedStep32")]
 [MasterForm(typeof(BasePlannedStepsGridForm))]
-[DetailFormParameter("TaskID", PropertyType.Int)]
-[ObjectType(SystemObjectTypes.PlannedStep)]
-[ObjectPlugInForm(ObjectPlugInFormStyle.Default)]
+[DetailFormParameter("TaskID", PropertyType.Integer)]
+[ObjectType(SystemObjectTypes.PlannedSteps)]
+[ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
 [DetailForm]
 [Caption("Fenvolin_Main_BasePlannedStepsGridForm_BasePlannedSteps")]
-[DetailFormParameter("FinishedStepID", PropertyType.Int)]
+[DetailFormParameter("FinishedStepID", PropertyType.Integer)]
 public class BasePlannedStepsForm : ObjectPlugInForm
 {
     public BasePlannedStepsForm(IExtensibleApplication app)

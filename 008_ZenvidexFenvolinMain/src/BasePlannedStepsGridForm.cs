@@ -33,11 +33,11 @@ public class BasePlannedStepsGridForm : BaseStepsGridForm
         if (FormParams.NotAssigned("FinishedStep"))
             return;
         var plannedSteps = (BasePlannedSteps)DataSource;
-        var atForm = ExtensibleForms.GetNewForm(typeof(MainStepsForm).ToString());
+        var atForm = ExtensibleForms.GetNewForm(typeof(PlannedStepsForm).ToString());
         var plugInformParams = (IPlugInFormParams)new PlugInFormParams();
         plugInformParams["FinishedStep"].AsLongInt = FormParams["FinishedStep"].AsLongInt;
         atForm.OpenForm(plugInformParams);
-        if (atForm.ShowDialog() != PlugInFormShowResult.OK)
+        if (atForm.ShowDialog() != PlugInFormShowResult.Ok)
             return;
         BizObject[] selItems = ((IPlugInDataForm)atForm).SelectedItems;
         if (selItems.Length == 0)

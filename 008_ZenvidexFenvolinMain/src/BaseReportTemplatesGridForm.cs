@@ -32,7 +32,7 @@ namespace Zenvidex.Fenvolin.Main;
 [DisableCommand("C449C382-41BE-4A63-9FAF-BBDBAD4C4E86")]
 [DisableCommand("7A17311E-6600-40de-A0D0-9ECC4DECB133")]
 [Caption("Fenvolin_Main_ReportTemplatesForm_ReportTemplates")]
-[DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.Grid)]
+[DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
 public class BaseReportTemplatesGridForm : ObjectDataViewForm
 {
 	/// <summary>
@@ -309,7 +309,7 @@ public class BaseReportTemplatesGridForm : ObjectDataViewForm
 			// exists, so handlers see a report with ID -1 and an empty name.
 			xtraReport.UpdateConnection(ExtensibleApplication.Application);
 
-			ExtensibleApplication.Application.Reports.SendReportEvent(this, ReportEventType.Loaded, Report.Create(-1, string.Empty, xtraReport));
+			ExtensibleApplication.Application.Reports.SendReportEvent(this, ReportEventType.UpdatingConnection, Report.Create(-1, string.Empty, xtraReport));
 
 			// Pending edits are discarded before AddNew. On a name-clash retry this also drops the
 			// previous attempt's unsaved row, because the outer finally runs only after the retry
@@ -325,13 +325,13 @@ public class BaseReportTemplatesGridForm : ObjectDataViewForm
 
 			// When SendReportEvent returns true, the layout is serialized again, so the stored
 			// bytes match the report after its handlers ran.
-			if (ExtensibleApplication.Application.Reports.SendReportEvent(this, ReportEventType.AddNew, report))
+			if (ExtensibleApplication.Application.Reports.SendReportEvent(this, ReportEventType.CreateNew, report))
 				reportTemplate.Data.AsByteArray = xtraReport.GetBytes();
 
-			if (ExtensibleApplication.Application.Reports.SendReportEvent(this, ReportEventType.Loaded, report))
+			if (ExtensibleApplication.Application.Reports.SendReportEvent(this, ReportEventType.UpdatingConnection, report))
 				reportTemplate.Data.AsByteArray = xtraReport.GetBytes();
 
-			if (ExtensibleApplication.Application.Reports.SendReportEvent(this, ReportEventType.Save, report))
+			if (ExtensibleApplication.Application.Reports.SendReportEvent(this, ReportEventType.Saving, report))
 				reportTemplate.Data.AsByteArray = xtraReport.GetBytes();
 
 			// A name clash from saving surfaces as DuplicateNotationException or

@@ -19,7 +19,7 @@ namespace Zenvidex.Fenvolin.Main
     /// Grid is both the default and the only allowed style, and InitializeColumns casts DataControl
     /// to IBandedGridControl on that assumption.
     /// </summary>
-    [DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.Grid)]
+    [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     public abstract class BaseStepsGridForm : ObjectDataViewForm
 	{
 		protected BaseStepsGridForm( IExtensibleApplication app ) 
@@ -34,7 +34,7 @@ namespace Zenvidex.Fenvolin.Main
 			base.InitializeColumns( module );
 
 			// Определяем тип формы для редактирования объектов этого справочника
-			EditFormType = typeof( BaseStepForm );
+			EditFormType = typeof( StepEditForm );
 
 			IBaseSteps steps = ( IBaseSteps ) module;
 			
@@ -46,67 +46,67 @@ namespace Zenvidex.Fenvolin.Main
 			bandInfo.Caption = "Основное";
 
 			IGridColumn colSortOrder = ( IGridColumn ) DataControl.Columns.Add( steps.SortOrder );
-			colSortOrder.Caption = Translate( "Fenvolin_Main_BaseSteps_Number" );
+			colSortOrder.Caption = (string)(Translate)"Fenvolin_Main_BaseSteps_Number";
 			colSortOrder.Band = bandInfo;
 			// Steps
 			IGridBand bandStepsCollection = grid.Bands.Add( "BandStepsCollection" );
-			bandStepsCollection.Caption = Translate( "Fenvolin_Main_BaseSteps_Collection" );
+			bandStepsCollection.Caption = (string)(Translate)"Fenvolin_Main_BaseSteps_Collection";
 			IGridColumn colStepCollectionName = ( IGridColumn ) DataControl.Columns.Add( steps.CollectionName );
-			colStepCollectionName.Caption = Translate( "Fenvolin_Main_BaseStepForm_StepsCollectionName" );
+			colStepCollectionName.Caption = (string)(Translate)"Fenvolin_Main_BaseStepForm_StepsCollectionName";
 			colStepCollectionName.Band = bandStepsCollection;
 			IGridColumn colStepCollectionNotation = ( IGridColumn ) DataControl.Columns.Add( steps.CollectionNotation );
-			colStepCollectionNotation.Caption = Translate( "Fenvolin_Main_BaseStepForm_NotatCollection" );
+			colStepCollectionNotation.Caption = (string)(Translate)"Fenvolin_Main_BaseStepForm_NotatCollection";
 			colStepCollectionNotation.Band = bandStepsCollection;
 			// LinkInfo
 			IGridBand bandLinkInfo = grid.Bands.Add( "Link_Information" );
-			bandLinkInfo.Caption = Translate( "Fenvolin_Main_BaseSteps_Link_methods" );
+			bandLinkInfo.Caption = (string)(Translate)"Fenvolin_Main_BaseSteps_Link_methods";
 			IGridColumn colLT = ( IGridColumn ) DataControl.Columns.Add( steps.LinkTypeNotation );
-			colLT.Caption = Translate( "Fenvolin_Main_BaseStepForm_LinkType" );
+			colLT.Caption = (string)(Translate)"Fenvolin_Main_BaseStepForm_LinkType";
 			colLT.Band = bandLinkInfo;
 			IGridColumn colComponentNumber = ( IGridColumn ) DataControl.Columns.Add( steps.ComponentNumber );
-			colComponentNumber.Caption = Translate( "Fenvolin_Main_BaseComponentForm_Designation" );
+			colComponentNumber.Caption = (string)(Translate)"Fenvolin_Main_BaseComponentForm_Designation";
 			colComponentNumber.Band = bandLinkInfo;
 			IGridColumn colComponentNomenclatureNotation = ( IGridColumn ) DataControl.Columns.Add( steps.ComponentNomenclatureNotation );
-			colComponentNomenclatureNotation.Caption = Translate( "Fenvolin_Main_BaseComponentForm_Code" );
+			colComponentNomenclatureNotation.Caption = (string)(Translate)"Fenvolin_Main_BaseComponentForm_Code";
 			colComponentNomenclatureNotation.Band = bandLinkInfo;
 			IGridColumn colComponentNomenclatureName = ( IGridColumn ) DataControl.Columns.Add( steps.ComponentNomenclatureName );
-			colComponentNomenclatureName.Caption = Translate( "Fenvolin_Main_BaseComponentForm_Name" );
+			colComponentNomenclatureName.Caption = (string)(Translate)"Fenvolin_Main_BaseComponentForm_Name";
 			colComponentNomenclatureName.Band = bandLinkInfo;
 			IGridColumn colComponentQuantity = ( IGridColumn ) DataControl.Columns.Add( steps.ComponentQuantity );
-			colComponentQuantity.Caption = Translate( "Fenvolin_Main_MeasureQuantityForm_Quantity" );
+			colComponentQuantity.Caption = (string)(Translate)"Fenvolin_Main_MeasureQuantityForm_Quantity";
 			colComponentQuantity.Band = bandLinkInfo;
 			IGridColumn colComponentMeasureNotation = ( IGridColumn ) DataControl.Columns.Add( steps.ComponentMeasureNotation );
-			colComponentMeasureNotation.Caption = Translate( "Fenvolin_Main_MeasureQuantityForm_Measure" );
+			colComponentMeasureNotation.Caption = (string)(Translate)"Fenvolin_Main_MeasureQuantityForm_Measure";
 			colComponentMeasureNotation.Band = bandLinkInfo;
 			// nomenclature
 			IGridBand bandNomenclature = grid.Bands.Add( "Nomenclature" );
-			bandNomenclature.Caption = Translate( "Fenvolin_Main_BaseComponent_Encapsulated" );
+			bandNomenclature.Caption = (string)(Translate)"Fenvolin_Main_BaseComponent_Encapsulated";
 			IGridColumn colNomenclatureNotation = ( IGridColumn ) DataControl.Columns.Add( steps.NomenclatureNotation );
-			colNomenclatureNotation.Caption = Translate( "Fenvolin_Main_BaseStepForm_StepsCollectionName" );
+			colNomenclatureNotation.Caption = (string)(Translate)"Fenvolin_Main_BaseStepForm_StepsCollectionName";
 			colNomenclatureNotation.Band = bandNomenclature;
 			IGridColumn colNomenclatureName = ( IGridColumn ) DataControl.Columns.Add( steps.NomenclatureName );
-			colNomenclatureName.Caption = Translate( "Fenvolin_Main_BaseStepForm_NotatCollection" );
+			colNomenclatureName.Caption = (string)(Translate)"Fenvolin_Main_BaseStepForm_NotatCollection";
 			colNomenclatureName.Band = bandNomenclature;
 			IGridColumn colStepMeasureNotation = ( IGridColumn ) DataControl.Columns.Add( steps.StepMeasureNotation );
-			colStepMeasureNotation.Caption = Translate( "Fenvolin_Main_MeasureQuantityForm_Measure" );
+			colStepMeasureNotation.Caption = (string)(Translate)"Fenvolin_Main_MeasureQuantityForm_Measure";
 			colStepMeasureNotation.Band = bandNomenclature;
 			IGridColumn colStepQuantity = ( IGridColumn ) DataControl.Columns.Add( steps.StepQuantity );
-			colStepQuantity.Caption = Translate( "Fenvolin_Main_MeasureQuantityForm_Quantity" );
+			colStepQuantity.Caption = (string)(Translate)"Fenvolin_Main_MeasureQuantityForm_Quantity";
 			colStepQuantity.Band = bandNomenclature;
 			IGridColumn colNomenclatureBatchNumber = ( IGridColumn ) DataControl.Columns.Add( steps.NomenclatureBatchNumber );
-			colNomenclatureBatchNumber.Caption = Translate( "Fenvolin_Main_StepForm_Batch" );
+			colNomenclatureBatchNumber.Caption = (string)(Translate)"Fenvolin_Main_StepForm_Batch";
 			colNomenclatureBatchNumber.Band = bandNomenclature;
 			IGridColumn colSerialNumber = ( IGridColumn ) DataControl.Columns.Add( steps.SerialNumber );
-			colSerialNumber.Caption = Translate( "Fenvolin_Main_StepForm_Serial" );
+			colSerialNumber.Caption = (string)(Translate)"Fenvolin_Main_StepForm_Serial";
 			colSerialNumber.Band = bandNomenclature;
 			IGridColumn colComment = ( IGridColumn ) DataControl.Columns.Add( steps.Comment );
-			colComment.Caption = Translate( "Fenvolin_Main_BaseStepsGridForm_Comment" );
+			colComment.Caption = (string)(Translate)"Fenvolin_Main_BaseStepsGridForm_Comment";
 			colComment.Band = bandNomenclature;
 			IGridColumn colStartDate = ( IGridColumn ) DataControl.Columns.Add( steps.StartDate );
-			colStartDate.Caption = Translate( "Fenvolin_Main_TaskForm_StartDate" );
+			colStartDate.Caption = (string)(Translate)"Fenvolin_Main_TaskForm_StartDate";
 			colStartDate.Band = bandNomenclature;
 			IGridColumn colFinishDate = ( IGridColumn ) DataControl.Columns.Add( steps.FinishDate );
-			colFinishDate.Caption = Translate( "Fenvolin_Main_TaskForm_EndDate" );
+			colFinishDate.Caption = (string)(Translate)"Fenvolin_Main_TaskForm_EndDate";
 			colFinishDate.Band = bandNomenclature;
 		}
 
@@ -121,17 +121,17 @@ namespace Zenvidex.Fenvolin.Main
 			// сначала выбираем коллекцию
 			IPlugInForm form = ExtensibleForms.GetNewForm( typeof( ComponentsForm ).ToString() );
 			form.OpenForm( null );
-			if ( form.ShowDialog() == PlugInFormShowResult.OK ) 
+			if ( form.ShowDialog() == PlugInFormShowResult.Ok ) 
 			{
 				// The ID of the chosen collection becomes ParentCollectionID, which the next
 				// dialog is opened with.
 				long componentsCollectionID = ( ( IPlugInDataForm ) form ).CurrentItem[ PropertyRole.ID ].AsLongInt;
 				// затем выбираем изделие
 				{
-					IPlugInForm nomenclatureform = ExtensibleForms.GetNewForm( typeof( BaseComponentsForm ).ToString() );
+					IPlugInForm nomenclatureform = ExtensibleForms.GetNewForm( typeof( ComponentsForm ).ToString() );
 					nomenclatureform.FormParams["ParentCollectionID"].AsLongInt = componentsCollectionID;
 					nomenclatureform.OpenForm( nomenclatureform.FormParams );
-					if ( nomenclatureform.ShowDialog() == PlugInFormShowResult.OK ) 
+					if ( nomenclatureform.ShowDialog() == PlugInFormShowResult.Ok ) 
 					{
 						// This ID is passed to a second BaseComponentsForm as BaseComponentID, and
 						// the final components are picked there.
@@ -139,10 +139,10 @@ namespace Zenvidex.Fenvolin.Main
 						
 						// затем выбираем группу изделий
 						{
-							IPlugInForm nomenclatureGroupsform = ExtensibleForms.GetNewForm( typeof( BaseComponentsForm ).ToString() );
+							IPlugInForm nomenclatureGroupsform = ExtensibleForms.GetNewForm( typeof( ComponentsForm ).ToString() );
 							nomenclatureGroupsform.FormParams["BaseComponentID"].AsLongInt = nomenclatureCollectionID;
 							nomenclatureGroupsform.OpenForm( nomenclatureGroupsform.FormParams );
-							if ( nomenclatureGroupsform.ShowDialog() == PlugInFormShowResult.OK ) 
+							if ( nomenclatureGroupsform.ShowDialog() == PlugInFormShowResult.Ok ) 
 							{
 								// Processes pending window messages so the screen under the closed
 								// dialog repaints before the work starts.
@@ -154,10 +154,10 @@ namespace Zenvidex.Fenvolin.Main
 								{
 									try
 									{
-										string progressCaption = Translate("Fenvolin_Main_TasksGridForm_CreateingTask");
+										string progressCaption = (string)(Translate)"Fenvolin_Main_TasksGridForm_CreateingTask";
 										ProgressInfo progress = new ProgressInfo(progressCaption,
-											ProgressFormOptions.AutoScrollLog | ProgressFormOptions.ShowPercentage | 
-											ProgressFormOptions.ShowCancel | ProgressFormOptions.ShowLog)
+											ProgressFormOptions.Log | ProgressFormOptions.Percentage | 
+											ProgressFormOptions.CancelButton | ProgressFormOptions.Log)
 										{
 											Theme = ExtensibleApplication.Theme
 										};
@@ -176,7 +176,7 @@ namespace Zenvidex.Fenvolin.Main
 												// saved, so with 4 items it reads 0, 25, 50 and 75,
 												// and the completion report below sets it to 100.
 												progress.ReportProgress(
-													String.Format(Translate("Fenvolin_Main_TasksGridForm_CreateInfo"),
+													String.Format((string)(Translate)"Fenvolin_Main_TasksGridForm_CreateInfo",
 																  selectedComponents[i].UniqueCaption,
 																  i + 1, selectedComponents.Length),
 													(int)(((float)i / (float)selectedComponents.Length) * 100), LogMessageIcon.None);
@@ -205,7 +205,7 @@ namespace Zenvidex.Fenvolin.Main
 														// The message names the component by designation,
 														// name and code.
 														string message = String.Format(
-															Translate("Fenvolin_Main_ItemSelectorForm_AttempAdd"),
+															(string)(Translate)"Fenvolin_Main_ItemSelectorForm_AttempAdd",
 															selectedComponents[i]["Designation"].AsString,
 															selectedComponents[i]["Name"].AsString+" ("+selectedComponents[i]["Code"].AsString);
 														MessageBoxButtons buttons;
@@ -215,7 +215,7 @@ namespace Zenvidex.Fenvolin.Main
 														if (i < selectedComponents.Length - 1)
 														{
 															buttons = MessageBoxButtons.YesNo;
-															message = message + Translate("Fenvolin_Main_TasksGridForm_Continue");
+															message = message + (string)(Translate)"Fenvolin_Main_TasksGridForm_Continue";
 														}
 														else buttons = MessageBoxButtons.OK;
 														if (Zenvidex.Fenvolin.Forms.MessageBox.Show(message, buttons, MessageBoxIcon.Hand) == DialogResult.No)
@@ -226,7 +226,7 @@ namespace Zenvidex.Fenvolin.Main
 											}
 											// Reached both when the loop finishes and after a
 											// break.
-											progress.ReportProgress(global::Zenvidex.Fenvolin.Data.Translate.Key("Operation Completed"), 100, LogMessageIcon.Information);
+											progress.ReportProgress((string)(Translate)"Operation Completed", 100, LogMessageIcon.Info);
 										}
 										finally
 										{

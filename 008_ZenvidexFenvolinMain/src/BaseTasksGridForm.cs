@@ -10,7 +10,7 @@ using Zenvidex.Fenvolin.Forms;
 namespace Zenvidex.Fenvolin.Main;
 
 
-[DataControlStyle(DataControlStyle.Tile, AllowedDataControlStyle.Grid)]
+[DataControlStyle(DataControlStyle.CardView, AllowedDataControlStyle.GridView)]
 [Caption("Fenvolin_Main_TasksGridForm_Tasks")]
 public class BaseTasksGridForm : ObjectDataViewForm
 {

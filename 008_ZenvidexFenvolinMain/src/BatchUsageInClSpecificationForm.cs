@@ -20,9 +20,9 @@ namespace Zenvidex.Fenvolin.Main
     [Caption("Fenvolin_Main_SNUsageInClSpecificationForm_UsageInCalculatedDocumentSpecificationItems")]
     [MasterForm(typeof(BatchUsageInClSpecificationGridForm))]
     [DetailForm]
-    [DetailFormParameter("NomenclatureBatchID", PropertyType.Int64)]
-    [ObjectPlugInForm(ObjectPlugInFormStyle.Normal)]
-    [ObjectType(SystemObjectTypes.CalculatedDocumentSpecification)]
+    [DetailFormParameter("NomenclatureBatchID", PropertyType.LongInt)]
+    [ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
+    [ObjectType(SystemObjectTypes.CalculatedSpecification)]
     public class BatchUsageInClSpecificationForm : ObjectPlugInForm
     {
         /// <summary>

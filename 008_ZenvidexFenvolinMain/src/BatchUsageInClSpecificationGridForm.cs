@@ -25,7 +25,7 @@ namespace Zenvidex.Fenvolin.Main
 /// Only the grid style is allowed, which InitializeColumns relies on when it casts DataControl to a
 /// banded grid.
 /// </summary>
-[DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.Grid)]
+[DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
 [Caption("Fenvolin_Main_SNUsageInClSpecificationForm_UsageInCalculatedDocumentSpecificationItems")]
 public class BatchUsageInClSpecificationGridForm : ObjectDataViewForm
 {

@@ -11,9 +11,9 @@ namespace Zenvidex.Fenvolin.Main
 {
     [Caption("Vogbit_Main_SNUsageInConsumedResourcesForm_UsageInConsumedResources")]
     [DetailForm]
-    [ObjectType(SystemObjectTypes.NomenclatureBatch)]
+    [ObjectType(SystemObjectTypes.NomenclatureBatches)]
     [MasterForm(typeof(BatchUsageInConsumedResourcesGridForm))]
-    [ObjectPlugInForm(ObjectPlugInFormStyle.MasterFormMode)]
+    [ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
     [DetailFormParameter("NomenclatureBatchID", PropertyType.Integer)]
     public class BatchUsageInConsumedResourcesForm : ObjectPlugInForm
     {

@@ -19,7 +19,7 @@ namespace Zenvidex.Fenvolin.Main
     /// Tree is given both as the style and as the allowed style, which limits this form to the tree
     /// presentation.
     /// </summary>
-    [DataControlStyle(DataControlStyle.Tree, AllowedDataControlStyle.Tree), Caption("Fenvolin_Main_SNUsageInConsumedResourcesForm_UsageInConsumedResources")]
+    [DataControlStyle(DataControlStyle.TreeView, AllowedDataControlStyle.TreeView), Caption("Fenvolin_Main_SNUsageInConsumedResourcesForm_UsageInConsumedResources")]
     public class BatchUsageInConsumedResourcesGridForm : ObjectDataViewForm
     {
         public BatchUsageInConsumedResourcesGridForm(IExtensibleApplication app) : base(app)

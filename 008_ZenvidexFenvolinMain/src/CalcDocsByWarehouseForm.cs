@@ -13,8 +13,8 @@ namespace Zenvidex.Fenvolin.Main
     [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "CalculatedDocument")]
     [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "CalculatedDocument32")]
     [MasterForm(typeof(CalcDocsByWarehouseGridForm))]
-    [ObjectPlugInForm(ObjectPlugInFormStyle.NavigatorPlugIn)]
-    [ObjectType(SystemObjectTypes.CalculatedDocument)]
+    [ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
+    [ObjectType(SystemObjectTypes.CalculatedDocuments)]
     public class CalcDocsByWarehouseForm : ObjectPlugInForm
     {
         #region Public Constructor

@@ -14,10 +14,10 @@ namespace Zenvidex.Fenvolin.Main
     [Caption("Fenvolin_Main_CalculatedDocumentDlg_CalculatedDocument")]
     [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "CalculatedDocument")]
     [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "CalculatedDocument32")]
-    [ObjectType(SystemObjectTypes.CalculatedDocument)]
-    [ObjectPlugInForm(ObjectPlugInFormStyle.InventoryObject)]
+    [ObjectType(SystemObjectTypes.CalculatedDocuments)]
+    [ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
     [DetailForm]
-    [DetailFormParameter("ID", PropertyType.DTInt32)]
+    [DetailFormParameter("ID", PropertyType.Integer)]
     [MasterForm(typeof(CalculatedDocumentsGridForm))]
     public class CalculatedDocumentForm : ObjectPlugInForm
     {

@@ -12,9 +12,9 @@ namespace Zenvidex.Fenvolin.Main;
 /// <summary>
 /// The class adds no code, so its behavior comes from these attributes and the base form.
 /// </summary>
-[ObjectType(SystemObjectTypes.BillOfMaterials)]
+[ObjectType(SystemObjectTypes.Components)]
 [MasterForm(typeof(CalculatedDocumentsGridForm))]
-[ObjectPlugInForm(ObjectPlugInFormStyle.MasterDetail)]
+[ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
 [MainForm]
 [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "CalculatedDocument")]
 [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "CalculatedDocument32")]

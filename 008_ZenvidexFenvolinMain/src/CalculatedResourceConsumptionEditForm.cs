@@ -73,13 +73,13 @@ namespace Zenvidex.Fenvolin.Main
         /// </summary>
         private static void RecepientMeasure_EventHandler(object sender, EditCtrlEventArgs e)
         {
-            if (e.EventType == EditCtrlEventType.GetCaption)
+            if (e.EventType == EditCtrlEventType.Caption)
                 e.Caption = TranslateHelper.GetValue("Vogbit_Main_LangId_Measure");
         }
 
         private static void RecepientQuantity_EventHandler(object sender, EditCtrlEventArgs e)
         {
-            if (e.EventType == EditCtrlEventType.GetCaption)
+            if (e.EventType == EditCtrlEventType.Caption)
                 e.Caption = TranslateHelper.GetValue("Vogbit_Main_LangId_ResourceQuantity");
         }
 

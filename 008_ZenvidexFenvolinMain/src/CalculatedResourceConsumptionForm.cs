@@ -19,7 +19,7 @@ namespace Zenvidex.Fenvolin.Main
     [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "CalculatedResourceConsumption")]
     [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "CalculatedResourceConsumption32")]
     [DetailForm]
-    [DetailFormParameter("CalculatedSpecificationID", PropertyType.DTInt32)]
+    [DetailFormParameter("CalculatedSpecificationID", PropertyType.Integer)]
     [MasterForm(typeof(CalculatedResourceConsumptionsGridForm))]
     public class CalculatedResourceConsumptionForm : PlugInForm
     {

@@ -16,7 +16,7 @@ namespace Zenvidex.Fenvolin.Main
     [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "CalculatedResourceConsumption")]
     [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "CalculatedResourceConsumption32")]
     [MasterForm(typeof(CalculatedResourceConsumptionsGridForm))]
-    [DetailFormParameter("CalculatedSpecificationID", PropertyType.Ref)]
+    [DetailFormParameter("CalculatedSpecificationID", PropertyType.Identifier)]
     [DetailForm]
     public class CalculatedResourceConsumptionsForm : PlugInForm
     {

@@ -15,7 +15,7 @@ namespace Zenvidex.Fenvolin.Main
     /// Форма списка плановых потреблений ресурсов.
     /// </summary>
     [Caption("Vogbit_Main_LangId_MaterialConsumptions")]
-    [DataControlStyle(DataControlStyle.XtraGrid, AllowedDataControlStyle.XtraGrid)]
+    [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     public class CalculatedResourceConsumptionsGridForm : DataViewForm
     {        
         public CalculatedResourceConsumptionsGridForm()
@@ -72,7 +72,7 @@ namespace Zenvidex.Fenvolin.Main
 
             // The selection dialog is opened with no parameters; only its master form's selected
             // items are used.
-            var form = ExtensibleApplication.GetForm(typeof(CalculatedSpecificationForSupplierSelectionForm).ToString(), true);
+            var form = ((IExtensibleForms)ExtensibleApplication).GetForm(typeof(CalculatedSpecificationForSupplierSelectionForm).ToString(), true);
             form.OpenForm(null);
             if (form.ShowDialog() == PlugInFormShowResult.Ok)
             {

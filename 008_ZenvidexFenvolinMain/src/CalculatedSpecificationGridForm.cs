@@ -80,7 +80,7 @@ namespace Zenvidex.Fenvolin.Main
             }
             // One args object serves both the master notification and the form's own event, so
             // both carry NeedOrderChange = true.
-            PlugInFormEventArgs args = new PlugInFormEventArgsCode(PlugInFormEventType.Custom1);
+            PlugInFormEventArgs args = new PlugInFormEventArgsCode(PlugInFormEventType.Custom);
             args.FormParams[Consts.NeedOrderChange].Value = true;
             // When no owner in the chain is a BaseCalcDocGridForm, only the form's own notify
             // event fires.
@@ -171,7 +171,7 @@ namespace Zenvidex.Fenvolin.Main
             IBarCategory category = form.BarCategories[CategoryConst.Data];
             IBarCommand cmd;
 
-            cmd = form.BarCommands.AddButtonCommand("btnMoveUp", category, Translate.Fenvolin_Main_MovementOfGoodsForm_MoveUp, false);
+            cmd = form.BarCommands.AddButtonCommand("btnMoveUp", category, (string)(Translate)"Fenvolin_Main_MovementOfGoodsForm_MoveUp", false);
             cmd.SetToolTip(cmd.Caption, false);
             cmd.IconGlyph = CommonResources.Resources["MoveItemUp"];
             // The update handlers enable each button only when the current item can move in that
@@ -180,7 +180,7 @@ namespace Zenvidex.Fenvolin.Main
             cmd.ActionUpdate += new System.EventHandler<ActionUpdateEventArgs>(this.btnMoveUp_ItemUpdate);
             form.MainToolBar.AddCommand(cmd.ItemId, CategoryConst.DataToolBar, true);
 
-            cmd = form.BarCommands.AddButtonCommand("btnMoveDown", category, Translate.Fenvolin_Main_MovementOfGoodsForm_MoveDown, false);
+            cmd = form.BarCommands.AddButtonCommand("btnMoveDown", category, (string)(Translate)"Fenvolin_Main_MovementOfGoodsForm_MoveDown", false);
             cmd.SetToolTip(cmd.Caption, false);
             cmd.IconGlyph = CommonResources.Resources["MoveItemDown"];
             cmd.ActionExecute += new EventHandler<ActionExecuteEventArgs>(this.btnMoveDown_ItemClick);
@@ -201,8 +201,8 @@ namespace Zenvidex.Fenvolin.Main
             }
             // Field name and value are captured before Move, because the move changes the item's
             // order value.
-            string[] fieldsNames = new string[1] { specItem[PropertyRole.Order].Name };
-            object[] fieldsValues = new object[1] { specItem[PropertyRole.Order].AsLongInt };
+            string[] fieldsNames = new string[1] { specItem[PropertyRole.OrderNumber].Name };
+            object[] fieldsValues = new object[1] { specItem[PropertyRole.OrderNumber].AsLongInt };
             ((ISupportOrdering)specItem).Move(direction);
             BizObject[] foundItems = DataSource.QuickSearch(fieldsNames, fieldsValues, 1);
 

@@ -13,7 +13,7 @@ namespace Zenvidex.Fenvolin.Main
     [Caption("Fenvolin_Main_CalculatedSpecificationForm_CalculatedDocumentSpecificationItem")]
     [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "CalculatedDocumentSpecification")]
     [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "CalculatedDocumentSpecification32")]
-    [DetailFormParameter("ID", PropertyType.DTInt32)]
+    [DetailFormParameter("ID", PropertyType.Integer)]
     [DetailForm]
     [MasterForm(typeof(CalculatedSpecificationGridForm))]
     public class CalculatedSpecificationItemForm : PlugInForm

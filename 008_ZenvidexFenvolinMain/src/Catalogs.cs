@@ -15,7 +15,7 @@ namespace Zenvidex.Fenvolin.Main
     {
         public static long GetLinkTypeId(IExtensibleApplication app)
         {
-            IPlugInForm pif = ((IExtensibleForms) app).GetNewForm(typeof(LinkTypesForm).ToString());
+            IPlugInForm pif = ((IExtensibleForms) app).GetNewForm(typeof(LinkTypeForm).ToString());
             try
             {
                 pif.OpenForm(null);
@@ -23,7 +23,7 @@ namespace Zenvidex.Fenvolin.Main
                 {
                     var currItem = ((IPlugInDataForm) pif).CurrentItem;
                     if (currItem != null)
-                        return currItem[PropertyRole.Id].AsLongInt;
+                        return currItem[PropertyRole.ID].AsLongInt;
                 }
             }
             finally

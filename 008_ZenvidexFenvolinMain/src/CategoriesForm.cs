@@ -7,9 +7,9 @@ namespace Zenvidex.Fenvolin.Main
 {
     // 类别窗口父类。
     [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Category32")]
-    [ObjectPlugInForm(ObjectPlugInFormStyle.ViewOnly)]
+    [ObjectPlugInForm(ObjectPlugInFormStyle.NoArranged)]
     [MasterForm(typeof(Main.CategoriesGridForm))]
-    [ObjectType(SystemObjectTypes.Category)]
+    [ObjectType(SystemObjectTypes.Categories)]
     [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Category")]
     [Caption("Fenvolin_Main_CategoriesGridForm_Categories")]
     public class CategoriesForm : BaseForm.ObjectPlugInForm

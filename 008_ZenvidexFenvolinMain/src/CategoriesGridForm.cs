@@ -18,7 +18,7 @@ using Zenvidex.Fenvolin.Forms;
 
 namespace Zenvidex.Fenvolin.Main {
 	[Caption("Fenvolin_Main_CategoriesGridForm_Categories")]
-	[DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.Grid)]
+	[DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
 	public class CategoriesGridForm : DataViewForm {
 		/// <summary>
 		/// Starts true in both constructors and changes only in ProcessNotifyScroll.
@@ -38,7 +38,7 @@ namespace Zenvidex.Fenvolin.Main {
 
 			DataControl.Columns.Add(module.PropertyDefs[Constants.BizPropertyArranged]);
 
-			EditFormType = typeof(CategoriesEditForm);
+			EditFormType = typeof(CategoryEditForm);
 		}
 
 		protected override void ProcessNotifyScroll(PlugInFormEventArgs e) {

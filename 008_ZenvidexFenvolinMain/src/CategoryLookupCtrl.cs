@@ -12,7 +12,7 @@ using System.Windows.Forms;
 
 namespace Zenvidex.Fenvolin.Main
 {
-    [ObjectType(SystemObjectTypes.Category)]
+    [ObjectType(SystemObjectTypes.Categories)]
     public class CategoryLookupCtrl : LookupEditCtrl
     {
         #region  设计器支持成员
@@ -69,7 +69,7 @@ namespace Zenvidex.Fenvolin.Main
                 }
 				_objectTypeID = value;
                 LookupFormType = "";
-                LookupFormType = _objectTypeID > 0 ? typeof(TypeLookupForm).ToString() : typeof(CategoryLookupForm).ToString();
+                LookupFormType = _objectTypeID > 0 ? typeof(ObjectTypesForm).ToString() : typeof(CategoriesForm).ToString();
             }
         }
 

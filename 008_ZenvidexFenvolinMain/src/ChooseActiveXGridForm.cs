@@ -13,7 +13,7 @@ using Zenvidex.Fenvolin.Base;
 
 namespace Zenvidex.Fenvolin.Main
 {
-	[DataControlStyleAttribute(DataControlStyle.Grid, AllowedDataControlStyle.Grid)]
+	[DataControlStyleAttribute(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
 	[CaptionAttribute("Fenvolin_Main_ChooseActiveX_ChooseControl")]
 	[DisableCustomizeMacro]
 	[DisableCommand("7A17311E-6600-40de-A0D0-9ECC4DECB133")]

@@ -11,7 +11,7 @@ using Zenvidex.Fenvolin.Main;
 
 namespace Zenvidex.Fenvolin.Main
 {
-    [DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.Grid)]
+    [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     [Caption("Fenvolin_Main_ChooseViewer_ChooseViewer")]
     [DisableCommand("29B01311-C288-48ad-83A6-EDB25A3DFA3F")]
     [DisableCommand("7A17311E-6600-40de-A0D0-9ECC4DECB133")]

@@ -20,13 +20,13 @@ namespace Zenvidex.Fenvolin.Main
     /// Opened from NomenclatureBatchesGridForm and keyed by the batch ID passed as the "ID"
     /// parameter.
     /// </summary>
-    [ObjectPlugInForm(ObjectPlugInFormStyle.List)]
+    [ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
     [MasterForm(typeof(NomenclatureBatchesGridForm))]
     [DetailForm]
     [DetailFormParameter("ID", PropertyType.LongInt)]
     [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "NomenclatureBatch")]
     [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "NomenclatureBatch32")]
-    [ObjectType(SystemObjectTypes.NomenclatureBatch)]
+    [ObjectType(SystemObjectTypes.NomenclatureBatches)]
     [Caption("Fenvolin_Main_BaseRegistrationCardsGridForm_NomenclatureBatch")]
     public class NomenclatureBatchForm : ObjectPlugInForm
     {
@@ -45,13 +45,13 @@ namespace Zenvidex.Fenvolin.Main
     /// Keyed by "OwnerID", the same parameter that OwnedComponentCollectionsGridForm reads to load
     /// its rows.
     /// </summary>
-    [ObjectPlugInForm(ObjectPlugInFormStyle.List)]
+    [ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
     [MasterForm(typeof(OwnedComponentCollectionsGridForm))]
     [DetailForm]
     [DetailFormParameter("OwnerID", PropertyType.LongInt)]
     [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "ComponentCollections")]
     [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "ComponentCollections32")]
-    [ObjectType(SystemObjectTypes.CompositePartsCollection)]
+    [ObjectType(SystemObjectTypes.ComponentCollections)]
     [Caption("Fenvolin_Main_ComponentCollectionsForm_Collections")]
     public class OwnedComponentCollectionsForm : ObjectPlugInForm
     {

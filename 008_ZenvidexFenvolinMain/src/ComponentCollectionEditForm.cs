@@ -181,7 +181,7 @@ namespace Zenvidex.Fenvolin.Main
 			// txtNotation
 			// 
 			this.txtNotation.BackColor = System.Drawing.Color.Transparent;
-			this.txtNotation.EditMode = Zenvidex.Fenvolin.Base.EditMode.Edit;
+			this.txtNotation.EditMode = Zenvidex.Fenvolin.Base.EditMode.UnLocked;
 			this.txtNotation.ErrorText = "";
 			resources.ApplyResources(this.txtNotation, "txtNotation");
 			this.txtNotation.Name = "txtNotation";
@@ -204,7 +204,7 @@ namespace Zenvidex.Fenvolin.Main
 			// txtName
 			// 
 			this.txtName.BackColor = System.Drawing.Color.Transparent;
-			this.txtName.EditMode = Zenvidex.Fenvolin.Base.EditMode.Edit;
+			this.txtName.EditMode = Zenvidex.Fenvolin.Base.EditMode.UnLocked;
 			this.txtName.ErrorText = "";
 			resources.ApplyResources(this.txtName, "txtName");
 			this.txtName.Name = "txtName";
@@ -227,7 +227,7 @@ namespace Zenvidex.Fenvolin.Main
 			// txtComment
 			// 
 			this.txtComment.BackColor = System.Drawing.Color.Transparent;
-			this.txtComment.EditMode = Zenvidex.Fenvolin.Base.EditMode.Edit;
+			this.txtComment.EditMode = Zenvidex.Fenvolin.Base.EditMode.UnLocked;
 			this.txtComment.ErrorText = "";
 			resources.ApplyResources(this.txtComment, "txtComment");
 			this.txtComment.Name = "txtComment";
@@ -259,7 +259,7 @@ namespace Zenvidex.Fenvolin.Main
 			// txtLockDate
 			// 
 			this.txtLockDate.BackColor = System.Drawing.Color.Transparent;
-			this.txtLockDate.EditMode = Zenvidex.Fenvolin.Base.EditMode.Edit;
+			this.txtLockDate.EditMode = Zenvidex.Fenvolin.Base.EditMode.UnLocked;
 			this.txtLockDate.ErrorText = "";
 			resources.ApplyResources(this.txtLockDate, "txtLockDate");
 			this.txtLockDate.Name = "txtLockDate";
@@ -292,7 +292,7 @@ namespace Zenvidex.Fenvolin.Main
 			// lookupLocker
 			// 
 			this.lookupLocker.BackColor = System.Drawing.Color.Transparent;
-			this.lookupLocker.EditMode = Zenvidex.Fenvolin.Base.EditMode.Edit;
+			this.lookupLocker.EditMode = Zenvidex.Fenvolin.Base.EditMode.UnLocked;
 			this.lookupLocker.ErrorText = "";
 			resources.ApplyResources(this.lookupLocker, "lookupLocker");
 			this.lookupLocker.Name = "lookupLocker";
@@ -318,7 +318,7 @@ namespace Zenvidex.Fenvolin.Main
 			// lookupStatus
 			// 
 			this.lookupStatus.BackColor = System.Drawing.Color.Transparent;
-			this.lookupStatus.EditMode = Zenvidex.Fenvolin.Base.EditMode.Edit;
+			this.lookupStatus.EditMode = Zenvidex.Fenvolin.Base.EditMode.UnLocked;
 			this.lookupStatus.ErrorText = "";
 			resources.ApplyResources(this.lookupStatus, "lookupStatus");
 			this.lookupStatus.Name = "lookupStatus";
@@ -344,7 +344,7 @@ namespace Zenvidex.Fenvolin.Main
 			// lookupLinkType
 			// 
 			this.lookupLinkType.BackColor = System.Drawing.Color.Transparent;
-			this.lookupLinkType.EditMode = Zenvidex.Fenvolin.Base.EditMode.Edit;
+			this.lookupLinkType.EditMode = Zenvidex.Fenvolin.Base.EditMode.UnLocked;
 			this.lookupLinkType.ErrorText = "";
 			resources.ApplyResources(this.lookupLinkType, "lookupLinkType");
 			this.lookupLinkType.Name = "lookupLinkType";
@@ -370,7 +370,7 @@ namespace Zenvidex.Fenvolin.Main
 			// lookupNomenclature
 			// 
 			this.lookupNomenclature.BackColor = System.Drawing.Color.Transparent;
-			this.lookupNomenclature.EditMode = Zenvidex.Fenvolin.Base.EditMode.Edit;
+			this.lookupNomenclature.EditMode = Zenvidex.Fenvolin.Base.EditMode.UnLocked;
 			this.lookupNomenclature.ErrorText = "";
 			resources.ApplyResources(this.lookupNomenclature, "lookupNomenclature");
 			this.lookupNomenclature.Name = "lookupNomenclature";
@@ -427,7 +427,7 @@ namespace Zenvidex.Fenvolin.Main
 			// creatorLookupCtrl
 			// 
 			this.creatorLookupCtrl.BackColor = System.Drawing.Color.Transparent;
-			this.creatorLookupCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.Edit;
+			this.creatorLookupCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.UnLocked;
 			this.creatorLookupCtrl.ErrorText = "";
 			resources.ApplyResources(this.creatorLookupCtrl, "creatorLookupCtrl");
 			this.creatorLookupCtrl.Name = "creatorLookupCtrl";
@@ -452,7 +452,7 @@ namespace Zenvidex.Fenvolin.Main
 			// createDateTextEditCtrl
 			// 
 			this.createDateTextEditCtrl.BackColor = System.Drawing.Color.Transparent;
-			this.createDateTextEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.Edit;
+			this.createDateTextEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.UnLocked;
 			this.createDateTextEditCtrl.ErrorText = "";
 			resources.ApplyResources(this.createDateTextEditCtrl, "createDateTextEditCtrl");
 			this.createDateTextEditCtrl.Name = "createDateTextEditCtrl";

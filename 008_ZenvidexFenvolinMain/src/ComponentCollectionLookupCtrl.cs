@@ -13,7 +13,7 @@ namespace Zenvidex.Fenvolin.Main
 	/// <summary>
 	/// Summary description for ComponentCollectionLookupCtrl.
 	/// </summary>
-	[ObjectType(SystemObjectTypes.ComponentCollection)]
+	[ObjectType(SystemObjectTypes.ComponentCollections)]
 	public class ComponentCollectionLookupCtrl : LookupEditCtrl
 	{
 		/// <summary>
@@ -37,7 +37,7 @@ namespace Zenvidex.Fenvolin.Main
 		protected override void InitializeLookup()
 		{
 			base.InitializeLookup();
-			this.LookupFormType = typeof(ComponentCollectionsForm).ToString();
+			this.LookupFormType = typeof(OwnedComponentCollectionsForm).ToString();
 		}
 
 		public long NomenclatureID

@@ -18,8 +18,8 @@ using DevExpress.XtraEditors.Repository;
 
 namespace Zenvidex.Fenvolin.Main
 {
-    [DataControlStyle(DataControlStyle.MultiSelTreeGrid, AllowedDataControlStyle.MultiSelTreeGrid)]
-    [ObjectType(SystemObjectTypes.ComponentCollection)]
+    [DataControlStyle(DataControlStyle.TreeView, AllowedDataControlStyle.TreeView)]
+    [ObjectType(SystemObjectTypes.ComponentCollections)]
     [Caption("Fenvolin_Main_ComponentCollectionsForm_Collections")]
     public class ComponentCollectionsGridForm : ObjectDataViewForm
     {
@@ -42,7 +42,7 @@ namespace Zenvidex.Fenvolin.Main
         {
             base.InitializeColumns(module);
 			
-			EditFormType = typeof(ComponentCollectionsEditForm);
+			EditFormType = typeof(ComponentCollectionEditForm);
 
             // bc1 and bc2 never both exist: bc1 is made when the add-in system argument is absent,
             // and bc2 when it is present.
@@ -165,8 +165,8 @@ namespace Zenvidex.Fenvolin.Main
         {
             // Move the current item
             if (collection == null) return;
-            String[] props = new String[] { collection[PropertyRole.Code].Name };
-            Object[] items = new Object[] { collection[PropertyRole.Code].AsLongInt };
+            String[] props = new String[] { collection[PropertyRole.ID].Name };
+            Object[] items = new Object[] { collection[PropertyRole.ID].AsLongInt };
             ((ISupportOrdering)collection).Move(direction);
             BizObject[] newItems = DataSource.QuickSearch(props, items, 1);
             if (newItems.Length > 0)

@@ -129,7 +129,7 @@ namespace Zenvidex.Fenvolin.Main
             // numQuantity
             // 
             this.numQuantity.BackColor = System.Drawing.Color.Transparent;
-            this.numQuantity.EditMode = Zenvidex.Fenvolin.Base.EditMode.Table;
+            this.numQuantity.EditMode = Zenvidex.Fenvolin.Base.EditMode.UnLocked;
             this.numQuantity.ErrorText = "";
             this.numQuantity.Location = new System.Drawing.Point(344, 115);
             this.numQuantity.MinimumSize = new System.Drawing.Size(0, 22);
@@ -142,7 +142,7 @@ namespace Zenvidex.Fenvolin.Main
             // lookupMeasure
             // 
             this.lookupMeasure.BackColor = System.Drawing.Color.Transparent;
-            this.lookupMeasure.EditMode = Zenvidex.Fenvolin.Base.EditMode.Table;
+            this.lookupMeasure.EditMode = Zenvidex.Fenvolin.Base.EditMode.UnLocked;
             this.lookupMeasure.ErrorText = "";
             this.lookupMeasure.Location = new System.Drawing.Point(594, 115);
             this.lookupMeasure.MinimumSize = new System.Drawing.Size(0, 23);
@@ -158,7 +158,7 @@ namespace Zenvidex.Fenvolin.Main
             // lookupNomenclature
             // 
             this.lookupNomenclature.BackColor = System.Drawing.Color.Transparent;
-            this.lookupNomenclature.EditMode = Zenvidex.Fenvolin.Base.EditMode.Table;
+            this.lookupNomenclature.EditMode = Zenvidex.Fenvolin.Base.EditMode.UnLocked;
             this.lookupNomenclature.ErrorText = "";
             this.lookupNomenclature.Location = new System.Drawing.Point(326, 27);
             this.lookupNomenclature.MinimumSize = new System.Drawing.Size(0, 23);
@@ -174,7 +174,7 @@ namespace Zenvidex.Fenvolin.Main
             // lookupLinkType
             // 
             this.lookupLinkType.BackColor = System.Drawing.Color.Transparent;
-            this.lookupLinkType.EditMode = Zenvidex.Fenvolin.Base.EditMode.Table;
+            this.lookupLinkType.EditMode = Zenvidex.Fenvolin.Base.EditMode.UnLocked;
             this.lookupLinkType.ErrorText = "";
             this.lookupLinkType.Location = new System.Drawing.Point(2, 115);
             this.lookupLinkType.MinimumSize = new System.Drawing.Size(0, 23);
@@ -190,7 +190,7 @@ namespace Zenvidex.Fenvolin.Main
             // txtComment
             // 
             this.txtComment.BackColor = System.Drawing.Color.Transparent;
-            this.txtComment.EditMode = Zenvidex.Fenvolin.Base.EditMode.Table;
+            this.txtComment.EditMode = Zenvidex.Fenvolin.Base.EditMode.UnLocked;
             this.txtComment.ErrorText = "";
             this.txtComment.Location = new System.Drawing.Point(2, 200);
             this.txtComment.MinimumSize = new System.Drawing.Size(0, 22);
@@ -273,7 +273,7 @@ namespace Zenvidex.Fenvolin.Main
             // txtNumber
             // 
             this.txtNumber.BackColor = System.Drawing.Color.Transparent;
-            this.txtNumber.EditMode = Zenvidex.Fenvolin.Base.EditMode.Table;
+            this.txtNumber.EditMode = Zenvidex.Fenvolin.Base.EditMode.UnLocked;
             this.txtNumber.ErrorText = "";
             this.txtNumber.Location = new System.Drawing.Point(2, 27);
             this.txtNumber.MinimumSize = new System.Drawing.Size(0, 22);

@@ -67,8 +67,8 @@ namespace Zenvidex.Fenvolin.Main
             // The last argument, false, is passed when the command is created; every later state
             // change comes from the execute handler.
             var btn = BarCommands.AddButtonCommand(InheritanceID, BarCategories[CategoryConst.Edit], "ExplosionInheritance", false);
-            btn.PaintStyle = BarCommandPaintStyle.ImageAndCaption;
-            btn.ButtonStyle = ButtonCommandStyle.Button;
+            btn.PaintStyle = BarCommandPaintStyle.CaptionGlyph;
+            btn.ButtonStyle = ButtonCommandStyle.Default;
             btn.SetToolTip("Fenvolin_Main_FilesForm_ExplosionInheritance", true);
             btn.IconGlyph = (Image)CommonResources.Resources["ExplosionInheritance16x16"];
             btn.ActionExecute += InheritanceBtn_ActionExecute;

@@ -11,7 +11,7 @@ namespace Zenvidex.Fenvolin.Main
     [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "LinkedFile")]
     [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "LinkedFile32")]
     [DetailForm]
-    [DetailFormParameter("OwnerID", PropertyType.Int)]
+    [DetailFormParameter("OwnerID", PropertyType.Integer)]
     [MasterForm(typeof(ComponentLinkedFilesGridForm))]
     public class ComponentLinkedFilesForm : LinkedFilesForm
     {

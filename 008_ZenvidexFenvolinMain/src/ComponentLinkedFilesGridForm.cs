@@ -67,8 +67,8 @@ namespace Zenvidex.Fenvolin.Main
             // The command is placed in the Edit category and created unchecked, so the first load
             // asks for files without the toggle's extra rows.
             var btn = BarCommands.AddButtonCommand(InheritanceID, BarCategories[CategoryConst.Edit], "ExplosionInheritance", false);
-            btn.PaintStyle = BarCommandPaintStyle.ImageAndCaption;
-            btn.ButtonStyle = ButtonCommandStyle.Button;
+            btn.PaintStyle = BarCommandPaintStyle.CaptionGlyph;
+            btn.ButtonStyle = ButtonCommandStyle.Default;
             btn.SetToolTip("Fenvolin_Main_FilesForm_ExplosionInheritance", true);
             btn.IconGlyph = (Image)CommonResources.Resources["ExplosionInheritance16x16"];
             btn.ActionExecute += InheritanceBtn_ActionExecute;

@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 
 namespace Zenvidex.Fenvolin.Main
 {
-	[Data.ObjectType(Data.SystemObjectTypes.Component)]
+	[Data.ObjectType(Data.SystemObjectTypes.Components)]
 	public class ComponentLookupCtrl : Forms.LookupEditCtrl
 	{
 		private System.ComponentModel.IContainer components;

@@ -12,7 +12,7 @@ namespace Zenvidex.Fenvolin.Main
 {
     [
         CaptionAttribute("Vogbit_Main_ObjectParametersForm_Parameters"),
-        DetailFormParameter(nameof(OwnerParameter.OwnerID), PropertyType.ftLong),
+        DetailFormParameter(nameof(OwnerParameter.OwnerID), PropertyType.LongInt),
         IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Parameter"),
         LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Parameter32"),
         DetailForm,

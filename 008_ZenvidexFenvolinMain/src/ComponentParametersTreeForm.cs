@@ -48,7 +48,7 @@ namespace Zenvidex.Fenvolin.Main
             InheritanceBtn.PaintStyle = BarCommandPaintStyle.Caption;
             // The toggle style lets the button keep a checked state, which GetDataSource and
             // OwnerCaption read.
-            InheritanceBtn.ButtonStyle = ButtonCommandStyle.Toggle;
+            InheritanceBtn.ButtonStyle = ButtonCommandStyle.Check;
             InheritanceBtn.SetToolTip(ObjectHierarchyRes.InheritanceHint, true);
             InheritanceBtn.IconGlyph = (Image)CommonResources.Resources[Const.HierarchyIconGlyph];
             InheritanceBtn.ActionExecute += InheritanceBtn_ActionExecute;

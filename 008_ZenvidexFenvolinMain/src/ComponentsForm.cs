@@ -12,7 +12,7 @@ using Zenvidex.Fenvolin.Forms;
 namespace Zenvidex.Fenvolin.Main
 {
 	[Caption("Vogbit_Main_Components")]
-	[DetailFormParameter("CollectionID", PropertyType.BizObjectID)]
+	[DetailFormParameter("CollectionID", PropertyType.Identifier)]
 	[IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Component")]
 	[LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Component32")]
 	[DetailForm]

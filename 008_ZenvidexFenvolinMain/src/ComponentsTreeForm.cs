@@ -57,7 +57,7 @@ namespace Zenvidex.Fenvolin.Main
         {
             // Base columns are built first, and then the edit form type for this tree is assigned.
             base.InitializeColumns(module);
-            EditFormType = typeof(Frm材料零件单位关联);
+            EditFormType = typeof(ComponentEditForm);
         }
 
 
@@ -74,12 +74,12 @@ namespace Zenvidex.Fenvolin.Main
         {
             // Columns appear in the order they are added here; LinkPath and LinkTagCaption come
             // from DataSource rather than module definitions.
-            DataControl.Columns.Add(module.PropertyDefs["Amount"]).Caption = Translate.Fenvolin_Main_Amount;
+            DataControl.Columns.Add(module.PropertyDefs["Amount"]).Caption = (string)(Translate)"Fenvolin_Main_Amount";
             AddColumn(module.PropertyDefs["Memo"]);
-            DataControl.Columns.Add(module.PropertyDefs["Code"]).Caption = Translate.Fenvolin_Main_IDCode;
-            DataControl.Columns.Add(module.PropertyDefs["Title"]).Caption = Translate.Fenvolin_Main_Title;
+            DataControl.Columns.Add(module.PropertyDefs["Code"]).Caption = (string)(Translate)"Fenvolin_Main_IDCode";
+            DataControl.Columns.Add(module.PropertyDefs["Title"]).Caption = (string)(Translate)"Fenvolin_Main_Title";
             DataControl.Columns.Add(DataSource.PropertyDefs["LinkPath"]);
-            DataControl.Columns.Add(module.PropertyDefs["LinkTagID"]).Caption = Translate.Fenvolin_Main_RelatedEquipment;
+            DataControl.Columns.Add(module.PropertyDefs["LinkTagID"]).Caption = (string)(Translate)"Fenvolin_Main_RelatedEquipment";
             DataControl.Columns.Add(DataSource.PropertyDefs["LinkTagCaption"]);
         }
 
@@ -111,7 +111,7 @@ namespace Zenvidex.Fenvolin.Main
             {
                 // Renumbering overwrites every Number, so it proceeds only on OK; Cancel returns
                 // before the wait cursor is set, although the outer finally still resets it.
-                if (MessageBox.Show(Translate.Fenvolin_Main_HierarchicalChineseSerialCodeRecalculate, MessageBoxButtons.OKCancel,
+                if (MessageBox.Show((string)(Translate)"Fenvolin_Main_HierarchicalChineseSerialCodeRecalculate", MessageBoxButtons.OKCancel,
                                     MessageBoxIcon.Question) != DialogResult.OK)
                     return;
 
@@ -122,7 +122,7 @@ namespace Zenvidex.Fenvolin.Main
                 try
                 {
                     components.QuickMode = true;
-                    ExtensibleApplication.SetStatusText(Translate.Fenvolin_Main_Enumeration_ProgressReport);
+                    ExtensibleApplication.SetStatusText((string)(Translate)"Fenvolin_Main_Enumeration_ProgressReport");
                     // Maps each component ID to its computed number so that children can prefix
                     // their parent's number.
                     Dictionary<long, string> dic = new Dictionary<long, string>();
@@ -142,7 +142,7 @@ namespace Zenvidex.Fenvolin.Main
                             throw new NotSupportedException();
                         dic.Add(component.ID.AsLongInt, component.Number.AsString);
                     }
-                    ExtensibleApplication.SetStatusText(Translate.Fenvolin_Main_Enumeration_LogMessage2);
+                    ExtensibleApplication.SetStatusText((string)(Translate)"Fenvolin_Main_Enumeration_LogMessage2");
                     components.SaveAll();
                     DataSource.Refresh();
                 }
@@ -168,7 +168,7 @@ namespace Zenvidex.Fenvolin.Main
         {
             // Yes and No both cancel inheritance, passing true or false as the third argument;
             // Cancel or closing the box does nothing.
-            DialogResult result = MessageBox.Show(Translate.Fenvolin_Main_CancelInheritanceMessage,
+            DialogResult result = MessageBox.Show((string)(Translate)"Fenvolin_Main_CancelInheritanceMessage",
                                                   MessageBoxButtons.YesNoCancel, MessageBoxIcon.Asterisk);
             // Pumps pending messages so the closed message box is repainted away before the
             // possibly long operation starts.
@@ -298,25 +298,25 @@ namespace Zenvidex.Fenvolin.Main
             // Three dialogs are chained: nomenclature, then a material filtered by the chosen
             // LinkTagID, then components of that material. Cancelling any of them returns with
             // nothing created.
-            IPlugInForm f1 = ExtensibleForms.GetNewForm(typeof(FrmSelectNomenclature).ToString());
+            IPlugInForm f1 = ExtensibleForms.GetNewForm(typeof(NomenclatureForm).ToString());
             f1.OpenForm(null);
-            if (f1.ShowDialog() != PlugInFormShowResult.OK)
+            if (f1.ShowDialog() != PlugInFormShowResult.Ok)
                 return;
 
             long ltId = ((IPlugInDataForm)f1).CurrentItem[PropertyRole.ID].AsLongInt;
 
-            IPlugInForm f2 = ExtensibleForms.GetNewForm(typeof(FrmSelectMaterial).ToString());
+            IPlugInForm f2 = ExtensibleForms.GetNewForm(typeof(NomenclatureItemForm).ToString());
             f2.FormParams["LinkTagID"].AsLongInt = ltId;
             f2.OpenForm(f2.FormParams);
-            if (f2.ShowDialog() != PlugInFormShowResult.OK)
+            if (f2.ShowDialog() != PlugInFormShowResult.Ok)
                 return;
 
             long mtrID = ((IPlugInDataForm)f2).CurrentItem[PropertyRole.ID].AsLongInt;
 
-            IPlugInForm f3 = ExtensibleForms.GetNewForm(typeof(FrmSelectComponents).ToString());
+            IPlugInForm f3 = ExtensibleForms.GetNewForm(typeof(ComponentsForm).ToString());
             f3.FormParams["MaterialID"].AsLongInt = mtrID;
             f3.OpenForm(f3.FormParams);
-            if (f3.ShowDialog() != PlugInFormShowResult.OK)
+            if (f3.ShowDialog() != PlugInFormShowResult.Ok)
                 return;
 
             Application.DoEvents();
@@ -327,14 +327,14 @@ namespace Zenvidex.Fenvolin.Main
             {
                 try
                 {
-                    ProgressInfo progressInfo = new ProgressInfo(Translate.Fenvolin_Main_CreateNewProgressTitle, ProgressFormOptions.CanTerminate | ProgressFormOptions.ShowDetails);
+                    ProgressInfo progressInfo = new ProgressInfo((string)(Translate)"Fenvolin_Main_CreateNewProgressTitle", ProgressFormOptions.AllowCancellation | ProgressFormOptions.Log);
                     progressInfo.Theme = ExtensibleApplication.Theme;
                     try
                     {
                         ExtensibleApplication.SetWaitCursor(true);
                         BeginDataUpdate();
                         progressInfo.Theme = ExtensibleApplication.Theme;
-                        progressInfo.Text = Translate.Fenvolin_Main_CreateNewProgressTitle;
+                        progressInfo.Text = (string)(Translate)"Fenvolin_Main_CreateNewProgressTitle";
                         progressInfo.Open();
                         // Maps each source component ID to the ID of its saved copy, so copied
                         // children hang under copied parents. Example: with createWithParentID 7
@@ -346,7 +346,7 @@ namespace Zenvidex.Fenvolin.Main
                         {
                             // The percentage is computed before the item is created; for item
                             // index 1 of 4 it is 25.
-                            progressInfo.ReportProgress(string.Format(Translate.Fenvolin_Main_CreateNewProgressDetails, res[i].UniqueCaption, i + 1, res.Length), (int)(i / (float)res.Length * 100));
+                            progressInfo.ReportProgress(string.Format((string)(Translate)"Fenvolin_Main_CreateNewProgressDetails", res[i].UniqueCaption, i + 1, res.Length), (int)(i / (float)res.Length * 100));
                             components.QuickMode = true;
                             Component comp = (Component)components.AddNew(res[i][PropertyRole.ID].AsLongInt);
 
@@ -358,7 +358,7 @@ namespace Zenvidex.Fenvolin.Main
                             var nid = comp.ID.AsLongInt;
                             idDic.Add(res[i][PropertyRole.ID].AsLongInt, nid);
                         }
-                        progressInfo.ReportProgress(Translate.Fenvolin_Main_Enumeration_LogMessage2, 100, LogMessageIcon.None);
+                        progressInfo.ReportProgress((string)(Translate)"Fenvolin_Main_Enumeration_LogMessage2", 100, LogMessageIcon.None);
                     }
                     finally
                     {
@@ -410,9 +410,9 @@ namespace Zenvidex.Fenvolin.Main
             else
                 createWithParentID = CurrentItem[PropertyRole.ID].AsLongInt;
 
-            IPlugInForm f1 = ExtensibleForms.GetForm(typeof(FrmSelectLinkType).ToString(), true);
+            IPlugInForm f1 = ExtensibleForms.GetForm(typeof(LinkTypeForm).ToString(), true);
             f1.OpenForm(null);
-            if (f1.ShowDialog() != PlugInFormShowResult.OK)
+            if (f1.ShowDialog() != PlugInFormShowResult.Ok)
                 return;
 
             Application.DoEvents();
@@ -421,7 +421,7 @@ namespace Zenvidex.Fenvolin.Main
             Zenvidex.Fenvolin.Data.LinkType linkType = (Zenvidex.Fenvolin.Data.LinkType)((IPlugInDataForm)f1).CurrentItem;
             long linkTypeID = ((IPlugInDataForm)f1).CurrentItem[PropertyRole.ID].AsLongInt;
 
-            IPlugInForm f2 = ExtensibleForms.GetForm(typeof(FrmSelectNomenclature).ToString(), true);
+            IPlugInForm f2 = ExtensibleForms.GetForm(typeof(NomenclatureForm).ToString(), true);
 
             Zenvidex.Fenvolin.Base.IPlugInFormParams @params = null;
             // A starting folder is passed only when the link type's DefaultObjectTypeID is 8 and
@@ -433,7 +433,7 @@ namespace Zenvidex.Fenvolin.Main
             }
 
             f2.OpenForm(@params);
-            if (f2.ShowDialog() != Zenvidex.Fenvolin.Base.PlugInFormShowResult.OK)
+            if (f2.ShowDialog() != Zenvidex.Fenvolin.Base.PlugInFormShowResult.Ok)
                 return;
 
             Application.DoEvents();
@@ -445,13 +445,13 @@ namespace Zenvidex.Fenvolin.Main
                 try
                 {
                     ExtensibleApplication.SetWaitCursor(true);
-                    ProgressInfo progressInfo = new ProgressInfo(Translate.Fenvolin_Main_CreateNewProgressTitle, ProgressFormOptions.CanTerminate | ProgressFormOptions.ShowDetails);
+                    ProgressInfo progressInfo = new ProgressInfo((string)(Translate)"Fenvolin_Main_CreateNewProgressTitle", ProgressFormOptions.AllowCancellation | ProgressFormOptions.Log);
                     progressInfo.Theme = ExtensibleApplication.Theme;
                     try
                     {
                         BeginDataUpdate();
                         progressInfo.Theme = ExtensibleApplication.Theme;
-                        progressInfo.Text = Translate.Fenvolin_Main_CreateNewProgressTitle;
+                        progressInfo.Text = (string)(Translate)"Fenvolin_Main_CreateNewProgressTitle";
                         progressInfo.Open();
                         for (int i = 0; i < res.Length; i++)
                         {
@@ -465,10 +465,10 @@ namespace Zenvidex.Fenvolin.Main
                                 comp.ParentID.AsLongInt = createWithParentID;
                             // Only the progress text changes per item; no percentage is reported
                             // until the final 100.
-                            progressInfo.Text = string.Format(Translate.Fenvolin_Main_CreateNewProgressDetails, res[i].UniqueCaption, i + 1, res.Length);
+                            progressInfo.Text = string.Format((string)(Translate)"Fenvolin_Main_CreateNewProgressDetails", res[i].UniqueCaption, i + 1, res.Length);
                             comp.Save();
                         }
-                        progressInfo.ReportProgress(Translate.Fenvolin_Main_Enumeration_LogMessage2, 100, LogMessageIcon.None);
+                        progressInfo.ReportProgress((string)(Translate)"Fenvolin_Main_Enumeration_LogMessage2", 100, LogMessageIcon.None);
                     }
                     finally
                     {

@@ -14,7 +14,7 @@ using Zenvidex.Fenvolin.Forms;
 namespace Zenvidex.Fenvolin.Main
 {
 	[Caption("Fenvolin_Main_ConfigurationEmployeesForm_ConfigurationEmployees")]
-	[DataControlStyle(DataControlStyle.Details, AllowedDataControlStyle.Grid)]
+	[DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
 	public class ConfigurationEmployeesGridForm : DataViewForm
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]

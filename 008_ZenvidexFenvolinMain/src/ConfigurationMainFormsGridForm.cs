@@ -16,7 +16,7 @@ using SelectQuery = Zenvidex.Fenvolin.QB.SelectQuery;
 namespace Zenvidex.Fenvolin.Main
 {
 	[Caption("Fenvolin_Main_ConfigurationMainFormsGridForm_MainFormsOfTheConfiguration")]
-	[DataControlStyle(DataControlStyle.Details, AllowedDataControlStyle.Grid)]
+	[DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
 	public class ConfigurationMainFormsGridForm : DataViewForm
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -19,7 +19,7 @@ namespace Zenvidex.Fenvolin.Main
 	/// <summary>
 	/// GridForm of RibbonCommand
 	/// </summary>
-	[DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.Grid)]
+	[DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
 	[Caption("Fenvolin_Main_MainCommandsForm_MainFormRibbonCommands")]
 	public class ConfigurationRibbonCommandsGridForm : DataViewForm
 	{
@@ -40,7 +40,7 @@ namespace Zenvidex.Fenvolin.Main
 		{
 			base.InitializeColumns(module);
 			// Rows opened for editing from this grid are shown in RibbonCommandDetailForm.
-			EditFormType = typeof(RibbonCommandDetailForm);
+			EditFormType = typeof(ConfigurationRibbonCommandEditForm);
 			// The explicit cast requires GetDataSource to have produced a
 			// RibbonCommandConfigurations list; another list type throws InvalidCastException
 			// here.
@@ -127,8 +127,8 @@ namespace Zenvidex.Fenvolin.Main
 			}
 			// The key name and value are captured before the move so the same row can be found
 			// again afterwards instead of relying on its former grid position.
-			string[] proplist = new string[1] { item[PropertyRole.PrimaryKey].Name };
-			object[] valueList = new object[1] { item[PropertyRole.PrimaryKey].AsLongInt };
+			string[] proplist = new string[1] { item[PropertyRole.ID].Name };
+			object[] valueList = new object[1] { item[PropertyRole.ID].AsLongInt };
 			item.Move(direction);
 			// Searches for at most one row with that key; if none is found, the current row is
 			// left unchanged.

@@ -19,7 +19,7 @@ using MessageBox = Zenvidex.Fenvolin.Forms.MessageBox;
 namespace Zenvidex.Fenvolin.Main
 {
 	[Caption("Fenvolin_Main_MainTabGroupsForm_MainTabGroups")]
-	[DataControlStyle(DataControlStyle.List, AllowedDataControlStyle.List)]
+	[DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
 	public class ConfigurationRibbonTabGroupsGridForm : DataViewForm
 	{
 		public ConfigurationRibbonTabGroupsGridForm(IExtensibleApplication app) : base(app)
@@ -94,7 +94,7 @@ namespace Zenvidex.Fenvolin.Main
 			if (DataSource == null) return;
 			
 			// Modal picker; a Cancel result ends the method before any row is created.
-			IPlugInForm masterForm = ExtensibleApplication.GetForm(typeof(RibbonTabGroupsForm).ToString(), true);
+			IPlugInForm masterForm = ((IExtensibleForms)ExtensibleApplication).GetForm(typeof(RibbonTabGroupsForm).ToString(), true);
 			PlugInFormParams masterFormParams = new PlugInFormParams();
 			masterFormParams["MainTabID"].AsLongInt = _mainTabId;
 			masterForm.OpenForm(masterFormParams);
@@ -187,8 +187,8 @@ namespace Zenvidex.Fenvolin.Main
 			if (bizObject == null) 
 				return;
 
-			string[] searchFields = new string[] { bizObject[PropertyRole.PrimaryKey].Name };
-			object[] searchValues = new object[] { bizObject[PropertyRole.PrimaryKey].AsLongInt };
+			string[] searchFields = new string[] { bizObject[PropertyRole.ID].Name };
+			object[] searchValues = new object[] { bizObject[PropertyRole.ID].AsLongInt };
 			
 			((ISupportOrdering)bizObject).Move(direction);
 

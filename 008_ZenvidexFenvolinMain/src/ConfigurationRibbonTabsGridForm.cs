@@ -17,7 +17,7 @@ using MessageBox = Zenvidex.Fenvolin.Forms.MessageBox;
 namespace Zenvidex.Fenvolin.Main
 {
 	[Caption("Fenvolin_Main_MainPagesGridForm_MainFormRibbonTabs")]
-	[DataControlStyle(DataControlStyle.List, AllowedDataControlStyle.List)]
+	[DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
 	public class ConfigurationRibbonTabsGridForm : DataViewForm
 	{
 		public ConfigurationRibbonTabsGridForm(IExtensibleApplication app) : base(app)
@@ -62,7 +62,7 @@ namespace Zenvidex.Fenvolin.Main
 			
 			// Unlike the tab-group grid, the tab picker is opened with no parameters, so no filter
 			// value is passed to it.
-			IPlugInForm masterForm = ExtensibleApplication.GetForm(typeof(RibbonTabsForm).ToString(), true);
+			IPlugInForm masterForm = ((IExtensibleForms)ExtensibleApplication).GetForm(typeof(RibbonTabsForm).ToString(), true);
 			masterForm.OpenForm(null);
 			if (masterForm.ShowDialog() == PlugInFormShowResult.Cancel)
 				return;
@@ -153,8 +153,8 @@ namespace Zenvidex.Fenvolin.Main
 			if (collection == null) 
 				return;
 
-			string[] searchFields = new string[] { collection[PropertyRole.PrimaryKey].Name };
-			object[] searchValues = new object[] { collection[PropertyRole.PrimaryKey].AsLongInt };
+			string[] searchFields = new string[] { collection[PropertyRole.ID].Name };
+			object[] searchValues = new object[] { collection[PropertyRole.ID].AsLongInt };
 			
 			((ISupportOrdering)collection).Move(direction);
 

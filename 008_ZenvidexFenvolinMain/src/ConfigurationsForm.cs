@@ -18,9 +18,9 @@ namespace Zenvidex.Fenvolin.Main
     [Caption("Fenvolin_Main_ConfigurationsGridForm_Configurations")]
     [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Configuration32")]
     [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Configuration")]
-    [ObjectPlugInForm(ObjectPlugInFormStyle.MultiForm)]
+    [ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
     [MasterForm(typeof(ConfigurationsGridForm))]
-    [ObjectType(SystemObjectTypes.Configuration)]
+    [ObjectType(SystemObjectTypes.Configurations)]
     public class ConfigurationsForm: ObjectPlugInForm
     {
         /// <summary>
@@ -96,7 +96,7 @@ namespace Zenvidex.Fenvolin.Main
             // apart from the shared ones.
             detailForm.BeginGroup = true;
 
-            IPlugInDetailForm mainFormsDetailForm = AddDetailForm(typeof(ConfigurationMainFormsTreeForm).ToString(), null, ConfigurationMainFormsFormId);
+            IPlugInDetailForm mainFormsDetailForm = AddDetailForm(typeof(ConfigurationMainFormsForm).ToString(), null, ConfigurationMainFormsFormId);
             mainFormsDetailForm.Mappings.Clear();
             mainFormsDetailForm.Mappings.Add("ID", "ConfigurationID");
 

@@ -9,7 +9,7 @@ using Zenvidex.Fenvolin.Data;
 
 namespace Zenvidex.Fenvolin.Main
 {
-    [DataControlStyle(DataControlStyle.ListView, AllowedDataControlStyle.ListView)]
+    [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     [Caption("Fenvolin_Main_ConfigurationsGridForm_Configurations")]
     public class ConfigurationsGridForm : ObjectDataViewForm
     {

@@ -12,7 +12,7 @@ using Zenvidex.Fenvolin.Forms;
 
 namespace Zenvidex.Fenvolin.Main
 {
-  [DataControlStyle(DataControlStyle.Band, AllowedDataControlStyle.Band)]
+  [DataControlStyle(DataControlStyle.BandedGridView, AllowedDataControlStyle.BandedGridView)]
   [Caption("Vogbit_Main_ConsumedResourcesForm_ConsumedResourcesCaption")]
   public class ConsumedResourcesGridForm : DataViewForm
   {

@@ -15,7 +15,7 @@ namespace Zenvidex.Fenvolin.Main
 	[IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "ConsumerAccountingSpecification")]
 	[Caption("Fenvolin_Main_LangId_ConsumerAccountingSpecification")]
 	[MasterForm(typeof(ConsumerAccountingSpecificationGridForm))]
-	[DetailFormParameter("AccDocID", PropertyType.ptInt64)]
+	[DetailFormParameter("AccDocID", PropertyType.LongInt)]
 	[LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "ConsumerAccountingSpecification32")]
 	public class ConsumerAccountingSpecificationForm : PlugInForm
 {

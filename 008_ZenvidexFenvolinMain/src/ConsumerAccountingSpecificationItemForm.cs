@@ -16,7 +16,7 @@ namespace Zenvidex.Fenvolin.Main
 	[Caption("Fenvolin_Main_LangId_ConsumerAccountingSpecificationItem")]
 	[MasterForm(typeof(ConsumerAccountingSpecificationGridForm))]
 	[LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "ConsumerAccountingSpecification32")]
-	[DetailFormParameter("ID", PropertyType.ptInt64)]
+	[DetailFormParameter("ID", PropertyType.LongInt)]
 	public class ConsumerAccountingSpecificationItemForm : PlugInForm
 {
 		

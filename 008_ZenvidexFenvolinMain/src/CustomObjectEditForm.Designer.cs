@@ -63,7 +63,7 @@ namespace Zenvidex.Fenvolin.Main
 			// notationTextEditCtrl
 			// 
 			this.notationTextEditCtrl.BackColor = System.Drawing.Color.Transparent;
-			this.notationTextEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.Default;
+			this.notationTextEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.Undefined;
 			this.notationTextEditCtrl.ErrorText = "";
 			this.notationTextEditCtrl.Location = new System.Drawing.Point(5, 30);
 			this.notationTextEditCtrl.MinimumSize = new System.Drawing.Size(0, 22);
@@ -89,7 +89,7 @@ namespace Zenvidex.Fenvolin.Main
 			// nameMemoEditCtrl
 			// 
 			this.nameMemoEditCtrl.BackColor = System.Drawing.Color.Transparent;
-			this.nameMemoEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.Default;
+			this.nameMemoEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.Undefined;
 			this.nameMemoEditCtrl.ErrorText = "";
 			this.nameMemoEditCtrl.Location = new System.Drawing.Point(5, 134);
 			this.nameMemoEditCtrl.MinimumSize = new System.Drawing.Size(0, 22);
@@ -113,7 +113,7 @@ namespace Zenvidex.Fenvolin.Main
 			// commentMemoEditCtrl
 			// 
 			this.commentMemoEditCtrl.BackColor = System.Drawing.Color.Transparent;
-			this.commentMemoEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.Default;
+			this.commentMemoEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.Undefined;
 			this.commentMemoEditCtrl.ErrorText = "";
 			this.commentMemoEditCtrl.Location = new System.Drawing.Point(2, 414);
 			this.commentMemoEditCtrl.MinimumSize = new System.Drawing.Size(0, 22);

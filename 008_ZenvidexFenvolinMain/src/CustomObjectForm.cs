@@ -21,8 +21,8 @@ using Zenvidex.Fenvolin.Main;
 
 namespace Zenvidex.Fenvolin.Main
 {
-    [ObjectPlugInForm(ObjectPlugInFormStyle.DataView | ObjectPlugInFormStyle.Multi)]
-    [Caption(Translate.Key.Fenvolin_Main_Plugin_CustomObject)]
+    [ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
+    [Caption("Fenvolin_Main_Plugin_CustomObject")]
     [DetailForm]
     [DetailFormParameter("ID", PropertyType.LongInt)]
     public class CustomObjectForm : CustomObjectsForm
@@ -68,7 +68,7 @@ namespace Zenvidex.Fenvolin.Main
 
         public override void NotifyPlugInForm(object sender, PlugInFormEventArgs e)
         {
-            if (e.Event == PlugInFormEventType.DataUpdated)
+            if (e.Event == PlugInFormEventType.Apply)
             {               
                 // Depends on InitDetailForms having run, since that is the only place
                 // _detailEditForm is assigned.

@@ -18,7 +18,7 @@ namespace Zenvidex.Fenvolin.Main
     /// <summary>
     /// Form for edit the custom object types list.
     /// </summary>
-    [Caption(Translate.Key.Fenvolin_Main_CustomObjectTypesForm_CustomObjectTypes)]
+    [Caption("Fenvolin_Main_CustomObjectTypesForm_CustomObjectTypes")]
     [MasterForm(typeof (CustomObjectTypesGridForm))]
     public class CustomObjectTypesForm : PlugInForm
     {
@@ -36,8 +36,8 @@ namespace Zenvidex.Fenvolin.Main
     /// <summary>
     /// Form for edit the custom object types list.
     /// </summary>
-    [Caption(Translate.Key.Fenvolin_Main_CustomObjectTypesForm_CustomObjectTypes)]
-    [DataControlStyle(DataControlStyle.DbGridStyle, AllowedDataControlStyle.Grid | AllowedDataControlStyle.DbGrid)]
+    [Caption("Fenvolin_Main_CustomObjectTypesForm_CustomObjectTypes")]
+    [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView | AllowedDataControlStyle.GridView)]
     public class CustomObjectTypesGridForm : DataViewForm
     {
         public CustomObjectTypesGridForm(IExtensibleApplication app)

@@ -16,9 +16,9 @@ namespace Zenvidex.Fenvolin.Main
     [DetailForm()]
     [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "AccountingDocument")]
     [MasterForm(typeof(DependentAccountingDocumentsGridForm))]
-    [ObjectPlugInForm(ObjectPlugInFormStyle.ActOnCurrentObject)]
+    [ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
     [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "AccountingDocument32")]
-    [DetailFormParameter("OwnerID", PropertyType.ptInt64)]
+    [DetailFormParameter("OwnerID", PropertyType.LongInt)]
     public class DependentAccountingDocumentsForm : PlugInForm
 {
        

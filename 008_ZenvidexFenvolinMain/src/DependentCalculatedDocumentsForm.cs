@@ -14,11 +14,11 @@ namespace Zenvidex.Fenvolin.Main
   [Caption("Vogbit_Main_DependentCalculatedDocumentsForm_DependenTCalculatedDocuments")]
   [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "CalculatedDocument")]
   [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "CalculatedDocument32")]
-  [ObjectType(SystemObjectTypes.CalculatedDocument)]
+  [ObjectType(SystemObjectTypes.CalculatedDocuments)]
   [DetailForm]
-  [DetailFormParameter("OwnerID", PropertyType.Int32)]
+  [DetailFormParameter("OwnerID", PropertyType.Integer)]
   [MasterForm(typeof(DependentCalculatedDocumentsGridForm))]
-  [ObjectPlugInForm(ObjectPlugInFormStyle.BaseLayout)]
+  [ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
   public class DependentCalculatedDocumentsForm : ObjectPlugInForm
   {
     public DependentCalculatedDocumentsForm(IExtensibleApplication app):

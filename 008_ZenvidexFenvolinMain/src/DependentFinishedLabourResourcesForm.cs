@@ -10,13 +10,13 @@ using Zenvidex.Fenvolin.Forms;
 namespace Zenvidex.Fenvolin.Main;
 
 
-[ObjectType(SystemObjectTypes.FinishedLabourResource)]
+[ObjectType(SystemObjectTypes.FinishedLabourResources)]
 [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "FinishedLabourResource32")]
 [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "FinishedLabourResource")]
 [MasterForm(typeof(DependentFinishedLabourResourcesGridForm))]
-[DetailFormParameter("PlannedLabourResourceID", PropertyType.Int)]
-[DetailFormParameter("ObjectID", PropertyType.Int)]
-[ObjectPlugInForm(ObjectPlugInFormStyle.Default)]
+[DetailFormParameter("PlannedLabourResourceID", PropertyType.Integer)]
+[DetailFormParameter("ObjectID", PropertyType.Integer)]
+[ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
 [DetailForm]
 [Caption("Fenvolin_Main_DependentFinishedLabourResourceForm_DependentFinishedLabourResources")]
 public class DependentFinishedLabourResourcesForm : ObjectPlugInForm

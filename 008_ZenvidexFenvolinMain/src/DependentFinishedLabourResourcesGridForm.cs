@@ -34,12 +34,12 @@ public class DependentFinishedLabourResourcesGridForm : BaseLabourResourcesGridF
         if (FormParams.NotAssigned("Object"))
             return;
         var depFinLabResrcs = (DependentFinishedLabourResources)DataSource;
-        var atForm = ExtensibleForms.GetNewForm(typeof(MainFinishedLabourResourcesForm).ToString());
+        var atForm = ExtensibleForms.GetNewForm(typeof(FinishedLabourResourcesForm).ToString());
         var plugInformParams = (IPlugInFormParams)new PlugInFormParams();
         plugInformParams["Object"].AsLongInt = FormParams["Object"].AsLongInt;
         atForm.OpenForm(plugInformParams);
         // Closing the picker without OK adds nothing.
-        if (atForm.ShowDialog() != PlugInFormShowResult.OK)
+        if (atForm.ShowDialog() != PlugInFormShowResult.Ok)
             return;
         BizObject[] selItems = ((IPlugInDataForm)atForm).SelectedItems;
         if (selItems.Length == 0)

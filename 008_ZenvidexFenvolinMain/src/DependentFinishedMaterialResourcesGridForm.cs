@@ -56,7 +56,7 @@ namespace Zenvidex.Fenvolin.Main
             formParams[@"TaskID"].AsLongInt = this.FormParams[@"TaskID"].AsLongInt;
             viewer.OpenForm(formParams);
             // Покажем форму ввода/редактирования и проверим ее результат
-            if ((viewer.ShowDialog() != PlugInFormShowResult.OK))
+            if ((viewer.ShowDialog() != PlugInFormShowResult.Ok))
             {
                 // результат отрицательный, выходим
                 return;

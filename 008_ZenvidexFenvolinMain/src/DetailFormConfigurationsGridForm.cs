@@ -11,7 +11,7 @@ using System.Windows.Forms;
 
 namespace Zenvidex.Fenvolin.Main
 {
-    [DataControlStyle(DataControlStyle.ListView, AllowedDataControlStyle.ListView)]
+    [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     [Caption("Fenvolin_Main_ConfigurationsGridForm_Configurations")]
     public class DetailFormConfigurationsGridForm : DataViewForm
     {
@@ -59,7 +59,7 @@ namespace Zenvidex.Fenvolin.Main
             {
                 return;
             }
-            IPlugInForm form = base.ExtensibleApplication.GetForm(typeof(ConfigurationMainFormsTreeForm).ToString(), true);
+            IPlugInForm form = ((IExtensibleForms)base.ExtensibleApplication).GetForm(typeof(ConfigurationMainFormsForm).ToString(), true);
             form.OpenForm(null);
             if (form.ShowDialog() == PlugInFormShowResult.Cancel)
             {

@@ -8,7 +8,7 @@ using Zenvidex.Fenvolin.Data;
 
 namespace Zenvidex.Fenvolin.Main
 {
-    [DataControlStyle(DataControlStyle.ListView, AllowedDataControlStyle.ListView)]
+    [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     [Caption("Fenvolin_Main_DetailFormParamsGridForm_FormParams")]
     public class DetailFormParamsGridForm : DataViewForm
     {

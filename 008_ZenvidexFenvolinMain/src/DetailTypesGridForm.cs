@@ -9,7 +9,7 @@ using Zenvidex.Fenvolin.Forms;
 namespace Zenvidex.Fenvolin.Main
 {
     [Caption("Fenvolin_Main_ObjectTypePermissionsForm_ObjectTypePermissions")]
-    [DataControlStyle(DataControlStyle.VerticalGrid, AllowedDataControlStyle.VerticalGrid)]
+    [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     public class DetailTypesGridForm : DataViewForm
     {
         /// <summary>

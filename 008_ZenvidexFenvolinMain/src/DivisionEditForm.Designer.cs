@@ -63,7 +63,7 @@ namespace Zenvidex.Fenvolin.Main
             // 
             resources.ApplyResources(this.notationTextEditCtrl, "notationTextEditCtrl");
             this.notationTextEditCtrl.BackColor = System.Drawing.Color.Transparent;
-            this.notationTextEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.EditInsertBrowse;
+            this.notationTextEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.UnLocked;
             this.notationTextEditCtrl.ErrorText = "";
             this.notationTextEditCtrl.Name = "notationTextEditCtrl";
             this.notationTextEditCtrl.ReadOnly = false;
@@ -85,7 +85,7 @@ namespace Zenvidex.Fenvolin.Main
             // nameMemoEditCtrl
             // 
             this.nameMemoEditCtrl.BackColor = System.Drawing.Color.Transparent;
-            this.nameMemoEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.EditInsertBrowse;
+            this.nameMemoEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.UnLocked;
             this.nameMemoEditCtrl.ErrorText = "";
             resources.ApplyResources(this.nameMemoEditCtrl, "nameMemoEditCtrl");
             this.nameMemoEditCtrl.Name = "nameMemoEditCtrl";
@@ -105,7 +105,7 @@ namespace Zenvidex.Fenvolin.Main
             // memoComment
             // 
             this.memoComment.BackColor = System.Drawing.Color.Transparent;
-            this.memoComment.EditMode = Zenvidex.Fenvolin.Base.EditMode.EditInsertBrowse;
+            this.memoComment.EditMode = Zenvidex.Fenvolin.Base.EditMode.UnLocked;
             this.memoComment.ErrorText = "";
             resources.ApplyResources(this.memoComment, "memoComment");
             this.memoComment.Name = "memoComment";

@@ -10,9 +10,9 @@ using System.Data;
 
 namespace Zenvidex.Fenvolin.Main
 {
-    [Caption(Translate.Key.Fenvolin_Main_Security_Division),
-     Fenvolin.Data.ObjectType(SystemObjectTypes.Division),
-     ObjectPlugInForm(ObjectPlugInFormStyle.DataView | ObjectPlugInFormStyle.Multi),
+    [Caption("Fenvolin_Main_Security_Division"),
+     Fenvolin.Data.ObjectType(SystemObjectTypes.Divisions),
+     ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged),
      DetailForm, DetailFormParameter("ID", PropertyType.LongInt),
      IconResourceAttribute("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Division"),
      LargeIconResourceAttribute("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Division32"),

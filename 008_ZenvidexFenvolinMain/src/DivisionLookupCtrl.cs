@@ -10,7 +10,7 @@ using System.Windows.Forms;
 
 namespace Zenvidex.Fenvolin.Main
 {
-    [ObjectType(SystemObjectTypes.Division)]
+    [ObjectType(SystemObjectTypes.Divisions)]
     public class DivisionLookupCtrl : LookupEditCtrl
     {
         public DivisionLookupCtrl()
@@ -21,7 +21,7 @@ namespace Zenvidex.Fenvolin.Main
         {
             base.InitializeLookup();
 
-            LookupFormType = typeof(DivisionLookupForm).ToString();
+            LookupFormType = typeof(DivisionsForm).ToString();
         }
 
         public override string DisplayText

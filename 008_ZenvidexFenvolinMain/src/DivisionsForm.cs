@@ -19,8 +19,8 @@ namespace Zenvidex.Fenvolin.Main
     [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Division32")]
     [MainForm]
     [MasterForm(typeof(DivisionGridForm))]
-    [ObjectPlugInForm(ObjectPlugInFormStyle.ObjectListMasterDetail)]
-    [ObjectType(SystemObjectTypes.Division)]
+    [ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
+    [ObjectType(SystemObjectTypes.Divisions)]
     public class DivisionsForm : ObjectPlugInForm
     {
         #region конструктор

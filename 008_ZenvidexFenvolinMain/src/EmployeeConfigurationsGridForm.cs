@@ -13,7 +13,7 @@ using System.Runtime.CompilerServices;
 namespace Zenvidex.Fenvolin.Main
 {
 	[Caption("Fenvolin_Main_EmployeeConfigurationsForm_EmployeeConfigurations")]
-	[DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.Grid)]
+	[DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
 	public class EmployeeConfigurationsGridForm : DataViewForm
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -13,7 +13,7 @@ namespace Zenvidex.Fenvolin.Main
     [DisableCommand("386500BF-985B-449a-BC41-71533293B22D")]
     [DisableCommand("D6EE37BA-3E5B-4e88-9471-D0D76887198E")]
     [DisableCommand("3DB33655-366D-45f7-8D8E-F4D9194C032C")]
-    [DataControlStyle(DataControlStyle.ListView, AllowedDataControlStyle.ListView)]
+    [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     [Caption("Fenvolin_Main_ConfigurationsGridForm_Configurations")]
     public class EmployeeConfigurationsTreeForm: DataViewForm
     {

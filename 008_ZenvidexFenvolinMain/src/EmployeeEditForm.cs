@@ -216,7 +216,7 @@ namespace Zenvidex.Fenvolin.Main
             //
             resources.ApplyResources(txtName, "txtName");
             txtName.BackColor = System.Drawing.Color.Transparent;
-            txtName.EditMode = EditMode.Normal;
+            txtName.EditMode = EditMode.UnLocked;
             txtName.ErrorText = "";
             txtName.Name = "txtName";
             txtName.ReadOnly = false;
@@ -238,7 +238,7 @@ namespace Zenvidex.Fenvolin.Main
             //
             resources.ApplyResources(txtNotation, "txtNotation");
             txtNotation.BackColor = System.Drawing.Color.Transparent;
-            txtNotation.EditMode = EditMode.Normal;
+            txtNotation.EditMode = EditMode.UnLocked;
             txtNotation.ErrorText = "";
             txtNotation.Name = "txtNotation";
             txtNotation.ReadOnly = false;
@@ -260,7 +260,7 @@ namespace Zenvidex.Fenvolin.Main
             //
             resources.ApplyResources(txtFirstName, "txtFirstName");
             txtFirstName.BackColor = System.Drawing.Color.Transparent;
-            txtFirstName.EditMode = EditMode.Normal;
+            txtFirstName.EditMode = EditMode.UnLocked;
             txtFirstName.ErrorText = "";
             txtFirstName.Name = "txtFirstName";
             txtFirstName.ReadOnly = false;
@@ -270,7 +270,7 @@ namespace Zenvidex.Fenvolin.Main
             //
             resources.ApplyResources(txtMiddleName, "txtMiddleName");
             txtMiddleName.BackColor = System.Drawing.Color.Transparent;
-            txtMiddleName.EditMode = EditMode.Normal;
+            txtMiddleName.EditMode = EditMode.UnLocked;
             txtMiddleName.ErrorText = "";
             txtMiddleName.Name = "txtMiddleName";
             txtMiddleName.ReadOnly = false;
@@ -305,7 +305,7 @@ namespace Zenvidex.Fenvolin.Main
             //
             resources.ApplyResources(txtLastName, "txtLastName");
             txtLastName.BackColor = System.Drawing.Color.Transparent;
-            txtLastName.EditMode = EditMode.Normal;
+            txtLastName.EditMode = EditMode.UnLocked;
             txtLastName.ErrorText = "";
             txtLastName.Name = "txtLastName";
             txtLastName.ReadOnly = false;
@@ -327,7 +327,7 @@ namespace Zenvidex.Fenvolin.Main
             //
             resources.ApplyResources(txtLoginName, "txtLoginName");
             txtLoginName.BackColor = System.Drawing.Color.Transparent;
-            txtLoginName.EditMode = EditMode.Normal;
+            txtLoginName.EditMode = EditMode.UnLocked;
             txtLoginName.ErrorText = "";
             txtLoginName.Name = "txtLoginName";
             txtLoginName.ReadOnly = false;
@@ -398,7 +398,7 @@ namespace Zenvidex.Fenvolin.Main
             //
             resources.ApplyResources(chkAllowLogin, "chkAllowLogin");
             chkAllowLogin.BackColor = System.Drawing.Color.Transparent;
-            chkAllowLogin.EditMode = EditMode.Normal;
+            chkAllowLogin.EditMode = EditMode.UnLocked;
             chkAllowLogin.ErrorText = "";
             chkAllowLogin.Name = "chkAllowLogin";
             chkAllowLogin.ReadOnly = false;
@@ -420,7 +420,7 @@ namespace Zenvidex.Fenvolin.Main
             //
             resources.ApplyResources(chkAdministrator, "chkAdministrator");
             chkAdministrator.BackColor = System.Drawing.Color.Transparent;
-            chkAdministrator.EditMode = EditMode.Normal;
+            chkAdministrator.EditMode = EditMode.UnLocked;
             chkAdministrator.ErrorText = "";
             chkAdministrator.Name = "chkAdministrator";
             chkAdministrator.ReadOnly = false;
@@ -444,7 +444,7 @@ namespace Zenvidex.Fenvolin.Main
             //
             resources.ApplyResources(chkSystem, "chkSystem");
             chkSystem.BackColor = System.Drawing.Color.Transparent;
-            chkSystem.EditMode = EditMode.Normal;
+            chkSystem.EditMode = EditMode.UnLocked;
             chkSystem.ErrorText = "";
             chkSystem.Name = "chkSystem";
             chkSystem.ReadOnly = false;
@@ -467,7 +467,7 @@ namespace Zenvidex.Fenvolin.Main
             // txtComment
             //
             txtComment.BackColor = System.Drawing.Color.Transparent;
-            txtComment.EditMode = EditMode.Normal;
+            txtComment.EditMode = EditMode.UnLocked;
             txtComment.ErrorText = "";
             resources.ApplyResources(txtComment, "txtComment");
             txtComment.Name = "txtComment";
@@ -486,7 +486,7 @@ namespace Zenvidex.Fenvolin.Main
             // chkSecurityAdministrator
             //
             chkSecurityAdministrator.BackColor = System.Drawing.Color.Transparent;
-            chkSecurityAdministrator.EditMode = EditMode.Normal;
+            chkSecurityAdministrator.EditMode = EditMode.UnLocked;
             chkSecurityAdministrator.ErrorText = "";
             resources.ApplyResources(chkSecurityAdministrator, "chkSecurityAdministrator");
             chkSecurityAdministrator.Name = "chkSecurityAdministrator";
@@ -508,7 +508,7 @@ namespace Zenvidex.Fenvolin.Main
             // chkIsActive
             //
             chkIsActive.BackColor = System.Drawing.Color.Transparent;
-            chkIsActive.EditMode = EditMode.Normal;
+            chkIsActive.EditMode = EditMode.UnLocked;
             chkIsActive.ErrorText = "";
             resources.ApplyResources(chkIsActive, "chkIsActive");
             chkIsActive.Name = "chkIsActive";

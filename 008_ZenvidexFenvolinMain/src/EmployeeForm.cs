@@ -9,13 +9,13 @@ using Zenvidex.Fenvolin.Forms;
 namespace Zenvidex.Fenvolin.Main
 {
     [Caption("Fenvolin_Main_EmployeesForm_Employee")]
-    [DetailFormParameter("ID", PropertyType.us_LONGINT)]
+    [DetailFormParameter("ID", PropertyType.LongInt)]
     [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Employee")]
     [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Employee32")]
     [DetailForm()]
     [MasterForm(typeof(EmployeesGridForm))]
-    [ObjectType(SystemObjectTypes.ctUser)]
-    [ObjectPlugInForm(ObjectPlugInFormStyle.Default)]
+    [ObjectType(SystemObjectTypes.Employees)]
+    [ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
     public class EmployeeForm : ObjectPlugInForm
     {
         public EmployeeForm(IExtensibleApplication app): base(app)

@@ -12,7 +12,7 @@ namespace Zenvidex.Fenvolin.Main
     /// <summary>
     /// Элемент управления для выбора сотрудника.
     /// </summary>
-    [ObjectType(SystemObjectTypes.Employee)]
+    [ObjectType(SystemObjectTypes.Employees)]
     public class EmployeeLookupCtrl : LookupEditCtrl
     {
         /// <summary>

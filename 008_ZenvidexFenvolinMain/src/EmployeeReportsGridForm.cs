@@ -33,7 +33,7 @@ namespace Zenvidex.Fenvolin.Main
 	/// <summary>
 	/// Shown as a tree only, and several standard commands are switched off.
 	/// </summary>
-	[DataControlStyle(DataControlStyle.Tree, AllowedDataControlStyle.Tree)]
+	[DataControlStyle(DataControlStyle.TreeView, AllowedDataControlStyle.TreeView)]
 	[DisableCommand("EE51442B-B0AC-41a1-8DDB-CB0DC7C40AF3")]//сворачивание/разворачивание всех групп
 	[DisableCommand("7A17311E-6600-40de-A0D0-9ECC4DECB133")]//печать списком
 	[DisableCommand("C449C382-41BE-4A63-9FAF-BBDBAD4C4E86")]//проверка орфографии
@@ -229,8 +229,8 @@ namespace Zenvidex.Fenvolin.Main
 
 			// The order property's name and value are read before Move runs, because Move changes
 			// that value.
-			string[] propName = new string[] { bizObject[PropertyRole.Order].Name };
-			object[] propValue = new object[] { bizObject[PropertyRole.Order].AsLongInt };
+			string[] propName = new string[] { bizObject[PropertyRole.OrderNumber].Name };
+			object[] propValue = new object[] { bizObject[PropertyRole.OrderNumber].AsLongInt };
 
 			// вызываем функцию, осуществляющую перемещение.
 			((ISupportOrdering)bizObject).Move(direction);
@@ -581,13 +581,13 @@ namespace Zenvidex.Fenvolin.Main
 				switch (property.PropType)
 				{
 				case PropertyType.Binary:
-				case PropertyType.Blob:
+				case PropertyType.Binary:
 				case PropertyType.Text:
 					continue;
-				case PropertyType.Char:
+				case PropertyType.Text:
 					columnType = typeof(string);
 					break;
-				case PropertyType.Number:
+				case PropertyType.Float:
 					columnType = typeof(int);
 					break;
 				case PropertyType.Float:
@@ -596,25 +596,25 @@ namespace Zenvidex.Fenvolin.Main
 				case PropertyType.Decimal:
 					columnType = typeof(decimal);
 					break;
-				case PropertyType.Money:
+				case PropertyType.Currency:
 					columnType = typeof(double);
 					break;
-				case PropertyType.Bool:
+				case PropertyType.Boolean:
 					columnType = typeof(bool);
 					break;
 				case PropertyType.DateTime:
 					columnType = typeof(DateTime);
 					break;
-				case PropertyType.LinkKey:
-				case PropertyType.TypedLink:
+				case PropertyType.Identifier:
+				case PropertyType.Identifier:
 					columnType = typeof(decimal);
 					break;
-				case PropertyType.HardLink:
+				case PropertyType.Identifier:
 					columnType = typeof(object);
 					break;
-				case PropertyType.TimeInterval:
-				case PropertyType.TimeDate:
-				case PropertyType.Duration:
+				case PropertyType.TimeSpan:
+				case PropertyType.DateTime:
+				case PropertyType.TimeSpan:
 					columnType = typeof(DateTime);
 					break;
 				default:

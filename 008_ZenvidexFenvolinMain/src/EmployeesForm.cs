@@ -15,7 +15,7 @@ using Zenvidex.Fenvolin.Forms;
 
 namespace Zenvidex.Fenvolin.Main
 {
-  [MainForm, MasterForm(typeof(EmployeesGridForm)), ObjectType(SystemObjectTypes.Employee), Caption("Fenvolin_Main_EmployeesForm_Employees"), ObjectPlugInForm(ObjectPlugInFormStyle.Baloon), LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Employee32"), IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Employee")]
+  [MainForm, MasterForm(typeof(EmployeesGridForm)), ObjectType(SystemObjectTypes.Employees), Caption("Fenvolin_Main_EmployeesForm_Employees"), ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged), LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Employee32"), IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Employee")]
   public class EmployeesForm : ObjectPlugInForm
   {
     [MethodImpl(MethodImplOptions.NoInlining)]

@@ -19,7 +19,7 @@ namespace Zenvidex.Fenvolin.Main
 {
     #region EmployeesGridForm
 
-    [DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.Any)]
+    [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     [Caption("Fenvolin_Main_EmployeesForm_Employees")]
     public class EmployeesGridForm : ObjectDataViewForm
     {
@@ -62,7 +62,7 @@ namespace Zenvidex.Fenvolin.Main
             MainToolBar.AddCommand(btnRestoreLogins.ItemId, CommonResourceStrings.BarPopupMenuSeparator, true);
 
             var btnActiveOnly = base.BarCommands.AddButtonCommand(_showActiveOnlyId, category, "Active employees", false);
-            btnActiveOnly.ButtonStyle = ButtonCommandStyle.Toggle;
+            btnActiveOnly.ButtonStyle = ButtonCommandStyle.Check;
             btnActiveOnly.ActionExecute += (sender, args) => {
                 // The toggle is flipped before Refresh so that DataControlOnCustomRowFilter reads
                 // the new Checked value for every row.

@@ -9,13 +9,13 @@ using Zenvidex.Fenvolin.Base;
 namespace Zenvidex.Fenvolin.Main
 {
     [Caption("Fenvolin_Main_LangId_EventType")]
-    [DetailFormParameter("ID", PropertyType.us_LONGINT)]
+    [DetailFormParameter("ID", PropertyType.LongInt)]
     [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "EventType")]
     [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "EventType32")]
     [MasterForm(typeof(EventTypesGridForm))]
-    [ObjectType(SystemObjectTypes.ctEventType)]
+    [ObjectType(SystemObjectTypes.EventTypes)]
     [DetailForm()]
-    [ObjectPlugInForm(ObjectPlugInFormStyle.Default)]
+    [ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
     public class EventTypeForm : EventTypesForm
     {
         public EventTypeForm(IExtensibleApplication app)

@@ -17,8 +17,8 @@ using DevExpress.XtraGrid.Views.Base;
 namespace Zenvidex.Fenvolin.Main
 {
   [MainForm]
-  [ObjectPlugInForm(ObjectPlugInFormStyle.Default | ObjectPlugInFormStyle.ReadOnly | ObjectPlugInFormStyle.Localized)]
-  [ObjectType(SystemObjectTypes.EventType)]
+  [ObjectPlugInForm(ObjectPlugInFormStyle.NoArranged)]
+  [ObjectType(SystemObjectTypes.EventTypes)]
   [MasterForm(typeof(EventTypesGridForm))]
   [Caption("Fenvolin_Main_LangId_EventTypes")]
     [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "EventType")]
@@ -73,7 +73,7 @@ namespace Zenvidex.Fenvolin.Main
     }
   }
 
-  [DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.Grid)]
+  [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     [Caption("Fenvolin_Main_LangId_EventTypes")]
     [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "EventType")]
   public class EventTypesGridForm : ObjectDataViewForm

@@ -186,7 +186,8 @@ namespace DevExpress.XtraLayout
             Root = new LayoutControlGroup { Name = "Root", GroupBordersVisible = false, TextVisible = false };
         }
         public event EventHandler Changed;
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public LayoutAppearanceCollection Appearance { get; } = new LayoutAppearanceCollection();
+        AppearanceObject DevExpress.XtraEditors.IStyleController.Appearance => Appearance;
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();
@@ -408,5 +409,12 @@ namespace DevExpress.XtraLayout
         {
             if (_defaultLayout != null) RestoreLayoutFromStream(new MemoryStream(_defaultLayout));
         }
+    }
+
+    // The layout control's appearances: its own, and those of disabled items and group captions.
+    public class LayoutAppearanceCollection : AppearanceObject
+    {
+        public AppearanceObject DisabledLayoutItem { get; } = new AppearanceObject();
+        public AppearanceObject DisabledLayoutGroupCaption { get; } = new AppearanceObject();
     }
 }

@@ -35,14 +35,11 @@ namespace DevExpress.XtraGrid.Columns
         }
         public string FieldName { get => _fieldName; set { _fieldName = value ?? ""; Changed(true); } }
         public string Caption { get => _caption; set { _caption = value ?? ""; Changed(false); } }
-        public string CustomizationCaption { get; set; } = "";
         public string ToolTip { get; set; } = "";
         public virtual string GetCaption() => !string.IsNullOrEmpty(_caption) ? _caption : _fieldName;
-        public string GetTextCaption() => GetCaption();
         public override string ToString() => GetCaption();
         public Type ColumnType => View?.List is ITypedList tl ? tl.GetItemProperties(null).Find(_fieldName, true)?.PropertyType ?? typeof(object) : typeof(object);
         public UnboundColumnType UnboundType { get; set; }
-        public string UnboundExpression { get; set; } = "";
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
@@ -51,17 +48,13 @@ namespace DevExpress.XtraGrid.Columns
         public ColumnSortMode SortMode { get; set; }
         public ColumnFilterMode FilterMode { get; set; }
         public int GroupIndex { get; set; } = -1;
-        public void Group() { if (GroupIndex < 0) GroupIndex = View?.Columns.Count(c => c.GroupIndex >= 0) ?? 0; if (SortOrder == ColumnSortOrder.None) SortOrder = ColumnSortOrder.Ascending; }
-        public void UnGroup() => GroupIndex = -1;
         public int MinWidth { get; set; } = 20;
-        public int MaxWidth { get; set; }
         public int ImageIndex { get; set; } = -1;
+        public void Group() { if (GroupIndex < 0) GroupIndex = View?.Columns.Count(c => c.GroupIndex >= 0) ?? 0; if (SortOrder == ColumnSortOrder.None) SortOrder = ColumnSortOrder.Ascending; }
         internal bool ReadOnlyEdit => OptionsColumn.ReadOnly;
 
         public RepositoryItem ColumnEdit { get => _columnEdit; set { _columnEdit = value; Changed(false); } }
-        public RealColumnEditInfo RealColumnEdit => new RealColumnEditInfo(_columnEdit);
         public int Width { get => _width; set { _width = Math.Max(value, MinWidth); Changed(false); } }
-        public int VisibleWidth => Visible ? _width : 0;
 
         /// <summary>The column's place among the shown columns; -1 hides it. Setting it moves the others up or down.</summary>
         public virtual int VisibleIndex
@@ -108,7 +101,6 @@ namespace DevExpress.XtraGrid.Columns
 
         /// <summary>The column's own filter; the view hides rows that do not fit it.</summary>
         public ColumnFilterInfo FilterInfo { get => _filterInfo; set { _filterInfo = value ?? new ColumnFilterInfo(); Changed(true); } }
-        public void ClearFilter() => FilterInfo = new ColumnFilterInfo();
 
         /// <summary>Widens or narrows the column to its caption and the widest of its shown cells.</summary>
         public virtual void BestFit()
@@ -123,13 +115,6 @@ namespace DevExpress.XtraGrid.Columns
         void Changed(bool data) { if (View == null || View.IsLoading) return; if (data) View.RefreshData(); else View.OnLayoutChanged(); }
     }
 
-    /// <summary>The editor that really draws a column (its ColumnEdit, or the default text editor).</summary>
-    public class RealColumnEditInfo
-    {
-        internal RealColumnEditInfo(RepositoryItem item) { Item = item ?? new RepositoryItemTextEdit(); }
-        public RepositoryItem Item { get; }
-    }
-
     public class GridColumnCollection : Collection<GridColumn>
     {
         readonly BaseView _view;
@@ -137,7 +122,6 @@ namespace DevExpress.XtraGrid.Columns
         public BaseView View => _view;
         public GridColumn this[string fieldName] => ColumnByFieldName(fieldName);
         public GridColumn ColumnByFieldName(string fieldName) => this.FirstOrDefault(c => string.Equals(c.FieldName, fieldName, StringComparison.Ordinal)) ?? this.FirstOrDefault(c => string.Equals(c.FieldName, fieldName, StringComparison.OrdinalIgnoreCase));
-        public GridColumn ColumnByName(string columnName) => this.FirstOrDefault(c => c.Name == columnName);
         public GridColumn Add() { var c = _view is Views.Grid.GridView g ? g.CreateColumn() : new GridColumn(); Add(c); return c; }
         public GridColumn AddField(string fieldName) { var c = Add(); c.FieldName = fieldName; return c; }
         public GridColumn AddVisible(string fieldName) { var c = AddField(fieldName); c.Visible = true; return c; }
@@ -176,12 +160,6 @@ namespace DevExpress.XtraGrid.Columns
         public DefaultBoolean AllowSort { get; set; } = DefaultBoolean.Default;
         public bool ReadOnly { get; set; }
         public bool AllowIncrementalSearch { get; set; } = true;
-        public bool AllowMove { get; set; } = true;
-        public bool AllowSize { get; set; } = true;
-        public bool ShowInCustomizationForm { get; set; } = true;
-        public bool FixedWidth { get; set; }
-        public DefaultBoolean AllowGroup { get; set; } = DefaultBoolean.Default;
-        public bool ShowCaption { get; set; } = true;
     }
 
     public class OptionsColumnFilter

@@ -103,8 +103,6 @@ namespace DevExpress.XtraGrid
                 Rebuild();
             }
         }
-        public BaseView DefaultView => _mainView;
-        public BaseView FocusedView => _mainView;
         public ViewCollection ViewCollection { get; }
         public GridRepositoryItems RepositoryItems { get; } = new GridRepositoryItems();
         public ControlNavigator EmbeddedNavigator { get; }
@@ -120,7 +118,6 @@ namespace DevExpress.XtraGrid
         public void EndInit() { IsLoading = false; _mainView?.OnDataSourceChanged(); }
         public void BeginUpdate() => _lockUpdate++;
         public void EndUpdate() { if (_lockUpdate > 0 && --_lockUpdate == 0) Rebuild(); }
-        public void ForceInitialize() { if (_mainView != null) Rebuild(); }
 
         /// <summary>Processes a window message; an override returning false leaves it to the default window procedure.</summary>
         protected virtual bool CheckProcessMsg(ref Message m) { base.WndProc(ref m); return true; }
@@ -283,7 +280,6 @@ namespace DevExpress.XtraGrid
             Buttons.CancelEdit.Click = () => V()?.CancelUpdateCurrentRow();
         }
         public NavigatorButtons Buttons { get; }
-        public string TextStringFormat { get; set; } = "";
     }
 
     public class NavigatorButtons
@@ -312,7 +308,6 @@ namespace DevExpress.XtraGrid
         public bool Enabled { get => Button.Enabled; set => Button.Enabled = value; }
         public bool Visible { get => Button.Visible; set => Button.Visible = value; }
         public string Hint { get; set; } = "";
-        public int ImageIndex { get; set; } = -1;
     }
 
     /// <summary>Builds the filter editor's column for a grid column.</summary>

@@ -150,7 +150,7 @@ namespace DevExpress.XtraPivotGrid
                     if (df == null) { cells.Add(""); continue; }
                     var src = rk != null && ck != null ? (groups.TryGetValue((rk, ck), out var g) ? g : new List<object>()) : Rows(rk, ck);
                     var v = Summary(df, src.Select(r => Value(r, df)).Where(x => x != null).ToList());
-                    cells.Add(v == null ? "" : df.CellFormat.IsEmpty ? Text(df, v) : df.CellFormat.GetDisplayText(v));
+                    cells.Add(v == null ? "" : Text(df, v));
                 }
                 _dgv.Rows.Add(cells.ToArray());
             }
@@ -306,7 +306,6 @@ namespace DevExpress.XtraPivotGrid
         public PivotGridField() { }
         public PivotGridField(string fieldName, PivotArea area) { FieldName = fieldName; Area = area; }
         public FormatInfo ValueFormat { get; } = new FormatInfo();
-        public FormatInfo CellFormat { get; } = new FormatInfo();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public int Width { get; set; } = 100;
         public PivotSortMode SortMode { get; set; }
@@ -317,10 +316,8 @@ namespace DevExpress.XtraPivotGrid
     public class PivotGridFieldOptions
     {
         public bool ReadOnly { get; set; }
-        public bool AllowDrag { get; set; } = true;
         public bool AllowSort { get; set; } = true;
         public bool AllowFilter { get; set; } = true;
-        public bool ShowInCustomizationForm { get; set; } = true;
     }
 
     public class PivotGridFieldCollection : Collection<PivotGridField>
@@ -346,8 +343,6 @@ namespace DevExpress.XtraPivotGrid
         public bool ShowColumnHeaders { get; set; } = true;
         public bool ShowHorzLines { get; set; } = true;
         public bool ShowVertLines { get; set; } = true;
-        public bool ShowDataHeaders { get; set; } = true;
-        public bool ShowFilterHeaders { get; set; } = true;
     }
     public class PivotGridOptionsDataField
     {
@@ -360,7 +355,6 @@ namespace DevExpress.XtraPivotGrid
     {
         public bool AllowFilter { get; set; } = true;
         public bool AllowSort { get; set; } = true;
-        public bool AllowDrag { get; set; } = true;
     }
     public class PivotGridOptionsSelection
     {

@@ -46,8 +46,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
     {
         public bool AllowChangeBandParent { get; set; }
         public bool AllowChangeColumnParent { get; set; }
-        public bool AllowBandMoving { get; set; } = true;
-        public bool AllowBandResizing { get; set; } = true;
     }
 
     public class GridBand
@@ -74,7 +72,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public bool HasChildren => Children.Count > 0;
         internal GridBandCollection Collection { get; set; }
         internal IEnumerable<GridColumn> VisibleColumnsDeep() =>
-            Columns.Where(c => c.Visible).OrderBy(c => c.ColVisibleIndex).Cast<GridColumn>().Concat(Children.Where(b => b.Visible).SelectMany(b => b.VisibleColumnsDeep()));
+            Columns.Where(c => c.Visible).Cast<GridColumn>().Concat(Children.Where(b => b.Visible).SelectMany(b => b.VisibleColumnsDeep()));
         internal void Changed() => View?.OnLayoutChanged();
         public override string ToString() => Caption;
     }
@@ -96,7 +94,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
             band.Collection?.Remove(band);
             Insert(Math.Max(0, Math.Min(newIndex, Count)), band);
         }
-        public IEnumerable<GridBand> AllBands => this.SelectMany(b => new[] { b }.Concat(b.Children.AllBands));
         protected override void InsertItem(int index, GridBand item)
         {
             if (item.Collection != null && item.Collection != this) item.Collection.Remove(item);
@@ -148,9 +145,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public GridBand OwnerBand { get => _band; set { if (_band == value) return; if (value != null) value.Columns.Add(this); else _band?.Columns.Remove(this); } }
         internal void SetOwnerBand(GridBand band) => _band = band;
         public int RowIndex { get; set; }
-        public int ColIndex { get => _band?.Columns.IndexOf(this) ?? -1; set { if (_band == null) return; _band.Columns.Remove(this); _band.Columns.Insert(Math.Min(Math.Max(0, value), _band.Columns.Count), this); } }
-        internal int ColVisibleIndex => ColIndex;
-        public bool AutoFillDown { get; set; }
     }
 }
 
@@ -175,10 +169,6 @@ namespace DevExpress.XtraGrid.Views.Card
         public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
         public CardOptionsPrint OptionsPrint { get; } = new CardOptionsPrint();
         public int FocusedCardTopFieldIndex { get; set; }
-        public int CardWidth { get; set; } = 200;
-        public string CardCaptionFormat { get; set; } = "";
-        public int MaximumCardColumns { get; set; } = -1;
-        public int MaximumCardRows { get; set; } = -1;
         internal override bool Editable => OptionsBehavior.Editable;
         internal override bool MultiSelect => OptionsSelection.MultiSelect;
         internal override void ApplyOptions(DataGridView dgv)
@@ -197,13 +187,11 @@ namespace DevExpress.XtraGrid.Views.Card
         public bool ShowCardExpandButton { get; set; } = true;
         public bool ShowCardCaption { get; set; } = true;
         public bool ShowLines { get; set; } = true;
-        public bool ShowEmptyFields { get; set; } = true;
     }
     public class CardOptionsBehavior
     {
         public bool Editable { get; set; } = true;
         public bool FieldAutoHeight { get; set; }
-        public bool AutoHorzWidth { get; set; }
     }
     public class CardOptionsPrint
     {

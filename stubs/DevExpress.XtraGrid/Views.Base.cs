@@ -49,7 +49,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridColumnCollection Columns { get; }
         public GridColumnSortInfoCollection SortInfo => new GridColumnSortInfoCollection(SortedColumns.Select(c => new GridColumnSortInfo(c, c.SortOrder)));
         public ScrollVisibility VertScrollVisibility { get; set; } = ScrollVisibility.Auto;
-        public ScrollVisibility HorzScrollVisibility { get; set; } = ScrollVisibility.Auto;
         public AppearanceObject Appearance { get; } = new AppearanceObject();
 
         public GridControl GridControl
@@ -75,14 +74,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public event RowFilterEventHandler CustomRowFilter;
         public event RowCellCustomDrawEventHandler CustomDrawCell;
         public event CancelEventHandler ShowingEditor;
-        public event EventHandler ShownEditor;
-        public event EventHandler HiddenEditor;
         public event InvalidRowExceptionEventHandler InvalidRowException;
         public event InvalidValueExceptionEventHandler InvalidValueException;
-        public event ValidateRowEventHandler ValidateRow;
         public event EventHandler DataSourceChanged;
-        public event EventHandler ColumnFilterChanged;
-        public event EventHandler SelectionChanged;
         public event EventHandler Click;
         public event EventHandler DoubleClick;
         public event KeyEventHandler KeyDown;
@@ -155,18 +149,14 @@ namespace DevExpress.XtraGrid.Views.Base
             SetFocusedRow(handle >= 0 ? handle : _rows.Count > 0 ? 0 : GridControl.InvalidRowHandle, true);
             OnLayoutChanged();
         }
-        public void RefreshRow(int rowHandle) => OnLayoutChanged();
-        public void LayoutChangedPublic() => OnLayoutChanged();
         public virtual void BeginUpdate() => _lockUpdate++;
         public virtual void EndUpdate() { if (_lockUpdate > 0 && --_lockUpdate == 0) OnLayoutChanged(); }
         public void BeginDataUpdate() { _lockData++; BeginUpdate(); }
         public void EndDataUpdate() { if (_lockData > 0) _lockData--; RefreshData(); EndUpdate(); }
-        public void BeginSort() => BeginDataUpdate();
-        public void EndSort() => EndDataUpdate();
 
         bool RowVisible(int listIndex)
         {
-            bool visible = (ReferenceEquals(_filter, null) || !ActiveFilterEnabled || CriteriaEvaluator.Fit(_filter, f => GetListSourceRowCellValue(listIndex, f)))
+            bool visible = (ReferenceEquals(_filter, null) || CriteriaEvaluator.Fit(_filter, f => GetListSourceRowCellValue(listIndex, f)))
                 && Columns.All(c => ReferenceEquals(c.FilterInfo.FilterCriteria, null) || CriteriaEvaluator.Fit(c.FilterInfo.FilterCriteria, f => GetListSourceRowCellValue(listIndex, f)))
                 && (string.IsNullOrEmpty(_findText) || VisibleColumns.Any(c => GetDisplayText(c, GetListSourceRowCellValue(listIndex, c)).IndexOf(_findText, StringComparison.CurrentCultureIgnoreCase) >= 0));
             if (CustomRowFilter == null) return visible;
@@ -181,7 +171,7 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 object v1 = GetListSourceRowCellValue(a, c), v2 = GetListSourceRowCellValue(b, c);
                 int r;
-                var e = new CustomColumnSortEventArgs(c, v1, v2, _list[a], _list[b], a, b, c.SortOrder);
+                var e = new CustomColumnSortEventArgs(c, v1, v2, _list[a], _list[b], c.SortOrder);
                 if (c.SortMode == ColumnSortMode.Custom && CustomColumnSort != null) CustomColumnSort(this, e);
                 if (e.Handled) r = e.Result;
                 else
@@ -205,7 +195,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal IEnumerable<GridColumn> SortedColumns => Columns.Where(c => c.SortOrder != ColumnSortOrder.None).OrderBy(c => c.SortIndex < 0 ? int.MaxValue : c.SortIndex);
         public virtual IList<GridColumn> VisibleColumns => Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
-        public GridColumn GetVisibleColumn(int visibleIndex) => visibleIndex >= 0 && visibleIndex < VisibleColumns.Count ? VisibleColumns[visibleIndex] : null;
         public void ClearSorting() { foreach (var c in Columns) c.SortOrder = ColumnSortOrder.None; }
         #endregion
 
@@ -214,46 +203,32 @@ namespace DevExpress.XtraGrid.Views.Base
         public CriteriaOperator ActiveFilterCriteria
         {
             get => _filter;
-            set { _filter = value; RefreshData(); ColumnFilterChanged?.Invoke(this, EventArgs.Empty); }
+            set { _filter = value; RefreshData(); }
         }
         public string ActiveFilterString { get => CriteriaOperator.ToString(_filter); set => ActiveFilterCriteria = CriteriaOperator.Parse(value); }
-        public bool ActiveFilterEnabled { get; set; } = true;
-        public ViewFilter ActiveFilter => new ViewFilter(this);
-        public string RowFilter => ActiveFilterString;
-        public string FilterPanelText => ActiveFilterString;
         CriteriaOperator IFilteredComponent.RowCriteria { get => ActiveFilterCriteria; set => ActiveFilterCriteria = value; }
-        public void ClearColumnsFilter() { foreach (var c in Columns) c.FilterInfo = new ColumnFilterInfo(); ActiveFilterCriteria = null; }
         public string FindFilterText { get => _findText; set { _findText = value ?? ""; RefreshData(); } }
         public bool IsFindPanelVisible { get; private set; }
         public bool FindPanelVisible { get => IsFindPanelVisible; set { if (value) ShowFindPanel(); else HideFindPanel(); } }
         public void ShowFindPanel() { IsFindPanelVisible = true; OnLayoutChanged(); }
         public void HideFindPanel() { IsFindPanelVisible = false; FindFilterText = ""; OnLayoutChanged(); }
-        public void ApplyFindFilter(string text) => FindFilterText = text;
         #endregion
 
         #region rows
         public int RowCount => _rows.Count;
-        public int DataRowCount => _rows.Count;
         public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < _rows.Count;
         public int GetDataSourceRowIndex(int rowHandle) => IsValidRowHandle(rowHandle) ? _rows[rowHandle] : GridControl.InvalidRowHandle;
         public int GetRowHandle(int dataSourceIndex) { var h = _rows.IndexOf(dataSourceIndex); return h >= 0 ? h : GridControl.InvalidRowHandle; }
         public int GetVisibleIndex(int rowHandle) => IsValidRowHandle(rowHandle) ? rowHandle : -1;
-        public int GetVisibleRowHandle(int visibleIndex) => IsValidRowHandle(visibleIndex) ? visibleIndex : GridControl.InvalidRowHandle;
         public int GetNextVisibleRow(int rowVisibleIndex) => rowVisibleIndex + 1 < _rows.Count ? rowVisibleIndex + 1 : GridControl.InvalidRowHandle;
         public int GetPrevVisibleRow(int rowVisibleIndex) => rowVisibleIndex - 1 >= 0 && rowVisibleIndex - 1 < _rows.Count ? rowVisibleIndex - 1 : GridControl.InvalidRowHandle;
         public bool IsGroupRow(int rowHandle) => false;
-        public bool IsDataRow(int rowHandle) => IsValidRowHandle(rowHandle);
-        public bool IsNewItemRow(int rowHandle) => rowHandle == GridControl.NewItemRowHandle;
         public int GetParentRowHandle(int rowHandle) => GridControl.InvalidRowHandle;
         public int GetChildRowCount(int rowHandle) => 0;
         public int GetChildRowHandle(int rowHandle, int childIndex) => GridControl.InvalidRowHandle;
         public void ExpandGroupRow(int rowHandle, bool recursive = false) { }
-        public void ExpandAllGroups() { }
-        public void CollapseAllGroups() { }
         public object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) ? _list[_rows[rowHandle]] : null;
-        public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row;
         public object GetFocusedRow() => GetRow(_focused);
-        public DataRow GetFocusedDataRow() => GetDataRow(_focused);
 
         public object GetListSourceRowCellValue(int listIndex, string fieldName)
         {
@@ -273,11 +248,8 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public object GetRowCellValue(int rowHandle, GridColumn column) => column == null ? null : GetListSourceRowCellValue(GetDataSourceRowIndex(rowHandle), column);
         public object GetRowCellValue(int rowHandle, string fieldName) => GetListSourceRowCellValue(GetDataSourceRowIndex(rowHandle), fieldName);
-        public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(_focused, column);
-        public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(_focused, fieldName);
         public string GetRowCellDisplayText(int rowHandle, GridColumn column) => column == null ? "" : GetDisplayText(column, GetRowCellValue(rowHandle, column));
         public string GetRowCellDisplayText(int rowHandle, string fieldName) => GetRowCellDisplayText(rowHandle, Columns.ColumnByFieldName(fieldName));
-        public string GetFocusedDisplayText() => GetRowCellDisplayText(_focused, _focusedColumn);
         internal string GetDisplayText(GridColumn column, object value)
         {
             if (column.ColumnEdit != null) return column.ColumnEdit.GetDisplayText(column.DisplayFormat.IsEmpty ? null : column.DisplayFormat, value);
@@ -306,36 +278,28 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is ArgumentException || ex is OverflowException)
             {
-                var e = new InvalidValueExceptionEventArgs(ex.Message, ex, value) { ExceptionMode = ExceptionMode.DisplayError, WindowCaption = "Error" };
-                InvalidValueException?.Invoke(this, e);
-                if (e.ExceptionMode == ExceptionMode.DisplayError) MessageBox.Show(_grid, e.ErrorText, e.WindowCaption);
-                else if (e.ExceptionMode == ExceptionMode.ThrowException) throw;
+                if (InvalidValueException == null) MessageBox.Show(_grid, ex.Message);
+                else InvalidValueException(this, new InvalidValueExceptionEventArgs(ex.Message, ex, value));
                 return;
             }
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
             OnLayoutChanged();
         }
         public void SetRowCellValue(int rowHandle, string fieldName, object value) => SetRowCellValue(rowHandle, Columns.ColumnByFieldName(fieldName), value);
-        public void SetFocusedRowCellValue(GridColumn column, object value) => SetRowCellValue(_focused, column, value);
-        public void SetFocusedRowCellValue(string fieldName, object value) => SetRowCellValue(_focused, fieldName, value);
 
-        /// <summary>Ends the edit of the focused row; ValidateRow may refuse it, then InvalidRowException tells why.</summary>
+        /// <summary>Ends the edit of the focused row; where the row refuses it, InvalidRowException tells why (or a message box does).</summary>
         public virtual bool UpdateCurrentRow()
         {
             if (!PostEditor()) return false;
             var row = GetFocusedRow();
-            if (row == null) return true;
-            var v = new ValidateRowEventArgs(_focused, row);
-            ValidateRow?.Invoke(this, v);
-            if (!v.Valid)
+            try { (row as IEditableObject)?.EndEdit(); }
+            catch (Exception ex)
             {
-                var e = new InvalidRowExceptionEventArgs(_focused, row, new Exception(v.ErrorText), v.ErrorText);
-                InvalidRowException?.Invoke(this, e);
-                if (e.ExceptionMode == ExceptionMode.DisplayError) MessageBox.Show(_grid, e.ErrorText, e.WindowCaption);
+                if (InvalidRowException == null) MessageBox.Show(_grid, ex.Message);
+                else InvalidRowException(this, new InvalidRowExceptionEventArgs(_focused, row, ex, ex.Message));
                 return false;
             }
-            (row as IEditableObject)?.EndEdit();
-            RowUpdated?.Invoke(this, new RowObjectEventArgs(_focused, row));
+            if (row != null) RowUpdated?.Invoke(this, new RowObjectEventArgs(_focused, row));
             return true;
         }
         public void CancelUpdateCurrentRow() { HideEditor(); (GetFocusedRow() as IEditableObject)?.CancelEdit(); OnLayoutChanged(); }
@@ -349,7 +313,6 @@ namespace DevExpress.XtraGrid.Views.Base
             OnLayoutChanged();
         }
         public string GetColumnError(GridColumn column) => _errors.TryGetValue((GetDataSourceRowIndex(_focused), column), out var s) ? s : "";
-        public bool HasColumnErrors => _errors.Keys.Any(k => k.Item1 == GetDataSourceRowIndex(_focused));
         public void ClearColumnErrors() { _errors.Clear(); OnLayoutChanged(); }
         #endregion
 
@@ -393,7 +356,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public void MoveLast() => FocusedRowHandle = _rows.Count - 1;
         public void MoveNext() { if (_focused < _rows.Count - 1) FocusedRowHandle = _focused + 1; }
         public void MovePrev() { if (_focused > 0) FocusedRowHandle = _focused - 1; }
-        public void MoveBy(int delta) => FocusedRowHandle = Math.Max(0, Math.Min(_rows.Count - 1, _focused + delta));
 
         internal virtual bool MultiSelect => false;
         public int SelectedRowsCount => GetSelectedRows().Length;
@@ -405,22 +367,16 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool IsRowSelected(int rowHandle) => IsValidRowHandle(rowHandle) && (MultiSelect ? _selected.Contains(_rows[rowHandle]) : rowHandle == _focused);
         public void SelectRow(int rowHandle) { if (IsValidRowHandle(rowHandle) && _selected.Add(_rows[rowHandle])) OnSelectionChanged(); }
         public void UnselectRow(int rowHandle) { if (IsValidRowHandle(rowHandle) && _selected.Remove(_rows[rowHandle])) OnSelectionChanged(); }
-        public void SelectRows(int startRowHandle, int endRowHandle)
-        {
-            for (var h = Math.Min(startRowHandle, endRowHandle); h <= Math.Max(startRowHandle, endRowHandle); h++) if (IsValidRowHandle(h)) _selected.Add(_rows[h]);
-            OnSelectionChanged();
-        }
         public void SelectAll() { foreach (var r in _rows) _selected.Add(r); OnSelectionChanged(); }
         public void ClearSelection() { _selected.Clear(); OnSelectionChanged(); }
         int _lockSelection;
         public void BeginSelection() => _lockSelection++;
         public void EndSelection() { if (_lockSelection > 0) _lockSelection--; OnSelectionChanged(); }
-        void OnSelectionChanged() { if (_lockSelection > 0) return; SelectionChanged?.Invoke(this, EventArgs.Empty); _grid?.SyncFocus(); }
+        void OnSelectionChanged() { if (_lockSelection == 0) _grid?.SyncFocus(); }
         internal void SetSelectionFromGrid(IEnumerable<int> handles)
         {
             _selected.Clear();
             foreach (var h in handles) if (IsValidRowHandle(h)) _selected.Add(_rows[h]);
-            SelectionChanged?.Invoke(this, EventArgs.Empty);
         }
         #endregion
 
@@ -432,7 +388,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool IsEditing => _editor != null;
         public bool EditingValueModified => _editor != null && (_editor.IsModified || !Equals(_editor.EditValue, GetRowCellValue(_editRow, _editColumn)));
         public bool IsEditorFocused => _editor != null && _editor.ContainsFocus;
-        public object EditingValue { get => _editor?.EditValue; set { if (_editor != null) _editor.EditValue = value; } }
         internal virtual bool Editable => true;
         internal virtual void ApplyOptions(DataGridView dgv) { }
         internal virtual RepositoryItem GetRowCellRepositoryItem(int rowHandle, GridColumn column) => column.ColumnEdit;
@@ -457,7 +412,6 @@ namespace DevExpress.XtraGrid.Views.Base
             _editor.KeyDown += Editor_KeyDown;
             _editor.Leave += (s, a) => { if (_editor == s) _grid.BeginInvoke((Action)CloseEditor); };
             _grid.ShowEditorControl(_editor);
-            ShownEditor?.Invoke(this, EventArgs.Empty);
         }
         void Editor_KeyDown(object sender, KeyEventArgs e)
         {
@@ -483,7 +437,6 @@ namespace DevExpress.XtraGrid.Views.Base
             editor.Parent?.Controls.Remove(editor);
             editor.Dispose();
             if (hadFocus) _grid?.Focus();
-            HiddenEditor?.Invoke(this, EventArgs.Empty);
         }
         #endregion
 
@@ -523,8 +476,6 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         internal virtual void SaveExtraLayout(XElement root) { }
         internal virtual void RestoreExtraLayout(XElement root) { }
-        public void SaveLayoutToXml(string xmlFile) { using (var f = File.Create(xmlFile)) SaveLayoutToStream(f); }
-        public void RestoreLayoutFromXml(string xmlFile) { using (var f = File.OpenRead(xmlFile)) RestoreLayoutFromStream(f); }
 
         /// <summary>The visible columns' captions, then each shown row's display texts.</summary>
         internal List<string[]> ExportRows()
@@ -561,30 +512,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public ColumnView(GridControl ownerGrid) : base(ownerGrid) { }
     }
 
-    /// <summary>The view's filter as a whole.</summary>
-    public class ViewFilter
-    {
-        readonly BaseView _view;
-        internal ViewFilter(BaseView view) { _view = view; }
-        public CriteriaOperator Criteria => _view.ActiveFilterCriteria;
-        public void Clear() => _view.ClearColumnsFilter();
-        public override string ToString() => _view.ActiveFilterString;
-    }
-
     public class OptionsLayoutGrid
     {
         public bool StoreDataSettings { get; set; } = true;
-        public bool StoreAllOptions { get; set; }
-        public bool StoreAppearance { get; set; }
-        public bool StoreVisualOptions { get; set; } = true;
-        public OptionsLayoutGridColumns Columns { get; } = new OptionsLayoutGridColumns();
-    }
-    public class OptionsLayoutGridColumns
-    {
-        public bool StoreAllOptions { get; set; }
-        public bool AddNewColumns { get; set; } = true;
-        public bool RemoveOldColumns { get; set; } = true;
-        public bool StoreLayout { get; set; } = true;
     }
 
     public enum ErrorType { None, Default, Information, Warning, Critical, User1, User2 }
@@ -632,21 +562,18 @@ namespace DevExpress.XtraGrid.Views.Base
         public object Row { get; }
         public object Value { get; set; }
         public bool IsGetData { get; }
-        public bool IsSetData => !IsGetData;
     }
     public delegate void CustomColumnDataEventHandler(object sender, CustomColumnDataEventArgs e);
 
     public class CustomColumnSortEventArgs : EventArgs
     {
-        public CustomColumnSortEventArgs(GridColumn column, object value1, object value2, object row1, object row2, int listSourceRow1, int listSourceRow2, ColumnSortOrder sortOrder)
-        { Column = column; Value1 = value1; Value2 = value2; RowObject1 = row1; RowObject2 = row2; ListSourceRowIndex1 = listSourceRow1; ListSourceRowIndex2 = listSourceRow2; SortOrder = sortOrder; }
+        public CustomColumnSortEventArgs(GridColumn column, object value1, object value2, object row1, object row2, ColumnSortOrder sortOrder)
+        { Column = column; Value1 = value1; Value2 = value2; RowObject1 = row1; RowObject2 = row2; SortOrder = sortOrder; }
         public GridColumn Column { get; }
         public object Value1 { get; }
         public object Value2 { get; }
         public object RowObject1 { get; }
         public object RowObject2 { get; }
-        public int ListSourceRowIndex1 { get; }
-        public int ListSourceRowIndex2 { get; }
         public ColumnSortOrder SortOrder { get; }
         public int Result { get; set; }
         public bool Handled { get; set; }
@@ -675,7 +602,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public object CellValue { get; }
         public string DisplayText { get; set; }
         public bool Handled { get; set; }
-        public void DefaultDraw() { }
     }
     public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
 
@@ -687,20 +613,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public object Row { get; }
         public Exception Exception { get; }
         public string ErrorText { get; set; }
-        public string WindowCaption { get; set; } = "Error";
-        public ExceptionMode ExceptionMode { get; set; } = ExceptionMode.DisplayError;
     }
     public delegate void InvalidRowExceptionEventHandler(object sender, InvalidRowExceptionEventArgs e);
 
-    public class ValidateRowEventArgs : EventArgs
-    {
-        public ValidateRowEventArgs(int rowHandle, object row) { RowHandle = rowHandle; Row = row; }
-        public int RowHandle { get; }
-        public object Row { get; }
-        public bool Valid { get; set; } = true;
-        public string ErrorText { get; set; } = "";
-    }
-    public delegate void ValidateRowEventHandler(object sender, ValidateRowEventArgs e);
 
     public class DragObjectStartEventArgs : EventArgs
     {

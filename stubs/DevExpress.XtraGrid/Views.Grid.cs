@@ -21,8 +21,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
-    public enum GridMenuType { User, Summary, Column, Group, Row, AutoFilter }
-    public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
 
     public class GridView : ColumnView
     {
@@ -43,9 +41,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsPrint OptionsPrint { get; } = new GridOptionsPrint();
         public int RowHeight { get; set; } = -1;
         public int GroupCount { get; set; }
-        public DrawFocusRectStyle FocusRectStyle { get; set; }
-        public string GroupPanelText { get; set; } = "";
-        public string ViewCaption { get; set; } = "";
 
         public event CustomRowCellEditEventHandler CustomRowCellEdit;
         public event CustomFilterDialogEventHandler CustomFilterDialog;
@@ -80,7 +75,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             using (var builder = new DevExpress.XtraEditors.FilterBuilder(columns, GridControl?.MenuManager, GetLookAndFeel(), this, GridCriteriaHelper.GetFilterColumnByGridColumn(columns, column)))
                 builder.ShowDialog(GridControl);
         }
-        public void ShowFilterEditor(GridColumn defaultColumn) => ShowCustomFilterDialog(defaultColumn);
 
         /// <summary>What lies under a point of the grid control: a header, a row cell, the row indicator or nothing.</summary>
         public GridHitInfo CalcHitInfo(Point pt)
@@ -111,7 +105,6 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (e.Button != MouseButtons.Right || GridControl == null) return;
                 var hit = CalcHitInfo(e.Location);
                 var menu = new DXPopupMenu();
-                var type = hit.InColumn ? GridMenuType.Column : hit.InRow ? GridMenuType.Row : GridMenuType.User;
                 if (hit.InColumn && hit.Column.OptionsColumn.AllowSort != DefaultBoolean.False && OptionsCustomization.AllowSort)
                 {
                     var c = hit.Column;
@@ -119,9 +112,9 @@ namespace DevExpress.XtraGrid.Views.Grid
                     menu.Items.Add(new DXMenuItem("Sort Descending", (o, a) => c.SortOrder = ColumnSortOrder.Descending));
                     menu.Items.Add(new DXMenuItem("Clear Sorting", (o, a) => c.SortOrder = ColumnSortOrder.None));
                     if (OptionsCustomization.AllowFilter && c.OptionsFilter.AllowFilter) menu.Items.Add(new DXMenuItem("Filter Editor...", (o, a) => ShowCustomFilterDialog(c)) { BeginGroup = true });
-                    if (OptionsMenu.EnableColumnMenu) menu.Items.Add(new DXMenuItem("Best Fit", (o, a) => c.BestFit()));
+                    menu.Items.Add(new DXMenuItem("Best Fit", (o, a) => c.BestFit()));
                 }
-                var args = new PopupMenuShowingEventArgs(menu, type, hit, e.Location);
+                var args = new PopupMenuShowingEventArgs(menu, e.Location);
                 PopupMenuShowing?.Invoke(this, args);
                 if (args.Allow && args.Menu != null && args.Menu.Items.Any(i => i.Visible)) args.Menu.ShowPopup(GridControl, e.Location);
             };
@@ -155,19 +148,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowFooter { get; set; }
         public bool ShowColumnHeaders { get; set; } = true;
         public bool AllowCellMerge { get; set; }
-        public bool ShowAutoFilterRow { get; set; }
         public bool EnableAppearanceEvenRow { get; set; }
         public bool EnableAppearanceOddRow { get; set; }
-        public bool ShowGroupedColumns { get; set; }
-        public bool ShowDetailButtons { get; set; } = true;
-        public bool ShowViewCaption { get; set; }
         public DefaultBoolean ShowHorizontalLines { get; set; } = DefaultBoolean.Default;
         public DefaultBoolean ShowVerticalLines { get; set; } = DefaultBoolean.Default;
         public ShowButtonModeEnum ShowButtonMode { get; set; } = ShowButtonModeEnum.Default;
         public FilterCriteriaDisplayStyle FilterCriteriaDisplayStyle { get; set; }
-        public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
     }
-    public enum ShowFilterPanelMode { Default, ShowAlways, Never }
     public class GridOptionsBehavior
     {
         public bool Editable { get; set; } = true;
@@ -176,10 +163,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AutoPopulateColumns { get; set; } = true;
         public bool ImmediateUpdateRowPosition { get; set; } = true;
         public bool KeepFocusedRowOnUpdate { get; set; } = true;
-        public bool AutoExpandAllGroups { get; set; }
-        public bool FocusLeaveOnTab { get; set; }
-        public bool AllowAddRows { get; set; }
-        public bool AllowDeleteRows { get; set; }
     }
     public class GridOptionsCustomization
     {
@@ -187,9 +170,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AllowColumnMoving { get; set; } = true;
         public bool AllowColumnResizing { get; set; } = true;
         public bool AllowRowSizing { get; set; }
-        public bool AllowGroup { get; set; } = true;
         public bool AllowSort { get; set; } = true;
-        public bool AllowQuickHideColumns { get; set; } = true;
+        public bool AllowGroup { get; set; } = true;
     }
     public class GridOptionsNavigation
     {
@@ -203,8 +185,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool MultiSelect { get; set; }
         public bool UseIndicatorForSelection { get; set; } = true;
         public bool InvertSelection { get; set; }
-        public bool EnableAppearanceFocusedCell { get; set; } = true;
-        public bool EnableAppearanceFocusedRow { get; set; } = true;
     }
     public class GridOptionsHint
     {
@@ -217,27 +197,23 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int ColumnFilterPopupMaxRecordsCount { get; set; } = -1;
         public DefaultBoolean FilterEditorAllowCustomExpressions { get; set; }
         public bool AllowFilterEditor { get; set; } = true;
-        public bool AllowColumnMRUFilterList { get; set; } = true;
     }
     public class GridOptionsFind
     {
         public FindPanelBehavior Behavior { get; set; }
         public bool HighlightFindResults { get; set; } = true;
-        public bool AlwaysVisible { get; set; }
         public bool ShowCloseButton { get; set; } = true;
     }
     public class GridOptionsMenu
     {
         public bool EnableFooterMenu { get; set; } = true;
         public bool EnableGroupPanelMenu { get; set; } = true;
-        public bool EnableColumnMenu { get; set; } = true;
         public bool ShowAutoFilterRowItem { get; set; } = true;
     }
     public class GridOptionsPrint
     {
         public bool AutoWidth { get; set; } = true;
         public bool PrintFilterInfo { get; set; }
-        public bool PrintHeader { get; set; } = true;
     }
     #endregion
 
@@ -270,10 +246,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class PopupMenuShowingEventArgs : EventArgs
     {
-        public PopupMenuShowingEventArgs(DXPopupMenu menu, GridMenuType menuType, GridHitInfo hitInfo, Point point) { Menu = menu; MenuType = menuType; HitInfo = hitInfo; Point = point; }
+        public PopupMenuShowingEventArgs(DXPopupMenu menu, Point point) { Menu = menu; Point = point; }
         public DXPopupMenu Menu { get; set; }
-        public GridMenuType MenuType { get; }
-        public GridHitInfo HitInfo { get; }
         public Point Point { get; }
         public bool Allow { get; set; } = true;
     }
@@ -300,6 +274,5 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public bool InGroupPanel => HitTest == GridHitTest.GroupPanel || HitTest == GridHitTest.GroupPanelColumn;
         public bool InGroupColumn => HitTest == GridHitTest.GroupPanelColumn;
         public bool InFilterPanel => HitTest == GridHitTest.FilterPanel;
-        public bool IsValid => HitTest != GridHitTest.None;
     }
 }

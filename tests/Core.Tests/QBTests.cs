@@ -26,6 +26,7 @@ namespace Core.Tests
             q.Columns.Add(b.Number, "Number");
             q.Joins.Add(n.InnerJoin(b).On(new Condition().EqualTo(n.ID, b.NomenclatureID)));
             q.Where.EqualTo(n.ID, sql.Parameters.Add("ID", PropertyType.Identifier));
+            q.Where.IsNull(b.Comment);
             q.OrderBy.Add(q.Columns[0], SortOrder.Descending);
 
             SelectQuery q2 = sql.CreateQuery();
@@ -37,7 +38,7 @@ namespace Core.Tests
             Cte cte = sql.With.Add("Codes");
             CteQueryDef def = cte.CreateQueryDef();
             var n3 = (G.Nomenclature)def.From.Add(typeof(G.Nomenclature), "n3");
-            def.Columns.Add(n3.Code, "Code");
+            def.Columns.Add(Expression.Max(n3.Code), "Code");
             cte.Add(def);
 
             TempTable tt = sql.TempTables.AddWithQuery("#ids");

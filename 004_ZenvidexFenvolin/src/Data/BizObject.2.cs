@@ -92,7 +92,9 @@ namespace Zenvidex.Fenvolin.Data {
 		/// <summary>
 		/// Табличный тип
 		/// </summary>
-		Table = 28
+		Table = 28,
+		// Parameter types the query parameter editors list (QueryParametersModule) and the drag engine tests.
+		Enumeration = 29, Position = 30, Calculated = 31
 	}
 
 	/// <summary>
@@ -154,7 +156,11 @@ namespace Zenvidex.Fenvolin.Data {
 		/// <summary>
 		/// Глобальный уникальный идентификатор
 		/// </summary>
-		GUID = 13
+		GUID = 13,
+		// Roles the forms read: TimeStamp and LockIdentity are never copied into a new row (EditDialog), Info is never
+		// a column (JoinTypeForm), Summary is a tree's preview field (TreeForm); the component explosion tags its
+		// query columns with ColorValue, HintText and SubCaption.
+		TimeStamp = 14, LockIdentity = 15, Info = 16, Summary = 17, ColorValue = 18, HintText = 19, SubCaption = 20
 	}
 
 	/// <summary>

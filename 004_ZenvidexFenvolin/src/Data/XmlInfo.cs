@@ -1,10 +1,10 @@
 /*
  * Writes an object graph into an XML document where every object gets its own element directly
- * under the root, tagged with i:id="itemN" and a type attribute holding its namespace, and reads
+ * under the root, tagged with id="itemN" and a type attribute holding its namespace, and reads
  * such a document back into objects. Serialize writes the root object, whose ToXml (or a surrogate
  * save method) calls the Add methods, and AddValue places each nested object as another top-level
- * element with an i:ref placeholder where it is used. Deserialize and the Get methods follow those
- * i:ref links, build objects through a non-public constructor or static FromXml taking this
+ * element with an ref placeholder where it is used. Deserialize and the Get methods follow those
+ * ref links, build objects through a non-public constructor or static FromXml taking this
  * instance, and cache them by id so shared objects come back once. Every Add and Get call works on
  * the shared current element, so nested calls switch it and then restore it.
  */
@@ -88,7 +88,7 @@ namespace Zenvidex.Fenvolin.Data
             // The root must carry a version attribute; without one the indexer returns null and
             // reading Value throws.
             _version = doc.DocumentElement.Attributes["version"].Value;
-            // Every child of the root must carry an i:id, because the map built here is how i:ref
+            // Every child of the root must carry an id, because the map built here is how ref
             // links are resolved while reading.
             LoadElementsToDictionary();
         }
@@ -258,7 +258,7 @@ namespace Zenvidex.Fenvolin.Data
         /// <returns></returns>
         private XmlElement GetElementById(int id)
         {
-            // The ids come from the i:id attributes collected at load time, so an i:ref naming an
+            // The ids come from the id attributes collected at load time, so an ref naming an
             // unknown item number fails here.
             if (!_elements.ContainsKey(id))
             {
@@ -283,7 +283,7 @@ namespace Zenvidex.Fenvolin.Data
                 throw new InvalidOperationException("对象尚未序列化，无法生成代表引用的XML。");
             }
 
-            XmlAttribute attr = doc.CreateAttribute("i:ref");
+            XmlAttribute attr = doc.CreateAttribute("ref");
             attr.Value = "#item" + id.ToString();
             return attr;
         }
@@ -309,12 +309,12 @@ namespace Zenvidex.Fenvolin.Data
 
         /// <summary>
         /// An enclosing element either holds its object inline as its single child, is marked nil,
-        /// or carries an i:ref naming a top-level element. Substring(5) strips "#item", so
+        /// or carries an ref naming a top-level element. Substring(5) strips "#item", so
         /// "#item12" gives id 12.
         /// </summary>
         private XmlElement GetObjElement(XmlElement enclosing)
         {
-            string refAttr = enclosing.GetAttribute("i:ref");
+            string refAttr = enclosing.GetAttribute("ref");
             if (string.IsNullOrEmpty(refAttr))
             {
                 if (enclosing.ChildNodes.Count > 1)
@@ -470,7 +470,7 @@ namespace Zenvidex.Fenvolin.Data
                 throw new ArgumentNullException("enclosingName");
             }
 
-            // The parent gets an empty placeholder with i:ref, and the object element is inserted
+            // The parent gets an empty placeholder with ref, and the object element is inserted
             // after the top-level element that contains the parent. Example: item1 writes A
             // (item2), A writes C (item3), then item1 writes B (item4); the order becomes item1,
             // item4, item2, item3.
@@ -518,7 +518,7 @@ namespace Zenvidex.Fenvolin.Data
 
             // 添加属性
             XmlElement newEle = doc.CreateElement(name);
-            XmlAttribute attrId = doc.CreateAttribute("i:id");
+            XmlAttribute attrId = doc.CreateAttribute("id");
             // Ids start at 1 and follow write order. The type attribute holds only the namespace,
             // since the element name already carries the type name.
             attrId.Value = "item" + id.ToString();
@@ -575,13 +575,13 @@ namespace Zenvidex.Fenvolin.Data
         /// <remarks>只有数组元素类型受支持。不支持有些情况下有些支持，这要求复杂的编程，不如在同类的对象的内部实现这种处理。多维数组不受支持，应该编写嵌套类型来处理这种情况。</remarks>
         public void AddArray(Array value, string name)
         {
-            // A null array becomes the named element holding an i:item child with nil="true",
+            // A null array becomes the named element holding an item child with nil="true",
             // which GetArray reads as null.
             XmlElement array;
             if (value == null)
             {
                 array = AppendEmptyChild(CurrentElement, name);
-                AppendNullChild(array, "i:item");
+                AppendNullChild(array, "item");
                 return;
             }
 
@@ -602,9 +602,9 @@ namespace Zenvidex.Fenvolin.Data
             bool singleElement = elemType == typeof(string) || elemType == typeof(bool) || elemType == typeof(int) || elemType == typeof(long) || elemType == typeof(float) || elemType == typeof(double) || elemType.IsEnum;
             var currEle = _currentElement;
             array = AppendEmptyChild(CurrentElement, name);
-            XmlElement enclosing = AppendEmptyChild(array, "i:item");
+            XmlElement enclosing = AppendEmptyChild(array, "item");
             // AppendAttribute and AddString write to the current element, so it is switched to the
-            // i:item element and put back after the loop.
+            // item element and put back after the loop.
             _currentElement = enclosing;
             // The type attribute holds the element type's FullName, for example "System.Int32" for
             // an int array, and GetArray<T> compares it exactly.
@@ -615,13 +615,13 @@ namespace Zenvidex.Fenvolin.Data
                 object element = value.GetValue(index);
                 if (singleElement)
                 {
-                    // Each item becomes an i:element child; a null string item is written with
+                    // Each item becomes an element child; a null string item is written with
                     // nil="true".
-                    AddString(element == null ? null : element.ToString(), "i:element");
+                    AddString(element == null ? null : element.ToString(), "element");
                 }
                 else
                 {
-                    AddValue(element, "i:element");
+                    AddValue(element, "element");
                 }
             }
             _currentElement = currEle;
@@ -682,15 +682,15 @@ namespace Zenvidex.Fenvolin.Data
         }
 
         /// <summary>
-        /// 返回表示Xml中一个引用的元素，这个引用元素是一个空元素，并使用“i:ref”指向要引用的元素。
+        /// 返回表示Xml中一个引用的元素，这个引用元素是一个空元素，并使用“ref”指向要引用的元素。
         /// </summary>
         /// <param name="parent"></param>
         /// <param name="elementName"></param>
         /// <param name="referencedObject"></param>
         private void AppendReference(XmlElement parent, string elementName, object referencedObject)
         {
-            // The placeholder carries only i:ref, for example an owner element with
-            // i:ref="#item2".
+            // The placeholder carries only ref, for example an owner element with
+            // ref="#item2".
             XmlElement reference = AppendEmptyChild(parent, elementName);
             XmlAttribute foo = GetHrefAttribute(referencedObject);
             reference.Attributes.Append(foo);
@@ -827,7 +827,7 @@ namespace Zenvidex.Fenvolin.Data
 
         /// <summary>
         /// Returns false when the array was written as null; otherwise calls the callback once per
-        /// item in document order. GetObjElement steps from the named child into its single i:item
+        /// item in document order. GetObjElement steps from the named child into its single item
         /// element, which carries the type, count and nil attributes.
         /// </summary>
         private bool GetArray<T>(string name, Action<T> itemDeserializedCallback)
@@ -852,10 +852,10 @@ namespace Zenvidex.Fenvolin.Data
                     throw new InvalidOperationException(string.Format("数组中的元素类型不兼容。想要的元素类型为“{0}”，实际为“{1}”。", elemType.Name, typeNameV));
                 }
 
-                // A count of 0 skips the length check; otherwise the number of i:element children
+                // A count of 0 skips the length check; otherwise the number of element children
                 // must equal count, so count="3" with two children throws.
                 int count = int.Parse(GetAttribute("count"));
-                XmlNodeList items = array.SelectNodes("i:element");
+                XmlNodeList items = array.SelectNodes("element");
                 if (count > 0 && (items == null || items.Count != count))
                 {
                     throw new InvalidOperationException("Xml中的数据有误，提供的数组长度与实际长度不一致。");
@@ -870,7 +870,7 @@ namespace Zenvidex.Fenvolin.Data
                     }
                     else
                     {
-                        // Object items are resolved through their placeholder, following i:ref to
+                        // Object items are resolved through their placeholder, following ref to
                         // the shared element, so the same instance can appear in several arrays.
                         item = (T)GetValueByEnclosingElement((XmlElement)items[index]);
                     }
@@ -1039,7 +1039,7 @@ namespace Zenvidex.Fenvolin.Data
         public void AddValue(object obj, string name)
         {
             // There are three cases: null gives a nil child, an object already written gives only
-            // an i:ref placeholder, and a new object gets a top-level element plus a placeholder
+            // an ref placeholder, and a new object gets a top-level element plus a placeholder
             // before its ToXml runs against that element.
             if (string.IsNullOrEmpty(name))
             {
@@ -1153,7 +1153,7 @@ namespace Zenvidex.Fenvolin.Data
         public object Deserialize()
         {
             // Reading starts at the first top-level element, and the other top-level elements are
-            // pulled in through i:ref as its fields are read. The id cache is not cleared, so a
+            // pulled in through ref as its fields are read. The id cache is not cleared, so a
             // second call returns the same cached root object.
             _currentElement = GetMainElement();
             return GetValueByElement(_currentElement);
@@ -1165,7 +1165,7 @@ namespace Zenvidex.Fenvolin.Data
         /// </summary>
         private static int GetElementId(XmlElement element)
         {
-            string id = element.GetAttribute("i:id");
+            string id = element.GetAttribute("id");
             if (string.IsNullOrEmpty(id))
             {
                 throw new InvalidOperationException("Xml元素没有id属性。");

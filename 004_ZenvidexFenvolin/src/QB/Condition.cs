@@ -814,6 +814,12 @@ namespace Zenvidex.Fenvolin.QB
                 info.AddValue(_subQuery, "Query");
             }
 
+            internal ExistsNode(Data.XmlInfo info)
+            {
+                _negate = info.GetBool("Negate");
+                _subQuery = (ExpressionQueryUnion)info.GetValue("Query");
+            }
+
             #endregion
         }
 
@@ -1066,6 +1072,17 @@ namespace Zenvidex.Fenvolin.QB
                 info.AddArray(childColl, "ChildNodes");
             }
 
+            /// <summary>
+            /// Reading side of ToXml: the children go back through AddCondition, which restores
+            /// the aggregate flag.
+            /// </summary>
+            internal LogicalNode(Data.XmlInfo info) : this((LogicalOperator)Enum.Parse(typeof(LogicalOperator), info.GetString("Operator")))
+            {
+                _negate = info.GetBool("Negate");
+                foreach (ConditionNode child in info.GetArray<ConditionNode>("ChildNodes"))
+                    AddCondition(child);
+            }
+
             #endregion
         }
 
@@ -1204,6 +1221,12 @@ namespace Zenvidex.Fenvolin.QB
                 info.AddValue(Right, "Right");
             }
 
+            internal OperatorNode(Data.XmlInfo info)
+                : this((ExpressionNode)info.GetValue("Left"), (ExpressionNode)info.GetValue("Right"),
+                       (SqlOperators)Enum.Parse(typeof(SqlOperators), info.GetString("Operator")))
+            {
+            }
+
             #endregion
         }
 
@@ -1266,6 +1289,11 @@ namespace Zenvidex.Fenvolin.QB
             {
                 info.AddBool(_mustBeNull, "MustBeNull");
                 info.AddValue(_expression, "Expression");
+            }
+
+            internal NullCheckingNode(Data.XmlInfo info)
+                : this((ExpressionNode)info.GetValue("Expression"), info.GetBool("MustBeNull"))
+            {
             }
 
             #endregion
@@ -1358,6 +1386,12 @@ namespace Zenvidex.Fenvolin.QB
                 info.AddValue(Test, "Test");
                 info.AddValue(Begin, "Begin");
                 info.AddValue(End, "End");
+            }
+
+            internal BetweenNode(Data.XmlInfo info)
+                : this((ExpressionNode)info.GetValue("Test"), (ExpressionNode)info.GetValue("Begin"), (ExpressionNode)info.GetValue("End"))
+            {
+                _negate = info.GetBool("Negate");
             }
 
             #endregion
@@ -1548,6 +1582,10 @@ namespace Zenvidex.Fenvolin.QB
             void Data.IXmlAware.ToXml(Data.XmlInfo info)
             {
                 info.AddValue(Expression, "Expression");
+            }
+
+            internal ExpressionNode(Data.XmlInfo info) : this((Expression)info.GetValue("Expression"))
+            {
             }
 
             #endregion

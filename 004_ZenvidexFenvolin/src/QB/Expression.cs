@@ -1216,6 +1216,11 @@ namespace Zenvidex.Fenvolin.QB {
 				info.AddString (_function.ToString(), XmlInfo.Function);
 				info.AddValue ((IXmlAware)_argument, "argument");
 			}
+
+			[MethodImpl (MethodImplOptions.NoInlining)]
+			internal AggregateNode (XmlInfo info)
+				: this (AggregateFuncFromString (info.GetString (XmlInfo.Function)), (ExpressionNode) info.GetValue ("argument")) {
+			}
 		}
 
         internal class CastNode : ExpressionNode, IXmlAware {
@@ -1766,6 +1771,9 @@ namespace Zenvidex.Fenvolin.QB {
 			/// The whole union is saved under the key subQueryUnion.
 			/// </summary>
 			void IXmlAware.ToXml (XmlInfo info) { info.AddValue (_union, "subQueryUnion"); }
+
+			[MethodImpl (MethodImplOptions.NoInlining)]
+			internal UnionNode (XmlInfo info) : this ((ExpressionQueryUnion) info.GetValue ("subQueryUnion")) { }
 		}
 
         private class SimpleCaseNode : ExpressionNode, IXmlAware {

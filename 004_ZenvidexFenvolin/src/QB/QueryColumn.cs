@@ -40,6 +40,18 @@ namespace Zenvidex.Fenvolin.QB
     }
 
     /// <summary>Column expression.</summary>
+    internal QueryColumn(XmlInfo info)
+    {
+      // Read back under the keys ToXml writes; the source column is found again as in the
+      // normal constructor.
+      info.AddToDictionary(this);
+      _owner = (SelectQueryBase)info.GetValue("owner");
+      _expression = (Expression)info.GetValue("expression");
+      _alias = info.GetString("alias");
+      if (_expression.SourceColumns.Count > 0 && _expression.IsSingleSourceColumn)
+        _sourceColumn = _expression.SourceColumns[0];
+    }
+
     public Expression Expression
     {
       get { return _expression; }

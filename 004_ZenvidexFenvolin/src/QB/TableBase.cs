@@ -167,9 +167,9 @@ namespace Zenvidex.Fenvolin.QB
 			Type   type = XmlInfo.GetTypeByName(
 				typeof(TableBase).Namespace + ".Schema." + info.GetString("Schema"), typeName);
 
-			SelectQueryBase owner     = (SelectQueryBase) info.GetValue("Owner");
-			string          alias     = info.GetString("Alias");
-			bool            setByUser = info.GetBool("AliasSetByUser");
+			SelectQueryBase owner     = (SelectQueryBase) info.GetValue("owner");
+			string          alias     = info.GetString("alias");
+			bool            setByUser = info.GetBool("aliasSet");
             // Stops a stored type name from building any type that is not a TableBase subclass.
             if (!type.IsSubclassOf(typeof(TableBase)))
             {

@@ -492,8 +492,9 @@ namespace Zenvidex.Fenvolin.QB
             // FromXml loads the union and its columns before the key and indexes are read, since
             // TempTableIndex resolves its stored column names through the owner's Columns.
             FromXml(info);
-            _primaryKey = (TempTablePrimaryKey)info.GetValue(@"primary_key");
-            _notNullColumns = info.GetArray<string>(@"not_null_columns");
+            // The key and the not-null list are written only when set.
+            _primaryKey = info.Contains(@"primary_key") ? (TempTablePrimaryKey)info.GetValue(@"primary_key") : null;
+            _notNullColumns = info.Contains(@"not_null_columns") ? info.GetArray<string>(@"not_null_columns") : null;
             TempTableIndex[] indexArr = info.GetArray<TempTableIndex>(@"indexes");
             // With no stored indexes, _indexes stays null, and Indexes creates an empty collection
             // on first use.

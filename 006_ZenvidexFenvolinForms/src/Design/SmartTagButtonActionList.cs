@@ -13,6 +13,8 @@ namespace Zenvidex.Fenvolin.Forms.Design
     {
         private readonly ComponentDesigner _designer;
 
+        public SmartTagButtonActionList(ComponentDesigner designer) : base(designer.Component) => _designer = designer;
+
         public void ShowActionListDesigner() => EditValue(_designer, _designer.Component, "Actions");
 
         /// <summary>

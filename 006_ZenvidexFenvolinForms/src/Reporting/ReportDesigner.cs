@@ -91,7 +91,7 @@ namespace Zenvidex.Fenvolin.Forms.Reporting
 			};
 			designer.Report.DrawGrid = true;
 
-			_dataApp.Reports.SendReportEvent(this, ReportEventType.Edit, report);
+			_dataApp.Reports.SendReportEvent(this, ReportEventType.Designing, report);
 
 			designer.DesignRibbonForm.OpenReport(report.XtraReport, _lookAndFeel);
 			designer.ShowRibbonDesignerDialog(_lookAndFeel);
@@ -107,7 +107,7 @@ namespace Zenvidex.Fenvolin.Forms.Reporting
 			printTool.PrintingSystem.SetCommandVisibility(new[] { PrintingSystemCommand.Open, PrintingSystemCommand.Save }, CommandVisibility.None);
 			printTool.PreviewRibbonForm.Text = report.Name;
 
-			_dataApp.Reports.SendReportEvent(this, ReportEventType.Preview, report);
+			_dataApp.Reports.SendReportEvent(this, ReportEventType.Printing, report);
 
 			printTool.ShowRibbonPreviewDialog(_lookAndFeel);
 		}

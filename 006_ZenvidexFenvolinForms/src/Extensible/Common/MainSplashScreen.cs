@@ -59,12 +59,12 @@ namespace Zenvidex.Fenvolin.Forms.Extensible.Common
 			// alert keeps the normal label colour.
 			switch (LicenseInfo.Expiration.GetAlert())
 			{
-				case LicenseExpirationAlert.Warn:
+				case LicenseExpirationAlert.Normal:
 					lbExpirationDate.BackColor = Color.Yellow;
 					lbExpirationDate.ForeColor = Color.OrangeRed;
 					lbExpirationDate.BorderStyle = BorderStyles.Simple;
 					break;
-				case LicenseExpirationAlert.Error:
+				case LicenseExpirationAlert.Critical:
 					lbExpirationDate.BackColor = Color.OrangeRed;
 					lbExpirationDate.ForeColor = Color.Yellow;
 					lbExpirationDate.BorderStyle = BorderStyles.Simple;

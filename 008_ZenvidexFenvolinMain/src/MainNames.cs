@@ -1,0 +1,253 @@
+/*
+ * Names the forms of this plug-in refer to by key: column, parameter, command and resource names,
+ * each the name it is known by in the code, as in the core's Data/DataNames.cs.
+ */
+namespace Zenvidex.Fenvolin.Main
+{
+	internal static class Const
+	{
+		public const string AccDocID = nameof(AccDocID);
+		public const string BtnAddBtnID = nameof(BtnAddBtnID);
+		public const string CalcItemIDParam = nameof(CalcItemIDParam);
+		public const string CollectionIDParam = nameof(CollectionIDParam);
+		public const string FromCurrentBtnID = nameof(FromCurrentBtnID);
+		public const string FromDocParam = nameof(FromDocParam);
+		public const string HierarchyIconGlyph = nameof(HierarchyIconGlyph);
+		public const string ItemIDParam = nameof(ItemIDParam);
+		public const string MoveDownBtnID = nameof(MoveDownBtnID);
+		public const string MoveUpBtnID = nameof(MoveUpBtnID);
+		public const string OwnerIDParam = nameof(OwnerIDParam);
+	}
+
+	internal static class Constants
+	{
+		public const string BizPropertyArranged = nameof(BizPropertyArranged);
+		public static class Common
+		{
+			public static class FileColumns
+			{
+				public const string EXTENSION = nameof(EXTENSION);
+				public const string EXTERNAL_STATE = nameof(EXTERNAL_STATE);
+				public const string NAME = nameof(NAME);
+			}
+
+			public static class PlugInFormParamKeys
+			{
+				public const string NOMENCLATURE_ID = nameof(NOMENCLATURE_ID);
+				public const string OBJECTTYPE_ID = nameof(OBJECTTYPE_ID);
+			}
+
+		}
+
+		public const string CreatedTime = nameof(CreatedTime);
+		public const string Creator = nameof(Creator);
+		public const string GridViewAddItem = nameof(GridViewAddItem);
+		public const string GridViewDeleteItem = nameof(GridViewDeleteItem);
+		public const string ObjectID = nameof(ObjectID);
+		public const string ObjectName = nameof(ObjectName);
+		public const string PropertyVersion = nameof(PropertyVersion);
+		public const string Revision = nameof(Revision);
+	}
+
+	internal static class Consts
+	{
+		public const string ArchiveVersionId = nameof(ArchiveVersionId);
+		public const string CalculatedProductIdFormParam = nameof(CalculatedProductIdFormParam);
+		public const string CreationDateTime = nameof(CreationDateTime);
+		public static class FormParams
+		{
+			public const string ChangedMessageID = nameof(ChangedMessageID);
+			public const string DisplayAll = nameof(DisplayAll);
+			public const string MessageFolderID = nameof(MessageFolderID);
+			public const string MessageID = nameof(MessageID);
+			public const string UserID = nameof(UserID);
+		}
+
+		public static class Glyphes
+		{
+			public const string ComposeMail = nameof(ComposeMail);
+			public const string Post = nameof(Post);
+		}
+
+		public const string ID = nameof(ID);
+		public const string InternalID = nameof(InternalID);
+		public const string MessageID = nameof(MessageID);
+		public const string Name = nameof(Name);
+		public const string NeedOrderChange = nameof(NeedOrderChange);
+		public const string ObjectID = nameof(ObjectID);
+		public static class PropertyNames
+		{
+			public const string MessagePriority = nameof(MessagePriority);
+			public const string MessageSenderName = nameof(MessageSenderName);
+			public const string MessageSentDate = nameof(MessageSentDate);
+			public const string Subject = nameof(Subject);
+		}
+
+		public const string RecordId = nameof(RecordId);
+		public const string RegCardId = nameof(RegCardId);
+	}
+
+	internal static class Names
+	{
+		public const string CalculatedSpecificationItem_ComponentTypeDescription = nameof(CalculatedSpecificationItem_ComponentTypeDescription);
+		public const string CalculatedSpecificationItem_NomenclatureType = nameof(CalculatedSpecificationItem_NomenclatureType);
+		public const string CalculatedSpecificationItem_OutputQuantity = nameof(CalculatedSpecificationItem_OutputQuantity);
+		public const string CalculatedSpecificationItem_UnitSymbol = nameof(CalculatedSpecificationItem_UnitSymbol);
+	}
+
+	internal static class ParamConsts
+	{
+		public const string ID = nameof(ID);
+		public const string ObjectID = nameof(ObjectID);
+		public const string PrincipalEntity = nameof(PrincipalEntity);
+	}
+
+	internal static class ArgConstants
+	{
+		public const string ARG_ADDINSYSTEM = nameof(ARG_ADDINSYSTEM);
+		public const string ARG_OBJECT = nameof(ARG_OBJECT);
+		public const string ARG_OBJINFOID = nameof(ARG_OBJINFOID);
+		public const string ARG_RAISER = nameof(ARG_RAISER);
+	}
+
+	internal static class FieldNames
+	{
+		public const string Caption = nameof(Caption);
+		public const string Code = nameof(Code);
+		public const string FileID = nameof(FileID);
+		public const string FormClass = nameof(FormClass);
+		public const string Name = nameof(Name);
+	}
+
+	internal static class OwnerParameter
+	{
+		public const string OwnerID = nameof(OwnerID);
+	}
+
+	internal static class ItemId
+	{
+		public const string DataTools = nameof(DataTools);
+	}
+
+	internal static class Const_Default
+	{
+		public const string CS37 = nameof(CS37);
+		public const string CS38 = nameof(CS38);
+		public const string CS41 = nameof(CS41);
+	}
+
+	internal static class Const_UI
+	{
+		public const string CA0064 = nameof(CA0064);
+		public const string CA0065 = nameof(CA0065);
+	}
+
+	internal static class World
+	{
+		public const string DependentObjectID = nameof(DependentObjectID);
+		public const string ID = nameof(ID);
+		public const string ImageIndex = nameof(ImageIndex);
+		public const string Name = nameof(Name);
+		public const string Notation = nameof(Notation);
+		public const string ObjectID = nameof(ObjectID);
+		public const string ObjectTypeName = nameof(ObjectTypeName);
+		public const string ProgId = nameof(ProgId);
+	}
+
+	internal static class Basic
+	{
+		public const string ItemArrow = nameof(ItemArrow);
+	}
+
+	internal static class ResFileTypes
+	{
+		public const string File = nameof(File);
+	}
+
+	internal static class InventoryObjectName
+	{
+		public static class BaseCalculatedDocumentsParameterIDCollectionNames
+		{
+			public const string ObjectID = nameof(ObjectID);
+		}
+
+		public static class CalculatedDocumentsForLinkedCollectionGridFormTranslateKeyNames
+		{
+			public const string CalculatedClassName = nameof(CalculatedClassName);
+		}
+
+		public static class InventoryObjectLinkedToComponentCollectionsParameterIDCollectionNames
+		{
+			public const string CollectionID = nameof(CollectionID);
+		}
+
+	}
+
+	internal static class VirtualPropertyNames
+	{
+		public const string CalculatedSpecificationItem = nameof(CalculatedSpecificationItem);
+		public const string CalculatedSpecificationItem_NomenclatureType_TypeName = nameof(CalculatedSpecificationItem_NomenclatureType_TypeName);
+		public const string ClDocument = nameof(ClDocument);
+		public const string ClDocument_Approved = nameof(ClDocument_Approved);
+		public const string ClDocument_Approved_Boss = nameof(ClDocument_Approved_Boss);
+		public const string ClDocument_Approved_Post = nameof(ClDocument_Approved_Post);
+		public const string ClDocument_ClDocState = nameof(ClDocument_ClDocState);
+		public const string ClDocument_Created = nameof(ClDocument_Created);
+		public const string ClDocument_Created_Boss = nameof(ClDocument_Created_Boss);
+		public const string ClDocument_Created_FullName = nameof(ClDocument_Created_FullName);
+		public const string ClDocument_Created_Post = nameof(ClDocument_Created_Post);
+		public const string ClDocument_DocDate = nameof(ClDocument_DocDate);
+		public const string ClDocument_DocDescription = nameof(ClDocument_DocDescription);
+		public const string ClDocument_DocKind_DocKindCaption = nameof(ClDocument_DocKind_DocKindCaption);
+		public const string ClDocument_NomItem = nameof(ClDocument_NomItem);
+		public const string ClDocument_NomItem_Code = nameof(ClDocument_NomItem_Code);
+		public const string ClDocument_Number_FullNumber = nameof(ClDocument_Number_FullNumber);
+		public const string ClDocument_Regulation = nameof(ClDocument_Regulation);
+		public const string ClDocument_Regulation_Description = nameof(ClDocument_Regulation_Description);
+	}
+
+	internal static class ExplosionSystemParameter
+	{
+		public const string InheritDescription = nameof(InheritDescription);
+		public const string InheritanceIndicator = nameof(InheritanceIndicator);
+		public const string Level = nameof(Level);
+		public const string OwnerHierarchy = nameof(OwnerHierarchy);
+		public const string OwnerKind = nameof(OwnerKind);
+		public const string RpIndicator = nameof(RpIndicator);
+	}
+
+	internal static class ParameterList
+	{
+		public const string Description = nameof(Description);
+		public const string Formula = nameof(Formula);
+		public const string Operator = nameof(Operator);
+		public const string Parameter = nameof(Parameter);
+		public const string ParameterValue = nameof(ParameterValue);
+		public const string Pow = nameof(Pow);
+		public const string Value1 = nameof(Value1);
+		public const string Value2 = nameof(Value2);
+	}
+
+	internal static class BaseFile
+	{
+		public const string Prop_CreatedBy = nameof(Prop_CreatedBy);
+		public const string Prop_CreatedDate = nameof(Prop_CreatedDate);
+		public const string Prop_Name_ = nameof(Prop_Name_);
+		public const string Prop_PreferredPath = nameof(Prop_PreferredPath);
+		public const string Prop_Size = nameof(Prop_Size);
+		public const string Prop_Type = nameof(Prop_Type);
+	}
+
+	internal static class BaseLinkedFile
+	{
+		public const string Prop_Type = nameof(Prop_Type);
+	}
+
+	/// <summary>
+	/// Key state bits of a drag event: the left mouse button is 1.
+	/// </summary>
+	internal enum DragKeyState
+	{
+		LeftButton = 1
+	}
+}
