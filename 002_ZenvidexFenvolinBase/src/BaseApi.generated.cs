@@ -3270,6 +3270,20 @@ namespace Zenvidex.Fenvolin.Base
         /// Кнопка "Изменить"
         /// </summary>
         Edit = 2048,
+        
+        // Buttons and options the shell's forms set: modal, application, customization, print, print preview, settings.
+        Modal = 4096,
+        Application = 8192,
+        CustomizationButton = 16384,
+        Print = 32768,
+        PrintPreview = 65536,
+        Settings = 131072,
+    }
+    
+    public static class PlugInFormButtonsExtensions
+    {
+        /// <summary>True when buttons holds any of the given flags.</summary>
+        public static bool HasAnyFlag(this PlugInFormButtons buttons, PlugInFormButtons flags) => (buttons & flags) != 0;
     }
     
     /// <summary>
@@ -3310,6 +3324,32 @@ namespace Zenvidex.Fenvolin.Base
         UpdateButtons = 21,
         MakeFloat = 22,
         ParentChanged = 23,
+        // The shell's own notifications between its forms (BaseForm, PlugInForm, MultiForm, DataForm, DetailForm,
+        // EditDialog, DragInfo), from 24 on.
+        UpdateForm = 24,
+        CloseRootForm = 25,
+        ShowForm = 26,
+        UnBindForm = 27,
+        UnBindFormRequest = 28,
+        GetFormParams = 29,
+        GetMasterPlugInForm = 30,
+        RequestForm = 31,
+        DataSourceChanged = 32,
+        FormClosed = 33,
+        FormDisposed = 34,
+        FormHintChanged = 35,
+        ClipboardNotify = 36,
+        CommandsChanged = 37,
+        Credentials = 38,
+        DetailItemsChanged = 39,
+        NotifyMaster = 40,
+        NotifyParentForm = 41,
+        On_InternalFormCreate = 42,
+        On_InternalFormDestroy = 43,
+        PostApplyEdit = 44,
+        ProcessCurrentItemClipFromDetail = 45,
+        ProcessDetailFormParamsReq = 46,
+        SetCurrentItemClip = 47,
     }
     
     /// <summary>
@@ -3376,6 +3416,12 @@ namespace Zenvidex.Fenvolin.Base
         /// Корневая
         /// </summary>
         Root = 5,
+        
+        // States the shell tests: the active form, a shown one, and a form showing one item or a list.
+        Active = 6,
+        Visible = 7,
+        Item = 8,
+        List = 9,
     }
     
     /// <summary>

@@ -25,6 +25,8 @@ namespace Zenvidex.Fenvolin.Base
     [System.Runtime.InteropServices.ComVisible(true)]
     public enum AllowedDataControlStyle
     {
+        // No style: the value the forms test for an unset style.
+        None = 0,
         GridView = 1,
         CardView = 2,
         TreeView = 4,
@@ -101,7 +103,9 @@ namespace Zenvidex.Fenvolin.Base
         ProgressBar,
         Memo,
         Image,
-        Shortcut
+        Shortcut,
+        // A date editor showing month and year (DataViewForm).
+        DateEditMmyy
     }
 
     /// <summary>
@@ -151,6 +155,8 @@ namespace Zenvidex.Fenvolin.Base
     [Flags]
     public enum DataControlStyle
     {
+        // No style: the value the forms test for an unset style.
+        None = 0,
         GridView = 1,
         CardView = 2,
         TreeView = 4,

@@ -399,6 +399,11 @@ namespace Zenvidex.Fenvolin.Base
         /// 事件产生时的响应事件
         /// </summary>
         event EventHandler<PopupMenuEventArgs> EventHandler;
+
+        /// <summary>
+        /// Shows the menu at the given screen point.
+        /// </summary>
+        void ShowPopup(System.Drawing.Point p);
     }
 
     /// <summary>

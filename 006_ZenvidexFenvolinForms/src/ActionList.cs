@@ -94,7 +94,7 @@ namespace Zenvidex.Fenvolin.Forms
             AddControlLink(typeof(BarItem), new ActionXtraBarItemLink());
             AddControlLink(typeof(ToolStripItem), new ActionToolStripItemLink());
             AddControlLink(typeof(Control), new ActionControlLink());
-            AddControlLink(typeof(Component), new ActionComponentLink());
+            AddControlLink(typeof(System.ComponentModel.Component), new ActionComponentLink());
         }
 
         #region Properties
@@ -141,7 +141,7 @@ namespace Zenvidex.Fenvolin.Forms
         /// </summary>
         [Category("Appearance")]
         [Localizable(false)]
-        [DefaultValue((string)null)]
+        [System.ComponentModel.DefaultValue((string)null)]
         public ImageList ImageList
         {
             get { return _imageList; }
@@ -821,7 +821,7 @@ namespace Zenvidex.Fenvolin.Forms
                 // container, and the cast to IComponent throws for an action that is not one.
                 if (_owner.Container != null)
                 {
-                    _owner.Container.Add((IComponent)((Action)item));
+                    _owner.Container.Add((System.ComponentModel.IComponent)((Action)item));
                 }
                 return index;
             }
@@ -876,7 +876,7 @@ namespace Zenvidex.Fenvolin.Forms
             {
                 // Always throws, using ArgumentOutOfRangeException from Zenvidex.Fenvolin.Data with
                 // the collection and the bad index.
-                throw new Data.ArgumentOutOfRangeException((object)this, (object)index);
+                throw new Data.ArgumentOutOfRangeException((object)this, index);
             }
 
             /// <summary>

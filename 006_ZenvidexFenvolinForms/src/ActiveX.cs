@@ -97,7 +97,7 @@ namespace Zenvidex.Fenvolin.Forms
         {
             AssemblyName asmname = new AssemblyName(args.Name);
             asmname.CodeBase = Interop.Directory + @"\" + asmname.Name + @".dll";
-            if (File.Exists(asmname.CodeBase))
+            if (System.IO.File.Exists(asmname.CodeBase))
             {
                 Assembly result = null;
                 AppDomain.CurrentDomain.AssemblyResolve -= 

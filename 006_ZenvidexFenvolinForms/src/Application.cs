@@ -193,7 +193,7 @@ namespace Zenvidex.Fenvolin.Forms
 				_instance = new Application();
 				_instance.ApplicationLang.RegisterStringTable(Assembly.GetExecutingAssembly().Location, Client.DEVMESSAGES);
 				_plugInMgr = new PlugInMgr(_instance);
-				PlugInThemeMgr.RegisterThemes(Assembly.GetAssembly(typeof(BaseTheme)));
+				PlugInThemeMgr.RegisterThemes(Assembly.GetAssembly(typeof(ThemeBase)));
 				_mainForm = new MainForm(_instance);
 				_mainForm.HandleCreated += (_, _) => MainFormHandle = _mainForm.Handle;
 				_mainForm.HandleDestroyed += (_, _) =>MainFormHandle = IntPtr.Zero;

@@ -12,7 +12,7 @@ namespace Zenvidex.Fenvolin.Forms
 	sealed class ApplicationSettings : PlugInSettings
 	{
 		readonly IExtensibleApplication _extApp;
-		readonly Guid id = new Guid("{9C4F2A17-6B3E-4D85-A0F1-7E2C5B8D3A64}");
+		readonly Guid id = new Guid(CaptionCommandId.Settings);
 
 		public ApplicationSettings(IExtensibleApplication extApp)
 			: base(extApp.Application)

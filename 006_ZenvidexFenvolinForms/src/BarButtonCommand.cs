@@ -81,7 +81,7 @@ namespace Zenvidex.Fenvolin.Forms
                 if (_btnCommandStyle != value)
                 {
                     _btnCommandStyle = value;
-                    ((BarButtonItem)BarItem).ButtonStyle = value;
+                    ((BarButtonItem)BarItem).ButtonStyle = (BarButtonStyle)Enum.Parse(typeof(BarButtonStyle), value.ToString());
                 }
             }
         }
@@ -137,7 +137,7 @@ namespace Zenvidex.Fenvolin.Forms
 
             if (command == null)
             {
-                throw new ToolBarException(this, string.Format(Translate.GetItem(236), itemId));
+                throw new ToolBarException(this, string.Format(Translate.Message(236), itemId));
             }
 
             BarItemLink before = null;

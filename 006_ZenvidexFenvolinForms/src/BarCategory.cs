@@ -84,7 +84,7 @@ namespace Zenvidex.Fenvolin.Forms
                     return null;
                 }
                 BarItem item = this._category.GetItem(index);
-                return this._commandManager.FindPlugInBarCommand(item);
+                return (IBarCommand)this._commandManager.FindPlugInBarCommand(item);
             }
         }
 

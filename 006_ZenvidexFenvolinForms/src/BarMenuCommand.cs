@@ -98,14 +98,14 @@ namespace Zenvidex.Fenvolin.Forms
             // ToolBarException before CommandList is consulted.
             if (ItemId.ToString() == itemId.ToString())
             {
-                throw new ToolBarException(this, string.Format(Translate.GetItem(277), ItemId, itemId));
+                throw new ToolBarException(this, string.Format(Translate.Message(277), ItemId, itemId));
             }
 
             var command = (BaseBarCommand)PlugInBarManager.CommandList[itemId];
 
             if (command == null)
             {
-                throw new ToolBarException(this, string.Format(Translate.GetItem(236), itemId));
+                throw new ToolBarException(this, string.Format(Translate.Message(236), itemId));
             }
 
             BarItemLink before = null;

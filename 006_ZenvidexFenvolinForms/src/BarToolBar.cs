@@ -99,7 +99,7 @@ namespace Zenvidex.Fenvolin.Forms
 
             if (barCommand == null)
             {
-                throw new ToolBarException(this, string.Format(Translate.GetItem(236), itemID));
+                throw new ToolBarException(this, string.Format(Translate.Message(236), itemID));
             }
 
             // Guid.Empty skips the lookup. An unknown or unlinked beforeItemID also leaves before
@@ -181,7 +181,7 @@ namespace Zenvidex.Fenvolin.Forms
                 BarItem item = _toolBar.ItemLinks[index].Item;
                 // The link's BarItem is mapped back to its command through the manager, which
                 // finds the command that owns that item.
-                return _commandManager.FindPlugInBarCommand(item);
+                return (IBarCommand)_commandManager.FindPlugInBarCommand(item);
             }
         }
 

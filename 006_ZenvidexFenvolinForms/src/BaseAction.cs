@@ -84,6 +84,10 @@ namespace Zenvidex.Fenvolin.Forms
         public static readonly Guid SettingsMenu;
         public static readonly Guid SaveState;
         public static readonly Guid LoadState;
+        public static readonly Guid Start;
+        public static readonly Guid Root;
+        // The common (application) settings group of the client plug-in.
+        public const string Settings = "9C4F2A17-6B3E-4D85-A0F1-7E2C5B8D3A64";
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static CaptionCommandId()
@@ -107,6 +111,8 @@ namespace Zenvidex.Fenvolin.Forms
             SettingsMenu = new Guid("AD8AB73B-396C-464B-AF8F-5C0DEBEA85C0");
             SaveState = new Guid("3977B259-9CB3-4EAD-A64E-FE5730830E7C");
             LoadState = new Guid("5172BC89-BBF3-4085-819A-E712E2F0F671");
+            Start = new Guid("2B8E5D71-4C0A-4F63-9A1E-6D3B7C8F0A52");
+            Root = new Guid("7F1C3A94-E2B6-4D08-8C5F-1A9E4B6D2C37");
         }
     }
 }

@@ -171,7 +171,7 @@ namespace Zenvidex.Fenvolin.Forms
                     return;
                 _barCommandPaintStyle = value;
                 if (_menuItem != null)
-                    _menuItem.PaintStyle = value;
+                    _menuItem.PaintStyle = (BarItemPaintStyle)value;
             }
         }
 
@@ -220,7 +220,7 @@ namespace Zenvidex.Fenvolin.Forms
                 if (index < 0 || index >= SubItemCount())
                     return null;
                 var sl = GetSubItem(index);
-                return PlugInBarManager.FindPlugInBarCommand(sl);
+                return (IBarCommand)PlugInBarManager.FindPlugInBarCommand(sl);
             }
         }
 

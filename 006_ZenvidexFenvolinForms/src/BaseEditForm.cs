@@ -161,7 +161,7 @@ namespace Zenvidex.Fenvolin.Forms
 			// Empty is chosen whenever editing is always allowed or the main form does not lock
 			// edit dialogs; only otherwise does the record's new-item state choose NewItem or
 			// Edit.
-			if (AlwaysAllowEdit || !base.Application.MainForm.OpenEditDialogLocked)
+			if (AlwaysAllowEdit || !Application.MainForm.OpenEditDialogLocked)
 			{
 				return EditMode.Empty;
 			}
@@ -341,7 +341,7 @@ namespace Zenvidex.Fenvolin.Forms
 								}
 								// Looks up the record that already holds the same notation; when
 								// none is found the original exception is rethrown.
-								BizObject objectByNotation = base.DataApplication.General.GetObjectByNotation(property.AsString, objectDataViewForm.ObjectType);
+								BizObject objectByNotation = base.DataApplication.General.GetObjectByNotation(property.AsString, (long)objectDataViewForm.ObjectType);
 								if (objectByNotation != null)
 								{
 									// When the existing record is outside the folder root, the

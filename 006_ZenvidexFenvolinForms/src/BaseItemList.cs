@@ -45,7 +45,7 @@ namespace Zenvidex.Fenvolin.Forms
                 // rejected.
                 if (index < 0 || index >= Count)
                     throw new ToolBarException(this,
-                        string.Format(Translate.GetValue((int) MsgCode.ToolIndexInvalid), index));
+                        string.Format(Translate.Key((int) MsgCode.ToolIndexInvalid), index));
                 return _itemList[index];
             }
         }
@@ -55,5 +55,12 @@ namespace Zenvidex.Fenvolin.Forms
         protected PlugInBarManager PlugInBarManager => _plugInBarManager;
 
         public int Count => _itemList.Count;
+    }
+
+    /// <summary>The members every tool item list shares whatever its item type.</summary>
+    internal interface IBaseItemList
+    {
+        int Count { get; }
+        void RemoveSection(Guid itemID);
     }
 }

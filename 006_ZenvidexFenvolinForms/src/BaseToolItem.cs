@@ -31,7 +31,7 @@ namespace Zenvidex.Fenvolin.Forms
             // ToolBarException, and the item is not added.
             if (ownerList.Contains(ItemId))
             {
-                throw new ToolBarException(this, string.Format(Translate.GetItem(276), itemId));
+                throw new ToolBarException(this, string.Format(Translate.Key(276), itemId));
             }
             else
             {

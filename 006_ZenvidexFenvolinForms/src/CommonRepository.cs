@@ -7,6 +7,7 @@
  */
 using System;
 using System.Runtime.CompilerServices;
+using Zenvidex.Fenvolin.Base;
 
 namespace Zenvidex.Fenvolin.Forms
 {

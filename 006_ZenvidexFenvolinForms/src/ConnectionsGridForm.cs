@@ -49,9 +49,9 @@ namespace Zenvidex.Fenvolin.Forms
             try
             {
                 ExtensibleApplication.SetWaitCursor(true);
-                // The form must be opened with "active", "name" and "password" parameters, read
+                // The form must be opened with "WindowsAuthentication", "UserName" and "Password", read
                 // here as a boolean and two strings.
-                Connections list = new Connections(ExtensibleApplication.Application, this.FormParams["active"].AsBoolean, this.FormParams["name"].AsString, this.FormParams["password"].AsString);
+                Connections list = new Connections((Application)ExtensibleApplication.Application, this.FormParams["WindowsAuthentication"].AsBoolean, this.FormParams["UserName"].AsString, this.FormParams["Password"].AsString);
                 list.ProgressHandler += new EventHandler<ProgressEventArgs>(Connections_ProgressHandler);
                 return list;
             }

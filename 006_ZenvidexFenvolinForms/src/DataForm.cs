@@ -18,7 +18,6 @@ using Zenvidex.Fenvolin.Base.Settings;
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Data.Reporting;
 using Zenvidex.Fenvolin.Tools;
-using Zenvidex.Fenvolin.Forms.FormsComponents;
 
 namespace Zenvidex.Fenvolin.Forms
 {
@@ -1622,7 +1621,7 @@ namespace Zenvidex.Fenvolin.Forms
 			{
 				idProp = DataSource.PropertyDefs[PropertyRole.ID] as Data.IIdPropertyDef;
 			}
-			e.Action.Visible = (idProp != null && idProp.ObjectType != Data.SystemObjectTypes.SystemObject && CommonRepository.MessageEditForm != null);
+			e.Action.Visible = (idProp != null && idProp.ObjectType != Data.SystemObjectTypes.Unknown && CommonRepository.MessageEditForm != null);
 			e.Action.Enabled = e.Action.Visible && DataSource.Count > 0;
 		}
 		protected virtual void PrintCommand_Execute(object sender, ActionExecuteEventArgs e)
@@ -1777,7 +1776,7 @@ namespace Zenvidex.Fenvolin.Forms
 			if (!CommandDisabled("Cut"))
 			{
 				cmd = this.BarCommands.AddButtonCommand("Cut", editCategory, SR.Cut, false);
-				cmd.IconGlyph = CommonResources.Resources[EmbeddedResources.CutImage];
+				cmd.IconGlyph = (System.Drawing.Image)CommonResources.Resources[EmbeddedResources.CutImage];
 				cmd.ActionExecute += new EventHandler<ActionExecuteEventArgs>(CutCommand_Execute);
 				cmd.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(CutCommand_Update);
 				cmd.Shortcut = HotKeyEditBox.CreateShortCut(System.Windows.Forms.Keys.X, false, true, false);
@@ -1789,7 +1788,7 @@ namespace Zenvidex.Fenvolin.Forms
 			if (!CommandDisabled("Copy"))
 			{
 				cmd = this.BarCommands.AddButtonCommand("Copy", editCategory, SR.Copy, false);
-				cmd.IconGlyph = CommonResources.Resources[EmbeddedResources.CopyImage];
+				cmd.IconGlyph = (System.Drawing.Image)CommonResources.Resources[EmbeddedResources.CopyImage];
 				cmd.ActionExecute += new EventHandler<ActionExecuteEventArgs>(CopyCommand_Execute);
 				cmd.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(CopyCommand_Update);
 				cmd.Shortcut = HotKeyEditBox.CreateShortCut(System.Windows.Forms.Keys.C, false, true, false);
@@ -1801,7 +1800,7 @@ namespace Zenvidex.Fenvolin.Forms
 			if (!CommandDisabled("PasteAs"))
 			{
 				cmd = this.BarCommands.AddButtonCommand("PasteAs", editCategory, SR.PasteAs, false);
-				cmd.IconGlyph = CommonResources.Resources[EmbeddedResources.PasteAsImage];
+				cmd.IconGlyph = (System.Drawing.Image)CommonResources.Resources[EmbeddedResources.PasteAsImage];
 				cmd.ActionExecute += new EventHandler<ActionExecuteEventArgs>(PasteAsCommand_Execute);
 				cmd.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(PasteAsCommand_Update);
 				cmd.ToolTip = SR.PasteTooltip;
@@ -1812,7 +1811,7 @@ namespace Zenvidex.Fenvolin.Forms
 			if (!CommandDisabled("Paste"))
 			{
 				cmd = this.BarCommands.AddButtonCommand("Paste", editCategory, SR.Paste, false);
-				cmd.IconGlyph = CommonResources.Resources[EmbeddedResources.PasteImage];
+				cmd.IconGlyph = (System.Drawing.Image)CommonResources.Resources[EmbeddedResources.PasteImage];
 				cmd.ActionExecute += new EventHandler<ActionExecuteEventArgs>(PasteCommand_Execute);
 				cmd.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(PasteCommand_Update);
 				cmd.Shortcut = HotKeyEditBox.CreateShortCut(System.Windows.Forms.Keys.V, false, true, false);
@@ -1826,7 +1825,7 @@ namespace Zenvidex.Fenvolin.Forms
 			{
 				IBarCommand selectAllCmd = this.BarCommands.AddButtonCommand("SelectAll", editCategory,
 					SR.SelectAll, false);
-				selectAllCmd.IconGlyph = CommonResources.Resources[EmbeddedResources.SelectAllImage];
+				selectAllCmd.IconGlyph = (System.Drawing.Image)CommonResources.Resources[EmbeddedResources.SelectAllImage];
 				selectAllCmd.ActionExecute += new EventHandler<ActionExecuteEventArgs>(SelectAllCommand_Execute);
 				selectAllCmd.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(SelectAllCommand_Update);
 				selectAllCmd.Shortcut = HotKeyEditBox.CreateShortCut(System.Windows.Forms.Keys.A, false, true, false);
@@ -1837,7 +1836,7 @@ namespace Zenvidex.Fenvolin.Forms
 			if (!CommandDisabled("CreateNew"))
 			{
 				cmd = this.BarCommands.AddButtonCommand("CreateNew", dataCategory, SR.CreateNew, false);
-				cmd.IconGlyph = CommonResources.Resources[EmbeddedResources.CreateNewImage];
+				cmd.IconGlyph = (System.Drawing.Image)CommonResources.Resources[EmbeddedResources.CreateNewImage];
 				cmd.ActionExecute += new EventHandler<ActionExecuteEventArgs>(CreateNewCommand_Execute);
 				cmd.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(CreateNewCommand_Update);
 				cmd.Shortcut = HotKeyEditBox.CreateShortCut(System.Windows.Forms.Keys.N, false, true, false);
@@ -1852,7 +1851,7 @@ namespace Zenvidex.Fenvolin.Forms
 			if (!CommandDisabled("Delete"))
 			{
 				cmd = this.BarCommands.AddButtonCommand("Delete", dataCategory, SR.Delete, false);
-				cmd.IconGlyph = CommonResources.Resources[EmbeddedResources.DeleteImage];
+				cmd.IconGlyph = (System.Drawing.Image)CommonResources.Resources[EmbeddedResources.DeleteImage];
 				cmd.ActionExecute += new EventHandler<ActionExecuteEventArgs>(DeleteCommand_Execute);
 				cmd.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(DeleteCommand_Update);
 				cmd.Shortcut = HotKeyEditBox.CreateShortCut(System.Windows.Forms.Keys.Delete, false, true, false);
@@ -1865,7 +1864,7 @@ namespace Zenvidex.Fenvolin.Forms
 			if (!CommandDisabled("ViewProperties"))
 			{
 				cmd = this.BarCommands.AddButtonCommand("ViewProperties", dataCategory, SR.ViewProperties, false);
-				cmd.IconGlyph = CommonResources.Resources[EmbeddedResources.ViewPropertiesImage];
+				cmd.IconGlyph = (System.Drawing.Image)CommonResources.Resources[EmbeddedResources.ViewPropertiesImage];
 				cmd.ActionExecute += new EventHandler<ActionExecuteEventArgs>(PropertiesCommand_Execute);
 				cmd.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(PropertiesCommand_Update);
 				cmd.Shortcut = HotKeyEditBox.CreateShortCut(System.Windows.Forms.Keys.Return, true, false, false);
@@ -1878,7 +1877,7 @@ namespace Zenvidex.Fenvolin.Forms
 			if (!CommandDisabled("Apply"))
 			{
 				IBarCommand saveCmd = this.BarCommands.AddButtonCommand("Apply", dataCategory, SR.Apply, false);
-				saveCmd.IconGlyph = CommonResources.Resources[EmbeddedResources.ApplyImage];
+				saveCmd.IconGlyph = (System.Drawing.Image)CommonResources.Resources[EmbeddedResources.ApplyImage];
 				saveCmd.ActionExecute += new EventHandler<ActionExecuteEventArgs>(SaveCommand_Execute);
 				saveCmd.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(SaveCommand_Update);
 				saveCmd.Shortcut = HotKeyEditBox.CreateShortCut(System.Windows.Forms.Keys.S, false, true, false);
@@ -1889,7 +1888,7 @@ namespace Zenvidex.Fenvolin.Forms
 			if (!CommandDisabled("Cancel"))
 			{
 				IBarCommand cancelCmd = this.BarCommands.AddButtonCommand("Cancel", dataCategory, SR.Cancel, false);
-				cancelCmd.IconGlyph = CommonResources.Resources[EmbeddedResources.CancelImage];
+				cancelCmd.IconGlyph = (System.Drawing.Image)CommonResources.Resources[EmbeddedResources.CancelImage];
 				cancelCmd.ActionExecute += new EventHandler<ActionExecuteEventArgs>(CancelCommand_Execute);
 				cancelCmd.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(CancelCommand_Update);
 				cancelCmd.Shortcut = HotKeyEditBox.CreateShortCut(System.Windows.Forms.Keys.Escape, false, false, false);
@@ -1900,7 +1899,7 @@ namespace Zenvidex.Fenvolin.Forms
 			if (!CommandDisabled("Refresh"))
 			{
 				cmd = this.BarCommands.AddButtonCommand("Refresh", dataCategory, SR.Refresh, false);
-				cmd.IconGlyph = CommonResources.Resources[EmbeddedResources.RefreshImage];
+				cmd.IconGlyph = (System.Drawing.Image)CommonResources.Resources[EmbeddedResources.RefreshImage];
 				cmd.ActionExecute += new EventHandler<ActionExecuteEventArgs>(RefreshCommand_Execute);
 				cmd.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(RefreshCommand_Update);
 				cmd.Shortcut = HotKeyEditBox.CreateShortCut(System.Windows.Forms.Keys.F5, false, false, false);
@@ -1920,13 +1919,13 @@ namespace Zenvidex.Fenvolin.Forms
 				printButtonCmd = this.BarCommands.AddButtonCommand("Print", dataCategory, SR.Print, false);
 				printButtonCmd.ButtonStyle = ButtonCommandStyle.DropDown;
 				printButtonCmd.SetToolTip(printButtonCmd.Caption, false);
-				printButtonCmd.IconGlyph = CommonResources.Resources[EmbeddedResources.PrintImage];
+				printButtonCmd.IconGlyph = (System.Drawing.Image)CommonResources.Resources[EmbeddedResources.PrintImage];
 				printButtonCmd.ActionExecute += new EventHandler<ActionExecuteEventArgs>(PrintCommand_Execute);
 				printButtonCmd.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(PrintMenuCommand_Update);
 				MainToolBar.AddCommand(printButtonCmd.ItemId, BarCommandConsts.AddGroup, true);
 
 				cmd = this.BarCommands.AddButtonCommand("Print", dataCategory, SR.Print, false);
-				cmd.IconGlyph = CommonResources.Resources[EmbeddedResources.PrintImage];
+				cmd.IconGlyph = (System.Drawing.Image)CommonResources.Resources[EmbeddedResources.PrintImage];
 				cmd.ActionExecute += new EventHandler<ActionExecuteEventArgs>(PrintCommand_Execute);
 				cmd.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(PrintCommand_Update);
 				cmd.ToolTip = SR.Print;
@@ -1939,7 +1938,7 @@ namespace Zenvidex.Fenvolin.Forms
 			if (!CommandDisabled("CreateReport"))
 			{
 				cmdCreateReport = this.BarCommands.AddButtonCommand("CreateReport", dataCategory, Data.SR.CreateXtraReport, false);
-				cmdCreateReport.IconGlyph = CommonResources.Resources[EmbeddedResources.CreateReportImage];
+				cmdCreateReport.IconGlyph = (System.Drawing.Image)CommonResources.Resources[EmbeddedResources.CreateReportImage];
 				cmdCreateReport.ActionExecute += new EventHandler<ActionExecuteEventArgs>(CreateReportCommand_Execute);
 				cmdCreateReport.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(CreateReportCommand_Update);
 				cmdCreateReport.ToolTip = Data.SR.CreateXtraReportTooltip;
@@ -1958,7 +1957,7 @@ namespace Zenvidex.Fenvolin.Forms
 			if (!CommandDisabled("SaveFormsAsQuery"))
 			{
 				cmdSaveFormsAsQuery = this.BarCommands.AddButtonCommand("SaveFormsAsQuery", dataCategory, SR.SaveFormsAsQuery, false);
-				cmdSaveFormsAsQuery.IconGlyph = CommonResources.Resources[EmbeddedResources.SaveFormsAsQueryImage];
+				cmdSaveFormsAsQuery.IconGlyph = (System.Drawing.Image)CommonResources.Resources[EmbeddedResources.SaveFormsAsQueryImage];
 				cmdSaveFormsAsQuery.ToolTip = SR.SaveFormsAsQueryTooltip;
 				cmdSaveFormsAsQuery.ActionExecute += new EventHandler<ActionExecuteEventArgs>(SaveFormsAsQueryCommand_Execute);
 				cmdSaveFormsAsQuery.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(SaveFormsAsQueryCommand_Update);
@@ -1989,7 +1988,7 @@ namespace Zenvidex.Fenvolin.Forms
 				cmdMakeWindowTop.ActionExecute += new EventHandler<ActionExecuteEventArgs>(MakeWindowTopCommand_Execute);
 				cmdMakeWindowTop.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(MakeWindowTopCommand_Update);
 				cmdMakeWindowTop.SetToolTip(cmdMakeWindowTop.Caption, false);
-				cmdMakeWindowTop.IconGlyph = CommonResources.Resources[EmbeddedResources.MakeWindowTopImage];
+				cmdMakeWindowTop.IconGlyph = (System.Drawing.Image)CommonResources.Resources[EmbeddedResources.MakeWindowTopImage];
 				BarPopupMenu.AddCommand(cmdMakeWindowTop.ItemId, System.Guid.Empty, true);
 			}
 
@@ -2007,7 +2006,7 @@ namespace Zenvidex.Fenvolin.Forms
 			if (!CommandDisabled("SendToRecipient"))
 			{
 				IBarCommand cmdSendToRecipient = this.BarCommands.AddButtonCommand("SendToRecipient", dataCategory, (string)(Data.Translate)SR.SendToRecipient, false);
-				cmdSendToRecipient.IconGlyph = CommonResources.Resources[EmbeddedResources.SendToRecipientImage];
+				cmdSendToRecipient.IconGlyph = (System.Drawing.Image)CommonResources.Resources[EmbeddedResources.SendToRecipientImage];
 				cmdSendToRecipient.ActionExecute += new EventHandler<ActionExecuteEventArgs>(SendToRecipientCommand_Execute);
 				cmdSendToRecipient.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(SendToRecipientCommand_Update);
 				cmdSendToRecipient.ToolTip = cmdSendToRecipient.Caption;
@@ -2631,7 +2630,7 @@ namespace Zenvidex.Fenvolin.Forms
 		private void InitializeComponent()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DataForm));
-			this.infoPanel = new Zenvidex.Fenvolin.Forms.FormsComponents.InfoPanel();
+			this.infoPanel = new Zenvidex.Fenvolin.Forms.InfoPanel();
 			this.panelTop = new DevExpress.XtraEditors.PanelControl();
 			this.splitterTop = new DevExpress.XtraEditors.SplitterControl();
 			this.panelBottom = new DevExpress.XtraEditors.PanelControl();

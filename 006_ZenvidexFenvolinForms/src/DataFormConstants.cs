@@ -111,7 +111,7 @@ namespace Zenvidex.Fenvolin.Forms
 
 	internal static class StoredFiltersConst
 	{
-		public const string BIZOBJECTLIST = nameof(BIZOBJECTLIST);
+		public const string BIZOBJECTLIST = "FormCaption"; // the form key FiltersGridForm reads
 		public const string PARENTFORM = nameof(PARENTFORM);
 	}
 
@@ -125,5 +125,69 @@ namespace Zenvidex.Fenvolin.Forms
 	internal static class SettingsTags
 	{
 		public const string Type = nameof(Type);
+	}
+
+	/// <summary>Captions and tooltips of the data form's commands, the folder form's command ids and its start-folder parameter;
+	/// RES_ID_REFRESH is the id the data form gives its Refresh command.</summary>
+	internal static class SR
+	{
+		public const string Apply = nameof(Apply);
+		public const string ApplyTooltip = nameof(ApplyTooltip);
+		public const string Cancel = nameof(Cancel);
+		public const string CancelTooltip = nameof(CancelTooltip);
+		public const string CannotSaveQuery = nameof(CannotSaveQuery);
+		public const string Content = nameof(Content);
+		public const string Copy = nameof(Copy);
+		public const string CopyTooltip = nameof(CopyTooltip);
+		public const string CreateNew = nameof(CreateNew);
+		public const string CreateNewTooltip = nameof(CreateNewTooltip);
+		public const string Cut = nameof(Cut);
+		public const string CutTooltip = nameof(CutTooltip);
+		public const string Delete = nameof(Delete);
+		public const string DeleteTooltip = nameof(DeleteTooltip);
+		public const string MakeWindowTop = nameof(MakeWindowTop);
+		public const string Operations = nameof(Operations);
+		public const string Paste = nameof(Paste);
+		public const string PasteAs = nameof(PasteAs);
+		public const string PasteTooltip = nameof(PasteTooltip);
+		public const string Print = nameof(Print);
+		public const string Refresh = nameof(Refresh);
+		public const string RefreshTooltip = nameof(RefreshTooltip);
+		public const string SaveFormsAsQuery = nameof(SaveFormsAsQuery);
+		public const string SaveFormsAsQueryTooltip = nameof(SaveFormsAsQueryTooltip);
+		public const string SelectAll = nameof(SelectAll);
+		public const string SendToRecipient = nameof(SendToRecipient);
+		public const string UnbindForm = nameof(UnbindForm);
+		public const string ViewProperties = nameof(ViewProperties);
+		public const string ViewPropertiesTooltip = nameof(ViewPropertiesTooltip);
+		public const string RES_ID_EXPORT_ROOT = nameof(RES_ID_EXPORT_ROOT);
+		public const string RES_ID_FIRST_RECORD = nameof(RES_ID_FIRST_RECORD);
+		public const string RES_ID_FOLDER_SEL = nameof(RES_ID_FOLDER_SEL);
+		public const string RES_ID_IMPORT = nameof(RES_ID_IMPORT);
+		public const string RES_ID_LAST_RECORD = nameof(RES_ID_LAST_RECORD);
+		public const string RES_ID_MOVE_DOWN = nameof(RES_ID_MOVE_DOWN);
+		public const string RES_ID_MOVE_LEFT = nameof(RES_ID_MOVE_LEFT);
+		public const string RES_ID_MOVE_RIGHT = nameof(RES_ID_MOVE_RIGHT);
+		public const string RES_ID_MOVE_UP = nameof(RES_ID_MOVE_UP);
+		public const string RES_ID_STARTFOLDERID = nameof(RES_ID_STARTFOLDERID);
+		public const string RES_ID_REFRESH = "Refresh";
+	}
+
+	/// <summary>The start parameter that hands a query to the query data form.</summary>
+	internal static class QueryPlugIn
+	{
+		public const string PARAM_QUERY = "@Query";
+	}
+}
+
+namespace Zenvidex.Fenvolin.Forms.Lang
+{
+	/// <summary>Translation keys of the catalogue form's folder band and column and of its search command.</summary>
+	internal static class Keys
+	{
+		public const string FolderBandCaption = nameof(FolderBandCaption);
+		public const string FolderBandCaptionCat = nameof(FolderBandCaptionCat);
+		public const string FolderColumnCaption = nameof(FolderColumnCaption);
+		public const string Search = nameof(Search);
 	}
 }

@@ -189,7 +189,7 @@ namespace Zenvidex.Fenvolin.Forms
 
             private Type ResolveType()
             {
-                return _propType.ToType();
+                return Converter.ToType(_propType);
             }
 
             private void SetRepositoryItem(RepositoryItem item)

@@ -256,7 +256,7 @@ namespace Zenvidex.Fenvolin.Forms
         protected virtual void StoredFiltersCommand_Execute(object sender, ActionExecuteEventArgs e)
         {
             InitFilterPanel();
-            var storedFilters = ExtensibleForms.GetNewForm(typeof(StoredFilters).ToString());
+            var storedFilters = ExtensibleForms.GetNewForm(typeof(FiltersForm).ToString());
             var parameters = new PlugInFormParams();
             // Stored filters are grouped by the full type name of the form, the same key
             // GetStoredFilter uses, so each form class sees its own list.
@@ -407,7 +407,7 @@ namespace Zenvidex.Fenvolin.Forms
         {
             // _openingFirstTime is cleared here, so the stored filter is loaded only on the first
             // attach; later data source changes in these modes skip this block entirely.
-            if ((FilterMode == FilterMode.DataSource || FilterMode == FilterMode.Mixed) && _openingFirstTime)
+            if ((FilterMode == FilterMode.DataSource || FilterMode == FilterMode.Auto) && _openingFirstTime)
             {
                 _openingFirstTime = false;
                 // ApplyFilter requires the applied flag, so it is set before the stored filter is
@@ -438,16 +438,16 @@ namespace Zenvidex.Fenvolin.Forms
                         MessageBoxIcon.Warning);
                 }
                 // && binds tighter than ||, so DataSource mode always reads the filter back, while
-                // Mixed mode does so only when the stored filter was actually applied.
-                if (FilterMode == FilterMode.DataSource || FilterMode == FilterMode.Mixed && applied)
+                // Auto mode does so only when the stored filter was actually applied.
+                if (FilterMode == FilterMode.DataSource || FilterMode == FilterMode.Auto && applied)
                 {
                     ReadFilterFromDataSource(dataSource);
                 }
                 return;
             }
-            // Control mode trusts whatever filter the data source already has and shows it in the
+            // Form mode trusts whatever filter the data source already has and shows it in the
             // panel.
-            if (FilterMode == FilterMode.Control)
+            if (FilterMode == FilterMode.Form)
             {
                 _customFilterApplied = true;
                 ReadFilterFromDataSource(dataSource);
@@ -839,13 +839,13 @@ namespace Zenvidex.Fenvolin.Forms
             switch (_dataControlStyle)
             {
                 case DataControlStyle.GridView:
-                    _dataControl = new GridViewControl(ExtensibleApplication);
+                    _dataControl = new GridViewControl(panelClient);
                     break;
                 case DataControlStyle.BandedGridView:
-                    _dataControl = new BandedGridViewControl(ExtensibleApplication);
+                    _dataControl = new BandedGridViewControl(panelClient);
                     break;
                 case DataControlStyle.TreeView:
-                    _dataControl = new TreeListControl(ExtensibleApplication);
+                    _dataControl = new TreeListControl(panelClient);
                     break;
                 case DataControlStyle.PivotGridView:
                     // Before a pivot is created, detail forms opened by a containing PlugInForm
@@ -855,7 +855,7 @@ namespace Zenvidex.Fenvolin.Forms
                     {
                         ((PlugInForm) multiForm).CloseDetailForms();
                     }
-                    _dataControl = new PivotGridControl(ExtensibleApplication);
+                    _dataControl = new PivotGridControl(panelClient);
                     break;
                 // CardView and None leave no control at all; the method returns before any wiring,
                 // and the old list is not reattached.
@@ -1126,7 +1126,7 @@ namespace Zenvidex.Fenvolin.Forms
                                      CommonCommands.PrintToViewer,
                                      dataCategory, Translate.D0000039392, false);
                     printToViewerCommand.SetToolTip(printToViewerCommand.Caption, false);
-                    printToViewerCommand.IconGlyph = CommonResources.Resources[CommonBarCommands.PrintToViewer];
+                    printToViewerCommand.IconGlyph = (Image)CommonResources.Resources[CommonBarCommands.PrintToViewer];
                     printToViewerCommand.ActionExecute += PrintSelectedCommand_Execute;
                     printToViewerCommand.ActionUpdate += PrintSelectedCommand_Update;
 
@@ -1139,7 +1139,7 @@ namespace Zenvidex.Fenvolin.Forms
                                      CommonCommands.ExportToHtml,
                                      exportCategory, Translate.D0000039450, false);
                     exportToHtml.SetToolTip(exportToHtml.Caption, false);
-                    exportToHtml.IconGlyph = CommonResources.Resources[CommonBarCommands.ExportToHtml];
+                    exportToHtml.IconGlyph = (Image)CommonResources.Resources[CommonBarCommands.ExportToHtml];
 
                     exportToHtml.ActionExecute += ExportToHtmlCommand_Execute;
                     exportToHtml.ActionUpdate += ExportToHtmlCommand_Update;
@@ -1156,7 +1156,7 @@ namespace Zenvidex.Fenvolin.Forms
                                      CommonCommands.ExportToXml,
                                      exportCategory, Translate.D0000039466, false);
                     exportToXml.SetToolTip(exportToXml.Caption, false);
-                    exportToXml.IconGlyph = CommonResources.Resources[CommonBarCommands.ExportToXml];
+                    exportToXml.IconGlyph = (Image)CommonResources.Resources[CommonBarCommands.ExportToXml];
 
                     exportToXml.ActionExecute += ExportToXmlCommand_Execute;
                     exportToXml.ActionUpdate += ExportToXmlCommand_Update;
@@ -1170,7 +1170,7 @@ namespace Zenvidex.Fenvolin.Forms
                                      CommonCommands.ExportToTxt,
                                      exportCategory, Translate.D0000039506, false);
                     exportToTxt.SetToolTip(exportToTxt.Caption, false);
-                    exportToTxt.IconGlyph = CommonResources.Resources[CommonBarCommands.ExportToTxt];
+                    exportToTxt.IconGlyph = (Image)CommonResources.Resources[CommonBarCommands.ExportToTxt];
 
                     exportToTxt.ActionExecute += ExportToTxtCommand_Execute;
                     exportToTxt.ActionUpdate += ExportToTxtCommand_Update;
@@ -1184,7 +1184,7 @@ namespace Zenvidex.Fenvolin.Forms
                                      CommonCommands.ExportToExcel,
                                      exportCategory, Translate.D0000039526, false);
                     exportToExcel.SetToolTip(exportToExcel.Caption, false);
-                    exportToExcel.IconGlyph = CommonResources.Resources[CommonBarCommands.ExportToExcel];
+                    exportToExcel.IconGlyph = (Image)CommonResources.Resources[CommonBarCommands.ExportToExcel];
 
                     exportToExcel.ActionExecute += ExportToExcelCommand_Execute;
                     exportToExcel.ActionUpdate += ExportToExcelCommand_Update;
@@ -1200,7 +1200,7 @@ namespace Zenvidex.Fenvolin.Forms
                                  CommonCommands.ShowViewerColumns,
                                  customizeCategory, Translate.D0000039546, false);
                 showViewerInGridCommand.ToolTip = Translate.D0000039546;
-                showViewerInGridCommand.IconGlyph = CommonResources.Resources[CommonBarCommands.ShowViewerColumns];
+                showViewerInGridCommand.IconGlyph = (Image)CommonResources.Resources[CommonBarCommands.ShowViewerColumns];
                 showViewerInGridCommand.ActionExecute += ShowViewerInGridCommand_Execute;
                 showViewerInGridCommand.ActionUpdate += ShowViewerInGridCommand_Update;
                 // A check-style button, so its checked state is also the value ViewersVisible
@@ -1290,7 +1290,7 @@ namespace Zenvidex.Fenvolin.Forms
                 var filterCommand = BarCommands.AddButtonCommand(CommonCommands.CustomFilter,
                                                         dataCategory,
                                                         Translate.D0000040740, false);
-                filterCommand.IconGlyph = CommonResources.Resources[CommonBarCommands.CustomFilter];
+                filterCommand.IconGlyph = (Image)CommonResources.Resources[CommonBarCommands.CustomFilter];
                 filterCommand.ToolTip = Translate.D0000040892;
                 filterCommand.ActionExecute += FilterCommand_Execute;
                 filterCommand.ActionUpdate += FilterCommand_Update;
@@ -1304,7 +1304,7 @@ namespace Zenvidex.Fenvolin.Forms
                 filterCommand2.SetCaption(customFilter.Caption, false);
                 filterCommand2.ActionExecute += FilterCommand_Execute;
                 filterCommand2.ActionUpdate += FilterCommand_Update;
-                filterCommand2.IconGlyph = CommonResources.Resources[CommonBarCommands.CustomFilter];
+                filterCommand2.IconGlyph = (Image)CommonResources.Resources[CommonBarCommands.CustomFilter];
                 filterCommand2.SetToolTip(customFilter.Caption, false);
                 customFilter.AddCommand(filterCommand2.ItemId, Guid.Empty, false);
 
@@ -1637,7 +1637,7 @@ namespace Zenvidex.Fenvolin.Forms
                             StartInfo =
                                 {
                                     FileName = fileName,
-                                    Verb = Strings.OPEN,
+                                    Verb = "open",
                                     WindowStyle = Diagnostics.ProcessWindowStyle.Normal
                                 }
                         }.Start();
@@ -1655,6 +1655,16 @@ namespace Zenvidex.Fenvolin.Forms
         private void ShowViewerInGridCommand_Execute(object sender, ActionExecuteEventArgs e)
         {
             ViewersVisible = !ViewersVisible;
+        }
+
+        /// <summary>
+        /// As in GridForm: enabled with an active list, shown only when the form has viewer sources.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ShowViewerInGridCommand_Update(object sender, ActionUpdateEventArgs e)
+        {
+            e.Action.Enabled = DataSource != null && DataSource.IsActive;
+            e.Action.Visible = ((IPlugInDataFormViewers)this).Count > 0;
         }
 
         /// <summary>
@@ -1747,11 +1757,11 @@ namespace Zenvidex.Fenvolin.Forms
                     string colName = ((ViewerSourceInfo)info).ColumnName;
                     if (sender.PropertyDefs[colName] == null)
                     {
-                        var prop = sender.PropertyDefs.CreateDynamicProperty(typeof(ViewerSource), colName);
+                        var prop = sender.PropertyDefs.CreateDynamicProperty(typeof(ViewerSourceProperty), colName);
                         prop.DefaultValue = null;
                         prop.PropAccess = PropertyAccess.InsertEdit;
                         prop.Caption = info.Caption;
-                        prop.Params[DynamicProperty.PARAM_VIEWERSOURCE].Value = info.IViewerSource;
+                        prop.Params["datasource"].Value = info.IViewerSource;
                         prop.PropertyRole = PropertyRole.Default;
                     }
                 }
@@ -2397,7 +2407,7 @@ namespace Zenvidex.Fenvolin.Forms
                                                            BarCategories[CategoryConst.Data],
                                                            Translate.D0000043002, false);
                 showGridBtn.ToolTip = Translate.D0000043002;
-                showGridBtn.IconGlyph = CommonResources.Resources[CommonBarCommands.Grid];
+                showGridBtn.IconGlyph = (Image)CommonResources.Resources[CommonBarCommands.Grid];
                 showGridBtn.ActionExecute += ShowGrid_ItemClick;
                 showGridBtn.ActionUpdate += ShowGridBtn_ActionUpdate;
                 numberOfStyles++;
@@ -2408,7 +2418,7 @@ namespace Zenvidex.Fenvolin.Forms
                                                            BarCategories[CategoryConst.Data],
                                                            Translate.D0000043036, false);
                 showTreeBtn.ToolTip = Translate.D0000043036;
-                showTreeBtn.IconGlyph = CommonResources.Resources[CommonBarCommands.Tree];
+                showTreeBtn.IconGlyph = (Image)CommonResources.Resources[CommonBarCommands.Tree];
                 showTreeBtn.ActionExecute += ShowTree_ItemClick;
                 showTreeBtn.ActionUpdate += ShowTreeBtn_ActionUpdate;
                 numberOfStyles++;
@@ -2419,7 +2429,7 @@ namespace Zenvidex.Fenvolin.Forms
                                                            BarCategories[CategoryConst.Data],
                                                            Translate.D0000043124, false);
                 showCardBtn.ToolTip = Translate.D0000043124;
-                showCardBtn.IconGlyph = CommonResources.Resources[CommonBarCommands.CardView];
+                showCardBtn.IconGlyph = (Image)CommonResources.Resources[CommonBarCommands.CardView];
                 showCardBtn.ActionExecute += ShowCard_ItemClick;
                 showCardBtn.ActionUpdate += ShowCardBtn_ActionUpdate;
                 numberOfStyles++;
@@ -2430,7 +2440,7 @@ namespace Zenvidex.Fenvolin.Forms
                                                            BarCategories[CategoryConst.Data],
                                                            Translate.D0000043220, false);
                 showBandedGrid.ToolTip = Translate.D0000043220;
-                showBandedGrid.IconGlyph = CommonResources.Resources[CommonBarCommands.Grid];
+                showBandedGrid.IconGlyph = (Image)CommonResources.Resources[CommonBarCommands.Grid];
                 showBandedGrid.ActionExecute += ShowBandedGridView_ItemClick;
                 showBandedGrid.ActionUpdate += ShowBandedGridBtn_ActionUpdate;
                 numberOfStyles++;
@@ -2441,7 +2451,7 @@ namespace Zenvidex.Fenvolin.Forms
                                                            BarCategories[CategoryConst.Data],
                                                            Translate.D0000043320, false);
                 showPivotGrid.ToolTip = Translate.D0000043320;
-                showPivotGrid.IconGlyph = CommonResources.Resources[CommonBarCommands.PivotGrid];
+                showPivotGrid.IconGlyph = (Image)CommonResources.Resources[CommonBarCommands.PivotGrid];
                 showPivotGrid.ActionExecute += ShowPivotGridView_ItemClick;
                 showPivotGrid.ActionUpdate += ShowPivotGridBtn_ActionUpdate;
                 numberOfStyles++;
@@ -2465,7 +2475,7 @@ namespace Zenvidex.Fenvolin.Forms
                                                             Translate.D0000043404, false);
             gridStyleBtn.ToolTip = Translate.D0000043404;
             gridStyleBtn.PaintStyle = BarCommandPaintStyle.CaptionGlyph;
-            gridStyleBtn.IconGlyph = CommonResources.Resources[CommonBarCommands.NextStyle];
+            gridStyleBtn.IconGlyph = (Image)CommonResources.Resources[CommonBarCommands.NextStyle];
             ((IButtonBarCommand)gridStyleBtn).ButtonStyle = ButtonCommandStyle.DropDown;
             gridStyleBtn.ActionExecute += NextStyle_ActionExecute;
             MainToolBar.AddCommand(gridStyleBtn.ItemId, Guid.Empty, false);

@@ -77,28 +77,20 @@ namespace Zenvidex.Fenvolin.Forms
     public class DragSource : BizObjectList<DragSourceItem>
     {
         /// <summary>
-        /// Maps a stored DefType to the definition class to create. A DefType with no entry makes
+        /// Maps a stored DefType to the field property class whose definition is created. A DefType with no entry makes
         /// the lookup in PrepareInternal throw KeyNotFoundException. Image never appears because it
         /// is not saved.
         /// </summary>
         private static readonly Dictionary<PropertyType, Type> _propMap = new Dictionary<PropertyType, Type>
         {
-            {PropertyType.Text, typeof (StringPropertyDef)},
-            {PropertyType.Text, typeof (MemoPropertyDef)},
-            {PropertyType.Text, typeof (MemoPropertyDef)},
-            {PropertyType.Text, typeof (MemoPropertyDef)},
-            {PropertyType.Boolean, typeof (BoolPropertyDef)},
-            {PropertyType.Text, typeof (WordTextPropertyDef)},
-            {PropertyType.Text, typeof (RichTextPropertyDef)},
-            {PropertyType.Date, typeof (DatePropertyDef)},
-            {PropertyType.Text, typeof (StringPropertyDef)},
-            {PropertyType.Text, typeof (BoolPropertyDef)},
-            {PropertyType.Float, typeof (FloatPropertyDef)},
-            {PropertyType.SmallInt, typeof (Int32PropertyDef)},
-            {PropertyType.SmallInt, typeof (Int32PropertyDef)},
-            {PropertyType.Integer, typeof (Int32PropertyDef)},
-            {PropertyType.Identifier, typeof (StringPropertyDef)},
-            {PropertyType.Binary, typeof (StringPropertyDef)}
+            {PropertyType.Text, typeof (StringFieldProperty)},
+            {PropertyType.Boolean, typeof (BoolFieldProperty)},
+            {PropertyType.Date, typeof (DateFieldProperty)},
+            {PropertyType.Float, typeof (FloatFieldProperty)},
+            {PropertyType.SmallInt, typeof (SmallIntFieldProperty)},
+            {PropertyType.Integer, typeof (IntFieldProperty)},
+            {PropertyType.Identifier, typeof (StringFieldProperty)},
+            {PropertyType.Binary, typeof (StringFieldProperty)}
         };
 
         private readonly DragObject _dragObject;

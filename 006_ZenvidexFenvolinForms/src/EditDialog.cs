@@ -288,7 +288,7 @@ namespace Zenvidex.Fenvolin.Forms
             }
             catch(Exception E)
             {
-                Application.OnThreadException(E);
+                System.Windows.Forms.Application.OnThreadException(E);
                 return false;
             }
         }

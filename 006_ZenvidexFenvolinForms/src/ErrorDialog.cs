@@ -209,7 +209,7 @@ namespace Zenvidex.Fenvolin.Forms
             // GetTempFileName creates an empty file, which is then renamed to carry a .mapi
             // extension. The file therefore exists when it is opened below with FileMode.Truncate.
             var attachmentName = Path.GetTempFileName();
-            File.Move(attachmentName, attachmentName + ".mapi");
+            System.IO.File.Move(attachmentName, attachmentName + ".mapi");
             attachmentName += ".mapi";
             try
             {
@@ -230,7 +230,7 @@ namespace Zenvidex.Fenvolin.Forms
             {
                 // The temporary file is deleted even when serializing or sending throws. The Reset
                 // after the try block is reached only on success.
-                File.Delete(attachmentName);
+                System.IO.File.Delete(attachmentName);
             }
 
             mapi.Reset();

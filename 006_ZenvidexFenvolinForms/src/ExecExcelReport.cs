@@ -123,7 +123,7 @@ namespace Zenvidex.Fenvolin.Forms
         /// </summary>
         private static LBCom GetExcelApp()
         {
-            LBCom result = new LBCom("Excel.Application");
+            LBCom result = new LBCom(Type.GetTypeFromProgID("Excel.Application"));
             result["DisplayAlerts"] = false;
             result["ScreenUpdating"] = false;
             return result;

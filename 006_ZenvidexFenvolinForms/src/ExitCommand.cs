@@ -7,6 +7,7 @@ using System;
 
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Forms.Properties;
+using Zenvidex.Fenvolin.Data;
 
 using DevExpress.XtraBars;
 
@@ -18,8 +19,8 @@ namespace Zenvidex.Fenvolin.Forms
 		public static IPlugInRibbonCommand Create(RibbonControlManager ribbonControlManager, IMainFormInternals mainForm)
 		{
 			IPlugInRibbonCommand exitCommand = ribbonControlManager.RibbonCommands.AddButtonCommand(ResourceStrings.CommandIdExit, Translate.ExitCommand, false);
-			exitCommand.IconGlyph = CommonResources.Resources[CommonResources.ExitCommandImage16];
-			exitCommand.LargeIconGlyph = CommonResources.Resources[CommonResources.ExitCommandImage32];
+			exitCommand.IconGlyph = (System.Drawing.Image)CommonResources.Resources[CommonResources.ExitCommandImage16];
+			exitCommand.LargeIconGlyph = (System.Drawing.Image)CommonResources.Resources[CommonResources.ExitCommandImage32];
 			exitCommand.ToolTip = Translate.ExitCommand;
 			exitCommand.ActionExecute += (sender, args) => mainForm.Close();
 			ribbonControlManager.ApplicationMenu.AddCommand(exitCommand.ItemId, Guid.Empty, true);

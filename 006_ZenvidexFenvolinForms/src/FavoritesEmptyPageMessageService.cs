@@ -60,9 +60,9 @@ internal sealed class FavoritesEmptyPageMessageService : IFavoritesEmptyPageMess
 
     IPlugInRibbonPageGroup favoritesPageGroup = _favoritesPage.Groups.AddPageGroup(EmptyPageMessageGroupId, Guid.Empty, string.Empty);
     // The existing command is looked up first, so one still registered under the same id is reused
-    // rather than added twice. A new command is created with visible set to false.
-    IPlugInRibbonCommand messageCommand = _controlManager.RibbonCommands[EmptyPageMessageTextCommandId] ?? _controlManager.RibbonCommands.AddTextCommand(EmptyPageMessageTextCommandId, EmptyPageMessageText, visible: false);
-    favoritesPageGroup.AddCommand(messageCommand.ItemId, Guid.Empty, startGroup: false);
+    // rather than added twice. A new command is created as a local (not global) one.
+    IPlugInRibbonCommand messageCommand = _controlManager.RibbonCommands[EmptyPageMessageTextCommandId] ?? _controlManager.RibbonCommands.AddTextCommand(EmptyPageMessageTextCommandId, EmptyPageMessageText, global: false);
+    favoritesPageGroup.AddCommand(messageCommand.ItemId, Guid.Empty, beginGroup: false);
   }
 
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -87,7 +87,7 @@ namespace Zenvidex.Fenvolin.Forms
                 // unregistered, G2 has no commands.
                 if (_controlManager.RibbonCommands[command.CommandId] != null)
                 {
-                    pageGroup.AddCommand(command.CommandId, Guid.Empty);
+                    pageGroup.AddCommand(command.CommandId, Guid.Empty, false);
                 }
             }
             // The data service is handed the page only after all groups and commands are in place.
@@ -170,7 +170,7 @@ namespace Zenvidex.Fenvolin.Forms
 
         public void AddCommandToPageGroup(IPlugInRibbonCommand command, IPlugInRibbonPageGroup pageGroup)
         {
-            pageGroup.AddCommand(command.ItemId, Guid.Empty);
+            pageGroup.AddCommand(command.ItemId, Guid.Empty, false);
             _favoritesDataService.AddCommandToPageGroup(pageGroup.ItemId, command.ItemId);
         }
 
@@ -190,7 +190,7 @@ namespace Zenvidex.Fenvolin.Forms
                                                                                   newGroupCaption);
             // The group is saved first, and then the command is recorded under its new id.
             _favoritesDataService.AddPageGroup(pageGroup.ItemId, pageGroup.Caption);
-            pageGroup.AddCommand(command.ItemId, Guid.Empty);
+            pageGroup.AddCommand(command.ItemId, Guid.Empty, false);
             _favoritesDataService.AddCommandToPageGroup(pageGroup.ItemId, command.ItemId);
         }
 
@@ -242,7 +242,7 @@ namespace Zenvidex.Fenvolin.Forms
             }
             // Adding to the target before removing from the source means the command is never
             // missing from both. The popup menu never offers the source group itself as a target.
-            pageGroup.AddCommand(command.ItemId, Guid.Empty);
+            pageGroup.AddCommand(command.ItemId, Guid.Empty, false);
             _favoritesDataService.AddCommandToPageGroup(pageGroup.ItemId, command.ItemId);
             commandPageGroup.RemoveCommand(command.ItemId);
             _favoritesDataService.RemoveCommandFromPageGroup(commandPageGroup.ItemId, command.ItemId);

@@ -36,7 +36,7 @@ namespace Zenvidex.Fenvolin.Forms
         /// beginGroup sets BeginGroup on the new link, which draws a separator before the item. The
         /// image is applied only when one is given.
         /// </summary>
-        private void AddMenuItem(string caption, Action action, bool beginGroup = false, Image image = null)
+        private void AddMenuItem(string caption, System.Action action, bool beginGroup = false, Image image = null)
         {
             var barItem = new BarButtonItem(_ribbonControlManager.RibbonControl.Manager, caption);
             barItem.ItemClick += (sender, args) => action();

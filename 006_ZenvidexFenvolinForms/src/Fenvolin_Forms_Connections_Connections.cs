@@ -112,10 +112,10 @@ namespace Zenvidex.Fenvolin.Forms
       Loading = true;
       try
       {
-        RaiseProgressEvent(Translate.GetDefault(517));
+        RaiseProgressEvent(Translate.Key(517));
         var servers = new List<string>(DataSourceEnumerator.GetSqlServers());
         // The count passed here is the number of servers found.
-        RaiseProgressEvent(string.Format(Translate.GetDefault(611), servers.Count, Translate.GetDefault(703)));
+        RaiseProgressEvent(string.Format(Translate.Key(611), servers.Count, Translate.Key(703)));
         var threads =
           new List<DatabaseBrowser>();
         foreach (string server in servers)
@@ -272,7 +272,7 @@ namespace Zenvidex.Fenvolin.Forms
             using (var stream = Assembly.GetExecutingAssembly().GetManifestResourceStream("Fenvolin.SearchDatabases.sql")) {
               // A missing resource throws InternalErrorException. This is not a SqlException, so
               // Browse does not catch it.
-              if (stream == null) throw new InternalErrorException(this, string.Format(Translate.GetDefault(571), "Fenvolin.SearchDatabases.sql"));
+              if (stream == null) throw new InternalErrorException(this, string.Format(Translate.Key(571), "Fenvolin.SearchDatabases.sql"));
               using (var reader = new StreamReader(stream)) {
                 _searchDatabasesSql = reader.ReadToEnd();
                 return _searchDatabasesSql;

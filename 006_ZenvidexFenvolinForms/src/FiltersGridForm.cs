@@ -1,7 +1,7 @@
 /*
  * Grid list of the saved filters that belong to one form, named by the FormCaption form parameter.
  * GetDataSource loads that form's filters and CreateNewItemInstance tags new filters with the same
- * value. Rows are edited in FilterForm with apply and cancel.
+ * value. Rows are edited in NodeEditForm with apply and cancel.
  */
 using System;
 using System.ComponentModel;
@@ -34,7 +34,7 @@ namespace Zenvidex.Fenvolin.Forms
 		{
 			base.InitializeColumns(bizObjectList);
 
-			EditFormType = typeof(FilterForm);
+			EditFormType = typeof(NodeEditForm);
 			UseApplyCancel = true;
             DataControl.Columns.Add(bizObjectList.PropertyDefs["Id"]);
 			DataControl.Columns.Add(bizObjectList.PropertyDefs["Name"]);

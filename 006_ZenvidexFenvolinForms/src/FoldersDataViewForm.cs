@@ -82,8 +82,8 @@ namespace Zenvidex.Fenvolin.Forms
         {
             get
             {
-                if (PlugInFormParams.ContainsParam(FormParams, Folders.RES_ID) && FormParams[Folders.RES_ID].Value != null)
-                    return FormParams[Folders.RES_ID].AsLongInt;
+                if (PlugInFormParams.ContainsParam(FormParams, BizObjectListParameters.CategoryID) && FormParams[BizObjectListParameters.CategoryID].Value != null)
+                    return FormParams[BizObjectListParameters.CategoryID].AsLongInt;
                 return -1;
             }
         }
@@ -143,8 +143,8 @@ namespace Zenvidex.Fenvolin.Forms
         protected override void InitializeToolBar()
         {
             base.InitializeToolBar();
-            IMenuBarCommand itmSel = this.BarCommands.AddMenuCommand(Folders.RES_ID + "_Sel", this.BarCategories[CategoryConst.Data], Folders.RES_ID + "_Sel", false);
-            itmSel.ToolTip = Folders.RES_ID + "_Sel";
+            IMenuBarCommand itmSel = this.BarCommands.AddMenuCommand(BizObjectListParameters.CategoryID + "_Sel", this.BarCategories[CategoryConst.Data], BizObjectListParameters.CategoryID + "_Sel", false);
+            itmSel.ToolTip = BizObjectListParameters.CategoryID + "_Sel";
             itmSel.PaintStyle = BarCommandPaintStyle.CaptionGlyph;
             itmSel.IconGlyph = (System.Drawing.Image)CommonResources.Resources[@"folder"];
 
@@ -294,7 +294,7 @@ namespace Zenvidex.Fenvolin.Forms
             if (RootFolderID <= 0)
                 return null;
 
-            if (DataSource == null || RootFolderID != DataSource.Params[Folders.RES_ID].AsLongInt)
+            if (DataSource == null || RootFolderID != DataSource.Params[BizObjectListParameters.CategoryID].AsLongInt)
                 return DataApplication.General.Folders(RootFolderID);
 
             return DataSource;
@@ -304,7 +304,7 @@ namespace Zenvidex.Fenvolin.Forms
         {
             base.InitializeColumns(bizObjectList);
 
-            this.EditFormType = typeof(NotepadEditForm);
+            this.EditFormType = typeof(NodeEditForm);
 
             // The cast requires the list to be a Folders instance; its Name property is added as
             // the tree's column.
@@ -317,7 +317,7 @@ namespace Zenvidex.Fenvolin.Forms
             // -1.
             if (FormParams != null && !FormParams.NotAssigned(SR.RES_ID_STARTFOLDERID))
             {
-                ((IPlugInDataForm)this).Locate(Folders.PRIMARY_KEY, FormParams[SR.RES_ID_STARTFOLDERID].AsLongInt);
+                ((IPlugInDataForm)this).Locate(nameof(Folder.ID), FormParams[SR.RES_ID_STARTFOLDERID].AsLongInt);
                 FormParams[SR.RES_ID_STARTFOLDERID].AsLongInt = -1;
             }
         }

@@ -15,7 +15,7 @@ namespace Zenvidex.Fenvolin.Forms
 {
     [KeyValueItems("L", "Fenvolin_Forms_FormJoinTypeObjects_Left")]
     [KeyValueItems("I", "Fenvolin_Forms_FormJoinTypeObjects_Inner")]
-    internal sealed class JoinTypeProperty: StringListProperty
+    internal sealed class JoinTypeProperty: StringListFieldProperty
     {
         public JoinTypeProperty(BizObject item)
             : base(item)

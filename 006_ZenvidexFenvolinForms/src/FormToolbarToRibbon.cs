@@ -254,7 +254,7 @@ namespace Zenvidex.Fenvolin.Forms
                 multiForm = ownerForm.OwnerForm as IPlugInMultiForm;
                 if (multiForm != null && multiForm.MasterForm == form)
                 {
-                    return multiForm.TabText;
+                    return ((IPlugInForm)multiForm).TabText;
                 }
             }
             return form.Caption;

@@ -10,6 +10,9 @@ using System.Windows.Forms;
 namespace Zenvidex.Fenvolin.Forms {
     sealed class FormsAppLogInStrategy : LogInStrategy {
         readonly IExtensibleApplication _extApp;
+        public FormsAppLogInStrategy(IExtensibleApplication extApp) : base(extApp.Application) {
+            _extApp = extApp;
+        }
         protected override void Connecting() {
             base.Connecting();
             ExtApp.SetStatusText(CtlTranslate.jaF3pdf1(27758));

@@ -21,7 +21,7 @@ namespace Zenvidex.Fenvolin.Forms
 		}
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public ProxySettings GetSettings()
+    public Data.ProxySettings GetSettings()
 		{
 			IPlugInSettings proxySettings = this._mainForm.GetProxySettings();
 			// Saving makes the same check, so settings read from the file are always written back
@@ -33,11 +33,11 @@ namespace Zenvidex.Fenvolin.Forms
 			// whole read.
 			if (!Uri.TryCreate(proxySettings["ProxyAddress"].AsString, UriKind.Absolute, out result))
 				result = (Uri) null;
-			return ProxySettings.Create(((ProxyModeProperty) proxySettings["ProxySettings"]).GetProxyMode(), result, proxySettings["UseAuthentication"].AsBoolean, proxySettings["Login"].AsString, ((ProxyPasswordProperty) proxySettings["Password"]).AsDecryptedString);
+			return Data.ProxySettings.Create(((ProxyModeProperty) proxySettings["ProxySettings"]).GetProxyMode(), result, proxySettings["UseAuthentication"].AsBoolean, proxySettings["Login"].AsString, ((ProxyPasswordProperty) proxySettings["Password"]).AsDecryptedString);
 		}
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    private void SaveSettings(ProxySettings proxySettings)
+    private void SaveSettings(Data.ProxySettings proxySettings)
 		{
 			IPlugInSettings mProxySettings = this._mainForm.GetProxySettings();
 			if (mProxySettings == null || mProxySettings["ProxySettings"] == null)
@@ -72,7 +72,7 @@ namespace Zenvidex.Fenvolin.Forms
 		{
 			Application.InitializeWinFormsUI();
 			string defaultUserAgent = this._mainForm.GetCommonSettings()["DefaultUserAgent"].AsString;
-			ProxySettings newProxySettings;
+			Data.ProxySettings newProxySettings;
 			// When the dialog returns false, nothing is saved and the method returns false.
 			if (!Zenvidex.Fenvolin.Forms.Extensible.Proxy.ProxySettingsDlg.OpenDialog(this.GetSettings(), defaultUserAgent, ex, out newProxySettings))
 				return false;

@@ -124,3 +124,67 @@ namespace Zenvidex.Fenvolin.Forms
 		public const string Caption_EditCommands = nameof(Caption_EditCommands);
 	}
 }
+
+namespace Zenvidex.Fenvolin.Exceptions
+{
+	/// <summary>Texts of the exceptions the plug-in bar commands throw, each the text of its key.</summary>
+	internal static class Message
+	{
+		public const string ClearAddFailed = "ClearAddFailed";
+	}
+}
+
+namespace Zenvidex.Fenvolin.Forms
+{
+	/// <summary>Argument checks of the bar command classes: a null argument throws ArgumentNullException naming it.</summary>
+	internal static class ErrControl
+	{
+		public static void NotNull(string name, object sender, object value)
+		{
+			if (value == null)
+				throw new ArgumentNullException(name);
+		}
+	}
+}
+
+namespace Zenvidex.Fenvolin.Forms
+{
+	/// <summary>Name of the Forms assembly's own string table, registered with the language support at start.</summary>
+	internal static class Client
+	{
+		public const string DEVMESSAGES = "Zenvidex.Fenvolin.Forms.Lang.FormsStrings";
+	}
+
+	/// <summary>
+	/// Turns the Windows compatibility layer that runs this program DPI-unaware on or off for the current user:
+	/// the AppCompatFlags\Layers value named by the program's path.
+	/// </summary>
+	internal static class DpiScaleFactorWorkaround
+	{
+		private const string LayersKey = @"Software\Microsoft\Windows NT\CurrentVersion\AppCompatFlags\Layers";
+
+		public static void SetDpiUnawareEnabled(bool enabled)
+		{
+			using (var key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(LayersKey))
+			{
+				string exe = System.Windows.Forms.Application.ExecutablePath;
+				if (enabled)
+					key.SetValue(exe, "~ DPIUNAWARE");
+				else
+					key.DeleteValue(exe, false);
+			}
+		}
+	}
+}
+
+namespace Zenvidex.Fenvolin.Forms.Extensible.Proxy
+{
+	/// <summary>
+	/// The address the proxy dialog tests the connection with: the WebAddress setting of the program's
+	/// .config file, this machine when it is unset.
+	/// </summary>
+	internal static class Environment
+	{
+		public static string WebAddress => System.Configuration.ConfigurationManager.AppSettings["WebAddress"] ?? "http://localhost/";
+	}
+}

@@ -27,7 +27,7 @@ namespace Zenvidex.Fenvolin.Forms
             helpMenu.PaintStyle = BarCommandPaintStyle.Caption;
 
             // Добавить само меню в заголовок
-            var helpMenuCaption = (IPlugInRibbonMenuCommand)ribbonControlManager.CaptionToolBar.AddCommand(CaptionCommandId.HelpMenu);
+            var helpMenuCaption = (IPlugInRibbonMenuCommand)ribbonControlManager.CaptionToolBar.AddCommand(CaptionCommandId.HelpMenu, Guid.Empty, false);
 
             // Добавить команды в подменю
             var maxCommand = OpenMaxCommand.Create(ribbonControlManager, mainForm);

@@ -80,11 +80,12 @@ namespace Zenvidex.Fenvolin.Forms
 	}
 
 	/// <summary>
-	/// Type references written as metadata tokens of the shipped build. Resolved here against this
-	/// build's module, which numbers its types differently: the type returned is not the one meant.
+	/// Type references written as metadata tokens of the shipped build. They name no type of this
+	/// build and are not decoded: each resolves to no type (a default handle, which
+	/// Type.GetTypeFromHandle turns into null).
 	/// </summary>
 	internal static class TypeTokens
 	{
-		public static RuntimeTypeHandle Resolve(int token) => typeof(TypeTokens).Module.ResolveType(token).TypeHandle;
+		public static RuntimeTypeHandle Resolve(int token) => default;
 	}
 }

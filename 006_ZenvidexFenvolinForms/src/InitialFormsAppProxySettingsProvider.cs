@@ -11,7 +11,7 @@ namespace Zenvidex.Fenvolin.Forms
 {
 	public class InitialFormsAppProxySettingsProvider : IProxySettingsProvider
 	{
-		public ProxySettings GetSettings()
+		public Data.ProxySettings GetSettings()
 		{
 			return ProxySettingsLoader.LoadFromFile(PlugInSettingsSaveRestore.GetConfigNameFile());
 		}

@@ -163,9 +163,9 @@ namespace Zenvidex.Fenvolin.Forms {
 
     private void ChooseDatabaseButton_Click(object sender, EventArgs e) {
 
-      // Looks the connection picker up by the full type name of IConnectionPlugInForm and passes
+      // Looks the connection picker up by the full type name of ConnectionsGridForm and passes
       // it the current credentials. Under Windows sign-in those are empty strings.
-      IPlugInForm dbform = (_loginStrategy.ExtApp as IExtensibleForms).GetNewForm(typeof(IConnectionPlugInForm).ToString());
+      IPlugInForm dbform = (_loginStrategy.ExtApp as IExtensibleForms).GetNewForm(typeof(ConnectionsGridForm).ToString());
       try
       {
         using (WaitCursor.Enter())
@@ -177,7 +177,7 @@ namespace Zenvidex.Fenvolin.Forms {
           dbform.OpenForm(parameters);
         }
 
-        if (dbform.ShowDialog() == PlugInFormShowResult.OK)
+        if (dbform.ShowDialog() == PlugInFormShowResult.Ok)
         {
           // Only server and database are taken from the chosen connection; the sign-in mode and
           // credentials stay as entered.

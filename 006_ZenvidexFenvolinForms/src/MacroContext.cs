@@ -37,7 +37,7 @@ namespace Zenvidex.Fenvolin.Forms
 			get { return (PlugInForm == null ? null : PlugInForm.ExtensibleApplication); }
 		}
 
-		public Application DataApplication
+		public Data.Application DataApplication
 		{
 			get { return (PlugInForm == null ? null : PlugInForm.ExtensibleApplication.Application); }
 		}

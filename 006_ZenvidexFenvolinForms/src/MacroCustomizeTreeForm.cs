@@ -26,7 +26,7 @@ namespace Zenvidex.Fenvolin.Forms
 	public class MacroCustomizeTreeForm : TreeForm, IPlugInEditForm
 	{
 		/// <summary>
-		/// Backing field for DialogFormType, which only accepts PlugInEditDlg or a subclass of it.
+		/// Backing field for DialogFormType, which only accepts EditDialog or a subclass of it.
 		/// </summary>
 		System.Type _dlgFormType; // IPlugInEditForm
 
@@ -80,9 +80,9 @@ namespace Zenvidex.Fenvolin.Forms
 			//
 			InitializeComponent();
 			EditFormType = typeof(ScriptCustomizeItemForm);
-			// MacroCustomizeEditDialog must be PlugInEditDlg or derive from it, or the
+			// The dialog type must be EditDialog or derive from it, or the
 			// DialogFormType setter throws NotSupportedException.
-			DialogFormType = typeof(MacroCustomizeEditDialog);
+			DialogFormType = typeof(EditDialog);
 			this.SimpleMode = false;
 		}
 		#endregion
@@ -92,7 +92,7 @@ namespace Zenvidex.Fenvolin.Forms
 		/// item's IsMenu. The new editor is shown first, and then the old one is detached and
 		/// hidden.
 		/// </summary>
-		internal void ShowAlternateProperties(MacroCustomizeEditDialog scriptCustomizeEditDlg)
+		internal void ShowAlternateProperties(EditDialog scriptCustomizeEditDlg)
 		{
 			// The cast assumes CurrentItem is a non-null MacroCustomizeFormsItem.
 			MacroCustomizeFormsItem formsItem = (MacroCustomizeFormsItem)(BizObject)CurrentItem;
@@ -167,8 +167,8 @@ namespace Zenvidex.Fenvolin.Forms
 			IBarCategory editCategory = BarCategories[CategoryConst.Edit];
 			newBtnCommand.ButtonStyle = ButtonCommandStyle.DropDown;
 
-			IButtonBarCommand newRootBtnCmd = BarCommands.AddButtonCommand(NewRootBtnID, editCategory, newBtnCommand.Caption);
-			newRootBtnCmd.SetCaption(newBtnCommand.Caption);
+			IButtonBarCommand newRootBtnCmd = BarCommands.AddButtonCommand(NewRootBtnID, editCategory, newBtnCommand.Caption, false);
+			newRootBtnCmd.SetCaption(newBtnCommand.Caption, false);
 			newRootBtnCmd.ActionExecute += new EventHandler<ActionExecuteEventArgs>(this.CreateNewCommand_Execute);
 			newRootBtnCmd.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(this.CreateNewCommand_Update);
 			newRootBtnCmd.IconGlyph = newBtnCommand.IconGlyph;
@@ -176,21 +176,21 @@ namespace Zenvidex.Fenvolin.Forms
 
 			//
 			IButtonBarCommand newChildMenuCmd = BarCommands.AddButtonCommand(NewChildBtnID, editCategory, 
-				MacroCustomizeStrings.MacroCustomizeTreeForm_NewChild);
+				MacroCustomizeStrings.MacroCustomizeTreeForm_NewChild, false);
 			newChildMenuCmd.ActionExecute += new EventHandler<ActionExecuteEventArgs>(barNewChildBtn_ItemClick);
 			newChildMenuCmd.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(barNewChildBtn_ItemUpdate);
 			newBtnCommand.AddCommand(newChildMenuCmd.ItemId, Guid.Empty, false);
 
 			//
 			IButtonBarCommand newMenuCmd = BarCommands.AddButtonCommand(NewMenuItemID, editCategory, 
-				MacroCustomizeStrings.MacroCustomizeTreeForm_NewMenuItem);
+				MacroCustomizeStrings.MacroCustomizeTreeForm_NewMenuItem, false);
 			newMenuCmd.ActionExecute += new EventHandler<ActionExecuteEventArgs>(barNewMenuItemBtn_ItemClick);
 			newMenuCmd.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(barNewMenuItemBtn_ItemUpdate);
 			newBtnCommand.AddCommand(newMenuCmd.ItemId, Guid.Empty, false);
 
 			//
 			IButtonBarCommand newChildMenuItemCmd = BarCommands.AddButtonCommand(NewChildMenuItemID, editCategory, 
-				MacroCustomizeStrings.MacroCustomizeTreeForm_NewChildMenuItem);
+				MacroCustomizeStrings.MacroCustomizeTreeForm_NewChildMenuItem, false);
 			newChildMenuItemCmd.ActionExecute += new EventHandler<ActionExecuteEventArgs>(barNewChildMenuItemBtn_ItemClick);
 			newChildMenuItemCmd.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(barNewChildMenuItemBtn_ItemUpdate);
 			newBtnCommand.AddCommand(newChildMenuItemCmd.ItemId, Guid.Empty, false);
@@ -199,29 +199,29 @@ namespace Zenvidex.Fenvolin.Forms
 			MacroCustomizeTreeForm self = this;
 			IBarCategory dataCategory = self.BarCategories[CategoryConst.Data];
 			IBarCommand barCommand = self.BarCommands.AddButtonCommand(ButtonConst.MoveRight, dataCategory, 
-				MacroCustomizeStrings.MacroCustomizeTreeForm_MoveRight);
-			barCommand.SetToolTip(barCommand.Caption);
+				MacroCustomizeStrings.MacroCustomizeTreeForm_MoveRight, false);
+			barCommand.SetToolTip(barCommand.Caption, false);
 			barCommand.IconGlyph = (Image)CommonResources.Resources["nexticon.bmp"];
 			barCommand.ActionExecute += new EventHandler<ActionExecuteEventArgs>(this.btnMoveRight_ItemClick);
 			barCommand.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(this.btnMoveRight_ItemUpdate);
 			self.MainToolBar.AddCommand(barCommand.ItemId, ButtonConst.Refresh, false);
 			//
-			barCommand = self.BarCommands.AddButtonCommand(ButtonConst.MoveLeft, dataCategory, MacroCustomizeStrings.MacroCustomizeTreeForm_MoveLeft);
-			barCommand.SetToolTip(barCommand.Caption);
+			barCommand = self.BarCommands.AddButtonCommand(ButtonConst.MoveLeft, dataCategory, MacroCustomizeStrings.MacroCustomizeTreeForm_MoveLeft, false);
+			barCommand.SetToolTip(barCommand.Caption, false);
 			barCommand.IconGlyph = (Image)CommonResources.Resources["backicon.bmp"];
 			barCommand.ActionExecute += new EventHandler<ActionExecuteEventArgs>(this.btnMoveLeft_ItemClick);
 			barCommand.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(this.btnMoveLeft_ItemUpdate);
 			self.MainToolBar.AddCommand(barCommand.ItemId, ButtonConst.MoveRight, true);
 			//
-			barCommand = self.BarCommands.AddButtonCommand(ButtonConst.MoveDown, dataCategory, MacroCustomizeStrings.MacroCustomizeTreeForm_MoveDown);
-			barCommand.SetToolTip(barCommand.Caption);
+			barCommand = self.BarCommands.AddButtonCommand(ButtonConst.MoveDown, dataCategory, MacroCustomizeStrings.MacroCustomizeTreeForm_MoveDown, false);
+			barCommand.SetToolTip(barCommand.Caption, false);
 			barCommand.IconGlyph = (Image)CommonResources.Resources["downicon.bmp"];
 			barCommand.ActionExecute += new EventHandler<ActionExecuteEventArgs>(this.btnMoveDown_ItemClick);
 			barCommand.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(this.btnMoveDown_ItemUpdate);
 			self.MainToolBar.AddCommand(barCommand.ItemId, ButtonConst.MoveLeft, false);
 			//
-			barCommand = self.BarCommands.AddButtonCommand(ButtonConst.MoveUp, dataCategory, MacroCustomizeStrings.MacroCustomizeTreeForm_MoveUp);
-			barCommand.SetToolTip(barCommand.Caption);
+			barCommand = self.BarCommands.AddButtonCommand(ButtonConst.MoveUp, dataCategory, MacroCustomizeStrings.MacroCustomizeTreeForm_MoveUp, false);
+			barCommand.SetToolTip(barCommand.Caption, false);
 			barCommand.IconGlyph = (Image)CommonResources.Resources["upicon.bmp"];
 			barCommand.ActionExecute += new EventHandler<ActionExecuteEventArgs>(this.btnMoveUp_ItemClick);
 			barCommand.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(this.btnMoveUp_ItemUpdate);
@@ -231,14 +231,14 @@ namespace Zenvidex.Fenvolin.Forms
 		/// <summary>
 		/// Picks the parent for a new item. No current item gives null, which means top level. A
 		/// child request gives the current item. Otherwise it gives the item looked up by the
-		/// current item's LinkId property name and value, or null when that property is absent.
+		/// current item's ParentID property name and value, or null when that property is absent.
 		/// </summary>
 		private TreeObject GetNewItemParent()
 		{
 			TreeObject parent = CurrentItem as TreeObject;
 			if (parent == null) return null;
 			if (_newChild) return parent; // New child is a child of current
-			Property linkProp = parent[PropertyRole.LinkId];
+			Property linkProp = parent[PropertyRole.ParentID];
 			if (linkProp == null) return null;
 			return GetItemById(linkProp.Name, linkProp.Value) as TreeObject;
 		}
@@ -600,7 +600,7 @@ namespace Zenvidex.Fenvolin.Forms
 		#region IPlugInEditForm 成员
 		/// <summary>
 		/// Reading returns null. Writing ignores the assigned value and only switches the form to
-		/// Browser mode, which makes it read-only.
+		/// Locked mode, which makes it read-only.
 		/// </summary>
 		BizObject IPlugInEditForm.DataSource
 		{
@@ -629,7 +629,7 @@ namespace Zenvidex.Fenvolin.Forms
 		private void UpdateEditMode(EditMode editMode)
 		{
 			EditMode = editMode;
-			// ReadOnly is true exactly when the mode is Browser.
+			// ReadOnly is true exactly when the mode is Locked.
 			this.ReadOnly = editMode == EditMode.Locked;
 		}
 
@@ -664,14 +664,14 @@ namespace Zenvidex.Fenvolin.Forms
 			}
 			set
 			{
-				// Rejects null and any type that is neither PlugInEditDlg nor a subclass of it,
+				// Rejects null and any type that is neither EditDialog nor a subclass of it,
 				// and leaves _dlgFormType unchanged.
 				if (value == null)
 				{
 					throw new NotSupportedException();
 				}
-				if (value != typeof(PlugInEditDlg) &&
-					!value.IsSubclassOf(typeof(PlugInEditDlg)))
+				if (value != typeof(EditDialog) &&
+					!value.IsSubclassOf(typeof(EditDialog)))
 				{
 					throw new NotSupportedException();
 				}

@@ -63,15 +63,15 @@ namespace Zenvidex.Fenvolin.Forms
             {
                 Type dataSourceType = form.DataSource.GetType();
                 // Only the immediate base type is checked. A generic base supplies its first type
-                // argument, which is used only if it implements IBaseMetaObject; otherwise
+                // argument, which is used only if it implements IBizObject; otherwise
                 // GetInterface returns null and the lookup is left unset. A non-generic base falls
-                // back to CustomFormBizObject.
+                // back to BizObject.
                 if (dataSourceType.BaseType.IsGenericType)
                 {
                     Type[] bizTypeArgs = dataSourceType.BaseType.GetGenericArguments();
                     if (bizTypeArgs.Length > 0)
                     {
-                        Type baseMetaObjectType = bizTypeArgs[0].GetInterface(typeof(IBaseMetaObject).FullName);
+                        Type baseMetaObjectType = bizTypeArgs[0].GetInterface(typeof(IBizObject).FullName);
                         if (baseMetaObjectType != null)
                         {
                             macroLookupEditCtrl1.SetDataSource(bizTypeArgs[0]);
@@ -80,7 +80,7 @@ namespace Zenvidex.Fenvolin.Forms
                 }
                 else
                 {
-                    macroLookupEditCtrl1.SetDataSource(typeof(CustomFormBizObject));
+                    macroLookupEditCtrl1.SetDataSource(typeof(BizObject));
                 }
             }
 

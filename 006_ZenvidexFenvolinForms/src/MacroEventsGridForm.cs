@@ -42,7 +42,7 @@ namespace Zenvidex.Fenvolin.Forms
 		public Type DialogFormType
 		{
 			get { return this._dlgFormType; }
-			// Accepts only GenericMemberEditForm or a subclass of it. Null or any other type
+			// Accepts only EditDialog or a subclass of it. Null or any other type
 			// throws NotSupportedException and keeps the previous value.
 			set
 			{
@@ -50,7 +50,7 @@ namespace Zenvidex.Fenvolin.Forms
 				{
 					throw new NotSupportedException();
 				}
-				if (value != typeof(GenericMemberEditForm) && value.IsSubclassOf(typeof(GenericMemberEditForm)) == false)
+				if (value != typeof(EditDialog) && value.IsSubclassOf(typeof(EditDialog)) == false)
 				{
 					throw new NotSupportedException();
 				}
@@ -94,7 +94,7 @@ namespace Zenvidex.Fenvolin.Forms
 		void UpdateEditMode(EditMode editMode)
 		{
 			this.EditMode = editMode;
-			// ReadOnly is true exactly when the mode is View, so EditMode and ReadOnly always
+			// ReadOnly is true exactly when the mode is Locked, so EditMode and ReadOnly always
 			// change together.
 			this.ReadOnly = editMode == EditMode.Locked;
 		}
@@ -172,14 +172,14 @@ namespace Zenvidex.Fenvolin.Forms
             // placed relative to MoveDown.
             IBarCommand command = barManager.BarCommands.AddButtonCommand("MoveDown", category, "下移", false);
             command.SetToolTip(command.Caption, false);
-            command.IconGlyph = CommonResources.Resources["MoveDown"];
+            command.IconGlyph = (System.Drawing.Image)CommonResources.Resources["MoveDown"];
             command.ActionExecute += new EventHandler<ActionExecuteEventArgs>(this.btnMoveDown_ItemClick);
             command.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(this.btnMoveDown_ItemUpdate);
             barManager.MainToolBar.AddCommand(command.ItemId, "Fenvolin_Command_Delete", false);
 
             command = barManager.BarCommands.AddButtonCommand("MoveUp", category, "上移", false);
             command.SetToolTip(command.Caption, false);
-            command.IconGlyph = CommonResources.Resources["MoveUp"];
+            command.IconGlyph = (System.Drawing.Image)CommonResources.Resources["MoveUp"];
             command.ActionExecute += new EventHandler<ActionExecuteEventArgs>(this.btnMoveUp_ItemClick);
             command.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(this.btnMoveUp_ItemUpdate);
             barManager.MainToolBar.AddCommand(command.ItemId, "MoveDown", true);

@@ -39,7 +39,7 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
-using PlugInFormList = Zenvidex.Fenvolin.Forms.Commands.PlugInFormList;
+using PlugInFormList = Zenvidex.Fenvolin.Forms.PlugInFormList;
 
 namespace Zenvidex.Fenvolin.Forms
 {
@@ -189,7 +189,7 @@ namespace Zenvidex.Fenvolin.Forms
             // The new action belongs to mainActionList and is used here only for its ActionUpdate
             // event, which drives toolbar sync, visibility of the Root ribbon page and the status
             // bar refresh.
-            new Action(mainActionList, new Guid("54E57AAA-2A54-4E9B-AC58-10E838E75D21")).ActionUpdate +=
+            new Action(mainActionList, new Guid("54E57AAA-2A54-4E9B-AC58-10E838E75D21"), false).ActionUpdate +=
                 ToolBarAction_ActionUpdate;
             _plugInRibbonToolbar = new FormToolbarToRibbon(RibbonControlManager);
             // Every selection change, including the ones made by code in ShowFormTabbed and
@@ -221,8 +221,8 @@ namespace Zenvidex.Fenvolin.Forms
         }
 
         /// <summary>
-        /// Blocks on a modal message box; OK maps to LostConnectionAction.Restore, while Cancel or
-        /// closing the box maps to LostConnectionAction.Exit, and the choice is handed back through
+        /// Blocks on a modal message box; OK maps to LostConnectionAction.Reconnect, while Cancel or
+        /// closing the box maps to LostConnectionAction.Disconnect, and the choice is handed back through
         /// e.Action.
         /// </summary>
         [DebuggerNonUserCode]
@@ -230,8 +230,8 @@ namespace Zenvidex.Fenvolin.Forms
         {
             e.Action = MessageBox.Show(Caption.Db_ConnectionLost, Caption.Error, MessageBoxButtons.OKCancel,
                 MessageBoxIcon.Error) == DialogResult.OK
-                ? LostConnectionAction.Restore
-                : LostConnectionAction.Exit;
+                ? LostConnectionAction.Reconnect
+                : LostConnectionAction.Disconnect;
         }
 
         /// <summary>
@@ -490,7 +490,7 @@ namespace Zenvidex.Fenvolin.Forms
                 case AppEventType.CancelTransaction:
                     Application.SetStatusText(Caption.Db_RollbackTran);
                     break;
-                case AppEventType.Disconnect:
+                case AppEventType.Disconnected:
                     Application.SetStatusText(Caption.Db_UserLoggedOut);
                     break;
             }
@@ -1591,11 +1591,11 @@ namespace Zenvidex.Fenvolin.Forms
 
             var group = _ribbonControlManager.RibbonCommands[CaptionCommandId.LoadState];
             var command = _ribbonControlManager.RibbonCommands.AddButtonCommand(Guid.NewGuid(),
-                Path.GetFileNameWithoutExtension(fileName));
+                Path.GetFileNameWithoutExtension(fileName), false);
             command.ActionExecute += (s, e) => LoadRecentFile(fileName);
 
             command.ToolTip = fileName;
-            group.AddCommand(command.ItemId);
+            group.AddCommand(command.ItemId, Guid.Empty, false);
         }
 
         /// <summary>
@@ -1669,7 +1669,7 @@ namespace Zenvidex.Fenvolin.Forms
         [DebuggerNonUserCode]
         private void LoadRecentFile(string fileName)
         {
-            if (!File.Exists(fileName))
+            if (!System.IO.File.Exists(fileName))
             {
                 MessageBox.Show(string.Format(Caption.Message_Error_FileNotExists, fileName),
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1723,17 +1723,17 @@ namespace Zenvidex.Fenvolin.Forms
                 foreach (var childNode in rootForms.ChildNodes)
                 {
                     var formTypeName = (string) childNode["FormClass"];
-                    var plugInForm = pluginInfo.GetFormEx(formTypeName, new PlugInFormParams(), true);
+                    var plugInForm = ((IExtensibleForms)pluginInfo).GetFormEx(formTypeName, new PlugInFormParams(), true);
 
                     if (childNode.TryGetValue("Dock", out var s))
                     {
                         var dock = (DockStyle) Enum.Parse(typeof(DockStyle), (string) s);
                         var setupId = (Guid) childNode["SetupId"];
-                        pluginInfo.ShowForm(plugInForm, dock);
+                        ((IExtensibleForms)pluginInfo).ShowForm(plugInForm, dock);
                         ((DockPanel)plugInForm.ParentControl.Parent).ID = setupId;
                     }
                     else
-                        pluginInfo.ShowForm(plugInForm);
+                        ((IExtensibleForms)pluginInfo).ShowForm(plugInForm);
 
                     ((IStoreableSettings)plugInForm).LoadSettings(childNode, (sender, args) =>
                     {
@@ -2220,7 +2220,7 @@ namespace Zenvidex.Fenvolin.Forms
             }
 
             var box = new XtraMessageBoxArgs {
-                LookAndFeel = this.GetActiveLookAndFeel(),
+                LookAndFeel = this.LookAndFeel.ActiveLookAndFeel,
                 Caption = Caption.CompanyProduct,
                 Text = string.Format(Caption.ConfirmServerExit, Caption.InterfaceProcessServer) +
                        string.Format(Caption.ConfirmDatabaseShortExit1.Value
@@ -2228,7 +2228,7 @@ namespace Zenvidex.Fenvolin.Forms
                            Caption.InterfaceServerExit, Captions.PartBefore, Caption.ConfirmDatabaseShortExit2),
                 Buttons = new[] {DialogResult.OK, DialogResult.Retry, DialogResult.Cancel},
                 DefaultButtonIndex = 1,
-                Icon = ((Image) CommonResources.Resources[CommonResources.App]).ToIcon()
+                Icon = Converter.ToIcon((Image) CommonResources.Resources[CommonResources.App])
             };
 
             // Relabels the buttons once the box is built: Retry gets the exit caption and answers

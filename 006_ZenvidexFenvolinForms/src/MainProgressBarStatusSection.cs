@@ -157,9 +157,9 @@ namespace Zenvidex.Fenvolin.Forms
         {
             get
             {
-                // EditValue is cast to Object so the ToInt32 conversion applies to it; it holds
+                // EditValue goes through Converter.ToInt32(object); it holds
                 // whatever the setter last stored.
-                return ((Object)RealBarEditItem.EditValue).ToInt32();
+                return Converter.ToInt32((Object)RealBarEditItem.EditValue);
             }
             set
             {

@@ -19,7 +19,6 @@ using System.Reflection;
 using Schema = Zenvidex.Fenvolin.QB.Schema;
 using Logger = Zenvidex.Fenvolin.Tools.Logger;
 using Zenvidex.Fenvolin.Tools;
-using Zenvidex.Fenvolin.Forms.Favorites;
 
 namespace Zenvidex.Fenvolin.Forms
 {

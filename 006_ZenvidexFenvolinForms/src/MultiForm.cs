@@ -955,7 +955,7 @@ namespace Zenvidex.Fenvolin.Forms
         /// </summary>
         private void DetailFormsOwner_BarManagerEventHandler(object sender, BarManagerEventArgs e)
         {
-            if (e.EventType != BarManagerEventType.Repaint)
+            if (e.EventType != BarManagerEventType.Reset)
                 return;
             ResetDetailFormsButton();
         }
@@ -1268,7 +1268,7 @@ namespace Zenvidex.Fenvolin.Forms
             }
             // Processes queued window messages before the tracking handlers are attached, so panel
             // events raised while these messages are processed do not reach the handlers below.
-            Application.DoEvents();
+            System.Windows.Forms.Application.DoEvents();
             dockPanel.Text = TranslateHelper.GetValue("α");
             // These handlers copy the panel's geometry into the shared stored fields whenever it
             // moves, resizes or becomes visible.
@@ -1452,29 +1452,26 @@ namespace Zenvidex.Fenvolin.Forms
 
         /// <summary>
         /// Keeps the detail menu in step with the collection. An addition makes sure the menu
-        /// exists before adding the item, a deletion removes the item, caption and visibility
-        /// changes only check the menu again, and ResetMenu rebuilds everything.
+        /// exists before adding the item, a deletion removes the item, a change of an item
+        /// only checks the menu again, and ResetMenu rebuilds everything.
         /// </summary>
         internal void DetailForms_EventHandler(object sender, DetailFormsEventArgs e)
         {
             switch (e.EventType)
             {
-                case DetailFormsEventType.AddDetailForms:
+                case DetailFormsEventType.ItemAdded:
                     // Must run before CreateDetailFormItem. That method casts the menu command
                     // without a check, and the collection is no longer empty at this point, so the
                     // menu command exists.
                     CheckDetailFormsButton();
                     CreateDetailFormItem(e.ItemID);
                     break;
-                case DetailFormsEventType.CaptionChanged:
+                case DetailFormsEventType.ItemChanged:
                     CheckDetailFormsButton();
                     break;
                 case DetailFormsEventType.ItemDeleted:
                     CheckDetailFormsButton();
                     DeleteDetailFormItem(e.ItemID);
-                    break;
-                case DetailFormsEventType.DetailFormIsVisible:
-                    CheckDetailFormsButton();
                     break;
                 case DetailFormsEventType.Refresh:
                     ResetDetailFormsButton();

@@ -379,7 +379,7 @@ namespace Zenvidex.Fenvolin.Forms
         private void SetColumnMapping(SystemObjectTypes objectType)
         {
             SelectQuery query = SqlQuery.CreateSelectQuery();
-            ObjectTypes objectTypes = query.From.AddView<ObjectTypes>("ObjectTypesInstance");
+            QB.Schema.Views.ObjectTypes objectTypes = query.From.AddView<QB.Schema.Views.ObjectTypes>("ObjectTypesInstance");
             query.Columns.Add(objectTypes.NotationColumn);
             query.Columns.Add(objectTypes.NameColumn);
             query.Where.EqualTo(objectTypes.ID, (int)objectType);

@@ -100,7 +100,7 @@ namespace Zenvidex.Fenvolin.Forms
         {
             base.InitializeColumns(bizObjectList);
 
-            EditFormType = typeof(IFolderForm);
+            EditFormType = typeof(NodeEditForm);
 
             DataControl.Columns.Add(bizObjectList.PropertyDefs["Name"]);
         }

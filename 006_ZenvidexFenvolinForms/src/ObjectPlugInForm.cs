@@ -1060,7 +1060,7 @@ namespace Zenvidex.Fenvolin.Forms
             ((IMultiArrangedObjects)((IPlugInDataForm)MasterForm).DataSource).DeleteReferences(items,
                     new Func<IMultiArrangedObject, Exception, bool>((obj, error) =>
                             {
-                                Application.OnThreadException(error);
+                                System.Windows.Forms.Application.OnThreadException(error);
                                 return true;
                             }));
         }

@@ -27,7 +27,7 @@ namespace Zenvidex.Fenvolin.Forms
             : base(col)
         {
             StartPosition = FormStartPosition.CenterScreen;
-            Icon = Converter.ToIcon((Bitmap)CommonResources.Resources[1231]);
+            Icon = Converter.ToIcon((Bitmap)CommonResources.Resources[1231.ToString()]);
         }
 
         protected override void UpdateView()

@@ -562,13 +562,13 @@ namespace Zenvidex.Fenvolin.Forms {
 
 		#region Code_IObjectListItem
 		/// <summary>
-		/// The key is the assembly location; the C1PlugIn type gets a ".cs" suffix so its key
+		/// The key is the assembly location; the CustomPlugIn type gets a ".cs" suffix so its key
 		/// differs from any other adapter whose assembly has the same location.
 		/// </summary>
 		string IObjectListItem.HashCode {
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get {
-				if (_plugInType == typeof(Zenvidex.Fenvolin.C1PlugIn.PlugIn)) {
+				if (_plugInType == typeof(CustomPlugIn)) {
 					return _assembly.Location + ".cs";
 				}
 				else {
@@ -590,7 +590,7 @@ namespace Zenvidex.Fenvolin.Forms {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static Type LoadFromCache(Assembly assembly) {
 			if (assembly == Assembly.GetExecutingAssembly()) {
-				return typeof(Zenvidex.Fenvolin.Forms.PlugIn);
+				return typeof(ClientPlugIn);
 			}
 			IExtensibleSettingsNode assemblyCacheSettings = 
 			  PlugInMgr.CommonSettings.GetSettings("AssemblyCache");
@@ -696,8 +696,8 @@ namespace Zenvidex.Fenvolin.Forms {
 			// through.
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { 
-				return _plugInType == typeof(Zenvidex.Fenvolin.Forms.PlugIn)
-				  || _plugInType == typeof(Zenvidex.Fenvolin.C1PlugIn.PlugIn); 
+				return _plugInType == typeof(ClientPlugIn)
+				  || _plugInType == typeof(CustomPlugIn); 
 			}
 		}
 		#region Code_internals_2

@@ -13,6 +13,7 @@ using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Base.Common;
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Exceptions;
+using Message = Zenvidex.Fenvolin.Exceptions.Message;
 using Zenvidex.Fenvolin.Tools;
 // ReSharper disable CheckNamespace
 

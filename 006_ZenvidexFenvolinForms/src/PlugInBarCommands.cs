@@ -47,7 +47,7 @@ namespace Zenvidex.Fenvolin.Forms
             // or another plug-in also throws.
             if (_commandManager.CommandList[itemID] != null)
                 throw new ToolBarException(this,
-                    string.Format(Translate.GetValue((int) MsgCode.ToolMenuExist), name));
+                    string.Format(Translate.Message((int) MsgCode.ToolMenuExist), name));
 
             var thisCategory = GetThisCategory(category);
             var baseCommand = _commandManager.CommandList.AddButtonCommand(itemID, thisCategory, name, global);
@@ -83,7 +83,7 @@ namespace Zenvidex.Fenvolin.Forms
             var barCategory = _commandManager.CategoryList[category.CategoryId];
             if (barCategory == null)
                 throw new ToolBarException(this,
-                    string.Format(Translate.GetValue((int) MsgCode.ToolNotExist), category.CategoryId));
+                    string.Format(Translate.Message((int) MsgCode.ToolNotExist), category.CategoryId));
             return barCategory;
         }
 
@@ -91,7 +91,7 @@ namespace Zenvidex.Fenvolin.Forms
         {
             if (_commandManager.CommandList[itemID] != null)
                 throw new ToolBarException(this,
-                    string.Format(Translate.GetValue((int) MsgCode.ToolMenuExist), itemID));
+                    string.Format(Translate.Message((int) MsgCode.ToolMenuExist), itemID));
 
             var thisCategory = GetThisCategory(category);
             var baseCommand = _commandManager.CommandList.AddMenuCommand(itemID, thisCategory, name, global);

@@ -19,5 +19,11 @@ namespace Zenvidex.Fenvolin.Forms
         /// Returns the collection of inner exceptions.
         /// </summary>
         public IEnumerable<Exception> Exceptions { get { return _exceptions; } }
+
+        public PlugInErrorAggregateException(IEnumerable<Exception> exceptions)
+            : base(null, string.Join(Environment.NewLine, System.Linq.Enumerable.Select(exceptions, e => e.Message)), ErrorCode.Undefined, null)
+        {
+            _exceptions = exceptions;
+        }
     }
 }

@@ -1377,16 +1377,16 @@ namespace Zenvidex.Fenvolin.Forms
                         }
                         else
                         {
-                            newForm = AddDetailForm(typeof(DetailFormBrowse).ToString(),
+                            newForm = AddDetailForm(typeof(QueryDetailPlugInForm).ToString(),
                                 detailForm.Caption.AsString, detailForm.UID.AsGuid);
                             PlugInFormParams formBrowseParams = new PlugInFormParams();
-                            // The browse form learns which query to run through RootQueryID.
-                            formBrowseParams["RootQueryID"].AsLongInt = detailForm.QueryID.AsLongInt;
+                            // The browse form learns which query to run through @QueriesID.
+                            formBrowseParams["@QueriesID"].AsLongInt = detailForm.QueryID.AsLongInt;
                             newForm.PlugInFormParams = formBrowseParams;
                         }
 
                         // Picks this form's rows out of the batch fetched above.
-                        BizObject[] items = mappingsData.QuickSearch(new[] { "DetailFormID" }, detailForm.ID.AsLongInt);
+                        BizObject[] items = mappingsData.QuickSearch(new[] { "DetailFormID" }, new object[] { detailForm.ID.AsLongInt });
 
                         newForm.BeginGroup = detailForm.BeginGroup.AsBoolean;
                         // Drops the default ID-to-MasterID mapping AddDetailForm added, so only
@@ -1425,7 +1425,7 @@ namespace Zenvidex.Fenvolin.Forms
 
             // Null rather than an empty list when nothing loaded; both readers of DetailFormIdList
             // return early on null.
-            _form.DetailFormIdList = idList.Count > 0 ? idList as IList<Guid> : null;
+            _form.DetailFormIdList = idList.Count > 0 ? idList : null;
         }
 
         /// <summary>
@@ -1461,10 +1461,10 @@ namespace Zenvidex.Fenvolin.Forms
             detailForm.PlugInFormParams["FormObject"].Value =
                 viewerSource;
 
-            // IsSubclassOf is false for BaseMovementObjectViewerSource itself, so only derived
+            // IsSubclassOf is false for BaseViewerSource itself, so only derived
             // sources get field names, taken from the master parameters mapped to
             // RemainsSnapshotMovementID and to ResultMovementID.
-            if (viewerSourceType.IsSubclassOf(typeof(BaseMovementObjectViewerSource)))
+            if (viewerSourceType.IsSubclassOf(typeof(BaseViewerSource)))
             {
                 Zenvidex.Fenvolin.Data.FormMappings formMapping =
                     FenvolinApplication.Configuration.FormMappings(df.ID.AsLongInt);

@@ -154,7 +154,7 @@ namespace Zenvidex.Fenvolin.Forms
 
             ConstructorInfo[] constructors = formClass.GetConstructors();
             if (constructors == null || constructors.Length == 0)
-                throw new NotImplementedException(formType + Translate.LANG_MSG_15_092);
+                throw new NotImplementedException(formType + Data.Translate.LANG_MSG_15_092);
 
             object[] plugInParams = null;
 
@@ -189,7 +189,7 @@ namespace Zenvidex.Fenvolin.Forms
                 }
             }
             if (plugInParams == null)
-                throw new NotImplementedException(string.Format(Translate.LANG_MSG_15_093, formClass));
+                throw new NotImplementedException(string.Format(Data.Translate.LANG_MSG_15_093, formClass));
 
             IPlugInForm result = (IPlugInForm) Activator.CreateInstance(formClass, plugInParams);
             result.SetTheme(Application.Theme);
@@ -237,7 +237,7 @@ namespace Zenvidex.Fenvolin.Forms
         /// </summary>
         internal static void ChangeFormStyle(TypedClassList<IPlugInForm> forms)
         {
-            foreach (var plugInForm in forms)
+            foreach (IPlugInForm plugInForm in forms)
             {
                 Application.MainForm.ShowForm(plugInForm);
             }

@@ -1,6 +1,6 @@
 /*
  * Exception type for a plug-in form type that cannot be resolved; marked serializable and hidden
- * from COM, with only the deserialization constructor here.
+ * from COM; the message names the form type.
  */
 using System;
 using System.Runtime.InteropServices;
@@ -13,6 +13,11 @@ namespace Zenvidex.Fenvolin.Forms
 	[ComVisible(false)]
     public class PlugInFormNotFoundException : CustomException
     {
+        public PlugInFormNotFoundException(object sender, string message) :
+            base(sender, message, ErrorCode.Generic)
+        {
+        }
+
         protected PlugInFormNotFoundException(SerializationInfo info, StreamingContext context) :
             base(info, context)
         {

@@ -53,7 +53,7 @@ namespace Zenvidex.Fenvolin.Forms
             _thisPlugIn = thisPlugIn;
             // Without this subscription, a command deleted through PlugInRibbonCommands or by the
             // host would stay listed in _itemList after the command is gone.
-            _mainRibbonPageGroup.RibbonControlManager.RibbonCommands.DeleteCommandEventHandler += CommandList_DeleteCommandEventHandler;
+            ((MainRibbonCommands)_mainRibbonPageGroup.RibbonControlManager.RibbonCommands).DeleteCommandEventHandler += CommandList_DeleteCommandEventHandler;
         }
         /// <summary>
         /// Событие удаление команды выполнено

@@ -21,6 +21,9 @@ namespace Zenvidex.Fenvolin.Forms
     {
         #region Поля
 
+        // Key under which the main form's layout state is stored in the common settings.
+        internal const string PlugInLayoutState = "PlugInLayoutState";
+
         // свойства настроек, которые еще не создавались
         private Collection<PropSaver> _notCreatedProperties = new Collection<PropSaver>();
 

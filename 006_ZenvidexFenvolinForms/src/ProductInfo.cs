@@ -6,7 +6,6 @@ using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Tools;
 using Zenvidex.Fenvolin.Forms;
 using Zenvidex.Fenvolin.Data;
-using Zenvidex.Fenvolin.Data.SqlClient;
 using DevExpress.XtraEditors.Repository;
 
 namespace Zenvidex.Fenvolin.Forms

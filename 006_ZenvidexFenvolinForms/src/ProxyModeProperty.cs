@@ -14,6 +14,11 @@ namespace Zenvidex.Fenvolin.Forms
     /// </summary>
     internal sealed class ProxyModeProperty : FixedListOptionsProperty<string>
     {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ProxyModeProperty(BizObject bizObject) : base(bizObject, GetItems())
+        {
+        }
+
         /// <summary>
         /// 创建受支持列表。
         /// </summary> 

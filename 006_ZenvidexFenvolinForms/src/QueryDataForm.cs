@@ -23,7 +23,7 @@ namespace Zenvidex.Fenvolin.Forms
 	/// Tabform to preview SQL
 	/// </summary>
 	[SettingsDependOnData]
-	[DataControlStyle(DataControlStyle.Extended, AllowedDataControlStyle.GridView)]
+	[DataControlStyle(DataControlStyle.BandedGridView, AllowedDataControlStyle.GridView)]
 	[DisableCommand("B7A2AAC8-05D8-4b00-970E-30794F77CBD1")] // Sort
 	[DisableCommand("3DB33655-366D-45f7-8D8E-F4D9194C032C")] // Grouping
 	[DisableCommand("AC5D904E-3CD8-4712-9B9D-5F35BE802152")] // Create Filter
@@ -140,7 +140,7 @@ namespace Zenvidex.Fenvolin.Forms
 					// Any failure while reading SqlQuery is rethrown as an
 					// InvalidOperationException with a translated message and the original
 					// exception as its inner exception.
-					throw new InvalidOperationException(Translate.Key("Fenvolin_Forms_QueryDataForm_QueryStructureInvalid"), ex);
+					throw new InvalidOperationException(TranslateHelper.GetValue("Fenvolin_Forms_QueryDataForm_QueryStructureInvalid"), ex);
 				}
 
 				// A tab in any column caption marks a crosstab column, and one such column is
@@ -154,12 +154,12 @@ namespace Zenvidex.Fenvolin.Forms
 						}
 
 				// Reinitialize the datacontrol. 
-				if ((!hasCrosstabColumns) && (DataControlStyle == DataControlStyle.Extended))
+				if ((!hasCrosstabColumns) && (DataControlStyle == DataControlStyle.BandedGridView))
 				{
 					// Without crosstab columns the Extended style from the class attribute drops
 					// to Basic, and the allowed styles become Extended and CrossTab.
-					DataControlStyle = DataControlStyle.Basic;
-					AllowedStyle = AllowedDataControlStyle.Extended | AllowedDataControlStyle.PivotGridView;
+					DataControlStyle = DataControlStyle.GridView;
+					AllowedStyle = AllowedDataControlStyle.BandedGridView | AllowedDataControlStyle.PivotGridView;
 				}
 
 				// Called after the style is chosen so the base builds the control for that style.
@@ -237,7 +237,7 @@ namespace Zenvidex.Fenvolin.Forms
 						// Columns with no caption or no tab go into the band returned by
 						// AddGridBand for "gbMain".
 						if (gridBand == null)
-							gridBand = this.AddGridBand("gbMain", Translate.Key("Fenvolin_Forms_ReportCtrl_Main"));
+							gridBand = this.AddGridBand("gbMain", TranslateHelper.GetValue("Fenvolin_Forms_ReportCtrl_Main"));
 
 						((IGridColumn)col).Band = gridBand;
 					}
@@ -320,7 +320,7 @@ namespace Zenvidex.Fenvolin.Forms
 			{
 				// The tab text and form caption both come from a translated template filled with
 				// the query's Notation and Name.
-				Caption = TabText = string.Format(Translate.Key("Fenvolin_Forms_QueryDataForm_QueryResultsCaption"), 
+				Caption = TabText = string.Format(TranslateHelper.GetValue("Fenvolin_Forms_QueryDataForm_QueryResultsCaption"), 
 				Query.Notation.AsString, Query.Name.AsString);
 			}
 		}

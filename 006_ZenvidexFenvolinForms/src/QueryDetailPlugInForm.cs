@@ -12,7 +12,7 @@ namespace Zenvidex.Fenvolin.Forms
 	/// <summary>
 	/// QueryDetailPlugInFormForm class.
 	/// </summary>
-	[MasterForm(typeof(Forms.QueryDetailForm))] //QUERYDETAIL
+	[MasterForm(typeof(QueryDataForm))] //QUERYDETAIL
 	public class QueryDetailPlugInForm : PlugInForm
 	{
 		private long _masterQueryId;
@@ -49,7 +49,7 @@ namespace Zenvidex.Fenvolin.Forms
 			base.CreateMasterForm(startParams);
 		}
 
-		protected internal override DetailForms GetDetailFormsDS()
+		protected internal override Data.DetailForms GetDetailFormsDS()
 		{
 			return FenvolinApplication.Configuration.AttachedForms(_masterQueryId, -1);
 		}

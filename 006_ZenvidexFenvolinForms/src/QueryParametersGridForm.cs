@@ -39,7 +39,7 @@ namespace Zenvidex.Fenvolin.Forms
 		{
       base.InitializeColumns(module);
 
-			EditFormType = typeof(Forms.QueryDetailForm); //QUERYDETAILFORM
+			EditFormType = typeof(QueryDataForm); //QUERYDETAILFORM
 
 			foreach (PropertyDef propDef in module.PropertyDefs)
 			{

@@ -14,6 +14,7 @@ using Zenvidex.Fenvolin.QB;
 using Zenvidex.Fenvolin.QB.Schema.Views;
 using Zenvidex.Fenvolin.Tools;
 using Zenvidex.Fenvolin.Data;
+using EmployeeReports = Zenvidex.Fenvolin.QB.Schema.Views.EmployeeReports;
 
 namespace Zenvidex.Fenvolin.Forms
 {

@@ -19,6 +19,11 @@ namespace Zenvidex.Fenvolin.Forms
             InitializeComponent();
         }
 
+        public ScriptEventErrorDialog(Exception ex) : base(null, ex)
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Returns OK when the user continues and Cancel when they break, from the DialogResult
         /// values given to the two buttons.

@@ -29,7 +29,7 @@ static class SelectAllCommand
     // occurrences must stay equal.
     var command = ribbonControlManager.RibbonCommands.AddButtonCommand("SelectAllCommandName", "String_Select_All", false);
     command.IconGlyph = (global::System.Drawing.Image)(object)global::Zenvidex.Fenvolin.Forms.CommonResources.Resources["SelectAll.ico"];
-    command.Shortcut = global::Zenvidex.Fenvolin.Forms.HotKeyEditBox.CreateShortCut(global::System.Windows.Forms.Keys.A, altKeyPressed: false, controlKeyPressed: true, shiftKeyPressed: false);
+    command.Shortcut = global::Zenvidex.Fenvolin.Forms.HotKeyEditBox.CreateShortCut(global::System.Windows.Forms.Keys.A, alt: false, ctrl: true, shift: false);
     command.ToolTip = "String_Select_All";
     command.ActionExecute += handler.OnActionExecute;
     command.ActionUpdate += handler.OnActionUpdate;

@@ -6,6 +6,7 @@
  */
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Forms.Properties;
+using Zenvidex.Fenvolin.Data;
 
 namespace Zenvidex.Fenvolin.Forms
 {

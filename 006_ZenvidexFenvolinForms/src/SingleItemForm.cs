@@ -134,10 +134,10 @@ namespace Zenvidex.Fenvolin.Forms
 		private SystemObjectTypes GetObjectTypeById(Int64 objectId)
 		{
 			SelectQuery query = SqlQuery.CreateSelectQuery();
-			Objects view = query.From.AddView<Objects>("AttachmentsView");
+			QB.Schema.Views.Objects view = query.From.AddView<QB.Schema.Views.Objects>("AttachmentsView");
 			query.Columns.Add(view.ObjectTypeID);
 			query.Where.EqualTo(view.ID, objectId);
-      			BizObjectList list = VogbitApplication.ExecuteQuery(query);
+      			BizObjectList list = FenvolinApplication.ExecuteQuery(query);
 			if (list.Count > 0)
 				return (SystemObjectTypes)list[0][0].AsLongInt;
 			return SystemObjectTypes.Unknown;

@@ -153,7 +153,7 @@ namespace Zenvidex.Fenvolin.Forms
             ExpandFirstNode = false;
             SimpleMode = true;
             UseApplyCancel = false;
-            EditFormType = typeof(TreeEditForm);
+            EditFormType = typeof(NodeEditForm);
             treeCtrl.DragDrop += treeCtrl_DragDrop;
             // _editable is still false here, so the tree starts read-only. The focus handler later
             // recomputes OptionsBehavior.Editable from Editable and the record's AllowEdit.
@@ -645,14 +645,14 @@ namespace Zenvidex.Fenvolin.Forms
         protected override void InitializeToolBar()
         {
             base.InitializeToolBar();
-            IBarCategory barCategory = BarCategories.Add(_treeCategory, VisibleCategory.Custom);
+            IBarCategory barCategory = BarCategories.Add(_treeCategory, "Custom");
             BarCommands.AddMenuCommand(_treeMenu, barCategory, (string)(Translate)"PlugInTagTree", false);
             BarCommands.AddMenuCommand(_expandMenu, barCategory, (string)(Translate)"MenuTreeExpand", false);
             BarCommands.AddMenuCommand(_collapseMenu, barCategory, (string)(Translate)"MenuTreeCollapes", false);
 
             IBarCategory barCate = BarCategories[CategoryConst.CustomizeToolBar];
-            IButtonBarCommand buttonCommand = BarCommands.AddButtonCommand(CommandID.ShowViewerInGrid, barCate, Cli._(OpType.ShowViewerInGrid), false);
-            buttonCommand.ToolTip = Cli._(OpType.ShowViewerInGrid);
+            IButtonBarCommand buttonCommand = BarCommands.AddButtonCommand("ShowViewerInGrid_ItemID", barCate, "Command_ShowViewerInGrid", false);
+            buttonCommand.ToolTip = "Command_ShowViewerInGrid";
             buttonCommand.IconGlyph = (Image)CommonResources.Resources["ShowViewerInGrid.ico"];
             buttonCommand.ActionExecute += ShowViewerInGrid_ItemClick;
             buttonCommand.ActionUpdate += ShowViewerInGrid_ItemUpdate;
@@ -1458,7 +1458,7 @@ namespace Zenvidex.Fenvolin.Forms
                         // application's thread exception handler so that it does not escape the
                         // drag-drop event.
                         dragItem.Cancel();
-                        Application.OnThreadException(ex);
+                        System.Windows.Forms.Application.OnThreadException(ex);
                     }
                 }
             }
@@ -1716,7 +1716,7 @@ namespace Zenvidex.Fenvolin.Forms
             // 
             // ul
             // 
-            resources.ApplyResources(ul, "Ul");
+            resources.ApplyResources(panelClient, "Ul");
             // 
             // designSaveBars
             // 
@@ -1763,7 +1763,7 @@ namespace Zenvidex.Fenvolin.Forms
             Controls.SetChildIndex(splitterTop, 0);
             Controls.SetChildIndex(panelBottom, 0);
             Controls.SetChildIndex(splitterBottom, 0);
-            Controls.SetChildIndex(ul, 0);
+            Controls.SetChildIndex(panelClient, 0);
             Controls.SetChildIndex(treeCtrl, 0);
             ((ISupportInitialize)(panelTop)).EndInit();
             ((ISupportInitialize)(panelBottom)).EndInit();

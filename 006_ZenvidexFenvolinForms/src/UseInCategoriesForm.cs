@@ -9,10 +9,11 @@ using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.QB;
 using Zenvidex.Fenvolin.QB.Schema.Views;
+using Folders = Zenvidex.Fenvolin.QB.Schema.Views.Folders;
 
 namespace Zenvidex.Fenvolin.Forms
 {
-	[ObjectTypeAttribute(SystemObjectTypes.Document)]
+	[ObjectTypeAttribute(SystemObjectTypes.Objects)]
 	[ObjectPlugInForm(ObjectPlugInFormStyle.NoArranged)]
 	[MasterForm(typeof(UseInCategoriesGridForm))]
 	[DetailForm]

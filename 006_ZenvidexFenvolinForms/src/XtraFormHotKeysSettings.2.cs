@@ -30,7 +30,7 @@ namespace Zenvidex.Fenvolin.Forms
 
         protected override void BindProperties()
         {
-            this.AddProperty("Shortcut", (object)"", Zenvidex.Fenvolin.Data.PropertyType.Integer, (object)false);
+            this.AddProperty("Shortcut", "", Zenvidex.Fenvolin.Data.PropertyType.Integer, (object)false);
         }
 
         public static Guid StaticId

@@ -46,8 +46,8 @@ namespace Zenvidex.Fenvolin.Forms
 			: base(app)
 		{
 			InitializeComponent();
-			// Single rows are edited in XtraSingleShortcutSettings.
-			EditFormType = typeof(XtraSingleShortcutSettings);
+			// Single rows are edited in XtraFormCustomizeEditForm.
+			EditFormType = typeof(XtraFormCustomizeEditForm);
 		}
         #endregion
 
@@ -66,7 +66,7 @@ namespace Zenvidex.Fenvolin.Forms
 			IBarCategory settingsCategory = BarCategories[CategoryConst.Data];
 			IButtonBarCommand cmdResetAll = BarCommands.AddButtonCommand(_resetAllGuid, settingsCategory, Resources.ResetAllAccelerators, false);
 			cmdResetAll.ToolTip = Resources.hintHotKey_ResetAll;
-			cmdResetAll.IconGlyph = CommonResources.Resources["hotKeyResetAll.bmp"];
+			cmdResetAll.IconGlyph = (System.Drawing.Image)CommonResources.Resources["hotKeyResetAll.bmp"];
 			cmdResetAll.ActionExecute += ResetAll_ActionExecute;
 			cmdResetAll.ActionUpdate += ResetAll_ActionUpdate;
 			MainToolBar.AddCommand(cmdResetAll.ItemId, Guid.Empty, true);
@@ -240,9 +240,9 @@ namespace Zenvidex.Fenvolin.Forms
 				{
 					throw new NotSupportedException();
 				}
-				// Only EditForm or a type derived from it is accepted. Null or any other type
+				// Only EditDialog or a type derived from it is accepted. Null or any other type
 				// throws NotSupportedException.
-				if (value != typeof(EditForm) && !value.IsSubclassOf(typeof(EditForm)))
+				if (value != typeof(EditDialog) && !value.IsSubclassOf(typeof(EditDialog)))
 				{
 					throw new NotSupportedException();
 				}

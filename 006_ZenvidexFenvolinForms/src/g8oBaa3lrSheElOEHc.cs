@@ -344,14 +344,19 @@ namespace Zenvidex.Fenvolin.Forms
     }
 
     /// <summary>
-    /// Only the serialization constructor is declared, and it is protected, so instances come from
-    /// deserialization or from derived classes.
+    /// The serialization constructor is protected; PlugInAdapter throws it through the public one
+    /// that names the assembly file.
     /// </summary>
     [ComVisible(false), Serializable]
     public class InvalidPlugInException : CustomException
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected InvalidPlugInException(SerializationInfo info, StreamingContext context) : base(info, context)
+        {
+        }
+
+        // Thrown by PlugInAdapter when the named assembly file holds no plug-in class.
+        public InvalidPlugInException(object sender, string fileName) : base(sender, fileName, ErrorCode.Undefined, null)
         {
         }
     }

@@ -83,8 +83,8 @@ namespace Zenvidex.Fenvolin.Main
             {
                 // With neither parameter assigned the form has no data source. CreateNewItem
                 // treats a null source as nothing to add to.
-                return FormParams.NotAssigned(BaseResourceConsumptions.PropertyName.ID)
-                    ? null : DataApplication.General.GetObjectByID(FormParams[BaseResourceConsumptions.PropertyName.ID].AsLongInt);
+                return FormParams.NotAssigned("ID")
+                    ? null : DataApplication.General.GetObjectByID(FormParams["ID"].AsLongInt);
             }
             return DataApplication.Inventory.AccountingResourceConsumptions(FormParams[AccountingResourceConsumptions.PropertyName.AccountingSpecificationID].AsLongInt);
         }
@@ -99,7 +99,7 @@ namespace Zenvidex.Fenvolin.Main
             if (DataSource == null)
                 return;
             // The nomenclature grid form is taken from the application and shown as a modal
-            // picker. A None result is taken as a cancel.
+            // picker. A Cancel result returns at once.
             IPlugInForm nomenclatureForm = ((IExtensibleForms)ExtensibleApplication).GetForm(typeof(NomenclatureGridForm).ToString(), true);
             nomenclatureForm.OpenForm(null);
             if (nomenclatureForm.ShowDialog() == PlugInFormShowResult.Cancel)

@@ -121,16 +121,16 @@ namespace Zenvidex.Fenvolin.Main
             if (DataSource == null)
                 return;
 
-            var attachedPlugInFormSelectProjectFormsForm = ((IExtensibleForms)ExtensibleApplication).GetForm(typeof(AttachedPlugInFormSelectProjectFormsForm).ToString(), true);
+            var attachedPlugInFormSelectProjectFormsForm = ((IExtensibleForms)ExtensibleApplication).GetForm(typeof(ShowFormListForm).ToString(), true);
             PlugInFormParams formParams = new PlugInFormParams();
             formParams["LoadProjectFormsType"].AsLongInt = 0;
             attachedPlugInFormSelectProjectFormsForm.OpenForm(formParams);
-            // A result of None means no choice was made; any other result goes on to read the
+            // A Cancel result means no choice was made; any other result goes on to read the
             // selection.
             if (attachedPlugInFormSelectProjectFormsForm.ShowDialog() == PlugInFormShowResult.Cancel)
                 return;
 
-            var selectedItems = attachedPlugInFormSelectProjectFormsForm.MasterForm.SelectedItems;
+            var selectedItems = ((IPlugInDataForm)((IPlugInMultiForm)attachedPlugInFormSelectProjectFormsForm).MasterForm).SelectedItems;
             if (selectedItems == null || selectedItems.Length == 0)
                 return;
 
@@ -238,12 +238,12 @@ namespace Zenvidex.Fenvolin.Main
             if (DataSource == null)
                 return;
 
-            var attachedPlugInFormSelectQueriesForm = ((IExtensibleForms)ExtensibleApplication).GetForm(typeof(AttachedPlugInFormSelectQueriesForm).ToString(), true);
+            var attachedPlugInFormSelectQueriesForm = ((IExtensibleForms)ExtensibleApplication).GetForm(typeof(QueriesDialogForm).ToString(), true);
             attachedPlugInFormSelectQueriesForm.OpenForm(null);
             if (attachedPlugInFormSelectQueriesForm.ShowDialog() == PlugInFormShowResult.Cancel)
                 return;
 
-            var selectedItems = attachedPlugInFormSelectQueriesForm.MasterForm.SelectedItems;
+            var selectedItems = ((IPlugInDataForm)((IPlugInMultiForm)attachedPlugInFormSelectQueriesForm).MasterForm).SelectedItems;
             if (selectedItems.Length == 0)
                 return;
 
@@ -317,7 +317,7 @@ namespace Zenvidex.Fenvolin.Main
         /// </summary>
         private bool ShowParamMapingsForm(long detailFormId, FieldList masterFields)
         {
-            var attachedPlugInFormParamsToMappingForm = ((IExtensibleForms)ExtensibleApplication).GetForm(typeof(AttachedPlugInFormParamsToMappingForm).ToString(), true);
+            var attachedPlugInFormParamsToMappingForm = ((IExtensibleForms)ExtensibleApplication).GetForm(typeof(ParamMappingsForm).ToString(), true);
             IPlugInFormParams formParams = new PlugInFormParams();
             formParams["DetailFormId"].AsLongInt = detailFormId;
             formParams["MasterParams"].Value = masterFields;
@@ -331,7 +331,7 @@ namespace Zenvidex.Fenvolin.Main
         /// </summary>
         private bool ShowMapingConfigurationsForm(long detailFormId)
         {
-            var attachedPlugInFormMapingConfigurationsForm = ((IExtensibleForms)ExtensibleApplication).GetForm(typeof(AttachedPlugInFormMapingConfigurationsForm).ToString(), true);
+            var attachedPlugInFormMapingConfigurationsForm = ((IExtensibleForms)ExtensibleApplication).GetForm(typeof(DetailFormConfigurationsForm).ToString(), true);
             IPlugInFormParams formParams = new PlugInFormParams();
             formParams["DetailFormId"].AsLongInt = detailFormId;
             attachedPlugInFormMapingConfigurationsForm.OpenForm(formParams);

@@ -74,7 +74,7 @@ namespace Zenvidex.Fenvolin.Main
 			// Both new buttons are registered in the Edit category.
 			IBarCategory category = BarCategories[CategoryConst.Edit];
 			ResourceManager obj = XtraForm.GetResourceManager();
-			IButtonBarCommand button = BarCommands.AddButtonCommand("AcceptDocument", category, "AcceptDocumentCaption", callLegacyEvent: false);
+			IButtonBarCommand button = BarCommands.AddButtonCommand("AcceptDocument", category, "AcceptDocumentCaption", false);
 			button.ToolTip = "AcceptDocumentToolTip";
 			// The icon is loaded by resource name and cast to Image.
 			button.IconGlyph = (Image)obj.GetObject("AccDoc_Accept32");
@@ -83,7 +83,7 @@ namespace Zenvidex.Fenvolin.Main
 			// Accept and UnAccept are added with different third arguments, true here and false
 			// below.
 			MainToolBar.AddCommand(button.ItemId, "FormButtonsElement/EditBarBottomFormButtonsCategory", true);
-			IButtonBarCommand button2 = BarCommands.AddButtonCommand("UnAcceptDocument", category, "UnAcceptDocumentCaption", callLegacyEvent: false);
+			IButtonBarCommand button2 = BarCommands.AddButtonCommand("UnAcceptDocument", category, "UnAcceptDocumentCaption", false);
 			button2.ToolTip = "UnAcceptDocumentToolTip";
 			button2.IconGlyph = (Image)obj.GetObject("AccDoc_UnAccept32");
 			button2.ActionExecute += barDeAcceptBtn_ItemClick;

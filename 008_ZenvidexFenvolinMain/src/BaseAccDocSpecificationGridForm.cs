@@ -90,7 +90,7 @@ namespace Zenvidex.Fenvolin.Main
 			{
 				return;
 			}
-			var form = ((IExtensibleForms)ExtensibleApplication).GetForm(typeof(SelectNomenclatureWithBatchesGridForm).ToString(), true);
+			var form = ((IExtensibleForms)ExtensibleApplication).GetForm(typeof(NomenclatureBatchesForm).ToString(), true);
 			form.OpenForm(null);
 			// On Cancel, or when nothing was selected, no line is added.
 			if (form.ShowDialog() == PlugInFormShowResult.Cancel)

@@ -11,7 +11,6 @@ using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Forms;
 using System;
 using System.Windows.Forms;
-using Zenvidex.Fenvolin.Data.Resource;
 
 namespace Zenvidex.Fenvolin.Main
 {
@@ -44,14 +43,14 @@ namespace Zenvidex.Fenvolin.Main
 
 			command = BarCommands.AddButtonCommand("btnMoveUp", category, "上移", false);
 			command.SetToolTip(command.Caption, false);
-			command.IconGlyph = CommonResources.Resources["MoveUp"];
+			command.IconGlyph = (System.Drawing.Image)CommonResources.Resources["MoveUp"];
 			command.ActionExecute += btnMoveUp_ItemClick;
 			command.ActionUpdate += btnMoveUp_ItemUpdate;
 			MainToolBar.AddCommand(command.ItemId, ItemId.DataTools, true);
 
 			command = BarCommands.AddButtonCommand("btnMoveDown", category, "下移", false);
 			command.SetToolTip(command.Caption, false);
-			command.IconGlyph = CommonResources.Resources["MoveDown"];
+			command.IconGlyph = (System.Drawing.Image)CommonResources.Resources["MoveDown"];
 			command.ActionExecute += btnMoveDown_ItemClick;
 			command.ActionUpdate += btnMoveDown_ItemUpdate;
 			MainToolBar.AddCommand(command.ItemId, ItemId.DataTools, false);

@@ -11,7 +11,6 @@ using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Forms;
 using System;
 using System.Windows.Forms;
-using Zenvidex.Fenvolin.Data.Resource;
 
 namespace Zenvidex.Fenvolin.Main
 {
@@ -60,14 +59,14 @@ namespace Zenvidex.Fenvolin.Main
 
 			command = BarCommands.AddButtonCommand("btnMoveUp", category, "上移", false);
 			command.SetToolTip(command.Caption, false);
-			command.IconGlyph = CommonResources.Resources["MoveUp"];
+			command.IconGlyph = (System.Drawing.Image)CommonResources.Resources["MoveUp"];
 			command.ActionExecute += BtnMoveUpItemClick;
 			command.ActionUpdate += BtnMoveUpItemUpdate;
 			MainToolBar.AddCommand(command.ItemId, ItemId.DataTools, true);
 
 			command = BarCommands.AddButtonCommand("btnMoveDown", category, "下移", false);
 			command.SetToolTip(command.Caption, false);
-			command.IconGlyph = CommonResources.Resources["MoveDown"];
+			command.IconGlyph = (System.Drawing.Image)CommonResources.Resources["MoveDown"];
 			command.ActionExecute += BtnMoveDownItemClick;
 			command.ActionUpdate += BtnMoveDownItemUpdate;
 			MainToolBar.AddCommand(command.ItemId, ItemId.DataTools, false);

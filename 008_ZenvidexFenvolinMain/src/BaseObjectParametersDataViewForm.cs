@@ -375,7 +375,7 @@ public abstract class BaseObjectParametersDataViewForm : DataViewForm
     private void AddFromWizardBtn_ItemClick(object sender, ActionExecuteEventArgs e)
     {
         PlugInFormParams val = new PlugInFormParams();
-        IPlugInForm form = base.ExtensibleForms.GetForm(typeof(WizardObjectParametersForm).ToString(), true);
+        IPlugInForm form = base.ExtensibleForms.GetForm(typeof(WizardParametersForm).ToString(), true);
         val["WizardParameters"].Value = new WizardParameters(base.ExtensibleApplication.Application);
         form.OpenForm((IPlugInFormParams)val);
         if (form.ShowDialog() == PlugInFormShowResult.Ok)

@@ -5,7 +5,6 @@
  */
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Data;
-using Zenvidex.Fenvolin.Data.Resource;
 using Zenvidex.Fenvolin.Forms;
 using System.Windows.Forms;
 

@@ -275,14 +275,14 @@ namespace Zenvidex.Fenvolin.Main
 			IBarCommand btnMoveUp = barManager.BarCommands.AddButtonCommand( "btnMoveUp", category, "", false );
 			// The tooltip repeats the command's caption.
 			btnMoveUp.SetToolTip( btnMoveUp.Caption, false );
-			btnMoveUp.IconGlyph = CommonResources.Resources["ArrowUpDoc"];
+			btnMoveUp.IconGlyph = (System.Drawing.Image)CommonResources.Resources["ArrowUpDoc"];
 			btnMoveUp.ActionExecute += new EventHandler<ActionExecuteEventArgs>( btnMoveUp_ItemClick );
 			btnMoveUp.ActionUpdate += new EventHandler<ActionUpdateEventArgs>( btnMoveUp_ItemUpdate );
 			barManager.MainToolBar.AddCommand( btnMoveUp.ItemId, "BeforeNew", true );
 
 			IBarCommand btnMoveDown = barManager.BarCommands.AddButtonCommand( "btnMoveDown", category, "", false );
 			btnMoveDown.SetToolTip( btnMoveDown.Caption, false );
-			btnMoveDown.IconGlyph = CommonResources.Resources["ArrowDownDoc"];
+			btnMoveDown.IconGlyph = (System.Drawing.Image)CommonResources.Resources["ArrowDownDoc"];
 			btnMoveDown.ActionExecute += new EventHandler<ActionExecuteEventArgs>( btnMoveDown_ItemClick );
 			btnMoveDown.ActionUpdate += new EventHandler<ActionUpdateEventArgs>( btnMoveDown_ItemUpdate );
 			barManager.MainToolBar.AddCommand( btnMoveDown.ItemId, "BeforeNew", false );

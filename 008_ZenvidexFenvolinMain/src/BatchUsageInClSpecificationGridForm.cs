@@ -11,10 +11,8 @@ using System.Windows.Forms;
 using Zenvidex.Fenvolin.Forms;
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Base;
-using Zenvidex.Fenvolin.ERP;
 using Zenvidex.Fenvolin.QB;
 using Zenvidex.Fenvolin.QB.Schema;
-using Zenvidex.Fenvolin.Reporting;
 
 
 namespace Zenvidex.Fenvolin.Main

@@ -7,7 +7,6 @@ using System.Data;
 using Zenvidex.Fenvolin.Forms;
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Base;
-using DataRow = Zenvidex.Fenvolin.Data.DataRow;
 
 namespace Zenvidex.Fenvolin.Main
 {

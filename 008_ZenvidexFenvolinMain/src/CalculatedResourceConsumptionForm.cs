@@ -9,7 +9,6 @@ using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Forms;
 using Zenvidex.Fenvolin.Main.Editors;
-using DataRow = Zenvidex.Fenvolin.Data.DataRow;
 using Zenvidex.Fenvolin.Main.Properties;
 using DataSet = System.Data.DataSet;
 

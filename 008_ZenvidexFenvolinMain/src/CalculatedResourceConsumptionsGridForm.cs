@@ -72,11 +72,11 @@ namespace Zenvidex.Fenvolin.Main
 
             // The selection dialog is opened with no parameters; only its master form's selected
             // items are used.
-            var form = ((IExtensibleForms)ExtensibleApplication).GetForm(typeof(CalculatedSpecificationForSupplierSelectionForm).ToString(), true);
+            var form = ((IExtensibleForms)ExtensibleApplication).GetForm(typeof(CalculatedSpecificationForSupplierAccSpecForm).ToString(), true);
             form.OpenForm(null);
             if (form.ShowDialog() == PlugInFormShowResult.Ok)
             {
-                var items = form.MasterForm.SelectedItems;
+                var items = ((IPlugInDataForm)((IPlugInMultiForm)form).MasterForm).SelectedItems;
                 // Confirming with nothing selected adds no entries.
                 if (items.Length == 0)
                     return;

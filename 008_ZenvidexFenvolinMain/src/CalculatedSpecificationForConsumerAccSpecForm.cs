@@ -29,7 +29,7 @@ namespace Zenvidex.Fenvolin.Main
         {
             // The base detail forms are set up first, and the extra one is added after them.
             base.InitDetailForms();
-            IPlugInDetailForm paForm = AddDetailForm(typeof(CalculatedSpecificationByDocIdCalcSpecForm).ToString());
+            IPlugInDetailForm paForm = AddDetailForm(typeof(CalculatedSpecificationForm).ToString());
             // Any default mappings are removed, so the single Id–ClDocID pair is the only link to
             // this form.
             paForm.Mappings.Clear();

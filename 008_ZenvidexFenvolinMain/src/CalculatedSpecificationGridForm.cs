@@ -173,7 +173,7 @@ namespace Zenvidex.Fenvolin.Main
 
             cmd = form.BarCommands.AddButtonCommand("btnMoveUp", category, (string)(Translate)"Fenvolin_Main_MovementOfGoodsForm_MoveUp", false);
             cmd.SetToolTip(cmd.Caption, false);
-            cmd.IconGlyph = CommonResources.Resources["MoveItemUp"];
+            cmd.IconGlyph = (System.Drawing.Image)CommonResources.Resources["MoveItemUp"];
             // The update handlers enable each button only when the current item can move in that
             // direction.
             cmd.ActionExecute += new System.EventHandler<ActionExecuteEventArgs>(this.btnMoveUp_ItemClick);
@@ -182,7 +182,7 @@ namespace Zenvidex.Fenvolin.Main
 
             cmd = form.BarCommands.AddButtonCommand("btnMoveDown", category, (string)(Translate)"Fenvolin_Main_MovementOfGoodsForm_MoveDown", false);
             cmd.SetToolTip(cmd.Caption, false);
-            cmd.IconGlyph = CommonResources.Resources["MoveItemDown"];
+            cmd.IconGlyph = (System.Drawing.Image)CommonResources.Resources["MoveItemDown"];
             cmd.ActionExecute += new EventHandler<ActionExecuteEventArgs>(this.btnMoveDown_ItemClick);
             cmd.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(this.btnMoveDown_ItemUpdate);
             form.MainToolBar.AddCommand(cmd.ItemId, CategoryConst.DataToolBar, false);

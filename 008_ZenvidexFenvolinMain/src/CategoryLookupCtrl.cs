@@ -4,7 +4,6 @@
  * passed to the lookup form in its parameters.
  */
 using Zenvidex.Fenvolin.Base;
-using Zenvidex.Fenvolin.Base.UI;
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Forms;
 using System.ComponentModel;

@@ -139,7 +139,7 @@ namespace Zenvidex.Fenvolin.Main
             IBarCategory cat = barManager.BarCategories[CategoryConst.Data];
             IBarCommand c;
 
-            c = barManager.BarCommands.AddButtonCommand("cmdMoveDown", cat, "MoveDown");
+            c = barManager.BarCommands.AddButtonCommand("cmdMoveDown", cat, "MoveDown", false);
             c.SetToolTip(c.Caption, false);
             c.IconGlyph = (Image)CommonResources.Resources["arrowdown_16"];
             c.ActionExecute += this.MoveDownCommand_Execute;
@@ -148,7 +148,7 @@ namespace Zenvidex.Fenvolin.Main
             // positioned relative to cmdMoveDown, so Move Down must be registered first.
             barManager.MainToolBar.AddCommand(c.ItemId, "cmdSaveAndNew", false);
 
-            c = barManager.BarCommands.AddButtonCommand("cmdMoveUp", cat, "MoveUp");
+            c = barManager.BarCommands.AddButtonCommand("cmdMoveUp", cat, "MoveUp", false);
             c.SetToolTip(c.Caption, false);
             c.IconGlyph = (Image)CommonResources.Resources["arrowup_16"];
             c.ActionExecute += this.MoveUpCommand_Execute;

@@ -98,20 +98,20 @@ namespace Zenvidex.Fenvolin.Main
 			IBarManager barManager = this;
 			// Both move buttons are registered under the Data category.
 			IBarCategory item = barManager.BarCategories[CategoryConst.Data];
-			IBarCommand barCommand = barManager.BarCommands.AddButtonCommand("BarMoveUp", item, "Fenvolin_CommandMoveUp");
-			barCommand.SetToolTip(barCommand.Caption);
+			IBarCommand barCommand = barManager.BarCommands.AddButtonCommand("BarMoveUp", item, "Fenvolin_CommandMoveUp", false);
+			barCommand.SetToolTip(barCommand.Caption, false);
 			barCommand.IconGlyph = (Image)CommonResources.Resources["btnMoveUp"];
 			barCommand.ActionExecute += btnMoveUp_ItemClick;
 			barCommand.ActionUpdate += btnMoveUp_ItemUpdate;
 			// Both buttons share the "BarMoveMenu" key on the main toolbar; the second call passes
 			// addSeparator false so no separator is placed between them.
 			barManager.MainToolBar.AddCommand(barCommand.ItemId, "BarMoveMenu");
-			barCommand = barManager.BarCommands.AddButtonCommand("BarMoveDown", item, "Fenvolin_CommandMoveDown");
-			barCommand.SetToolTip(barCommand.Caption);
+			barCommand = barManager.BarCommands.AddButtonCommand("BarMoveDown", item, "Fenvolin_CommandMoveDown", false);
+			barCommand.SetToolTip(barCommand.Caption, false);
 			barCommand.IconGlyph = (Image)CommonResources.Resources["btnMoveDown"];
 			barCommand.ActionExecute += btnMoveDown_ItemClick;
 			barCommand.ActionUpdate += btnMoveDown_ItemUpdate;
-			barManager.MainToolBar.AddCommand(barCommand.ItemId, "BarMoveMenu", addSeparator: false);
+			barManager.MainToolBar.AddCommand(barCommand.ItemId, "BarMoveMenu", false);
 		}
 
 		/// <summary>

@@ -7,7 +7,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraToolTip;
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Forms;
 using Zenvidex.Fenvolin.Data;

@@ -8,7 +8,6 @@
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraToolTip;
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Forms;
 using Zenvidex.Fenvolin.Data;

@@ -60,7 +60,7 @@ namespace Zenvidex.Fenvolin.Main
                 cat,
                 "VOGBIT_CAPTION_EXECUTE",
                 false);
-            executeCommand.IconGlyph = CommonResources.Resources["Execute.ico"];
+            executeCommand.IconGlyph = (System.Drawing.Image)CommonResources.Resources["Execute.ico"];
             executeCommand.ActionExecute += OnActionExecuted;
             executeCommand.Shortcut = HotKeyEditBox.CreateShortCut(Keys.F5, false, false, false);
             executeCommand.ToolTip = "VOGBIT_DATABASECONSOLE_EXECUTE";

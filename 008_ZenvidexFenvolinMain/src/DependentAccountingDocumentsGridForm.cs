@@ -44,13 +44,13 @@ namespace Zenvidex.Fenvolin.Main
 		IBarCommand barCommand;
 		barCommand = barManager.BarCommands.AddButtonCommand(Const.MoveUpBtnID, dataCategory, Const_Default.CS37, false);
 		barCommand.SetToolTip(barCommand.Caption, false);
-		barCommand.IconGlyph = CommonResources.Resources[Const_UI.CA0064];
+		barCommand.IconGlyph = (System.Drawing.Image)CommonResources.Resources[Const_UI.CA0064];
 		barCommand.ActionExecute += new EventHandler<ActionExecuteEventArgs>(btnMoveUp_ItemClick);
 		barCommand.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(btnMoveUp_ItemUpdate);
 		barManager.MainToolBar.AddCommand(barCommand.ItemId, Const_Default.CS41, true);
 		barCommand = barManager.BarCommands.AddButtonCommand(Const.MoveDownBtnID, dataCategory, Const_Default.CS38, false);
 		barCommand.SetToolTip(barCommand.Caption, false);
-		barCommand.IconGlyph = CommonResources.Resources[Const_UI.CA0065];
+		barCommand.IconGlyph = (System.Drawing.Image)CommonResources.Resources[Const_UI.CA0065];
 		barCommand.ActionExecute += new EventHandler<ActionExecuteEventArgs>(btnMoveDown_ItemClick);
 		barCommand.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(btnMoveDown_ItemUpdate);
 		barManager.MainToolBar.AddCommand(barCommand.ItemId, Const_Default.CS41, false);

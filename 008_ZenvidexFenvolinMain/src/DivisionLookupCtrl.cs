@@ -3,7 +3,6 @@
  * the base text and uses a translated area caption.
  */
 using Zenvidex.Fenvolin.Base;
-using Zenvidex.Fenvolin.Base.UI;
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Forms;
 using System.Windows.Forms;

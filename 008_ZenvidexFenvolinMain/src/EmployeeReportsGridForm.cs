@@ -126,7 +126,7 @@ namespace Zenvidex.Fenvolin.Main
 
 			// Templates are picked in SelectReportsForm, and the chosen items are read from its
 			// master form after the dialog closes.
-			IPlugInForm form = ((IExtensibleForms)ExtensibleApplication).GetForm(typeof (SelectReportsForm).ToString(), true);
+			IPlugInForm form = ((IExtensibleForms)ExtensibleApplication).GetForm(typeof (FormReportTemplatesForm).ToString(), true);
 			form.OpenForm(null);
 			if (form.ShowDialog() == PlugInFormShowResult.Cancel)
 				return;
@@ -139,7 +139,7 @@ namespace Zenvidex.Fenvolin.Main
 
 				// Looks up an entry that already points at this template, so picking a template
 				// twice never adds a duplicate row.
-				BizObject[] items = DataSource.QuickSearch(propNames, propValues, FieldCI.EqualTo);
+				BizObject[] items = DataSource.QuickSearch(propNames, propValues);
 
 				if (items == null || items.Length == 0)
 				{
@@ -237,7 +237,7 @@ namespace Zenvidex.Fenvolin.Main
 			// After the move, the first row whose order equals the captured value becomes current,
 			// which is the row now at the old position; if no row matches, the selection stays as
 			// it is.
-			BizObject[] items = DataSource.QuickSearch(propName, propValue, FieldCI.EqualTo);
+			BizObject[] items = DataSource.QuickSearch(propName, propValue);
 			if (items.Length > 0)
 				CurrentItem = items[0];
 		}
@@ -492,7 +492,7 @@ namespace Zenvidex.Fenvolin.Main
 								// The generic dialog edits a QueryParameters list built from the
 								// query's parameters.
 								QueryParameters parameters = new QueryParameters(ExtensibleApplication.Application, query.SqlQuery.Parameters);
-								IPlugInForm paramDlg = ExtensibleForms.GetNewForm(typeof(QueryParametersDialog).ToString());
+								IPlugInForm paramDlg = ExtensibleForms.GetNewForm(typeof(QueryParametersGridForm).ToString());
 								PlugInFormParams f = new PlugInFormParams();
 								f["Caption"].AsString = TranslateHelper.GetValue("Query.Parameters.Caption");
 								paramDlg.OpenForm(f);

@@ -36,7 +36,7 @@ namespace Zenvidex.Fenvolin.Main
 
             // Each object type's unique name becomes an item value, which ObjectTypes later casts
             // back to string.
-            foreach (ObjectType objectType in app.Application.General.ObjectTypes(-1, CatalogOptions.Normal))
+            foreach (ObjectType objectType in app.Application.General.ObjectTypes(-1, CatalogOptions.None))
             {
                 this.objectTypesCheckedComboBox.Properties.Items.Add(objectType.UniqueName.AsString);
             }

@@ -14,7 +14,7 @@ namespace Zenvidex.Fenvolin.Main
     [DetailFormAttribute()]
     [IconResourceAttribute("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Task")]
     [CaptionAttribute("Fenvolin_Main_TasksGridForm_Tasks")]
-    [ObjectTypeAttribute(SystemObjectTypes.Task)]
+    [ObjectTypeAttribute(SystemObjectTypes.Tasks)]
     [DetailFormParameterAttribute("ExecutorID", Zenvidex.Fenvolin.Data.PropertyType.Integer)]
     [MasterFormAttribute(typeof(TasksGridForm))]
     [ObjectPlugInFormAttribute(Zenvidex.Fenvolin.Forms.ObjectPlugInFormStyle.MasterDetail)]

@@ -22,7 +22,7 @@ namespace Zenvidex.Fenvolin.Main
 	/// </summary>
 	[
 	Caption("Fenvolin_Main_ComponentInheritance"),
-	DataControlStyle(Zenvidex.Fenvolin.Base.DataControlStyle.Abstract, Zenvidex.Fenvolin.Base.AllowedDataControlStyle.Abstract)
+	DataControlStyle(Zenvidex.Fenvolin.Base.DataControlStyle.GridView, Zenvidex.Fenvolin.Base.AllowedDataControlStyle.GridView)
 	]
 	public class ComponentInheritanceGridForm : DataViewForm
 	{
@@ -87,7 +87,7 @@ namespace Zenvidex.Fenvolin.Main
 	[
 	MasterForm(typeof(ComponentInheritanceGridForm)),
 	DetailForm,
-	DetailFormParameter("ComponentID", Zenvidex.Fenvolin.Data.PropertyType.Reference),
+	DetailFormParameter("ComponentID", Zenvidex.Fenvolin.Data.PropertyType.Identifier),
 	Caption("Fenvolin_Main_ComponentInheritance"),
 	IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "ComponentInheritance"),
 	LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "ComponentInheritance32")
@@ -109,7 +109,7 @@ namespace Zenvidex.Fenvolin.Main
 	[
 	MasterForm(typeof(ComponentLinkedObjectsTreeForm)),
 	DetailForm,
-	DetailFormParameter("OwnerID", Zenvidex.Fenvolin.Data.PropertyType.Reference),
+	DetailFormParameter("OwnerID", Zenvidex.Fenvolin.Data.PropertyType.Identifier),
 	Caption("Fenvolin_Main_LinkedObjectsForm_LinkedObjects"),
 	IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "LincedObject"),
 	LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "LincedObject32")
@@ -165,7 +165,7 @@ namespace Zenvidex.Fenvolin.Main
 			btn.IconGlyph = CommonResources.Resources["OnConfiguration"] as System.Drawing.Image;
 			btn.ActionExecute += new EventHandler<ActionExecuteEventArgs>(InheritanceBtn_ActionExecute);
 			btn.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(InheritanceBtn_ActionUpdate);
-			this.MainToolBar.AddCommand(btn.ItemId, CommandSide.Right, true);
+			this.MainToolBar.AddCommand(btn.ItemId, Guid.Empty, true);
 		}
 
 		private void InheritanceBtn_ActionUpdate(object sender, ActionUpdateEventArgs e)
@@ -277,7 +277,7 @@ namespace Zenvidex.Fenvolin.Main
 			btn.IconGlyph = CommonResources.Resources["OnConfiguration"] as System.Drawing.Image;
 			btn.ActionExecute += new EventHandler<ActionExecuteEventArgs>(InheritanceBtn_ActionExecute);
 			btn.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(InheritanceBtn_ActionUpdate);
-			this.MainToolBar.AddCommand(btn.ItemId, CommandSide.Right, true);
+			this.MainToolBar.AddCommand(btn.ItemId, Guid.Empty, true);
 		}
 
 		private void InheritanceBtn_ActionUpdate(object sender, ActionUpdateEventArgs e)
@@ -406,7 +406,7 @@ namespace Zenvidex.Fenvolin.Main
 	[
 	MasterForm(typeof(ComponentLinkedCollectionsGridForm)),
 	DetailForm,
-	DetailFormParameter("OwnerID", Zenvidex.Fenvolin.Data.PropertyType.Reference),
+	DetailFormParameter("OwnerID", Zenvidex.Fenvolin.Data.PropertyType.Identifier),
 	Caption("Fenvolin_Main_ComponentCollectionsForm_LinkedCollections"),
 	IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "LinkedComponentCollection"),
 	LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "LinkedComponentCollection32")

@@ -14,7 +14,7 @@ using Zenvidex.Fenvolin.Data;
 
 namespace Zenvidex.Fenvolin.Main
 {
-    [ IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Viewer"), LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Viewer32"), Caption("Fenvolin_Main_ExtViewersGridForm_Viewers"), DataControlStyle(DataControlStyle.GridControl, AllowedDataControlStyle.GridControl) ]
+    [ IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Viewer"), LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Viewer32"), Caption("Fenvolin_Main_ExtViewersGridForm_Viewers"), DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView) ]
     public class ExtViewersGridForm : DataViewForm
     {
         

@@ -16,7 +16,7 @@ namespace Zenvidex.Fenvolin.Main
     [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "ViewableFileExtension32")]
     [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "ViewableFileExtension")]
     [MasterForm(typeof(ExtensionsGridForm))]
-    [ObjectType(SystemObjectTypes.IPlugInForm)]
+    [ObjectType(SystemObjectTypes.Extensions)]
     [Caption("Fenvolin_Main_ExtensionsGridForm_ViewExtensions")]	
     [MainForm]
     public class ExtensionsForm : ObjectPlugInForm

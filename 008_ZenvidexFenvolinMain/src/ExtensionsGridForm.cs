@@ -11,7 +11,7 @@ using Zenvidex.Fenvolin.Main;
 namespace Zenvidex.Fenvolin.Main
 {
     [Caption("Fenvolin_Main_ExtensionsGridForm_ViewExtensions")]
-    [DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.Grid)]
+    [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     public class ExtensionsGridForm : DataViewForm
     {
         public ExtensionsGridForm()

@@ -26,7 +26,7 @@ namespace Zenvidex.Fenvolin.Main
     [MasterFormAttribute(typeof(DependentFinishedStepsGridForm))]
     [IconResourceAttribute("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "FinishedStep")]
     [CaptionAttribute("Fenvolin_Main_FinishedStepsGridForm_DependendFinishedSteps")]
-    [ObjectTypeAttribute(SystemObjectTypes.FinishedStep)]
+    [ObjectTypeAttribute(SystemObjectTypes.FinishedSteps)]
     [LargeIconResourceAttribute("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "FinishedStep32")]
     public class DependentFinishedStepsForm : ObjectPlugInForm
     {
@@ -82,7 +82,7 @@ namespace Zenvidex.Fenvolin.Main
             formParams[@"TaskID"].AsLongInt = this.FormParams[@"TaskID"].AsLongInt;
             viewer.OpenForm(formParams);
             // Покажем форму ввода/редактирования и проверим ее результат
-            if ((viewer.ShowDialog() != PlugInFormShowResult.OK))
+            if ((viewer.ShowDialog() != PlugInFormShowResult.Ok))
             {
                 // результат отрицательный, выходим
                 return;

@@ -34,7 +34,7 @@ namespace Zenvidex.Fenvolin.Main
     /// <summary>
     /// Grid is both the default and the only allowed data-control style.
     /// </summary>
-    [DataControlStyleAttribute(Zenvidex.Fenvolin.Base.DataControlStyle.Grid, Zenvidex.Fenvolin.Base.AllowedDataControlStyle.Grid)]
+    [DataControlStyleAttribute(Zenvidex.Fenvolin.Base.DataControlStyle.GridView, Zenvidex.Fenvolin.Base.AllowedDataControlStyle.GridView)]
     [CaptionAttribute("Fenvolin_Main_LabourResourcesForm_FinishedLabourResources")]
     public class FinishedLabourResourcesGridForm : BaseLabourResourcesGridForm
     {

@@ -36,7 +36,7 @@ namespace Zenvidex.Fenvolin.Main
     /// Report is both the default and the only allowed style, which differs from the labour
     /// resources grid's Grid style.
     /// </summary>
-    [DataControlStyleAttribute(Zenvidex.Fenvolin.Base.DataControlStyle.Report, Zenvidex.Fenvolin.Base.AllowedDataControlStyle.Report)]
+    [DataControlStyleAttribute(Zenvidex.Fenvolin.Base.DataControlStyle.GridView, Zenvidex.Fenvolin.Base.AllowedDataControlStyle.GridView)]
     [CaptionAttribute("Fenvolin_Main_MaterialResourcesForm_FinishedMaterialResources")]
     public class FinishedMaterialResourcesGridForm : BaseMaterialResourcesGridForm
     {

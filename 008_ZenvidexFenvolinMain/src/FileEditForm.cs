@@ -276,7 +276,7 @@ namespace Zenvidex.Fenvolin.Main
       // txtName
       // 
       this.txtName.BackColor = System.Drawing.Color.Transparent;
-      this.txtName.EditMode = Zenvidex.Fenvolin.Base.EditMode.viewMode;
+      this.txtName.EditMode = Zenvidex.Fenvolin.Base.EditMode.Locked;
       this.txtName.ErrorText = "";
       resources.ApplyResources(this.txtName, "txtName");
       this.txtName.Name = "txtName";
@@ -299,7 +299,7 @@ namespace Zenvidex.Fenvolin.Main
       // txtFileSize
       // 
       this.txtFileSize.BackColor = System.Drawing.Color.Transparent;
-      this.txtFileSize.EditMode = Zenvidex.Fenvolin.Base.EditMode.viewMode;
+      this.txtFileSize.EditMode = Zenvidex.Fenvolin.Base.EditMode.Locked;
       this.txtFileSize.ErrorText = "";
       resources.ApplyResources(this.txtFileSize, "txtFileSize");
       this.txtFileSize.Name = "txtFileSize";
@@ -322,7 +322,7 @@ namespace Zenvidex.Fenvolin.Main
       // txtFileDate
       // 
       this.txtFileDate.BackColor = System.Drawing.Color.Transparent;
-      this.txtFileDate.EditMode = Zenvidex.Fenvolin.Base.EditMode.viewMode;
+      this.txtFileDate.EditMode = Zenvidex.Fenvolin.Base.EditMode.Locked;
       this.txtFileDate.ErrorText = "";
       resources.ApplyResources(this.txtFileDate, "txtFileDate");
       this.txtFileDate.Name = "txtFileDate";
@@ -413,7 +413,7 @@ namespace Zenvidex.Fenvolin.Main
       // chkActive
       // 
       this.chkActive.BackColor = System.Drawing.Color.Transparent;
-      this.chkActive.EditMode = Zenvidex.Fenvolin.Base.EditMode.viewMode;
+      this.chkActive.EditMode = Zenvidex.Fenvolin.Base.EditMode.Locked;
       this.chkActive.ErrorText = "";
       resources.ApplyResources(this.chkActive, "chkActive");
       this.chkActive.Name = "chkActive";
@@ -449,7 +449,7 @@ namespace Zenvidex.Fenvolin.Main
       // txtFileType
       // 
       this.txtFileType.BackColor = System.Drawing.Color.Transparent;
-      this.txtFileType.EditMode = Zenvidex.Fenvolin.Base.EditMode.viewMode;
+      this.txtFileType.EditMode = Zenvidex.Fenvolin.Base.EditMode.Locked;
       this.txtFileType.ErrorText = "";
       resources.ApplyResources(this.txtFileType, "txtFileType");
       this.txtFileType.Name = "txtFileType";
@@ -483,7 +483,7 @@ namespace Zenvidex.Fenvolin.Main
       // lookupLinkType
       // 
       this.lookupLinkType.BackColor = System.Drawing.Color.Transparent;
-      this.lookupLinkType.EditMode = Zenvidex.Fenvolin.Base.EditMode.viewMode;
+      this.lookupLinkType.EditMode = Zenvidex.Fenvolin.Base.EditMode.Locked;
       this.lookupLinkType.ErrorText = "";
       resources.ApplyResources(this.lookupLinkType, "lookupLinkType");
       this.lookupLinkType.Name = "lookupLinkType";
@@ -521,7 +521,7 @@ namespace Zenvidex.Fenvolin.Main
       // txtFilePath
       // 
       this.txtFilePath.BackColor = System.Drawing.Color.Transparent;
-      this.txtFilePath.EditMode = Zenvidex.Fenvolin.Base.EditMode.viewMode;
+      this.txtFilePath.EditMode = Zenvidex.Fenvolin.Base.EditMode.Locked;
       this.txtFilePath.ErrorText = "";
       resources.ApplyResources(this.txtFilePath, "txtFilePath");
       this.txtFilePath.Name = "txtFilePath";

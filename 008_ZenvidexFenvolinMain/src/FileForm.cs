@@ -11,7 +11,7 @@ namespace Zenvidex.Fenvolin.Main
     [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "File32")]
     [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "File")]
     [DetailForm]
-    [DetailFormParameter("ID", PropertyType.Int)]
+    [DetailFormParameter("ID", PropertyType.Integer)]
     [MasterForm(typeof(FilesGridForm))]
     public class FileForm : BaseFilesForm
     {

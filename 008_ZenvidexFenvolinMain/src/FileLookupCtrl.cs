@@ -12,7 +12,7 @@ using Zenvidex.Fenvolin.Forms;
 
 namespace Zenvidex.Fenvolin.Main
 {
-	[Data.ObjectType(Data.SystemObjectTypes.File)]
+	[Data.ObjectType(Data.SystemObjectTypes.Files)]
 	public class FileLookupCtrl : Forms.LookupEditCtrl
 	{
 		private System.ComponentModel.IContainer components;
@@ -48,12 +48,12 @@ namespace Zenvidex.Fenvolin.Main
 			// No parameters are passed, so this first dialog is not filtered.
 			IPlugInForm p = ExtensibleForms.GetForm(typeof(NomenclatureForm).ToString(), true);
 			p.OpenForm(null);
-			if (p.ShowDialog() == PlugInFormShowResult.Accepted)
+			if (p.ShowDialog() == PlugInFormShowResult.Ok)
 			{
 				BizObject i = ((IPlugInDataForm)p).CurrentItem;
 				if (i != null)
 				{
-					return i[Data.PropertyRole.MasterKey].AsLongInt;
+					return i[Data.PropertyRole.ID].AsLongInt;
 				}
 			}
 			// Returns -1 when the dialog is not accepted or has no current item.
@@ -74,12 +74,12 @@ namespace Zenvidex.Fenvolin.Main
 			// id.
 			o[j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(7704)].AsLongInt = priteriaId;
 			p.OpenForm(o);
-			if (p.ShowDialog() == PlugInFormShowResult.Accepted)
+			if (p.ShowDialog() == PlugInFormShowResult.Ok)
 			{
 				BizObject i = ((IPlugInDataForm)p).CurrentItem;
 				if (i != null)
 				{
-					return i[Data.PropertyRole.MasterKey].AsLongInt;
+					return i[Data.PropertyRole.ID].AsLongInt;
 				}
 			}
 			return -1;
@@ -96,12 +96,12 @@ namespace Zenvidex.Fenvolin.Main
 			IPlugInFormParams o = new PlugInFormParams();
 			o[j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(30468)].AsLongInt = collectionId;
 			p.OpenForm(o);
-			if (p.ShowDialog() == PlugInFormShowResult.Accepted)
+			if (p.ShowDialog() == PlugInFormShowResult.Ok)
 			{
 				BizObject i = ((IPlugInDataForm)p).CurrentItem;
 				if (i != null)
 				{
-					return i[Data.PropertyRole.MasterKey].AsLongInt;
+					return i[Data.PropertyRole.ID].AsLongInt;
 				}
 			}
 			return -1;
@@ -118,14 +118,14 @@ namespace Zenvidex.Fenvolin.Main
 			IPlugInFormParams o = new PlugInFormParams();
 			o[j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(7704)].AsLongInt = ownerId;
 			p.OpenForm(o);
-			if (p.ShowDialog() == PlugInFormShowResult.Accepted)
+			if (p.ShowDialog() == PlugInFormShowResult.Ok)
 			{
 				BizObject i = ((IPlugInDataForm)p).CurrentItem;
 				if (i != null)
 				{
 					// Only the chosen file's master key is written, and only when the file dialog
 					// is accepted with a current item.
-					Property.AsLongInt = i[Data.PropertyRole.MasterKey].AsLongInt;
+					Property.AsLongInt = i[Data.PropertyRole.ID].AsLongInt;
 				}
 			}
 		}

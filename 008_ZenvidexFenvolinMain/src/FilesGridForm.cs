@@ -21,8 +21,8 @@ using File = Zenvidex.Fenvolin.Data.File;
 namespace Zenvidex.Fenvolin.Main
 {
 	[CaptionAttribute("Fenvolin_Main_FilesForm_Files")]
-	[ObjectType((SystemObjectTypes)(ushort)ObjectExtensions.FilesID)]
-	[DataControlStyle(DataControlStyle.BigIcon)]
+	[ObjectType(SystemObjectTypes.Files)]
+	[DataControlStyle(DataControlStyle.CardView, AllowedDataControlStyle.CardView)]
 	public class FilesGridForm : BaseFilesGridForm
 	{
 		
@@ -165,7 +165,7 @@ namespace Zenvidex.Fenvolin.Main
 			DataControl.Columns.Add(bizObjectList.PropertyDefs[FilesFields.OwnerLogin]);
 			// The security descriptor is binary, so it gets the Blob editor instead of a text
 			// cell.
-			DataControl.Columns.Add(bizObjectList.PropertyDefs[FilesFields.SecurityDescriptor]).EditorStyle = ColumnEditorStyle.Blob;
+			DataControl.Columns.Add(bizObjectList.PropertyDefs[FilesFields.SecurityDescriptor]).EditorStyle = ColumnEditorStyle.Memo;
 			DataControl.Columns.Add(bizObjectList.PropertyDefs[FilesFields.FilePath]);
 		}
 
@@ -180,11 +180,11 @@ namespace Zenvidex.Fenvolin.Main
             
 			// The archive button becomes a drop-down so that the create-new button below can be
 			// hung under it.
-			var archiveButton = (IButtonBarCommand)BarCommands[BarCommands.ArchiveId];
+			var archiveButton = (IButtonBarCommand)BarCommands[ButtonConst.CreateNew];
 			archiveButton.ButtonStyle = ButtonCommandStyle.DropDown;
 
 			var createNewBtn = BarCommands.AddButtonCommand(_createNewBtnID, dataCat, Translate.Fenvolin_Main_FilesForm_CreateNewFile, false);
-			createNewBtn.IconGlyph = CommonResources.Resources[CommonResources.Add16];
+			createNewBtn.IconGlyph = CommonResources.Resources["Add16"];
 			createNewBtn.ActionExecute += delegate {};
 			createNewBtn.ActionUpdate += delegate {};
 				
@@ -197,7 +197,7 @@ namespace Zenvidex.Fenvolin.Main
 			// Set Active sits on the main toolbar. Its update handler disables it for the file
 			// that is already the active preview.
 			var activateCommand = BarCommands.AddButtonCommand(_activateID, dataCat, Translate.Fenvolin_Main_FilesForm_SetActive, false);
-            activateCommand.IconGlyph = CommonResources.Resources[CommonResources.Apply16];
+            activateCommand.IconGlyph = CommonResources.Resources["Apply16"];
 			activateCommand.ActionExecute += ActivateCommand_Execute;
 			activateCommand.ActionUpdate += ActivateCommand_Update;
 			activateCommand.ToolTip = Translate.Fenvolin_Main_FilesForm_SetActiveTitle;
@@ -216,7 +216,7 @@ namespace Zenvidex.Fenvolin.Main
             
 			// The file-archive menu holds get-latest, check-out, undo and check-in, each enabled
 			// by what the IFileStore reports.
-			MainToolBar.AddCommand(commandsCmd.ItemId, BarCommands.CopyId, true);
+			MainToolBar.AddCommand(commandsCmd.ItemId, ButtonConst.CopyButton, true);
 
 			var getLatest = BarCommands.AddButtonCommand(_getFilesBtnID, acrhiveCategory, Translate.Fenvolin_Main_FilesForm_GetLatest, false);
 			getLatest.ActionExecute += GetLatestVersionsCommand_Execute;
@@ -519,10 +519,10 @@ namespace Zenvidex.Fenvolin.Main
 		{
 			switch (e.EventType)
 			{
-				case PopupMenuEvent.Showing:
+				case PopupMenuEvent.Popup:
 					ShowFileCommands((IBarPopupMenu)sender);
 					break;
-				case PopupMenuEvent.Closed:
+				case PopupMenuEvent.CloseUp:
 					HideFileCommands((IBarPopupMenu)sender);
 					break;
 			}

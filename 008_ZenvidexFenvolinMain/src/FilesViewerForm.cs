@@ -9,7 +9,7 @@ using Zenvidex.Fenvolin.Data;
 
 namespace Zenvidex.Fenvolin.Main
 {
-    [ DetailFormParameter("Name", PropertyType.String), DetailFormParameter("Data", PropertyType.Binary), LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "ViewFile32"), DetailFormViewer(typeof(FileViewerSource)), MasterForm(typeof(ViewerDetailForm)), DetailForm, IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "ViewFile"), Caption("Fenvolin_Main_FilesViewerForm_ViewFile") ]
+    [ DetailFormParameter("Name", PropertyType.Text), DetailFormParameter("Data", PropertyType.Binary), LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "ViewFile32"), DetailFormViewer(typeof(FileViewerSource)), MasterForm(typeof(ViewerDetailForm)), DetailForm, IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "ViewFile"), Caption("Fenvolin_Main_FilesViewerForm_ViewFile") ]
     public class FilesViewerForm : PlugInForm
     {
         public FilesViewerForm(IExtensibleApplication app) : base( app )

@@ -13,7 +13,7 @@ namespace Zenvidex.Fenvolin.Main
     [DetailFormAttribute()]
     [IconResourceAttribute("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "FinishedStep")]
     [CaptionAttribute("Fenvolin_Main_FinishedStepForm_FinishedStep")]
-    [ObjectTypeAttribute(SystemObjectTypes.FinishedStep)]
+    [ObjectTypeAttribute(SystemObjectTypes.FinishedSteps)]
     [DetailFormParameterAttribute("ID", Zenvidex.Fenvolin.Data.PropertyType.Integer)]
     [MasterFormAttribute(typeof(FinishedStepsGridForm))]
     [ObjectPlugInFormAttribute(Zenvidex.Fenvolin.Forms.ObjectPlugInFormStyle.MasterDetail)]

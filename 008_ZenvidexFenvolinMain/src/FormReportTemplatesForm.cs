@@ -11,7 +11,7 @@ namespace Zenvidex.Fenvolin.Main;
 /// Форма отчета.
 /// </summary>
 [Caption("Fenvolin_Main_ReportTemplatesForm_ReportTemplates")]
-[ObjectType(SystemObjectTypes.ReportTemplate)]
+[ObjectType(SystemObjectTypes.ReportTemplates)]
 [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "ReportTemplate32")]
 [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "ReportTemplate")]
 [ObjectPlugInForm(ObjectPlugInFormStyle.ThreeTabs)]

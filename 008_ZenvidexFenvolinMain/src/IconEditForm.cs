@@ -170,7 +170,7 @@ namespace Zenvidex.Fenvolin.Main
             this.openDlg.DefaultExt = "xei";
             this.openDlg.ShowReadOnly = true;
             this.txtNumber.BackColor = Color.Transparent;
-            this.txtNumber.EditMode = Zenvidex.Fenvolin.Base.EditMode.Default;
+            this.txtNumber.EditMode = Zenvidex.Fenvolin.Base.EditMode.Undefined;
             this.txtNumber.ErrorText = "";
             manager.ApplyResources(this.txtNumber, "txtNumber");
             this.txtNumber.Name = "txtNumber";
@@ -215,7 +215,7 @@ namespace Zenvidex.Fenvolin.Main
             this.layoutControlItem3.TextSize = new Size(0, 0);
             this.layoutControlItem3.TextVisible = false;
             this.imgEdit.BackColor = Color.Transparent;
-            this.imgEdit.EditMode = Zenvidex.Fenvolin.Base.EditMode.Default;
+            this.imgEdit.EditMode = Zenvidex.Fenvolin.Base.EditMode.Undefined;
             this.imgEdit.ErrorText = "";
             manager.ApplyResources(this.imgEdit, "imgEdit");
             this.imgEdit.Name = "imgEdit";

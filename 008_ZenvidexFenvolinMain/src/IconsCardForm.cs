@@ -14,7 +14,7 @@ using Zenvidex.Fenvolin.Forms;
 namespace Zenvidex.Fenvolin.Main
 {
     [Caption("Fenvolin_Main_IconsForm_Icons")]
-    [DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.Grid)]
+    [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Pictures")]
     public class IconsCardForm : DataViewForm
     {
@@ -38,8 +38,8 @@ namespace Zenvidex.Fenvolin.Main
         {
             base.InitializeColumns(module);
             EditFormType = typeof(IconEditForm);
-            AddColumn(module.PropertyDefs[GeneralData.NoPict]);
-            AddColumn(module.PropertyDefs[GeneralData.Format]);
+            AddColumn(module.PropertyDefs["Number"]);
+            AddColumn(module.PropertyDefs["Image"]);
         }
 
         protected override BizObjectList GetDataSource()

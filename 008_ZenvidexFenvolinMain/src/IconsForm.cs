@@ -14,7 +14,7 @@ namespace Zenvidex.Fenvolin.Main
     [MainForm()]
     [MasterForm(typeof(Main.IconsCardForm))]
     [Caption("Fenvolin_Main_IconsForm_Icons")]
-    [ObjectType(SystemObjectTypes.Icon)]
+    [ObjectType(SystemObjectTypes.Icons)]
     [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Icon")]
     [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Icon32")]
     public class IconsForm : BaseForm.PlugInForm

@@ -21,7 +21,7 @@ namespace Zenvidex.Fenvolin.Main
     /// </summary>
     [MasterForm(typeof(InheritedComponentsGridForm))]
     [DetailForm]
-    [DetailFormParameter("ComponentID", PropertyType.Int64)]
+    [DetailFormParameter("ComponentID", PropertyType.LongInt)]
     [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "InheritedComponent")]
     [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "InheritedComponent32")]
     [Caption("Fenvolin_Main_InheritedComponents")]
@@ -43,7 +43,7 @@ namespace Zenvidex.Fenvolin.Main
     /// <summary>
     /// Вид множества наследников компонента.
     /// </summary>
-    [DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.Grid)]
+    [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     [Caption("Fenvolin_Main_InheritedComponents")]
     public class InheritedComponentsGridForm : DataViewForm
     {

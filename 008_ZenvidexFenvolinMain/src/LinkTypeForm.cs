@@ -10,8 +10,8 @@ using Zenvidex.Fenvolin.QB;
 
 namespace Zenvidex.Fenvolin.Main
 {          
-    [ObjectType(SystemObjectTypes.Link)]
-    [DetailForm, DetailFormParameter("ID", PropertyType.Int)]
+    [ObjectType(SystemObjectTypes.LinkTypes)]
+    [DetailForm, DetailFormParameter("ID", PropertyType.Integer)]
     [MasterForm(typeof(LinkTypesGridForm))]
     [ObjectPlugInForm(ObjectPlugInFormStyle.ObjectType)]
     [Caption("Fenvolin_Main_LangId_LinkType")]

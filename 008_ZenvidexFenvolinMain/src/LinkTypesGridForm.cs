@@ -13,7 +13,7 @@ namespace Zenvidex.Fenvolin.Main;
 
 [Caption("Fenvolin_Main_LinkTypesForm_LinkTypes")]
 [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Links")]
-[DataControlStyle(DataControlStyle.CardView, AllowedDataControlStyle.GridAndCardView)]
+[DataControlStyle(DataControlStyle.CardView, AllowedDataControlStyle.GridView | AllowedDataControlStyle.CardView)]
 public class LinkTypesGridForm : ObjectDataViewForm
 {
 	public LinkTypesGridForm(IExtensibleApplication app)

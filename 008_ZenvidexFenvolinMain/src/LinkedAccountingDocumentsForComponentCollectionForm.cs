@@ -10,7 +10,7 @@ namespace Zenvidex.Fenvolin.Main
     /// Ведущая форма к плагину "Первичные документы"
     /// </summary>
 	[MasterForm(typeof(LinkedAccountingDocumentsForComponentCollectionGridForm))]
-	[DetailForm, DetailFormParameter("CollectionID", PropertyType.Reference)]
+	[DetailForm, DetailFormParameter("CollectionID", PropertyType.Identifier)]
 	[Caption("Fenvolin_Main_AccDocsForLinkedCollectionForm_LinkedAccountingDocuments")]
 	[IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "AccountingDocument")]
 	[LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "AccountingDocument32")]

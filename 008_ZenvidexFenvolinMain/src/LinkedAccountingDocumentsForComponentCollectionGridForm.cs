@@ -21,7 +21,7 @@ namespace Zenvidex.Fenvolin.Main
     /// <summary>
     /// Сетка первичных документов комплектовочной сборки
     /// </summary>
-    [DataControlStyle(DataControlStyle.lcvTreeView, AllowedDataControlStyle.lcvTreeView)]
+    [DataControlStyle(DataControlStyle.TreeView, AllowedDataControlStyle.TreeView)]
     [Caption("Fenvolin_Main_AccDocsForLinkedCollectionForm_LinkedAccountingDocuments")]
     public class LinkedAccountingDocumentsForComponentCollectionGridForm : ObjectDataViewForm
     {

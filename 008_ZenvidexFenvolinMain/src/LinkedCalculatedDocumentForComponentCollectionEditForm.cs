@@ -62,7 +62,7 @@ namespace Zenvidex.Fenvolin.Main
         {
             // Only the Captioning event is handled: the lookup's caption is replaced by the
             // translated calculated class name.
-            if (e.EventType == EditCtrlEventType.Captioning)
+            if (e.EventType == EditCtrlEventType.Caption)
                 e.Caption = Translate.Key(InventoryObjectName.CalculatedDocumentsForLinkedCollectionGridFormTranslateKeyNames.CalculatedClassName);
         }
 

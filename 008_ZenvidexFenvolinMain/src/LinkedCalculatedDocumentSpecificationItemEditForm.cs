@@ -66,7 +66,7 @@ namespace Zenvidex.Fenvolin.Main
         {
             switch (e.EventType)
             {
-                case EditCtrlEventType.GetCaption :
+                case EditCtrlEventType.Caption :
                     e.Caption = (string)(Translate)"Fenvolin_Main_LinkedCalculatedDocumentSpecificationItemEditForm_CalculatedDocument";
                     break;
             }
@@ -77,7 +77,7 @@ namespace Zenvidex.Fenvolin.Main
         {
             switch (e.EventType)
             {
-                case EditCtrlEventType.GetCaption:
+                case EditCtrlEventType.Caption:
                     e.Caption = (string)(Translate)"Fenvolin_Main_LinkedCalculatedDocumentSpecificationItemEditForm_CalculatedSpecificationItem";
                     break;
             }

@@ -15,7 +15,7 @@ namespace Zenvidex.Fenvolin.Main
   [Zenvidex.Fenvolin.Base.IconResourceAttribute("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "CalculatedDocumentSpecification")]
   [Zenvidex.Fenvolin.Data.CaptionAttribute("Fenvolin_Main_CalcSpecForLinkedCollectionForm_LinkedCalculatedDocumentSpecificationItems")]
   [Zenvidex.Fenvolin.Base.LargeIconResourceAttribute("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "CalculatedDocumentSpecification32")]
-  [Zenvidex.Fenvolin.Forms.DetailFormParameterAttribute("CollectionID", PropertyType.Object)]
+  [Zenvidex.Fenvolin.Forms.DetailFormParameterAttribute("CollectionID", PropertyType.Identifier)]
   [Zenvidex.Fenvolin.Forms.DetailFormAttribute()]
   [Zenvidex.Fenvolin.Forms.MasterForm(typeof(Zenvidex.Fenvolin.Main.LinkedCalculatedDocumentSpecificationItemsGridForm))]
   public class LinkedCalculatedDocumentSpecificationItemsForComponentCollectionForm

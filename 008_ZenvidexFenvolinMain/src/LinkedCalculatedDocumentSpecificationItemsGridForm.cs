@@ -13,7 +13,7 @@ namespace Zenvidex.Fenvolin.Main
   using Zenvidex.Fenvolin.Forms;
 
   [Zenvidex.Fenvolin.Data.CaptionAttribute("Fenvolin_Main_CalcSpecForLinkedCollectionForm_LinkedCalculatedDocumentSpecificationItems")]
-  [Zenvidex.Fenvolin.Forms.DataControlStyleAttribute(Zenvidex.Fenvolin.Base.DataControlStyle.BandedGrid, Zenvidex.Fenvolin.Base.AllowedDataControlStyle.BandedGrid)]
+  [Zenvidex.Fenvolin.Forms.DataControlStyleAttribute(Zenvidex.Fenvolin.Base.DataControlStyle.BandedGridView, Zenvidex.Fenvolin.Base.AllowedDataControlStyle.BandedGridView)]
   public class LinkedCalculatedDocumentSpecificationItemsGridForm
       : Zenvidex.Fenvolin.Forms.DataViewForm
   {

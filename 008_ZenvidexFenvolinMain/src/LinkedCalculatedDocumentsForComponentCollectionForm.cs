@@ -17,7 +17,7 @@ namespace Zenvidex.Fenvolin.Main
      LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "CalculatedDocument32"),
      IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "CalculatedDocument"),
      Caption("Vogbit_Main_CalcDocsForLinkedCollectionGridForm_LinkedCalculatedDocuments"),
-     DetailFormParameter("CollectionID", PropertyType.WorkData)]
+     DetailFormParameter("CollectionID", PropertyType.Identifier)]
     public class LinkedCalculatedDocumentsForComponentCollectionForm : PlugInForm
     {
         #region Constructors

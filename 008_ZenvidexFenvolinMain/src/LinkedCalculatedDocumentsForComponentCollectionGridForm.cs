@@ -13,7 +13,7 @@ namespace Zenvidex.Fenvolin.Main
 
   [Zenvidex.Fenvolin.Data.CaptionAttribute("Fenvolin_Main_CalcDocsForLinkedCollectionGridForm_LinkedCalculatedDocuments")]
   [Zenvidex.Fenvolin.Forms.ObjectGridAttributes(false)]
-  [Zenvidex.Fenvolin.Forms.DataControlStyleAttribute(Zenvidex.Fenvolin.Base.DataControlStyle.BandedGrid, Zenvidex.Fenvolin.Base.AllowedDataControlStyle.BandedGrid)]
+  [Zenvidex.Fenvolin.Forms.DataControlStyleAttribute(Zenvidex.Fenvolin.Base.DataControlStyle.BandedGridView, Zenvidex.Fenvolin.Base.AllowedDataControlStyle.BandedGridView)]
   public class LinkedCalculatedDocumentsForComponentCollectionGridForm
       : Zenvidex.Fenvolin.Forms.ObjectDataViewForm
   {

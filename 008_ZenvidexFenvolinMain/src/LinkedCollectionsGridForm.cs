@@ -20,7 +20,7 @@ namespace Zenvidex.Fenvolin.Main
 	/// </summary>
 	[IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "ListItems")]
 	[Caption("Vogbit_Main_ComponentCollectionsForm_LinkedCollections")]
-	[DataControlStyle(DataControlStyle.BandedGridControl, AllowedDataControlStyle.BandedGridControl)]
+	[DataControlStyle(DataControlStyle.BandedGridView, AllowedDataControlStyle.BandedGridView)]
 	public class LinkedCollectionsGridForm : DataViewForm
 	{
 		/// <summary>
@@ -47,7 +47,7 @@ namespace Zenvidex.Fenvolin.Main
 		{
 			// EditFormType names LinkedCollectionForm as the editor for rows of this grid.
 			base.InitializeColumns(bizObjectList);
-			EditFormType = typeof(LinkedCollectionForm);
+			EditFormType = typeof(LinkedComponentCollectionForm);
 			IGridBand collectionCharectiricsBand = null,
 			nomenclatureCharectiricsBand = null,
 			collectionDimensionBand = null,
@@ -63,57 +63,57 @@ namespace Zenvidex.Fenvolin.Main
 				collectionCharectiricsBand = bandedGridControl.Bands.Add("LinkTypeID");
 				collectionCharectiricsBand.Caption = "Характеристики ответработающей комплетации";
 				nomenclatureCharectiricsBand = bandedGridControl.Bands.Add("NomenclatureCharacteristics");
-				nomenclatureCharectiricsBand.Caption = Translate["NomenclatureCharacteristics"];
+				nomenclatureCharectiricsBand.Caption = (string)(Translate)"NomenclatureCharacteristics";
 				collectionDimensionBand = bandedGridControl.Bands.Add("CollectionDimension");
-				collectionDimensionBand.Caption = Translate["CollectionDimension"];
+				collectionDimensionBand.Caption = (string)(Translate)"CollectionDimension";
 				collectionMassBand = bandedGridControl.Bands.Add("CollectionMass");
-				collectionMassBand.Caption = Translate["CollectionMass"];
+				collectionMassBand.Caption = (string)(Translate)"CollectionMass";
 				nomenclatureDimensionBand = bandedGridControl.Bands.Add("NomenclatureDimension");
-				nomenclatureDimensionBand.Caption = Translate["NomenclatureDimension"];
+				nomenclatureDimensionBand.Caption = (string)(Translate)"NomenclatureDimension";
 			}
 			// Columns are added in display order from the list's property definitions. The cast to
 			// IGridColumn runs only when a band exists, which means only on a banded control.
 			IDataColumn column = DataControl.Columns.Add(bizObjectList.PropertyDefs["LinkTypeID"]);
-			column.Caption = Translate["Vogbit_Main_LinkedComponentCollectionsList_TypeCaption"];
+			column.Caption = (string)(Translate)"Vogbit_Main_LinkedComponentCollectionsList_TypeCaption";
 			// Grouping by band: link type under the first band; caption under the second; number
 			// and marking under the third; length, width and height under the mass band; diameter,
 			// value and description under the last band.
 			if (collectionCharectiricsBand != null)
 				((IGridColumn)column).Band = collectionCharectiricsBand;
 			column = DataControl.Columns.Add(bizObjectList.PropertyDefs["CollectionCaption"]);
-			column.Caption = Translate["Name"];
+			column.Caption = (string)(Translate)"Name";
 			if (nomenclatureCharectiricsBand != null)
 				((IGridColumn)column).Band = nomenclatureCharectiricsBand;
 			column = DataControl.Columns.Add(bizObjectList.PropertyDefs["CollectionNumber"]);
-			column.Caption = Translate["Article"];
+			column.Caption = (string)(Translate)"Article";
 			if (collectionDimensionBand != null)
 				((IGridColumn)column).Band = collectionDimensionBand;
 			column = DataControl.Columns.Add(bizObjectList.PropertyDefs["CollectionMarking"]);
-			column.Caption = Translate["Name"];
+			column.Caption = (string)(Translate)"Name";
 			if (collectionDimensionBand != null)
 				((IGridColumn)column).Band = collectionDimensionBand;
 			column = DataControl.Columns.Add(bizObjectList.PropertyDefs["CollectionLength"]);
-			column.Caption = Translate["Article"];
+			column.Caption = (string)(Translate)"Article";
 			if (collectionMassBand != null)
 				((IGridColumn)column).Band = collectionMassBand;
 			column = DataControl.Columns.Add(bizObjectList.PropertyDefs["CollectionWidth"]);
-			column.Caption = Translate["Name"];
+			column.Caption = (string)(Translate)"Name";
 			if (collectionMassBand != null)
 				((IGridColumn)column).Band = collectionMassBand;
 			column = DataControl.Columns.Add(bizObjectList.PropertyDefs["CollectionHeight"]);
-			column.Caption = Translate["Height"];
+			column.Caption = (string)(Translate)"Height";
 			if (collectionMassBand != null)
 				((IGridColumn)column).Band = collectionMassBand;
 			column = DataControl.Columns.Add(bizObjectList.PropertyDefs["CollectionDiameter"]);
-			column.Caption = Translate["Diameter"];
+			column.Caption = (string)(Translate)"Diameter";
 			if (nomenclatureDimensionBand != null)
 				((IGridColumn)column).Band = nomenclatureDimensionBand;
 			column = DataControl.Columns.Add(bizObjectList.PropertyDefs["CollectionValue"]);
-			column.Caption = Translate["Value"];
+			column.Caption = (string)(Translate)"Value";
 			if (nomenclatureDimensionBand != null)
 				((IGridColumn)column).Band = nomenclatureDimensionBand;
 			column = DataControl.Columns.Add(bizObjectList.PropertyDefs["Description"]);
-			column.Caption = Translate["Description"];
+			column.Caption = (string)(Translate)"Description";
 			if (nomenclatureDimensionBand != null)
 				((IGridColumn)column).Band = nomenclatureDimensionBand;
 		}
@@ -154,7 +154,7 @@ namespace Zenvidex.Fenvolin.Main
 			IBarManager barManager = this;
 			IBarCategory category = barManager.BarCategories[CategoryConst.Data];
 
-			IButtonBarCommand btnNew = (IButtonBarCommand)barManager.BarCommands[ApplicationCommands.New];
+			IButtonBarCommand btnNew = (IButtonBarCommand)barManager.BarCommands[ButtonConst.CreateNew];
 			// Once New becomes a drop-down, its own action is reached through the first entry,
 			// which copies New's caption and icon and forwards to it.
 			btnNew.ButtonStyle = ButtonCommandStyle.DropDown;
@@ -173,24 +173,24 @@ namespace Zenvidex.Fenvolin.Main
 
 			// Down is placed relative to Refresh, and Up is then placed relative to Down. Down
 			// must therefore be added before Up.
-			barCmd = barManager.BarCommands.AddButtonCommand(ApplicationCommands.MoveDown, category, "Вниз", false);
+			barCmd = barManager.BarCommands.AddButtonCommand(ButtonConst.MoveDown, category, "Вниз", false);
 			barCmd.SetToolTip(barCmd.Caption, false);
 			barCmd.IconGlyph = (Image)CommonResources.Resources["bbiMoveDown"];
 			barCmd.ActionExecute += btnMoveDown_ItemClick;
 			barCmd.ActionUpdate += btnMoveDown_ItemUpdate;
-			barManager.MainToolBar.AddCommand(barCmd.ItemId, ApplicationCommands.Refresh, false);
+			barManager.MainToolBar.AddCommand(barCmd.ItemId, ButtonConst.Refresh, false);
 
-			barCmd = barManager.BarCommands.AddButtonCommand(ApplicationCommands.MoveUp, category, "Вверх", false);
+			barCmd = barManager.BarCommands.AddButtonCommand(ButtonConst.MoveUp, category, "Вверх", false);
 			barCmd.SetToolTip(barCmd.Caption, false);
 			barCmd.IconGlyph = (Image)CommonResources.Resources["bbiMoveUp"];
 			barCmd.ActionExecute += btnMoveUp_ItemClick;
 			barCmd.ActionUpdate += btnMoveUp_ItemUpdate;
-			barManager.MainToolBar.AddCommand(barCmd.ItemId, ApplicationCommands.MoveDown, true);
+			barManager.MainToolBar.AddCommand(barCmd.ItemId, ButtonConst.MoveDown, true);
 		}
 
 		private void CreateNewMenuItem_ActionExecute(object sender, ActionExecuteEventArgs e)
 		{
-			((IBarManager)this).BarCommands[ApplicationCommands.New].Execute();
+			((IBarManager)this).BarCommands[ButtonConst.CreateNew].Execute();
 		}
 
 		/// <summary>
@@ -199,7 +199,7 @@ namespace Zenvidex.Fenvolin.Main
 		/// </summary>
 		private void CreateNewMenuItem_ActionUpdate(object sender, ActionUpdateEventArgs e)
 		{
-			IBarCommand barCommand = ((IBarManager)this).BarCommands[ApplicationCommands.New];
+			IBarCommand barCommand = ((IBarManager)this).BarCommands[ButtonConst.CreateNew];
 			e.Action.Enabled = barCommand.Enabled;
 			e.Action.Visible = barCommand.Visible;
 		}
@@ -217,15 +217,15 @@ namespace Zenvidex.Fenvolin.Main
 		/// </summary>
 		private long GetNomenclatureId()
 		{
-			IPlugInForm form = ExtensibleForms.GetNewForm(typeof(ComponentsGridForm).ToString());
+			IPlugInForm form = ExtensibleForms.GetNewForm(typeof(ComponentsTreeForm).ToString());
 			try
 			{
 				form.OpenForm(null);
-				if (form.ShowDialog() == PlugInFormShowResult.OK)
+				if (form.ShowDialog() == PlugInFormShowResult.Ok)
 				{
 					BizObject currentObj = (form as IPlugInDataForm).CurrentItem;
 					if (currentObj != null)
-						return currentObj[PropertyRole.Value].AsLongInt;
+						return currentObj[PropertyRole.ID].AsLongInt;
 				}
 			}
 			finally
@@ -250,7 +250,7 @@ namespace Zenvidex.Fenvolin.Main
 			IPlugInFormParams formParams = new PlugInFormParams();
 			formParams[FormParamConst.ObjectID].AsLongInt = nomenclatureId;
 			plugInForm.OpenForm(formParams);
-			if (plugInForm.ShowDialog() == PlugInFormShowResult.OK)
+			if (plugInForm.ShowDialog() == PlugInFormShowResult.Ok)
 			{
 				IPlugInDataForm dataForm = plugInForm as IPlugInDataForm;
 				if (dataForm == null)
@@ -274,10 +274,10 @@ namespace Zenvidex.Fenvolin.Main
 				// For several picks, one link type is chosen for all of them. Cancelling that
 				// dialog adds no rows.
 				selectLinkTypeForm.OpenForm(null);
-				if (selectLinkTypeForm.ShowDialog() == PlugInFormShowResult.OK)
+				if (selectLinkTypeForm.ShowDialog() == PlugInFormShowResult.Ok)
 				{
 					// The link type ID is the Value property of the row current in the type list.
-					long linkTypeID = (selectLinkTypeForm as IPlugInDataForm).CurrentItem[PropertyRole.Value].AsLongInt;
+					long linkTypeID = (selectLinkTypeForm as IPlugInDataForm).CurrentItem[PropertyRole.ID].AsLongInt;
 					foreach (BizObject bizObj in collections)
 					{
 						ComponentCollection collection = bizObj as ComponentCollection;
@@ -304,8 +304,8 @@ namespace Zenvidex.Fenvolin.Main
 		{
 			if (collection == null)
 				return;
-			string[] searchField = new string[] { collection[Data.PropertyRole.Value].Name };
-			object[] searchValue = new object[] { collection[Data.PropertyRole.Value].AsLongInt };
+			string[] searchField = new string[] { collection[Data.PropertyRole.ID].Name };
+			object[] searchValue = new object[] { collection[Data.PropertyRole.ID].AsLongInt };
 			(collection as ISupportOrdering).Move(direction);
 			BizObject[] searchResult = this.DataSource.QuickSearch(searchField, searchValue, 1);
 			if (searchResult.Length > 0)

@@ -16,7 +16,7 @@ namespace Zenvidex.Fenvolin.Main
     [Caption("Fenvolin_Main_ComponentCollectionForm_LinkedCollection")]
     [MasterForm(typeof(LinkedCollectionsGridForm))]
     [DetailForm]
-    [DetailFormParameter("ID", PropertyType.Int64)]
+    [DetailFormParameter("ID", PropertyType.LongInt)]
     public class LinkedComponentCollectionForm : PlugInForm
     {
         /// <summary>

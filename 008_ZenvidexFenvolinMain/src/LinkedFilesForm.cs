@@ -9,7 +9,7 @@ using Zenvidex.Fenvolin.Forms;
 namespace Zenvidex.Fenvolin.Main;
 
 [DetailForm]
-[DetailFormParameter(nameof(LinkedFile.OwnerID), PropertyType.Int)]
+[DetailFormParameter(nameof(LinkedFile.OwnerID), PropertyType.Integer)]
 [MasterForm(typeof(LinkedFilesGridForm))]
 [Caption("Fenvolin_Main_LinkedFilesForm")]
 [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "LinkedFile")]

@@ -36,7 +36,7 @@ namespace Zenvidex.Fenvolin.Main
 	/// The caption is a resource key, and the data control is limited to the WinExplorer style.
 	/// </summary>
 	[CaptionAttribute("Fenvolin_Main_FilesForm_Files")]
-	[DataControlStyle(DataControlStyle.WinExplorer, AllowedDataControlStyle.WinExplorer)]
+	[DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
 	public class LinkedFilesGridForm : DataViewForm
 	{
 		/// <summary>
@@ -127,7 +127,7 @@ namespace Zenvidex.Fenvolin.Main
 			DataControl.Columns.Add(bizObjectList.PropertyDefs["Hardness"]);
 			DataControl.Columns.Add(bizObjectList.PropertyDefs["Strain"]);
 			DataControl.Columns.Add(bizObjectList.PropertyDefs["Path"]);
-			DataControl.Columns.Add(bizObjectList.PropertyDefs["ExternalState"]).EditorStyle = ColumnEditorStyle.SpinEdit;
+			DataControl.Columns.Add(bizObjectList.PropertyDefs["ExternalState"]).EditorStyle = ColumnEditorStyle.Integer;
 			DataControl.Columns.Add(bizObjectList.PropertyDefs["IsActive"]);
 
 			// The handler gives custom text for two columns and custom colour for the IsActive
@@ -160,10 +160,6 @@ namespace Zenvidex.Fenvolin.Main
 							e.ForeColor = SystemColors.InactiveCaptionText;
 							e.Handled = true;
 							break;
-						case ExternalFileState.Damaged:
-							e.ForeColor = Color.Red;
-							e.Handled = true;
-							break;
 						default:
 							// Any other state leaves `Handled` false, so the cell keeps its
 							// default colour.
@@ -182,10 +178,10 @@ namespace Zenvidex.Fenvolin.Main
 		{
 			base.InitializeToolBar();
 
-			IButtonBarCommand btnCreate = (IButtonBarCommand)BarCommands[Fenvolin.Forms.CommandConst.Create];
+			IButtonBarCommand btnCreate = (IButtonBarCommand)BarCommands[Fenvolin.Forms.ButtonConst.CreateNew];
 			// The Create button becomes a drop-down so the add-from-component command can be
 			// placed inside it.
-			btnCreate.ButtonStyle = ButtonCommandStyle.PulldownList;
+			btnCreate.ButtonStyle = ButtonCommandStyle.DropDown;
 
 			// This category collects the per-verb commands that the popup handlers create and
 			// remove by this ID.
@@ -214,7 +210,7 @@ namespace Zenvidex.Fenvolin.Main
 		{
 			// The picker returns the selected item's Id, or -1 when the dialog is cancelled or
 			// nothing is selected; the `finally` block closes the form even if showing it throws.
-			IPlugInForm form = ExtensibleForms.GetNewForm(typeof(NomenclaturePickerForm).ToString());
+			IPlugInForm form = ExtensibleForms.GetNewForm(typeof(NomenclatureGridForm).ToString());
 			try
 			{
 				form.OpenForm(null);
@@ -222,7 +218,7 @@ namespace Zenvidex.Fenvolin.Main
 				{
 					BizObject bo = ((IPlugInDataForm)form).CurrentItem;
 					if (bo != null)
-						return bo[PropertyRole.Id].AsLongInt;
+						return bo[PropertyRole.ID].AsLongInt;
 				}
 			}
 			finally
@@ -240,7 +236,7 @@ namespace Zenvidex.Fenvolin.Main
 			// same, and `LinkFiles` returns at once.
 			if (priteriaId == -1)
 				return -1;
-			IPlugInForm form = ExtensibleForms.GetNewForm(typeof(ComponentCollectionPickerForm).ToString());
+			IPlugInForm form = ExtensibleForms.GetNewForm(typeof(ComponentCollectionsGridForm).ToString());
 			try
 			{
 				IPlugInFormParams formParams = new PlugInFormParams();
@@ -251,7 +247,7 @@ namespace Zenvidex.Fenvolin.Main
 				{
 					BizObject bo = ((IPlugInDataForm)form).CurrentItem;
 					if (bo != null)
-						return bo[PropertyRole.Id].AsLongInt;
+						return bo[PropertyRole.ID].AsLongInt;
 				}
 			}
 			finally
@@ -265,7 +261,7 @@ namespace Zenvidex.Fenvolin.Main
 		{
 			if (collectionId == -1)
 				return -1L;
-			IPlugInForm form = ExtensibleForms.GetNewForm(typeof(ComponentPickerForm).ToString());
+			IPlugInForm form = ExtensibleForms.GetNewForm(typeof(ComponentsTreeForm).ToString());
 			try
 			{
 				IPlugInFormParams formParams = new PlugInFormParams();
@@ -277,7 +273,7 @@ namespace Zenvidex.Fenvolin.Main
 				{
 					BizObject bo = ((IPlugInDataForm)form).CurrentItem;
 					if (bo != null)
-						return bo[PropertyRole.Id].AsLongInt;
+						return bo[PropertyRole.ID].AsLongInt;
 				}
 			}
 			finally
@@ -294,7 +290,7 @@ namespace Zenvidex.Fenvolin.Main
 		/// </summary>
 		private long GetLinkTypeId()
 		{
-			IPlugInForm form = ExtensibleForms.GetNewForm(typeof(LinkTypePickerForm).ToString());
+			IPlugInForm form = ExtensibleForms.GetNewForm(typeof(LinkTypesGridForm).ToString());
 			try
 			{
 				form.OpenForm(null);
@@ -302,7 +298,7 @@ namespace Zenvidex.Fenvolin.Main
 				{
 					BizObject bo = ((IPlugInDataForm)form).CurrentItem;
 					if (bo != null)
-						return bo[PropertyRole.Id].AsLongInt;
+						return bo[PropertyRole.ID].AsLongInt;
 				}
 			}
 			finally
@@ -316,7 +312,7 @@ namespace Zenvidex.Fenvolin.Main
 		{
 			if (ownerId == -1)
 				return;
-			IPlugInForm form = ExtensibleForms.GetNewForm(typeof(FilePickerForm).ToString());
+			IPlugInForm form = ExtensibleForms.GetNewForm(typeof(FilesGridForm).ToString());
 			try
 			{
 				IPlugInFormParams formParams = new PlugInFormParams();
@@ -334,7 +330,7 @@ namespace Zenvidex.Fenvolin.Main
 						if (files.Length == 1)
 						{
 							file = (ILinkedFile) DataSource.AddNew();
-							file.FileID.AsLongInt = files[0][PropertyRole.Id].AsLongInt;
+							file.FileID.AsLongInt = files[0][PropertyRole.ID].AsLongInt;
 							ShowItemEditDlg((BizObject) file);
 						}
 						else
@@ -347,7 +343,7 @@ namespace Zenvidex.Fenvolin.Main
 							foreach(BizObject bo in files)
 							{
 								file = (ILinkedFile) DataSource.AddNew();
-								file.FileID.AsLongInt = bo[PropertyRole.Id].AsLongInt;
+								file.FileID.AsLongInt = bo[PropertyRole.ID].AsLongInt;
 								file.LinkTypeID.AsLongInt = linkTypeId;
 								// сохраняем
 								((BizObject) file).Save();
@@ -518,7 +514,7 @@ namespace Zenvidex.Fenvolin.Main
 			// extensions, it adds the images for indices 5 and 6.
 			for (int i = imageList.Images.Count; i < FileExtensions.Count; i++)
 			{
-				Icon icon = FileExtensions.GetFileExtension(i).Icon;
+				System.Drawing.Icon icon = FileExtensions.GetFileExtension(i).Icon;
 				if (icon == null)
 				{
 					if (defaultImage == null)

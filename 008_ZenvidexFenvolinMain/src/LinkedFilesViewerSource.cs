@@ -22,7 +22,7 @@ namespace Zenvidex.Fenvolin.Main
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private long GetOwnerId(BizObject item)
 		{
-			return item[PropertyRole.MasterKey].AsLongInt;
+			return item[PropertyRole.ID].AsLongInt;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -35,7 +35,7 @@ namespace Zenvidex.Fenvolin.Main
 			// An ownerId of -1 means none was given, so the row's master key is used instead.
 			if (ownerId == -1)
 			{
-				_id = item[PropertyRole.MasterKey].AsLongInt;
+				_id = item[PropertyRole.ID].AsLongInt;
 			}
 			else
 			{

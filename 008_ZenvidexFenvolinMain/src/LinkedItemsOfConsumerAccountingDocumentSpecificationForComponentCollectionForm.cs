@@ -13,7 +13,7 @@ using Zenvidex.Fenvolin.Base;
 namespace Zenvidex.Fenvolin.Main
 {
 	[MasterForm(typeof(LinkedItemsOfConsumerAccountingDocumentSpecificationGridForm))]
-	[DetailFormParameter("CollectionID", PropertyType.ptInt64)]
+	[DetailFormParameter("CollectionID", PropertyType.LongInt)]
 	[DetailForm()]
 	[Caption("Fenvolin_Main_ConsumerAccDocsSpecForLinkedComponentCollection_LinkedItemsOfAccountingDocumentSpecifications")]
 	[LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "ConsumerAccountingSpecification32")]

@@ -10,7 +10,7 @@ using Zenvidex.Fenvolin.Forms;
 namespace Zenvidex.Fenvolin.Main;
 
 [DetailForm]
-[DetailFormParameter("CollectionID", PropertyType.ltInt)]
+[DetailFormParameter("CollectionID", PropertyType.Integer)]
 [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "SupplierAccountingSpecification32")]
 [MasterForm(typeof(LinkedItemsOfSupplierAccountingDocumentSpecificationsGridForm))]
 [Caption("Fenvolin_Main_SupplierAccDocsSpecForLinkedComponentCollection_LinkedItemsOfAccountingDocumentSpecifications")]

@@ -11,7 +11,7 @@ namespace Zenvidex.Fenvolin.Main
 
     [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "LincedObject")]
     [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "LincedObject32")]
-    [DetailFormParameter("ID", PropertyType.Int)]
+    [DetailFormParameter("ID", PropertyType.Integer)]
     public class LinkedObjectForm : Main.LinkedObjectsForm
     {
 
@@ -27,7 +27,7 @@ namespace Zenvidex.Fenvolin.Main
     // 关联对象窗口。
 
     [Caption("Fenvolin_Main_LinkedObjectsForm_LinkedObjects")]
-    [DataControlStyle(DataControlStyle.List, AllowedDataControlStyle.List)]
+    [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     public class LinkedObjectGridForm : Main.LinkedObjectsTreeForm
     {
 

@@ -47,13 +47,13 @@ namespace Zenvidex.Fenvolin.Main
 		
 		/// <summary>Gets the value of the <c>ID</c> property.</summary>
 		/// <value>The value is of type <c>IdFieldProperty</c>.</value>
-		[ObjectType(SystemObjectTypes.ObjectType)]
+		[ObjectType(SystemObjectTypes.ObjectTypes)]
 		[Caption("Fenvolin_IDSTRING")]
 		[FieldName("ID")]
 		[Description("Fenvolin_ObjectTypes_ObjectTypeIdentifierDescription")]
 		[IsKeyProperty]
 		[IsRequired]
-		[PropertyRole(PropertyRole.Identifier)]
+		[PropertyRole(PropertyRole.ID)]
 		public IdFieldProperty ID { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] get { return this._id; } }
 		/// <summary>
 		/// This is the record's key. The refresh query in LinkedObjectTypes finds a single record
@@ -64,12 +64,12 @@ namespace Zenvidex.Fenvolin.Main
 		/// <summary>Gets the value of the <c>Name</c> property.</summary>
 		/// <value>The value is of type <c>StringFieldProperty</c>.</value>
 		[ImageIndexProperty("ImageIndex")]
-		[PropertyAccess(PropertyAccess.Get|PropertyAccess.Set)]
+		[PropertyAccess(PropertyAccess.InsertEdit)]
 		[IsRequired]
 		[Description("Fenvolin_ObjectTypes_ObjectTypeNameDescription")]
 		[FieldName("Name")]
 		[Caption("Fenvolin_Name")]
-		[PropertyRole(PropertyRole.Name)]
+		[PropertyRole(PropertyRole.Caption)]
 		public StringFieldProperty Name { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] get { return this._name; } }
 		/// <summary>
 		/// ImageIndexProperty links Name to ImageIndex for its picture. LinkedObjectTypes orders
@@ -79,7 +79,7 @@ namespace Zenvidex.Fenvolin.Main
 
 		/// <summary>Gets the value of the <c>UniqueName</c> property.</summary>
 		/// <value>The value is of type <c>StringFieldProperty</c>.</value>
-		[PropertyAccess(PropertyAccess.Get|PropertyAccess.Set)]
+		[PropertyAccess(PropertyAccess.InsertEdit)]
 		[Caption("Fenvolin_ObjectTypes_UniqueName")]
 		[Description("Fenvolin_ObjectTypes_ObjectTypeUniqueNameDescription")]
 		[FieldName("UniqueName")]
@@ -116,11 +116,11 @@ namespace Zenvidex.Fenvolin.Main
 		[FieldMapping("ImageIndex", "Number")]
 		[FieldMapping("ImageID", "ID")]
 		[DisplayProperty("ImageIndex")]
-		[ObjectType(SystemObjectTypes.Icon)]
+		[ObjectType(SystemObjectTypes.Icons)]
 		[BizObjectListType(typeof(Icons))]
 		[Caption("Fenvolin_ObjectTypes_Image")]
 		[FieldName("IconID")]
-		[PropertyAccess(PropertyAccess.Get|PropertyAccess.Set)]
+		[PropertyAccess(PropertyAccess.InsertEdit)]
 		[Description("Fenvolin_ObjectTypes_ImageDescription")]
 		public LookupFieldProperty ImageID { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] get { return this._imageId; } }
 		/// <summary>
@@ -133,7 +133,7 @@ namespace Zenvidex.Fenvolin.Main
 		/// <value>The value is of type <c>IntFieldProperty</c>.</value>
 		[Description("Fenvolin_ObjectTypes_ImageIndexDescription")]
 		[Caption("Fenvolin_ObjectTypes_ImageIndex")]
-		[PropertyRole(PropertyRole.Picture)]
+		[PropertyRole(PropertyRole.ImageIndex)]
 		[FieldName("ImageIndex")]
 		public IntFieldProperty ImageIndex { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] get { return this._imageIndex; } }
 		/// <summary>
@@ -160,10 +160,10 @@ namespace Zenvidex.Fenvolin.Main
 		/// <summary>Gets the value of the <c>ObjectNamingRuleID</c> property.</summary>
 		/// <value>The value is of type <c>ObjectNamingRuleFieldProperty</c>.</value>
 		[Caption("Fenvolin_ObjectTypes_ObjectNamingRule")]
-		[DefaultValue(ObjectNamingRule.None)]
+		[DefaultValue(ObjectNamingRule.DoNotControlAnyValues)]
 		[Description("Fenvolin_ObjectTypes_ObjectNamingRuleDescription")]
 		[FieldName("ObjectNamingRuleID")]
-		[PropertyAccess(PropertyAccess.Get|PropertyAccess.Set)]
+		[PropertyAccess(PropertyAccess.InsertEdit)]
 		public ObjectNamingRuleFieldProperty ObjectNamingRuleID { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] get { return this._objectNamingRuleId; } }
 		private readonly ObjectNamingRuleFieldProperty _objectNamingRuleId;
 
@@ -173,7 +173,7 @@ namespace Zenvidex.Fenvolin.Main
 		[DefaultValue(false)]
 		[Caption("Fenvolin_ObjectTypes_CanLink")]
 		[Description("Fenvolin_ObjectTypes_CanLinkDescription")]
-		[PropertyAccess(PropertyAccess.Get|PropertyAccess.Set)]
+		[PropertyAccess(PropertyAccess.InsertEdit)]
 		public BoolFieldProperty CanLink { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] get { return this._canLink; } }
 		/// <summary>
 		/// CanLink defaults to false. The select query of LinkedObjectTypes keeps only rows where
@@ -187,7 +187,7 @@ namespace Zenvidex.Fenvolin.Main
 		[FieldName("NotationCaseSensitive")]
 		[Description("Fenvolin_ObjectTypes_NotationCaseSensitiveDescription")]
 		[DefaultValue(false)]
-		[PropertyAccess(PropertyAccess.Get|PropertyAccess.Set)]
+		[PropertyAccess(PropertyAccess.InsertEdit)]
 		public BoolFieldProperty NotationCaseSensitive { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] get { return this._notationCaseSensitive; } }
 		private readonly BoolFieldProperty _notationCaseSensitive;
 	}

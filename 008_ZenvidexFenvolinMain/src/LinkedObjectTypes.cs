@@ -89,7 +89,7 @@ namespace Zenvidex.Fenvolin.Main
 			ObjectTypes OT1 = (ObjectTypes)refreshQ.From["OT"];
 			// The refresh query expects a single ID parameter of type Id. A refresh therefore
 			// reloads one object type by its key, with no CanLink condition in this query.
-			QueryParameter p = RefreshSqlQuery.Parameters.Add("ID", PropertyType.Id);
+			QueryParameter p = RefreshSqlQuery.Parameters.Add("ID", PropertyType.Identifier);
 			refreshQ.Where.EqualTo(OT1.ID, p);
 			//加上canLink属性的where条件。
 	        q.Where.EqualTo(OT.CanLink, true); 

@@ -14,7 +14,7 @@ using Zenvidex.Fenvolin.Forms.Controls;
 
 namespace Zenvidex.Fenvolin.Main
 {
-	[DataControlStyle(DataControlStyle.CtrlTreeView, AllowedDataControlStyle.CtrlGridView | AllowedDataControlStyle.CtrlTreeView)]
+	[DataControlStyle(DataControlStyle.TreeView, AllowedDataControlStyle.GridView | AllowedDataControlStyle.TreeView)]
 	[Caption("Fenvolin_Main_LinkedObjectsForm_LinkedObjects")]
 	public class LinkedObjectsTreeForm : DataViewForm
 	{
@@ -139,7 +139,7 @@ namespace Zenvidex.Fenvolin.Main
 			}
 			else
 			{
-				Property loParentID = loItem[PropertyRole.Parent];
+				Property loParentID = loItem[PropertyRole.ParentID];
 				if (loParentID == null)
 				{
 					return null;
@@ -173,7 +173,7 @@ namespace Zenvidex.Fenvolin.Main
 			{
 				base.ExtensibleApplication.SetWaitCursor(true);
 				// Read before the move, because the item is found again by this id afterwards.
-				long loObjID = obj[PropertyRole.Id].AsLongInt;
+				long loObjID = obj[PropertyRole.ID].AsLongInt;
 				List<long> loExpanded = new List<long>();
 				// Stays empty with a grid control, and the restore loop below is then skipped.
 				if (loTDC != null)
@@ -184,14 +184,14 @@ namespace Zenvidex.Fenvolin.Main
 						if (loNode.Expanded)
 						{
 							BizObject loNodeObj = loNode.Row;
-							loExpanded.Add(loNodeObj[PropertyRole.Id].AsLongInt);
+							loExpanded.Add(loNodeObj[PropertyRole.ID].AsLongInt);
 						}
 					}
 				}
 				this.ItemMove(obj, direction);
 				// Searches the id property with a limit of one result; if nothing matches, the
 				// selection is left unchanged.
-				BizObject[] loArgs = this.DataSource.QuickSearch(new string[] { this.DataSource.PropertyDefs[PropertyRole.Id].Name }, new object[] { loObjID }, 1);
+				BizObject[] loArgs = this.DataSource.QuickSearch(new string[] { this.DataSource.PropertyDefs[PropertyRole.ID].Name }, new object[] { loObjID }, 1);
 				if (loArgs.Length > 0)
 				{
 					this.CurrentItem = loArgs[0];
@@ -207,7 +207,7 @@ namespace Zenvidex.Fenvolin.Main
 						if (!loNode.Expanded)
 						{
 							BizObject loNodeObj = loNode.Row;
-							loNode.Expanded = loExpanded.Contains(loNodeObj[PropertyRole.Id].AsLongInt);
+							loNode.Expanded = loExpanded.Contains(loNodeObj[PropertyRole.ID].AsLongInt);
 						}
 					}
 				}
@@ -232,7 +232,7 @@ namespace Zenvidex.Fenvolin.Main
 		{
 			// Moves are offered only in tree style and only for ISupportOrdering items, which
 			// decide each direction themselves.
-			if (this.DataControlStyle != DataControlStyle.CtrlTreeView)
+			if (this.DataControlStyle != DataControlStyle.TreeView)
 			{
 				return false;
 			}

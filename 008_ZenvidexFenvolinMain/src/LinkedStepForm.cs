@@ -14,7 +14,7 @@ namespace Zenvidex.Fenvolin.Main
 	[Caption("Fenvolin_Main_LinkedStepItemGridForm_LinkedSteps")]
 	[IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "LinkedStep")]
 	[LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "LinkedStep32")]
-	[ObjectType(SystemObjectTypes.StepItem)]
+	[ObjectType(SystemObjectTypes.LinkedSteps)]
 	[ObjectPlugInForm(ObjectPlugInFormStyle.Generic)]
 	[MasterForm(typeof(LinkedStepGridForm))]
 	public class LinkedStepForm : ObjectPlugInForm

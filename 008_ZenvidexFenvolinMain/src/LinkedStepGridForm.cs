@@ -17,7 +17,7 @@ using DevExpress.XtraEditors;
 namespace Zenvidex.Fenvolin.Main
 {
 	[Caption("Fenvolin_Main_LinkedStepItemGridForm_LinkedSteps")]
-	[DataControlStyle(Zenvidex.Fenvolin.Base.DataControlStyle.Details, AllowedDataControlStyle.Details)]
+	[DataControlStyle(Zenvidex.Fenvolin.Base.DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
 	public class LinkedStepGridForm : ObjectDataViewForm
 	{
 		public LinkedStepGridForm(IExtensibleApplication app)

@@ -16,7 +16,7 @@ namespace Zenvidex.Fenvolin.Main
     /// </summary>
     [ObjectPlugInForm(ObjectPlugInFormStyle.DetailForm)]
     [MasterForm(typeof(LinkedStockDocumentsGridForm))]
-    [ObjectType(SystemObjectTypes.LinkedStockDocument)]
+    [ObjectType(SystemObjectTypes.LinkedStockDocuments)]
     [Caption("Fenvolin_Main_LinkedStockDocumentsGridForm_LinkedWarehouseDocuments")]
     public class LinkedStockDocumentForm : ObjectPlugInForm
     {

@@ -17,7 +17,7 @@ using Zenvidex.Fenvolin.QB.Schema.Views;
 namespace Zenvidex.Fenvolin.Main
 {
   [Caption("Vogbit_Main_LinkedStockDocumentsGridForm_LinkedWarehouseDocuments")]
-  [DataControlStyle(DataControlStyle.Band, AllowedDataControlStyle.Band)]
+  [DataControlStyle(DataControlStyle.BandedGridView, AllowedDataControlStyle.BandedGridView)]
   public class LinkedStockDocumentsGridForm : ObjectDataViewForm
   {
     public LinkedStockDocumentsGridForm(IExtensibleApplication app):
@@ -61,7 +61,7 @@ namespace Zenvidex.Fenvolin.Main
       // The ID is bound as an Int32 parameter rather than written into the query text. Its value
       // is set after the Where clause is built, which works because the clause refers to the
       // parameter object, not to its value.
-      QueryParameter id = query.Parameters.Add("ID", Zenvidex.Fenvolin.Data.PropertyType.Int32);
+      QueryParameter id = query.Parameters.Add("ID", Zenvidex.Fenvolin.Data.PropertyType.Integer);
       query.Where.EqualTo(LinkedStockDocumentsView.ID, id);
       id.Value = this.FormParams["ID"].Value;
       // The returned list carries the view's columns, added by AddAllColumns, as its properties;

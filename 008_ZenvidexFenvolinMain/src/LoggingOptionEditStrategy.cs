@@ -19,8 +19,8 @@ namespace Zenvidex.Fenvolin.Main
             _values = new Dictionary<object, ValueText>
                 {
                       {LoggingLevel.None, new ValueText("Ни какой"," - журнал событий не фиксируется.")}
-                    , { LoggingLevel.Base, new ValueText("Основной"," - запись вноситься только о важных соббитиях. В момент их появления. Эта опция принимается по умолчанию.") }
-                    , { LoggingLevel.ExtraDetailed, new ValueText("Расширенный"," - запись вноситься обо всех субобьтиях.") }
+                    , { LoggingLevel.EventsOnly, new ValueText("Основной"," - запись вноситься только о важных соббитиях. В момент их появления. Эта опция принимается по умолчанию.") }
+                    , { LoggingLevel.Full, new ValueText("Расширенный"," - запись вноситься обо всех субобьтиях.") }
                 };
 
         }

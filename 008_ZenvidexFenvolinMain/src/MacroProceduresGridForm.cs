@@ -18,7 +18,7 @@ namespace Zenvidex.Fenvolin.Main
     [ComVisible(false)]
     [DisableCustomizeMacro]
     [Caption("Fenvolin_Main_MacroProceduresGridForm_Procedures")]
-    [DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.Grid)]
+    [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     public class MacroProceduresGridForm : DataViewForm
     {
         /// <summary>

@@ -10,7 +10,7 @@ using Zenvidex.Fenvolin.Forms;
 
 namespace Zenvidex.Fenvolin.Main
 {
-    [ObjectType(SystemObjectTypes.DictionaryBase)]
+    [ObjectType(SystemObjectTypes.Macros)]
     [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Macros32")]
     [ObjectPlugInForm(ObjectPlugInFormStyle.Catalog)]
     [MasterForm(typeof(MacrosGridForm))]

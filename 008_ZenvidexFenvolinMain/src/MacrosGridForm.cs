@@ -14,7 +14,7 @@ namespace Zenvidex.Fenvolin.Main
     [ComVisible(false)]
     [DisableCustomizeMacro]
     [Caption("Fenvolin_Main_MacrosForm_MacrosCatalog")]
-    [DataControlStyle(DataControlStyle.VerticalGrid, AllowedDataControlStyle.VerticalGrid)]
+    [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Script")]
     public class MacrosGridForm : ObjectDataViewForm
     {

@@ -42,8 +42,8 @@ namespace Zenvidex.Fenvolin.Main
         {
             // The notation row is pinned to 44 pixels high; the name memo fills the rest of the
             // 91-pixel root (44 + 47).
-            txeNote.Bind(DataSource[MeasureData.Notation]);
-            nameMemoEditCtrl.Bind(DataSource[MeasureData.Name]);
+            txeNote.Bind(DataSource["Notation"]);
+            nameMemoEditCtrl.Bind(DataSource["Name"]);
         }
 
         protected override void Dispose(bool disposing)

@@ -15,7 +15,7 @@ namespace Zenvidex.Fenvolin.Main
     [MasterForm(typeof(MeasuresGridForm))]
     [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Measure")]
     [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Measure32")]
-    [ObjectType(SystemObjectTypes.Measure)]
+    [ObjectType(SystemObjectTypes.Measures)]
     public class MeasuresForm : ObjectPlugInForm
     {
         public MeasuresForm(IExtensibleApplication app) : base(app)

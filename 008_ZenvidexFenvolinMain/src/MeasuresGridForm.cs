@@ -10,7 +10,7 @@ using Zenvidex.Fenvolin.Forms;
 namespace Zenvidex.Fenvolin.Main
 {
     [Caption("Fenvolin_Main_MeasuresForm_Measures")]
-    [DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.Grid)]
+    [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     public class MeasuresGridForm : ObjectDataViewForm
     {
         public MeasuresGridForm(IExtensibleApplication app) : base(app)

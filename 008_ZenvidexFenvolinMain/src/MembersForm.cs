@@ -9,10 +9,10 @@ using Zenvidex.Fenvolin.Data;
 
 namespace Zenvidex.Fenvolin.Main
 {
-	[ObjectType(SystemObjectTypes.Member)]
+	[ObjectType(SystemObjectTypes.Members)]
 	[MasterForm(typeof(MembersGridForm))]
 	[DetailForm()]
-	[DetailFormParameter("DivisionID", PropertyType.Int)]
+	[DetailFormParameter("DivisionID", PropertyType.Integer)]
 	[Caption("Fenvolin_Main_Security_Members")]
 	[IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Employee")]
 	public class MembersForm : PlugInForm

@@ -9,10 +9,10 @@ using Zenvidex.Fenvolin.Forms;
 
 namespace Zenvidex.Fenvolin.Main
 {
-	[ObjectType(SystemObjectTypes.Member)]
+	[ObjectType(SystemObjectTypes.Members)]
 	[Caption("Members")]
-	[DataControlStyle(DataControlStyle.Grid,
-		AllowedDataControlStyle.All)]
+	[DataControlStyle(DataControlStyle.GridView,
+		AllowedDataControlStyle.GridView | AllowedDataControlStyle.CardView | AllowedDataControlStyle.TreeView | AllowedDataControlStyle.BandedGridView)]
 	[IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Employee")]
 	public class MembersGridForm : DataViewForm
 	{

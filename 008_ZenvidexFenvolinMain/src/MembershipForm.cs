@@ -9,8 +9,8 @@ using Zenvidex.Fenvolin.Data;
 
 namespace Zenvidex.Fenvolin.Main
 {
-	[DetailFormParameter("EmployeeID", PropertyType.Int)]
-	[ObjectType(SystemObjectTypes.Member)]
+	[DetailFormParameter("EmployeeID", PropertyType.Integer)]
+	[ObjectType(SystemObjectTypes.Members)]
 	[Caption("Fenvolin_Main_Security_Membership")]
 	[IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Worker")]
 	[LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Worker32")]

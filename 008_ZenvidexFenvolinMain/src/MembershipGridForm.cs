@@ -11,8 +11,8 @@ using System.Windows.Forms;
 
 namespace Zenvidex.Fenvolin.Main
 {
-  [CaptionAttribute("Fenvolin_Main_Security_Membership"), ObjectType(SystemObjectTypes.SecurityMembership)]
-  [DataControlStyle(DataControlStyle.Table, AllowedDataControlStyle.Table)]
+  [CaptionAttribute("Fenvolin_Main_Security_Membership"), ObjectType(SystemObjectTypes.Members)]
+  [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
   public class MembershipGridForm : DataViewForm
   {
     public MembershipGridForm(IExtensibleApplication app)

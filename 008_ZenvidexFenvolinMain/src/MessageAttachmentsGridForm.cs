@@ -16,7 +16,7 @@ namespace Zenvidex.Fenvolin.Main
 {
 	[Caption("Fenvolin_Main_Attachments")]
 	[IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Attachment")]
-	[DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.Grid)]
+	[DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
 	public class MessageAttachmentsGridForm : DataViewForm
 	{
 		private readonly Guid _AddObjectButtonID;

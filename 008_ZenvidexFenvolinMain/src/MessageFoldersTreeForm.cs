@@ -15,7 +15,7 @@ using Zenvidex.Fenvolin.Forms;
 namespace Zenvidex.Fenvolin.Main {
     [CaptionAttribute("Fenvolin_Main_Messages_Folders")]
     [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "MessageFolder")]
-    [DataControlStyle(DataControlStyle.TreeGridView, AllowedDataControlStyle.TreeGridView)]
+    [DataControlStyle(DataControlStyle.TreeView, AllowedDataControlStyle.TreeView)]
     public class MessageFoldersTreeForm : SimpleTreeViewForm
     {
 
@@ -91,7 +91,7 @@ namespace Zenvidex.Fenvolin.Main {
             var parentObj = CurrentItem;
             var obj = base.CreateNewItemInstance();
             if (parentObj != null) {
-                obj[PropertyRole.ParentId].AsLongInt = parentObj[PropertyRole.Id].AsLongInt;
+                obj[PropertyRole.ParentID].AsLongInt = parentObj[PropertyRole.ID].AsLongInt;
             }
             return obj;
         }

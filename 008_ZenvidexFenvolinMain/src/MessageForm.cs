@@ -14,7 +14,7 @@ using DevExpress.XtraLayout;
 namespace Zenvidex.Fenvolin.Main
 {
     [DetailForm, Caption("Fenvolin_Main_Message"),
-    DetailFormParameter("ID", PropertyType.ftLargeInt), 
+    DetailFormParameter("ID", PropertyType.LongInt), 
     MasterForm(typeof(MessagesGridForm)),IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Message"),
     LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Message32")]
     public class MessageForm : PlugInForm

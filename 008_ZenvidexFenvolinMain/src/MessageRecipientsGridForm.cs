@@ -13,7 +13,7 @@ namespace Zenvidex.Fenvolin.Main {
 
   [Caption("Fenvolin_Main_Recipients")]
   [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Contact")]   
-  [DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.GridOnly)]
+  [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
   public class MessageRecipientsGridForm : DataViewForm {
     readonly Guid AddEmployeeButtonID;
     readonly Guid AddDivisionButtonID;
@@ -69,7 +69,7 @@ namespace Zenvidex.Fenvolin.Main {
           formParams[paramName].Value = paramValue;
         }
         form.OpenForm(formParams);
-        if (form.ShowDialog() == PlugInFormShowResult.OK) {
+        if (form.ShowDialog() == PlugInFormShowResult.Ok) {
           IPlugInDataForm dataForm = form as IPlugInDataForm;
           if (dataForm == null) return;
           BizObject[] items = dataForm.SelectedItems;
@@ -135,7 +135,7 @@ namespace Zenvidex.Fenvolin.Main {
       IPlugInForm form = ExtensibleForms.GetForm(typeof(Zenvidex.Fenvolin.Common.Employee2GridForm).ToString(), true);
       try {
         form.OpenForm(null);
-        if (form.ShowDialog() == PlugInFormShowResult.OK) {
+        if (form.ShowDialog() == PlugInFormShowResult.Ok) {
           BizObject item = ((IPlugInDataForm)form).CurrentItem;
           if (item != null) {
             CreateNewItems(typeof(Zenvidex.Fenvolin.Main.WorkerGridForm), "syverexRoleID", item[PropertyRole.ID].AsLongInt);
@@ -168,7 +168,7 @@ namespace Zenvidex.Fenvolin.Main {
         masterForm = masterForm.OwnerForm;
       }
 
-      PlugInFormEventArgs notifyArgs = new PlugInFormEventArgsCode(PlugInFormEventType.UserDefined);
+      PlugInFormEventArgs notifyArgs = new PlugInFormEventArgsCode(PlugInFormEventType.Custom);
       notifyArgs.FormParams["NotifyText"].Value = true;
       if (masterForm != null) {
         (masterForm as IPlugInFormEvents).NotifyPlugInForm(this, notifyArgs); 

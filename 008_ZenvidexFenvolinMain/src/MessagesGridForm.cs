@@ -10,7 +10,7 @@ namespace Zenvidex.Fenvolin.Main
 {
     [Caption("Fenvolin_Main_Messages")]
     [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Drafts")]
-    [DataControlStyle(DataControlStyle.List, AllowedDataControlStyle.ListAndGrid)]
+    [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     public class MessagesGridForm : DataViewForm
     {
         private readonly Guid SendButtonID = new Guid("2F03440E-DB27-43e0-81DB-5C6C9BA0E4C1");
@@ -365,7 +365,7 @@ namespace Zenvidex.Fenvolin.Main
 
         void barBtnCopyToFolder_ItemClick(object sender, ActionExecuteEventArgs e)
         {
-            IPlugInForm messageFolderForm = ExtensibleForms.GetForm(typeof(MessageFolderGridForm).ToString(), true);
+            IPlugInForm messageFolderForm = ExtensibleForms.GetForm(typeof(MessageFoldersTreeForm).ToString(), true);
             try
             {
                 IPlugInFormParams formParams = new PlugInFormParams();
@@ -447,7 +447,7 @@ namespace Zenvidex.Fenvolin.Main
 
         void barBtnMoveToFolder_ItemClick(object sender, ActionExecuteEventArgs e)
         {
-            IPlugInForm messageFolderForm = ExtensibleForms.GetForm(typeof(MessageFolderGridForm).ToString(), true);
+            IPlugInForm messageFolderForm = ExtensibleForms.GetForm(typeof(MessageFoldersTreeForm).ToString(), true);
             try
             {
                 IPlugInFormParams formParams = new PlugInFormParams();

@@ -22,7 +22,7 @@ namespace Zenvidex.Fenvolin.Main
 {
     [MasterForm(typeof(MovementOfGoodsGridForm))]
     [DetailForm]
-    [DetailFormParameter("RegCardID", PropertyType.ptInteger)]
+    [DetailFormParameter("RegCardID", PropertyType.Integer)]
     [Caption("Fenvolin_Main_MovementOfGoodsForm_MovementOfGoodsForRegistrationCard")]
     public class MovementOfGoodsForm : PlugInForm
     {

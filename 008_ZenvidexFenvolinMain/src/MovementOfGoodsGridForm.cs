@@ -12,8 +12,8 @@ using Zenvidex.Fenvolin.Forms;
 namespace Zenvidex.Fenvolin.Main
 {
     [Caption("Fenvolin_Main_MovementOfGoodsForm_MovementOfGoodsForRegistrationCard")]
-    [DataControlStyle(DataControlStyle.TreeListView,
-                      AllowedDataControlStyle.TreeListView | AllowedDataControlStyle.GridView)]
+    [DataControlStyle(DataControlStyle.TreeView,
+                      AllowedDataControlStyle.TreeView | AllowedDataControlStyle.GridView)]
     public class MovementOfGoodsGridForm : DataViewForm
     {
         public MovementOfGoodsGridForm()
@@ -92,8 +92,8 @@ namespace Zenvidex.Fenvolin.Main
 
             // Add and Edit are removed from the commands the base set up, so no row can be created
             // or edited from this toolbar.
-            BarCommands.RemoveCommand(StdMenuItems.Add);
-            BarCommands.RemoveCommand(StdMenuItems.Edit);
+            BarCommands.RemoveCommand(ButtonConst.CreateNew);
+            BarCommands.RemoveCommand(ButtonConst.Edit);
         }
     }
 }

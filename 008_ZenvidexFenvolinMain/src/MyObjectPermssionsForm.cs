@@ -23,7 +23,7 @@ namespace Zenvidex.Fenvolin.Main
     [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Permissions32")]
     [DetailForm]
     [BrowserForm(typeof(ObjectDetailsGridForm))]
-    [DetailFormParameter("ObjectID", PropertyType.Id)]
+    [DetailFormParameter("ObjectID", PropertyType.Identifier)]
     [MasterForm(typeof(MyObjectPermissionsGridForm))]
     public class MyObjectPermissionsForm : PlugInForm
     {
@@ -59,7 +59,7 @@ namespace Zenvidex.Fenvolin.Main
     /// </summary>
     [Caption("Fenvolin_Main_MyObjectPermissions")]
     [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Permission")]
-    [DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.Grid)]
+    [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     public class MyObjectPermissionsGridForm : DataViewForm
     {
         public MyObjectPermissionsGridForm()
@@ -218,7 +218,7 @@ namespace Zenvidex.Fenvolin.Main
         private readonly IdentityFieldProperty _id;
         [Caption("Fenvolin_IDSTRING")]
         [Description("Fenvolin_IDSTRING")]
-        [PropertyRole(PropertyRole.Master)]
+        [PropertyRole(PropertyRole.ID)]
         [FieldName("ID")]
         public IdentityFieldProperty ID => _id;
 
@@ -232,7 +232,7 @@ namespace Zenvidex.Fenvolin.Main
         private readonly IdFieldProperty _objectId;
         [Caption("Fenvolin_ObjectID")]
         [Description("Fenvolin_ObjectID")]
-        [PropertyRole(PropertyRole.Security)]
+        [PropertyRole(PropertyRole.Default)]
         [FieldName("ObjectID")]
         public IdFieldProperty ObjectID => _objectId;
 
@@ -240,7 +240,7 @@ namespace Zenvidex.Fenvolin.Main
         [Description("Fenvolin_ParentID")]
         [Caption("Fenvolin_ParentID")]
         [FieldName("ParentID")]
-        [PropertyRole(PropertyRole.SuperiorMaster)]
+        [PropertyRole(PropertyRole.ParentID)]
         public IdFieldProperty ParentID => _parentId;
 
         private readonly IntFieldProperty _imageIndex;
@@ -250,7 +250,7 @@ namespace Zenvidex.Fenvolin.Main
         [Description("Fenvolin_ImageIndex")]
         [Caption("Fenvolin_ImageIndex")]
         [FieldName("ImageIndex")]
-        [PropertyRole(PropertyRole.InnerNotationImageIndex)]
+        [PropertyRole(PropertyRole.ImageIndex)]
         public IntFieldProperty ImageIndex => _imageIndex;
     }
 }

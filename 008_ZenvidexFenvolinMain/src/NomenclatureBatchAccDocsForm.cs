@@ -13,7 +13,7 @@ namespace Zenvidex.Fenvolin.Main
 	[ObjectType(SystemObjectTypes.Nomenclature)]
 	[Caption("Vogbit_Main_AccountingDocumentsForm_AccountingDocuments")]
 	[DetailForm]
-	[DetailFormParameter("NomenclatureBatchID", PropertyType.BizObjectID)]
+	[DetailFormParameter("NomenclatureBatchID", PropertyType.Identifier)]
 	[ObjectPlugInForm(ObjectPlugInFormStyle.ObjectItemForm)]
 	[LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "AccountingDocument32")]
 	[MasterForm(typeof(NomenclatureBatchAccDocsGridForm))]

@@ -22,7 +22,7 @@ namespace Zenvidex.Fenvolin.Main
     [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "NomenclatureBatch")]
     [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "NomenclatureBatch32")]
     [Caption("Fenvolin_Main_NomenclatureBatchsForm_NomenclatureBatchs")]
-    [ObjectType(SystemObjectTypes.NomenclatureBatch)]
+    [ObjectType(SystemObjectTypes.NomenclatureBatches)]
     public class NomenclatureBatchesForm : ObjectPlugInForm
     {        
         public NomenclatureBatchesForm(IExtensibleApplication app): 
@@ -35,7 +35,7 @@ namespace Zenvidex.Fenvolin.Main
     /// Справочник.
     /// Режим справочника.
     /// </summary>    
-    [DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.Grid)]
+    [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     [Caption("Fenvolin_Main_NomenclatureBatchsForm_NomenclatureBatchs")]
     public class NomenclatureBatchesGridForm : ObjectDataViewForm
     {

@@ -36,7 +36,7 @@ namespace Zenvidex.Fenvolin.Main
     [Caption("Fenvolin_Main_NomenclatureForm_Nomenclature")]
     [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Nomenclature")]
     [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Nomenclature32")]
-    [DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.Grid)]
+    [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     public class NomenclatureGridForm : ObjectDataViewForm
     {
         public NomenclatureGridForm(IExtensibleApplication app) : 

@@ -12,7 +12,7 @@ namespace Zenvidex.Fenvolin.Main
 {    
     [MasterForm(typeof(ObjectDependenciesGridForm))]  
     [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Dependence32"), IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Dependence")]
-    [Caption("Fenvolin_Main_Plugin_ObjectDependencies"), DetailForm, DetailFormParameter("ObjectID", PropertyType.Int)]
+    [Caption("Fenvolin_Main_Plugin_ObjectDependencies"), DetailForm, DetailFormParameter("ObjectID", PropertyType.Integer)]
     public class ObjectDependenciesForm : PlugInForm
     {
         public ObjectDependenciesForm(IExtensibleApplication app) : base(app) { }

@@ -10,7 +10,7 @@ using Zenvidex.Fenvolin.QB;
 
 namespace Zenvidex.Fenvolin.Main
 {
-    [DataControlStyleAttribute(DataControlStyle.TableGrid, AllowedDataControlStyle.Default)]
+    [DataControlStyleAttribute(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     [Caption("Fenvolin_Main_Plugin_ObjectDependencies")]
     public class ObjectDependenciesGridForm : DataViewForm
     {
@@ -39,9 +39,9 @@ namespace Zenvidex.Fenvolin.Main
 
             // The tooltip is assigned as a literal string and is not passed through Translate like
             // the form captions.
-            BarCommands[DataCommands.PropertiesCommand].ToolTip = "Бизнес_объекты_Кнопка_Удалить_из_цепочки";
+            BarCommands[ButtonConst.Properties].ToolTip = "Бизнес_объекты_Кнопка_Удалить_из_цепочки";
 
-            BarCommands.RemoveCommand(DataCommands.EditCommand);
+            BarCommands.RemoveCommand(ButtonConst.Edit);
         }
 
         protected override void InitializeColumns(BizObjectList bizObjectList)

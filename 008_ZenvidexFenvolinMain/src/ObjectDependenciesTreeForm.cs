@@ -9,7 +9,7 @@ using Zenvidex.Fenvolin.Data;
 
 namespace Zenvidex.Fenvolin.Main
 {
-    [DataControlStyleAttribute(DataControlStyle.TreeList, AllowedDataControlStyle.TreeList | AllowedDataControlStyle.Default)]
+    [DataControlStyleAttribute(DataControlStyle.TreeView, AllowedDataControlStyle.TreeView | AllowedDataControlStyle.GridView)]
     [Caption("Fenvolin_Main_Plugin_ObjectDependencies")]
     public class ObjectDependenciesTreeForm : DataViewForm
     {
@@ -25,8 +25,8 @@ namespace Zenvidex.Fenvolin.Main
         {
             base.InitializeToolBar();
 
-            BarCommands.RemoveCommand(DataCommands.EditCommand);
-            BarCommands.RemoveCommand(DataCommands.PropertiesCommand);
+            BarCommands.RemoveCommand(ButtonConst.Edit);
+            BarCommands.RemoveCommand(ButtonConst.Properties);
         }
 
         protected override void InitializeColumns(BizObjectList bizObjectList)

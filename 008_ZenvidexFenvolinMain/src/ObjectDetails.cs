@@ -18,7 +18,7 @@ using ObjectTypes = Zenvidex.Fenvolin.QB.Schema.Views.ObjectTypes;
 namespace Zenvidex.Fenvolin.Main
 {
 	[Caption("Fenvolin_DetailTypes_DetailTypesCaption")]
-	[Param("ObjectID", ParamType.ptLongInt, -1)]
+	[Param("ObjectID", ParamType.LongInt, -1)]
 	internal class ObjectDetails : DataObjectList<ObjectDetailsItem>
 	{
 		/// <summary>
@@ -37,7 +37,7 @@ namespace Zenvidex.Fenvolin.Main
 			string machineName = (string)(Translate)StringTable.Get(59646);
 			string objectCaption = (string)(Translate)StringTable.Get(59676);
 			SqlQuery sqlQuery = new SqlQuery();
-			QueryParameter queryParameter = sqlQuery.Parameters.Add(StringTable.Get(5300), PropertyType.ptLongInt);
+			QueryParameter queryParameter = sqlQuery.Parameters.Add(StringTable.Get(5300), PropertyType.LongInt);
 			SelectQuery selectQuery = sqlQuery.CreateQuery();
 			Objects objects = selectQuery.From.AddView<Objects>(StringTable.Get(59714));
 			// Caption prefix: objectCaption when the object's ObjectTypeID is 99, otherwise
@@ -88,7 +88,7 @@ namespace Zenvidex.Fenvolin.Main
 			ObjectTypeDetails objectTypeDetails = selectQuery2.From.AddView<ObjectTypeDetails>(StringTable.Get(59742));
 			DetailTypes detailTypes = selectQuery2.From.AddView<DetailTypes>(StringTable.Get(59752));
 			ObjectTypes objectTypes = selectQuery2.From.AddView<ObjectTypes>(StringTable.Get(59760));
-			Join join = new Join(objects2, objectTypeDetails, JoinType.jtInner, new Condition().EqualTo(objects2.ID, objectTypeDetails.ObjectTypeID)).InnerJoin(detailTypes, new Condition().EqualTo(detailTypes.ID, objectTypeDetails.DetailTypeID)).InnerJoin(objectTypes, new Condition().EqualTo(detailTypes.ObjectTypeID, objectTypes.ID));
+			Join join = new Join(objects2, objectTypeDetails, JoinType.Inner, new Condition().EqualTo(objects2.ID, objectTypeDetails.ObjectTypeID)).InnerJoin(detailTypes, new Condition().EqualTo(detailTypes.ID, objectTypeDetails.DetailTypeID)).InnerJoin(objectTypes, new Condition().EqualTo(detailTypes.ObjectTypeID, objectTypes.ID));
 			selectQuery2.Joins.Add(join);
 			selectQuery2.Columns.Add(objectTypeDetails.DetailTypeID, StringTable.Get(22));
 			selectQuery2.Columns.Add((Expression)(-1), StringTable.Get(52956));
@@ -105,7 +105,7 @@ namespace Zenvidex.Fenvolin.Main
 			DetailTypes detailTypes2 = selectQuery3.From.AddView<DetailTypes>(StringTable.Get(59752));
 			ObjectTypes objectTypes2 = selectQuery3.From.AddView<ObjectTypes>(StringTable.Get(59760));
 			ObjectTypes objectTypes3 = selectQuery3.From.AddView<ObjectTypes>(StringTable.Get(59768));
-			Join join2 = new Join(objects3, objectTypeDetails2, JoinType.jtInner, new Condition().EqualTo(objects3.ObjectTypeID, objectTypeDetails2.ObjectTypeID)).InnerJoin(detailTypes2, new Condition().EqualTo(detailTypes2.ID, objectTypeDetails2.DetailTypeID)).InnerJoin(objectTypes2, new Condition().EqualTo(detailTypes2.ObjectTypeID, objectTypes2.ID)).LeftJoin(objectTypes3, new Condition().EqualTo(objects3.ID, objectTypes3.ID));
+			Join join2 = new Join(objects3, objectTypeDetails2, JoinType.Inner, new Condition().EqualTo(objects3.ObjectTypeID, objectTypeDetails2.ObjectTypeID)).InnerJoin(detailTypes2, new Condition().EqualTo(detailTypes2.ID, objectTypeDetails2.DetailTypeID)).InnerJoin(objectTypes2, new Condition().EqualTo(detailTypes2.ObjectTypeID, objectTypes2.ID)).LeftJoin(objectTypes3, new Condition().EqualTo(objects3.ID, objectTypes3.ID));
 			selectQuery3.Joins.Add(join2);
 			selectQuery3.Columns.Add(objectTypeDetails2.DetailTypeID, StringTable.Get(22));
 			selectQuery3.Columns.Add((Expression)(-1), StringTable.Get(52956));
@@ -127,8 +127,8 @@ namespace Zenvidex.Fenvolin.Main
 			sqlQuery.Add(selectQuery);
 			// UNION ALL keeps duplicates, so a type-99 object can list the same detail type from
 			// both the second and the third SELECT.
-			sqlQuery.AddUnion(UnionType.utUnionAll).Add(selectQuery2);
-			sqlQuery.AddUnion(UnionType.utUnionAll).Add(selectQuery3);
+			sqlQuery.AddUnion(UnionType.UnionAll).Add(selectQuery2);
+			sqlQuery.AddUnion(UnionType.UnionAll).Add(selectQuery3);
 			base.SelectSqlQuery = sqlQuery;
 		}
 

@@ -10,7 +10,7 @@ using Zenvidex.Fenvolin.Forms;
 namespace Zenvidex.Fenvolin.Main
 {
 	[Caption("Fenvolin_Main_PermissionsForm_Permissions")]
-	[DetailFormParameter("ObjectID", PropertyType.ptLongInt)]
+	[DetailFormParameter("ObjectID", PropertyType.LongInt)]
 	public class ObjectDetailsGridForm : SimpleTreeViewForm
 	{
 		public ObjectDetailsGridForm(IExtensibleApplication app) : base(app)

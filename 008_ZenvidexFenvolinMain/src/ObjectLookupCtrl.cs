@@ -46,23 +46,22 @@ namespace Zenvidex.Fenvolin.Main
 		protected override void InitializeLookup()
 		{
 			base.InitializeLookup();
-			RegisterObjectTypeForm(SystemObjectTypes.Metatable, typeof(ChooseMetatableForm));
-			RegisterObjectTypeForm(SystemObjectTypes.CatalogForm, typeof(ChooseCatalogFormForm));
-			RegisterObjectTypeForm(SystemObjectTypes.QueryForm, typeof(ChooseQueryFormForm));
-			RegisterObjectTypeForm(SystemObjectTypes.Folder, typeof(ChooseFolderForm));
-			RegisterObjectTypeForm(SystemObjectTypes.User, typeof(ChooseUserForm));
-			RegisterObjectTypeForm(SystemObjectTypes.Group, typeof(ChooseGroupForm));
-			RegisterObjectTypeForm(SystemObjectTypes.Link, typeof(ChooseLinkForm));
-			RegisterObjectTypeForm(SystemObjectTypes.Document, typeof(ChooseDocumentForm));
-			RegisterObjectTypeForm(SystemObjectTypes.UserTask, typeof(ChooseUserTaskForm));
-			RegisterObjectTypeForm(SystemObjectTypes.Language, typeof(ChooseLanguageForm));
+			RegisterObjectTypeForm(SystemObjectTypes.ObjectTypes, typeof(ObjectTypesGridForm));
+			RegisterObjectTypeForm(SystemObjectTypes.Forms, typeof(ShowFormListForm));
+			RegisterObjectTypeForm(SystemObjectTypes.Queries, typeof(QueriesDialogGridForm));
+			RegisterObjectTypeForm(SystemObjectTypes.Folders, typeof(ObjectFoldersTreeForm));
+			RegisterObjectTypeForm(SystemObjectTypes.Employees, typeof(EmployeesGridForm));
+			RegisterObjectTypeForm(SystemObjectTypes.Roles, typeof(RolesGridForm));
+			RegisterObjectTypeForm(SystemObjectTypes.LinkTypes, typeof(LinkTypesGridForm));
+			RegisterObjectTypeForm(SystemObjectTypes.AccountingDocuments, typeof(AccountingDocumentsGridForm));
+			RegisterObjectTypeForm(SystemObjectTypes.Tasks, typeof(TasksGridForm));
 			SetOptions(-1, -1);
 		}
 		
 		/// <summary>
 		/// A type id of zero or less falls back to DefaultObjectTypeId, and a folder id of zero or
 		/// less becomes -1, which means no folder limit. Ids from UserObjectTypeStart up use the
-		/// generic ChooseObjectForm. For example, (100005, 3) selects that form with folder 3.
+		/// generic CustomObjectsGridForm. For example, (100005, 3) selects that form with folder 3.
 		/// Other ids take the CatalogForm of their ObjectTypeParams; if there is none, formType
 		/// stays null and GetChooseForm throws.
 		/// </summary>
@@ -74,7 +73,7 @@ namespace Zenvidex.Fenvolin.Main
 				folderId = -1;
 			string formType = null;
 			if (objectTypeId >= UserObjectTypeStart)
-				formType = typeof(ChooseObjectForm).ToString();
+				formType = typeof(CustomObjectsGridForm).ToString();
 			else
 			{
 				ObjectTypeParams param = ObjectTypeParamList.GetObjectTypeParams((SystemObjectTypes)objectTypeId);
@@ -110,7 +109,7 @@ namespace Zenvidex.Fenvolin.Main
 			// -1 means no folder limit, so the parameter is left unset.
 			if (_folderId != -1)
 				formParams[ChooseObjectFormParams.FolderId].AsLongInt = _folderId;
-			// Ids from UserObjectTypeStart up reach ChooseObjectForm only through this parameter.
+			// Ids from UserObjectTypeStart up reach CustomObjectsGridForm only through this parameter.
 			if (_objectTypeId >= UserObjectTypeStart)
 				formParams[ChooseObjectFormParams.ObjectType].AsLongInt = _objectTypeId;
 		}

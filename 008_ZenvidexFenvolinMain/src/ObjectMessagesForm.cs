@@ -12,7 +12,7 @@ using Zenvidex.Fenvolin.Main.Messaging;
 namespace Zenvidex.Fenvolin.Main
 {
     [DetailForm, Caption("Fenvolin_Main_Messages"),
-    DetailFormParameter("ObjectID", PropertyType.ftLargeInt),
+    DetailFormParameter("ObjectID", PropertyType.LongInt),
     MasterForm(typeof(ObjectMessagesGridForm)),IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Message"),
     LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Message32")]
     public class ObjectMessagesForm : PlugInForm

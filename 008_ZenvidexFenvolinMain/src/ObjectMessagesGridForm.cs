@@ -12,7 +12,7 @@ using Zenvidex.Fenvolin.Main.Messaging;
 
 namespace Zenvidex.Fenvolin.Main
 {
-    [DataControlStyle(DataControlStyle.GridStyle, AllowedDataControlStyle.GridStyle),IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Drafts")]
+    [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView),IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Drafts")]
     [Caption("Fenvolin_Main_Messages")]
     public class ObjectMessagesGridForm : DataViewForm 
     {

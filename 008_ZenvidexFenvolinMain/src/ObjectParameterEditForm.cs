@@ -199,7 +199,7 @@ namespace Zenvidex.Fenvolin.Main
             // noteTextEditCtrl
             // 
             this.noteTextEditCtrl.BackColor = System.Drawing.Color.Transparent;
-            this.noteTextEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.Edit;
+            this.noteTextEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.UnLocked;
             this.noteTextEditCtrl.ErrorText = "";
             resources.ApplyResources(this.noteTextEditCtrl, "noteTextEditCtrl");
             this.noteTextEditCtrl.Name = "noteTextEditCtrl";
@@ -222,7 +222,7 @@ namespace Zenvidex.Fenvolin.Main
             // typeTextEditCtrl
             // 
             this.typeTextEditCtrl.BackColor = System.Drawing.Color.Transparent;
-            this.typeTextEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.Edit;
+            this.typeTextEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.UnLocked;
             this.typeTextEditCtrl.ErrorText = "";
             resources.ApplyResources(this.typeTextEditCtrl, "typeTextEditCtrl");
             this.typeTextEditCtrl.Name = "typeTextEditCtrl";
@@ -245,7 +245,7 @@ namespace Zenvidex.Fenvolin.Main
             // parameterValueEditCtrl
             // 
             this.parameterValueEditCtrl.BackColor = System.Drawing.Color.Transparent;
-            this.parameterValueEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.Edit;
+            this.parameterValueEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.UnLocked;
             this.parameterValueEditCtrl.ErrorText = "";
             resources.ApplyResources(this.parameterValueEditCtrl, "parameterValueEditCtrl");
             this.parameterValueEditCtrl.Name = "parameterValueEditCtrl";
@@ -268,7 +268,7 @@ namespace Zenvidex.Fenvolin.Main
             // GUIDtextEditCtrl
             // 
             this.GUIDtextEditCtrl.BackColor = System.Drawing.Color.Transparent;
-            this.GUIDtextEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.Edit;
+            this.GUIDtextEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.UnLocked;
             this.GUIDtextEditCtrl.ErrorText = "";
             resources.ApplyResources(this.GUIDtextEditCtrl, "GUIDtextEditCtrl");
             this.GUIDtextEditCtrl.Name = "GUIDtextEditCtrl";
@@ -291,7 +291,7 @@ namespace Zenvidex.Fenvolin.Main
             // nameMemoEditCtrl
             // 
             this.nameMemoEditCtrl.BackColor = System.Drawing.Color.Transparent;
-            this.nameMemoEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.Edit;
+            this.nameMemoEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.UnLocked;
             this.nameMemoEditCtrl.ErrorText = "";
             resources.ApplyResources(this.nameMemoEditCtrl, "nameMemoEditCtrl");
             this.nameMemoEditCtrl.Name = "nameMemoEditCtrl";
@@ -315,7 +315,7 @@ namespace Zenvidex.Fenvolin.Main
             // minParameterValueEditCtrl
             // 
             this.minParameterValueEditCtrl.BackColor = System.Drawing.Color.Transparent;
-            this.minParameterValueEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.Edit;
+            this.minParameterValueEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.UnLocked;
             this.minParameterValueEditCtrl.ErrorText = "";
             resources.ApplyResources(this.minParameterValueEditCtrl, "minParameterValueEditCtrl");
             this.minParameterValueEditCtrl.Name = "minParameterValueEditCtrl";
@@ -338,7 +338,7 @@ namespace Zenvidex.Fenvolin.Main
             // maxParameterValueEditCtrl
             // 
             this.maxParameterValueEditCtrl.BackColor = System.Drawing.Color.Transparent;
-            this.maxParameterValueEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.Edit;
+            this.maxParameterValueEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.UnLocked;
             this.maxParameterValueEditCtrl.ErrorText = "";
             resources.ApplyResources(this.maxParameterValueEditCtrl, "maxParameterValueEditCtrl");
             this.maxParameterValueEditCtrl.Name = "maxParameterValueEditCtrl";
@@ -361,7 +361,7 @@ namespace Zenvidex.Fenvolin.Main
             // commentMemoEditCtrl
             // 
             this.commentMemoEditCtrl.BackColor = System.Drawing.Color.Transparent;
-            this.commentMemoEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.Edit;
+            this.commentMemoEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.UnLocked;
             this.commentMemoEditCtrl.ErrorText = "";
             resources.ApplyResources(this.commentMemoEditCtrl, "commentMemoEditCtrl");
             this.commentMemoEditCtrl.Name = "commentMemoEditCtrl";

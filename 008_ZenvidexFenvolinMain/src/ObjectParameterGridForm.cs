@@ -8,7 +8,7 @@ using Zenvidex.Fenvolin.Forms;
 
 namespace Zenvidex.Fenvolin.Main;
 
-[DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.Grid)]
+[DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
 [Caption("Fenvolin_Main_ObjectParameterDlg_Parameter")]
 public class ObjectParameterGridForm : BaseObjectParametersDataViewForm
 {

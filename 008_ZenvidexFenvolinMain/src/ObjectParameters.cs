@@ -48,8 +48,8 @@ namespace Zenvidex.Fenvolin.Main
             _isUnique = new BoolProperty(this);
         }
 
-        [PropertyRole(PropertyRole.Oid)]
-        [PropertyAccess(PropertyAccess.Normal)]
+        [PropertyRole(PropertyRole.ID)]
+        [PropertyAccess(PropertyAccess.InsertEdit)]
         [IsKeyProperty]
         [IsRequired]
         [Caption("Fenvolin_Main_LangId_UniqueIdentifier")]
@@ -61,9 +61,9 @@ namespace Zenvidex.Fenvolin.Main
 
         [Caption("Fenvolin_Name")]
         [Description("Fenvolin_Name")]
-        [PropertyRole(PropertyRole.FirstColumn)]
+        [PropertyRole(PropertyRole.Caption)]
         [IsRequired]
-        [PropertyAccess(PropertyAccess.Normal)]
+        [PropertyAccess(PropertyAccess.InsertEdit)]
         [FieldName("Name")]
         public StringProperty Name
         {
@@ -82,7 +82,7 @@ namespace Zenvidex.Fenvolin.Main
         [Description("Fenvolin_Notation")]
         [IsRequired]
         [FieldName("Notation")]
-        [PropertyAccess(PropertyAccess.Normal)]
+        [PropertyAccess(PropertyAccess.InsertEdit)]
         public StringProperty Notation
         {
             get { return _notation; }
@@ -98,7 +98,7 @@ namespace Zenvidex.Fenvolin.Main
         [Caption("Fenvolin_Parameters_TypeIdentifier")]
         [FieldName("ParameterTypeID")]
         [IsRequired]
-        [PropertyAccess(PropertyAccess.Normal)]
+        [PropertyAccess(PropertyAccess.InsertEdit)]
         public LongProperty ParameterTypeID
         {
             get { return _parameterTypeID; }
@@ -108,8 +108,8 @@ namespace Zenvidex.Fenvolin.Main
         [Description("Fenvolin_Parameters_DataType")]
         [FieldName("ParamType")]
         [IsRequired]
-        [PropertyRole(PropertyRole.FirstColumn)]
-        [PropertyAccess(PropertyAccess.Normal)]
+        [PropertyRole(PropertyRole.Default)]
+        [PropertyAccess(PropertyAccess.InsertEdit)]
         public StringProperty ParamType
         {
             get { return _paramType; }
@@ -119,8 +119,8 @@ namespace Zenvidex.Fenvolin.Main
         [Description("Fenvolin_Parameters_ParameterType")]
         [FieldName("ParameterTypeName")]
         [IsRequired]
-        [PropertyRole(PropertyRole.FirstColumn)]
-        [PropertyAccess(PropertyAccess.Normal)]
+        [PropertyRole(PropertyRole.Default)]
+        [PropertyAccess(PropertyAccess.InsertEdit)]
         public StringProperty ParameterTypeName
         {
             get { return _parameterTypeName; }
@@ -130,8 +130,8 @@ namespace Zenvidex.Fenvolin.Main
         [Description("Fenvolin_GUID")]
         [FieldName("GUID")]
         [IsRequired]
-        [PropertyRole(PropertyRole.FirstColumn)]
-        [PropertyAccess(PropertyAccess.Normal)]
+        [PropertyRole(PropertyRole.Default)]
+        [PropertyAccess(PropertyAccess.InsertEdit)]
         public StringProperty GUID
         {
             get { return _guid; }
@@ -141,8 +141,8 @@ namespace Zenvidex.Fenvolin.Main
         [Description("Fenvolin_Parameters_IsUnique")]
         [FieldName("IsUnique")]
         [IsRequired]
-        [PropertyRole(PropertyRole.FirstColumn)]
-        [PropertyAccess(PropertyAccess.Normal)]
+        [PropertyRole(PropertyRole.Default)]
+        [PropertyAccess(PropertyAccess.InsertEdit)]
         [DefaultValue(false)]
         public BoolProperty IsUnique
         {

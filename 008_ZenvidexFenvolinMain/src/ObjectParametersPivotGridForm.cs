@@ -91,11 +91,11 @@ namespace Zenvidex.Fenvolin.Main
                                                                      "Fenvolin_Main_ObjectParametersForm_ShowAsTable",
                                                                      false);
             buttonItem.SetToolTip(buttonItem.Caption, false);
-            buttonItem.ButtonStyle = ButtonCommandStyle.StyleCheck;
+            buttonItem.ButtonStyle = ButtonCommandStyle.Check;
             buttonItem.IconGlyph = (Image)CommonResources.Resources["Fenvolin_Main_ObjectParametersForm_ShowAsTable.ico"];
             buttonItem.ActionExecute += ShowAsTable_ItemClick;
             barManager.MainToolBar.AddCommand(buttonItem.ItemId,
-                                              ToolBarConst.Data,
+                                              ItemId.DataTools,
                                               false
                 );
         }

@@ -18,7 +18,7 @@ using DevExpress.XtraGrid;
 namespace Zenvidex.Fenvolin.Main
 {
     [Caption("Fenvolin_Main_ObjectParametersForm_Parameters")]
-    [DataControlStyleAttribute(DataControlStyle.DevExpressGrid, (AllowedDataControlStyle.DevExpressGrid))]
+    [DataControlStyleAttribute(DataControlStyle.GridView, (AllowedDataControlStyle.GridView))]
     public class ObjectParametersTableGridForm : DataViewForm
     {
         public ObjectParametersTableGridForm(IExtensibleApplication app) : base(app)
@@ -95,11 +95,11 @@ namespace Zenvidex.Fenvolin.Main
                                                                      "Fenvolin_Main_ObjectParametersForm_ShowAsTable",
                                                                      false);
             buttonItem.SetToolTip(buttonItem.Caption, false);
-            buttonItem.ButtonStyle = ButtonCommandStyle.StyleCheck;
+            buttonItem.ButtonStyle = ButtonCommandStyle.Check;
             buttonItem.IconGlyph = (Image)CommonResources.Resources["Fenvolin_Main_ObjectParametersForm_ShowAsTable.ico"];
             buttonItem.ActionExecute += ShowAsTable_ItemClick;
             barManager.MainToolBar.AddCommand(buttonItem.ItemId,
-                                              ToolBarConst.Data,
+                                              ItemId.DataTools,
                                               false
                 );
         }

@@ -14,7 +14,7 @@ using DevExpress.XtraGrid;
 namespace Zenvidex.Fenvolin.Main
 {
     [Caption("Fenvolin_Main_ObjectParametersForm_Parameters")]
-    [DataControlStyleAttribute(DataControlStyle.DevExpressTree, (AllowedDataControlStyle.DevExpressGrid | AllowedDataControlStyle.DevExpressTree))]
+    [DataControlStyleAttribute(DataControlStyle.TreeView, (AllowedDataControlStyle.GridView | AllowedDataControlStyle.TreeView))]
     public class ObjectParametersTreeForm : BaseObjectParametersDataViewForm
     {
         public ObjectParametersTreeForm(IExtensibleApplication app) : base(app)

@@ -8,7 +8,7 @@ using Zenvidex.Fenvolin.Forms;
 
 namespace Zenvidex.Fenvolin.Main
 {
-	[DetailFormParameter("ObjectID", PropertyType.Object),
+	[DetailFormParameter("ObjectID", PropertyType.Identifier),
 	 DetailForm,
 	 IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Permissions"),
 	 LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Permissions32"),

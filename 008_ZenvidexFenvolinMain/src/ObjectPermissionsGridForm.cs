@@ -15,7 +15,7 @@ namespace Zenvidex.Fenvolin.Main
 
   [Caption("Fenvolin_Main_ObjectPermissionsForm_ObjectPermissions")]
   [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Permission")]
-  [DataControlStyle(DataControlStyle.ColorSchemeOnly, AllowedDataControlStyle.ColorSchemeOnly)]
+  [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
   public class ObjectPermissionsGridForm : DataViewForm
   {
     public ObjectPermissionsGridForm()
@@ -145,7 +145,7 @@ namespace Zenvidex.Fenvolin.Main
     {
       IPlugInForm form = base.ExtensibleForms.GetForm(typeof(Roles).ToString(), true);
       form.OpenForm((IPlugInFormParams)null);
-      if (form.ShowDialog() == PlugInFormShowResult.OK)
+      if (form.ShowDialog() == PlugInFormShowResult.Ok)
       {
         ObjectPermissions dataSource = (ObjectPermissions)base.DataSource;
         try
@@ -154,7 +154,7 @@ namespace Zenvidex.Fenvolin.Main
           foreach (BizObject obj2 in ((IPlugInDataForm)form).SelectedItems)
           {
             Permission permission = (Permission)dataSource.AddNew();
-            permission.PrincipalID.AsLongInt = obj2[PropertyRole.Key].AsLongInt;
+            permission.PrincipalID.AsLongInt = obj2[PropertyRole.ID].AsLongInt;
           }
           dataSource.SaveAll();
         }

@@ -14,7 +14,7 @@ using DevExpress.XtraEditors.Repository;
 namespace Zenvidex.Fenvolin.Main
 {
     [MasterForm(typeof(ObjectPropertiesGridForm))]
-    [DetailForm, DetailFormParameter("ObjectID", PropertyType.Int)]
+    [DetailForm, DetailFormParameter("ObjectID", PropertyType.Integer)]
     [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Dependence32"), IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Dependence")]
     [Caption("Fenvolin_Main_Plugin_ObjectProperties")]
     public class ObjectPropertiesForm : PlugInForm

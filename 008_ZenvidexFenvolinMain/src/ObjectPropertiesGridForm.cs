@@ -12,7 +12,7 @@ using System.Reflection;
 
 namespace Zenvidex.Fenvolin.Main
 {
-    [DataControlStyleAttribute(DataControlStyle.TableGrid, AllowedDataControlStyle.Default)]
+    [DataControlStyleAttribute(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     public class ObjectPropertiesGridForm : DataViewForm
     {
         public ObjectPropertiesGridForm() { }
@@ -34,7 +34,7 @@ namespace Zenvidex.Fenvolin.Main
                 return null;
 
             SelectQuery query = SqlQuery.CreateSelectQuery();
-            QueryParameter parameter = query.Parameters.Add("ObjectID",PropertyType.Int);
+            QueryParameter parameter = query.Parameters.Add("ObjectID",PropertyType.Integer);
 
             Join fullOuterJoin = null;
             TableBase lastPlugInView = null;

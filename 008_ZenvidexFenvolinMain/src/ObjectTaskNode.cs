@@ -66,7 +66,7 @@ namespace Zenvidex.Fenvolin.Main
     /// </summary>
     private readonly IdFieldProperty _id = null;
     [
-      ObjectType(SystemObjectTypes.ObjectTaskItem),
+      ObjectType(SystemObjectTypes.ObjectTasks),
       Caption("Vogbit_IDSTRING"),
       FieldName("ID"),
       Description("Vogbit_BaseObjectList_IdentifierDescription"),
@@ -82,7 +82,7 @@ namespace Zenvidex.Fenvolin.Main
     /// </summary>
     private readonly IdFieldProperty _OwnerID = null;
     [
-      ObjectType(SystemObjectTypes.ObjectTaskItem),
+      ObjectType(SystemObjectTypes.ObjectTasks),
       IsRequired,
       FieldName("OwnerID"),
       Caption("Vogbit_ObjectTasks_OwnerIdentifier"),
@@ -103,7 +103,7 @@ namespace Zenvidex.Fenvolin.Main
       Caption("Vogbit_ObjectTasks_WorkIdentifier"),
       Description("Vogbit_ObjectTasks_ObjectWorkIdentifier"),
       IsRequired,
-      ObjectType(SystemObjectTypes.Task),
+      ObjectType(SystemObjectTypes.Tasks),
       DisplayProperty("Notation")
     ]
     public IdFieldProperty TaskID
@@ -120,7 +120,7 @@ namespace Zenvidex.Fenvolin.Main
       FieldName("SortOrder"),
       Caption("Vogbit_SortOrder"),
       Description("Vogbit_SortOrder"),
-      PropertyRole(PropertyRole.SortOrder)
+      PropertyRole(PropertyRole.OrderNumber)
     ]
     public IntFieldProperty SortOrder
     {
@@ -209,7 +209,7 @@ namespace Zenvidex.Fenvolin.Main
       IsKeyProperty,
       DisplayProperty("ExecutorNotation"),
       IsRequired,
-      ObjectType(SystemObjectTypes.ObjectTaskItem),
+      ObjectType(SystemObjectTypes.ObjectTasks),
       BizObjectListType(typeof(Divisions))
     ]
     public LookupFieldProperty ExecutorID
@@ -379,7 +379,7 @@ namespace Zenvidex.Fenvolin.Main
       FieldName("UID"),
       Caption("Vogbit_ComponentCollections_WorkflowState"),
       Description("Vogbit_ComponentCollections_StateNameDescription"),
-      PropertyRole(PropertyRole.UID)
+      PropertyRole(PropertyRole.ID)
     ]
     public GUIDFieldProperty UID
     {
@@ -395,7 +395,7 @@ namespace Zenvidex.Fenvolin.Main
       FieldName("ParentUID"),
       Caption("Vogbit_ComponentCollections_WorkflowState"),
       Description("Vogbit_ComponentCollections_StateNameDescription"),
-      PropertyRole(PropertyRole.ParentUID)
+      PropertyRole(PropertyRole.ParentID)
     ]
     public GUIDFieldProperty ParentUID
     {

@@ -16,7 +16,7 @@ namespace Zenvidex.Fenvolin.Main
     /// OwnerID defaults to -1 and is the foreign key that the constructor fills and the final
     /// select filters on.
     /// </summary>
-    [Param("OwnerID", ParamType.Int, -1, PropertyRole.ForeignKey)]
+    [Param("OwnerID", ParamType.Integer, -1, PropertyRole.OwnerID)]
     [Caption("Fenvolin_ObjectTasks_ObjectTasks")]
     internal sealed class ObjectTaskTreeNodes : DataObjectList<ObjectTaskNode>
     {
@@ -43,8 +43,8 @@ namespace Zenvidex.Fenvolin.Main
             query.Columns.AddAllColumns(ot);
             query.Columns.Add(0, "TaskLevel");
             // The path starts as the task's own ID between slashes, so task 5 gets /5/.
-            query.Columns.Add("'/'" + Cast(ot.ID, PropertyType.String) + @"'/'", "FullPath");
-            query.Columns.Add(Cast(-1, PropertyType.Int), "ParentId");
+            query.Columns.Add("'/'" + Cast(ot.ID, PropertyType.Text) + @"'/'", "FullPath");
+            query.Columns.Add(Cast(-1, PropertyType.Integer), "ParentId");
             // Each row gets its own 36-character UID, so a child points to the exact parent row
             // through ParentUID, not only through the parent's ID.
             query.Columns.Add(CastToString(NewId(), 36), "UID");
@@ -52,7 +52,7 @@ namespace Zenvidex.Fenvolin.Main
             // The anchor's owner ID is copied down to every level, so the single filter at the end
             // selects the whole subtree of that owner.
             query.Columns.Add(ot.OwnerID, "LinkStepId");
-            var root = rootQuery.Parameters.Add("OwnerID", PropertyType.Int);
+            var root = rootQuery.Parameters.Add("OwnerID", PropertyType.Integer);
             rootCte.Add(query);
 
             query = rootCte.CreateQueryDef();
@@ -64,15 +64,15 @@ namespace Zenvidex.Fenvolin.Main
             query.Columns.AddAllColumns(ot);
             query.Columns.Add(tree.Columns["TaskLevel"] + 1, "TaskLevel");
             // The path grows by the child's ID, so child 9 of /5/ gets /5/9/.
-            query.Columns.Add(tree.Columns["FullPath"] + Cast(ot.ID, PropertyType.String) + "'/'", "FullPath");
+            query.Columns.Add(tree.Columns["FullPath"] + Cast(ot.ID, PropertyType.Text) + "'/'", "FullPath");
             query.Columns.Add(tree.Columns["ID"], "ParentId");
             query.Columns.Add(CastToString(NewId(), 36), "UID");
             query.Columns.Add(CastToString(tree.Columns["UID"], 36), "ParentUID");
             query.Columns.Add(tree.Columns["LinkStepId"], "LinkStepId");
             // A child is left out when the parent's path matches the pattern built from the
             // child's ID, which stops the recursion from entering a task already on the path.
-            query.Where.NotLike(tree.Columns["FullPath"], "'/%'" + Cast(ot.ID, PropertyType.String) + "'/%'");
-            rootCte.Add(query, UnionType.All);
+            query.Where.NotLike(tree.Columns["FullPath"], "'/%'" + Cast(ot.ID, PropertyType.Text) + "'/%'");
+            rootCte.Add(query, UnionType.UnionAll);
             
             var select = rootQuery.CreateQuery();
             rootQuery.Add(select);

@@ -12,7 +12,7 @@ using Zenvidex.Fenvolin.Forms;
 namespace Zenvidex.Fenvolin.Main
 {
 	[ObjectPlugInForm(ObjectPlugInFormStyle.DetailForm)]
-	[ObjectType(SystemObjectTypes.Task)]
+	[ObjectType(SystemObjectTypes.Tasks)]
 	[DetailFormParameter("OwnerID", PropertyType.Integer)]
 	[DetailForm]
 	[MasterForm(typeof(ObjectTasksGridForm))]

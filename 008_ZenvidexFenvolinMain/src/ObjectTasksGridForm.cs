@@ -17,7 +17,7 @@ using Zenvidex.Fenvolin.Forms;
 namespace Zenvidex.Fenvolin.Main
 {
 	[ObjectGridAttributes(false)]
-	[DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.Tree | AllowedDataControlStyle.Grid)]
+	[DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.TreeView | AllowedDataControlStyle.GridView)]
 	[Caption("Fenvolin_Main_TasksGridForm_Tasks")]
 	public class ObjectTasksGridForm : BaseTasksGridForm
 	{
@@ -34,7 +34,7 @@ namespace Zenvidex.Fenvolin.Main
 		/// </summary>
 		protected override void InitializeColumns(BizObjectList module)
 		{
-            if (this.DataControlStyle == DataControlStyle.Tree)
+            if (this.DataControlStyle == DataControlStyle.TreeView)
             {
                 this.DataControl.Columns.Add(module.PropertyDefs[j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(7722)], (string)(Translate)j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(9262));
                 this.DataControl.Columns.Add(module.PropertyDefs[j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(4998)], (string)(Translate)j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(9562));
@@ -56,7 +56,7 @@ namespace Zenvidex.Fenvolin.Main
 		{
             // Tree mode has no fallback: without the owner parameter it returns null. Grid mode
             // falls back to a lookup of a single object by ID.
-            if (this.DataControlStyle == DataControlStyle.Tree)
+            if (this.DataControlStyle == DataControlStyle.TreeView)
             {
                 if (!this.FormParams.NotAssigned(j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(7704)))
                 {
@@ -262,7 +262,7 @@ namespace Zenvidex.Fenvolin.Main
 
 			// The select-image handler is hooked only in tree mode, so grid mode never reads
 			// treeImageIndex.
-			if (this.DataControlStyle == DataControlStyle.Tree)
+			if (this.DataControlStyle == DataControlStyle.TreeView)
 			{
 				((ITreeDataControl)this.DataControl).GetSelectImage += new EventHandler<DataControlGetSelectImageIndexEventArgs>(this.TreeDataControl_GetSelectImage);
 			}

@@ -9,7 +9,7 @@ using Zenvidex.Fenvolin.Forms;
 namespace Zenvidex.Fenvolin.Main
 {
 	[Caption("Fenvolin_DetailTypes_DetailTypesCaption")]
-	[DetailFormParameter("ObjectTypeID", PropertyType.ptLongInt)]
+	[DetailFormParameter("ObjectTypeID", PropertyType.LongInt)]
 	[MasterForm(typeof(ObjectTypeDetailsGridForm))]
 	[DetailForm]
 	public class ObjectTypeDetailsForm : PlugInForm

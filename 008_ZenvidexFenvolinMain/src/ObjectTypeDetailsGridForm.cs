@@ -11,7 +11,7 @@ using Zenvidex.Fenvolin.Forms;
 namespace Zenvidex.Fenvolin.Main
 {
 	[Caption("Fenvolin_DetailTypes_DetailTypesCaption")]
-	[DataControlStyle(DataControlStyle.dcsTreeView, AllowedDataControlStyle.advStyleTree)]
+	[DataControlStyle(DataControlStyle.TreeView, AllowedDataControlStyle.TreeView)]
 	public class ObjectTypeDetailsGridForm : DataViewForm
 	{
 		public ObjectTypeDetailsGridForm(IExtensibleApplication app) : base(app)
@@ -41,7 +41,7 @@ namespace Zenvidex.Fenvolin.Main
 			// closes with OK.
 			IPlugInForm newForm = base.ExtensibleForms.GetNewForm(Type.GetTypeFromHandle(TypeTable.GetHandle(33554939)).ToString());
 			newForm.OpenForm(null);
-			if (newForm.ShowDialog() != PlugInFormShowResult.mrOk)
+			if (newForm.ShowDialog() != PlugInFormShowResult.Ok)
 			{
 				return;
 			}
@@ -54,7 +54,7 @@ namespace Zenvidex.Fenvolin.Main
 				for (int i = 0; i < selectedItems.Length; i++)
 				{
 					ObjectTypeDetailsItem objectTypeDetailsItem = ((ObjectTypeDetails)base.DataSource).AddNew();
-					objectTypeDetailsItem.DetailTypeID.AsLongInt = selectedItems[i][PropertyRole.prKeyField].AsLongInt;
+					objectTypeDetailsItem.DetailTypeID.AsLongInt = selectedItems[i][PropertyRole.ID].AsLongInt;
 					objectTypeDetailsItem.Save();
 				}
 			}

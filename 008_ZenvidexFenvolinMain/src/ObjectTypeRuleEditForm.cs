@@ -298,7 +298,7 @@ namespace Zenvidex.Fenvolin.Main
     }
 
     [MasterForm(typeof(ObjectTypeRulesGridForm))]
-    [DetailFormParameter("ObjectTypeID", PropertyType.Int64)]
+    [DetailFormParameter("ObjectTypeID", PropertyType.LongInt)]
     [DetailForm]
     [Caption("Fenvolin_Main_Security_PermissionRules")]
     public class ObjectTypeRulesForm : PlugInForm
@@ -308,7 +308,7 @@ namespace Zenvidex.Fenvolin.Main
         }
     }
     [Caption("Fenvolin_Main_Security_PermissionRules")]
-    [Forms.DataControlStyle(Base.DataControlStyle.Grid, Base.AllowedDataControlStyle.Grid)]
+    [Forms.DataControlStyle(Base.DataControlStyle.GridView, Base.AllowedDataControlStyle.GridView)]
     public class ObjectTypeRulesGridForm : Forms.DataViewForm
     {
         public ObjectTypeRulesGridForm()

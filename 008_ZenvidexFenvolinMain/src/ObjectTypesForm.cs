@@ -13,7 +13,7 @@ namespace Zenvidex.Fenvolin.Main
 {
   [MainForm]
   [ObjectPlugInForm(ObjectPlugInFormStyle.SideBarAndMasterForm)]
-  [ObjectType(SystemObjectTypes.Type)]
+  [ObjectType(SystemObjectTypes.ObjectTypes)]
   [Caption("Vogbit_Main_ObjectTypesForm_ObjectTypes")]
   [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "ObjectType")]
   [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "ObjectType32")]
@@ -53,9 +53,9 @@ namespace Zenvidex.Fenvolin.Main
     }
   }
   
-  [DataControlStyleAttribute(DataControlStyle.Grid, AllowedDataControlStyle.Grid)]
+  [DataControlStyleAttribute(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
   [Caption("Vogbit_Main_ObjectTypesForm_ObjectTypes")]
-  [ObjectType(SystemObjectTypes.Type)]
+  [ObjectType(SystemObjectTypes.ObjectTypes)]
   [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "ObjectType")]
   public class ObjectTypesGridForm : ObjectDataViewForm
   {

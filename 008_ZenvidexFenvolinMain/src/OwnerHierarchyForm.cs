@@ -20,7 +20,7 @@ namespace Zenvidex.Fenvolin.Main
 	[IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "OwnerHierarchy")]
 	[LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "OwnerHierarchy32")]
 	[DetailForm]
-	[DetailFormParameter("ObjectID", PropertyType.ptInteger)]
+	[DetailFormParameter("ObjectID", PropertyType.Integer)]
 	[Caption("Fenvolin_ObjectHierarchy_ObjectHierarchy")]
 	public class OwnerHierarchyForm : PlugInForm
 	{

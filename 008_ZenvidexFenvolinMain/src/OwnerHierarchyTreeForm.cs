@@ -10,7 +10,7 @@ using Zenvidex.Fenvolin.Forms;
 
 namespace Zenvidex.Fenvolin.Main
 {
-    [DataControlStyle(  DataControlStyle.ImageTree
+    [DataControlStyle(  DataControlStyle.TreeView
                         ), CaptionAttribute("Vogbit_ObjectHierarchy_ObjectHierarchy")]
     public class OwnerHierarchyTreeForm : DataViewForm
     {
@@ -29,9 +29,9 @@ namespace Zenvidex.Fenvolin.Main
 
             // Removes the done and discard-and-continue commands that the base toolbar adds,
             // leaving no command that ends or discards an edit.
-            BarCommands.RemoveCommand(ActionConst.ACTION_DONE);
+            BarCommands.RemoveCommand(ButtonConst.Apply);
 
-            BarCommands.RemoveCommand(ActionConst.STDMSG_NAVIGATE_DISCARD_AND_CONTINUE);
+            BarCommands.RemoveCommand(ButtonConst.Cancel);
         }
 
         protected override void InitializeColumns(BizObjectList bizObjectList)

@@ -259,7 +259,7 @@ namespace Zenvidex.Fenvolin.Main
     }
 
     [Caption("Fenvolin_Main_ParamMapingsForm_ParameterMapings")]
-    [DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.Grid)]
+    [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
 	public class ParamMappingsGridForm : DataViewForm
 	{
 		public ParamMappingsGridForm(IExtensibleApplication app)
@@ -346,7 +346,7 @@ namespace Zenvidex.Fenvolin.Main
 				return;
 			}
 
-			e.ColumnEditorStyle = ColumnEditorStyle.Browser;
+			e.ColumnEditorStyle = ColumnEditorStyle.Lookup;
 		}
 	}
 
@@ -354,7 +354,7 @@ namespace Zenvidex.Fenvolin.Main
     /// 主从窗体列表
     /// </summary>
     [Caption("Fenvolin_Main_ShowDetailFormsForm_DelailForms")]
-    [DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.Grid)]
+    [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     public class ShowFormListGridForm : DataViewForm
     {
         /// <summary>

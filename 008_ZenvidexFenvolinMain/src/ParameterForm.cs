@@ -10,7 +10,7 @@ namespace Zenvidex.Fenvolin.Main;
 
 [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Parameter32")]
 [DetailFormParameter("ID", PropertyType.Integer)]
-[ObjectType(SystemObjectTypes.vltmgrObjParameters)]
+[ObjectType(SystemObjectTypes.Parameters)]
 [MasterForm(typeof(ParametersGridForm))]
 [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Parameter")]
 [Caption("Fenvolin_Main_ObjectParameterDlg_Parameter")]

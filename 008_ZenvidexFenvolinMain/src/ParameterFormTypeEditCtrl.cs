@@ -106,7 +106,7 @@ namespace Zenvidex.Fenvolin.Main
             parameterForm.OpenForm(param);
 
             // Only an OK result changes the value; cancelling leaves the text as it was.
-            if (parameterForm.ShowDialog() == PlugInFormShowResult.OK)
+            if (parameterForm.ShowDialog() == PlugInFormShowResult.Ok)
             {
                 // The selection is read from the multi form's master form, and its items are cast
                 // to ReportParametersFormItem below.

@@ -15,7 +15,7 @@ namespace Zenvidex.Fenvolin.Main
 {
     [MasterForm(typeof(ParameterItemsGridForm))]
     [DetailForm]
-    [DetailFormParameter("ParameterID", PropertyType.otLong)]
+    [DetailFormParameter("ParameterID", PropertyType.LongInt)]
     [Caption("Fenvolin_Main_ParameterItemsForm_ParameterItems")]
     [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "ParameterItem")]
     [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "ParameterItem32")]
@@ -27,7 +27,7 @@ namespace Zenvidex.Fenvolin.Main
         }
     }
 
-    [DataControlStyle(DataControlStyle.dsDataView, AllowedDataControlStyle.dsDataView)]
+    [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     [Caption("Fenvolin_Main_ParameterItemsForm_ParameterItems")]
     public class ParameterItemsGridForm : DataViewForm
     {
@@ -88,16 +88,16 @@ namespace Zenvidex.Fenvolin.Main
             switch (parameterItems.ParamType)
             {
                 case ParameterType.Integer:
-                    e.ColumnEditorStyle = ColumnEditorStyle.cesSpinInt;
+                    e.ColumnEditorStyle = ColumnEditorStyle.Integer;
                     break;
                 case ParameterType.Numeric:
-                    e.ColumnEditorStyle = ColumnEditorStyle.cesSpinDouble;
+                    e.ColumnEditorStyle = ColumnEditorStyle.Numeric;
                     break;
                 case ParameterType.String:
-                    e.ColumnEditorStyle = ColumnEditorStyle.cesTextEdit;
+                    e.ColumnEditorStyle = ColumnEditorStyle.Text;
                     break;
                 case ParameterType.Boolean:
-                    e.ColumnEditorStyle = ColumnEditorStyle.cesCheckBox;
+                    e.ColumnEditorStyle = ColumnEditorStyle.CheckBox;
                     break;
                 // Any other parameter type throws NotSupportedException from inside the grid event
                 // handler.
@@ -174,8 +174,8 @@ namespace Zenvidex.Fenvolin.Main
             if (parameterItem == null)
                 return;
 
-            string[] names = { parameterItem[PropertyRole.prID].Name };
-            object[] values = { parameterItem[PropertyRole.prID].AsLongInt };
+            string[] names = { parameterItem[PropertyRole.ID].Name };
+            object[] values = { parameterItem[PropertyRole.ID].AsLongInt };
 
             ((ISupportOrdering)parameterItem).Move(direction);
 
@@ -186,7 +186,7 @@ namespace Zenvidex.Fenvolin.Main
 
         private void btnMoveUp_ItemClick(object sender, ActionExecuteEventArgs e)
         {
-            this.MoveItem(this.CurrentItem, MoveDirection.mdPrev);
+            this.MoveItem(this.CurrentItem, MoveDirection.Up);
         }
 
         private void btnMoveUp_ItemUpdate(object sender, ActionUpdateEventArgs e)
@@ -194,19 +194,19 @@ namespace Zenvidex.Fenvolin.Main
             // The button is disabled when there is no current item, when it doesn't implement
             // ISupportOrdering, or when AllowMove refuses the previous direction.
             ISupportOrdering item = this.CurrentItem as ISupportOrdering;
-            e.Action.Enabled = (item != null) && (item.AllowMove(MoveDirection.mdPrev));
+            e.Action.Enabled = (item != null) && (item.AllowMove(MoveDirection.Up));
         }
 
         private void btnMoveDown_ItemClick(object sender, ActionExecuteEventArgs e)
         {
-            this.MoveItem(this.CurrentItem, MoveDirection.mdNext);
+            this.MoveItem(this.CurrentItem, MoveDirection.Down);
         }
 
         private void btnMoveDown_ItemUpdate(object sender, ActionUpdateEventArgs e)
         {
             // Mirrors the move-up check, but with the next direction.
             ISupportOrdering item = this.CurrentItem as ISupportOrdering;
-            e.Action.Enabled = (item != null) && (item.AllowMove(MoveDirection.mdNext));
+            e.Action.Enabled = (item != null) && (item.AllowMove(MoveDirection.Down));
         }
     }
 

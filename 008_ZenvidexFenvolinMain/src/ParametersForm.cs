@@ -12,7 +12,7 @@ using Zenvidex.Fenvolin.Forms;
 namespace Zenvidex.Fenvolin.Main
 {
     [MasterForm(typeof(ParametersGridForm))]
-    [ObjectType(SystemObjectTypes.otParameter)]
+    [ObjectType(SystemObjectTypes.Parameters)]
     [Caption("Fenvolin_Main_ObjectParametersForm_Parameters")]
     [MainForm]
     [ObjectPlugInForm(ObjectPlugInFormStyle.opfsDataModule | ObjectPlugInFormStyle.opfsOwnerModule)]
@@ -26,7 +26,7 @@ namespace Zenvidex.Fenvolin.Main
         }
     }
 
-    [DataControlStyle(DataControlStyle.dsDataView, AllowedDataControlStyle.dsDataView)]
+    [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     [Caption("Fenvolin_Main_ObjectParametersForm_Parameters")]
     public class ParametersGridForm : ObjectDataViewForm
     {
@@ -52,7 +52,7 @@ namespace Zenvidex.Fenvolin.Main
             // on Add returning an IGridColumn and on the lookup editor implementing
             // IDataColumnLookupEditor.
             IGridColumn parameterType = (IGridColumn)this.DataControl.Columns.Add(parameters.ParameterTypeName);
-            parameterType.EditorStyle = ColumnEditorStyle.cesLookupEdit;
+            parameterType.EditorStyle = ColumnEditorStyle.Lookup;
             ((IDataColumnLookupEditor)parameterType.ColumnEditor).ColumnFieldNames = new string[] { "Name" };
             this.DataControl.Columns.Add(parameters.UID);
             this.DataControl.Columns.Add(parameters.IsUnique);
@@ -91,7 +91,7 @@ namespace Zenvidex.Fenvolin.Main
         }
     }
 
-    [DataControlStyle(DataControlStyle.dsDataView, AllowedDataControlStyle.dsDataView)]
+    [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     [Caption("Fenvolin_Main_ParameterTypesForm_ParameterTypes")]
     public class ParameterTypesGridForm : DataViewForm
     {

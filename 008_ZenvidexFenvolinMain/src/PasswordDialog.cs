@@ -48,7 +48,7 @@ namespace Zenvidex.Fenvolin.Main
 			EditorButton bt = new EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph);
 			// The icon edge is 16 pixels times the display scale, rounded, so a scale of 1.5 gives
 			// 24.
-			bt.ImageOptions.Image = CommonResources.Resources[GuidConstants.ShowPasswordImageGuid].ToImage((int)Math.Round(16f * Display.GetDisplayScaleFactor()));
+			bt.ImageOptions.Image = CommonResources.Resources["eyes"].ToImage((int)Math.Round(16f * Display.GetDisplayScaleFactor()));
 
 			textBox.Properties.Buttons.Add(bt);
 			textBox.Properties.ButtonsStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;

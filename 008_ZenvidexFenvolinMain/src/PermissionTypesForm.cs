@@ -35,7 +35,7 @@ namespace Zenvidex.Fenvolin.Main
 
     // 权限设置窗口。
     [Caption("Fenvolin_Main_ObjectTypePermissionsForm_ObjectTypePermissions")]
-    [DataControlStyle(DataControlStyle.List, AllowedDataControlStyle.List)]
+    [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     public class PermissionTypesGridForm : BaseForm.DataViewForm
     {
 
@@ -140,10 +140,10 @@ namespace Zenvidex.Fenvolin.Main
             {
                 return;
             }
-            string[] propNames = new string[] { collection[PropertyRole.Key].Name };
+            string[] propNames = new string[] { collection[PropertyRole.ID].Name };
             // The key is stored as a long for the search; for example, key 42 finds the row whose
             // key property equals 42.
-            Object[] propValues = new Object[] { collection[PropertyRole.Key].AsLongInt };
+            Object[] propValues = new Object[] { collection[PropertyRole.ID].AsLongInt };
             ((ISupportOrdering)collection).Move(direction);
             // The search stops at one hit; if nothing is found, the current row is left unchanged.
             BizObject[] objs = this.DataSource.QuickSearch(propNames, propValues, 1);

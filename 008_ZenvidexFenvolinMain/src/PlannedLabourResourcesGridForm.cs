@@ -14,7 +14,7 @@ using DevExpress.XtraGrid.Views.Grid;
 namespace Zenvidex.Fenvolin.Main
 {
 	[Caption("Fenvolin_Main_LabourResourcesForm_PlannedLabourResources")]
-	[DataControlStyle(Zenvidex.Fenvolin.Base.DataControlStyle.Details, AllowedDataControlStyle.Details)]
+	[DataControlStyle(Zenvidex.Fenvolin.Base.DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
 	public class PlannedLabourResourcesGridForm : BaseLabourResourcesGridForm
 	{
 		public PlannedLabourResourcesGridForm(IExtensibleApplication app)

@@ -11,7 +11,7 @@ using Zenvidex.Fenvolin.Forms;
 
 namespace Zenvidex.Fenvolin.Main
 {
-	[DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.Grid)]
+	[DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     [Caption("Fenvolin_Main_MaterialResourcesForm_PlannedMaterialResources")]
 	public class PlannedMaterialResourcesGridForm : BaseMaterialResourcesGridForm
 	{

@@ -11,11 +11,11 @@ namespace Zenvidex.Fenvolin.Main
     [Caption("Fenvolin_Main_PlannedStepForm_PlannedStep")]
     [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "PlannedStep32")]
     [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "PlannedStep")]
-    [ObjectType(SystemObjectTypes.PlannedStep)]
-    [ObjectPlugInForm(ObjectPlugInFormStyle.Integral)]
+    [ObjectType(SystemObjectTypes.PlannedSteps)]
+    [ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
     [MasterForm(typeof(PlannedStepsGridForm))]
     [DetailForm]
-    [DetailFormParameter("ID", PropertyType.Int)]
+    [DetailFormParameter("ID", PropertyType.Integer)]
     public class PlannedStepForm : ObjectPlugInForm
     {
         public PlannedStepForm(IExtensibleApplication app) : base(app)

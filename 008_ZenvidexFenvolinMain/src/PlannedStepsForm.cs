@@ -11,11 +11,11 @@ namespace Zenvidex.Fenvolin.Main
     [Caption("Fenvolin_Main_PlannedStepsForm_PlannedSteps")]
     [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "PlannedStep32")]
     [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "PlannedStep")]
-    [ObjectType(SystemObjectTypes.PlannedStep)]
-    [ObjectPlugInForm(ObjectPlugInFormStyle.Integral)]
+    [ObjectType(SystemObjectTypes.PlannedSteps)]
+    [ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
     [MasterForm(typeof(PlannedStepsGridForm))]
     [DetailForm]
-    [DetailFormParameter("TaskID", PropertyType.Int)]
+    [DetailFormParameter("TaskID", PropertyType.Integer)]
     public class PlannedStepsForm : ObjectPlugInForm
     {
         public PlannedStepsForm(IExtensibleApplication app) : base(app)

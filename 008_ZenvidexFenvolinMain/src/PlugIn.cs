@@ -33,6 +33,44 @@ namespace Zenvidex.Fenvolin.Main
         }
 
         /// <summary>
+        /// Назначает формы каталога и отдельного объекта типам объектов.
+        /// </summary>
+        private static void AssignForms()
+        {
+            AssignObjectTypeForms(SystemObjectTypes.Components, typeof(ArrangedComponentsForm), typeof(SingleComponentForm));
+            AssignObjectTypeForms(SystemObjectTypes.Nomenclature, typeof(NomenclatureForm), typeof(NomenclatureItemForm));
+            AssignObjectTypeForms(SystemObjectTypes.NomenclatureBatches, typeof(ArrangedNomenclatureBatchesForm), typeof(NomenclatureBatchForm));
+            AssignObjectTypeForms(SystemObjectTypes.SerialNumbers, typeof(ArrangedSerialNumbersForm), typeof(SerialNumberForm));
+            AssignObjectTypeForms(SystemObjectTypes.RegistrationCards, typeof(ArrangedRegistrationCardsForm), typeof(RegistrationCardForm));
+            AssignObjectTypeForms(SystemObjectTypes.CalculatedDocuments, typeof(CalculatedDocumentsForm), typeof(CalculatedDocumentForm));
+            AssignObjectTypeForms(SystemObjectTypes.AccountingDocuments, typeof(AccountingDocumentsForm), typeof(AccountingDocumentForm));
+            AssignObjectTypeForms(SystemObjectTypes.Employees, typeof(EmployeesForm), typeof(EmployeeForm));
+            AssignObjectTypeForms(SystemObjectTypes.Divisions, typeof(DivisionsForm), typeof(DivisionForm));
+            AssignObjectTypeForms(SystemObjectTypes.Roles, typeof(RolesForm), typeof(RoleForm));
+            AssignObjectTypeForms(SystemObjectTypes.Statuses, typeof(StatusesForm), typeof(StatusForm));
+            AssignObjectTypeForms(SystemObjectTypes.Parameters, typeof(ParametersForm), typeof(ParameterForm));
+            AssignObjectTypeForms(SystemObjectTypes.Queries, typeof(QueriesForm), typeof(QueryForm));
+            AssignObjectTypeForms(SystemObjectTypes.EventTypes, typeof(EventTypesForm), typeof(EventTypeForm));
+            AssignObjectTypeForms(SystemObjectTypes.Tasks, typeof(TasksForm), typeof(TaskForm));
+            AssignObjectTypeForms(SystemObjectTypes.Messages, typeof(MessagesForm), typeof(MessageForm));
+            AssignObjectTypeForms(SystemObjectTypes.ObjectTypes, typeof(ObjectTypesForm), typeof(ObjectTypeForm));
+            AssignObjectTypeForms(SystemObjectTypes.CustomObjects, typeof(CustomObjectsForm), typeof(CustomObjectForm));
+            AssignObjectTypeForms(SystemObjectTypes.Measures, typeof(MeasuresForm), null);
+            AssignObjectTypeForms(SystemObjectTypes.Macros, typeof(MacrosForm), null);
+            AssignObjectTypeForms(SystemObjectTypes.Configurations, typeof(ConfigurationsForm), null);
+            AssignObjectTypeForms(SystemObjectTypes.Extensions, typeof(ExtensionsForm), null);
+            AssignObjectTypeForms(SystemObjectTypes.Viewers, typeof(ViewersForm), null);
+            AssignObjectTypeForms(SystemObjectTypes.Icons, typeof(IconsForm), null);
+            AssignObjectTypeForms(SystemObjectTypes.Files, null, typeof(FileForm));
+            AssignObjectTypeForms(SystemObjectTypes.LinkTypes, null, typeof(LinkTypeForm));
+            AssignObjectTypeForms(SystemObjectTypes.LinkedComponentCollections, null, typeof(LinkedComponentCollectionForm));
+            AssignObjectTypeForms(SystemObjectTypes.Signatures, null, typeof(SignatureForm));
+            AssignObjectTypeForms(SystemObjectTypes.Staff, null, typeof(WorkerForm));
+            AssignObjectTypeForms(SystemObjectTypes.PlannedSteps, null, typeof(PlannedStepForm));
+            AssignObjectTypeForms(SystemObjectTypes.FinishedSteps, null, typeof(FinishedStepForm));
+        }
+
+        /// <summary>
         /// Устанавливает формы указанному типу объекта.
         /// </summary>
         private static void AssignObjectTypeForms(SystemObjectTypes objectTypeId, Type catalogForm, Type singleItemForm)

@@ -163,10 +163,10 @@ namespace Zenvidex.Fenvolin.Main {
 		}
 
 		[Data.Caption("Fenvolin_Filters_Form")]
-		[Data.PropertyRole(Data.PropertyRole.NotNull)]
+		[Data.PropertyRole(Data.PropertyRole.Default)]
 		[Data.FieldName("FormType")]
 		[Data.IsRequired]
-		[Data.PropertyAccess(Data.PropertyAccess.ReadOnly)]
+		[Data.PropertyAccess(Data.PropertyAccess.None)]
 		[Data.Description("Fenvolin_Filters_Form")]
 		public Data.StringProperty FormType {
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -175,9 +175,9 @@ namespace Zenvidex.Fenvolin.Main {
 
 		[Data.Caption("Fenvolin_DetailForms_Caption")]
 		[Data.Description("Fenvolin_DetailForms_Caption")]
-		[Data.PropertyRole(Data.PropertyRole.NotNull)]
+		[Data.PropertyRole(Data.PropertyRole.Default)]
 		[Data.IsRequired]
-		[Data.PropertyAccess(Data.PropertyAccess.ReadOnly)]
+		[Data.PropertyAccess(Data.PropertyAccess.None)]
 		public Data.StringProperty FormCaption {
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { return this._formCaption; }
@@ -274,10 +274,10 @@ namespace Zenvidex.Fenvolin.Main {
 		}
 
 		[Data.FieldName("ParamName")]
-		[Data.PropertyRole(Data.PropertyRole.NotNull)]
+		[Data.PropertyRole(Data.PropertyRole.Default)]
 		[Data.Description("Fenvolin_Name")]
 		[Data.IsRequired]
-		[Data.PropertyAccess(Data.PropertyAccess.ReadOnly)]
+		[Data.PropertyAccess(Data.PropertyAccess.None)]
 		[Data.Caption("Fenvolin_Name")]
 		public Data.StringProperty ParamName {
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -285,11 +285,11 @@ namespace Zenvidex.Fenvolin.Main {
 		}
 
 		[Data.Description("Fenvolin_ReportTemplates_ParameterFormType")]
-		[Data.PropertyAccess(Data.PropertyAccess.ReadOnly)]
+		[Data.PropertyAccess(Data.PropertyAccess.None)]
 		[Data.Caption("Fenvolin_ReportTemplates_ParameterFormType")]
 		[Data.IsRequired]
 		[Data.FieldName("ParamType")]
-		[Data.PropertyRole(Data.PropertyRole.NotNull)]
+		[Data.PropertyRole(Data.PropertyRole.Default)]
 		public Data.StringProperty ParamType {
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { return this._paramType; }

@@ -59,19 +59,19 @@ namespace Zenvidex.Fenvolin.Main
         /// InitializeInternal.
         /// </summary>
         [Caption("Fenvolin_Main_MacroProceduresGridForm_Caption")]
-        [PropertyAccess(PropertyAccess.ReadOnly)]
+        [PropertyAccess(PropertyAccess.None)]
         public StringProperty CaptionText => _caption;
 
         [Caption("Fenvolin_Name")]
-        [PropertyAccess(PropertyAccess.ReadOnly)]
+        [PropertyAccess(PropertyAccess.None)]
         public StringProperty Name => _name;
 
         [Caption("Fenvolin_Main_ObjectParameterDlg_Parameter")]
-        [PropertyAccess(PropertyAccess.ReadOnly)]
+        [PropertyAccess(PropertyAccess.None)]
         public StringProperty Parameter => _parameter;
 
         [Caption("Fenvolin_Main_MacroProceduresGridForm_Description")]
-        [PropertyAccess(PropertyAccess.ReadOnly)]
+        [PropertyAccess(PropertyAccess.None)]
         public StringProperty Description => _description;
     }
 }

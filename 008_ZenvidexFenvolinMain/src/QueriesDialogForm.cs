@@ -10,8 +10,8 @@ using Zenvidex.Fenvolin.Forms;
 
 namespace Zenvidex.Fenvolin.Main
 {
-	[ObjectPlugInForm(ObjectPlugInFormStyle.Multiple | ObjectPlugInFormStyle.List)]
-	[ObjectType(SystemObjectTypes.Query)]
+	[ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged | ObjectPlugInFormStyle.MultiArranged)]
+	[ObjectType(SystemObjectTypes.Queries)]
     [Caption("Fenvolin_Main_QueriesForm_Queries")]
 	[MasterForm(typeof(QueriesDialogGridForm))]
     public class QueriesDialogForm : QueriesForm

@@ -10,8 +10,8 @@ using Zenvidex.Fenvolin.Forms;
 namespace Zenvidex.Fenvolin.Main
 {
 	[DetailForm]
-	[ObjectPlugInForm(ObjectPlugInFormStyle.Multiple)]
-	[ObjectType(SystemObjectTypes.Query)]
+	[ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
+	[ObjectType(SystemObjectTypes.Queries)]
 	[DetailFormParameter("ID", PropertyType.LongInt)]
 	[MasterForm(typeof(QueriesGridForm))]
 	[IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Query")]

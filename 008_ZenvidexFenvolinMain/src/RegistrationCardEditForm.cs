@@ -115,7 +115,7 @@ namespace Zenvidex.Fenvolin.Main
         private static void measureLookupCtrl_EventHandler(object sender, EditCtrlEventArgs e)
         {
             // Every event type other than Init leaves the caption unchanged.
-            if (e.EventType == EditCtrlEventType.Init)
+            if (e.EventType == EditCtrlEventType.Preparing)
             {
                 // The key goes through the Translate conversion, so the caption shows the
                 // translated text instead of the raw key.
@@ -125,7 +125,7 @@ namespace Zenvidex.Fenvolin.Main
 
         private static void WarehauseLookupEditCtrl_EventHandler(object sender, EditCtrlEventArgs e)
         {
-            if (e.EventType == EditCtrlEventType.Init)
+            if (e.EventType == EditCtrlEventType.Preparing)
             {
                 // Same pattern as the measure caption, with the warehouse key.
                 e.Caption = (string)(Translate)"Fenvolin_Main_RegistrationCardDlg_EditWarehouse";

@@ -7,11 +7,11 @@ namespace Zenvidex.Fenvolin.Main
     /// <summary>
     /// Форма отображает регистрационную карточку.
     /// </summary>
-    [ObjectPlugInForm(ObjectPlugInFormStyle.DetailForm)]
+    [ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
     [MasterForm(typeof(RegistrationCardsGridForm))]
     [DetailFormParameter("ID", PropertyType.Integer)]
     [DetailForm]
-    [ObjectType(SystemObjectTypes.RegistrationCard)]
+    [ObjectType(SystemObjectTypes.RegistrationCards)]
     [Caption("Fenvolin_Main_BaseAccountingSpecificationGridForm_RegistrationCard")]
     [IconResource(@"{D6D253FF-113F-4db1-A2E4-54292374E41A}", "RegistrationCard")]
     [LargeIconResource(@"{D6D253FF-113F-4db1-A2E4-54292374E41A}", "RegistrationCard32")]

@@ -11,7 +11,7 @@ using Zenvidex.Fenvolin.Data;
 namespace Zenvidex.Fenvolin.Main
 {
     [Caption("Fenvolin_Main_RegistrationCardTurnoverForm_RegistrationCardsTurnover")]
-    [DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.Grid)]
+    [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     public class RegistrationCardTurnoverGridForm : DataViewForm
     {
         #region конструктор

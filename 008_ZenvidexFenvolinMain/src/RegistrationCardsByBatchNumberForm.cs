@@ -12,11 +12,11 @@ namespace Zenvidex.Fenvolin.Main
     /// The same form type, caption and icons are shared by the item, serial-number and warehouse
     /// variants; only the DetailFormParameter name differs.
     /// </summary>
-    [ObjectPlugInForm(ObjectPlugInFormStyle.DetailForm)]
+    [ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
     [MasterForm(typeof(RegistrationCardsGridForm))]
     [DetailFormParameter("NomenclatureBatchID", PropertyType.Integer)]
     [DetailForm]
-    [ObjectType(SystemObjectTypes.RegistrationCard)]
+    [ObjectType(SystemObjectTypes.RegistrationCards)]
     [Caption("Fenvolin_Main_RegistrationCardsForm_RegistrationCards")]
     [IconResource(@"{D6D253FF-113F-4db1-A2E4-54292374E41A}", "RegistrationCard")]
     [LargeIconResource(@"{D6D253FF-113F-4db1-A2E4-54292374E41A}", "RegistrationCard32")]

@@ -7,9 +7,9 @@ namespace Zenvidex.Fenvolin.Main
     /// <summary>
     /// Форма отображает реестр регистрационных карточек.
     /// </summary>
-    [ObjectPlugInForm(ObjectPlugInFormStyle.DetailForm)]
+    [ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
     [MasterForm(typeof(RegistrationCardsGridForm))]
-    [ObjectType(SystemObjectTypes.RegistrationCard)]
+    [ObjectType(SystemObjectTypes.RegistrationCards)]
     [Caption("Fenvolin_Main_RegistrationCardsForm_RegistrationCards")]
     [IconResource(@"{D6D253FF-113F-4db1-A2E4-54292374E41A}", "RegistrationCard")]
     [LargeIconResource(@"{D6D253FF-113F-4db1-A2E4-54292374E41A}", "RegistrationCard32")]

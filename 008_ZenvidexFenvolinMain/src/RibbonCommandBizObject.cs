@@ -83,8 +83,8 @@ namespace Zenvidex.Fenvolin.Main
 		/// ID
 		/// </summary>
 		[Description("Fenvolin_BaseObjectList_IdentifierDescription")]
-		[PropertyRole(PropertyRole.PrimaryKey)]
-		[PropertyAccess(PropertyAccess.Select)]
+		[PropertyRole(PropertyRole.ID)]
+		[PropertyAccess(PropertyAccess.None)]
 		[Caption("Fenvolin_IDSTRING")]
 		public LongProperty ID => _id;
 
@@ -92,7 +92,7 @@ namespace Zenvidex.Fenvolin.Main
 		/// QueryID
 		/// </summary>
 		[Description("Fenvolin_TemplateQueries_QueryIdentifierDescription")]
-		[PropertyAccess(PropertyAccess.SelectInsert)]
+		[PropertyAccess(PropertyAccess.Insert)]
 		[Caption("Fenvolin_TemplateQueries_QueryIdentifierDescription")]
 		public LongProperty QueryID => _queryId;
 
@@ -100,7 +100,7 @@ namespace Zenvidex.Fenvolin.Main
 		/// QueryNotation
 		/// </summary>
 		[Description("Fenvolin_DetailForms_QueryNotation")]
-		[PropertyAccess(PropertyAccess.SelectInsert)]
+		[PropertyAccess(PropertyAccess.Insert)]
 		[Caption("Fenvolin_DetailForms_QueryNotation")]
 		public StringProperty QueryNotation => _queryNotation;
 
@@ -108,7 +108,7 @@ namespace Zenvidex.Fenvolin.Main
 		/// Custom ObjectID
 		/// </summary>
 		[Description("Fenvolin_MainCommands_CustomObjectIdentifier")]
-		[PropertyAccess(PropertyAccess.SelectInsert)]
+		[PropertyAccess(PropertyAccess.Insert)]
 		[Caption("Fenvolin_MainCommands_CustomObjectIdentifier")]
 		public LongProperty CustomObjectID => _customObjectId;
 
@@ -116,7 +116,7 @@ namespace Zenvidex.Fenvolin.Main
 		/// Custom ObjectType
 		/// </summary>
 		[Description("Fenvolin_MainCommands_CustomObjectTypeName")]
-		[PropertyAccess(PropertyAccess.SelectInsert)]
+		[PropertyAccess(PropertyAccess.Insert)]
 		[Caption("Fenvolin_MainCommands_CustomObjectTypeName")]
 		public StringProperty CustomObjectTypeName => _customObjectTypeName;
 
@@ -124,7 +124,7 @@ namespace Zenvidex.Fenvolin.Main
 		/// AssemblyClassName
 		/// </summary>
 		[Description("Fenvolin_DetailForms_FormClassName")]
-		[PropertyAccess(PropertyAccess.SelectInsert)]
+		[PropertyAccess(PropertyAccess.Insert)]
 		[Caption("Fenvolin_DetailForms_FormClassName")]
 		[IsRequired]
 		public StringProperty FormClassName => _formClassName;
@@ -133,7 +133,7 @@ namespace Zenvidex.Fenvolin.Main
 		/// GUID
 		/// </summary>
 		[Description("Fenvolin_GUID")]
-		[PropertyAccess(PropertyAccess.Select)]
+		[PropertyAccess(PropertyAccess.None)]
 		[Caption("Fenvolin_GUID")]
 		public GUIDProperty UID => _uid;
 
@@ -141,7 +141,7 @@ namespace Zenvidex.Fenvolin.Main
 		/// Show form as dialog box
 		/// </summary>
 		[Description("Fenvolin_MainCommands_ShowFormAsDialog")]
-		[PropertyAccess(PropertyAccess.Select)]
+		[PropertyAccess(PropertyAccess.None)]
 		[Caption("Fenvolin_MainCommands_ShowFormAsDialog")]
 		public BoolProperty ShowAsDialog => _showAsDialog;
 
@@ -149,7 +149,7 @@ namespace Zenvidex.Fenvolin.Main
 		/// Whether to use function settings
 		/// </summary>
 		[Description("Fenvolin_MainCommands_ShowFormAsDialog")]
-		[PropertyAccess(PropertyAccess.Select)]
+		[PropertyAccess(PropertyAccess.None)]
 		[Caption("Fenvolin_RibbonCommands_UseInSystemConfiguration")]
 		public BoolProperty UseInSystemConfiguration => _useInSystemConfiguration;
 

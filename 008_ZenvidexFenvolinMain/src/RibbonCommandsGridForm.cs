@@ -29,7 +29,7 @@ using Zenvidex.Fenvolin.Forms;
 
 namespace Zenvidex.Fenvolin.Main
 {
-    [DisableCommand("386500BF-985B-449a-BC41-71533293B22D"), DataControlStyle(DataControlStyle.Standard, AllowedDataControlStyle.Standard), Caption("Fenvolin_Main_MainCommandsForm_MainFormRibbonCommands")]
+    [DisableCommand("386500BF-985B-449a-BC41-71533293B22D"), DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView), Caption("Fenvolin_Main_MainCommandsForm_MainFormRibbonCommands")]
     public class RibbonCommandsGridForm : DataViewForm
     {
         private readonly Guid _newMenuId;

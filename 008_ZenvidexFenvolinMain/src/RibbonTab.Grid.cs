@@ -35,7 +35,7 @@ namespace Zenvidex.Fenvolin.Main
     }
 
     [Caption("Fenvolin_Main_MainPagesGridForm_MainFormRibbonTabs")]
-    [DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.Grid)]
+    [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     public class RibbonTabsGridForm : DataViewForm
     {
         public RibbonTabsGridForm(IExtensibleApplication app)

@@ -92,7 +92,7 @@ namespace Zenvidex.Fenvolin.Main
             var form = ExtForms.GetForm(typeof(ShowFormListForm).ToString(), true);
             form.OpenForm(formParams);
             var result = form.ShowDialog();
-            if (result != PlugInFormShowResult.OK)
+            if (result != PlugInFormShowResult.Ok)
                 return;
             // The selection is read from the master grid of the multi-form. If several rows are
             // selected, only the first is used.

@@ -21,7 +21,7 @@ namespace Zenvidex.Fenvolin.Main
     }
 
     [Caption("Fenvolin_Main_MainTabGroupsForm_MainTabGroups")]
-    [DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.Grid)]
+    [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     public class RibbonTabGroupsGridForm : DataViewForm
     {
         public RibbonTabGroupsGridForm(IExtensibleApplication app)

@@ -10,12 +10,12 @@ using System.Windows.Forms;
 
 namespace Zenvidex.Fenvolin.Main
 {
-  [ObjectType(SystemObjectTypes.RoleGroup)]
+  [ObjectType(SystemObjectTypes.Roles)]
   [CaptionAttribute("Fenvolin_Main_Security_Role")]
   [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Role"),
     LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Role32")]
   [DetailForm, DetailFormParameter("ID", PropertyType.Integer)]
-  [MasterForm(typeof(RolesGridForm)), ObjectPlugInForm(ObjectPlugInFormStyle.DefaultShowSubFrom)]
+  [MasterForm(typeof(RolesGridForm)), ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
   public class RoleForm : ObjectPlugInForm
   {
     public RoleForm(IExtensibleApplication app)

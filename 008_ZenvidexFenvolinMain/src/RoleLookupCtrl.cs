@@ -9,7 +9,7 @@ using System.ComponentModel;
 
 namespace Zenvidex.Fenvolin.Main
 {
-  [ObjectType(SystemObjectTypes.Role)]
+  [ObjectType(SystemObjectTypes.Roles)]
   public class RoleLookupCtrl : LookupEditCtrl
   {
     private System.ComponentModel.IContainer components;

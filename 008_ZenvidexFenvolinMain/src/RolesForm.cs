@@ -9,7 +9,7 @@ namespace Zenvidex.Fenvolin.Main
   using Zenvidex.Fenvolin.Data;
   using Zenvidex.Fenvolin.Forms;
 
-  [ObjectType(SystemObjectTypes.Role), ObjectPlugInForm(ObjectPlugInFormStyle.OKCancel), Caption("Fenvolin_Main_RolesForm_Roles"), MasterForm(typeof(RolesGridForm)), LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Role32"), IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Role"), MainForm]
+  [ObjectType(SystemObjectTypes.Roles), ObjectPlugInForm(ObjectPlugInFormStyle.NoArranged), Caption("Fenvolin_Main_RolesForm_Roles"), MasterForm(typeof(RolesGridForm)), LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Role32"), IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Role"), MainForm]
   public class RolesForm : ObjectPlugInForm
   {
     public RolesForm(IExtensibleApplication app) : base(app)

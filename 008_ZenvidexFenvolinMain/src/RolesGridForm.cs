@@ -18,7 +18,7 @@ using Zenvidex.Fenvolin.Forms;
 
 namespace Zenvidex.Fenvolin.Main
 {
-  [DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.Grid), Caption("Fenvolin_Main_RolesForm_Roles"), IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Role")]
+  [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView), Caption("Fenvolin_Main_RolesForm_Roles"), IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Role")]
   public class RolesGridForm : ObjectDataViewForm
   {
     [MethodImpl(MethodImplOptions.NoInlining)]

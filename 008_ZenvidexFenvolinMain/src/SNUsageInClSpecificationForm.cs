@@ -10,7 +10,7 @@ namespace Zenvidex.Fenvolin.Main
     using Zenvidex.Fenvolin.Data;
     using Zenvidex.Fenvolin.Forms;
 
-    [DetailForm, ObjectPlugInForm(ObjectPlugInFormStyle.Dialog), ObjectType(SystemObjectTypes.indActiveTransferAmount), LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "CalculatedDocumentSpecification32"), IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "CalculatedDocumentSpecification"), Caption("Fenvolin_Main_SNUsageInClSpecificationForm_UsageInCalculatedDocumentSpecificationItems"), MasterForm(typeof(SNUsageInClSpecificationGridForm)), DetailFormParameter("SerialNumberID", PropertyType.Reference)]
+    [DetailForm, ObjectPlugInForm(ObjectPlugInFormStyle.NoArranged), ObjectType(SystemObjectTypes.CalculatedSpecification), LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "CalculatedDocumentSpecification32"), IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "CalculatedDocumentSpecification"), Caption("Fenvolin_Main_SNUsageInClSpecificationForm_UsageInCalculatedDocumentSpecificationItems"), MasterForm(typeof(SNUsageInClSpecificationGridForm)), DetailFormParameter("SerialNumberID", PropertyType.Identifier)]
     public class SNUsageInClSpecificationForm : ObjectPlugInForm
     {
         public SNUsageInClSpecificationForm(IExtensibleApplication app) : base(app)

@@ -19,7 +19,7 @@ using Zenvidex.Fenvolin.QB.Schema.Views;
 
 namespace Zenvidex.Fenvolin.Main
 {
-    [DataControlStyle(DataControlStyle.ListView, AllowedDataControlStyle.ListView)]
+    [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     [Caption("Fenvolin_Main_SNUsageInClSpecificationForm_UsageInCalculatedDocumentSpecificationItems")]
     public class SNUsageInClSpecificationGridForm : ObjectDataViewForm
 	{

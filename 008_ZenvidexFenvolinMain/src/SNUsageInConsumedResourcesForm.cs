@@ -23,11 +23,11 @@ namespace Zenvidex.Fenvolin.Main
     /// The class has no behaviour of its own; what it contributes comes from these attributes. Its
     /// SerialNumberID parameter name matches the one the grid form reads from FormParams.
     /// </summary>
-    [ObjectPlugInForm(ObjectPlugInFormStyle.PropertiesControl)]
+    [ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
     [DetailForm]
-    [DetailFormParameter("SerialNumberID", PropertyType.ReferenceType)]
+    [DetailFormParameter("SerialNumberID", PropertyType.Identifier)]
     [Caption("Fenvolin_Main_SNUsageInConsumedResourcesForm_UsageInConsumedResources")]
-    [ObjectType(SystemObjectTypes.TradeSerialNumberUsingInConsumedResourcesForm)]
+    [ObjectType(SystemObjectTypes.ConsumedResources)]
     [MasterForm(typeof(SNUsageInConsumedResourcesGridForm))]
     public class SNUsageInConsumedResourcesForm : ObjectPlugInForm
     {
@@ -42,7 +42,7 @@ namespace Zenvidex.Fenvolin.Main
     /// <summary>
     /// Each grid row is one consumed resource record, joined to its calculation item and document.
     /// </summary>
-    [DataControlStyle(DataControlStyle.ListView, AllowedDataControlStyle.ListView)]
+    [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     [Caption("Fenvolin_Main_SNUsageInConsumedResourcesForm_UsageInConsumedResources")]
     public class SNUsageInConsumedResourcesGridForm : ObjectDataViewForm
     {

@@ -13,11 +13,11 @@ namespace Zenvidex.Fenvolin.Main
 	[Caption("Vogbit_Main_AccountingDocumentsForm_AccountingDocuments")]
 	[DetailForm]
 	[ObjectType(SystemObjectTypes.Nomenclature)]
-	[DetailFormParameter("SerialNumberID", PropertyType.BizObjectID)]
+	[DetailFormParameter("SerialNumberID", PropertyType.LongInt)]
 	[IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "AccountingDocument")]
 	[LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "AccountingDocument32")]
 	[MasterForm(typeof(SerialNumberAccDocsGridForm))]
-	[ObjectPlugInForm(ObjectPlugInFormStyle.ObjectItemForm)]
+	[ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
 	public class SerialNumberAccDocsForm : ObjectPlugInForm
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]

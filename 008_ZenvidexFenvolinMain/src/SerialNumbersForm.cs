@@ -18,9 +18,9 @@ namespace Zenvidex.Fenvolin.Main
     [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "SerialNumber")]
     [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "SerialNumber32")]
     [MasterForm(typeof(SerialNumbersGridForm))]
-    [ObjectType(SystemObjectTypes.NomenclatureSerialNumber)]
-    [ObjectPlugInForm(ObjectPlugInFormStyle.ObjectDataGridView)]
-    [DetailFormParameter("NomenclatureID", PropertyType.Long)]
+    [ObjectType(SystemObjectTypes.SerialNumbers)]
+    [ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
+    [DetailFormParameter("NomenclatureID", PropertyType.LongInt)]
     public class SerialNumbersForm : ObjectPlugInForm
     {
         public SerialNumbersForm(IExtensibleApplication app) : base(app)
@@ -30,7 +30,7 @@ namespace Zenvidex.Fenvolin.Main
 
 
     [Caption("Fenvolin_Main_NomenclatureSerialNumbersGridForm_NomenclatureSerialNumbers")]
-    [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridViewOnly)]
+    [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     public class SerialNumbersGridForm : ObjectDataViewForm
     {
         public SerialNumbersGridForm(IExtensibleApplication app) : base(app)

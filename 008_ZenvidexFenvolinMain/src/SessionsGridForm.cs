@@ -12,7 +12,7 @@ namespace Zenvidex.Fenvolin.Main
   using Zenvidex.Fenvolin.Forms;
   using System;
 
-  [DisableCommand("386500BF-985B-449a-BC41-71533293B22D"), DisableCommand("1AE786F7-A28C-40f8-A6FB-4228C9F482B2"), DisableCommand("FA2FDED4-361C-44b8-8A52-4DEC2ACBE687"), Caption("Fenvolin_Main_SessionsForm_Sessions"), DataControlStyle(DataControlStyle.BySettings, AllowedDataControlStyle.BySettings)]
+  [DisableCommand("386500BF-985B-449a-BC41-71533293B22D"), DisableCommand("1AE786F7-A28C-40f8-A6FB-4228C9F482B2"), DisableCommand("FA2FDED4-361C-44b8-8A52-4DEC2ACBE687"), Caption("Fenvolin_Main_SessionsForm_Sessions"), DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
   public class SessionsGridForm : DataViewForm
   {
     /// <summary>
@@ -67,17 +67,17 @@ namespace Zenvidex.Fenvolin.Main
       command.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(this.barCommand1_ActionUpdate);
       form.MainToolBar.AddCommand(command.ItemId, "LogLevelPosition", true);
       IButtonBarCommand command3 = form.BarCommands.AddButtonCommand("Fenvolin_Main_FormSessionsForm_LogLevelNone", dataCategory, "StopOutline", false);
-      command3.ButtonStyle = ButtonCommandStyle.PaintText;
+      command3.ButtonStyle = ButtonCommandStyle.Default;
       command3.ActionExecute += new EventHandler<ActionExecuteEventArgs>(this.barCommand3_ActionExecute);
       command3.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(this.barCommand3_ActionUpdate);
       command.AddCommand(command3.ItemId, Guid.Empty, false);
       IButtonBarCommand command4 = form.BarCommands.AddButtonCommand("Fenvolin_Main_FormSessionsForm_LogLevelErrors", dataCategory, "Feedback", false);
-      command4.ButtonStyle = ButtonCommandStyle.PaintText;
+      command4.ButtonStyle = ButtonCommandStyle.Default;
       command4.ActionExecute += new EventHandler<ActionExecuteEventArgs>(this.barCommand4_ActionExecute);
       command4.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(this.barCommand4_ActionUpdate);
       command.AddCommand(command4.ItemId, Guid.Empty, false);
       IButtonBarCommand command5 = form.BarCommands.AddButtonCommand("Fenvolin_Main_FormSessionsForm_LogLevelFull", dataCategory, "Debug", false);
-      command5.ButtonStyle = ButtonCommandStyle.PaintText;
+      command5.ButtonStyle = ButtonCommandStyle.Default;
       command5.ActionExecute += new EventHandler<ActionExecuteEventArgs>(this.barCommand5_ActionExecute);
       command5.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(this.barCommand5_ActionUpdate);
       command.AddCommand(command5.ItemId, Guid.Empty, false);

@@ -10,7 +10,7 @@ using Zenvidex.Fenvolin.Forms;
 namespace Zenvidex.Fenvolin.Main;
 
 [Caption("Fenvolin_Main_ShowParameterFormTypesGridForm_ParameterFormTypes")]
-[DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.Grid)]
+[DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
 public class ShowParameterFormTypesGridForm : DataViewForm
 {
 	/// <summary>

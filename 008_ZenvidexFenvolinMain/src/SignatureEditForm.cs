@@ -89,10 +89,10 @@ namespace Zenvidex.Fenvolin.Main {
 			IPlugInForm frm = ExtensibleForms.GetForm(typeof(DivisionListForm).ToString(), true);
 			try {
 				frm.OpenForm(null);
-				if (frm.ShowDialog() == PlugInFormShowResult.OK) {
+				if (frm.ShowDialog() == PlugInFormShowResult.Ok) {
 					IPlugInDataForm dataForm = frm as IPlugInDataForm;
 					if (dataForm != null && dataForm.CurrentItem != null) {
-						return dataForm.CurrentItem[PropertyRole.Owner].AsLongInt;
+						return dataForm.CurrentItem[PropertyRole.OwnerID].AsLongInt;
 					}
 				}
 			}
@@ -115,7 +115,7 @@ namespace Zenvidex.Fenvolin.Main {
 				// field key the signature uses.
 				prms[Fenvolin_Main_Workflow_SignatureFields.DivisionId].Value = divisionId;
 				frm.OpenForm(prms);
-				if (frm.ShowDialog() == PlugInFormShowResult.OK) {
+				if (frm.ShowDialog() == PlugInFormShowResult.Ok) {
 					IPlugInDataForm dataForm = frm as IPlugInDataForm;
 					if (dataForm != null && dataForm.CurrentItem != null) {
 						// All three ids come from the same picked row, so employee, division and

@@ -17,7 +17,7 @@ namespace Zenvidex.Fenvolin.Main
 
   [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Signature")]
   [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Signature32")]
-  [ObjectType(SystemObjectTypes.Signature),
+  [ObjectType(SystemObjectTypes.Signatures),
    Caption("Fenvolin_Main_Security_Signature"),
    MasterForm(typeof(SignaturesGridForm)),
    DetailForm, DetailFormParameter("ID", PropertyType.Integer)]
@@ -34,7 +34,7 @@ namespace Zenvidex.Fenvolin.Main
 
   [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Signature")]
   [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Signature32")]
-  [ObjectType(SystemObjectTypes.Signature),
+  [ObjectType(SystemObjectTypes.Signatures),
    Caption("Fenvolin_Main_Security_Signatures"),
    MasterForm(typeof(SignaturesGridForm)),
    DetailForm, DetailFormParameter("CollectionID", PropertyType.Integer)]
@@ -50,7 +50,7 @@ namespace Zenvidex.Fenvolin.Main
   #region SignaturesGridForm
 
   [Caption("Fenvolin_Workflow_Signatures")]
-  [DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.Grid)]
+  [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
   public class SignaturesGridForm : DataViewForm
   {
     public SignaturesGridForm(IExtensibleApplication app)

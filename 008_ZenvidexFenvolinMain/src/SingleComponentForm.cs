@@ -17,7 +17,7 @@ namespace Zenvidex.Fenvolin.Main
 	#region Component detail form
 	[MasterForm(typeof(SingleComponentDataForm))]
 	[DetailForm]
-	[DetailFormParameter("ID", PropertyType.ptInteger)]
+	[DetailFormParameter("ID", PropertyType.Integer)]
 	[Caption("Fenvolin_Components_Component")]
 	[IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Component")]
 	[LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Component32")]

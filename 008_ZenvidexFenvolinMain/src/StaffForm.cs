@@ -9,7 +9,7 @@ using System.Windows.Forms;
 
 namespace Zenvidex.Fenvolin.Main
 {
-  [CaptionAttribute("Fenvolin_Main_Security_Staff"), ObjectType(SystemObjectTypes.Worker)]
+  [CaptionAttribute("Fenvolin_Main_Security_Staff"), ObjectType(SystemObjectTypes.Staff)]
   [DetailForm, DetailFormParameter("OwnerID", PropertyType.Integer)]
   [MasterForm(typeof(StaffGridForm)), IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Worker")]
   [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Worker32")]

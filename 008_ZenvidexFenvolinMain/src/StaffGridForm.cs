@@ -11,7 +11,7 @@ using System.Windows.Forms;
 namespace Zenvidex.Fenvolin.Main
 {
   [CaptionAttribute("Fenvolin_Main_Security_Staff"), IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Role")]
-  [DataControlStyle(DataControlStyle.Table, AllowedDataControlStyle.Table)]
+  [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
   public class StaffGridForm : DataViewForm
   {
     public StaffGridForm(IExtensibleApplication app)

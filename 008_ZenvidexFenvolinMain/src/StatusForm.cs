@@ -12,11 +12,11 @@ namespace Zenvidex.Fenvolin.Main
 {
   [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Status")]
   [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Status32")]
-  [ObjectType(SystemObjectTypes.OrgStructure),
+  [ObjectType(SystemObjectTypes.Statuses),
    Caption("Fenvolin_Main_DocflowStatesForm_WorkflowState"),
    MasterForm(typeof(StatusesGridForm)),
    DetailForm, DetailFormParameter("ID", PropertyType.Integer),
-   ObjectPlugInForm(ObjectPlugInFormStyle.AutoVertical)]
+   ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
   public class StatusForm : ObjectPlugInForm
   {
     public StatusForm(IExtensibleApplication app)

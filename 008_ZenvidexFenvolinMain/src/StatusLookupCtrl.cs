@@ -9,7 +9,7 @@ using System.ComponentModel;
 
 namespace Zenvidex.Fenvolin.Main
 {
-  [ObjectType(SystemObjectTypes.Scheme)]
+  [ObjectType(SystemObjectTypes.Statuses)]
   public class StatusLookupCtrl : LookupEditCtrl
   {
     private System.ComponentModel.IContainer components;

@@ -9,8 +9,8 @@ using Zenvidex.Fenvolin.Forms;
 namespace Zenvidex.Fenvolin.Main
 {
   [MainForm]
-  [ObjectPlugInForm(ObjectPlugInFormStyle.SideBarAndMasterForm)]
-  [ObjectType(SystemObjectTypes.Scheme)]
+  [ObjectPlugInForm(ObjectPlugInFormStyle.Arranged)]
+  [ObjectType(SystemObjectTypes.Statuses)]
   [Caption("Vogbit_Main_DocflowStatesForm_WorkflowStates")]
   [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Status")]
   [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Status32")]

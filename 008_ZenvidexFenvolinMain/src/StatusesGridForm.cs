@@ -18,7 +18,7 @@ using Zenvidex.Fenvolin.Forms;
 
 namespace Zenvidex.Fenvolin.Main
 {
-  [DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.Grid), Caption("Fenvolin_Main_DocflowStatesForm_WorkflowStates")]
+  [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView), Caption("Fenvolin_Main_DocflowStatesForm_WorkflowStates")]
   public class StatusesGridForm : ObjectDataViewForm
   {
       [MethodImpl(MethodImplOptions.NoInlining)]

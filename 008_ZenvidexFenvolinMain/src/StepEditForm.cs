@@ -136,7 +136,7 @@ namespace Zenvidex.Fenvolin.Main
         /// </summary>
         private void SerialNumberLookupCtrl_EventHandler(object sender, EditCtrlEventArgs e)
         {
-            if (e.EventType == EditCtrlEventType.EmptyValueSet)
+            if (e.EventType == EditCtrlEventType.Changed)
             {
                 e.Caption = TranslateHelper.GetValue("Fenvolin_Main_LangId_Serial");
             }
@@ -144,7 +144,7 @@ namespace Zenvidex.Fenvolin.Main
 
         private void PartiesLookupCtrl_EventHandler(object sender, EditCtrlEventArgs e)
         {
-            if (e.EventType == EditCtrlEventType.EmptyValueSet)
+            if (e.EventType == EditCtrlEventType.Changed)
             {
                 e.Caption = TranslateHelper.GetValue("Fenvolin_Main_LangId_BatchIs_Head");
             }
@@ -157,7 +157,7 @@ namespace Zenvidex.Fenvolin.Main
         /// </summary>
         private void StepMeasureLookupCtrl_EventHandler(object sender, EditCtrlEventArgs e)
         {
-            if (e.EventType == EditCtrlEventType.EmptyValueSet)
+            if (e.EventType == EditCtrlEventType.Changed)
             {
                 e.Caption = (string)(Translate)"单位";
             }
@@ -165,7 +165,7 @@ namespace Zenvidex.Fenvolin.Main
 
         private void StepQuantityNumberEditCtrl_EventHandler(object sender, EditCtrlEventArgs e)
         {
-            if (e.EventType == EditCtrlEventType.EmptyValueSet)
+            if (e.EventType == EditCtrlEventType.Changed)
             {
                 e.Caption = (string)(Translate)"数量";
             }
@@ -173,7 +173,7 @@ namespace Zenvidex.Fenvolin.Main
 
         private void StepNomenclatureLookupCtrl_EventHandler(object sender, EditCtrlEventArgs e)
         {
-            if (e.EventType == EditCtrlEventType.EmptyValueSet)
+            if (e.EventType == EditCtrlEventType.Changed)
             {
                 e.Caption = (string)(Translate)"生产方案";
             }
@@ -181,7 +181,7 @@ namespace Zenvidex.Fenvolin.Main
 
         private void ComponentMeasureLookupCtrl_EventHandler(object sender, EditCtrlEventArgs e)
         {
-            if (e.EventType == EditCtrlEventType.EmptyValueSet)
+            if (e.EventType == EditCtrlEventType.Changed)
             {
                 e.Caption = (string)(Translate)"单位";
             }
@@ -189,7 +189,7 @@ namespace Zenvidex.Fenvolin.Main
 
         private void ComponentQuantityNumberEditCtrl_EventHandler(object sender, EditCtrlEventArgs e)
         {
-            if (e.EventType == EditCtrlEventType.EmptyValueSet)
+            if (e.EventType == EditCtrlEventType.Changed)
             {
                 e.Caption = (string)(Translate)"数量";
             }
@@ -197,7 +197,7 @@ namespace Zenvidex.Fenvolin.Main
 
         private void ComponentNomenclatureLookupCtrl_EventHandler(object sender, EditCtrlEventArgs e)
         {
-            if (e.EventType == EditCtrlEventType.EmptyValueSet)
+            if (e.EventType == EditCtrlEventType.Changed)
             {
                 e.Caption = (string)(Translate)"生产方案";
             }
@@ -205,7 +205,7 @@ namespace Zenvidex.Fenvolin.Main
 
         private void LinkTypeLookupCtrl_EventHandler(object sender, EditCtrlEventArgs e)
         {
-            if (e.EventType == EditCtrlEventType.EmptyValueSet)
+            if (e.EventType == EditCtrlEventType.Changed)
             {
                 e.Caption = (string)(Translate)"类型";
             }

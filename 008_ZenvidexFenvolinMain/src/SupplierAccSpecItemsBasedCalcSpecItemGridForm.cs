@@ -60,8 +60,8 @@ namespace Zenvidex.Fenvolin.Main
 	/// Вогбит - список строк бухгалтерской спецификации.
 	/// </summary>
 	[Caption("Vogbit_Main_AccountingSpecificationForm_AccountingDocumentSpecification")]
-	[DataControlStyle(DataControlStyle.Grid, 
-		AllowedDataControlStyle.Grid)]
+	[DataControlStyle(DataControlStyle.GridView, 
+		AllowedDataControlStyle.GridView)]
 	public class BaseAccountingSpecificationGridForm : DataViewForm
 	{
 		#region Public Constructors

@@ -42,12 +42,12 @@ namespace Zenvidex.Fenvolin.Main
         // These toolbar changes run inside GetDataSource, so the buttons always match the mode
         // chosen by the most recent data load.
         base.BarCommands[FromClSpecBtnID].Visible = false;
-        ((IButtonBarCommand) BarCommands["AddFromClSpec"]).ButtonStyle = ButtonCommandStyle.CommandButton;
+        ((IButtonBarCommand) BarCommands["AddFromClSpec"]).ButtonStyle = ButtonCommandStyle.Default;
         return DataApplication.General.GetObjectByID(this.FormParams["ID"].AsLongInt);
       }
 	  
       base.BarCommands[FromClSpecBtnID].Visible = true;
-      ((IButtonBarCommand) BarCommands["AddFromClSpec"]).ButtonStyle = ButtonCommandStyle.DropDownButton;
+      ((IButtonBarCommand) BarCommands["AddFromClSpec"]).ButtonStyle = ButtonCommandStyle.DropDown;
       return DataApplication.Inventory.SupplierAccountingSpecifications(FormParams["ID_Version"].AsLongInt);
     }
   }

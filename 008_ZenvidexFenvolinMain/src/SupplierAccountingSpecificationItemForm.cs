@@ -13,7 +13,7 @@ namespace Zenvidex.Fenvolin.Main
 {
 	[DetailForm()]
 	[Caption("Fenvolin_Main_LangId_SupplierAccountingDocumentSpecificationItem")]
-	[DetailFormParameter("ID", PropertyType.ptInt64)]
+	[DetailFormParameter("ID", PropertyType.LongInt)]
 	[MasterForm(typeof(SupplierAccountingSpecificationGridForm))]
 	[LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "SupplierAccountingSpecification32")]
 	[IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "SupplierAccountingSpecification")]

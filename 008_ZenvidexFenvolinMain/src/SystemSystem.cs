@@ -30,7 +30,7 @@ namespace Zenvidex.Fenvolin.Main
 		        // Otherwise recursive chooses between CatalogOptions.Recursive and Normal. For
 		        // example, folderId 12 with recursive false asks for folder 12 with Normal
 		        // options.
-		        return app.General.ObjectTypes(folderId, recursive ? CatalogOptions.Recursive : CatalogOptions.Normal);
+		        return app.General.ObjectTypes(folderId, recursive ? CatalogOptions.Recursive : CatalogOptions.None);
 	        }
         }
 	}

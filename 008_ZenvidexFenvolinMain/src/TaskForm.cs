@@ -9,8 +9,8 @@ using Zenvidex.Fenvolin.Forms;
 namespace Zenvidex.Fenvolin.Main
 {
 	[DetailForm]
-	[ObjectPlugInForm(ObjectPlugInFormStyle.Multiple)]
-	[ObjectType(SystemObjectTypes.Task)]
+	[ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
+	[ObjectType(SystemObjectTypes.Tasks)]
 	[DetailFormParameter("ID", PropertyType.LongInt)]
 	[MasterForm(typeof(TasksGridForm))]
 	[IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Task")]

@@ -10,10 +10,10 @@ using Zenvidex.Fenvolin.Forms;
 namespace Zenvidex.Fenvolin.Main
 {
     [Caption("Fenvolin_Main_TasksGridForm_Tasks")]
-    [ObjectType(SystemObjectTypes.Task)]
+    [ObjectType(SystemObjectTypes.Tasks)]
     [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Task")]
     [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Task32")]
-    [ObjectPlugInForm(ObjectPlugInFormStyle.Composit)]
+    [ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
     [MasterForm(typeof(TasksGridForm))]
     [MainForm]
     public class TasksForm : ObjectPlugInForm

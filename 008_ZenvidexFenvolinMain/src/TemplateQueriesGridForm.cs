@@ -18,7 +18,7 @@ namespace Zenvidex.Fenvolin.Main
     /// <summary>
     /// 报表模板及查询表单
     /// </summary>
-    [DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.Grid)]
+    [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     [Caption("Fenvolin_LangId_ReportTemplateQueries")]
     public class TemplateQueriesGridForm : DataViewForm
     {

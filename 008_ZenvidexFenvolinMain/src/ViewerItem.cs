@@ -44,7 +44,7 @@ namespace Zenvidex.Fenvolin.Main
             _id.AsString = _viewer.Id.ToString();
         }
 
-        [PropertyAccess(PropertyAccess.ReadOnly)]
+        [PropertyAccess(PropertyAccess.None)]
         [Caption("Fenvolin_ExtViewers_Description")]
         public StringProperty Description
         {
@@ -54,7 +54,7 @@ namespace Zenvidex.Fenvolin.Main
             }
         }
         
-        [PropertyAccess(PropertyAccess.ReadOnly)]
+        [PropertyAccess(PropertyAccess.None)]
         [Caption("Fenvolin_ExtViewers_ViewerId")]
         public StringProperty ViewerId
         {

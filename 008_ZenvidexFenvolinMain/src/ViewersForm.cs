@@ -16,7 +16,7 @@ namespace Zenvidex.Fenvolin.Main
 	[LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Viewer32")]
 	[IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Viewer")]
 	[Caption("Fenvolin_Main_Plugin_Viewers")]
-	[ObjectPlugInForm(ObjectPlugInFormStyle.DataGridForm)]
+	[ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
 	[MasterForm(typeof(ViewersGridForm))]
 
 	#endregion Attributes

@@ -18,7 +18,7 @@ namespace Zenvidex.Fenvolin.Main
 
 	#region Attributes
 
-	[DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.Grid)]
+	[DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
 	[Caption("Fenvolin_Main_Plugin_Viewers")]
 
 	#endregion Attributes

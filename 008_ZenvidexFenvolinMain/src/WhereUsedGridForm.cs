@@ -10,7 +10,7 @@ using Zenvidex.Fenvolin.Forms.Controls;
 
 namespace Zenvidex.Fenvolin.Main
 {
-	[DataControlStyleAttribute(DataControlStyle.Grid, AllowedDataControlStyle.Grid)]
+	[DataControlStyleAttribute(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
 	public class WhereUsedGridForm : DataViewForm
 	{
 		public WhereUsedGridForm()

@@ -46,7 +46,7 @@ namespace Zenvidex.Fenvolin.Main
 		/// <summary>Gets the value of the <c>ID</c> property.</summary>
 		/// <value>The value is of type <c>IdentityFieldProperty</c>.</value>
 		[IsKeyProperty]
-		[PropertyRole(PropertyRole.Identifier)]
+		[PropertyRole(PropertyRole.ID)]
 		[ObjectType]
 		[IsRequired]
 		[FieldName("ID")]
@@ -55,14 +55,14 @@ namespace Zenvidex.Fenvolin.Main
 		public IdentityFieldProperty ID { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] get { return this._id; } }
 		/// <summary>
 		/// The ObjectType attribute here names no type, unlike ObjectID and DependentObjectID,
-		/// which both point at SystemObjectTypes.Object.
+		/// which both point at SystemObjectTypes.Objects.
 		/// </summary>
 		private readonly IdentityFieldProperty _id;
 		
 		/// <summary>Gets the value of the <c>ObjectID</c> property.</summary>
 		/// <value>The value is of type <c>IdFieldProperty</c>.</value>
-		[PropertyRole(PropertyRole.ParentId)]
-		[ObjectType(SystemObjectTypes.Object)]
+		[PropertyRole(PropertyRole.ParentID)]
+		[ObjectType(SystemObjectTypes.Objects)]
 		[FieldName("ObjectID")]
 		[Caption("Fenvolin_ObjectID")]
 		[Description("Fenvolin_ObjectDependencies_ObjectIdentifierDescription")]
@@ -74,7 +74,7 @@ namespace Zenvidex.Fenvolin.Main
 		
 		/// <summary>Gets the value of the <c>DependentObjectID</c> property.</summary>
 		/// <value>The value is of type <c>IdFieldProperty</c>.</value>
-		[ObjectType(SystemObjectTypes.Object)]
+		[ObjectType(SystemObjectTypes.Objects)]
 		[Caption("Fenvolin_ObjectDependencies_DependentObjectIdentifier")]
 		[Description("Fenvolin_ObjectDependencies_ObjectIdentifierDescription")]
 		[FieldName("DependentObjectID")]
@@ -89,7 +89,7 @@ namespace Zenvidex.Fenvolin.Main
 		/// <value>The value is of type <c>StringFieldProperty</c>.</value>
 		[FieldName("ObjectName")]
 		[ImageIndexProperty("ImageIndex")]
-		[PropertyRole(PropertyRole.Name)]
+		[PropertyRole(PropertyRole.Caption)]
 		[Description("Fenvolin_ObjectDependencies_ObjectNameDescription")]
 		[Caption("Fenvolin_Name")]
 		public StringFieldProperty Name { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] get { return this._name; } }
@@ -118,7 +118,7 @@ namespace Zenvidex.Fenvolin.Main
 		/// <summary>Gets the value of the <c>ImageIndex</c> property.</summary>
 		/// <value>The value is of type <c>IntFieldProperty</c>.</value>
 		[FieldName("ImageIndex")]
-		[PropertyRole(PropertyRole.Picture)]
+		[PropertyRole(PropertyRole.ImageIndex)]
 		[Caption("Fenvolin_ObjectTypes_ImageIndex")]
 		[Description("Fenvolin_ObjectDependencies_ImageIndexDescription")]
 		public IntFieldProperty ImageIndex { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] get { return this._imageIndex; } }

@@ -14,7 +14,7 @@ using Zenvidex.Fenvolin.QB.Schema.Views;
 
 namespace Zenvidex.Fenvolin.Main
 {
-	[ParamAttribute("ObjectID", ParamType.LongInt, -1, PropertyRole.In)]
+	[ParamAttribute("ObjectID", ParamType.LongInt, -1, PropertyRole.Default)]
 	[CaptionAttribute("Fenvolin_Main_Plugin_WhereUsed")]
 	internal sealed class WhereUsedItems : DataObjectList<WhereUsedItem>
 	{
@@ -114,7 +114,7 @@ namespace Zenvidex.Fenvolin.Main
 				.EqualTo(vDown2.DependencyType, 3);
 			// INTERSECT keeps only rows returned by both selects, so the two column lists must
 			// agree in count and order.
-			sqlExpression.Add(queryUp, UnionType.INTERSECT);
+			sqlExpression.Add(queryUp, UnionType.Intersect);
 
 			sqlExpression.OrderBy.Add(sqlExpression.Columns[World.ObjectTypeName], SortOrder.Ascending);
 			SelectSqlQuery = sqlExpression;

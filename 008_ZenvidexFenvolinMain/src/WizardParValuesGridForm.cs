@@ -15,7 +15,7 @@ using Zenvidex.Fenvolin.Forms;
 namespace Zenvidex.Fenvolin.Main
 {
     [
-        DataControlStyle(DataControlStyle.WholeGrid, AllowedDataControlStyle.MainControlOnly),
+        DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView),
         CaptionAttribute("Vogbit_Main_WixardParValuesForm_ParameterValues")
     ]
     public class WizardParValuesGridForm : DataViewForm
@@ -101,22 +101,22 @@ namespace Zenvidex.Fenvolin.Main
                 grdCol.EditorStyle = ColumnEditorStyle.CheckBox;
                 break;
             case ParamType.Memo:
-                grdCol.EditorStyle = ColumnEditorStyle.MemoEdit;
+                grdCol.EditorStyle = ColumnEditorStyle.Memo;
                 break;
             case ParamType.Numeric:
-                grdCol.EditorStyle = ColumnEditorStyle.Calculator;
+                grdCol.EditorStyle = ColumnEditorStyle.Numeric;
                 break;
             case ParamType.Float:
-                grdCol.EditorStyle = ColumnEditorStyle.Zoom;
+                grdCol.EditorStyle = ColumnEditorStyle.Memo;
                 break;
             case ParamType.Time:
-                grdCol.EditorStyle = ColumnEditorStyle.TimeEdit;
+                grdCol.EditorStyle = ColumnEditorStyle.Time;
                 break;
             case ParamType.Datetime:
-                grdCol.EditorStyle = ColumnEditorStyle.DateEdit;
+                grdCol.EditorStyle = ColumnEditorStyle.Date;
                 break;
             case ParamType.String:
-                grdCol.EditorStyle = ColumnEditorStyle.TextEdit;
+                grdCol.EditorStyle = ColumnEditorStyle.Text;
                 break;
             case ParamType.ListFloat:
             case ParamType.ListNumeric:
@@ -125,7 +125,7 @@ namespace Zenvidex.Fenvolin.Main
                 // The editor style is set first, so ColumnEditor is a combo box editor for the
                 // cast on the next line, and its items are filled from the owner WizardParameter's
                 // ListParameterValues.
-                grdCol.EditorStyle = ColumnEditorStyle.ComboBoxEdit;
+                grdCol.EditorStyle = ColumnEditorStyle.ComboBox;
                 ((IDataColumnComboBoxEditor)grdCol.ColumnEditor).Items = ((WizardParameter)wPValues.Owner).ListParameterValues;
                 break;
             default:

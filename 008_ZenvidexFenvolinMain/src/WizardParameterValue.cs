@@ -32,7 +32,7 @@ namespace Zenvidex.Fenvolin.Main
         }
 
         [CaptionAttribute("Vogbit_Main_WizardParameterValues_Value"),
-        PropertyAccess(PropertyAccess.ReadWrite)]
+        PropertyAccess(PropertyAccess.InsertEdit)]
         public ParamValueProperty ParameterValue
         {
             get { return _parameterValue; }

@@ -17,7 +17,7 @@ using Zenvidex.Fenvolin.Forms;
 
 namespace Zenvidex.Fenvolin.Main {
 	// Список параметров проекта (с выделением в виде мастер-таблицы)
-	[DataControlStyle(DataControlStyle.Full, AllowedDataControlStyle.Full)]
+	[DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.Full)]
 	[Caption("Vogbit_Main_LangId_TablesFromParametersCreationWizard")]
 	public class WizardParametersGridForm : DataViewForm {
 		[MethodImpl(MethodImplOptions.NoInlining)]

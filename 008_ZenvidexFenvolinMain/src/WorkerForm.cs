@@ -9,7 +9,7 @@ using Zenvidex.Fenvolin.Base;
 namespace Zenvidex.Fenvolin.Main
 {
   [CaptionAttribute("Fenvolin_Main_Security_Worker")]
-  [ObjectType(SystemObjectTypes.Worker)]
+  [ObjectType(SystemObjectTypes.Staff)]
   [DetailForm(), DetailFormParameter("ID", PropertyType.Integer)]
   [MasterForm(typeof(StaffGridForm))]
   [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Role")]

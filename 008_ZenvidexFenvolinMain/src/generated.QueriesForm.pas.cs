@@ -15,7 +15,7 @@ using Zenvidex.Fenvolin.Forms;
 namespace Zenvidex.Fenvolin.Main
 {
 	[Caption("Fenvolin_Main_QueriesForm_Queries")]
-	[DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.Grid)]
+	[DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
 	public class QueriesGridForm : ObjectDataViewForm
 	{
 		public QueriesGridForm(IExtensibleApplication app)
@@ -151,7 +151,7 @@ namespace Zenvidex.Fenvolin.Main
 						{
 							rp[pc[i].Name] = pc[i].Value;
 						}
-						if (pf.ShowDialog() == PlugInFormShowResult.OK)
+						if (pf.ShowDialog() == PlugInFormShowResult.Ok)
 						{
 							for(int i = 0; i < pc.Count; i++)
 							{
@@ -183,7 +183,7 @@ namespace Zenvidex.Fenvolin.Main
 			try
 			{
 				((IPlugInDataForm)dialogForm).DataSource = qp;
-				if(dialogForm.ShowDialog() != PlugInFormShowResult.OK)
+				if(dialogForm.ShowDialog() != PlugInFormShowResult.Ok)
 				{
 					return false;
 				}
@@ -225,7 +225,7 @@ namespace Zenvidex.Fenvolin.Main
 	[MasterForm(typeof(QueriesGridForm))]
 	[ObjectType(SystemObjectTypes.Queries)]
 	[LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Query32")]
-	[ObjectPlugInForm(ObjectPlugInFormStyle.Both)]
+	[ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
 	[IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Query")]
 	public class QueriesForm : ObjectPlugInForm
 	{
@@ -296,7 +296,7 @@ namespace Zenvidex.Fenvolin.Main
 
 namespace Zenvidex.Fenvolin.Main
 {
-	[DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.Grid)]
+	[DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
 	[Caption("Fenvolin_Main_PrincipalsForm_Principals")]
 	public class PrincipalsGridForm : DataViewForm
 	{

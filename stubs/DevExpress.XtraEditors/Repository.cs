@@ -366,7 +366,7 @@ namespace DevExpress.XtraEditors.Repository
         public PictureSizeMode SizeMode { get; set; }
         public ContentAlignment PictureAlignment { get; set; } = ContentAlignment.MiddleCenter;
         public int ZoomPercent { get; set; } = 100;
-        public bool AllowZoom { get; set; }
+        public DevExpress.Utils.DefaultBoolean AllowZoom { get; set; }
         public bool ShowMenu { get; set; } = true;
         public override string GetDisplayText(FormatInfo format, object editValue) => editValue == null || editValue is DBNull ? NullText : "";
         public override BaseEdit CreateEditor() => RepositoryCopy.Registered(EditorTypeName) ? base.CreateEditor() : RepositoryCopy.Init(new PictureEdit(), this);

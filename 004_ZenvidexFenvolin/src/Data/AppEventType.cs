@@ -11,6 +11,10 @@ namespace Zenvidex.Fenvolin.Data
 		Disconnecting,
 		Disconnected,
 		ChangeSettings,
-		ExecutingQuery
+		ExecutingQuery,
+		// Transaction stages the main window shows in its status bar.
+		StartTransaction,
+		CommitTransaction,
+		CancelTransaction
 	}
 }

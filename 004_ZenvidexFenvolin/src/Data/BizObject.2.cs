@@ -315,7 +315,10 @@ namespace Zenvidex.Fenvolin.Data {
 		/// <summary>
 		/// Макропроцедура не может быть выполнена, так как для выполнения данной макропроцедуры у текущего пользователя в текущем контексте нет необходимых разрешений.
 		/// </summary>
-		AccessDenied = 2
+		AccessDenied = 2,
+		// The macro's code failed to compile, or its compilation threw (XtraForm's macro commands).
+		CompileError = 3,
+		CompileException = 4
 	}
 
 	/// <summary>

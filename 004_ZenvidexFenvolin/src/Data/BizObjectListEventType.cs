@@ -1,6 +1,6 @@
 /*
  * Event kinds for the prepare, open, close, save and delete phases of a business-object list,
- * numbered 0 to 10.
+ * numbered 0 to 10, then the kinds that make the forms refresh their column viewers.
  */
 using System.Runtime.InteropServices;
 using System.Runtime.Versioning;
@@ -20,6 +20,11 @@ namespace Zenvidex.Fenvolin.Data
 		Saving,
 		Saved,
 		Deleting,
-		Deleted
+		Deleted,
+		// Kinds the grid and data view forms refresh their column viewers on.
+		SendChange,
+		SendReset,
+		PropertyDefAdded,
+		PropertyDefRemoved
 	}
 }

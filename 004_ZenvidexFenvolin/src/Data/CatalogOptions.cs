@@ -14,6 +14,10 @@ namespace Zenvidex.Fenvolin.Data
 	{
 		None = 0,
 		Recursive = 1,
-		FolderFields = 2
+		FolderFields = 2,
+		// Options the object and report forms ask for.
+		AttributeFilter = 4,
+		DataAssign = 8,
+		CompanyAllowed = 16
 	}
 }

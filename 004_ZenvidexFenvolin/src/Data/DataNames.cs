@@ -274,10 +274,14 @@ namespace Zenvidex.Fenvolin.Data
 		public const string DetailFormsKeyEntry = "DetailFormsKeyEntry";
 	}
 
-	/// <summary>The ID parameter of the macro event procedures.</summary>
-	internal static class SR
+	/// <summary>The ID parameter of the macro event procedures, and the keys of the data form's texts (each its own name).</summary>
+	public static class SR
 	{
 		public const string Fenvolin_ID = "ID";
+		public const string NoData = nameof(NoData), NoDataStatus = nameof(NoDataStatus), Ready = nameof(Ready),
+			MacroExecuting = nameof(MacroExecuting), NotImplementedError = nameof(NotImplementedError),
+			CreateXtraReport = nameof(CreateXtraReport), CreateXtraReportTooltip = nameof(CreateXtraReportTooltip),
+			OwnerHierarchy = nameof(OwnerHierarchy), OwnerHierachyNotSupport = nameof(OwnerHierachyNotSupport);
 	}
 }
 

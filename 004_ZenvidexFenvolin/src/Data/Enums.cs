@@ -18,7 +18,12 @@ namespace Zenvidex.Fenvolin.Data
 		UpdatingConnection = 1,
 		Saving = 2,
 		Designing = 3,
-		Printing = 4
+		Printing = 4,
+		// The data form's report is prepared before printing; a report template's editing begins, starts and ends.
+		Prepared = 5,
+		BeforeEdit = 6,
+		EditStarted = 7,
+		EditCompleted = 8
 	}
 
 	/// <summary>

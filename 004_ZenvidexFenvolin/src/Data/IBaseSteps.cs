@@ -185,5 +185,14 @@ namespace Zenvidex.Fenvolin.Data
 		{
 			get;
 		}
+
+		// The list members the step grid forms call through this interface.
+		bool QuickMode
+		{
+			get;
+			set;
+		}
+
+		BizObject AddNew();
 	}
 }

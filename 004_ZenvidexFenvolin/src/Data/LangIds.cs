@@ -403,6 +403,9 @@ namespace Zenvidex.Fenvolin.Data
         public static string Key_36361ab162db4ef9bf7414614eb80a7f => TranslateText(nameof(Key_36361ab162db4ef9bf7414614eb80a7f));
         public static string Key_a4df0a2fdbff49f3a793c3729b39ec5d => TranslateText(nameof(Key_a4df0a2fdbff49f3a793c3729b39ec5d));
         public static string Key_caffed7b7f244a5b8c91e8f03181d8c2 => TranslateText(nameof(Key_caffed7b7f244a5b8c91e8f03181d8c2));
+        // ExitCommand.cs, ServerStatusSectionCommand.cs
+        public static string ExitCommand => TranslateText(nameof(ExitCommand));
+        public static string SqlServerEdition => TranslateText(nameof(SqlServerEdition));
         // The ID property of the objects GeneralSystem.GetObjectByNotation returns (BaseEditForm).
         public const string ObjectIdProperty = "ID";
 

@@ -29,6 +29,8 @@ namespace Zenvidex.Fenvolin.Data
 
 		public static bool IsActive => IsEnabled && _hasPermissions;
 
+		public static bool HasPermissions => _hasPermissions;
+
 		public static string OutputFolder { get; set; } = Path.Combine(Path.GetTempPath(), "QueryPlans");
 
 		public static AnalyzerSettings Settings { get; } = new AnalyzerSettings();

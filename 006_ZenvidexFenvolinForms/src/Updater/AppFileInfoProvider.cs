@@ -13,7 +13,7 @@ namespace Zenvidex.Fenvolin.Forms.Updater
 		protected readonly ProgramFiles Files;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public AppFileInfoProvider(Application app)
+		public AppFileInfoProvider(Data.Application app)
 		{
 			Files = app.Administration.ProgramFiles();
 		}

@@ -12,7 +12,7 @@ using Zenvidex.Fenvolin.Forms;
 
 namespace Zenvidex.Fenvolin.Main.Editors
 {
-	[ObjectType(SystemObjectTypes.CalculatedDocumentItem)]
+	[ObjectType(SystemObjectTypes.CalculatedSpecification)]
 	public partial class CalculatedSpecificationItemLookupCtrl : LookupEditCtrl
 	{
 		public CalculatedSpecificationItemLookupCtrl()

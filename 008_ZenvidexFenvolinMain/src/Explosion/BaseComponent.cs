@@ -95,9 +95,9 @@ namespace Zenvidex.Fenvolin.Main.Explosion
         /// </summary>
         [DescriptionAttribute("Fenvolin_Components_ComponentIdentifierDescription")]
         [FieldNameAttribute("ID")]
-        [ObjectTypeAttribute(SystemObjectTypes.Component)]
+        [ObjectTypeAttribute(SystemObjectTypes.Components)]
 		[CaptionAttribute("Fenvolin_IDSTRING")]
-		[PropertyRoleAttribute(PropertyRole.Code)]
+		[PropertyRoleAttribute(PropertyRole.Notation)]
         [IsKeyPropertyAttribute]
 		[IsRequiredAttribute]
 		public IdFieldProperty ID
@@ -114,8 +114,8 @@ namespace Zenvidex.Fenvolin.Main.Explosion
         /// Gets the parent object identifier
         /// </summary>
 		[IsRequiredAttribute]
-		[PropertyRoleAttribute(PropertyRole.ParentBizObjects)]
-        [ObjectTypeAttribute(SystemObjectTypes.Component)]
+		[PropertyRoleAttribute(PropertyRole.Default)]
+        [ObjectTypeAttribute(SystemObjectTypes.Components)]
 		[FieldNameAttribute("ParentID")]
 		[CaptionAttribute("Fenvolin_ComponentCollections_ParentID")]
 		[DescriptionAttribute("Fenvolin_Components_ParentObjectIdentifierDescription")]
@@ -137,7 +137,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 		[FieldNameAttribute("OwnerID")]
         [CaptionAttribute("Fenvolin_ComponentCollections_Collection")]
 		[QuickModeAttribute(QuickModeType.ComboBox)]
-		[PropertyRoleAttribute(PropertyRole.ParentInternalBizObject)]
+		[PropertyRoleAttribute(PropertyRole.Default)]
 		public ComponentCollectionLookupProperty OwnerID
 		{
 			// OwnerID supplies the collection key passed to Application.General.Components in
@@ -171,7 +171,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
         /// </summary>
         [FieldNameAttribute("NomenclatureNotation")]
         [IsRequiredAttribute]
-		[PropertyRoleAttribute(PropertyRole.Notation2)]
+		[PropertyRoleAttribute(PropertyRole.Notation)]
         [CaptionAttribute("Fenvolin_Notation")]
 		[DescriptionAttribute("Fenvolin_Components_LinkedObjectNotationDescription")]
 		public StringFieldProperty NomenclatureNotation
@@ -187,7 +187,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
         /// <summary>
         /// Gets the linked object name
         /// </summary>
-		[PropertyRoleAttribute(PropertyRole.Notation2)]
+		[PropertyRoleAttribute(PropertyRole.Notation)]
 		[DescriptionAttribute("Fenvolin_Components_LinkedObjectNameDescription")]
         [IsRequiredAttribute]
 		[FieldNameAttribute("NomenclatureName")]
@@ -208,7 +208,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
         [IsRequiredAttribute]
 		[CaptionAttribute("Fenvolin_ImageIndex")]
 		[DescriptionAttribute("Fenvolin_ImageIndex")]
-        [PropertyRoleAttribute(PropertyRole.Image)]
+        [PropertyRoleAttribute(PropertyRole.ImageIndex)]
 		public IntFieldProperty ImageIndex
 		{
 			get
@@ -282,7 +282,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 		/// <summary>
 		/// Gets the level in component hierarchy
 		/// </summary>
-		[PropertyRoleAttribute(PropertyRole.Level)]
+		[PropertyRoleAttribute(PropertyRole.HierarchyLevel)]
         [IsRequiredAttribute]
 		[FieldNameAttribute("TreeLevel")]
 		[CaptionAttribute("Fenvolin_Level")]
@@ -301,7 +301,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 		/// Gets the sorting order
 		/// </summary>
 		[DescriptionAttribute("Fenvolin_Components_SortingOrderDescription")]
-		[PropertyRoleAttribute(PropertyRole.Order)]
+		[PropertyRoleAttribute(PropertyRole.OrderNumber)]
 		[IsRequiredAttribute]
 		[FieldNameAttribute("SortOrder")]
 		[CaptionAttribute("Fenvolin_SortOrder")]

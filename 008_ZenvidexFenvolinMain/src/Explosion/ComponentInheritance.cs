@@ -21,7 +21,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
     /// starting component ID.
     /// </summary>
     [Caption("Fenvolin_Main_ComponentInheritance")]
-    [Param(CommonParams.OwnerID, ParamType.Integer, -1, PropertyRole.Filter)]
+    [Param(CommonParams.OwnerID, ParamType.Integer, -1, PropertyRole.Default)]
     sealed class ComponentInheritance : BaseComponents<Component>
     {
         /// <summary>
@@ -142,7 +142,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
             SqlQuery query = SqlQuery.CreateWithQuery();
             Cte cte = query.With.Add("children");
             CteQueryDef childrenAnchor = cte.CreateQueryDef();
-            Components components = childrenAnchor.From.AddView<Components>("cmp");
+            QB.Schema.Views.Components components = childrenAnchor.From.AddView<QB.Schema.Views.Components>("cmp");
             childrenAnchor.Columns.Add(components.ID);
             childrenAnchor.Columns.Add(components.SourceComponentID);
             childrenAnchor.Columns.Add(0, "TreeLevel");
@@ -152,7 +152,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
             childrenAnchor.Where.EqualTo(components.ID, Params[CommonParams.OwnerID].AsLongInt);
             cte.Add(childrenAnchor);
             CteQueryDef childrenIteration = cte.CreateQueryDef();
-            Components cmp = childrenIteration.From.AddView<Components>("cmp");
+            QB.Schema.Views.Components cmp = childrenIteration.From.AddView<QB.Schema.Views.Components>("cmp");
             CteSource childrenCte = childrenIteration.From.AddCte(cte, "children");
             // Each recursive step joins the previous row's SourceComponentID to a component's ID,
             // so the next row is the component that the previous row names as its source. Example:
@@ -171,10 +171,10 @@ namespace Zenvidex.Fenvolin.Main.Explosion
             // The outer select reads the CTE as child and joins it back to the full Components
             // view to get every display column.
             CteSource childCTE = selectRoot.From.AddCte(cte, "child");
-            Components child = selectRoot.From.AddView<Components>("cmp");
-            ComponentCollections childnomenclature = selectRoot.From.AddView<ComponentCollections>("childnomenclature");
-            Components sourceChild = selectRoot.From.AddView<Components>("src_cmp");
-            ComponentCollections sourceChildnomenclature = selectRoot.From.AddView<ComponentCollections>("src_childnomenclature");
+            QB.Schema.Views.Components child = selectRoot.From.AddView<QB.Schema.Views.Components>("cmp");
+            QB.Schema.Views.ComponentCollections childnomenclature = selectRoot.From.AddView<QB.Schema.Views.ComponentCollections>("childnomenclature");
+            QB.Schema.Views.Components sourceChild = selectRoot.From.AddView<QB.Schema.Views.Components>("src_cmp");
+            QB.Schema.Views.ComponentCollections sourceChildnomenclature = selectRoot.From.AddView<QB.Schema.Views.ComponentCollections>("src_childnomenclature");
             // The inner joins drop any CTE row whose component or owning collection is not found.
             // The two left joins keep components that have no source; their Source columns are
             // then null, as for component 3 in the example chain.
@@ -258,7 +258,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
             SqlQuery query = SqlQuery.CreateWithQuery();
             Cte cte = query.With.Add("children");
             CteQueryDef childrenAnchor = cte.CreateQueryDef();
-            Components cmp2 = childrenAnchor.From.AddView<Components>("cmp");
+            QB.Schema.Views.Components cmp2 = childrenAnchor.From.AddView<QB.Schema.Views.Components>("cmp");
             childrenAnchor.Columns.Add(cmp2.ID);
             childrenAnchor.Columns.Add(cmp2.SourceComponentID);
             childrenAnchor.Columns.Add(0, "TreeLevel");
@@ -268,7 +268,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
             cte.Add(childrenAnchor);
 
             CteQueryDef childrenIteration = cte.CreateQueryDef();
-            Components component = childrenIteration.From.AddView<Components>("cmp");
+            QB.Schema.Views.Components component = childrenIteration.From.AddView<QB.Schema.Views.Components>("cmp");
             CteSource childrenCte = childrenIteration.From.AddCte(cte, "children");
             // Same step as in BuildQuery: the next row is the component named as the previous
             // row's source.
@@ -284,10 +284,10 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 
             SelectQuery select = query.FirstQuery;
             CteSource children = select.From.AddCte(cte, "child");
-            Components child = select.From.AddView<Components>("cmp");
-            ComponentCollections childnomenclature = select.From.AddView<ComponentCollections>("childnomenclature");
-            Components sourceChild = select.From.AddView<Components>("src_cmp");
-            ComponentCollections sourceChildnomenclature = select.From.AddView<ComponentCollections>("src_childnomenclature");
+            QB.Schema.Views.Components child = select.From.AddView<QB.Schema.Views.Components>("cmp");
+            QB.Schema.Views.ComponentCollections childnomenclature = select.From.AddView<QB.Schema.Views.ComponentCollections>("childnomenclature");
+            QB.Schema.Views.Components sourceChild = select.From.AddView<QB.Schema.Views.Components>("src_cmp");
+            QB.Schema.Views.ComponentCollections sourceChildnomenclature = select.From.AddView<QB.Schema.Views.ComponentCollections>("src_childnomenclature");
 
             // Same joins as BuildQuery, so the null handling for components without a source is
             // identical.

@@ -154,7 +154,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
             // OwnerID filters read this parameter, so all three checks must use the same test.
             if (Params[PropertyName.CollectionID].AsLongInt > 0)
             {
-                selectSqlQuery.Parameters.Add(PropertyName.CollectionID, PropertyType.Guid);
+                selectSqlQuery.Parameters.Add(PropertyName.CollectionID, PropertyType.GUID);
             }
             // The temp table holds one row per level of every component's source chain, so the
             // five subqueries below read stored rows rather than each repeating the recursion.
@@ -333,12 +333,12 @@ namespace Zenvidex.Fenvolin.Main.Explosion
             // Columns are tagged by role for the consumer of the query: ID as the key, ParentID
             // for child detection, link type notation as the colour value, TreeLevel as depth, and
             // the nomenclature and number columns as caption, hint and sub-caption.
-            selectSqlQuery.Columns[PropertyName.ID].PropertyRole = PropertyRole.PrimaryKey;
-            selectSqlQuery.Columns[C.Res.ComponentsColumnName.ParentID].PropertyRole = PropertyRole.HasChild;
+            selectSqlQuery.Columns[PropertyName.ID].PropertyRole = PropertyRole.ID;
+            selectSqlQuery.Columns[C.Res.ComponentsColumnName.ParentID].PropertyRole = PropertyRole.Default;
             selectSqlQuery.Columns[C.Res.ComponentsColumnName.LinkTypeNotation].PropertyRole = PropertyRole.ColorValue;
             selectSqlQuery.Columns[C.Res.ComponentsColumnName.ImageIndex].PropertyRole = PropertyRole.ImageIndex;
-            selectSqlQuery.Columns[PropertyName.TreeLevel].PropertyRole = PropertyRole.TreeLevel;
-            selectSqlQuery.Columns[C.Res.ComponentsColumnName.NomenclatureNotation].PropertyRole = PropertyRole.RowCaption;
+            selectSqlQuery.Columns[PropertyName.TreeLevel].PropertyRole = PropertyRole.HierarchyLevel;
+            selectSqlQuery.Columns[C.Res.ComponentsColumnName.NomenclatureNotation].PropertyRole = PropertyRole.Caption;
             selectSqlQuery.Columns[C.Res.ComponentsColumnName.NomenclatureName].PropertyRole = PropertyRole.HintText;
             selectSqlQuery.Columns[C.Res.ComponentsColumnName.Number].PropertyRole = PropertyRole.SubCaption;
             // The refresh query starts as a copy, so the restrictions below leave selectSqlQuery
@@ -353,7 +353,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
                 // adds the ID test to any collection filter already there, so the chain is built
                 // only for the one component.
                 CteQueryDef startRefreshQuery = RefreshSqlQuery.TempTables[0].With[0].FirstQuery;
-                startRefreshQuery.Where.And(new Condition().EqualTo(startRefreshQuery.From[0].Columns[PropertyName.ID], RefreshSqlQuery.Parameters.Add(PropertyName.ComponentID, PropertyType.Guid)));
+                startRefreshQuery.Where.And(new Condition().EqualTo(startRefreshQuery.From[0].Columns[PropertyName.ID], RefreshSqlQuery.Parameters.Add(PropertyName.ComponentID, PropertyType.GUID)));
                 RefreshSqlQuery.FirstQuery.Where.EqualTo(RefreshSqlQuery.FirstQuery.From[C.Res.Views.Components.Name].Columns[PropertyName.ID], RefreshSqlQuery.Parameters[PropertyName.ComponentID]);
                 SelectSqlQuery = RefreshSqlQuery.Clone();
             }
@@ -363,7 +363,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
                 // the chain and the row for one component by ID. The select query stays the
                 // unrestricted one built above.
                 CteQueryDef startRefreshQuery = RefreshSqlQuery.TempTables[0].With[0].FirstQuery;
-                startRefreshQuery.Where.And(new Condition().EqualTo(startRefreshQuery.From[0].Columns[PropertyName.ID], RefreshSqlQuery.Parameters.Add(PropertyName.ID, PropertyType.Guid)));
+                startRefreshQuery.Where.And(new Condition().EqualTo(startRefreshQuery.From[0].Columns[PropertyName.ID], RefreshSqlQuery.Parameters.Add(PropertyName.ID, PropertyType.GUID)));
                 RefreshSqlQuery.FirstQuery.Where.EqualTo(RefreshSqlQuery.FirstQuery.From[C.Res.Views.Components.Name].Columns[PropertyName.ID], RefreshSqlQuery.Parameters[PropertyName.ID]);
                 SelectSqlQuery = selectSqlQuery;
             }

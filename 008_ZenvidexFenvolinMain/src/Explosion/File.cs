@@ -120,7 +120,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
         /// </summary>
         [CaptionAttribute("Fenvolin_IDSTRING"), DescriptionAttribute("Fenvolin_Files_IDDescription"), FieldName("ID"),
          IsKeyProperty, IsRequired,
-         ObjectType(SystemObjectTypes.File), PropertyRole(PropertyRole.Identity)]
+         ObjectType(SystemObjectTypes.Files), PropertyRole(PropertyRole.ID)]
         public IdentityFieldProperty ID
         {
             // The attributes mark this as the required key with the identity role and object type
@@ -136,7 +136,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
         /// </summary>
         [CaptionAttribute("Fenvolin_Name"), DescriptionAttribute("Fenvolin_Files_FileNameDescription"), FieldName("Name"),
          IsRequired,
-         ImageIndexProperty("ImageIndex"), PropertyRole(PropertyRole.Title)]
+         ImageIndexProperty("ImageIndex"), PropertyRole(PropertyRole.Caption)]
         public StringFieldProperty Name
         {
             // Name drives both computed properties: ImageIndexProperty points at ImageIndex for
@@ -154,7 +154,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
         [CaptionAttribute("Fenvolin_ObjectID"), DescriptionAttribute("Fenvolin_Files_ObjectIdentifierDescription"),
          FieldName("OwnerID"), BindParam("@OwnerID"),
          IsRequired,
-         ObjectType(SystemObjectTypes.PhysicalObject)]
+         ObjectType(SystemObjectTypes.Objects)]
         public IdFieldProperty OwnerID
         {
             // Besides field OwnerID it carries the bind parameter @OwnerID and is typed as a
@@ -170,7 +170,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
         /// required, kept apart from OwnerID.
         /// </summary>
         [CaptionAttribute("Fenvolin_OwnerID"), DescriptionAttribute("Fenvolin_OwnerID"), FieldName("FileOwnerID"),
-         ObjectType(SystemObjectTypes.PhysicalObject)]
+         ObjectType(SystemObjectTypes.Objects)]
         public IdFieldProperty FileOwnerID
         {
             get
@@ -199,7 +199,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
         /// ImageIndex_EventHandler, and Name refers to it through ImageIndexProperty.
         /// </summary>
         [AllowFiltering(false), Calculated, CaptionAttribute("Fenvolin_ImageIndex"),
-         DescriptionAttribute("Fenvolin_Files_ImageIndexDescription"), PropertyRole(PropertyRole.Image)]
+         DescriptionAttribute("Fenvolin_Files_ImageIndexDescription"), PropertyRole(PropertyRole.ImageIndex)]
         public LongProperty ImageIndex
         {
             get
@@ -362,7 +362,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
         /// </summary>
         [CaptionAttribute("Fenvolin_Files_LockerIdentifier"),
          DescriptionAttribute("Fenvolin_LangId_LockerIdentifierDescription"), FieldName("LockerID"),
-         ObjectType(SystemObjectTypes.Employee)]
+         ObjectType(SystemObjectTypes.Employees)]
         public IdFieldProperty LockerID
         {
             get

@@ -359,7 +359,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 
       CteQueryDef root = cte.CreateQueryDef();
 
-      var compRoot = root.From.AddView<Components>("comp_root");
+      var compRoot = root.From.AddView<QB.Schema.Views.Components>("comp_root");
 
       root.Columns.Add(compRoot.ID);
       root.Columns.Add(compRoot.SourceComponentID);
@@ -371,7 +371,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 
       CteQueryDef query1 = cte.CreateQueryDef();
 
-      var link = query1.From.AddView<Components>("link");
+      var link = query1.From.AddView<QB.Schema.Views.Components>("link");
 
       CteSource cte2 = query1.From.AddCte(cte, "parents");
 
@@ -388,8 +388,8 @@ namespace Zenvidex.Fenvolin.Main.Explosion
       CteSource par = query2.From.AddCte(cte, "parent");
 
       ObjectFiles files = query2.From.AddView<ObjectFiles>("files");
-      Components comp = query2.From.AddView<Components>("comp");
-      ComponentCollections coll = query2.From.AddView<ComponentCollections>("coll");
+      QB.Schema.Views.Components comp = query2.From.AddView<QB.Schema.Views.Components>("comp");
+      QB.Schema.Views.ComponentCollections coll = query2.From.AddView<QB.Schema.Views.ComponentCollections>("coll");
 
 
       // Each component in the chain contributes its files, together with its own data and its
@@ -460,9 +460,9 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 
       SelectQuery sql = SqlQuery.CreateSelectQuery();
 
-      ObjectFiles files = (ObjectFiles)sql.From.AddView(Views.vw_Fenvolin_ObjectFiles);
-      Components comp = (Components)sql.From.AddView(Views.vw_Fenvolin_Components); // Файл может быть присоединен к любому объекту, но воообще говоря мы запрашиваем файлы присоединенные к компоненту
-      ComponentCollections coll = (ComponentCollections)sql.From.AddView(Views.vw_Fenvolin_ComponentCollections);
+      ObjectFiles files = (ObjectFiles)sql.From.AddView(Views.ObjectFiles);
+      QB.Schema.Views.Components comp = (QB.Schema.Views.Components)sql.From.AddView(Views.Components); // Файл может быть присоединен к любому объекту, но воообще говоря мы запрашиваем файлы присоединенные к компоненту
+      QB.Schema.Views.ComponentCollections coll = (QB.Schema.Views.ComponentCollections)sql.From.AddView(Views.ComponentCollections);
 
       sql.Joins.Add(new Join(files, comp, JoinType.Inner, new Condition().EqualTo(comp.ID, files.OwnerID))
                     .InnerJoin(coll, new Condition().EqualTo(coll.ID, comp.OwnerID)));

@@ -11,7 +11,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
     using Zenvidex.Fenvolin.QB.Schema.Views;
 
     [Caption("Fenvolin_Main_InheritedComponents")]
-    [Param("ComponentID", ParamType.UInt64, -1, PropertyRole.Answer)]
+    [Param("ComponentID", ParamType.UInt64, -1, PropertyRole.Default)]
     internal sealed class InheritedComponents : BaseComponents<InheritedComponent>
     {
         /// <summary>
@@ -31,8 +31,8 @@ namespace Zenvidex.Fenvolin.Main.Explosion
             SelectQuery sqlQuery = SqlQuery.CreateSelectQuery();
             SqlQuery q = sqlQuery;
 
-            Components t = sqlQuery.From.AddView<Components>("Compo");
-            ComponentCollections t1 = sqlQuery.From.AddView<ComponentCollections>("Coll");
+            QB.Schema.Views.Components t = sqlQuery.From.AddView<QB.Schema.Views.Components>("Compo");
+            QB.Schema.Views.ComponentCollections t1 = sqlQuery.From.AddView<QB.Schema.Views.ComponentCollections>("Coll");
             // Inner join: a component whose OwnerID matches no collection is left out of the list.
             sqlQuery.Joins.Add(t.InnerJoin(t1, new Condition().EqualTo(t.OwnerID, t1.ID)));
             sqlQuery.Columns.Add(t.ID);
@@ -76,7 +76,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
             // The clone is read as a union, and only its first query gets the extra OwnerID
             // filter. The view is found by the Compo alias given above, so renaming that alias
             // breaks this lookup.
-            refreshUnion.FirstQuery.Where.EqualTo(refreshUnion.FirstQuery.From["Compo"].Columns["OwnerID"], RefreshSqlQuery.Parameters.Add("OwnerID", PropertyType.Int64));
+            refreshUnion.FirstQuery.Where.EqualTo(refreshUnion.FirstQuery.From["Compo"].Columns["OwnerID"], RefreshSqlQuery.Parameters.Add("OwnerID", PropertyType.LongInt));
         }
     }
 }

@@ -111,7 +111,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 		[FieldName("ID")]
 		[Description("Fenvolin_IDSTRING")]
 		[Caption("Fenvolin_IDSTRING")]
-		[PropertyRole(PropertyRole.PrimaryKey)]
+		[PropertyRole(PropertyRole.ID)]
 		[IsRequired]
 		public IdentityFieldProperty ID
 		{
@@ -124,7 +124,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 		/// Идентификатор владельца
 		/// </summary>
 		[BindParam("@OwnerID")]
-		[PropertyRole(PropertyRole.ForeignKey)]
+		[PropertyRole(PropertyRole.Default)]
 		[FieldName("OwnerID")]
 		[Caption("Fenvolin_OwnerID")]
 		[IsRequired]
@@ -155,7 +155,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 		[IsRequired]
 		[Caption("Fenvolin_SortOrder")]
 		[Description("Fenvolin_Components_SortingOrderDescription")]
-		[PropertyRole(PropertyRole.Sortorder)]
+		[PropertyRole(PropertyRole.OrderNumber)]
 		public IntFieldProperty SortOrder
 		{
 			// SortOrder is required and is the only property with the Sortorder role.
@@ -260,7 +260,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 		[FieldName("NomenclatureID")]
 		[IsRequired]
 		[Caption("Fenvolin_NomenclatureIdentifier")]
-		[PropertyAccess(PropertyAccess.ReadOnly)]
+		[PropertyAccess(PropertyAccess.None)]
 		public NomenclatureLookupProperty NomenclatureID
 		{
 			// The nomenclature identifier is required and marked read-only, and unlike the other
@@ -296,7 +296,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 		[FieldName("Comment")]
 		[Caption("Fenvolin_Comment")]
 		[Description("Fenvolin_Comment")]
-		[PropertyAccess(PropertyAccess.ReadOnly)]
+		[PropertyAccess(PropertyAccess.None)]
 		public StringFieldProperty Comment
 		{
 			// Comment is marked read-only, the only string column here with that access setting.

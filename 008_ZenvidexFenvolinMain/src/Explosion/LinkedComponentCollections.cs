@@ -14,7 +14,7 @@ using Zenvidex.Fenvolin.QB.Schema.Views;
 namespace Zenvidex.Fenvolin.Main.Explosion
 {
 	[Caption("Vogbit_LinkedComponentCollections_LinkedCollections")]
-	[Param("OwnerID", ParamType.Int, -1, PropertyRole.Key)]
+	[Param("OwnerID", ParamType.Int, -1, PropertyRole.ID)]
 	internal class LinkedComponentCollections : DataObjectList<LinkedComponentCollection>
 	{
 		/// <summary>
@@ -32,13 +32,13 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 			base.BuildQuery();
 
 			SqlQuery query = SqlQuery.CreateWithQuery();
-			QueryParameter pOwnerID = query.Parameters.Add("OwnerID", PropertyType.Int);
+			QueryParameter pOwnerID = query.Parameters.Add("OwnerID", PropertyType.Integer);
 			Cte with = query.With.Add("comp");
 
 			// Anchor member: at most the one component whose ID equals OwnerID, at Lvl 0. If no
 			// component has that ID, the CTE and the list are empty.
 			CteQueryDef cteQuery1 = with.CreateQueryDef();
-			Components comp1 = cteQuery1.From.AddView<Components>("comp1");
+			QB.Schema.Views.Components comp1 = cteQuery1.From.AddView<QB.Schema.Views.Components>("comp1");
 			cteQuery1.Columns.Add(comp1.ID);
 			cteQuery1.Columns.Add(comp1.SourceComponentID);
 			cteQuery1.Columns.Add(0, "Lvl");
@@ -49,7 +49,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 			// Lvl, so an anchor row at Lvl 0 yields one at Lvl 1. The alias comp1 is reused, but
 			// only inside this query def.
 			CteQueryDef cteQuery2 = with.CreateQueryDef();
-			Components comp2 = cteQuery2.From.AddView<Components>("comp1");
+			QB.Schema.Views.Components comp2 = cteQuery2.From.AddView<QB.Schema.Views.Components>("comp1");
 			CteSource comp = cteQuery2.From.AddCte(with, "comp");
 			cteQuery2.Joins.Add(comp2.InnerJoin(comp, new Condition().EqualTo(comp.Columns["ID"], comp2.ID)));
 			cteQuery2.Columns.Add(comp2.ID);
@@ -60,8 +60,8 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 			SelectQuery select = query.FirstQuery;
 			CteSource comp_end = select.From.AddCte(with, "comp_end");
 			Zenvidex.Fenvolin.QB.Schema.Views.LinkedComponentCollections lcc = select.From.AddView<Zenvidex.Fenvolin.QB.Schema.Views.LinkedComponentCollections>("lcc1");
-			Components comp3 = select.From.AddView<Components>("comp1");
-			ComponentCollections compc = select.From.AddView<ComponentCollections>("compc1");
+			QB.Schema.Views.Components comp3 = select.From.AddView<QB.Schema.Views.Components>("comp1");
+			QB.Schema.Views.ComponentCollections compc = select.From.AddView<QB.Schema.Views.ComponentCollections>("compc1");
 			// Inner joins keep only CTE rows whose SourceComponentID matches both a
 			// linked-collection owner and a component, and whose component's OwnerID matches a
 			// collection.

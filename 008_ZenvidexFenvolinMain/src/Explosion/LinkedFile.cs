@@ -25,7 +25,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 		/// <summary>
 		/// Идентификатор.
 		/// </summary>
-		[PropertyRole(PropertyRole.Key)]
+		[PropertyRole(PropertyRole.ID)]
 		[IsKeyProperty]
 		[IsRequired]
 		[Caption("Vogbit_IDSTRING")]
@@ -61,7 +61,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 		[Caption("Vogbit_IDSTRING")]
 		[Description("Vogbit_Files_IDDescription")]
 		[BizObjectListType(typeof(Files))]
-		[PropertyAccess(PropertyAccess.Read)]
+		[PropertyAccess(PropertyAccess.None)]
 		[DisplayProperty("FileName")]
 		[FieldMapping("LockerID", "LockerID")]
 		[FieldMapping("LockerName", "LockerName")]
@@ -101,7 +101,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 		[FieldName("FileName")]
 		[Caption("Vogbit_Name")]
 		[Description("Vogbit_Files_FileNameDescription")]
-		[PropertyRole(PropertyRole.Name)]
+		[PropertyRole(PropertyRole.Caption)]
 		[ImageIndexProperty("ImageIndex")]
 		public StringFieldProperty FileName => _fileName;
 
@@ -124,7 +124,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 		/// <summary>
 		/// Индекс значка файла.
 		/// </summary>
-		[PropertyRole(PropertyRole.Service)]
+		[PropertyRole(PropertyRole.Default)]
 		[Calculated]
 		[Caption("Vogbit_ImageIndex")]
 		[Description("Vogbit_Files_ImageIndexDescription")]

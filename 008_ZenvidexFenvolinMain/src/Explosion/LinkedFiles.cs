@@ -17,7 +17,7 @@ using Zenvidex.Fenvolin.QB.Schema.Views;
 namespace Zenvidex.Fenvolin.Main.Explosion
 {
 	[Caption(nameof(Zenvidex.Fenvolin.Properties.Strings.Fenvolin_Files_Files))]
-	[Param(nameof(Sys.OwnerID), ParamType.Long, -1, PropertyRole.Master)]
+	[Param(nameof(Sys.OwnerID), ParamType.Long, -1, PropertyRole.OwnerID)]
 	class LinkedFiles: DataObjectList<LinkedFile>, IFiles, IFileStore
 	{
 		/// <summary>
@@ -217,17 +217,17 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 			// ALL.
 			base.BuildQuery();
 			var q = QB.SqlQuery.CreateWithQuery();
-			var ownerID = q.Parameters.Add(Sys.OwnerID,PropertyType.Long);
+			var ownerID = q.Parameters.Add(Sys.OwnerID,PropertyType.LongInt);
 			var cte = q.With.Add("Root");
 			var queryDef = cte.CreateQueryDef();
-			var components = queryDef.From.AddView<Components>();
+			var components = queryDef.From.AddView<QB.Schema.Views.Components>();
 			queryDef.Columns.Add(components.ID);
 			queryDef.Columns.Add(components.SourceComponentID);
 			queryDef.Columns.Add(0,Sys.Level);
 			queryDef.Where.EqualTo(components.ID,ownerID);
 			cte.Add(queryDef);
 			queryDef = cte.CreateQueryDef();
-			components = queryDef.From.AddView<Components>();
+			components = queryDef.From.AddView<QB.Schema.Views.Components>();
 			var LevelCores = queryDef.From.AddCte(cte);
 			queryDef.Joins.Add(
 				components.InnerJoin(
@@ -242,8 +242,8 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 			var sq = q.FirstQuery;
 			var links = sq.From.AddCte(cte);
 			var linkedFiles = sq.From.AddView<Zenvidex.Fenvolin.QB.Schema.Views.LinkedFiles>();
-			var fileComponents = sq.From.AddView<Components>();
-			var fileCollections = sq.From.AddView<ComponentCollections>();
+			var fileComponents = sq.From.AddView<QB.Schema.Views.Components>();
+			var fileCollections = sq.From.AddView<QB.Schema.Views.ComponentCollections>();
 			// Inner joins keep only Root rows that have linked files and whose component and
 			// collection exist; the collection is found through the component's OwnerID.
 			sq.Joins.Add(

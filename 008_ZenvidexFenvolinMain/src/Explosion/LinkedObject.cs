@@ -90,7 +90,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
         /// ID, OwnerID and ObjectID all carry IsKeyProperty and IsRequired, so those three together
         /// are the key-marked properties of the record.
         /// </summary>
-        [IsRequired, IsKeyProperty, PropertyRole(PropertyRole.Identifier),
+        [IsRequired, IsKeyProperty, PropertyRole(PropertyRole.ID),
         Caption("Vogbit_IDSTRING"),
         Description("Vogbit_LinkedObjects_LinkIdentifierDescription"),
         FieldName("ID")]
@@ -104,7 +104,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
         [FieldName("OwnerID"), Description("Vogbit_LinkedObjects_ObjectIdentifierDescription"),
         Caption("Vogbit_ObjectID"),
         BindParam("@OwnerID"),
-        PropertyRole(PropertyRole.ObjectId), IsKeyProperty, IsRequired]
+        PropertyRole(PropertyRole.ID), IsKeyProperty, IsRequired]
 
         public IdFieldProperty OwnerID
         {
@@ -116,7 +116,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
         /// ObjectID is marked read-only, as are ObjectTypeID, LinkTypeID, ParentID and Comment.
         /// </summary>
         [FieldName("ObjectID"),
-        PropertyAccess(PropertyAccess.ReadOnly), IsKeyProperty, IsRequired,
+        PropertyAccess(PropertyAccess.None), IsKeyProperty, IsRequired,
         Caption("Vogbit_ObjectID"),
         Description("Vogbit_LinkedObjects_IdentifierDescription")]
 
@@ -128,7 +128,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
         /// </summary>
         [Description("Vogbit_LinkedObjects_LinkedObjectNotationDescription"),
         FieldName("Notation"), IsRequired,
-        PropertyRole(PropertyRole.ObjectNotation),
+        PropertyRole(PropertyRole.Notation),
         Caption("Vogbit_LinkedObjects_ObjectNotation")]
 
         public StringFieldProperty Notation { [MethodImpl(MethodImplOptions.NoInlining)] get => _notation; }
@@ -139,7 +139,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
         /// Name and Comment.
         /// </summary>
         [FieldName("Name"), IsRequired,
-        PropertyRole(PropertyRole.ObjectNotation),
+        PropertyRole(PropertyRole.Notation),
         Description("Vogbit_LinkedObjects_LinkedObjectNameDescription"),
         Caption("Vogbit_LinkedObjects_ObjectName")]
 
@@ -151,7 +151,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
         /// </summary>
         [Description("Vogbit_LinkedObjects_ObjectTypeIdentifierDescription"),
         Caption("Vogbit_LinkedObjects_TypeID"),
-        PropertyAccess(PropertyAccess.ReadOnly), IsRequired, FieldName("ObjectTypeID")]
+        PropertyAccess(PropertyAccess.None), IsRequired, FieldName("ObjectTypeID")]
 
         public ObjectTypeLookupProperty ObjectTypeID => _objectTypeId;
 
@@ -174,7 +174,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
         /// LinkTypeID is read-only. The link type's notation and UID are kept in the two string
         /// fields that follow, rather than being read from this property.
         /// </summary>
-        [PropertyAccess(PropertyAccess.ReadOnly),
+        [PropertyAccess(PropertyAccess.None),
         Caption("Vogbit_LinkedObjects_LinkTypeID"), IsRequired,
         Description("Vogbit_LinkedObjects_LinkTypeIdentifierDescription"),
         FieldName("LinkTypeID")]
@@ -203,9 +203,9 @@ namespace Zenvidex.Fenvolin.Main.Explosion
         /// read-only.
         /// </summary>
         [Description("Vogbit_LinkedObjects_ParentObjectIdentifierDescription"),
-        DefaultValue(-1), PropertyRole(PropertyRole.ParentId), IsRequired,
+        DefaultValue(-1), PropertyRole(PropertyRole.ParentID), IsRequired,
         FieldName("ParentID"),
-        PropertyAccess(PropertyAccess.ReadOnly),
+        PropertyAccess(PropertyAccess.None),
         Caption("Vogbit_ParentID")]
 
         public IdFieldProperty ParentID => _parentId;
@@ -213,7 +213,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
         /// <summary>
         /// TreeLevel declares a default of 0 and, unlike ParentID, is not marked read-only.
         /// </summary>
-        [DefaultValue(0), IsRequired, PropertyRole(PropertyRole.TreeLevel),
+        [DefaultValue(0), IsRequired, PropertyRole(PropertyRole.HierarchyLevel),
         FieldName("TreeLevel"),
         Description("Vogbit_LinkedObjects_TreeLevelDescription"),
         Caption("Vogbit_LinkedObjects_TreeLevel")]
@@ -226,7 +226,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
         /// </summary>
         [IsRequired,
         FieldName("SortOrder"),
-        PropertyRole(PropertyRole.SortOrder),
+        PropertyRole(PropertyRole.OrderNumber),
         DefaultValue(0),
         Caption("Vogbit_SortOrder"),
         Description("Vogbit_LinkedObjects_SortingOrderDescription")]
@@ -249,7 +249,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
         /// </summary>
         [Description("Vogbit_LinkedObjects_CommentDescription"),
         FieldName("Comment"),
-        PropertyAccess(PropertyAccess.ReadOnly),
+        PropertyAccess(PropertyAccess.None),
         Caption("Vogbit_Comment")]
 
         public StringFieldProperty Comment => _comment;

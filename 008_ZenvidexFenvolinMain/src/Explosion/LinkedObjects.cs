@@ -16,7 +16,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
   /// <summary>
   /// OwnerID defaults to -1 and has the parent role, so each list belongs to one owning component.
   /// </summary>
-  [ParamAttribute("OwnerID", ParamType.LongInt, -1, PropertyRole.Parent)]
+  [ParamAttribute("OwnerID", ParamType.LongInt, -1, PropertyRole.ParentID)]
   [CaptionAttribute("Fenvolin_LinkedObjects_LinkedObjects")]
   class LinkedObjects : DataObjectList<LinkedObject>, ILinkedObjects
   {
@@ -40,7 +40,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 
       Cte rcq = query.With.Add("Все_дочерние_объекты");
       CteQueryDef rcq1 = rcq.CreateQueryDef();
-      Components c11 = rcq1.From.AddView<Components>("Компонент_верхнего_уровня");
+      QB.Schema.Views.Components c11 = rcq1.From.AddView<QB.Schema.Views.Components>("Компонент_верхнего_уровня");
       rcq1.Columns.Add(c11.ID);
       rcq1.Columns.Add(c11.SourceComponentID);
       // The anchor row gets level 0, and each pass of the recursive member adds 1 to the previous
@@ -49,7 +49,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
       rcq1.Where.EqualTo(c11.ID, idParam);
       rcq.Add(rcq1);
       CteQueryDef rcq2 = rcq.CreateQueryDef();
-      Components c21 = rcq2.From.AddView<Components>("Следующий_компонент");
+      QB.Schema.Views.Components c21 = rcq2.From.AddView<QB.Schema.Views.Components>("Следующий_компонент");
       // The CTE refers to itself here, which makes this second query def the recursive member.
       CteSource rc2 = rcq2.From.AddCte(rcq, "Предыдущий_компонент");
       rcq2.Joins.Add(c21.InnerJoin(rc2, new Condition().EqualTo(rc2.Columns["ID"], c21.ID)));
@@ -61,8 +61,8 @@ namespace Zenvidex.Fenvolin.Main.Explosion
       SelectQuery sq = query.FirstQuery;
       CteSource rc = sq.From.AddCte(rcq, "Все_дочерние_компоненты");
       Zenvidex.Fenvolin.QB.Schema.Views.LinkedObjects смобъекты = sq.From.AddView<Zenvidex.Fenvolin.QB.Schema.Views.LinkedObjects>("Связанные_объекты");
-      Components линккомп = sq.From.AddView<Components>("Компонент_-_ассоциация");
-      ComponentCollections линккг = sq.From.AddView<ComponentCollections>("Группа_компонента_связанного_объекта");
+      QB.Schema.Views.Components линккомп = sq.From.AddView<QB.Schema.Views.Components>("Компонент_-_ассоциация");
+      QB.Schema.Views.ComponentCollections линккг = sq.From.AddView<QB.Schema.Views.ComponentCollections>("Группа_компонента_связанного_объекта");
       // These are inner joins, so a CTE row with no linked object, no matching component or no
       // collection yields no output row.
       sq.Joins.

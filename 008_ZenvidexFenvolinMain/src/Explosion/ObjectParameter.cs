@@ -108,7 +108,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
         [Description("Fenvolin_ObjectParameters_IdentifierDescription")]
         [IsKeyProperty]
         [IsRequired]
-        [PropertyRole(PropertyRole.Key)]
+        [PropertyRole(PropertyRole.ID)]
         public IdentityFieldProperty ID => id;
 
         [Description("Fenvolin_ObjectParameters_ObjectIdentifierDescription")]
@@ -123,20 +123,20 @@ namespace Zenvidex.Fenvolin.Main.Explosion
         /// in the tree; only ParentID is marked required.
         /// </summary>
         [Description("Fenvolin_ObjectParameters_ParentIdentifierDescription")]
-        [PropertyRole(PropertyRole.Parent)]
+        [PropertyRole(PropertyRole.ParentID)]
         [IsRequired]
         [FieldName("ParentId")]
         [Caption("Fenvolin_ParentID")]
         public IdFieldProperty ParentID => parentId;
 
-        [PropertyRole(PropertyRole.Order)]
+        [PropertyRole(PropertyRole.OrderNumber)]
         [Description("Fenvolin_ObjectParameters_SortOrderDescription")]
         [FieldName("SortOrder")]
         [Caption("Fenvolin_SortOrder")]
         public IntFieldProperty SortOrder => sortOrder;
 
         [Description("Fenvolin_ObjectParameters_LevelDescription")]
-        [PropertyRole(PropertyRole.Level)]
+        [PropertyRole(PropertyRole.HierarchyLevel)]
         [Caption("Fenvolin_Level")]
         [FieldName("Level")]
         public IntFieldProperty Level => level;
@@ -210,7 +210,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
         /// with the Min prefix on each typed column. For the integer kind, the value and its
         /// minimum are named by IntValue and MinIntValue.
         /// </summary>
-        [PropertyAccess(PropertyAccess.Read)]
+        [PropertyAccess(PropertyAccess.None)]
         [Description("Fenvolin_ObjectParameters_MinimumParameterValue")]
         [FloatFieldName("MinFloatValue")]
         [DateTimeFieldName("MinDateValue")]
@@ -230,7 +230,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
         [ParamTypeFieldName("ParamType")]
         [IntFieldName("MaxIntValue")]
         [Description("Fenvolin_ObjectParameters_MaximumParameterValue")]
-        [PropertyAccess(PropertyAccess.Read)]
+        [PropertyAccess(PropertyAccess.None)]
         [StringFieldName("MaxStringValue")]
         [BoolFieldName("MaxBoolValue")]
         [FloatFieldName("MaxFloatValue")]

@@ -34,7 +34,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 
 			var cte = qr.With.Add(GlobalNames.CteCompIDs);
 			var qrCte = cte.CreateQueryDef();
-			var cViews = qrCte.From.AddView<Components>(GlobalNames.ViewComponents);
+			var cViews = qrCte.From.AddView<QB.Schema.Views.Components>(GlobalNames.ViewComponents);
 			qrCte.Columns.Add(cViews.ID);
 			qrCte.Columns.Add(cViews.SourceComponentID);
 			// The anchor row is the owner component itself, at level 0.
@@ -43,7 +43,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 			cte.Add(qrCte);
 			
 			var qrCteRec = cte.CreateQueryDef();
-			var cViewsPar = qrCteRec.From.AddView<Components>(GlobalNames.ViewObjectParameters);
+			var cViewsPar = qrCteRec.From.AddView<QB.Schema.Views.Components>(GlobalNames.ViewObjectParameters);
 			var srcCPIDs = qrCteRec.From.AddCte(cte);
 			qrCteRec.Joins.Add(cViewsPar.InnerJoin(srcCPIDs)
 				.On(srcCPIDs.Columns[GlobalNames.FldCompID].EqualTo(cViewsPar.ID)));
@@ -52,13 +52,13 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 			// Each recursive pass joins the view to rows already in the expression and adds one to
 			// their level, so the level counts passes from the owner.
 			qrCteRec.Columns.Add(srcCPIDs.Columns[GlobalNames.FldCompLevel] + 1);
-			cte.Add(qrCteRec, UnionType.All);
+			cte.Add(qrCteRec, UnionType.UnionAll);
 
 			SelectQuery qr2 = qr.FirstQuery;
 			var qsrcCPIDs = qr2.From.AddCte(cte);
 			var qView = qr2.From.AddView<QB.Schema.Views.ObjectParameters>();
-			var qVw1 = qr2.From.AddView<Components>(GlobalNames.ViewComponents);
-			var qVw2 = qr2.From.AddView<ComponentCollections>();
+			var qVw1 = qr2.From.AddView<QB.Schema.Views.Components>(GlobalNames.ViewComponents);
+			var qVw2 = qr2.From.AddView<QB.Schema.Views.ComponentCollections>();
 
 			// All joins are inner joins, so a component with no parameters, or with no matching
 			// collection row, adds nothing to the list.

@@ -64,7 +64,7 @@ namespace Zenvidex.Fenvolin.Main.Messaging
         [Caption("Fenvolin_IDSTRING")]
         [Description("Fenvolin_IDSTRING")]
         [IsRequired]
-        [PropertyRole(PropertyRole.Key)]
+        [PropertyRole(PropertyRole.ID)]
         public IdFieldProperty ID
         {
             get { return _id; }
@@ -78,8 +78,8 @@ namespace Zenvidex.Fenvolin.Main.Messaging
         [FieldName("ObjectID")]
         [Description("Fenvolin_ObjectID")]
         [IsRequired]
-        [ObjectType(SystemObjectTypes.Object)]
-        [PropertyRole(PropertyRole.Link)]
+        [ObjectType(SystemObjectTypes.Objects)]
+        [PropertyRole(PropertyRole.Default)]
         public IdFieldProperty ObjectID
         {
             get { return _objectId; }
@@ -92,7 +92,7 @@ namespace Zenvidex.Fenvolin.Main.Messaging
         [FieldName("FolderID")]
         [Caption("Fenvolin_Messages_FolderID")]
         [Description("Fenvolin_Messages_FolderID")]
-        [ObjectType(SystemObjectTypes.Folder)]
+        [ObjectType(SystemObjectTypes.Folders)]
         [IsRequired]
         public IdFieldProperty FolderID
         {

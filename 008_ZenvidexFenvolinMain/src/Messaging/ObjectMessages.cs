@@ -11,7 +11,7 @@ using Zenvidex.Fenvolin.QB.Schema.Views;
 namespace Zenvidex.Fenvolin.Main.Messaging
 {
     [Caption("Vogbit_Main_Messages")]
-    [Param("ObjectID", ParamType.INT, -1, PropertyRole.RelationshipColumn)]
+    [Param("ObjectID", ParamType.INT, -1, PropertyRole.Default)]
     public class ObjectMessages : DataObjectList<ObjectMessage>
     {
         public ObjectMessages(Application app, object owner)
@@ -40,13 +40,13 @@ namespace Zenvidex.Fenvolin.Main.Messaging
             //--------   Refresh
 
             this.RefreshSqlQuery = sq.Clone();
-            sq.Where.EqualTo(msgAtts.ObjectID, sq.Parameters.Add("ObjectID", PropertyType.INT));
+            sq.Where.EqualTo(msgAtts.ObjectID, sq.Parameters.Add("ObjectID", PropertyType.Integer));
             this.SelectSqlQuery = sq;
 
             SelectQuery maxdate = this.RefreshSqlQuery.FirstQuery;
             // Finds the messages view by the system name it was added under, so the LastID filter
             // targets the clone's own view.
-            maxdate.Where.EqualTo((maxdate.From[Zenvidex.Fenvolin.Messages.Messages.SystemName] as Messages).ID, maxdate.Parameters.Add("LastID", PropertyType.INT));
+            maxdate.Where.EqualTo((maxdate.From[Zenvidex.Fenvolin.Messages.Messages.SystemName] as Messages).ID, maxdate.Parameters.Add("LastID", PropertyType.Integer));
         }
     }
 }

@@ -40,7 +40,7 @@ namespace Zenvidex.Fenvolin.Main.ReportForms
       // lookupAccountingDocument
       // 
       this.lookupAccountingDocument.BackColor = System.Drawing.Color.Transparent;
-      this.lookupAccountingDocument.ConstObjectType = Zenvidex.Fenvolin.Data.SystemObjectTypes.AccountingDocument;
+      this.lookupAccountingDocument.ConstObjectType = Zenvidex.Fenvolin.Data.SystemObjectTypes.AccountingDocuments;
       resources.ApplyResources(this.lookupAccountingDocument, "lookupAccountingDocument");
       this.lookupAccountingDocument.MinimumSize = new System.Drawing.Size(0, 23);
       this.lookupAccountingDocument.Name = "lookupAccountingDocument";

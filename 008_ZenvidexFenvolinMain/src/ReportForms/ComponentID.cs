@@ -94,7 +94,7 @@ namespace Zenvidex.Fenvolin.Main.ReportForms
         void lookupNomenclature_EventHandler(object sender, EditCtrlEventArgs e)
         {
 
-            if (e.EventType == EditCtrlEventType.shuValueChanged)
+            if (e.EventType == EditCtrlEventType.Changed)
             {
 
                 // Any collection picked under the old nomenclature is dropped, and the collection
@@ -108,7 +108,7 @@ namespace Zenvidex.Fenvolin.Main.ReportForms
         void lookupCollection_EventHandler(object sender, EditCtrlEventArgs e)
         {
 
-            if (e.EventType == EditCtrlEventType.shuValueChanged)
+            if (e.EventType == EditCtrlEventType.Changed)
             {
 
                 // Same step one level down, so a component never outlives a change of collection.
@@ -261,7 +261,7 @@ namespace Zenvidex.Fenvolin.Main.ReportForms
             // lookupComponent
             // 
             this.lookupComponent.BackColor = System.Drawing.Color.Transparent;
-            this.lookupComponent.ConstObjectType = SystemObjectTypes.evtComponent;
+            this.lookupComponent.ConstObjectType = SystemObjectTypes.Components;
             resources.ApplyResources(this.lookupComponent, "lookupComponent");
             this.lookupComponent.MinimumSize = new System.Drawing.Size(0, 23);
             this.lookupComponent.Name = "lookupComponent";

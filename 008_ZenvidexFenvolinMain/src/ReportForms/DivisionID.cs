@@ -99,7 +99,7 @@ namespace Zenvidex.Fenvolin.Main.ReportForms
             // lookupDivision
             // 
             this.lookupDivision.BackColor = Color.Transparent;
-            this.lookupDivision.ConstObjectType = SystemObjectTypes.Division;
+            this.lookupDivision.ConstObjectType = SystemObjectTypes.Divisions;
             resources.ApplyResources(this.lookupDivision, "lookupDivision");
             this.lookupDivision.MinimumSize = new Size(0, 23);
             this.lookupDivision.Name = "lookupDivision";

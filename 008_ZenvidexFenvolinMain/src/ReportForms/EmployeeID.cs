@@ -97,7 +97,7 @@ namespace Zenvidex.Fenvolin.Main.ReportForms
             // multiLookup
             // 
             this.multiLookup.BackColor = Color.Transparent;
-            this.multiLookup.ConstObjectType = SystemObjectTypes.Employee;
+            this.multiLookup.ConstObjectType = SystemObjectTypes.Employees;
             resources.ApplyResources(this.multiLookup, "multiLookup");
             this.multiLookup.MinimumSize = new Size(0, 23);
             this.multiLookup.Name = "multiLookup";

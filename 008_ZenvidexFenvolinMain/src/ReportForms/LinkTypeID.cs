@@ -45,7 +45,7 @@ namespace Zenvidex.Fenvolin.Main.ReportForms
 
 		private static void multiLookup_LookUpEventHandler(object sender, MultiLookUpEventArgs e)
 		{
-			if (e.EventType == MultiLookUpEventType.CreateDisplayText && e.BizObject != null)
+			if (e.EventType == MultiLookUpEventType.DisplayText && e.BizObject != null)
 			{
 				e.DisplayText = ((LinkType)e.BizObject).Notation.AsString;
 			}
@@ -82,7 +82,7 @@ namespace Zenvidex.Fenvolin.Main.ReportForms
 			((DevExpress.XtraLayout.Utils.BaseItemCollection)(object)layoutControlGroup1.Items).AddRange(new BaseLayoutItem[1] { layoutControlItem1 });
 			((BaseLayoutItem)(object)layoutControlGroup1).Size = new Size(369, 63);
 			((Control)multiLookup).BackColor = Color.Transparent;
-			multiLookup.ConstObjectType = SystemObjectTypes.LinkType;
+			multiLookup.ConstObjectType = SystemObjectTypes.LinkTypes;
 			resources.ApplyResources(multiLookup, "multiLookup");
 			((Control)multiLookup).MinimumSize = new Size(0, 23);
 			((Control)multiLookup).Name = "multiLookup";

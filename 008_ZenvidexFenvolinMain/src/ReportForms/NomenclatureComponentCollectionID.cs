@@ -59,7 +59,7 @@ namespace Zenvidex.Fenvolin.Main.ReportForms
         {
             // Only a committed change is handled. Clearing the set first keeps a set from the
             // previous item from staying selected under the new filter.
-            if (e.EventType == EditCtrlEventType.ValueChangeCommit)
+            if (e.EventType == EditCtrlEventType.Changed)
             {
                 this.lookupCollection.Property.SetNull();
                 this.UpdateFormView();

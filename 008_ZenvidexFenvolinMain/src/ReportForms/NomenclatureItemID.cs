@@ -41,7 +41,7 @@ namespace Zenvidex.Fenvolin.Main.ReportForms
 
 		private void multiLookup_LookUpEventHandler(object sender, MultiLookUpEventArgs e)
 		{
-			if (e.EventType == MultiLookUpEventType.CreateDisplayText && e.BizObject != null)
+			if (e.EventType == MultiLookUpEventType.DisplayText && e.BizObject != null)
 			{
 				e.DisplayText = string.Format("{0} {1}", ((NomenclatureItem)e.BizObject).Notation.AsString, ((NomenclatureItem)e.BizObject).Name.AsString);
 			}
@@ -83,7 +83,7 @@ namespace Zenvidex.Fenvolin.Main.ReportForms
 			((DevExpress.XtraLayout.Utils.BaseItemCollection)(object)layoutControlGroup1.Items).AddRange(new BaseLayoutItem[1] { layoutControlItem1 });
 			((BaseLayoutItem)(object)layoutControlGroup1).Size = new Size(369, 63);
 			((Control)multiLookup).BackColor = Color.Transparent;
-			multiLookup.ConstObjectType = SystemObjectTypes.NomenclatureItem;
+			multiLookup.ConstObjectType = SystemObjectTypes.Nomenclature;
 			resources.ApplyResources(multiLookup, "multiLookup");
 			((Control)multiLookup).MinimumSize = new Size(0, 23);
 			((Control)multiLookup).Name = "multiLookup";

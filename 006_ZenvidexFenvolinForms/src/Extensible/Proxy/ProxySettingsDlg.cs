@@ -19,6 +19,7 @@ using Zenvidex.Fenvolin.Data;
 
 namespace Zenvidex.Fenvolin.Forms.Extensible.Proxy
 {
+	using ProxySettings = Zenvidex.Fenvolin.Data.ProxySettings;
     public class ProxySettingsDlg : BaseDialog
     {
         private IContainer components;

@@ -9,6 +9,7 @@ using Zenvidex.Fenvolin.Data;
 
 namespace Zenvidex.Fenvolin.Forms.Extensible.Proxy
 {
+	using ProxySettings = Zenvidex.Fenvolin.Data.ProxySettings;
 	public sealed class ProxySettingsWrapper
 	{
 		private readonly object _lockObject;

@@ -220,7 +220,7 @@ namespace Forms
             // Owner and Info properties never become columns.
             foreach (PropertyDef prop in module.PropertyDefs)
             {
-                if (prop.PropertyRole != PropertyRole.Owner && prop.PropertyRole != PropertyRole.Info)
+                if (prop.PropertyRole != PropertyRole.OwnerID && prop.PropertyRole != PropertyRole.Info)
                     DataControl.Columns.Add(prop);
             }
             EditInPlace = true;
@@ -288,7 +288,7 @@ namespace Forms
             this.ExtensibleApplication.SetWaitCursor(true);
             try
             {
-                Query query = ExtensibleApplication.Application.General.Queries(-1, CatalogOptions.View).AddNew();
+                Query query = ExtensibleApplication.Application.General.Queries(-1, CatalogOptions.None).AddNew();
                 FormJoinTypeObjects joinTypeObjects = (FormJoinTypeObjects)DataSource;
                 // Invalid nodes are removed from the data source's own FormQueryTree before
                 // merging, so they never reach the merged SQL.
@@ -305,7 +305,7 @@ namespace Forms
                     _queryResults = (QueryDataForm)ExtensibleForms.GetNewFormEx(typeof(QueryDataForm).ToString(), formParams);
                     _queryResults.ShowForm(panelBottom);
                 }
-                _queryResults.OpenForm(formParams);
+                ((IPlugInForm)_queryResults).OpenForm(formParams);
             }
             finally
             {
