@@ -13,7 +13,7 @@ namespace Zenvidex.Fenvolin.Admin
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
 
-    [DataControlStyle(DataControlStyle.Grid, AllowedDataControlStyle.Grid), Caption("Fenvolin_ProgramFiles")]
+    [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView), Caption("Fenvolin_ProgramFiles")]
     public class ProgramFilesGridForm : DataViewForm
     {
         private System.ComponentModel.IContainer components;
@@ -122,7 +122,7 @@ namespace Zenvidex.Fenvolin.Admin
         {
             OpenFileDialog dialog = new OpenFileDialog {
                 Title = (string)(Translate)"Fenvolin_Admin_GridForm_LoadFile",
-                InitialDirectory = new FileInfo(Application.ExecutablePath).DirectoryName + Path.DirectorySeparatorChar + FormsUtils.Strings.ProgramExecutableSubDirName,
+                InitialDirectory = new FileInfo(System.Windows.Forms.Application.ExecutablePath).DirectoryName + Path.DirectorySeparatorChar + FormsUtils.Strings.ProgramExecutableSubDirName,
                 FileName = "",
                 Filter = (string)(Translate)"Fenvolin_Admin_FilesGridForm_ExecutableModules" + " (*.exe;*.dll)|*.exe;*.dll|" + (string)(Translate)"Fenvolin_Admin_LangId_FileProperties" + " (*.*)|*.*"
             };

@@ -983,6 +983,10 @@ namespace Zenvidex.Fenvolin.Base
     /// <summary>
     /// Интерфейс элемента интерфейса типа кнопка
     /// </summary>
+    public interface IPlugInRibbonMenuCommand : IPlugInRibbonCommand
+    {
+    }
+
     public interface IPlugInRibbonButtonCommand : IPlugInRibbonCommand
     {
         

@@ -88,6 +88,7 @@ namespace Zenvidex.Fenvolin.Charts
         /// </summary>
         private bool _labelVisible;
         private IContainer components;
+        private DevExpress.XtraEditors.PanelControl panelFill;
 
         #region init
 
@@ -184,7 +185,7 @@ namespace Zenvidex.Fenvolin.Charts
             };
             var toolTipItem = new ToolTipItem
             {
-                Image = CommonResources.Resources["Detail"],
+                Image = (Image)CommonResources.Resources["Detail"],
                 Text = "Schedule" + obj["Notation"].AsString
             };
             // Only the header line is bold. The rows after the separator are plain "caption:value"
@@ -253,9 +254,9 @@ namespace Zenvidex.Fenvolin.Charts
                 categoryTools, "Show Label", false);
             cmd.ActionExecute += ShowLabelCommand_Execute;
             cmd.ActionUpdate += ShowLabelCommand_Update;
-            cmd.ButtonStyle = ButtonCommandStyle.ToggleButton;
+            cmd.ButtonStyle = ButtonCommandStyle.Check;
             cmd.ToolTip = "Show Label";
-            MainToolBar.AddCommand(cmd.ItemId);
+            MainToolBar.AddCommand(cmd.ItemId, Guid.Empty, false);
 
             IButtonBarCommand cmdExportToExcel = BarCommands.AddButtonCommand(
                 @"Export to Excel",
@@ -263,10 +264,10 @@ namespace Zenvidex.Fenvolin.Charts
                 "Export to Excel",
                 false);
             cmdExportToExcel.SetToolTip(cmdExportToExcel.Caption, false);
-            cmdExportToExcel.IconGlyph = CommonResources.Resources["ImageExportToExcel"];
+            cmdExportToExcel.IconGlyph = (Image)CommonResources.Resources["ImageExportToExcel"];
             cmdExportToExcel.ActionExecute += ExportToExcelCommand_Execute;
             cmdExportToExcel.ActionUpdate += ExportToExcelCommand_Update;
-            MainToolBar.AddCommand(cmdExportToExcel.ItemId);
+            MainToolBar.AddCommand(cmdExportToExcel.ItemId, Guid.Empty, false);
 
         }
 
@@ -452,7 +453,7 @@ namespace Zenvidex.Fenvolin.Charts
         private void ObjectTasks_EventHandler(object sender, BizObjectListEventArgs e)
         {
             var eventType = e.EventType;
-            if (eventType == BizObjectListEventType.InsertDone || eventType == BizObjectListEventType.DeleteDone)
+            if (eventType == BizObjectListEventType.Saved || eventType == BizObjectListEventType.Deleted)
             {
                 GanttChartControl = BuildGanttChart(_objectTasks);
             }
@@ -661,7 +662,15 @@ namespace Zenvidex.Fenvolin.Charts
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(GanttChartForm));
+            this.panelFill = new DevExpress.XtraEditors.PanelControl();
             this.SuspendLayout();
+            // 
+            // panelFill
+            // 
+            this.panelFill.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.panelFill.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panelFill.Name = "panelFill";
+            this.panelClient.Controls.Add(this.panelFill);
             // 
             // designSaveBars
             // 

@@ -23,9 +23,9 @@ namespace Zenvidex.Fenvolin.Charts
 
 		private static void ExtForms_EventHandler(object sender, ExtensibleFormsEventArgs e)
 		{
-			// The form's full type name must match exactly; the cast below throws if that type
+			// Raised by the shell when it creates a form. The form's full type name must match exactly; the cast below throws if that type
 			// does not implement IPlugInMultiForm.
-			if (e.EventType == ExtensibleFormsEventType.FormLoad
+			if (e.EventType == ExtensibleFormsEventType.NewForm
 				&& e.PlugInForm.GetType().ToString() == StringLookup.jaF3pdf1Vb(1704))
 			{
 				((IPlugInMultiForm)e.PlugInForm).DetailForms.Add(

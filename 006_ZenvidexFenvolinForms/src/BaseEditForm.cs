@@ -81,16 +81,16 @@ namespace Zenvidex.Fenvolin.Forms
 		{
 			// Disabled in Empty mode or with no record, so the toggle only runs between NewItem
 			// and Edit.
-			e.Action.Enabled = (EditMode != EditMode.Empty && DataSource != null);
+			e.Action.Enabled = (EditMode != EditMode.UnLocked && DataSource != null);
 		}
 		private void StartEditAction_ActionExecute(object sender, ActionExecuteEventArgs e)
 		{
 			EditMode editMode = EditMode;
-			if (editMode != EditMode.Edit)
+			if (editMode != EditMode.Locked)
 			{
 				// Empty mode falls out here, so the toggle has no effect when GetEditMode chose
 				// Empty.
-				if (editMode != EditMode.NewItem)
+				if (editMode != EditMode.UnLocked)
 				{
 					return;
 				}
@@ -100,11 +100,11 @@ namespace Zenvidex.Fenvolin.Forms
 				{
 					return;
 				}
-				UpdateEditMode(EditMode.Edit);
+				UpdateEditMode(EditMode.Locked);
 			}
 			else
 			{
-				UpdateEditMode(EditMode.NewItem);
+				UpdateEditMode(EditMode.UnLocked);
 			}
 		}
 		protected virtual string NoDataText
@@ -163,13 +163,13 @@ namespace Zenvidex.Fenvolin.Forms
 			// Edit.
 			if (AlwaysAllowEdit || !Application.MainForm.OpenEditDialogLocked)
 			{
-				return EditMode.Empty;
+				return EditMode.UnLocked;
 			}
 			if (!newItem)
 			{
-				return EditMode.Edit;
+				return EditMode.Locked;
 			}
-			return EditMode.NewItem;
+			return EditMode.UnLocked;
 		}
 		private void UpdateEditMode(EditMode editMode)
 		{

@@ -908,8 +908,8 @@ namespace Zenvidex.Fenvolin.Forms
 				case PlugInFormEventType.ActivateForm:
 					ProcessActivateForm(e);
 					break;
-				case PlugInFormEventType.BindDetailForm:
-					// A BindDetailForm notification is handled by ProcessUnBindDetailForm, the
+				case PlugInFormEventType.UnbindDetailForm:
+					// An UnbindDetailForm notification is handled by ProcessUnBindDetailForm, the
 					// same event type that NotifyUnBindDetailForm sends.
 					ProcessUnBindDetailForm(e);
 					break;
@@ -1490,7 +1490,7 @@ namespace Zenvidex.Fenvolin.Forms
         {
             if (_notify != null)
             {
-                PlugInFormEventArgs args = new PlugInFormEventArgsCode(PlugInFormEventType.BindDetailForm, this);
+                PlugInFormEventArgs args = new PlugInFormEventArgsCode(PlugInFormEventType.UnbindDetailForm, this);
                 _notify(this, args);
             }
             _unbinded = true;
@@ -1563,6 +1563,13 @@ namespace Zenvidex.Fenvolin.Forms
         {
             _extensibleApplication.SetStatusText(text);
         }
+
+        /// <summary>
+        /// The data controls show their texts through these: only a form with an application has a status bar.
+        /// </summary>
+        internal bool CanShowStatusText() => _extensibleApplication != null;
+
+        internal string StatusText { set { SetStatusText(value); } }
 
         protected bool FormParamsContains(string paramName)
         {

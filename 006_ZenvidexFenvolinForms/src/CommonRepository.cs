@@ -270,5 +270,9 @@ namespace Zenvidex.Fenvolin.Forms
 				_messageEditForm = CheckTypeIsPlugInForm(value);
 			}
 		}
+
+		// The form DataForm opens, by name, to edit a new employee report template: the main plug-in's template
+		// properties editor.
+		public const string EmployeeReportEditForm = "Zenvidex.Fenvolin.Main.BaseReportTemplatePropertiesForm";
 	}
 }

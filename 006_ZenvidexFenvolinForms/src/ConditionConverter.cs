@@ -319,6 +319,13 @@ namespace Zenvidex.Fenvolin.Forms
 
 		private partial class QueryParameterFilterColumn : QueryFilterColumn
 		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public QueryParameterFilterColumn(QueryParameter parameter)
+				: base(null, parameter.PropType)
+			{
+				Parameter = parameter;
+			}
+
 			/// <summary>
 			/// The parameter whose text is used as the caption and, through FieldName, as the field
 			/// name.

@@ -853,9 +853,9 @@ namespace Zenvidex.Fenvolin.Forms
 
 				try
 				{
-					// A macro runs only when its status is Completed; any other status skips it
+					// A macro runs only when its status is Executable; any other status skips it
 					// and still sets the ready text.
-					if (DataApplication.MacroSystem.MacrosManager.GetMacroStatus(macroName) == MacroStatus.Completed)
+					if (DataApplication.MacroSystem.MacrosManager.GetMacroStatus(macroName) == MacroStatus.Executable)
 					{
 						IMacroContext macrContext = new MacroContext(this);
 						DataApplication.MacroSystem.MacrosManager.ExecuteMacro(macroName, currentItem, macrContext);
@@ -2533,12 +2533,12 @@ namespace Zenvidex.Fenvolin.Forms
 		protected virtual void InitializeViewers()
 		{
 			// Nothing is registered while the application is inactive. Built-in viewers are
-			// registered, then macros bound to FormViewersCreate run with no current item.
+			// registered, then macros bound to DataFormAddViewerSource run with no current item.
 			if (!ExtensibleApplication.Application.IsActive) return;
 
 			Zenvidex.Fenvolin.Forms.BuiltInViewers.RegisterAll(ExtensibleApplication);
 
-			ScriptExecuteEvent(DataSource, MacroEventType.FormViewersCreate, null);
+			ScriptExecuteEvent(DataSource, MacroEventType.DataFormAddViewerSource, null);
 		}
 		protected void AddViewerSource(string dataFieldName, string nameFieldName, string captionLangId, bool translate)
 		{

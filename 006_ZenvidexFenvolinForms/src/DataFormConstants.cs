@@ -191,3 +191,12 @@ namespace Zenvidex.Fenvolin.Forms.Lang
 		public const string Search = nameof(Search);
 	}
 }
+
+namespace Zenvidex.Fenvolin.Data
+{
+	/// <summary>Groups of the data form's popup menu that commands are placed before.</summary>
+	internal static class BarCategoryConsts
+	{
+		public const string Communications = nameof(Communications);
+	}
+}

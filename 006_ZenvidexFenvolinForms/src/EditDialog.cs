@@ -303,7 +303,7 @@ namespace Zenvidex.Fenvolin.Forms
             {
                 if (DataForm != null)
                 {
-                    DataForm.NotifyPlugInForm(EditForm as IPlugInForm,new PlugInFormEventArgsCode(PlugInFormEventType.PostApplyEdit));
+                    ((IPlugInFormEvents)DataForm).NotifyPlugInForm(EditForm as IPlugInForm,new PlugInFormEventArgsCode(PlugInFormEventType.PostApplyEdit));
                 }
                 return true;
             }
@@ -578,7 +578,7 @@ namespace Zenvidex.Fenvolin.Forms
             int y = (rect1.Height - btnNewItem.Height) / 2;
             int x = (rect1.Height - btnNewItem.Height) / 2;
             Point location = new Point(x, y);
-            ButtonBuilder builder = EditForm != null && EditForm.EditMode == EditMode.DataEditing ?
+            ButtonBuilder builder = EditForm != null && EditForm.EditMode == EditMode.UnLocked ?
                 new ButtonBuilder(new SimpleButton[] { btnNewItem }) : new ButtonBuilder(new SimpleButton[] { btnEdit, btnNewItem });
             return builder.AlignButtonsAndGetFreeClientSize(rect1, location);
         }
@@ -661,7 +661,7 @@ namespace Zenvidex.Fenvolin.Forms
             if (item != null && item.Modified)
                 caption = _editFormCaption + "*(" + (item.IsNewItem ? "输入)" : "编辑)");
             else
-                caption = EditForm?.EditMode == EditMode.DataCreating ? string.Format("{0}({1})", _editFormCaption, (Data.Translate)"输入") : _editFormCaption;
+                caption = EditForm?.EditMode == EditMode.Locked ? string.Format("{0}({1})", _editFormCaption, (Data.Translate)"输入") : _editFormCaption;
             return true;
         }
 
@@ -718,10 +718,10 @@ namespace Zenvidex.Fenvolin.Forms
                 e.Action.Visible = false;
                 return;
             }
-            e.Action.Visible = EditForm.EditMode != EditMode.DataEditing;
+            e.Action.Visible = EditForm.EditMode != EditMode.UnLocked;
             e.Action.Enabled = e.Action.Visible;
             if (e.Action.Visible)
-                e.Action.Text = (string)(EditForm.EditMode == EditMode.DataCreating ?
+                e.Action.Text = (string)(EditForm.EditMode == EditMode.Locked ?
                     (Data.Translate)"编辑" :
                     (Data.Translate)"&查阅");
         }

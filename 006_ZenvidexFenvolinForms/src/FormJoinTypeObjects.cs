@@ -178,7 +178,7 @@ namespace Zenvidex.Fenvolin.Forms
     {
         private Boolean _loading;
         private TreeNode<FormQueryData> _root;
-        public FormJoinTypeObjects(Application app, TreeNode<FormQueryData> root)
+        public FormJoinTypeObjects(Data.Application app, TreeNode<FormQueryData> root)
         {
             Object owner = null;
             SetCreateParams(app, owner);

@@ -1370,7 +1370,7 @@ namespace Zenvidex.Fenvolin.Forms {
 		private void gridCtrl_MouseUp(object sender, MouseEventArgs e) {
 			// A right-click opens the form's popup menu at the cursor's screen position.
 			if (e.Button == MouseButtons.Right) {
-				this.BarPopupMenu.ShowPopup(Control.MousePosition);
+				((BarPopupMenu)this.BarPopupMenu).ShowPopup(Control.MousePosition);
 			}
 		}
 

@@ -40,12 +40,12 @@ namespace Zenvidex.Fenvolin.Forms
 			var forumCommand = OpenForumCommand.Create(ribbonControlManager, mainForm);
             var aboutCommand = AboutCommand.Create(ribbonControlManager, mainForm);
 
-            helpMenuCaption.AddCommand(maxCommand.ItemId);
-            helpMenuCaption.AddCommand(telegramCommand.ItemId);
+            helpMenuCaption.AddCommand(maxCommand.ItemId, Guid.Empty, false);
+            helpMenuCaption.AddCommand(telegramCommand.ItemId, Guid.Empty, false);
             helpMenuCaption.AddCommand(rutubeCommand.ItemId, Guid.Empty, true);
-            helpMenuCaption.AddCommand(youtubeCommand.ItemId);
+            helpMenuCaption.AddCommand(youtubeCommand.ItemId, Guid.Empty, false);
             helpMenuCaption.AddCommand(supportCommand.ItemId, Guid.Empty, true);
-            helpMenuCaption.AddCommand(forumCommand.ItemId);
+            helpMenuCaption.AddCommand(forumCommand.ItemId, Guid.Empty, false);
             helpMenuCaption.AddCommand(aboutCommand.ItemId, Guid.Empty, true); 
 
             // Вернуть меню.

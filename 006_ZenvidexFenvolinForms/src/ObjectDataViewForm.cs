@@ -553,6 +553,7 @@ namespace Zenvidex.Fenvolin.Forms
         public static readonly Guid CustomizeToolBar = new Guid("{18098BDE-C996-45B2-8B88-63E5E61B13B2}");
         public static readonly Guid Data = new Guid("{86FCEDE6-357E-45C1-A66D-9C8CFCA91E00}");
         public static readonly Guid DetailFormsCatID = new Guid("B8A63728-D729-4C03-8B1D-47286B6366DD");
+        public const string DetailFormsCaption = nameof(DetailFormsCaption);
         public static readonly Guid Edit = new Guid("{5A12468D-EC0A-4BE2-AAE2-48A09757A163}");
         public static readonly Guid Export = new Guid("C253B82D-C296-4F19-ADC0-21C89ACF1520");
         public static readonly Guid Folders = new Guid("ffa8cfed-fd64-44f8-8d90-72a581f9d7b7");

@@ -22,7 +22,7 @@ namespace Zenvidex.Fenvolin.Forms
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static long SelectCategory(SystemObjectTypes objectType, IExtensibleApplication app)
         {
-            ObjectTypeCategoriesForm form = (ObjectTypeCategoriesForm)app.GetForm(typeof(ObjectTypeCategoriesForm).ToString(), true);
+            ObjectTypeCategoriesForm form = (ObjectTypeCategoriesForm)((IExtensibleForms)app).GetForm(typeof(ObjectTypeCategoriesForm).ToString(), true);
             if (form != null)
             {
                 PlugInFormParams p = new PlugInFormParams();

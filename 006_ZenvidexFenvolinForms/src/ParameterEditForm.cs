@@ -128,7 +128,7 @@ namespace Zenvidex.Fenvolin.Forms
 			// valueEdit
 			//
 			this.valueEdit.BackColor = System.Drawing.Color.Transparent;
-			this.valueEdit.EditMode = Zenvidex.Fenvolin.Base.EditMode.Automatic;
+			this.valueEdit.EditMode = Zenvidex.Fenvolin.Base.EditMode.Undefined;
 			this.valueEdit.ErrorText = "";
 			this.valueEdit.Location = new System.Drawing.Point(2, 169);
 			this.valueEdit.MinimumSize = new System.Drawing.Size(0, 22);
@@ -162,7 +162,7 @@ namespace Zenvidex.Fenvolin.Forms
 			// textEditName
 			//
 			this.textEditName.BackColor = System.Drawing.Color.Transparent;
-			this.textEditName.EditMode = Zenvidex.Fenvolin.Base.EditMode.Automatic;
+			this.textEditName.EditMode = Zenvidex.Fenvolin.Base.EditMode.Undefined;
 			this.textEditName.ErrorText = "";
 			this.textEditName.Location = new System.Drawing.Point(2, 27);
 			this.textEditName.MinimumSize = new System.Drawing.Size(0, 22);
@@ -187,7 +187,7 @@ namespace Zenvidex.Fenvolin.Forms
 			// textEditType
 			//
 			this.textEditType.BackColor = System.Drawing.Color.Transparent;
-			this.textEditType.EditMode = Zenvidex.Fenvolin.Base.EditMode.Automatic;
+			this.textEditType.EditMode = Zenvidex.Fenvolin.Base.EditMode.Undefined;
 			this.textEditType.ErrorText = "";
 			this.textEditType.Location = new System.Drawing.Point(2, 98);
 			this.textEditType.MinimumSize = new System.Drawing.Size(0, 22);

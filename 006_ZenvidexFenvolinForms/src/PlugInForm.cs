@@ -810,7 +810,7 @@ namespace Zenvidex.Fenvolin.Forms
                 case PlugInFormEventType.DetailFormOpening:
                     ProcessDetailFormOpening();
                     break;
-                case PlugInFormEventType.BindingDetailForms:
+                case PlugInFormEventType.SetFolderID:
                     ProcessSetFolderID(e);
                     break;
                 case PlugInFormEventType.Apply:
@@ -819,7 +819,7 @@ namespace Zenvidex.Fenvolin.Forms
                 case PlugInFormEventType.Cancel:
                     ProcessNotifyCancel(e.SelectedItem);
                     break;
-                case PlugInFormEventType.DetailItemChanged:
+                case PlugInFormEventType.DetailFormChanged:
                 // Both detail-change events collapse into a single DetailItemsChanged notification
                 // to the MultiForm.
                 case PlugInFormEventType.DetailItemsChanged:
@@ -834,7 +834,7 @@ namespace Zenvidex.Fenvolin.Forms
                 case PlugInFormEventType.UnbindDetailForm:
                     ProcessUnBindDetailForm(e.PlugInForm);
                     break;
-                case PlugInFormEventType.ClipboardAction:
+                case PlugInFormEventType.ClipboardNotify:
                     ProcessClipboardNotify(e);
                     break;
                 case PlugInFormEventType.IconChanged:
@@ -954,7 +954,7 @@ namespace Zenvidex.Fenvolin.Forms
                 case PlugInFormEventType.ClickCancel:
                     ClickCancel();
                     break;
-                case PlugInFormEventType.CanClicked:
+                case PlugInFormEventType.UpdateForm:
                     e.CanApply = CanApply;
                     e.CanCancel = CanCancel;
                     e.CanHelp = CanHelp;
@@ -1549,7 +1549,7 @@ namespace Zenvidex.Fenvolin.Forms
                 FillAttachDetailFormParams(formParams);
 
                 detailFormsForm.OpenForm(formParams);
-                detailFormsForm.Buttons = PlugInFormButtons.OkCancel;
+                detailFormsForm.Buttons = PlugInFormButtons.OK | PlugInFormButtons.Cancel;
                 detailFormsForm.ShowDialog();
 
                 ReloadAttachForms();

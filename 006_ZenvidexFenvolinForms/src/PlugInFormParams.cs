@@ -109,7 +109,7 @@ namespace Zenvidex.Fenvolin.Forms
         {
             var result = new PlugInFormParams();
             for (int i = 0; i < Count; i++)
-                result.RegisterParam(this[i].Name, this[i].Type, this[i].Value);
+                result.RegisterParam(this[i].Name, this[i].Type, this[i].Value, PropertyRole.Default);
             return result;
         }
 
@@ -138,7 +138,7 @@ namespace Zenvidex.Fenvolin.Forms
 			get
 			{
 				if (!Contains(paramName))
-				    RegisterParam(paramName, ParamType.Unknown, null);
+				    RegisterParam(paramName, ParamType.Unknown, null, PropertyRole.Default);
 			    return (IPlugInFormParameter)base[paramName];
 			}
 		}
@@ -237,7 +237,7 @@ namespace Zenvidex.Fenvolin.Forms
 
 			for (int i = 0; i < formParams.Count; i++)
 			{
-				RegisterParam(formParams[i].Name, formParams[i].Type, formParams[i].Value);
+				RegisterParam(formParams[i].Name, formParams[i].Type, formParams[i].Value, PropertyRole.Default);
 			}
 		}
 
@@ -284,7 +284,7 @@ namespace Zenvidex.Fenvolin.Forms
 			    // Unboxes the long written by StoreParam before converting to ParamType; a Type
 			    // stored as any other boxed type throws InvalidCastException.
 			    var paramType = (ParamType) (long) paramNode["Type"];
-			    RegisterParam(paramName, paramType, paramValue);
+			    RegisterParam(paramName, paramType, paramValue, PropertyRole.Default);
 			}
 		}
 

@@ -222,6 +222,22 @@ namespace Zenvidex.Fenvolin.Forms
   }
 
   /// <summary>
+  /// Time-of-day value of a TimeParameter, held like DateProperty's date as a DateTime.
+  /// </summary>
+  [PropertyDataType(PropertyType.Time)]
+  public class TimeProperty : DateTimeProperty
+  {
+    public TimeProperty(BizObject item) : base(item)
+    {
+    }
+
+    public override PropertyType PropType
+    {
+      get { return PropertyType.Time; }
+    }
+  }
+
+  /// <summary>
 	/// Module for QueryParametersGridForm form.
 	/// </summary>
 	public class QueryParameters : BizObjectList<QueryParameterObject>

@@ -33,7 +33,7 @@ namespace Zenvidex.Fenvolin.Forms
             InitializeComponent();
             this.components.Add(this.actionList1);
             ClipboardActions.AddClipboardSupport(this.actionList1);
-            ((IPlugInForm)this).Buttons = PlugInFormButtons.OKCancel;
+            ((IPlugInForm)this).Buttons = PlugInFormButtons.OK | PlugInFormButtons.Cancel;
         }
 
         protected override void UpdateFormView()
@@ -65,9 +65,9 @@ namespace Zenvidex.Fenvolin.Forms
             // message.
             if (id > 0)
             {
-                IPlugInForm f = ExtensibleForms.GetNewForm(typeof(EquipmentForm).ToString());
+                IPlugInForm f = ExtensibleForms.GetNewForm(typeof(SingleItemForm).ToString());
 
-                // A null form means none is registered under EquipmentForm's type name, which
+                // A null form means none is registered under SingleItemForm's type name, which
                 // shows a different message.
                 if (f != null)
                 {

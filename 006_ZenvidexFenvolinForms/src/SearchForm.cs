@@ -180,7 +180,7 @@ namespace Zenvidex.Fenvolin.Forms
                     Data.SystemObjectTypes objectType = (Data.SystemObjectTypes)list.ObjectTypeID;
                     if (objectType != Data.SystemObjectTypes.Unknown)
                     {
-                        ObjectTypeParamList objectTypeParams = ObjectTypeParamList.GetObjectTypeParams(objectType);
+                        ObjectTypeParams objectTypeParams = ObjectTypeParamList.GetObjectTypeParams(objectType);
                         Type type = objectTypeParams.CatalogForm;
                         if (type != null)
                         {

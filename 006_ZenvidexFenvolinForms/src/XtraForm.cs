@@ -481,7 +481,7 @@ public class XtraForm : BaseForm, IBarManager, IPlugInFormTranslateSupport
 		if (!CommandDisabled("9advA9dph0m/uB92c2Ej6g=4"))
 		{
 			IMenuBarCommand menuBarCommand = BarCommands.AddMenuCommand("9advA9dph0m/uB92c2Ej6g=4", barCategory, "EIesw9TbdEGgVVUZ9sgo+g=4", global: false);
-			((IBarCommand)menuBarCommand).PaintStyle = BarCommandPaintStyle.DropDown;
+			((IBarCommand)menuBarCommand).PaintStyle = BarCommandPaintStyle.CaptionGlyph;
 			((IBarCommand)menuBarCommand).IconGlyph = (Image)CommonResources.Resources["formImage"];
 			((IBarCommand)menuBarCommand).Visible = false;
 			((IBarCommand)menuBarCommand).ToolTip = "EIesw9TbdEGgVVUZ9sgo+g=4";
@@ -609,7 +609,7 @@ public class XtraForm : BaseForm, IBarManager, IPlugInFormTranslateSupport
 				barCommand2.SetCaption((string)item2.MacroName, false);
 				barCommand2.SetToolTip((string)item2.MacroName, false);
 				barCommand2.IconGlyph = imageList.Images[(int)item2.ImageIndex];
-				barCommand2.PaintStyle = BarCommandPaintStyle.DropDown;
+				barCommand2.PaintStyle = BarCommandPaintStyle.CaptionGlyph;
 			}
 			else
 			{
@@ -765,7 +765,7 @@ public class XtraForm : BaseForm, IBarManager, IPlugInFormTranslateSupport
 		_ = e.Action.Enabled;
 		e.Action.Visible = true;
 		MacroStatus macroStatus = ExtensibleApplication.Application.MacroSystem.MacrosManager.GetMacroStatus(methodName);
-		e.Action.Enabled = macroStatus == MacroStatus.NotBlock;
+		e.Action.Enabled = macroStatus == MacroStatus.Executable;
 		if (macroStatus != 0)
 		{
 			string errorText = "";

@@ -169,7 +169,7 @@ namespace Zenvidex.Fenvolin.Main
 			// The && chain stops before reading StateCode when it is unassigned. For example, with
 			// a selected row and StateCode 3 delete is enabled, while StateCode 0 or -1 disables
 			// it.
-			e.Action.Enabled = ((DataForm)this).CurrentItem != null && !FormParams.NotAssigned("StateCode") && FormParams["StateCode"].AsLongInt > 0;
+			e.Action.Enabled = this.CurrentItem != null && !FormParams.NotAssigned("StateCode") && FormParams["StateCode"].AsLongInt > 0;
 		}
 		
 		/// <summary>

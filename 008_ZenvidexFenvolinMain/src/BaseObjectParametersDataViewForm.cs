@@ -226,7 +226,7 @@ public abstract class BaseObjectParametersDataViewForm : DataViewForm
         {
             return;
         }
-        ObjectParameter val = (ObjectParameter)(object)((DataForm)this).CurrentItem;
+        ObjectParameter val = (ObjectParameter)(object)this.CurrentItem;
         // A parent of -1 means the root. With a current row, the new parameter becomes that row's
         // child when _newChild is set, and otherwise its sibling by sharing its ParentID. For
         // example, with a current row of ID 12 and ParentID 4, add-child uses 12 and plain add
@@ -293,7 +293,7 @@ public abstract class BaseObjectParametersDataViewForm : DataViewForm
     /// </summary>
     private void NewChildBtn_ItemUpdate(object sender, ActionUpdateEventArgs e)
     {
-        e.Action.Enabled = ((DataForm)this).CanInsert && ((DataForm)this).CurrentItem != null && base.DataControl is ITreeDataControl;
+        e.Action.Enabled = ((DataForm)this).CanInsert && this.CurrentItem != null && base.DataControl is ITreeDataControl;
     }
 
     /// <summary>
@@ -303,13 +303,13 @@ public abstract class BaseObjectParametersDataViewForm : DataViewForm
     private void ItemMove(ISupportOrdering objectParameter, MoveDirection direction)
     {
         objectParameter.Move(direction);
-        ((DataForm)this).RefreshData(((DataForm)this).DataSource);
+        this.RefreshData(((DataForm)this).DataSource);
     }
 
     private void btnMoveUp_ItemClick(object sender, ActionExecuteEventArgs e)
     {
-        ItemMove((ObjectParameter)(object)((DataForm)this).CurrentItem, MoveDirection.Up);
-        ((DataForm)this).RefreshData(((DataForm)this).DataSource);
+        ItemMove((ObjectParameter)(object)this.CurrentItem, MoveDirection.Up);
+        this.RefreshData(((DataForm)this).DataSource);
     }
 
     /// <summary>
@@ -318,41 +318,41 @@ public abstract class BaseObjectParametersDataViewForm : DataViewForm
     /// </summary>
     private void btnMoveUp_ItemUpdate(object sender, ActionUpdateEventArgs e)
     {
-        e.Action.Enabled = base.DataControl is ITreeDataControl && ((DataForm)this).CurrentItem != null && ((DataForm)this).CurrentItem.AllowEdit && base.DataControl is ITreeDataControl;
+        e.Action.Enabled = base.DataControl is ITreeDataControl && this.CurrentItem != null && this.CurrentItem.AllowEdit && base.DataControl is ITreeDataControl;
         e.Action.Visible = base.DataControl is ITreeDataControl;
     }
 
     private void btnMoveDown_ItemClick(object sender, ActionExecuteEventArgs e)
     {
-        ItemMove((ObjectParameter)(object)((DataForm)this).CurrentItem, MoveDirection.Down);
-        ((DataForm)this).RefreshData(((DataForm)this).DataSource);
+        ItemMove((ObjectParameter)(object)this.CurrentItem, MoveDirection.Down);
+        this.RefreshData(((DataForm)this).DataSource);
     }
 
     private void btnMoveDown_ItemUpdate(object sender, ActionUpdateEventArgs e)
     {
-        e.Action.Enabled = base.DataControl is ITreeDataControl && ((DataForm)this).CurrentItem != null && ((DataForm)this).CurrentItem.AllowEdit && base.DataControl is ITreeDataControl;
+        e.Action.Enabled = base.DataControl is ITreeDataControl && this.CurrentItem != null && this.CurrentItem.AllowEdit && base.DataControl is ITreeDataControl;
         e.Action.Visible = base.DataControl is ITreeDataControl;
     }
 
     private void btnMoveLeft_ItemClick(object sender, ActionExecuteEventArgs e)
     {
-        ItemMove((ObjectParameter)(object)((DataForm)this).CurrentItem, MoveDirection.Left);
+        ItemMove((ObjectParameter)(object)this.CurrentItem, MoveDirection.Left);
     }
 
     private void btnMoveLeft_ItemUpdate(object sender, ActionUpdateEventArgs e)
     {
-        e.Action.Enabled = base.DataControl is ITreeDataControl && ((DataForm)this).CurrentItem != null && ((DataForm)this).CurrentItem.AllowEdit && base.DataControl is ITreeDataControl;
+        e.Action.Enabled = base.DataControl is ITreeDataControl && this.CurrentItem != null && this.CurrentItem.AllowEdit && base.DataControl is ITreeDataControl;
         e.Action.Visible = base.DataControl is ITreeDataControl;
     }
 
     private void btnMoveRight_ItemClick(object sender, ActionExecuteEventArgs e)
     {
-        ItemMove((ObjectParameter)(object)((DataForm)this).CurrentItem, MoveDirection.Right);
+        ItemMove((ObjectParameter)(object)this.CurrentItem, MoveDirection.Right);
     }
 
     private void btnMoveRight_ItemUpdate(object sender, ActionUpdateEventArgs e)
     {
-        e.Action.Enabled = base.DataControl is ITreeDataControl && ((DataForm)this).CurrentItem != null && ((DataForm)this).CurrentItem.AllowEdit && base.DataControl is ITreeDataControl;
+        e.Action.Enabled = base.DataControl is ITreeDataControl && this.CurrentItem != null && this.CurrentItem.AllowEdit && base.DataControl is ITreeDataControl;
         e.Action.Visible = base.DataControl is ITreeDataControl;
     }
 
@@ -362,9 +362,9 @@ public abstract class BaseObjectParametersDataViewForm : DataViewForm
     protected override void DeleteClick()
     {
         base.DeleteClick();
-        if (((DataForm)this).CurrentItem != null)
+        if (this.CurrentItem != null)
         {
-            ((DataForm)this).CurrentItem.Refresh();
+            this.CurrentItem.Refresh();
         }
     }
 
@@ -455,7 +455,7 @@ public abstract class BaseObjectParametersDataViewForm : DataViewForm
             }
         }
 
-        ((DataForm)this).RefreshData(((DataForm)this).DataSource);
+        this.RefreshData(((DataForm)this).DataSource);
     }
 
     /// <summary>

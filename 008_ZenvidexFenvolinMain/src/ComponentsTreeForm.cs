@@ -394,7 +394,7 @@ namespace Zenvidex.Fenvolin.Main
                         newComponent = (Component)createWith.Children.AddNew();
                     }
                 }
-                ((DataForm)this).ShowItemEditDlg(newComponent);
+                this.ShowItemEditDlg(newComponent);
             }
         }
 
@@ -505,7 +505,7 @@ namespace Zenvidex.Fenvolin.Main
                 // the user starts from them.
                 newComponent.NomenclatureID.AsLongInt = ((Zenvidex.Fenvolin.Base.IPlugInDataForm)f2).CurrentItem[PropertyRole.ID].AsLongInt;
                 newComponent.LinkTypeID.AsLongInt = linkTypeID;
-                ((DataForm)this).ShowItemEditDlg(newComponent);
+                this.ShowItemEditDlg(newComponent);
             }
         }
 

@@ -1,6 +1,6 @@
 /*
- * Composes the events screen: EventsGridForm is the master list, and three detail forms show
- * history, participants and sessions for the selected event. Each detail's existing mappings are
+ * Composes the events screen: EventsGridForm is the master list, and two detail forms show
+ * history and sessions for the selected event. Each detail's existing mappings are
  * cleared and replaced with a single field pair.
  */
 using Zenvidex.Fenvolin.Base;
@@ -24,13 +24,10 @@ namespace Zenvidex.Fenvolin.Main
         protected override void InitDetailForms()
         {
             base.InitDetailForms();
-            IPlugInDetailForm plugInDetailForm = base.AddDetailForm(typeof(EventHistoryGridForm).ToString());
+            IPlugInDetailForm plugInDetailForm = base.AddDetailForm(typeof(EventDetailsGridForm).ToString());
             // Clearing first leaves only the pair added next to link master and detail.
             plugInDetailForm.Mappings.Clear();
-            plugInDetailForm.Mappings.Add("ID", "ID");
-            IPlugInDetailForm plugInDetailForm2 = base.AddDetailForm(typeof(EventParticipantsForm).ToString());
-            plugInDetailForm2.Mappings.Clear();
-            plugInDetailForm2.Mappings.Add("ID", "Event");
+            plugInDetailForm.Mappings.Add("ID", "ObjectID");
             IPlugInDetailForm plugInDetailForm3 = base.AddDetailForm(typeof(EventSessionsForm).ToString());
             plugInDetailForm3.Mappings.Clear();
             // Sessions pair Owner with ID, and EventSessionsForm loads its data from its ID

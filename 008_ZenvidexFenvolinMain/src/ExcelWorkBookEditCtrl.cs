@@ -125,7 +125,7 @@ namespace Zenvidex.Fenvolin.Main
             if (dataProperty.Owner.IsNewItem && dataProperty.IsNull)
                 return new NoReportEditorStrategy(ExtApplication, dataProperty);
 
-            return dataProperty.Owner["Опытная_форма"].AsBoolean ? new VogbitReportEditorStrategy(ExtApplication, dataProperty) : new ExcelReportEditorStrategy(ExtApplication, dataProperty);
+            return dataProperty.Owner["Опытная_форма"].AsBoolean ? new FenvolinReportEditorStrategy(ExtApplication, dataProperty) : new ExcelReportEditorStrategy(ExtApplication, dataProperty);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

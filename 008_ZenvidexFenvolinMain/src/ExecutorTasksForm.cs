@@ -17,7 +17,7 @@ namespace Zenvidex.Fenvolin.Main
     [ObjectTypeAttribute(SystemObjectTypes.Tasks)]
     [DetailFormParameterAttribute("ExecutorID", Zenvidex.Fenvolin.Data.PropertyType.Integer)]
     [MasterFormAttribute(typeof(TasksGridForm))]
-    [ObjectPlugInFormAttribute(Zenvidex.Fenvolin.Forms.ObjectPlugInFormStyle.MasterDetail)]
+    [ObjectPlugInFormAttribute(Zenvidex.Fenvolin.Forms.ObjectPlugInFormStyle.MultiArranged)]
     [LargeIconResourceAttribute("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Task32")]
     public class ExecutorTasksForm : ObjectPlugInForm
     {

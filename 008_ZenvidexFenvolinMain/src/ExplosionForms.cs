@@ -411,7 +411,7 @@ namespace Zenvidex.Fenvolin.Main
 	IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "LinkedComponentCollection"),
 	LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "LinkedComponentCollection32")
 	]
-	public class ComponentLinkedCollectionsForm : LinkedComponentCollectionsForm
+	public class ComponentLinkedCollectionsForm : LinkedComponentCollectionForm
 	{
 		/// <summary>
 		/// Конструктор формы

@@ -12,7 +12,7 @@ using Zenvidex.Fenvolin.Main;
 
 namespace Zenvidex.Fenvolin.Main
 {
-    [ObjectPlugInForm(ObjectPlugInFormStyle.Vertical)]
+    [ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
     [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "ViewableFileExtension32")]
     [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "ViewableFileExtension")]
     [MasterForm(typeof(ExtensionsGridForm))]

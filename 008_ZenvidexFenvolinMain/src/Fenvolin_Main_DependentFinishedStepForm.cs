@@ -20,7 +20,7 @@ namespace Zenvidex.Fenvolin.Main
     /// behaviour of its own.
     /// </summary>
     [DetailFormAttribute()]
-    [ObjectPlugInFormAttribute(Zenvidex.Fenvolin.Forms.ObjectPlugInFormStyle.MasterDetail)]
+    [ObjectPlugInFormAttribute(Zenvidex.Fenvolin.Forms.ObjectPlugInFormStyle.MultiArranged)]
     [DetailFormParameterAttribute("TaskID", Zenvidex.Fenvolin.Data.PropertyType.Integer)]
     [DetailFormParameterAttribute("PlannedStepID", Zenvidex.Fenvolin.Data.PropertyType.Integer)]
     [MasterFormAttribute(typeof(DependentFinishedStepsGridForm))]

@@ -68,7 +68,7 @@ namespace Zenvidex.Fenvolin.Main
 			{
 				return -1;
 			}
-			IPlugInForm p = ExtensibleForms.GetForm(typeof(NomenclatureComponentCollectionForm).ToString(), true);
+			IPlugInForm p = ExtensibleForms.GetForm(typeof(OwnedComponentCollectionsGridForm).ToString(), true);
 			IPlugInFormParams o = new PlugInFormParams();
 			// The nomenclature id is passed under the same key that ChooseFile uses for its owner
 			// id.
@@ -92,7 +92,7 @@ namespace Zenvidex.Fenvolin.Main
 			{
 				return -1;
 			}
-			IPlugInForm p = ExtensibleForms.GetForm(typeof(ComponentForm).ToString(), true);
+			IPlugInForm p = ExtensibleForms.GetForm(typeof(ComponentsForm).ToString(), true);
 			IPlugInFormParams o = new PlugInFormParams();
 			o[j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(30468)].AsLongInt = collectionId;
 			p.OpenForm(o);

@@ -16,7 +16,7 @@ namespace Zenvidex.Fenvolin.Main
     [ObjectTypeAttribute(SystemObjectTypes.FinishedSteps)]
     [DetailFormParameterAttribute("ID", Zenvidex.Fenvolin.Data.PropertyType.Integer)]
     [MasterFormAttribute(typeof(FinishedStepsGridForm))]
-    [ObjectPlugInFormAttribute(Zenvidex.Fenvolin.Forms.ObjectPlugInFormStyle.MasterDetail)]
+    [ObjectPlugInFormAttribute(Zenvidex.Fenvolin.Forms.ObjectPlugInFormStyle.MultiArranged)]
     [LargeIconResourceAttribute("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "FinishedStep32")]
     public class FinishedStepForm : ObjectPlugInForm
     {

@@ -19,7 +19,7 @@ namespace Zenvidex.Fenvolin.Main
     protected override void InitializeColumns(BizObjectList module)
     {
       base.InitializeColumns(module);
-      this.EditFormType = Type.GetTypeFromHandle(typeof (SmokeystepsForm).TypeHandle);
+      this.EditFormType = Type.GetTypeFromHandle(typeof (FinishedStepEditForm).TypeHandle);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]

@@ -175,4 +175,13 @@ namespace Zenvidex.Fenvolin.Main
 			public const string OPEN = "Open";
 		}
 	}
+
+	/// <summary>The value types a parameter item list can hold (ParameterItems.ParamType).</summary>
+	internal static class ParameterType
+	{
+		public const string Boolean = nameof(Boolean);
+		public const string Integer = nameof(Integer);
+		public const string Numeric = nameof(Numeric);
+		public const string String = nameof(String);
+	}
 }

@@ -14,7 +14,7 @@ namespace Zenvidex.Fenvolin.Main;
 [ObjectType(SystemObjectTypes.ReportTemplates)]
 [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "ReportTemplate32")]
 [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "ReportTemplate")]
-[ObjectPlugInForm(ObjectPlugInFormStyle.ThreeTabs)]
+[ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
 [MasterForm(typeof(FormReportTemplatesGridForm))]
 public class FormReportTemplatesForm : BaseReportTemplateForm
 {

@@ -50,7 +50,7 @@ namespace Zenvidex.Fenvolin.Main
         {
             base.InitializeLookup();
             // Assigned after the base call, so any form type the base chose is replaced.
-            this.LookupFormType = typeof(TreeLookupForm).ToString();
+            this.LookupFormType = typeof(IconsCardForm).ToString();
         }
 
         public override int FixedHeight

@@ -13,7 +13,7 @@ namespace Zenvidex.Fenvolin.Main
     [ObjectType(SystemObjectTypes.LinkTypes)]
     [DetailForm, DetailFormParameter("ID", PropertyType.Integer)]
     [MasterForm(typeof(LinkTypesGridForm))]
-    [ObjectPlugInForm(ObjectPlugInFormStyle.ObjectType)]
+    [ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
     [Caption("Fenvolin_Main_LangId_LinkType")]
     [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "LinkType"),LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "LinkType32")]
     public class LinkTypeForm : ObjectPlugInForm

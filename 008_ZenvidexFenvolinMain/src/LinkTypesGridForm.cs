@@ -24,9 +24,9 @@ public class LinkTypesGridForm : ObjectDataViewForm
 	protected override void InitializeColumns(BizObjectList module)
 	{
 		base.InitializeColumns(module);
-		// After the base setup, rows open in LinkTypeEditForm, and the columns are taken from the
+		// After the base setup, rows open in LinkTypeForm, and the columns are taken from the
 		// list's property definitions by name.
-		EditFormType = typeof(LinkTypeEditForm);
+		EditFormType = typeof(LinkTypeForm);
 		DataControl.Columns.Add(module.PropertyDefs["ID"]);
 		DataControl.Columns.Add(module.PropertyDefs["Text"]);
 		DataControl.Columns.Add(module.PropertyDefs["Description"]);

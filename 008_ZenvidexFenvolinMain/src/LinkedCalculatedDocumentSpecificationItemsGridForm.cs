@@ -29,7 +29,7 @@ namespace Zenvidex.Fenvolin.Main
       base.InitializeColumns(module);
 
       // Assigned after the base call, so this value stands even if the base set its own.
-      this.EditFormType = typeof(LinkedCalculatedDocumentForm);
+      this.EditFormType = typeof(LinkedCalculatedDocumentSpecificationItemEditForm);
 
       // Лента
       IGridBand column0Band = ((IBandedGridControl)this.DataControl).Bands.Add("Band0");

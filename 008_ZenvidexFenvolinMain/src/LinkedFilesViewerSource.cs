@@ -19,6 +19,11 @@ namespace Zenvidex.Fenvolin.Main
 		private long _id;
 		private SelectQuery _selectQuery;
 
+		public LinkedFilesViewerSource(Zenvidex.Fenvolin.Data.Application app)
+			: base(app)
+		{
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private long GetOwnerId(BizObject item)
 		{

@@ -55,7 +55,7 @@ namespace Zenvidex.Fenvolin.Main
 		protected override void InitializeColumns(BizObjectList module)
 		{
 			base.InitializeColumns(module);
-			base.EditFormType = typeof(CardEditorForm);
+			base.EditFormType = typeof(LinkedObjectForm);
 			
 			this.AddObjectColumns(module);
 		}

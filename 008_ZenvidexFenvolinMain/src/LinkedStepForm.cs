@@ -15,7 +15,7 @@ namespace Zenvidex.Fenvolin.Main
 	[IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "LinkedStep")]
 	[LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "LinkedStep32")]
 	[ObjectType(SystemObjectTypes.LinkedSteps)]
-	[ObjectPlugInForm(ObjectPlugInFormStyle.Generic)]
+	[ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
 	[MasterForm(typeof(LinkedStepGridForm))]
 	public class LinkedStepForm : ObjectPlugInForm
 	{

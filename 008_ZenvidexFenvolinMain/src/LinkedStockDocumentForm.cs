@@ -14,7 +14,7 @@ namespace Zenvidex.Fenvolin.Main
     /// <summary>
     /// Описывает класс формы просмотра связанных документов.
     /// </summary>
-    [ObjectPlugInForm(ObjectPlugInFormStyle.DetailForm)]
+    [ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
     [MasterForm(typeof(LinkedStockDocumentsGridForm))]
     [ObjectType(SystemObjectTypes.LinkedStockDocuments)]
     [Caption("Fenvolin_Main_LinkedStockDocumentsGridForm_LinkedWarehouseDocuments")]
@@ -63,7 +63,7 @@ namespace Zenvidex.Fenvolin.Main
 
             // The source and dependent tabs use the same BillListForm type and differ only in
             // which link field is mapped to ID and in their captions.
-            IPlugInDetailForm fSourceDocument = AddDetailForm(typeof(BillListForm).ToString());
+            IPlugInDetailForm fSourceDocument = AddDetailForm(typeof(AccountingDocumentsGridForm).ToString());
             fSourceDocument.Mappings.Clear();
             fSourceDocument.Mappings.Add("SourceDocumentID", "ID");
             fSourceDocument.TabCaption = (string)(Translate)"Fenvolin_Main_LinkedStockDocumentsGridForm_PrimaryDocument";
@@ -71,7 +71,7 @@ namespace Zenvidex.Fenvolin.Main
             // two bill tabs.
             fSourceDocument.BeginGroup = true;
 
-            IPlugInDetailForm fLinkedDocument = AddDetailForm(typeof(BillListForm).ToString());
+            IPlugInDetailForm fLinkedDocument = AddDetailForm(typeof(AccountingDocumentsGridForm).ToString());
             fLinkedDocument.Mappings.Clear();
             // This tab shows the document named by LinkedDocumentID, while the tab above shows the
             // one named by SourceDocumentID.

@@ -12,7 +12,7 @@ namespace Zenvidex.Fenvolin.Main
 {
     [ObjectType(SystemObjectTypes.Macros)]
     [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Macros32")]
-    [ObjectPlugInForm(ObjectPlugInFormStyle.Catalog)]
+    [ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
     [MasterForm(typeof(MacrosGridForm))]
     [Caption("Fenvolin_Main_MacrosForm_MacrosCatalog")]
     [MainForm()]
@@ -81,7 +81,7 @@ namespace Zenvidex.Fenvolin.Main
             }
 
             // Подчиненная форма свойств - последняя.
-            IPlugInDetailForm detailFormProps = AddDetailForm(typeof(ObjectPropertyForm).ToString());
+            IPlugInDetailForm detailFormProps = AddDetailForm(typeof(ObjectPropertiesForm).ToString());
             // Because this call comes last, the property view ends the list, and BeginGroup sets
             // it apart from the views above it.
             detailFormProps.BeginGroup = true;

@@ -33,9 +33,9 @@ namespace Zenvidex.Fenvolin.Main
         /// <param name="module">Множество.</param>
         protected override void InitializeColumns(BizObjectList module)
         {
-            // Rows are edited in ObjectPropertyForm, the same form whose parameter keys
+            // Rows are edited in ObjectPropertiesForm, the same form whose parameter keys
             // GetDataSource reads.
-            EditFormType = typeof(ObjectPropertyForm);
+            EditFormType = typeof(ObjectPropertiesForm);
             base.InitializeColumns(module);
 
             // The cast relies on the list coming from GetDataSource, and any other BizObjectList
@@ -54,20 +54,20 @@ namespace Zenvidex.Fenvolin.Main
         {
             // -1 is the value passed to the macro system when no OBJECT_ID parameter was given.
             long id = -1;
-            if (!FormParams.NotAssigned(ObjectPropertyForm.OBJECT_ID))
+            if (!FormParams.NotAssigned(ObjectPropertiesForm.OBJECT_ID))
             {
-                id = FormParams[ObjectPropertyForm.OBJECT_ID].AsLongInt;
+                id = FormParams[ObjectPropertiesForm.OBJECT_ID].AsLongInt;
             }
             // This stays null when the caller gave no POSSIBLE_OBJECTUIDS, and that null is still
             // written to the list's parameter below.
             StringCollection propDefValueUIDs = null;
-            if (!FormParams.NotAssigned(ObjectPropertyForm.POSSIBLE_OBJECTUIDS))
+            if (!FormParams.NotAssigned(ObjectPropertiesForm.POSSIBLE_OBJECTUIDS))
             {
-                propDefValueUIDs = (StringCollection)FormParams[ObjectPropertyForm.POSSIBLE_OBJECTUIDS].Value;
+                propDefValueUIDs = (StringCollection)FormParams[ObjectPropertiesForm.POSSIBLE_OBJECTUIDS].Value;
             }
 
             Macros macros = DataApplication.MacroSystem.Macros(id, GetCatalogOptions(FormParams));
-            macros.Params[ObjectPropertyForm.POSSIBLE_OBJECTUIDS].Value = propDefValueUIDs;
+            macros.Params[ObjectPropertiesForm.POSSIBLE_OBJECTUIDS].Value = propDefValueUIDs;
             // The parameter is assigned before Refresh so that the loaded rows use it.
             macros.Refresh();
             return macros;

@@ -1,9 +1,8 @@
 /*
- * Looks up menu commands through OperateRightsTreeForm. Its only extra state is the designer
+ * Looks up menu commands through RibbonCommandsGridForm. Its only extra state is the designer
  * container, which Dispose releases when disposing and when the container was created.
  */
 using Zenvidex.Fenvolin.Base;
-using Zenvidex.Fenvolin.Base.UI;
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Forms;
 using System.ComponentModel;
@@ -51,7 +50,7 @@ namespace Zenvidex.Fenvolin.Main
 
 			// Assigned after the base initialization, so this form type replaces any value the
 			// base sets.
-			LookupFormType = typeof(OperateRightsTreeForm).ToString();
+			LookupFormType = typeof(RibbonCommandsGridForm).ToString();
 		}
 	}
 }

@@ -244,6 +244,136 @@ namespace Zenvidex.Fenvolin.Main
 	}
 
 	/// <summary>
+	/// Resource keys the forms pass as captions, hints and messages, each the key it names.
+	/// </summary>
+	internal static class StringResources
+	{
+		public const string Fenvolin_Main_NomenclatureBatchGridForm_CalculatedDocumentSpecification = nameof(Fenvolin_Main_NomenclatureBatchGridForm_CalculatedDocumentSpecification);
+		public const string Fenvolin_Main_NomenclatureBatchGridForm_CalculatedDocumentSpecificationDescription = nameof(Fenvolin_Main_NomenclatureBatchGridForm_CalculatedDocumentSpecificationDescription);
+		public const string Fenvolin_Main_NomenclatureBatchGridForm_Content1 = nameof(Fenvolin_Main_NomenclatureBatchGridForm_Content1);
+		public const string Fenvolin_Main_NomenclatureBatchGridForm_Content1Description = nameof(Fenvolin_Main_NomenclatureBatchGridForm_Content1Description);
+		public const string Fenvolin_Main_NomenclatureBatchGridForm_Count = nameof(Fenvolin_Main_NomenclatureBatchGridForm_Count);
+		public const string Fenvolin_Main_NomenclatureBatchGridForm_CountDescription = nameof(Fenvolin_Main_NomenclatureBatchGridForm_CountDescription);
+		public const string Fenvolin_Main_NomenclatureBatchGridForm_Nomenclature = nameof(Fenvolin_Main_NomenclatureBatchGridForm_Nomenclature);
+		public const string Fenvolin_Main_NomenclatureBatchGridForm_NomenclatureSpecification = nameof(Fenvolin_Main_NomenclatureBatchGridForm_NomenclatureSpecification);
+		public const string Fenvolin_Main_NomenclatureBatchGridForm_NomenclatureSpecificationDescription = nameof(Fenvolin_Main_NomenclatureBatchGridForm_NomenclatureSpecificationDescription);
+		public const string Fenvolin_Main_NomenclatureBatchGridForm_NormCount = nameof(Fenvolin_Main_NomenclatureBatchGridForm_NormCount);
+		public const string Fenvolin_Main_NomenclatureBatchGridForm_SerialNumber = nameof(Fenvolin_Main_NomenclatureBatchGridForm_SerialNumber);
+		public const string Fenvolin_Main_NomenclatureBatchGridForm_TotalNormByKits = nameof(Fenvolin_Main_NomenclatureBatchGridForm_TotalNormByKits);
+		public const string Fenvolin_Main_NomenclatureBatchGridForm_TotalNormByStandard = nameof(Fenvolin_Main_NomenclatureBatchGridForm_TotalNormByStandard);
+		public const string Fenvolin_Main_NomenclatureBatchListForm_CalculatedDocumentDate = nameof(Fenvolin_Main_NomenclatureBatchListForm_CalculatedDocumentDate);
+		public const string Fenvolin_Main_NomenclatureBatchListForm_CalculatedDocumentNumber = nameof(Fenvolin_Main_NomenclatureBatchListForm_CalculatedDocumentNumber);
+		public const string Fenvolin_Main_NomenclatureBatchListForm_ConsumptionDoc = nameof(Fenvolin_Main_NomenclatureBatchListForm_ConsumptionDoc);
+		public const string Fenvolin_Main_NomenclatureBatchListForm_ConsumptionDocDate = nameof(Fenvolin_Main_NomenclatureBatchListForm_ConsumptionDocDate);
+		public const string Fenvolin_Main_NomenclatureBatchListForm_Number = nameof(Fenvolin_Main_NomenclatureBatchListForm_Number);
+		public const string Fenvolin_Main_SNUsageInConsumedResourcesForm_BatchDocument = nameof(Fenvolin_Main_SNUsageInConsumedResourcesForm_BatchDocument);
+		public const string Fenvolin_Main_SNUsageInConsumedResourcesForm_ConsumedResource = nameof(Fenvolin_Main_SNUsageInConsumedResourcesForm_ConsumedResource);
+		public const string Fenvolin_Main_SNUsageInConsumedResourcesForm_ConsumedResourceDescription = nameof(Fenvolin_Main_SNUsageInConsumedResourcesForm_ConsumedResourceDescription);
+		public const string Fenvolin_Main_SNUsageInConsumedResourcesForm_ConsumptionCertificate = nameof(Fenvolin_Main_SNUsageInConsumedResourcesForm_ConsumptionCertificate);
+		public const string Fenvolin_Main_SNUsageInConsumedResourcesForm_CustomData = nameof(Fenvolin_Main_SNUsageInConsumedResourcesForm_CustomData);
+		public const string Fenvolin_Main_SNUsageInConsumedResourcesForm_CustomDataDescription = nameof(Fenvolin_Main_SNUsageInConsumedResourcesForm_CustomDataDescription);
+		public const string Fenvolin_Main_SNUsageInConsumedResourcesForm_NomenclatureName = nameof(Fenvolin_Main_SNUsageInConsumedResourcesForm_NomenclatureName);
+		public const string Fenvolin_Main_SNUsageInConsumedResourcesForm_NomenclatureNotation = nameof(Fenvolin_Main_SNUsageInConsumedResourcesForm_NomenclatureNotation);
+		public const string Fenvolin_Main_SNUsageInConsumedResourcesForm_SerialNumberDocument = nameof(Fenvolin_Main_SNUsageInConsumedResourcesForm_SerialNumberDocument);
+	}
+
+	internal static class Strings
+	{
+		public const string BaseCalculatedDocuments_AcceptDocument = nameof(BaseCalculatedDocuments_AcceptDocument);
+		public const string BaseCalculatedDocuments_BasedDocs = nameof(BaseCalculatedDocuments_BasedDocs);
+		public const string BaseCalculatedDocuments_CounteragentInfo = nameof(BaseCalculatedDocuments_CounteragentInfo);
+		public const string BaseCalculatedDocuments_CounteragentName = nameof(BaseCalculatedDocuments_CounteragentName);
+		public const string BaseCalculatedDocuments_CounteragentNotation = nameof(BaseCalculatedDocuments_CounteragentNotation);
+		public const string BaseCalculatedDocuments_CounteragentType = nameof(BaseCalculatedDocuments_CounteragentType);
+		public const string BaseCalculatedDocuments_Date = nameof(BaseCalculatedDocuments_Date);
+		public const string BaseCalculatedDocuments_HelpInfo = nameof(BaseCalculatedDocuments_HelpInfo);
+		public const string BaseCalculatedDocuments_IsAccepted = nameof(BaseCalculatedDocuments_IsAccepted);
+		public const string BaseCalculatedDocuments_LinkOrder = nameof(BaseCalculatedDocuments_LinkOrder);
+		public const string BaseCalculatedDocuments_LinkType = nameof(BaseCalculatedDocuments_LinkType);
+		public const string BaseCalculatedDocuments_LinkedDocs = nameof(BaseCalculatedDocuments_LinkedDocs);
+		public const string BaseCalculatedDocuments_Number = nameof(BaseCalculatedDocuments_Number);
+		public const string BaseCalculatedDocuments_StatusNotation = nameof(BaseCalculatedDocuments_StatusNotation);
+		public const string BaseCalculatedDocuments_Sum = nameof(BaseCalculatedDocuments_Sum);
+		public const string BaseCalculatedDocuments_Summ = nameof(BaseCalculatedDocuments_Summ);
+		public const string BaseCalculatedDocuments_UnacceptDocument = nameof(BaseCalculatedDocuments_UnacceptDocument);
+		public const string Comment = nameof(Comment);
+		public const string Fenvolin_ComponentCollections_LinkType = nameof(Fenvolin_ComponentCollections_LinkType);
+		public const string Fenvolin_ComponentCollections_LinkTypeName = nameof(Fenvolin_ComponentCollections_LinkTypeName);
+		public const string Fenvolin_Components_Component = nameof(Fenvolin_Components_Component);
+		public const string Fenvolin_Components_LinkTypeIdentifierDescription = nameof(Fenvolin_Components_LinkTypeIdentifierDescription);
+		public const string Fenvolin_Components_LinkTypeNameDescription = nameof(Fenvolin_Components_LinkTypeNameDescription);
+		public const string Fenvolin_Components_LinkTypeNotationDescription = nameof(Fenvolin_Components_LinkTypeNotationDescription);
+		public const string Fenvolin_Components_SourceCollectionId = nameof(Fenvolin_Components_SourceCollectionId);
+		public const string Fenvolin_Components_SourceCollectionIdDescription = nameof(Fenvolin_Components_SourceCollectionIdDescription);
+		public const string Fenvolin_Components_SourceCollectionName = nameof(Fenvolin_Components_SourceCollectionName);
+		public const string Fenvolin_Components_SourceCollectionNameDescription = nameof(Fenvolin_Components_SourceCollectionNameDescription);
+		public const string Fenvolin_Components_SourceCollectionNotation = nameof(Fenvolin_Components_SourceCollectionNotation);
+		public const string Fenvolin_Components_SourceCollectionNotationDescription = nameof(Fenvolin_Components_SourceCollectionNotationDescription);
+		public const string Fenvolin_Components_SourceComponentID = nameof(Fenvolin_Components_SourceComponentID);
+		public const string Fenvolin_Components_SourceComponentIdDescription = nameof(Fenvolin_Components_SourceComponentIdDescription);
+		public const string Fenvolin_Components_SourceComponentName = nameof(Fenvolin_Components_SourceComponentName);
+		public const string Fenvolin_Components_SourceComponentNotation = nameof(Fenvolin_Components_SourceComponentNotation);
+		public const string Fenvolin_Components_SourceComponentNumber = nameof(Fenvolin_Components_SourceComponentNumber);
+		public const string Fenvolin_Components_SourceComponentNumberDescription = nameof(Fenvolin_Components_SourceComponentNumberDescription);
+		public const string Fenvolin_Components_SourceLinkTypeID = nameof(Fenvolin_Components_SourceLinkTypeID);
+		public const string Fenvolin_Components_SourceNomenclature = nameof(Fenvolin_Components_SourceNomenclature);
+		public const string Fenvolin_Components_SourceNomenclatureIDDescription = nameof(Fenvolin_Components_SourceNomenclatureIDDescription);
+		public const string Fenvolin_Components_SourceNomenclatureId = nameof(Fenvolin_Components_SourceNomenclatureId);
+		public const string Fenvolin_Components_SourceNomenclatureName = nameof(Fenvolin_Components_SourceNomenclatureName);
+		public const string Fenvolin_Components_SourceNomenclatureNameDescription = nameof(Fenvolin_Components_SourceNomenclatureNameDescription);
+		public const string Fenvolin_Components_SourceNomenclatureNotationDescription = nameof(Fenvolin_Components_SourceNomenclatureNotationDescription);
+		public const string Fenvolin_GUID = nameof(Fenvolin_GUID);
+	}
+
+	internal static class GUI_DevExpress
+	{
+		public const string bandCaption_CalculatedSpecificationItem_Caption = nameof(bandCaption_CalculatedSpecificationItem_Caption);
+		public const string bandCaption_NomenclatureItemCaption_Caption = nameof(bandCaption_NomenclatureItemCaption_Caption);
+		public const string bandCaption_NomenclatureType_Caption = nameof(bandCaption_NomenclatureType_Caption);
+		public const string bandCaption_ReglamentCaption_Caption = nameof(bandCaption_ReglamentCaption_Caption);
+		public const string columnCaption_Boss_Caption = nameof(columnCaption_Boss_Caption);
+		public const string columnCaption_Code_Caption = nameof(columnCaption_Code_Caption);
+		public const string columnCaption_ComponentType_Caption = nameof(columnCaption_ComponentType_Caption);
+		public const string columnCaption_Date_Caption = nameof(columnCaption_Date_Caption);
+		public const string columnCaption_Description_Caption = nameof(columnCaption_Description_Caption);
+		public const string columnCaption_FullName_Caption = nameof(columnCaption_FullName_Caption);
+		public const string columnCaption_Name_Caption = nameof(columnCaption_Name_Caption);
+		public const string columnCaption_NomenclatureType_Caption = nameof(columnCaption_NomenclatureType_Caption);
+		public const string columnCaption_Number_Caption = nameof(columnCaption_Number_Caption);
+		public const string columnCaption_Post_Caption = nameof(columnCaption_Post_Caption);
+		public const string columnCaption_Quantity_Caption = nameof(columnCaption_Quantity_Caption);
+		public const string columnCaption_TypeName_Caption = nameof(columnCaption_TypeName_Caption);
+		public const string columnCaption_Unit_Caption = nameof(columnCaption_Unit_Caption);
+		public const string documentDataListForm_createdCaption_Caption = nameof(documentDataListForm_createdCaption_Caption);
+		public const string documentDataListForm_listColumnApproval_Caption = nameof(documentDataListForm_listColumnApproval_Caption);
+		public const string fenvolinDataViewForm_bandAllFilesByOwnerID_Caption = nameof(fenvolinDataViewForm_bandAllFilesByOwnerID_Caption);
+	}
+
+	internal static class S
+	{
+		public const string DragDropError = nameof(DragDropError);
+		public const string FailedToUploadTheFile = nameof(FailedToUploadTheFile);
+		public const string FileSkippedBecauseItIsNotAReport = nameof(FileSkippedBecauseItIsNotAReport);
+		public const string MultipleFilesSkippedBecauseTheyAreNotReports = nameof(MultipleFilesSkippedBecauseTheyAreNotReports);
+		public const string NoReportsSuccesfullyUploaded = nameof(NoReportsSuccesfullyUploaded);
+		public const string ReportSuccesfullyUploaded = nameof(ReportSuccesfullyUploaded);
+		public const string SomeFilesFailedToUpload = nameof(SomeFilesFailedToUpload);
+		public const string UploadedReportsCount = nameof(UploadedReportsCount);
+	}
+
+	internal static class CommonResourceStrings
+	{
+		public const string BarMainToolBarSeparator = nameof(BarMainToolBarSeparator);
+		public const string BarPopupMenuSeparator = nameof(BarPopupMenuSeparator);
+	}
+
+	internal static class ObjectHierarchyRes
+	{
+		public const string Inheritance = nameof(Inheritance);
+		public const string InheritanceHint = nameof(InheritanceHint);
+	}
+
+	/// <summary>
 	/// Key state bits of a drag event: the left mouse button is 1.
 	/// </summary>
 	internal enum DragKeyState

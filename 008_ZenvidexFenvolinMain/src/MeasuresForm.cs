@@ -11,7 +11,7 @@ namespace Zenvidex.Fenvolin.Main
 {
     [Caption("Fenvolin_Main_MeasuresForm_Measures")]
     [MainForm]
-    [ObjectPlugInForm(ObjectPlugInFormStyle.PlugInMasterFormChild)]
+    [ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
     [MasterForm(typeof(MeasuresGridForm))]
     [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Measure")]
     [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Measure32")]

@@ -60,7 +60,7 @@ namespace Zenvidex.Fenvolin.Main
 		private void InitializeComponent()
 		{
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MembershipEditForm));
-            this.lookupWorker = new WorkerLookupCtrl();
+            this.lookupWorker = new EmployeeLookupCtrl();
             this.lcWorker = new DevExpress.XtraLayout.LayoutControlItem();
             this.lookupRole = new RoleLookupCtrl();
             this.lcRole = new DevExpress.XtraLayout.LayoutControlItem();
@@ -267,7 +267,7 @@ namespace Zenvidex.Fenvolin.Main
 			txtWorkerComment.Bind(DataSource["WorkerComment"]);
 		}
 
-		protected WorkerLookupCtrl lookupWorker;
+		protected EmployeeLookupCtrl lookupWorker;
 		private LayoutControlItem lcWorker;
 		private MemoEditCtrl txtWorkerComment;
 		private RoleLookupCtrl lookupRole;

@@ -38,7 +38,7 @@ namespace Zenvidex.Fenvolin.Main
     protected override void InitializeColumns(BizObjectList bizObjectList)
     {
       base.InitializeColumns(bizObjectList);
-      EditFormType = typeof(RoleGroupForm);
+      EditFormType = typeof(MembershipEditForm);
       if (FormParams.NotAssigned(OP.Security.StaffID))
       {
         DataControl.Columns.Add(bizObjectList.PropertyDefs[OP.Security.StaffDesc]);

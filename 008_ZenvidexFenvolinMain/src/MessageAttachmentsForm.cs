@@ -27,7 +27,7 @@ namespace Zenvidex.Fenvolin.Main
 		{
 			base.InitDetailForms();
 			{
-				var detailForm = this.AddDetailForm(typeof(MessageAttachmentsPreview).ToString());
+				var detailForm = this.AddDetailForm(typeof(LinkedFilesViewerForm).ToString());
 				detailForm.Mappings.Clear();
 				detailForm.Mappings.Add(Consts.ObjectID, Consts.ID);
 			}

@@ -156,7 +156,7 @@ namespace Zenvidex.Fenvolin.Main
             }
 
             // using form
-            var form = ExtensibleForms.GetForm(typeof(RecipientsForm).ToString(), true);
+            var form = ExtensibleForms.GetForm(typeof(MessageRecipientsForm).ToString(), true);
 
             // The outer finally hides the recipients form even when OpenForm or ShowDialog throws.
             try

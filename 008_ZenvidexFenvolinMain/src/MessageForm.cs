@@ -39,14 +39,14 @@ namespace Zenvidex.Fenvolin.Main
 
             IPlugInDetailForm attachmentsForm;
 
-            attachmentsForm = AddDetailForm(typeof(MessageAttachmentListForm).ToString());
+            attachmentsForm = AddDetailForm(typeof(MessageAttachmentsGridForm).ToString());
             attachmentsForm.Mappings.Clear();
             attachmentsForm.Mappings.Add(SR.ID, SR.ID);
 
             IPlugInDetailForm historyForm;
             // History keeps the default mappings; setting BeginGroup separates it from the two
             // ID-bound forms.
-            historyForm = AddDetailForm(typeof(MessageHistoryForm).ToString());
+            historyForm = AddDetailForm(typeof(ObjectEventsGridForm).ToString());
             historyForm.BeginGroup = true;
             
         }

@@ -34,7 +34,7 @@ namespace Zenvidex.Fenvolin.Main {
       DataControl.Columns.Add(bizObjectList.PropertyDefs["DateCreated"]);
       DataControl.Columns.Add(bizObjectList.PropertyDefs["DateModified"]);
 
-      EditFormType = typeof(Zenvidex.Fenvolin.Main.MessageRecipientGridForm);
+      EditFormType = typeof(Zenvidex.Fenvolin.Main.MessageRecipientEditForm);
     }
     
     /// <summary>
@@ -115,15 +115,15 @@ namespace Zenvidex.Fenvolin.Main {
     }
 
     protected override void CreateNewCommand_Execute(object sender, ActionExecuteEventArgs e) {
-      CreateNewItems(typeof(Zenvidex.Fenvolin.Common.EmployeeGridForm), null, -1);
+      CreateNewItems(typeof(EmployeesGridForm), null, -1);
     }  
 
     void barBtnNewDivision_ItemClick(object sender, ActionExecuteEventArgs e) {
-      CreateNewItems(typeof(Zenvidex.Fenvolin.Common.Employee2GridForm), null, -1);
+      CreateNewItems(typeof(DivisionGridForm), null, -1);
     }
 
     void barBtnNewRole_ItemClick(object sender, ActionExecuteEventArgs e) {
-      CreateNewItems(typeof(Zenvidex.Fenvolin.Common.Role2GridForm), null, -1);
+      CreateNewItems(typeof(RolesGridForm), null, -1);
     }
 
     /// <summary>
@@ -132,13 +132,13 @@ namespace Zenvidex.Fenvolin.Main {
     /// current item.
     /// </summary>
     void barBtnNewWorker_ItemClick(object sender, ActionExecuteEventArgs e) {
-      IPlugInForm form = ExtensibleForms.GetForm(typeof(Zenvidex.Fenvolin.Common.Employee2GridForm).ToString(), true);
+      IPlugInForm form = ExtensibleForms.GetForm(typeof(DivisionGridForm).ToString(), true);
       try {
         form.OpenForm(null);
         if (form.ShowDialog() == PlugInFormShowResult.Ok) {
           BizObject item = ((IPlugInDataForm)form).CurrentItem;
           if (item != null) {
-            CreateNewItems(typeof(Zenvidex.Fenvolin.Main.WorkerGridForm), "syverexRoleID", item[PropertyRole.ID].AsLongInt);
+            CreateNewItems(typeof(StaffGridForm), "syverexRoleID", item[PropertyRole.ID].AsLongInt);
           }
         }
       }

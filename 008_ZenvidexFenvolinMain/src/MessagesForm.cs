@@ -28,11 +28,11 @@ namespace Zenvidex.Fenvolin.Main {
       MasterMappings.Clear();
       MasterMappings.Add("syverexVoyageRouteID", "ID"); 
 
-      IPlugInDetailForm form = AddDetailForm(typeof(Zenvidex.Fenvolin.Main.MessageRecipientGridForm).ToString());
+      IPlugInDetailForm form = AddDetailForm(typeof(Zenvidex.Fenvolin.Main.MessageRecipientsGridForm).ToString());
       form.Mappings.Clear();
       form.Mappings.Add("syverexVoyageRouteID", "syverexMessageID");
       
-      IPlugInDetailForm form2 = AddDetailForm(typeof(Zenvidex.Fenvolin.Main.AttachedFileGridForm).ToString());
+      IPlugInDetailForm form2 = AddDetailForm(typeof(Zenvidex.Fenvolin.Main.MessageAttachmentsGridForm).ToString());
       form2.Mappings.Clear();
       form2.Mappings.Add("syverexVoyageRouteID", "syverexMessageID");
 

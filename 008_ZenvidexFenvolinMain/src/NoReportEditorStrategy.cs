@@ -46,7 +46,7 @@ namespace Zenvidex.Fenvolin.Main
             // With an empty blob, editing is delegated to a fresh Vogbit strategy and its result
             // is returned; once the blob has data, this strategy stays in place.
             if (_dataProperty.IsNull)
-                return new VogbitReportEditorStrategy(_extApp, _dataProperty).UnloadTemplateForEdit();
+                return new FenvolinReportEditorStrategy(_extApp, _dataProperty).UnloadTemplateForEdit();
             else
                 return this;
         }
@@ -90,7 +90,7 @@ namespace Zenvidex.Fenvolin.Main
                 case ".__":
                     return new ExcelReportEditorStrategy(_extApp, _dataProperty).LoadFromFile(dlg.FileName);
                 case ".___":
-                    return new VogbitReportEditorStrategy(_extApp, _dataProperty).LoadFromFile(dlg.FileName);
+                    return new FenvolinReportEditorStrategy(_extApp, _dataProperty).LoadFromFile(dlg.FileName);
                 default:
                     throw new NotSupportedException();
             }

@@ -14,7 +14,7 @@ namespace Zenvidex.Fenvolin.Main
 	[Caption("Vogbit_Main_AccountingDocumentsForm_AccountingDocuments")]
 	[DetailForm]
 	[DetailFormParameter("NomenclatureBatchID", PropertyType.Identifier)]
-	[ObjectPlugInForm(ObjectPlugInFormStyle.ObjectItemForm)]
+	[ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
 	[LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "AccountingDocument32")]
 	[MasterForm(typeof(NomenclatureBatchAccDocsGridForm))]
 	[IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "AccountingDocument")]

@@ -16,7 +16,7 @@ namespace Zenvidex.Fenvolin.Main
     /// Форма справочника.
     /// </summary>    
     [MasterForm(typeof(NomenclatureBatchesGridForm))]
-    [ObjectPlugInForm(ObjectPlugInFormStyle.OpenDetailForm)]
+    [ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
     [DetailForm]
     [DetailFormParameter("NomenclatureID", PropertyType.LongInt)]
     [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "NomenclatureBatch")]

@@ -20,7 +20,7 @@ namespace Zenvidex.Fenvolin.Main
     [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Nomenclature32")]
     [Caption("Fenvolin_Main_NomenclatureForm_Nomenclature")]
     [ObjectType(SystemObjectTypes.Nomenclature)]
-    [ObjectPlugInForm(ObjectPlugInFormStyle.OpenMainForm)]
+    [ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
     public class NomenclatureForm : ObjectPlugInForm
     {        
         public NomenclatureForm(IExtensibleApplication app): 

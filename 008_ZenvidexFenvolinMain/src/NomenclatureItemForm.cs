@@ -20,7 +20,7 @@ namespace Zenvidex.Fenvolin.Main
     /// <summary>
     /// Form for the nomenclature item (Single Nomenclature)
     /// </summary>
-    [ObjectPlugInForm(ObjectPlugInFormStyle.List)]
+    [ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
     [MasterForm(typeof(NomenclatureGridForm))]
     [DetailForm]
     [DetailFormParameter("ID", PropertyType.LongInt)]

@@ -33,9 +33,9 @@ namespace Zenvidex.Fenvolin.Main
             detailForm.Mappings.Add("RelatedObjectID", "ObjectID");
             detailForm.TabCaption = (string)(Translate)"Fenvolin_Main_Plugin_RelatedObjectsProperties";
 
-            detailForm = AddDetailForm(typeof(LinksForm).ToString());
+            detailForm = AddDetailForm(typeof(LinkedObjectsForm).ToString());
             detailForm.Mappings.Clear();
-            // LinksForm receives the related object's id through its ID parameter.
+            // LinkedObjectsForm receives the related object's id through its ID parameter.
             detailForm.Mappings.Add("RelatedObjectID", "ID");
         }
     }

@@ -1,6 +1,6 @@
 /*
  * Builds the events window for one object as a set of linked detail views. It shows the object's
- * events in ObjectEventsGridForm and the objects touched by each event in EventObjectGridForm. It
+ * events in ObjectEventsGridForm and the objects touched by each event in EventDetailsGridForm. It
  * also adds a link back to this same window type.
  */
 using Zenvidex.Fenvolin.Base;
@@ -30,7 +30,7 @@ namespace Zenvidex.Fenvolin.Main
             form.Mappings.Clear();
             form.Mappings.Add("ObjectID", "ObjectID");
 
-            IPlugInDetailForm dForm = this.AddDetailForm(typeof(EventObjectGridForm).ToString());
+            IPlugInDetailForm dForm = this.AddDetailForm(typeof(EventDetailsGridForm).ToString());
             dForm.Mappings.Clear();
             // The EventID value is mapped to ObjectID, so the second grid is keyed by the selected
             // event rather than the object.

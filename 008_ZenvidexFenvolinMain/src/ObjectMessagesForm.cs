@@ -33,12 +33,12 @@ namespace Zenvidex.Fenvolin.Main
 
             IPlugInDetailForm attachmentsForm;
 
-            attachmentsForm = AddDetailForm(typeof(MessageAttachmentListForm).ToString());
+            attachmentsForm = AddDetailForm(typeof(MessageAttachmentsGridForm).ToString());
             attachmentsForm.Mappings.Clear();
             attachmentsForm.Mappings.Add(SR.ID, SR.ID);
 
             IPlugInDetailForm historyForm;
-            historyForm = AddDetailForm(typeof(MessageHistoryForm).ToString());
+            historyForm = AddDetailForm(typeof(ObjectEventsGridForm).ToString());
             // No mappings are set for history, so it keeps whatever defaults AddDetailForm gives
             // it.
             historyForm.BeginGroup = true;

@@ -45,8 +45,8 @@ namespace Zenvidex.Fenvolin.Main
             DataControl.Columns.Add(bizObjectList.PropertyDefs[SR.Subject]);
             DataControl.Columns.Add(bizObjectList.PropertyDefs[SR.IsSend]);
             DataControl.Columns.Add(bizObjectList.PropertyDefs[SR.ObjectName]);
-            // Opening a row brings up MessageHistoryForm, not a message editor.
-            EditFormType = typeof(MessageHistoryForm);
+            // Opening a row brings up the message's form.
+            EditFormType = typeof(MessageForm);
         }
     }
 }

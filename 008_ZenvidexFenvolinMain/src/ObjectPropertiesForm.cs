@@ -20,6 +20,10 @@ namespace Zenvidex.Fenvolin.Main
     public class ObjectPropertiesForm : PlugInForm
     {
 
+        /// <summary>The object parameter, and the property-definition UIDs the macro list is limited to.</summary>
+        public const string OBJECT_ID = "ObjectID";
+        public const string POSSIBLE_OBJECTUIDS = nameof(POSSIBLE_OBJECTUIDS);
+
         public ObjectPropertiesForm(IExtensibleApplication app) : base(app) { }
     }
 }

@@ -11,7 +11,7 @@ using Zenvidex.Fenvolin.Forms;
 
 namespace Zenvidex.Fenvolin.Main
 {
-	[ObjectPlugInForm(ObjectPlugInFormStyle.DetailForm)]
+	[ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
 	[ObjectType(SystemObjectTypes.Tasks)]
 	[DetailFormParameter("OwnerID", PropertyType.Integer)]
 	[DetailForm]

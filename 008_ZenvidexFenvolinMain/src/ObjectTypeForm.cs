@@ -8,7 +8,7 @@ using Zenvidex.Fenvolin.Base;
 
 namespace Zenvidex.Fenvolin.Main
 {  
-    [ObjectPlugInForm(ObjectPlugInFormStyle.ObjectType)]
+    [ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
     [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "ObjectType"), LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "ObjectType32")]
     public class ObjectTypeForm : ObjectTypesForm
     {

@@ -1,5 +1,5 @@
 /*
- * Provides a lookup editor whose picking form is SecurityPropertiesForm. The object type set
+ * Provides a lookup editor whose picking form is PermissionTypesGridForm. The object type set
  * through ObjectTypeId is passed to that form as a parameter each time its parameters are
  * prepared.
  */
@@ -27,7 +27,7 @@ namespace Zenvidex.Fenvolin.Main
 			base.InitializeLookup();
 			// The lookup form is named by the type's full name as a string rather than by a Type
 			// object.
-			LookupFormType = typeof(SecurityPropertiesForm).ToString();
+			LookupFormType = typeof(PermissionTypesGridForm).ToString();
 		}
 		
 		/// <summary>

@@ -12,7 +12,7 @@ using Zenvidex.Fenvolin.Forms;
 namespace Zenvidex.Fenvolin.Main
 {
   [MainForm]
-  [ObjectPlugInForm(ObjectPlugInFormStyle.SideBarAndMasterForm)]
+  [ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
   [ObjectType(SystemObjectTypes.ObjectTypes)]
   [Caption("Vogbit_Main_ObjectTypesForm_ObjectTypes")]
   [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "ObjectType")]
@@ -32,7 +32,7 @@ namespace Zenvidex.Fenvolin.Main
     {
       base.InitDetailForms();
       IPlugInDetailForm detailForm;
-      detailForm = this.AddDetailForm(typeof(RoleMembersForm).ToString());
+      detailForm = this.AddDetailForm(typeof(MembersGridForm).ToString());
       // Clears the default mappings, so that only the pair added next is passed to the detail
       // form.
       detailForm.Mappings.Clear();
@@ -40,11 +40,11 @@ namespace Zenvidex.Fenvolin.Main
       
       // The report and chart views both pair DetailID with InsightGroup, so they share the same
       // key.
-      detailForm = this.AddDetailForm(typeof(InsightReportForm).ToString());
+      detailForm = this.AddDetailForm(typeof(FormReportTemplatesGridForm).ToString());
       detailForm.Mappings.Clear();
       detailForm.Mappings.Add("DetailID", "InsightGroup");
       
-      detailForm = this.AddDetailForm(typeof(EChartForm).ToString());
+      detailForm = this.AddDetailForm(typeof(ObjectTypeDetailsGridForm).ToString());
       detailForm.Mappings.Clear();
       detailForm.Mappings.Add("DetailID", "InsightGroup");
       // Marks the chart entry as the start of a new group, which separates it from the two entries
@@ -68,7 +68,7 @@ namespace Zenvidex.Fenvolin.Main
     {
       base.InitializeColumns(module);
       // Opening a row for editing uses ObjectTypeEditForm.
-      this.EditFormType = typeof(ObjectTypeEditForm);
+      this.EditFormType = typeof(ObjectTypeForm);
       // These columns follow the base columns in the order they are added here.
       this.DataControl.Columns.Add(module.PropertyDefs["CanCreate"]);
       this.DataControl.Columns.Add(module.PropertyDefs["ShowInNewMenu"]);

@@ -7,7 +7,6 @@
  * parameter to choose both its rows and its caption.
  */
 using Zenvidex.Fenvolin.Base;
-using Zenvidex.Fenvolin.Base.UI;
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Forms;
 using System;

@@ -15,7 +15,7 @@ namespace Zenvidex.Fenvolin.Main;
 [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Parameter")]
 [Caption("Fenvolin_Main_ObjectParameterDlg_Parameter")]
 [DetailForm]
-[ObjectPlugInForm(ObjectPlugInFormStyle.DataGrid)]
+[ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
 public class ParameterForm : ObjectPlugInForm
 {
     public ParameterForm(IExtensibleApplication app)

@@ -101,7 +101,7 @@ namespace Zenvidex.Fenvolin.Main
         {
             PlugInFormParams param = new PlugInFormParams();
             // The chooser dialog is opened with a fresh, empty PlugInFormParams.
-            IPlugInForm parameterForm = ExtForms.GetForm(typeof(LinksMultiForm).ToString(), true);
+            IPlugInForm parameterForm = ExtForms.GetForm(typeof(ShowParameterFormTypesForm).ToString(), true);
 
             parameterForm.OpenForm(param);
 

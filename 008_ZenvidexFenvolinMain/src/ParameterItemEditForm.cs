@@ -18,7 +18,7 @@ namespace Zenvidex.Fenvolin.Main
     public class ParameterItemEditForm : BaseEditForm
     {
         private System.ComponentModel.IContainer components;
-        private ParameterItemEditCtrl itemEditValue;
+        private TextEditCtrl itemEditValue;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem1;
         private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem1;
 
@@ -32,9 +32,9 @@ namespace Zenvidex.Fenvolin.Main
         {
             base.BindControls();
 
-            // Only the value property, found by ParameterItem.ItemValueKey, is handed to the
+            // Only the value property, found by ParameterItem.ItemValue, is handed to the
             // editor, so no other property of the item gets a control on this dialog.
-            this.itemEditValue.Bind(this.DataSource[ParameterItem.ItemValueKey]);
+            this.itemEditValue.Bind(this.DataSource[nameof(ParameterItem.ItemValue)]);
         }
 
         protected override void Dispose(bool disposing)
@@ -49,7 +49,7 @@ namespace Zenvidex.Fenvolin.Main
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ParameterItemEditForm));
-            this.itemEditValue = new ParameterItemEditCtrl();
+            this.itemEditValue = new TextEditCtrl();
             this.layoutControlItem1 = new DevExpress.XtraLayout.LayoutControlItem();
             this.emptySpaceItem1 = new DevExpress.XtraLayout.EmptySpaceItem();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControl)).BeginInit();

@@ -75,10 +75,10 @@ namespace Zenvidex.Fenvolin.Main
             if (e.BizObject == null)
                 return;
 
-            if (e.Column.Name != e.BizObject[ParameterItem.ItemValueKey].Name)
+            if (e.Column.Name != e.BizObject[nameof(ParameterItem.ItemValue)].Name)
                 return;
 
-            if (e.BizObject[ParameterItem.ItemValueKey].IsNull)
+            if (e.BizObject[nameof(ParameterItem.ItemValue)].IsNull)
                 return;
 
             // The row's owner is cast to ParameterItems, because the parameter type is held by the

@@ -15,7 +15,7 @@ namespace Zenvidex.Fenvolin.Main
     [ObjectType(SystemObjectTypes.Parameters)]
     [Caption("Fenvolin_Main_ObjectParametersForm_Parameters")]
     [MainForm]
-    [ObjectPlugInForm(ObjectPlugInFormStyle.opfsDataModule | ObjectPlugInFormStyle.opfsOwnerModule)]
+    [ObjectPlugInForm(ObjectPlugInFormStyle.MultiArranged)]
     [LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Parameter32")]
     [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Parameter")]
     public class ParametersForm : ObjectPlugInForm

@@ -6,6 +6,7 @@
 using Zenvidex.Fenvolin.Data;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 using System;
 using System.Drawing;
 using Zenvidex.Fenvolin.Forms;

@@ -60,7 +60,7 @@ namespace Zenvidex.Fenvolin.Main
             // Base column setup runs before the columns below are added.
             base.InitializeColumns(bizObjectList);
             // Rows of this list are edited in PermissionTypeForm.
-            this.EditFormType = typeof(PermissionTypeForm);
+            this.EditFormType = typeof(PermissionTypeEditForm);
 
             // Icon, name and category come first, then the five permission columns and the remark,
             // in the sequence they are added here.

@@ -15,7 +15,7 @@ namespace Zenvidex.Fenvolin.Main
     /// Подключаемый модуль оболочки на базовых объектах.
     /// </summary>
     [LangResource("Zenvidex.Fenvolin.Main.Lang.MainStrings")]
-    [Resources(typeof(Resources))]
+    [Resources(typeof(Properties.Resources))]
 	[ID("19F50A9A-2FFE-467e-8D8C-96734084412A")]
     public partial class PlugIn : PlugInBase
     {

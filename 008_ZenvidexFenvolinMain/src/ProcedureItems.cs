@@ -14,7 +14,7 @@ namespace Zenvidex.Fenvolin.Main
     {
         private readonly IMacroManager _macrosManager;
 
-        public ProcedureItems(Application app)
+        public ProcedureItems(Data.Application app)
         {
             SetCreateParams(app, null);
             _macrosManager = app.MacroSystem.MacrosManager;

@@ -40,11 +40,11 @@ internal class ReportParametersFormList : BizObjectList<ReportParametersFormItem
 			}
 			foreach (Type type in _extApp.PlugIns[i].GetExportedTypes())
 			{
-				// A type qualifies if it implements both IParameterForm and IExtensibleForm,
+				// A type qualifies if it implements both IReportParametersForm and IPlugInForm,
 				// matched by interface name, and is not BaseReportTemplateForm itself.
 				if (type != typeof(BaseReportTemplateForm) &&
-					type.GetInterface(typeof(IParameterForm).ToString()) != null &&
-					type.GetInterface(typeof(IExtensibleForm).ToString()) != null)
+					type.GetInterface(typeof(IReportParametersForm).ToString()) != null &&
+					type.GetInterface(typeof(IPlugInForm).ToString()) != null)
 				{
 					ReportParametersFormItem reportParametersForm = AddNew();
 					reportParametersForm.FormName.AsString = type.FullName;

@@ -1,5 +1,5 @@
 /*
- * A list screen with ShowFormListGridForm as its master and ShowFormItemGridForm as its detail.
+ * A list screen with ShowFormListGridForm as its master and DetailFormParamsGridForm as its detail.
  * Its tab caption follows the __MODE__ form parameter: 0 gives the splash-screen text and 1 gives
  * the about-screen text.
  */
@@ -21,7 +21,7 @@ namespace Zenvidex.Fenvolin.Main
         protected override void InitDetailForms()
         {
             base.InitDetailForms();
-            IPlugInDetailForm detail = AddDetailForm(typeof(ShowFormItemGridForm).ToString());
+            IPlugInDetailForm detail = AddDetailForm(typeof(DetailFormParamsGridForm).ToString());
             // The detail is left with no parameter mappings at all.
             detail.Mappings.Clear();
         }

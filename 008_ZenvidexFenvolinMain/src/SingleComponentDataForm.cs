@@ -17,7 +17,7 @@ using DevExpress.XtraGrid.Columns;
 namespace Zenvidex.Fenvolin.Main
 {
 	#region Component list form
-	[DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.Both)]
+	[DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView | AllowedDataControlStyle.CardView)]
 	[Caption("Fenvolin_Components_Component")]
 	[IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Component")]
 	[LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Component32")]

@@ -97,31 +97,31 @@ namespace Zenvidex.Fenvolin.Main
             // parameter gets a check box, and any type not listed throws NotSupportedException.
             switch (((WizardParameterValues)bizObjectList).ParamType)
             {
-            case ParamType.Boolean:
+            case SystemParameterType.Boolean:
                 grdCol.EditorStyle = ColumnEditorStyle.CheckBox;
                 break;
-            case ParamType.Memo:
+            case SystemParameterType.Text:
                 grdCol.EditorStyle = ColumnEditorStyle.Memo;
                 break;
-            case ParamType.Numeric:
+            case SystemParameterType.Integer:
                 grdCol.EditorStyle = ColumnEditorStyle.Numeric;
                 break;
-            case ParamType.Float:
+            case SystemParameterType.Float:
                 grdCol.EditorStyle = ColumnEditorStyle.Memo;
                 break;
-            case ParamType.Time:
+            case SystemParameterType.Time:
                 grdCol.EditorStyle = ColumnEditorStyle.Time;
                 break;
-            case ParamType.Datetime:
+            case SystemParameterType.Date:
                 grdCol.EditorStyle = ColumnEditorStyle.Date;
                 break;
-            case ParamType.String:
+            case SystemParameterType.String:
                 grdCol.EditorStyle = ColumnEditorStyle.Text;
                 break;
-            case ParamType.ListFloat:
-            case ParamType.ListNumeric:
-            case ParamType.ListTime:
-            case ParamType.ListString:
+            case SystemParameterType.FloatList:
+            case SystemParameterType.IntList:
+            case SystemParameterType.TimeList:
+            case SystemParameterType.StringList:
                 // The editor style is set first, so ColumnEditor is a combo box editor for the
                 // cast on the next line, and its items are filled from the owner WizardParameter's
                 // ListParameterValues.

@@ -78,10 +78,10 @@ namespace Zenvidex.Fenvolin.Main {
 					// Only text, number, boolean and date-time parameters get a value list, and
 					// other types keep none.
 					switch(parameter.ParamType.AsString) {
-						case ParameterTypes.TEXT:
-						case ParameterTypes.NUMBER:
-						case ParameterTypes.BOOLEAN:
-						case ParameterTypes.DATETIME:
+						case SystemParameterType.String:
+						case SystemParameterType.Integer:
+						case SystemParameterType.Boolean:
+						case SystemParameterType.Date:
 							ParameterItems items = DataApplication.General.ParameterItems(parameter.ID.AsLongInt);
 							// With no items, ListParameterValues stays unset instead of becoming
 							// an empty array. Three items, for example, give a three-element array

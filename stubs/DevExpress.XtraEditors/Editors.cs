@@ -675,7 +675,8 @@ namespace DevExpress.XtraEditors
     /// <summary>A list box that draws each item's image from ImageList before its text.</summary>
     public class ImageListBoxControl : ListBoxControl
     {
-        public ImageListBoxControl() { DrawMode = DrawMode.OwnerDrawFixed; ItemHeight = 18; }
+        public ImageListBoxControl() { DrawMode = DrawMode.OwnerDrawFixed; ItemHeight = 18; Items = new ImageListBoxItemCollection(base.Items); }
+        public new ImageListBoxItemCollection Items { get; }
         public object ImageList { get; set; }
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
@@ -691,4 +692,15 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    // The image list box's items: each added value is held as an ImageListBoxItem with its image index.
+    public class ImageListBoxItemCollection
+    {
+        private readonly ListBox.ObjectCollection _items;
+        public ImageListBoxItemCollection(ListBox.ObjectCollection items) { _items = items; }
+        public int Count => _items.Count;
+        public object this[int index] => _items[index];
+        public int Add(object value) => _items.Add(value as ImageListBoxItem ?? new ImageListBoxItem(value));
+        public int Add(object value, int imageIndex) => _items.Add(new ImageListBoxItem(value, imageIndex));
+        public void Clear() => _items.Clear();
+    }
 }

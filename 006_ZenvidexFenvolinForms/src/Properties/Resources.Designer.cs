@@ -3857,6 +3857,24 @@ namespace Zenvidex.Fenvolin.Forms.Properties {
             }
         }
         
+        internal static string FormsMenuItemHideField {
+            get {
+                return ResourceManager.GetString("FormsMenuItemHideField", resourceCulture);
+            }
+        }
+        
+        internal static string FormsMenuItemHideAllFields {
+            get {
+                return ResourceManager.GetString("FormsMenuItemHideAllFields", resourceCulture);
+            }
+        }
+        
+        internal static string FormsMenuItemShowAllFields {
+            get {
+                return ResourceManager.GetString("FormsMenuItemShowAllFields", resourceCulture);
+            }
+        }
+        
         internal static string ResetAll {
             get {
                 return ResourceManager.GetString("ResetAll", resourceCulture);

@@ -7,7 +7,6 @@
 using System.IO;
 using Zenvidex.Fenvolin.Base;
 using DevExpress.XtraGrid.Columns;
-using Zenvidex.Fenvolin.Forms.UI;
 using DevExpress.Export;
 using Zenvidex.Fenvolin.QB;
 using Zenvidex.Fenvolin.QB.Schema.Views;

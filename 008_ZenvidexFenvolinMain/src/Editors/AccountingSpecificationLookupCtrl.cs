@@ -54,7 +54,7 @@ namespace Zenvidex.Fenvolin.Main.Editors
 
 		private void AccDocID_EventHandler(object sender, PropertyEventArgs e)
 		{
-			if (e.EventType == PropertyEventType.LogicalSetNull)
+			if (e.EventType == PropertyEventType.Reset)
 				ResetProperty();
 		}
 

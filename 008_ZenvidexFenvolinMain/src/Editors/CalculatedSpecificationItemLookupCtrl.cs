@@ -42,7 +42,7 @@ namespace Zenvidex.Fenvolin.Main.Editors
 
 		private void ClDocID_EventHandler(object sender, PropertyEventArgs e)
 		{
-			if (e.EventType == PropertyEventType.LogicalSetNull)
+			if (e.EventType == PropertyEventType.Reset)
 				ResetProperty();
 		}
 

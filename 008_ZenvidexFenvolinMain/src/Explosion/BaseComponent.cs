@@ -136,7 +136,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
         [IsRequiredAttribute]
 		[FieldNameAttribute("OwnerID")]
         [CaptionAttribute("Fenvolin_ComponentCollections_Collection")]
-		[QuickModeAttribute(QuickModeType.ComboBox)]
+		[QuickModeAttribute(QuickModeType.Always)]
 		[PropertyRoleAttribute(PropertyRole.Default)]
 		public ComponentCollectionLookupProperty OwnerID
 		{

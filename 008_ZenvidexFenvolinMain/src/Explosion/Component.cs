@@ -67,7 +67,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 		/// other lookups, whose prefix is the leading text of their companion string properties.
 		/// </summary>
 		[DisplayProperty(nameof(SourceNomenclatureNotation))]
-		[QuickMode(QuickModeType.WithImage)]
+		[QuickMode(QuickModeType.Always)]
 		[Description(nameof(Strings.Fenvolin_Components_SourceComponentIdDescription))]
 		[Prefix("")]
 		[FieldName(nameof(SourceComponentID))]
@@ -86,7 +86,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 		/// SourceNomenclatureName below.
 		/// </summary>
 		[FieldName(nameof(SourceNomenclatureID))]
-		[QuickMode(QuickModeType.WithImage)]
+		[QuickMode(QuickModeType.Always)]
 		[Description(nameof(Strings.Fenvolin_Components_SourceNomenclatureId))]
 		[Caption(nameof(Strings.Fenvolin_Components_SourceNomenclatureId))]
 		[Prefix("SourceNomenclature")]
@@ -114,7 +114,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 		/// </summary>
 		[FieldName(nameof(SourceCollectionID))]
 		[Prefix("SourceCollection")]
-		[QuickMode(QuickModeType.WithImage)]
+		[QuickMode(QuickModeType.Always)]
 		[Description(nameof(Strings.Fenvolin_Components_SourceCollectionIdDescription))]
 		[Caption(nameof(Strings.Fenvolin_Components_SourceCollectionId))]
 		public ComponentCollectionLookupProperty SourceCollectionID
@@ -140,7 +140,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 		[Caption(nameof(Strings.Fenvolin_Components_SourceNomenclatureId))]
 		[Prefix("SourceOwnerNomenclature")]
 		[Description(nameof(Strings.Fenvolin_Components_SourceNomenclatureIDDescription))]
-		[QuickMode(QuickModeType.WithImage)]
+		[QuickMode(QuickModeType.Always)]
 		public NomenclatureLookupProperty SourceOwnerNomenclatureID
 			=> _sourceOwnerNomenclatureId;
 
@@ -162,7 +162,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 		/// </summary>
 		[FieldName(nameof(SourceLinkTypeID))]
 		[Prefix("SourceLinkType")]
-		[QuickMode(QuickModeType.WithImage)]
+		[QuickMode(QuickModeType.Always)]
 		[IsRequired]
 		[Description(nameof(Strings.Fenvolin_Components_LinkTypeIdentifierDescription))]
 		[Caption(nameof(Strings.Fenvolin_Components_SourceLinkTypeID))]

@@ -19,9 +19,9 @@ namespace Zenvidex.Fenvolin.Main.Explosion
     /// <summary>
     /// Состав(списочный).
     /// </summary>
-    [Param(PropertyName.CollectionID, ParamType.Guid, -1)]
+    [Param(PropertyName.CollectionID, ParamType.LongInt, -1)]
     [Caption("Fenvolin_Components")]
-    [Param(PropertyName.ComponentID, ParamType.Guid, -1)]
+    [Param(PropertyName.ComponentID, ParamType.LongInt, -1)]
     internal sealed class Components : BaseComponents<Component>
     {
         /// <summary>
@@ -30,7 +30,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
         /// less leave the matching filter off.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public Components(Application app, long ownerId, long componentId)
+        public Components(Data.Application app, long ownerId, long componentId)
         {
             {
                 SetCreateParams(app, null);
@@ -280,14 +280,14 @@ namespace Zenvidex.Fenvolin.Main.Explosion
             quantityQuery.Columns.Add(quantitySource.Columns[PropertyName.Quantity]);
             quantityQuery.Where.EqualTo(quantitySource.Columns[PropertyName.RowIndex], viewComponents.ID);
             quantityQuery.Where.IsNotNull(quantitySource.Columns[PropertyName.Quantity]);
-            quantityQuery.SetTop(1, TopType.Bottom);
+            quantityQuery.SetTop(1, TopType.Records);
             quantityQuery.OrderBy.Add(quantitySource.Columns[PropertyName.TreeLevel]);
             var measureIdQuery = selectQuery.CreateSubQuery();
             var measureIdSource = measureIdQuery.From.AddTempTable(resultsTable, C.Regular.Aliases.Chain);
             measureIdQuery.Columns.Add(measureIdSource.Columns[PropertyName.MeasureID]);
             measureIdQuery.Where.EqualTo(measureIdSource.Columns[PropertyName.RowIndex], viewComponents.ID);
             measureIdQuery.Where.IsNotNull(measureIdSource.Columns[PropertyName.MeasureID]);
-            measureIdQuery.SetTop(1, TopType.Bottom);
+            measureIdQuery.SetTop(1, TopType.Records);
             measureIdQuery.OrderBy.Add(measureIdSource.Columns[PropertyName.TreeLevel]);
             // Notation and name test MeasureID for null rather than their own column. They are
             // therefore taken from the same level as MeasureID and describe the same measure.
@@ -296,14 +296,14 @@ namespace Zenvidex.Fenvolin.Main.Explosion
             measureNotationQuery.Columns.Add(measureNotationSource.Columns[PropertyName.MeasureNotation]);
             measureNotationQuery.Where.EqualTo(measureNotationSource.Columns[PropertyName.RowIndex], viewComponents.ID);
             measureNotationQuery.Where.IsNotNull(measureNotationSource.Columns[PropertyName.MeasureID]);
-            measureNotationQuery.SetTop(1, TopType.Bottom);
+            measureNotationQuery.SetTop(1, TopType.Records);
             measureNotationQuery.OrderBy.Add(measureNotationSource.Columns[PropertyName.TreeLevel]);
             var measureNameQuery = selectQuery.CreateSubQuery();
             var measureNameSource = measureNameQuery.From.AddTempTable(resultsTable, C.Regular.Aliases.Chain);
             measureNameQuery.Columns.Add(measureNameSource.Columns[PropertyName.MeasureName]);
             measureNameQuery.Where.EqualTo(measureNameSource.Columns[PropertyName.RowIndex], viewComponents.ID);
             measureNameQuery.Where.IsNotNull(measureNameSource.Columns[PropertyName.MeasureID]);
-            measureNameQuery.SetTop(1, TopType.Bottom);
+            measureNameQuery.SetTop(1, TopType.Records);
             measureNameQuery.OrderBy.Add(measureNameSource.Columns[PropertyName.TreeLevel]);
             // The comment is resolved on its own, so it can come from a different level than the
             // quantity or the measure.
@@ -312,13 +312,13 @@ namespace Zenvidex.Fenvolin.Main.Explosion
             commentQuery.Columns.Add(commentSource.Columns[PropertyName.Comment]);
             commentQuery.Where.EqualTo(commentSource.Columns[PropertyName.RowIndex], viewComponents.ID);
             commentQuery.Where.IsNotNull(commentSource.Columns[PropertyName.Comment]);
-            commentQuery.SetTop(1, TopType.Bottom);
+            commentQuery.SetTop(1, TopType.Records);
             commentQuery.OrderBy.Add(commentSource.Columns[PropertyName.TreeLevel]);
-            selectQuery.Columns.Add(quantityQuery, PropertyName.Quantity);
-            selectQuery.Columns.Add(measureIdQuery, PropertyName.MeasureID);
-            selectQuery.Columns.Add(measureNotationQuery, PropertyName.MeasureNotation);
-            selectQuery.Columns.Add(measureNameQuery, PropertyName.MeasureName);
-            selectQuery.Columns.Add(commentQuery, PropertyName.Comment);
+            selectQuery.Columns.Add((Expression)quantityQuery, PropertyName.Quantity);
+            selectQuery.Columns.Add((Expression)measureIdQuery, PropertyName.MeasureID);
+            selectQuery.Columns.Add((Expression)measureNotationQuery, PropertyName.MeasureNotation);
+            selectQuery.Columns.Add((Expression)measureNameQuery, PropertyName.MeasureName);
+            selectQuery.Columns.Add((Expression)commentQuery, PropertyName.Comment);
             // This restricts the final list to the chosen collection, matching the anchor filter
             // used to fill the temp table.
             if (Params[PropertyName.CollectionID].AsLongInt > 0)

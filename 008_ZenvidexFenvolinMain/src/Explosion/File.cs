@@ -112,7 +112,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
             this.ownerNomenclatureId = new NomenclatureLookupProperty(this);
             this.ownerNomenclatureNotation = new StringFieldProperty(this);
             this.ownerNomenclatureName = new StringFieldProperty(this);
-            ((IFile)this).ExternalState = ExternalFileState.Undefined;
+            ((IFile)this).ExternalState = ExternalFileState.OK;
         }
 
         /// <summary>
@@ -411,7 +411,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
         /// </summary>
         [CaptionAttribute("Fenvolin_Components_ComponentId"),
          DescriptionAttribute("Fenvolin_Components_ComponentIdentifierDescription"), FieldName("ComponentID"),
-         DisplayProperty("NomenclatureNotation"), Prefix(""), QuickMode(QuickModeType.DirectBlockingDrop)]
+         DisplayProperty("NomenclatureNotation"), Prefix(""), QuickMode(QuickModeType.Always)]
         public ComponentLookupProperty ComponentID
         {
             get
@@ -439,7 +439,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
         /// NomenclatureName below hold its text in their own fields.
         /// </summary>
         [CaptionAttribute("Fenvolin_NomenclatureIdentifier"), DescriptionAttribute("Fenvolin_NomenclatureIdentifier"),
-         FieldName("NomenclatureID"), Prefix("Nomenclature"), QuickMode(QuickModeType.DirectBlockingDrop)]
+         FieldName("NomenclatureID"), Prefix("Nomenclature"), QuickMode(QuickModeType.Always)]
         public NomenclatureLookupProperty NomenclatureID
         {
             get
@@ -479,7 +479,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
         /// </summary>
         [CaptionAttribute("Fenvolin_Components_CollectionId"),
          DescriptionAttribute("Fenvolin_Components_CollectionId"), FieldName("CollectionID"), Prefix("Collection"),
-         QuickMode(QuickModeType.DirectBlockingDrop)]
+         QuickMode(QuickModeType.Always)]
         public ComponentCollectionLookupProperty CollectionID
         {
             // Collection lookup with prefix Collection; CollectionNotation and CollectionName hold
@@ -521,7 +521,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
         /// prefix OwnerNomenclature so the two do not share a prefix.
         /// </summary>
         [CaptionAttribute("Fenvolin_NomenclatureIdentifier"), DescriptionAttribute("Fenvolin_NomenclatureIdentifier"),
-         FieldName("OwnerNomenclatureID"), Prefix("OwnerNomenclature"), QuickMode(QuickModeType.DirectBlockingDrop)]
+         FieldName("OwnerNomenclatureID"), Prefix("OwnerNomenclature"), QuickMode(QuickModeType.Always)]
         public NomenclatureLookupProperty OwnerNomenclatureID
         {
             get
@@ -650,7 +650,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
             object sender,
             PropertyEventArgs e)
         {
-            if(e.EventType == PropertyEventType.Calculate)
+            if(e.EventType == PropertyEventType.Calculating)
             {
                 if(!string.IsNullOrEmpty(this.Name.AsString))
                 {
@@ -674,7 +674,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
             object sender,
             PropertyEventArgs e)
         {
-            if(e.EventType == PropertyEventType.Calculate)
+            if(e.EventType == PropertyEventType.Calculating)
             {
                 if(!string.IsNullOrEmpty(this.Name.AsString))
                 {

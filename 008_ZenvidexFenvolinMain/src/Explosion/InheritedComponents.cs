@@ -11,7 +11,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
     using Zenvidex.Fenvolin.QB.Schema.Views;
 
     [Caption("Fenvolin_Main_InheritedComponents")]
-    [Param("ComponentID", ParamType.UInt64, -1, PropertyRole.Default)]
+    [Param("ComponentID", ParamType.LongInt, -1, PropertyRole.Default)]
     internal sealed class InheritedComponents : BaseComponents<InheritedComponent>
     {
         /// <summary>

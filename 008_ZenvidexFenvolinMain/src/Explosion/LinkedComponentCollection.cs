@@ -350,7 +350,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 		[Caption("Fenvolin_Components_ComponentId")]
 		[Description("Fenvolin_Components_ComponentIdentifierDescription")]
 		[Prefix("OwnerComponent")]
-		[QuickMode(QuickModeType.SearchAndNew)]
+		[QuickMode(QuickModeType.Always)]
 		[DisplayProperty("NomenclatureNotation")]
 		public ComponentLookupProperty OwnerComponentID
 		{
@@ -379,7 +379,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 		[Caption("Fenvolin_NomenclatureIdentifier")]
 		[Description("Fenvolin_NomenclatureIdentifier")]
 		[Prefix("OwnerComponentNomenclature")]
-		[QuickMode(QuickModeType.SearchAndNew)]
+		[QuickMode(QuickModeType.Always)]
 		public NomenclatureLookupProperty OwnerComponentNomenclatureID
 		{
 			// The owner component nomenclature lookup has the same quick mode as the other owner
@@ -416,7 +416,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 		[Caption("Fenvolin_Components_CollectionId")]
 		[Description("Fenvolin_Components_CollectionId")]
 		[Prefix("OwnerCollection")]
-		[QuickMode(QuickModeType.SearchAndNew)]
+		[QuickMode(QuickModeType.Always)]
 		public ComponentCollectionLookupProperty OwnerCollectionID
 		{
 			// The owner collection lookup reuses the collection identifier caption key that
@@ -453,7 +453,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 		[Caption("Fenvolin_NomenclatureIdentifier")]
 		[Description("Fenvolin_NomenclatureIdentifier")]
 		[Prefix("OwnerNomenclature")]
-		[QuickMode(QuickModeType.SearchAndNew)]
+		[QuickMode(QuickModeType.Always)]
 		public NomenclatureLookupProperty OwnerNomenclatureID
 		{
 			// The owner nomenclature lookup is the last of the four owner-side lookups, and none

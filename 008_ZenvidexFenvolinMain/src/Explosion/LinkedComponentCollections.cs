@@ -14,7 +14,7 @@ using Zenvidex.Fenvolin.QB.Schema.Views;
 namespace Zenvidex.Fenvolin.Main.Explosion
 {
 	[Caption("Vogbit_LinkedComponentCollections_LinkedCollections")]
-	[Param("OwnerID", ParamType.Int, -1, PropertyRole.ID)]
+	[Param("OwnerID", ParamType.Integer, -1, PropertyRole.ID)]
 	internal class LinkedComponentCollections : DataObjectList<LinkedComponentCollection>
 	{
 		/// <summary>

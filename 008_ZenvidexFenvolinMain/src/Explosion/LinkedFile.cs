@@ -323,7 +323,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 		[Caption("Vogbit_Components_ComponentId")]
 		[Description("Vogbit_Components_ComponentIdentifierDescription")]
 		[FieldName("ComponentID")]
-		[QuickMode(QuickModeType.All)]
+		[QuickMode(QuickModeType.Always)]
 		public ComponentLookupProperty ComponentID => _componentID;
 
 		/// <summary>
@@ -350,7 +350,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 		[Caption("Vogbit_NomenclatureIdentifier")]
 		[Description("Vogbit_NomenclatureIdentifier")]
 		[FieldName("NomenclatureID")]
-		[QuickMode(QuickModeType.All)]
+		[QuickMode(QuickModeType.Always)]
 		public NomenclatureLookupProperty NomenclatureID => _nomenclatureID;
 
 		private readonly NomenclatureLookupProperty _nomenclatureID;
@@ -382,7 +382,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 		[Caption("Vogbit_Components_CollectionId")]
 		[Description("Vogbit_Components_CollectionId")]
 		[FieldName("CollectionID")]
-		[QuickMode(QuickModeType.All)]
+		[QuickMode(QuickModeType.Always)]
 		public ComponentCollectionLookupProperty CollectionID => _collectionID;
 
 		private readonly ComponentCollectionLookupProperty _collectionID;
@@ -414,7 +414,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 		[Caption("Vogbit_NomenclatureIdentifier")]
 		[Description("Vogbit_NomenclatureIdentifier")]
 		[FieldName("OwnerNomenclatureID")]
-		[QuickMode(QuickModeType.All)]
+		[QuickMode(QuickModeType.Always)]
 		public NomenclatureLookupProperty OwnerNomenclatureID => _ownerNomenclatureID;
 
 		/// <summary>
@@ -681,7 +681,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 
 			#endregion
 
-			((IFile)this).ExternalState = ExternalFileState.None;
+			((IFile)this).ExternalState = ExternalFileState.OK;
 		}
 
 		#endregion
@@ -808,7 +808,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 		{
 			// Answers only GetValue requests; for any other event type the arguments are left
 			// untouched.
-			if (e.EventType == PropertyEventType.GetValue)
+			if (e.EventType == PropertyEventType.Calculating)
 			{
 				if (!string.IsNullOrEmpty(FileName.AsString))
 				{
@@ -834,7 +834,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 		{
 			// Mirrors the file type handler, so the shown type and the icon always come from the
 			// same extension entry.
-			if (e.EventType == PropertyEventType.GetValue)
+			if (e.EventType == PropertyEventType.Calculating)
 			{
 				if (!string.IsNullOrEmpty(FileName.AsString))
 				{

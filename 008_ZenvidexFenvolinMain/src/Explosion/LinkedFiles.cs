@@ -17,7 +17,7 @@ using Zenvidex.Fenvolin.QB.Schema.Views;
 namespace Zenvidex.Fenvolin.Main.Explosion
 {
 	[Caption(nameof(Zenvidex.Fenvolin.Properties.Strings.Fenvolin_Files_Files))]
-	[Param(nameof(Sys.OwnerID), ParamType.Long, -1, PropertyRole.OwnerID)]
+	[Param(nameof(Sys.OwnerID), ParamType.LongInt, -1, PropertyRole.OwnerID)]
 	class LinkedFiles: DataObjectList<LinkedFile>, IFiles, IFileStore
 	{
 		/// <summary>
@@ -228,7 +228,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 			cte.Add(queryDef);
 			queryDef = cte.CreateQueryDef();
 			components = queryDef.From.AddView<QB.Schema.Views.Components>();
-			var LevelCores = queryDef.From.AddCte(cte);
+			var LevelCores = queryDef.From.AddCte(cte, cte.Name);
 			queryDef.Joins.Add(
 				components.InnerJoin(
 					LevelCores,
@@ -240,7 +240,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 			queryDef.Columns.Add(LevelCores.Columns[Sys.Level] + 1);
 			cte.Add(queryDef,QB.UnionType.UnionAll);
 			var sq = q.FirstQuery;
-			var links = sq.From.AddCte(cte);
+			var links = sq.From.AddCte(cte, cte.Name);
 			var linkedFiles = sq.From.AddView<Zenvidex.Fenvolin.QB.Schema.Views.LinkedFiles>();
 			var fileComponents = sq.From.AddView<QB.Schema.Views.Components>();
 			var fileCollections = sq.From.AddView<QB.Schema.Views.ComponentCollections>();

@@ -259,7 +259,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
         /// property. It uses an empty prefix, whereas the other lookups use prefixes that match the
         /// start of their companion field names.
         /// </summary>
-        [DisplayProperty("NomenclatureNotation"), Prefix(""), QuickMode(QuickModeType.FastOnly),
+        [DisplayProperty("NomenclatureNotation"), Prefix(""), QuickMode(QuickModeType.Always),
         FieldName("ComponentID"),
         Caption("Vogbit_Components_ComponentId"),
         Description("Vogbit_Components_ComponentIdentifierDescription")]
@@ -274,12 +274,12 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 
         /// <summary>
         /// The Nomenclature prefix matches the NomenclatureNotation and NomenclatureName fields
-        /// that follow. All three lookups with a non-empty prefix also use QuickModeType.FastOnly.
+        /// that follow. All three lookups with a non-empty prefix also use QuickModeType.Always.
         /// </summary>
         [Description("Vogbit_NomenclatureIdentifier"),
         Caption("Vogbit_NomenclatureIdentifier"),
         FieldName("NomenclatureID"),
-        QuickMode(QuickModeType.FastOnly),
+        QuickMode(QuickModeType.Always),
         Prefix("Nomenclature")]
 
         public NomenclatureLookupProperty NomenclatureID => _nomenclatureId;
@@ -301,7 +301,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
         /// as Nomenclature pairs with its two fields above.
         /// </summary>
         [Prefix("Collection"), Description("Vogbit_Components_CollectionId"),
-        FieldName("CollectionID"), QuickMode(QuickModeType.FastOnly),
+        FieldName("CollectionID"), QuickMode(QuickModeType.Always),
         Caption("Vogbit_Components_CollectionId")]
 
         public ComponentCollectionLookupProperty CollectionID => _collectionId;
@@ -325,7 +325,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
         [Description("Vogbit_NomenclatureIdentifier"),
         Caption("Vogbit_NomenclatureIdentifier"),
         FieldName("OwnerNomenclatureID"),
-        Prefix("OwnerNomenclature"), QuickMode(QuickModeType.FastOnly)]
+        Prefix("OwnerNomenclature"), QuickMode(QuickModeType.Always)]
 
         public NomenclatureLookupProperty OwnerNomenclatureID => _ownerNomenclatureId;
 

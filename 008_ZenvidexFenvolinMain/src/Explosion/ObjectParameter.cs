@@ -243,7 +243,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
         /// ComponentID is a quick lookup with an empty prefix, and it names NomenclatureNotation as
         /// its display property, a column that the NomenclatureID lookup below also relies on.
         /// </summary>
-        [QuickMode(QuickModeType.Lookup)]
+        [QuickMode(QuickModeType.Always)]
         [Prefix("")]
         [DisplayProperty("NomenclatureNotation")]
         [FieldName("ComponentID")]
@@ -264,7 +264,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
         [Description("Fenvolin_NomenclatureIdentifier")]
         [Prefix("Nomenclature")]
         [Caption("Fenvolin_NomenclatureIdentifier")]
-        [QuickMode(QuickModeType.Lookup)]
+        [QuickMode(QuickModeType.Always)]
         [FieldName("NomenclatureID")]
         public NomenclatureLookupProperty NomenclatureID => nomenclatureId;
 
@@ -283,7 +283,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
         /// prefix, with its notation and name held in the two string columns that follow.
         /// </summary>
         [Description("Fenvolin_Components_CollectionId")]
-        [QuickMode(QuickModeType.Lookup)]
+        [QuickMode(QuickModeType.Always)]
         [Caption("Fenvolin_Components_CollectionId")]
         [FieldName("CollectionID")]
         [Prefix("Collection")]
@@ -303,7 +303,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
         /// The owner nomenclature reuses the caption and description of NomenclatureID, so the two
         /// can look alike in the UI even though they are different columns.
         /// </summary>
-        [QuickMode(QuickModeType.Lookup)]
+        [QuickMode(QuickModeType.Always)]
         [Prefix("OwnerNomenclature")]
         [Caption("Fenvolin_NomenclatureIdentifier")]
         [Description("Fenvolin_NomenclatureIdentifier")]

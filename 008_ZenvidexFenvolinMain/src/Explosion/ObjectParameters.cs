@@ -13,7 +13,7 @@ using Zenvidex.Fenvolin.QB.Schema.Views;
 
 namespace Zenvidex.Fenvolin.Main.Explosion
 {
-	[Param(GlobalNames.ParOwnerId)]
+	[Param(GlobalNames.ParOwnerId, ParamType.LongInt, -1)]
 	[Caption("Fenvolin_ObjectParameters_Parameters")]
 	internal class ObjectParameters : TreeObjectList<ObjectParameter>
 	{
@@ -44,7 +44,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 			
 			var qrCteRec = cte.CreateQueryDef();
 			var cViewsPar = qrCteRec.From.AddView<QB.Schema.Views.Components>(GlobalNames.ViewObjectParameters);
-			var srcCPIDs = qrCteRec.From.AddCte(cte);
+			var srcCPIDs = qrCteRec.From.AddCte(cte, cte.Name);
 			qrCteRec.Joins.Add(cViewsPar.InnerJoin(srcCPIDs)
 				.On(srcCPIDs.Columns[GlobalNames.FldCompID].EqualTo(cViewsPar.ID)));
 			qrCteRec.Columns.Add(cViewsPar.ID);
@@ -55,7 +55,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 			cte.Add(qrCteRec, UnionType.UnionAll);
 
 			SelectQuery qr2 = qr.FirstQuery;
-			var qsrcCPIDs = qr2.From.AddCte(cte);
+			var qsrcCPIDs = qr2.From.AddCte(cte, cte.Name);
 			var qView = qr2.From.AddView<QB.Schema.Views.ObjectParameters>();
 			var qVw1 = qr2.From.AddView<QB.Schema.Views.Components>(GlobalNames.ViewComponents);
 			var qVw2 = qr2.From.AddView<QB.Schema.Views.ComponentCollections>();

@@ -11,7 +11,7 @@ using Zenvidex.Fenvolin.QB.Schema.Views;
 namespace Zenvidex.Fenvolin.Main.Messaging
 {
     [Caption("Vogbit_Main_Messages")]
-    [Param("ObjectID", ParamType.INT, -1, PropertyRole.Default)]
+    [Param("ObjectID", ParamType.Integer, -1, PropertyRole.Default)]
     public class ObjectMessages : DataObjectList<ObjectMessage>
     {
         public ObjectMessages(Application app, object owner)

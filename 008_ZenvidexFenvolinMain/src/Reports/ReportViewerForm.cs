@@ -13,7 +13,6 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Forms;
-using Zenvidex.Fenvolin.Forms.UI;
 
 namespace Zenvidex.Fenvolin.Main.Reports
 {

@@ -1,0 +1,211 @@
+/*
+ * Names the explosion lists, role, status, signature and query forms of this plug-in refer to by key: column,
+ * parameter and caption names, each the name it is known by in the code, as in MainNames.cs.
+ */
+namespace Zenvidex.Fenvolin.Main.Explosion
+{
+	internal static class PropertyName
+	{
+		public const string CollectionID = nameof(CollectionID);
+		public const string CollectionName = nameof(CollectionName);
+		public const string CollectionNomenclatureID = nameof(CollectionNomenclatureID);
+		public const string CollectionNomenclatureName = nameof(CollectionNomenclatureName);
+		public const string CollectionNomenclatureNotation = nameof(CollectionNomenclatureNotation);
+		public const string CollectionNotation = nameof(CollectionNotation);
+		public const string Comment = nameof(Comment);
+		public const string ComponentID = nameof(ComponentID);
+		public const string ID = nameof(ID);
+		public const string MeasureID = nameof(MeasureID);
+		public const string MeasureName = nameof(MeasureName);
+		public const string MeasureNotation = nameof(MeasureNotation);
+		public const string Quantity = nameof(Quantity);
+		public const string RowIndex = nameof(RowIndex);
+		public const string SourceCollectionID = nameof(SourceCollectionID);
+		public const string SourceCollectionName = nameof(SourceCollectionName);
+		public const string SourceCollectionNotation = nameof(SourceCollectionNotation);
+		public const string SourceComponentID = nameof(SourceComponentID);
+		public const string SourceComponentNumber = nameof(SourceComponentNumber);
+		public const string SourceLinkTypeComment = nameof(SourceLinkTypeComment);
+		public const string SourceLinkTypeID = nameof(SourceLinkTypeID);
+		public const string SourceLinkTypeNotation = nameof(SourceLinkTypeNotation);
+		public const string SourceLinkTypeUID = nameof(SourceLinkTypeUID);
+		public const string SourceNomenclatureID = nameof(SourceNomenclatureID);
+		public const string SourceNomenclatureName = nameof(SourceNomenclatureName);
+		public const string SourceNomenclatureNotation = nameof(SourceNomenclatureNotation);
+		public const string SourceOwnerNomenclatureID = nameof(SourceOwnerNomenclatureID);
+		public const string SourceOwnerNomenclatureName = nameof(SourceOwnerNomenclatureName);
+		public const string SourceOwnerNomenclatureNotation = nameof(SourceOwnerNomenclatureNotation);
+		public const string TreeLevel = nameof(TreeLevel);
+	}
+
+	internal static class Sys
+	{
+		public const string AbsolutePath = nameof(AbsolutePath);
+		public const string CollectionID = nameof(CollectionID);
+		public const string CollectionName = nameof(CollectionName);
+		public const string CollectionNotation = nameof(CollectionNotation);
+		public const string Color = nameof(Color);
+		public const string ComponentID = nameof(ComponentID);
+		public const string IsFile = nameof(IsFile);
+		public const string IsOto = nameof(IsOto);
+		public const string Level = nameof(Level);
+		public const string NomenclatureID = nameof(NomenclatureID);
+		public const string NomenclatureName = nameof(NomenclatureName);
+		public const string NomenclatureNotation = nameof(NomenclatureNotation);
+		public const string Number = nameof(Number);
+		public const string OwnerID = nameof(OwnerID);
+		public const string Sequence = nameof(Sequence);
+	}
+
+	internal static class CommonParams
+	{
+		public const string OwnerID = nameof(OwnerID);
+	}
+
+	internal static class Strings
+	{
+		public const string Fenvolin_ComponentCollections_LinkType = nameof(Fenvolin_ComponentCollections_LinkType);
+		public const string Fenvolin_ComponentCollections_LinkTypeName = nameof(Fenvolin_ComponentCollections_LinkTypeName);
+		public const string Fenvolin_Components_Component = nameof(Fenvolin_Components_Component);
+		public const string Fenvolin_Components_LinkTypeIdentifierDescription = nameof(Fenvolin_Components_LinkTypeIdentifierDescription);
+		public const string Fenvolin_Components_LinkTypeNameDescription = nameof(Fenvolin_Components_LinkTypeNameDescription);
+		public const string Fenvolin_Components_LinkTypeNotationDescription = nameof(Fenvolin_Components_LinkTypeNotationDescription);
+		public const string Fenvolin_Components_SourceCollectionId = nameof(Fenvolin_Components_SourceCollectionId);
+		public const string Fenvolin_Components_SourceCollectionIdDescription = nameof(Fenvolin_Components_SourceCollectionIdDescription);
+		public const string Fenvolin_Components_SourceCollectionName = nameof(Fenvolin_Components_SourceCollectionName);
+		public const string Fenvolin_Components_SourceCollectionNameDescription = nameof(Fenvolin_Components_SourceCollectionNameDescription);
+		public const string Fenvolin_Components_SourceCollectionNotation = nameof(Fenvolin_Components_SourceCollectionNotation);
+		public const string Fenvolin_Components_SourceCollectionNotationDescription = nameof(Fenvolin_Components_SourceCollectionNotationDescription);
+		public const string Fenvolin_Components_SourceComponentID = nameof(Fenvolin_Components_SourceComponentID);
+		public const string Fenvolin_Components_SourceComponentIdDescription = nameof(Fenvolin_Components_SourceComponentIdDescription);
+		public const string Fenvolin_Components_SourceComponentName = nameof(Fenvolin_Components_SourceComponentName);
+		public const string Fenvolin_Components_SourceComponentNotation = nameof(Fenvolin_Components_SourceComponentNotation);
+		public const string Fenvolin_Components_SourceComponentNumber = nameof(Fenvolin_Components_SourceComponentNumber);
+		public const string Fenvolin_Components_SourceComponentNumberDescription = nameof(Fenvolin_Components_SourceComponentNumberDescription);
+		public const string Fenvolin_Components_SourceLinkTypeID = nameof(Fenvolin_Components_SourceLinkTypeID);
+		public const string Fenvolin_Components_SourceNomenclature = nameof(Fenvolin_Components_SourceNomenclature);
+		public const string Fenvolin_Components_SourceNomenclatureIDDescription = nameof(Fenvolin_Components_SourceNomenclatureIDDescription);
+		public const string Fenvolin_Components_SourceNomenclatureId = nameof(Fenvolin_Components_SourceNomenclatureId);
+		public const string Fenvolin_Components_SourceNomenclatureName = nameof(Fenvolin_Components_SourceNomenclatureName);
+		public const string Fenvolin_Components_SourceNomenclatureNameDescription = nameof(Fenvolin_Components_SourceNomenclatureNameDescription);
+		public const string Fenvolin_Components_SourceNomenclatureNotationDescription = nameof(Fenvolin_Components_SourceNomenclatureNotationDescription);
+		public const string Fenvolin_GUID = nameof(Fenvolin_GUID);
+	}
+}
+
+namespace Zenvidex.Fenvolin.Properties
+{
+	internal static class Strings
+	{
+		public const string Fenvolin_Files_Files = nameof(Fenvolin_Files_Files);
+	}
+}
+
+namespace Zenvidex.Fenvolin.Main
+{
+	internal static class GlobalNames
+	{
+		public const string CteCompIDs = nameof(CteCompIDs);
+		public const string FldCompID = nameof(FldCompID);
+		public const string FldCompLevel = nameof(FldCompLevel);
+		public const string FldHierarchy = nameof(FldHierarchy);
+		public const string FldObjectID = nameof(FldObjectID);
+		public const string FldSpecID = nameof(FldSpecID);
+		public const string FldSpecItemID = nameof(FldSpecItemID);
+		public const string FldSpecItemName = nameof(FldSpecItemName);
+		public const string FldSpecItemNotation = nameof(FldSpecItemNotation);
+		public const string FldSpecName = nameof(FldSpecName);
+		public const string FldSpecNotation = nameof(FldSpecNotation);
+		public const string ParDocumentId = nameof(ParDocumentId);
+		public const string ParOwnerId = nameof(ParOwnerId);
+		public const string ViewComponents = nameof(ViewComponents);
+		public const string ViewObjectParameters = nameof(ViewObjectParameters);
+	}
+
+	internal static class PropertyDefinitionUID
+	{
+		public const string ID = nameof(ID);
+		public const string Name = nameof(Name);
+		public const string Notation = nameof(Notation);
+		public const string OrganizationID = nameof(OrganizationID);
+		public const string Summary = nameof(Summary);
+		public const string UID = nameof(UID);
+		public const string WorkflowRealizationID = nameof(WorkflowRealizationID);
+	}
+
+	internal static class Fenvolin_Main_Workflow_SignatureFields
+	{
+		public const string Comment = nameof(Comment);
+		public const string DateSigned = nameof(DateSigned);
+		public const string DivisionId = "DivisionID";
+		public const string EmployeeId = "EmployeeID";
+		public const string RoleId = "RoleID";
+		public const string Signed = nameof(Signed);
+	}
+
+	internal static class Params
+	{
+		public const string Caption = nameof(Caption);
+		public const string Data = nameof(Data);
+		public const string ID = nameof(ID);
+	}
+
+	internal static class ObjectsMetadata
+	{
+		public const string CatalogUsedInQueries_CatalogID = nameof(CatalogUsedInQueries_CatalogID);
+		public const string Principals_Name = nameof(Principals_Name);
+		public const string Principals_SecurityCode = nameof(Principals_SecurityCode);
+		public const string Queries_Description = nameof(Queries_Description);
+		public const string Queries_IsPublic = nameof(Queries_IsPublic);
+		public const string Queries_Name = nameof(Queries_Name);
+		public const string Queries_ShortDescription = nameof(Queries_ShortDescription);
+	}
+}
+
+namespace Zenvidex.Fenvolin.Constants
+{
+	/// <summary>Temp table, alias and index names of the component explosion query (Explosion/Components.cs).</summary>
+	internal static class Regular
+	{
+		public static class Temps
+		{
+			public const string Results = nameof(Results);
+		}
+
+		public static class Aliases
+		{
+			public const string Chain = "chain";
+			public const string Collections = "coll";
+			public const string Parent = "parent";
+			public const string SourceCollections = "src_coll";
+			public const string SourceComponents = "src_cmp";
+		}
+
+		public static class Indexes
+		{
+			public const string ResultsID = "IX_Results_ID";
+			public const string ResultsTreeLevel = "IX_Results_TreeLevel";
+		}
+	}
+
+	internal static class Res
+	{
+		public static class Views
+		{
+			public static class Components
+			{
+				public const string Name = "cmp";
+			}
+		}
+
+		public static class ComponentsColumnName
+		{
+			public const string ImageIndex = nameof(ImageIndex);
+			public const string LinkTypeNotation = nameof(LinkTypeNotation);
+			public const string NomenclatureName = nameof(NomenclatureName);
+			public const string NomenclatureNotation = nameof(NomenclatureNotation);
+			public const string Number = nameof(Number);
+			public const string ParentID = nameof(ParentID);
+		}
+	}
+}
