@@ -101,7 +101,7 @@ namespace Zenvidex.Fenvolin.Forms
 			// Types numbered 100000 or above with no form of their own fall back to the
 			// custom-list object form.
 			if (t == null && (Int64)_objectType >= 100000)
-				t = ObjectTypeParamList.GetObjectTypeParams(SystemObjectTypes.BizObjectOfCustomList).SingleItemForm;
+				t = ObjectTypeParamList.GetObjectTypeParams(SystemObjectTypes.CustomObjects).SingleItemForm;
 
 			if (t != null)
 			{

@@ -226,7 +226,7 @@ namespace Zenvidex.Fenvolin.Forms
       cancelled = false;
       // A new Query record is added up front; it is cancelled again only on the dialog-cancel
       // path.
-      Zenvidex.Fenvolin.Data.Query query = ((Zenvidex.Fenvolin.Data.DataObjectList<Zenvidex.Fenvolin.Data.Query>)currentForm.ExtensibleApplication.Application.General.Queries((long)-1, Zenvidex.Fenvolin.Data.CatalogOptions.All)).AddNew();
+      Zenvidex.Fenvolin.Data.Query query = ((Zenvidex.Fenvolin.Data.DataObjectList<Zenvidex.Fenvolin.Data.Query>)currentForm.ExtensibleApplication.Application.General.Queries((long)-1, Zenvidex.Fenvolin.Data.CatalogOptions.Recursive)).AddNew();
       Zenvidex.Fenvolin.Tools.TreeNode<Zenvidex.Fenvolin.QB.FormQueryData> tree = Zenvidex.Fenvolin.Forms.QueryExtractor.GetDataSourceTree(currentForm);
       // A null tree means the starting form (or its owning multi-form) gave no usable data source,
       // for example one that is not a DataObjectList.

@@ -44,7 +44,7 @@ namespace Zenvidex.Fenvolin.Main
 			var x = (LinkedItemOfAccountingDocumentForComponentCollection)base.DataSource;
 			this.linkTypeLookupCtrl.Bind((Property)x.LinkTypeID);
 			this.accountingDocumentLookupCtrl.Bind((Property)x.AccDocID);
-			this.accountingDocumentLookupCtrl.EventHandler += new EventHandler<EditCtrlEventArgs>(this.AccountingDocumentLookupCtrl_EventHandler);
+			this.accountingDocumentLookupCtrl.EventHandler += new EventHandler<EditCtrlEventArgs>(AccountingDocumentLookupCtrl_EventHandler);
 			this.commentMemoEditCtrl.Bind((Property)x.CollectionComment);
 		}
 	

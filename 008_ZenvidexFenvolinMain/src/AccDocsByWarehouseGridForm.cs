@@ -34,8 +34,8 @@ namespace Zenvidex.Fenvolin.Main
         {
             // NotAssigned is negated here, so this branch runs only when a WarehouseID has been
             // passed in. The inventory module then returns only that warehouse's documents.
-            if (!FormParams.NotAssigned(AccountingDocument.PropertyName.WarehouseID))
-                return DataApplication.Inventory.AccountingDocumentsByWarehouse(FormParams[AccountingDocument.PropertyName.WarehouseID].AsLongInt);
+            if (!FormParams.NotAssigned(BizObjectListParameters.WarehouseID))
+                return DataApplication.Inventory.AccountingDocumentsByWarehouse(FormParams[BizObjectListParameters.WarehouseID].AsLongInt);
 
             // With no warehouse given, the list falls back to whatever the base accounting
             // document grid returns.

@@ -79,14 +79,14 @@ namespace Zenvidex.Fenvolin.Main
         {
             // The specification ID takes priority. The ID parameter is consulted only when no
             // specification ID is given.
-            if (FormParams.NotAssigned(AccountingResourceConsumptions.PropertyName.AccountingSpecificationID))
+            if (FormParams.NotAssigned(BizObjectListParameters.AccountingSpecificationID))
             {
                 // With neither parameter assigned the form has no data source. CreateNewItem
                 // treats a null source as nothing to add to.
                 return FormParams.NotAssigned("ID")
                     ? null : DataApplication.General.GetObjectByID(FormParams["ID"].AsLongInt);
             }
-            return DataApplication.Inventory.AccountingResourceConsumptions(FormParams[AccountingResourceConsumptions.PropertyName.AccountingSpecificationID].AsLongInt);
+            return DataApplication.Inventory.AccountingResourceConsumptions(FormParams[BizObjectListParameters.AccountingSpecificationID].AsLongInt);
         }
 
         /// <summary>

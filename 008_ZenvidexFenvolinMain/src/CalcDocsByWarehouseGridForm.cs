@@ -36,8 +36,8 @@ namespace Zenvidex.Fenvolin.Main
         {
             // The WarehouseID key is read through AccountingDocument's property names. When it is
             // assigned, the inventory module returns the calculated documents of that warehouse.
-            if (!FormParams.NotAssigned(AccountingDocument.PropertyName.WarehouseID))
-                return DataApplication.Inventory.CalculatedDocumentsByWarehouse(FormParams[AccountingDocument.PropertyName.WarehouseID].AsLongInt);
+            if (!FormParams.NotAssigned(BizObjectListParameters.WarehouseID))
+                return DataApplication.Inventory.CalculatedDocumentsByWarehouse(FormParams[BizObjectListParameters.WarehouseID].AsLongInt);
 
             // With no warehouse given, the base calculated document grid supplies the list.
             return base.GetDataSource();

@@ -77,7 +77,7 @@ namespace Zenvidex.Fenvolin.Main
       {
         // загружаем во временный файл (тип может не совпадать)
         string tempFileName = IOPath.Combine(ReporterWrapper.GetTempFilePath(), Guid.NewGuid().ToString() + ".xls");
-        File.Copy(fileName, tempFileName);
+        System.IO.File.Copy(fileName, tempFileName);
         try
         {
           ExecExcelReport.CheckXmlData(tempFileName);
@@ -88,7 +88,7 @@ namespace Zenvidex.Fenvolin.Main
         finally
         {
           // Runs even when validation fails, so the copy never outlives the call.
-          File.Delete(tempFileName);
+          System.IO.File.Delete(tempFileName);
         }
       }
       catch (TargetInvocationException e) // перехватываем ошибки
@@ -136,7 +136,7 @@ namespace Zenvidex.Fenvolin.Main
     public void CheckStopEditFile()
     {
       // Nothing is loaded when no edit is in progress or the temporary file is already gone.
-      if (string.IsNullOrEmpty(_editFileName) || !File.Exists(_editFileName))
+      if (string.IsNullOrEmpty(_editFileName) || !System.IO.File.Exists(_editFileName))
         return;
       // подгружаем данные из файла
       try
@@ -155,7 +155,7 @@ namespace Zenvidex.Fenvolin.Main
       {
         // File.Delete throws IOException while another process holds the file open; _editFileName
         // then stays set, and a later call reloads and retries.
-        File.Delete(_editFileName);
+        System.IO.File.Delete(_editFileName);
         _editFileName = null;
       }
       catch (IOException)

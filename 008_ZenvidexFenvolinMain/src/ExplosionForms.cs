@@ -161,7 +161,7 @@ namespace Zenvidex.Fenvolin.Main
 						  BarCategories[CategoryConst.Edit], "Вывести конфигурацию", false));
 			btn.PaintStyle = BarCommandPaintStyle.CaptionGlyph;
 			btn.ButtonStyle = ButtonCommandStyle.Check;
-			btn.SetToolTip("Вывести конфигурацию");
+			btn.SetToolTip("Вывести конфигурацию", false);
 			btn.IconGlyph = CommonResources.Resources["OnConfiguration"] as System.Drawing.Image;
 			btn.ActionExecute += new EventHandler<ActionExecuteEventArgs>(InheritanceBtn_ActionExecute);
 			btn.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(InheritanceBtn_ActionUpdate);
@@ -273,7 +273,7 @@ namespace Zenvidex.Fenvolin.Main
 						  BarCategories[CategoryConst.Edit], "Вывести конфигурацию", false));
 			btn.PaintStyle = BarCommandPaintStyle.CaptionGlyph;
 			btn.ButtonStyle = ButtonCommandStyle.Check;
-			btn.SetToolTip("Вывести конфигурацию");
+			btn.SetToolTip("Вывести конфигурацию", false);
 			btn.IconGlyph = CommonResources.Resources["OnConfiguration"] as System.Drawing.Image;
 			btn.ActionExecute += new EventHandler<ActionExecuteEventArgs>(InheritanceBtn_ActionExecute);
 			btn.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(InheritanceBtn_ActionUpdate);

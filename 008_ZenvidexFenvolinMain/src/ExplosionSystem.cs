@@ -32,7 +32,7 @@ namespace Zenvidex.Fenvolin.Main
 				return null;
 
 			return	usingSource ?
-						(BizObjectList)new Files(app, ownerId)
+						(BizObjectList)new Explosion.Files(app, ownerId)
 					:	app.General.Files(ownerId);
 		}
 
@@ -46,7 +46,7 @@ namespace Zenvidex.Fenvolin.Main
 				return null;
 
 			return	usingSource ?
-						(BizObjectList)new LinkedComponentCollections(app, ownerId)
+						(BizObjectList)new Explosion.LinkedComponentCollections(app, ownerId)
 					:	app.General.LinkedComponentCollections(ownerId);
 		}
 
@@ -60,7 +60,7 @@ namespace Zenvidex.Fenvolin.Main
 				return null;
 
 			return	usingSource ?
-						(BizObjectList)new LinkedObjects(app, ownerId)
+						(BizObjectList)new Explosion.LinkedObjects(app, ownerId)
 					:	app.General.LinkedObjects(ownerId);
 		}
 
@@ -79,7 +79,7 @@ namespace Zenvidex.Fenvolin.Main
 				return null;
 
 			return	usingSource ?
-						(BizObjectList)new Components(app, ownerId, -1)
+						(BizObjectList)new Explosion.Components(app, ownerId, -1)
 					:	app.General.Components(ownerId);
 		}
 
@@ -96,7 +96,7 @@ namespace Zenvidex.Fenvolin.Main
 				return null;
 
 			return	usingSource ?
-						(BizObjectList)new Components(app, -1, componentId)
+						(BizObjectList)new Explosion.Components(app, -1, componentId)
 					:	app.General.GetObjectByID(componentId);
 		}
 
@@ -135,7 +135,7 @@ namespace Zenvidex.Fenvolin.Main
 				return null;
 
 			return	usingSource ?
-						(BizObjectList)new ObjectParameters(app, ownerId)
+						(BizObjectList)new Explosion.ObjectParameters(app, ownerId)
 					:	app.General.ObjectParameters(ownerId);
 		}
 

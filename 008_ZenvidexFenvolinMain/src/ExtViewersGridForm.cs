@@ -31,7 +31,7 @@ namespace Zenvidex.Fenvolin.Main
             // The first column comes from the property definitions by numeric key; the next two
             // come from the typed list, and the cast above relies on GetDataSource having supplied
             // an ExtViewers list.
-            this.DataControl.Columns.Add(bizObjectList.PropertyDefs[((int)(9148))]);
+            this.DataControl.Columns.Add(bizObjectList.PropertyDefs[j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(9148)]);
             this.DataControl.Columns.Add(viewers.Description);
             this.DataControl.Columns.Add(viewers.ViewerId);
         }
@@ -40,8 +40,8 @@ namespace Zenvidex.Fenvolin.Main
         {
             // With no extension parameter the form gets no data source instead of failing on the
             // indexer below.
-            if (FormParams.NotAssigned(((int)(61328)))) return null;
-            return DataApplication.UI.ExtViewers(FormParams[((int)(61328))].AsLongInt);
+            if (FormParams.NotAssigned(j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(61328))) return null;
+            return DataApplication.UI.ExtViewers(FormParams[j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(61328)].AsLongInt);
         }
 
         protected override void InitializeToolBar()
@@ -52,19 +52,19 @@ namespace Zenvidex.Fenvolin.Main
 
             // The move-up registration further down passes 17388, the key this command is created
             // with, to AddCommand.
-            IBarCommand btnMoveDown = barManager.BarCommands.AddButtonCommand(((int)(17388)), category, ((int)(17464)), false);
+            IBarCommand btnMoveDown = barManager.BarCommands.AddButtonCommand(j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(17388), category, j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(17464), false);
             btnMoveDown.SetToolTip(btnMoveDown.Caption, false);
-            btnMoveDown.IconGlyph = (Image)CommonResources.Resources[((int)(17510))];
+            btnMoveDown.IconGlyph = (Image)CommonResources.Resources[j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(17510)];
             btnMoveDown.ActionExecute += new EventHandler<ActionExecuteEventArgs>(btnMoveDown_ItemClick);
             btnMoveDown.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(btnMoveDown_ItemUpdate);
-            barManager.MainToolBar.AddCommand(btnMoveDown.ItemId, ((int)(25348)), false);
+            barManager.MainToolBar.AddCommand(btnMoveDown.ItemId, j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(25348), false);
 
-            IBarCommand btnMoveUp = barManager.BarCommands.AddButtonCommand(((int)(17254)), category, ((int)(17330)), false);
+            IBarCommand btnMoveUp = barManager.BarCommands.AddButtonCommand(j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(17254), category, j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(17330), false);
             btnMoveUp.SetToolTip(btnMoveUp.Caption, false);
-            btnMoveUp.IconGlyph = (Image)CommonResources.Resources[((int)(17372))];
+            btnMoveUp.IconGlyph = (Image)CommonResources.Resources[j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(17372)];
             btnMoveUp.ActionExecute += new EventHandler<ActionExecuteEventArgs>(btnMoveUp_ItemClick);
             btnMoveUp.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(btnMoveUp_ItemUpdate);
-            barManager.MainToolBar.AddCommand(btnMoveUp.ItemId, ((int)(17388)), true);
+            barManager.MainToolBar.AddCommand(btnMoveUp.ItemId, j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(17388), true);
 
         }
 
@@ -73,10 +73,10 @@ namespace Zenvidex.Fenvolin.Main
             // The ID is kept before the move so the row can be found again in the reloaded list;
             // the search returns at most one match, and with none the selection stays as the
             // refresh left it.
-            long oldId = CurrentItem.ID.AsLongInt;
+            long oldId = CurrentItem[PropertyRole.ID].AsLongInt;
             ((ExtViewer)CurrentItem).MoveUp();
             RefreshClick();
-            BizObject[] objs = DataSource.QuickSearch(new string[]{((int)(22)).ToString()}, new object[]{oldId}, 1);
+            BizObject[] objs = DataSource.QuickSearch(new string[]{j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(22).ToString()}, new object[]{oldId}, 1);
             if (objs.Length > 0)
             {
                 CurrentItem = objs[0];
@@ -99,10 +99,10 @@ namespace Zenvidex.Fenvolin.Main
         private void btnMoveDown_ItemClick(object sender, ActionExecuteEventArgs e)
         {
             // Same sequence as moving up: keep the ID, move, reload, reselect by ID.
-            long oldId = CurrentItem.ID.AsLongInt;
+            long oldId = CurrentItem[PropertyRole.ID].AsLongInt;
             ((ExtViewer)CurrentItem).MoveDown();
             RefreshClick();
-            BizObject[] objs = DataSource.QuickSearch(new string[] { ((int)(22)).ToString() }, new object[] { oldId }, 1);
+            BizObject[] objs = DataSource.QuickSearch(new string[] { j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(22).ToString() }, new object[] { oldId }, 1);
             if (objs.Length > 0)
             {
                 CurrentItem = objs[0];
@@ -139,8 +139,8 @@ namespace Zenvidex.Fenvolin.Main
                 viewerIds.Add(ev.ViewerId.AsGuid);
             }
             PlugInFormParams param = new PlugInFormParams();
-            param[((int)(61210))].Value = viewerIds;
-            form.OpenForm(param);
+            param[j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(61210)].Value = viewerIds;
+            ((IPlugInForm)form).OpenForm(param);
             // Only an Ok result creates a row, copying the chosen viewer's Id and Description and
             // taking Position from DataSource.Count - 1 (2 when three rows are listed). It then
             // saves the row and reloads the list so the row appears.
@@ -151,7 +151,7 @@ namespace Zenvidex.Fenvolin.Main
                 ins.ViewerId.AsGuid = viewer.Id;
                 ins.Description.AsString = viewer.Description;
                 ins.Position.AsInteger = DataSource.Count-1;
-                ins.ExtensionID.AsLongInt = FormParams[((int)(61328))].AsLongInt;
+                ins.ExtensionID.AsLongInt = FormParams[j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(61328)].AsLongInt;
                 ins.Save();
                 DataSource.Refresh();
             }

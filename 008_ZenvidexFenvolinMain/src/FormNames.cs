@@ -99,21 +99,26 @@ namespace Zenvidex.Fenvolin.Main
 		public static class General
 		{
 			public const string Comment = nameof(Comment);
+			public const string Comments = nameof(Comments);
 			public const string Comments__1 = nameof(Comments__1);
 			public const string CreatedOn = nameof(CreatedOn);
 			public const string ID = nameof(ID);
 			public const string Membership__1 = nameof(Membership__1);
 			public const string Role__1 = nameof(Role__1);
+			public const string SessionCounts = nameof(SessionCounts);
 			public const string Tips = nameof(Tips);
+			public const string UserName = nameof(UserName);
 		}
 
 		public static class Security
 		{
 			public const string OwnerDesc = nameof(OwnerDesc);
+			public const string OwnerID = nameof(OwnerID);
 			public const string OwnerType = nameof(OwnerType);
 			public const string RoleDesc = nameof(RoleDesc);
 			public const string StaffDesc = nameof(StaffDesc);
 			public const string StaffID = nameof(StaffID);
+			public const string StaffRole = nameof(StaffRole);
 		}
 	}
 

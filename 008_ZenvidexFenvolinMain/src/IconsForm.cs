@@ -39,7 +39,7 @@ namespace Zenvidex.Fenvolin.Main
             form = this.AddDetailForm(CommonRepository.ObjectEventsForm.ToString());
             // Default mappings are dropped so that only the ID-to-ObjectID pairing is passed on.
             form.Mappings.Clear();
-            form.Mappings.Add(FormParamsConst.ID, FormParamsConst.ObjectID);
+            form.Mappings.Add(Consts.ID, Consts.ObjectID);
 
             form = this.AddDetailForm(typeof(BarCodesForm).ToString());
             // Starts a new group for the bar codes detail form only.

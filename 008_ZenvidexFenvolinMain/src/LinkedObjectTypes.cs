@@ -76,7 +76,7 @@ namespace Zenvidex.Fenvolin.Main
 			// lines.
 			SelectSqlQuery = null;
 			SelectQuery q = SelectSqlQuery.CreateQuery();
-			ObjectTypes OT = q.From.AddView<ObjectTypes>("OT");
+			QB.Schema.Views.ObjectTypes OT = q.From.AddView<QB.Schema.Views.ObjectTypes>("OT");
 			q.Columns.AddAllColumns(OT);
 			SelectSqlQuery.Add(q);
 			// The clone is taken before the CanLink condition and the name ordering are added to
@@ -86,7 +86,7 @@ namespace Zenvidex.Fenvolin.Main
 			SelectQuery refreshQ = RefreshSqlQuery.FirstQuery;
 			// The view is looked up by the alias "OT", which must match the alias given when the
 			// view was added to q.
-			ObjectTypes OT1 = (ObjectTypes)refreshQ.From["OT"];
+			QB.Schema.Views.ObjectTypes OT1 = (QB.Schema.Views.ObjectTypes)refreshQ.From["OT"];
 			// The refresh query expects a single ID parameter of type Id. A refresh therefore
 			// reloads one object type by its key, with no CanLink condition in this query.
 			QueryParameter p = RefreshSqlQuery.Parameters.Add("ID", PropertyType.Identifier);

@@ -103,8 +103,8 @@ namespace Zenvidex.Fenvolin.Main
             }
 
             form.OpenForm(FormParams);
-            // Any dialog result other than None counts as a choice.
-            return (form.ShowDialog() != DialogResult.None);
+            // Any dialog result other than Cancel counts as a choice.
+            return (form.ShowDialog() != PlugInFormShowResult.Cancel);
         }
 
         /// <summary>

@@ -63,13 +63,13 @@ namespace Zenvidex.Fenvolin.Main {
             partiesLookupCtrl.EventHandler += new EventHandler<EditCtrlEventArgs>(partiesLookupCtrl_EventHandler);
         }
         /// <summary>
-        /// Static and stateless, so one handler serves every instance. Only DropDownButtonClick
+        /// Static and stateless, so one handler serves every instance. Only the Caption event
         /// sets a caption, the translated title of the unit dialog; other event types pass through
         /// unchanged.
         /// </summary>
         private static void measureLookupCtrl_EventHandler(object sender, EditCtrlEventArgs e) {
             switch (e.EventType) { 
-                case EditCtrlEventType.DropDownButtonClick:
+                case EditCtrlEventType.Caption:
                     e.Caption = TranslateHelper.GetValue("MATERIALRESOURCESERIALNUMBER_MEASURE");
                     break;
             }
@@ -80,7 +80,7 @@ namespace Zenvidex.Fenvolin.Main {
         /// </summary>
         private static void serialNumberLookupCtrl_EventHandler(object sender, EditCtrlEventArgs e) {
             switch (e.EventType) {
-                case EditCtrlEventType.DropDownButtonClick:
+                case EditCtrlEventType.Caption:
                     e.Caption = TranslateHelper.GetValue("MATERIALRESOURCESERIALNUMBER_SERIAL");
                     break;
             }
@@ -90,7 +90,7 @@ namespace Zenvidex.Fenvolin.Main {
         /// </summary>
         private static void partiesLookupCtrl_EventHandler(object sender, EditCtrlEventArgs e) {
             switch (e.EventType) {
-                case EditCtrlEventType.DropDownButtonClick:
+                case EditCtrlEventType.Caption:
                     e.Caption = TranslateHelper.GetValue("MATERIALRESOURCESERIALNUMBER_PARTIES");
                     break;
             }

@@ -162,7 +162,7 @@ namespace Zenvidex.Fenvolin.Main {
     /// event, with NotifyText set to true, is still raised to this form's own listeners.
     /// </summary>
     void NotifyMasterForm() {
-      IPlugInForm masterForm = OwnerForm;
+      IPlugInForm masterForm = ((IPlugInForm)this).OwnerForm;
       while (masterForm != null) {
         if (masterForm is MessagesGridForm) break;
         masterForm = masterForm.OwnerForm;

@@ -100,7 +100,7 @@ namespace Zenvidex.Fenvolin.Main
             // 
             resources.ApplyResources(txtNote, "txtNote");
             txtNote.BackColor = System.Drawing.Color.Transparent;
-            txtNote.EditMode = EditMode.Default;
+            txtNote.EditMode = Zenvidex.Fenvolin.Base.EditMode.Undefined;
             txtNote.ErrorText = "";
             txtNote.Name = "txtNote";
             txtNote.ReadOnly = false;
@@ -122,7 +122,7 @@ namespace Zenvidex.Fenvolin.Main
             // nameMemoEditCtrl
             // 
             nameMemoEditCtrl.BackColor = System.Drawing.Color.Transparent;
-            nameMemoEditCtrl.EditMode = EditMode.Default;
+            nameMemoEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.Undefined;
             nameMemoEditCtrl.ErrorText = "";
             resources.ApplyResources(nameMemoEditCtrl, "nameMemoEditCtrl");
             nameMemoEditCtrl.Name = "nameMemoEditCtrl";
@@ -144,7 +144,7 @@ namespace Zenvidex.Fenvolin.Main
             // commentMemoEditCtrl
             // 
             commentMemoEditCtrl.BackColor = System.Drawing.Color.Transparent;
-            commentMemoEditCtrl.EditMode = EditMode.Default;
+            commentMemoEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.Undefined;
             commentMemoEditCtrl.ErrorText = "";
             resources.ApplyResources(commentMemoEditCtrl, "commentMemoEditCtrl");
             commentMemoEditCtrl.Name = "commentMemoEditCtrl";

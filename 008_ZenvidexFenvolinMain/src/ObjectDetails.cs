@@ -39,7 +39,7 @@ namespace Zenvidex.Fenvolin.Main
 			SqlQuery sqlQuery = new SqlQuery();
 			QueryParameter queryParameter = sqlQuery.Parameters.Add(StringTable.Get(5300), PropertyType.LongInt);
 			SelectQuery selectQuery = sqlQuery.CreateQuery();
-			Objects objects = selectQuery.From.AddView<Objects>(StringTable.Get(59714));
+			QB.Schema.Views.Objects objects = selectQuery.From.AddView<QB.Schema.Views.Objects>(StringTable.Get(59714));
 			// Caption prefix: objectCaption when the object's ObjectTypeID is 99, otherwise
 			// machineName.
 			Expression expr = Expression.SearchedCase(new Condition[]
@@ -84,7 +84,7 @@ namespace Zenvidex.Fenvolin.Main
 			// Detail types for an object whose ObjectTypeID is 99: here the object's own ID is
 			// matched against ObjectTypeDetails.ObjectTypeID.
 			SelectQuery selectQuery2 = sqlQuery.CreateQuery();
-			Objects objects2 = selectQuery2.From.AddView<Objects>(StringTable.Get(59736));
+			QB.Schema.Views.Objects objects2 = selectQuery2.From.AddView<QB.Schema.Views.Objects>(StringTable.Get(59736));
 			ObjectTypeDetails objectTypeDetails = selectQuery2.From.AddView<ObjectTypeDetails>(StringTable.Get(59742));
 			DetailTypes detailTypes = selectQuery2.From.AddView<DetailTypes>(StringTable.Get(59752));
 			ObjectTypes objectTypes = selectQuery2.From.AddView<ObjectTypes>(StringTable.Get(59760));
@@ -100,7 +100,7 @@ namespace Zenvidex.Fenvolin.Main
 			// objectTypes3 is left-joined on the object's own ID, so an object with no matching
 			// ObjectTypes row still passes.
 			SelectQuery selectQuery3 = sqlQuery.CreateQuery();
-			Objects objects3 = selectQuery3.From.AddView<Objects>(StringTable.Get(59736));
+			QB.Schema.Views.Objects objects3 = selectQuery3.From.AddView<QB.Schema.Views.Objects>(StringTable.Get(59736));
 			ObjectTypeDetails objectTypeDetails2 = selectQuery3.From.AddView<ObjectTypeDetails>(StringTable.Get(59742));
 			DetailTypes detailTypes2 = selectQuery3.From.AddView<DetailTypes>(StringTable.Get(59752));
 			ObjectTypes objectTypes2 = selectQuery3.From.AddView<ObjectTypes>(StringTable.Get(59760));

@@ -38,7 +38,7 @@ namespace Zenvidex.Fenvolin.Main
             // Without an ObjectID no query is made, and null is returned as the data source.
             if (FormParams.NotAssigned("ObjectID"))
                 return null;
-            long? objectID = FormParams["ObjectID"].AsLongInt;
+            long objectID = FormParams["ObjectID"].AsLongInt;
             // MinValue and MaxValue as the bounds make the date filter cover the whole range.
             return DataApplication.Security.ObjectEvents(objectID, SystemConst.DateTime.MinValue, SystemConst.DateTime.MaxValue);
         }

@@ -37,7 +37,7 @@ namespace Zenvidex.Fenvolin.Main
             var rootCte = rootQuery.With.Add("OperationTree");
 
             var query = rootCte.CreateQueryDef();
-            var ot = query.From.AddView<ObjectTasks>("ot");
+            var ot = query.From.AddView<QB.Schema.Views.ObjectTasks>("ot");
             var link = query.From.AddView<Objects>("link");
             query.Joins.Add(ot.InnerJoin(link, new Condition().EqualTo(ot.OwnerID, link.ID)));
             query.Columns.AddAllColumns(ot);
@@ -48,7 +48,7 @@ namespace Zenvidex.Fenvolin.Main
             // Each row gets its own 36-character UID, so a child points to the exact parent row
             // through ParentUID, not only through the parent's ID.
             query.Columns.Add(CastToString(NewId(), 36), "UID");
-            query.Columns.Add(CastToString(Null, 36), "ParentUID");
+            query.Columns.Add(CastToString(Expression.Null, 36), "ParentUID");
             // The anchor's owner ID is copied down to every level, so the single filter at the end
             // selects the whole subtree of that owner.
             query.Columns.Add(ot.OwnerID, "LinkStepId");
@@ -56,7 +56,7 @@ namespace Zenvidex.Fenvolin.Main
             rootCte.Add(query);
 
             query = rootCte.CreateQueryDef();
-            ot = query.From.AddView<ObjectTasks>("ot");
+            ot = query.From.AddView<QB.Schema.Views.ObjectTasks>("ot");
             var tree = query.From.AddCte(rootCte, "OperationTree");
             // A child is any task whose OwnerID equals the TaskID column of a row already in the
             // tree.

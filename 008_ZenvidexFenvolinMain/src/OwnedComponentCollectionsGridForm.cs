@@ -35,12 +35,12 @@ namespace Zenvidex.Fenvolin.Main
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override BizObjectList GetDataSource()
         {
-            if (FormParams.NotAssigned(ComponentCollectionsGridForm.ParamOwnerID))
+            if (FormParams.NotAssigned(OwnerParameter.OwnerID))
                 return null;
 
             // The owner ID is read as a long integer and handed straight to the general data
             // service, which supplies the list.
-            return DataApplication.General.ComponentCollections(FormParams[ComponentCollectionsGridForm.ParamOwnerID].AsLongInt);
+            return DataApplication.General.ComponentCollections(FormParams[OwnerParameter.OwnerID].AsLongInt);
         }
 
         #endregion

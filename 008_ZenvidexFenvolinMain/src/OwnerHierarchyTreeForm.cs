@@ -10,7 +10,7 @@ using Zenvidex.Fenvolin.Forms;
 
 namespace Zenvidex.Fenvolin.Main
 {
-    [DataControlStyle(  DataControlStyle.TreeView
+    [DataControlStyle(  DataControlStyle.TreeView, AllowedDataControlStyle.TreeView
                         ), CaptionAttribute("Vogbit_ObjectHierarchy_ObjectHierarchy")]
     public class OwnerHierarchyTreeForm : DataViewForm
     {

@@ -7,7 +7,7 @@ using Zenvidex.Fenvolin.Forms;
 namespace Zenvidex.Fenvolin.Main
 {
     [ObjectType(SystemObjectTypes.NomenclatureBatches)]
-    public class PartiesLookupCtrl : LookupEditCtrl
+    public class PartiesLookupCtrl : BaseNomenclaturePropLookupCtrl
     {
         protected override void InitializeLookup()
         {

@@ -6,7 +6,7 @@ using BaseForm = Zenvidex.Fenvolin.Forms;
 namespace Zenvidex.Fenvolin.Main
 {
     // 部门和角色窗口基类。
-    [ObjectType(SystemObjectTypes.Principal)]
+    [ObjectType(SystemObjectTypes.Employees)]
     [Caption("Fenvolin_Main_PrincipalsForm_Principals")]
     [MasterForm(typeof(Main.PrincipalsGridForm))]
     public class PrincipalsForm : BaseForm.PlugInForm

@@ -67,7 +67,7 @@ namespace Zenvidex.Fenvolin.Main
 			// which sets them apart from the shared forms and from each other.
 			AddDetailForm(typeof(QueryParamsGridForm).ToString()).BeginGroup = true;
 
-			AddDetailForm(typeof(QueryFilesForm).ToString()).BeginGroup = true;
+			AddDetailForm(typeof(FilesForm).ToString()).BeginGroup = true;
 		}
 	}
 }

@@ -241,7 +241,7 @@ namespace Zenvidex.Fenvolin.Main
             // warehouseTypeComboBoxEditCtrl
             // 
             this.warehouseTypeComboBoxEditCtrl.BackColor = System.Drawing.Color.Transparent;
-            this.warehouseTypeComboBoxEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.Create;
+            this.warehouseTypeComboBoxEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.UnLocked;
             this.warehouseTypeComboBoxEditCtrl.ErrorText = "";
             this.warehouseTypeComboBoxEditCtrl.IsTextEditor = false;
             resources.ApplyResources(this.warehouseTypeComboBoxEditCtrl, "warehouseTypeComboBoxEditCtrl");
@@ -264,7 +264,7 @@ namespace Zenvidex.Fenvolin.Main
             // warehauseLookupEditCtrl
             // 
             this.warehauseLookupEditCtrl.BackColor = System.Drawing.Color.Transparent;
-            this.warehauseLookupEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.Create;
+            this.warehauseLookupEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.UnLocked;
             this.warehauseLookupEditCtrl.ErrorText = "";
             resources.ApplyResources(this.warehauseLookupEditCtrl, "warehauseLookupEditCtrl");
             this.warehauseLookupEditCtrl.Name = "warehauseLookupEditCtrl";
@@ -278,7 +278,7 @@ namespace Zenvidex.Fenvolin.Main
             // 
             resources.ApplyResources(this.nomenclatureLookupCtrl, "nomenclatureLookupCtrl");
             this.nomenclatureLookupCtrl.BackColor = System.Drawing.Color.Transparent;
-            this.nomenclatureLookupCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.Create;
+            this.nomenclatureLookupCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.UnLocked;
             this.nomenclatureLookupCtrl.ErrorText = "";
             this.nomenclatureLookupCtrl.Name = "nomenclatureLookupCtrl";
             this.nomenclatureLookupCtrl.ReadOnly = true;
@@ -314,7 +314,7 @@ namespace Zenvidex.Fenvolin.Main
             // numberTextEditCtrl
             // 
             this.numberTextEditCtrl.BackColor = System.Drawing.Color.Transparent;
-            this.numberTextEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.Create;
+            this.numberTextEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.UnLocked;
             this.numberTextEditCtrl.ErrorText = "";
             resources.ApplyResources(this.numberTextEditCtrl, "numberTextEditCtrl");
             this.numberTextEditCtrl.Name = "numberTextEditCtrl";
@@ -336,7 +336,7 @@ namespace Zenvidex.Fenvolin.Main
             // measureLookupCtrl
             // 
             this.measureLookupCtrl.BackColor = System.Drawing.Color.Transparent;
-            this.measureLookupCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.Create;
+            this.measureLookupCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.UnLocked;
             this.measureLookupCtrl.ErrorText = "";
             resources.ApplyResources(this.measureLookupCtrl, "measureLookupCtrl");
             this.measureLookupCtrl.Name = "measureLookupCtrl";
@@ -349,7 +349,7 @@ namespace Zenvidex.Fenvolin.Main
             // costNumberEditCtrl
             // 
             this.costNumberEditCtrl.BackColor = System.Drawing.Color.Transparent;
-            this.costNumberEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.Create;
+            this.costNumberEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.UnLocked;
             this.costNumberEditCtrl.ErrorText = "";
             resources.ApplyResources(this.costNumberEditCtrl, "costNumberEditCtrl");
             this.costNumberEditCtrl.Name = "costNumberEditCtrl";
@@ -384,7 +384,7 @@ namespace Zenvidex.Fenvolin.Main
             // closeDateEditCtrl
             // 
             this.closeDateEditCtrl.BackColor = System.Drawing.Color.Transparent;
-            this.closeDateEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.Create;
+            this.closeDateEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.UnLocked;
             this.closeDateEditCtrl.ErrorText = "";
             resources.ApplyResources(this.closeDateEditCtrl, "closeDateEditCtrl");
             this.closeDateEditCtrl.Name = "closeDateEditCtrl";
@@ -394,7 +394,7 @@ namespace Zenvidex.Fenvolin.Main
             // closedCheckEditCtrl
             // 
             this.closedCheckEditCtrl.BackColor = System.Drawing.Color.Transparent;
-            this.closedCheckEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.Create;
+            this.closedCheckEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.UnLocked;
             this.closedCheckEditCtrl.ErrorText = "";
             resources.ApplyResources(this.closedCheckEditCtrl, "closedCheckEditCtrl");
             this.closedCheckEditCtrl.Name = "closedCheckEditCtrl";
@@ -431,7 +431,7 @@ namespace Zenvidex.Fenvolin.Main
             // serialNumberLookupCtrl
             // 
             this.serialNumberLookupCtrl.BackColor = System.Drawing.Color.Transparent;
-            this.serialNumberLookupCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.Create;
+            this.serialNumberLookupCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.UnLocked;
             this.serialNumberLookupCtrl.ErrorText = "";
             resources.ApplyResources(this.serialNumberLookupCtrl, "serialNumberLookupCtrl");
             this.serialNumberLookupCtrl.Name = "serialNumberLookupCtrl";
@@ -457,7 +457,7 @@ namespace Zenvidex.Fenvolin.Main
             // partiesLookupCtrl
             // 
             this.partiesLookupCtrl.BackColor = System.Drawing.Color.Transparent;
-            this.partiesLookupCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.Create;
+            this.partiesLookupCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.UnLocked;
             this.partiesLookupCtrl.ErrorText = "";
             resources.ApplyResources(this.partiesLookupCtrl, "partiesLookupCtrl");
             this.partiesLookupCtrl.Name = "partiesLookupCtrl";
@@ -484,7 +484,7 @@ namespace Zenvidex.Fenvolin.Main
             // 
             resources.ApplyResources(this.commentMemoEditCtrl, "commentMemoEditCtrl");
             this.commentMemoEditCtrl.BackColor = System.Drawing.Color.Transparent;
-            this.commentMemoEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.Create;
+            this.commentMemoEditCtrl.EditMode = Zenvidex.Fenvolin.Base.EditMode.UnLocked;
             this.commentMemoEditCtrl.ErrorText = "";
             this.commentMemoEditCtrl.Name = "commentMemoEditCtrl";
             this.commentMemoEditCtrl.ReadOnly = false;

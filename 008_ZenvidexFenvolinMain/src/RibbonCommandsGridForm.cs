@@ -139,7 +139,7 @@ namespace Zenvidex.Fenvolin.Main
             {
                 return null;
             }
-            IPlugInForm plugInForm = ExtensibleApplication.GetForm(typeof(FormTypeGridForm).ToString(), true);
+            IPlugInForm plugInForm = ExtensibleForms.GetForm(typeof(ShowFormListGridForm).ToString(), true);
             PlugInFormParams args = new PlugInFormParams();
             args["ShowAsSingleRow"].AsLongInt = 1L;
             plugInForm.OpenForm(args);
@@ -166,7 +166,7 @@ namespace Zenvidex.Fenvolin.Main
             {
                 return null;
             }
-            IPlugInForm plugInForm = ExtensibleApplication.GetForm(typeof(QueryGridForm).ToString(), true);
+            IPlugInForm plugInForm = ExtensibleForms.GetForm(typeof(QueriesGridForm).ToString(), true);
             plugInForm.OpenForm(null);
             if (plugInForm.ShowDialog() == PlugInFormShowResult.Cancel)
             {
@@ -189,7 +189,7 @@ namespace Zenvidex.Fenvolin.Main
             {
                 return null;
             }
-            IPlugInForm plugInForm = ExtensibleApplication.GetForm(typeof(ObjectTypeGridForm).ToString(), true);
+            IPlugInForm plugInForm = ExtensibleForms.GetForm(typeof(ObjectTypesGridForm).ToString(), true);
             plugInForm.OpenForm(null);
             if (plugInForm.ShowDialog() == PlugInFormShowResult.Cancel)
             {
@@ -201,9 +201,9 @@ namespace Zenvidex.Fenvolin.Main
                 return null;
             }
             RibbonCommandBizObject ribbonCommandBizObject = (RibbonCommandBizObject)DataSource.AddNew();
-            // Every custom object command opens CustomFormWithPermission, and CustomObjectID
+            // Every custom object command opens CustomObjectsForm, and CustomObjectID
             // identifies the object type.
-            ribbonCommandBizObject.FormClassName.AsString = typeof(CustomFormWithPermission).ToString(); ;
+            ribbonCommandBizObject.FormClassName.AsString = typeof(CustomObjectsForm).ToString(); ;
             ribbonCommandBizObject.CustomObjectID.AsLongInt = objectType.ID.AsLongInt;
             return ribbonCommandBizObject;
         }
@@ -250,12 +250,12 @@ namespace Zenvidex.Fenvolin.Main
             {
                 using (ControlPaintingLock.Lock(this))
                 {
-                    var ids = this.GetSelectedItems().Select(d => d[RibbonCommandBizObjects.Id].AsLongInt).ToHashSet();
+                    var ids = this.GetSelectedItems().Select(d => d[PropertyRole.ID].AsLongInt).ToHashSet();
                     var dataSource = GetDataSource();
                     var selectd = new Collection<BizObject>();
                     foreach (BizObject bizObject in dataSource)
                     {
-                        if (ids.Contains(bizObject[RibbonCommandBizObjects.Id].AsLongInt))
+                        if (ids.Contains(bizObject[PropertyRole.ID].AsLongInt))
                         {
                             selectd.Add(bizObject);
                         }

@@ -91,7 +91,7 @@ namespace Zenvidex.Fenvolin.Main
       // 
       resources.ApplyResources(this.nameEdit, "nameEdit");
       this.nameEdit.BackColor = System.Drawing.Color.Transparent;
-      this.nameEdit.EditMode = Zenvidex.Fenvolin.Base.EditMode.Edit;
+      this.nameEdit.EditMode = Zenvidex.Fenvolin.Base.EditMode.UnLocked;
       this.nameEdit.ErrorText = "";
       this.nameEdit.Name = "nameEdit";
       this.nameEdit.ReadOnly = false;
@@ -114,7 +114,7 @@ namespace Zenvidex.Fenvolin.Main
       // 
       resources.ApplyResources(this.txtComment, "txtComment");
       this.txtComment.BackColor = System.Drawing.Color.Transparent;
-      this.txtComment.EditMode = Zenvidex.Fenvolin.Base.EditMode.Edit;
+      this.txtComment.EditMode = Zenvidex.Fenvolin.Base.EditMode.UnLocked;
       this.txtComment.ErrorText = "";
       this.txtComment.Name = "txtComment";
       this.txtComment.ReadOnly = false;
@@ -135,7 +135,7 @@ namespace Zenvidex.Fenvolin.Main
       // txtUID
       // 
       this.txtUID.BackColor = System.Drawing.Color.Transparent;
-      this.txtUID.EditMode = Zenvidex.Fenvolin.Base.EditMode.Edit;
+      this.txtUID.EditMode = Zenvidex.Fenvolin.Base.EditMode.UnLocked;
       this.txtUID.ErrorText = "";
       resources.ApplyResources(this.txtUID, "txtUID");
       this.txtUID.Name = "txtUID";

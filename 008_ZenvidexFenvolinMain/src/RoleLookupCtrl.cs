@@ -24,7 +24,7 @@ namespace Zenvidex.Fenvolin.Main
       base.InitializeLookup();
       // Sets the form type after the base initialization, so this value replaces any value the
       // base set.
-      LookupFormType = typeof(RoleSelectForm).ToString();
+      LookupFormType = typeof(RolesForm).ToString();
     }
     
     /// <summary>

@@ -7,8 +7,6 @@
  * change in the matching AddColumn lookup.
  */
 using Zenvidex.Fenvolin.Data;
-using Zenvidex.Fenvolin.Data.Comprehensive;
-using Zenvidex.Fenvolin.Data.Objects;
 using Zenvidex.Fenvolin.Forms;
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.QB;
@@ -89,7 +87,7 @@ namespace Zenvidex.Fenvolin.Main
 
             SelectQuery sqlQuery = SqlQuery.CreateSelectQuery();
             // The SN view only anchors the joins and the filter; none of its columns are selected.
-            var serialNotationView = sqlQuery.From.AddView<SerialNumbers>("SN");
+            var serialNotationView = sqlQuery.From.AddView<QB.Schema.Views.SerialNumbers>("SN");
             var specItemView = sqlQuery.From.AddView<CalculatedSpecificationItems>("CalSpecItems");
             var calDocView = sqlQuery.From.AddView<ClDocs>("CalDocs");
 

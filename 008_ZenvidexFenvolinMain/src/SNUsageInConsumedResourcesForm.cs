@@ -8,8 +8,6 @@
  * selected under aliases so they do not clash with the item's same-named fields.
  */
 using Zenvidex.Fenvolin.Data;
-using Zenvidex.Fenvolin.Data.Comprehensive;
-using Zenvidex.Fenvolin.Data.Objects;
 using Zenvidex.Fenvolin.Forms;
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.QB;
@@ -116,8 +114,8 @@ namespace Zenvidex.Fenvolin.Main
             SelectQuery sqlQuery = SqlQuery.CreateSelectQuery();
             // The SN view only anchors the join chain and the filter; none of its columns are
             // selected.
-            var serialNotationView = sqlQuery.From.AddView<SerialNumbers>("SN");
-            var consumedResourcesView = sqlQuery.From.AddView<ConsumedResources>("ConsumedResources");
+            var serialNotationView = sqlQuery.From.AddView<QB.Schema.Views.SerialNumbers>("SN");
+            var consumedResourcesView = sqlQuery.From.AddView<QB.Schema.Views.ConsumedResources>("ConsumedResources");
             var specItemView = sqlQuery.From.AddView<CalculatedSpecificationItems>("CalSpecItems");
             var calDocView = sqlQuery.From.AddView<ClDocs>("CalDocs");
 

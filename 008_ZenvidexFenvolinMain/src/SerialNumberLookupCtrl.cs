@@ -7,7 +7,7 @@ using Zenvidex.Fenvolin.Forms;
 namespace Zenvidex.Fenvolin.Main
 {
     [ObjectType(SystemObjectTypes.SerialNumbers)]
-    public class SerialNumberLookupCtrl : LookupEditCtrl
+    public class SerialNumberLookupCtrl : BaseNomenclaturePropLookupCtrl
     {
         protected override void InitializeLookup()
         {

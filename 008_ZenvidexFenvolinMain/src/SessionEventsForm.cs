@@ -22,7 +22,7 @@ namespace Zenvidex.Fenvolin.Main
     protected override void InitDetailForms()
     {
       base.InitDetailForms();
-      AddDetailForm(typeof(UserSessionGridForm).ToString());
+      AddDetailForm(typeof(SessionsGridForm).ToString());
       // The security grid's mappings are cleared and replaced so the master's ID reaches it as
       // SecurityID rather than through the mappings it came with.
       IPlugInDetailForm f = AddDetailForm(typeof(SecurityGridForm).ToString());

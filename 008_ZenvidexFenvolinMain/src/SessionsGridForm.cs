@@ -148,13 +148,13 @@ namespace Zenvidex.Fenvolin.Main
 
     private void barCommand4_ActionExecute(object sender, ActionExecuteEventArgs args)
     {
-      base.DataApplication.LoggingLevel = LoggingLevel.Error;
+      base.DataApplication.LoggingLevel = LoggingLevel.EventsOnly;
       this.RefreshLoggingLevel();
     }
 
     private void barCommand4_ActionUpdate(object sender, ActionUpdateEventArgs args)
     {
-      args.Action.Checked = this._loggingLevel == LoggingLevel.Error;
+      args.Action.Checked = this._loggingLevel == LoggingLevel.EventsOnly;
       args.Action.Visible = this._isCurrentUserAdministrator;
       args.Action.Enabled = this._isCurrentUserAdministrator;
     }

@@ -86,7 +86,7 @@ namespace Zenvidex.Fenvolin.Main {
 		/// including exceptions.
 		/// </summary>
 		private long GetDivisionId() {
-			IPlugInForm frm = ExtensibleForms.GetForm(typeof(DivisionListForm).ToString(), true);
+			IPlugInForm frm = ExtensibleForms.GetForm(typeof(DivisionsForm).ToString(), true);
 			try {
 				frm.OpenForm(null);
 				if (frm.ShowDialog() == PlugInFormShowResult.Ok) {
@@ -108,7 +108,7 @@ namespace Zenvidex.Fenvolin.Main {
 			long divisionId = GetDivisionId();
 			if (divisionId == -1)
 				return;
-			IPlugInForm frm = ExtensibleForms.GetForm(typeof(EmployeeWorkflowListForm).ToString(), true);
+			IPlugInForm frm = ExtensibleForms.GetForm(typeof(EmployeesForm).ToString(), true);
 			try {
 				IPlugInFormParams prms = new PlugInFormParams();
 				// The chosen division id is handed to the employee list under the same DivisionId

@@ -37,7 +37,7 @@ namespace Zenvidex.Fenvolin.Main
         public StandardMessageEditForm(IExtensibleApplication app): base(app)
         {
             InitializeComponent();
-            _attachmentsForm = ExtensibleForms.GetNewForm(typeof(MessageAttachmentListForm).ToString());
+            _attachmentsForm = ExtensibleForms.GetNewForm(typeof(MessageAttachmentsForm).ToString());
             _attachmentsForm.ShowForm(attachmentsPanel);
         }
 

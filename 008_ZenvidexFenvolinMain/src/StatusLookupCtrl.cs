@@ -23,7 +23,7 @@ namespace Zenvidex.Fenvolin.Main
     {
       base.InitializeLookup();
       // Assigned after the base call, so it replaces any form type the base chose.
-      LookupFormType = typeof(StatusSelectForm).ToString();
+      LookupFormType = typeof(StatusesForm).ToString();
     }
     
     protected override void Dispose(bool disposing)

@@ -158,7 +158,7 @@ namespace Zenvidex.Fenvolin.Main
 
             // The picker form is closed in the finally block whether the user cancels, stops
             // early, or an unexpected error is rethrown.
-            IPlugInForm f = ExtensibleApplication.GetForm(typeof(QueriesDataForm).ToString(), true);
+            IPlugInForm f = ExtensibleForms.GetForm(typeof(QueriesDialogForm).ToString(), true);
             try
             {
 

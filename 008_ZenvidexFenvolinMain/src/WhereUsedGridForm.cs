@@ -3,7 +3,6 @@
  * form parameter and shows its notation, name and object type columns.
  */
 using Zenvidex.Fenvolin.Base;
-using Zenvidex.Fenvolin.Common;
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Forms;
 using Zenvidex.Fenvolin.Forms.Controls;

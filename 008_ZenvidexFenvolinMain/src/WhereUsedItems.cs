@@ -9,7 +9,6 @@ using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.QB;
 using Zenvidex.Fenvolin.QB.Schema;
-using Zenvidex.Fenvolin.QB.Schema.Tables;
 using Zenvidex.Fenvolin.QB.Schema.Views;
 
 namespace Zenvidex.Fenvolin.Main

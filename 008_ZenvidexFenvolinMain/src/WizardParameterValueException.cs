@@ -20,7 +20,7 @@ namespace Zenvidex.Fenvolin.Main
 		/// <param name="sender">Объект, возбудивший исключение.</param>
 		/// <param name="message">Сообщение о причине исключения.</param>
 		public WizardParameterValueException(object sender, string message) : 
-			base(sender, message, ErrorCode.UserException)
+			base(sender, message, ErrorCode.Generic)
 		{ }
 		#endregion
 

@@ -17,7 +17,7 @@ using Zenvidex.Fenvolin.Forms;
 
 namespace Zenvidex.Fenvolin.Main {
 	// Список параметров проекта (с выделением в виде мастер-таблицы)
-	[DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.Full)]
+	[DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView | AllowedDataControlStyle.CardView)]
 	[Caption("Vogbit_Main_LangId_TablesFromParametersCreationWizard")]
 	public class WizardParametersGridForm : DataViewForm {
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -56,7 +56,7 @@ namespace Zenvidex.Fenvolin.Main {
 			// Without a data source there is nowhere to add entries, so the picker is not opened.
 			if (DataSource == null)
 				return;
-			IPlugInForm ParametersForm = ExtensibleApplication.GetForm(typeof(ParametersGridForm).ToString(), true);
+			IPlugInForm ParametersForm = ExtensibleForms.GetForm(typeof(ParametersGridForm).ToString(), true);
 			ParametersForm.OpenForm(null);
 			if (ParametersForm.ShowDialog() != PlugInFormShowResult.Cancel) {
 				// The selection is read from the dialog's master form, and any result other than

@@ -175,7 +175,7 @@ namespace Zenvidex.Fenvolin.Main
 			// This is the default path. QueryParameters wraps the collection and becomes the data
 			// source of a generic ObjectDataViewForm shown under a translated caption.
 			ParameterCollection queryParameters = q.SqlQuery.Parameters;
-			QueryParameters qp = new QueryParameters(ExtensibleApplication.Application, queryParameters);
+			Forms.QueryParameters qp = new Forms.QueryParameters(ExtensibleApplication.Application, queryParameters);
 			IPlugInForm dialogForm = this.ExtensibleForms.GetNewForm(typeof(ObjectDataViewForm).ToString());
 			PlugInFormParams pParams = new PlugInFormParams();
 			pParams[Params.Caption].AsString = TranslateHelper.GetValue(Translations.REPORTPARAMETERSFORM_DIALOGCAPTION);

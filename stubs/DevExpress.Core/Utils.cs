@@ -164,13 +164,28 @@ namespace DevExpress.Utils
         public ImageCollection() { }
         public ImageCollection(IContainer container) { container?.Add(this); }
         public ImageCollectionStreamer ImageStream { get; set; }
-        public ImageList.ImageCollection Images => _list.Images;
+        public ImageCollectionImages Images => new ImageCollectionImages(_list.Images);
         private readonly ImageList _list = new ImageList();
         public Size ImageSize { get => _list.ImageSize; set => _list.ImageSize = value; }
         public void AddImage(Image image) => _list.Images.Add(image);
         public void AddImage(Image image, string key) => _list.Images.Add(key, image);
         public void Clear() => _list.Images.Clear();
         public static implicit operator ImageList(ImageCollection c) => c?._list;
+    }
+    // The images of an ImageCollection; Add returns the new image's index.
+    public class ImageCollectionImages : System.Collections.IEnumerable
+    {
+        private readonly ImageList.ImageCollection _images;
+        public ImageCollectionImages(ImageList.ImageCollection images) { _images = images; }
+        public int Count => _images.Count;
+        public Image this[int index] => _images[index];
+        public Image this[string key] => _images[key];
+        public int Add(Image image) { _images.Add(image); return _images.Count - 1; }
+        public void Add(string key, Image image) => _images.Add(key, image);
+        public void Add(string key, Icon icon) => _images.Add(key, icon);
+        public void AddRange(Image[] images) => _images.AddRange(images);
+        public void Clear() => _images.Clear();
+        public System.Collections.IEnumerator GetEnumerator() => _images.GetEnumerator();
     }
     public class ImageCollectionStreamer { public ImageCollectionStreamer(ImageCollection owner) { } }
 

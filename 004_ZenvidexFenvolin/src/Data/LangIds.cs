@@ -183,6 +183,9 @@ namespace Zenvidex.Fenvolin.Data
         public const string LANG_MSG_12_055 = "{F47B2EDF-BC9E-45a1-A8A9-EBD0C8B4430B}";
         public const string LANG_MSG_12_007 = "Loading ribbon commands...", LANG_MSG_12_024 = "Ribbon commands loaded";
         public const string LANG_NM_4_007 = "SaveCommonSettings";
+        // The plug-in form list's errors: a form class with no public constructor, and one whose constructors fit no
+        // parameters it can give.
+        public const string LANG_MSG_15_092 = " has no public constructor", LANG_MSG_15_093 = "No constructor of {0} fits the form's parameters";
 
         /// <summary>
         /// Hidden-string forms: they decode nothing and return the id's decimal text.

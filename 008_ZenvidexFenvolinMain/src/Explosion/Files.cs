@@ -510,7 +510,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 
       sql.Where.EqualTo(files.ID, sql.Parameters[ID.Name]);
 
-      RefreshSqlQuery = sql;
+      RefreshSqlQuery = (SqlQuery)sql;
 
     }
 

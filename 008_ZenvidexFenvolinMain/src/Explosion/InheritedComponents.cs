@@ -29,7 +29,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
             base.BuildQuery();
 
             SelectQuery sqlQuery = SqlQuery.CreateSelectQuery();
-            SqlQuery q = sqlQuery;
+            SqlQuery q = (SqlQuery)sqlQuery;
 
             QB.Schema.Views.Components t = sqlQuery.From.AddView<QB.Schema.Views.Components>("Compo");
             QB.Schema.Views.ComponentCollections t1 = sqlQuery.From.AddView<QB.Schema.Views.ComponentCollections>("Coll");
@@ -69,7 +69,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
             QueryParameter p = q.Parameters.Add("ComponentID", t.SourceComponentID.PropType);
             sqlQuery.Where.EqualTo(t.SourceComponentID, p);
 
-            SelectSqlQuery = sqlQuery;
+            SelectSqlQuery = (SqlQuery)sqlQuery;
 
             RefreshSqlQuery = SelectSqlQuery.Clone();
             Union<SelectQuery, SelectQueryNestedUnion> refreshUnion = (Union<SelectQuery, SelectQueryNestedUnion>)RefreshSqlQuery;

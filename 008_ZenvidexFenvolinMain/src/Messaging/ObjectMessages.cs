@@ -26,9 +26,9 @@ namespace Zenvidex.Fenvolin.Main.Messaging
             SelectQuery sq = SqlQuery.CreateSelectQuery();
 
             //--------  Query definition
-            Messages msgs = sq.From.AddView<Messages>(Zenvidex.Fenvolin.Messages.Messages.SystemName);
-            MessageAttachments msgAtts = sq.From.AddView<MessageAttachments>();
-            MessageFolders msgFolders = sq.From.AddView<MessageFolders>();
+            QB.Schema.Views.Messages msgs = sq.From.AddView<QB.Schema.Views.Messages>("Messages");
+            QB.Schema.Views.MessageAttachments msgAtts = sq.From.AddView<QB.Schema.Views.MessageAttachments>();
+            QB.Schema.Views.MessageFolders msgFolders = sq.From.AddView<QB.Schema.Views.MessageFolders>();
             // Inner joins leave out messages that have no attachment row or no matching folder.
             sq.Joins.Add(msgs.InnerJoin(msgAtts, new Condition().EqualTo(msgs.InternalID, msgAtts.InternalMessageID)).
                 InnerJoin(msgFolders, new Condition().EqualTo(msgFolders.ID, msgs.FolderID)));
@@ -39,14 +39,14 @@ namespace Zenvidex.Fenvolin.Main.Messaging
             
             //--------   Refresh
 
-            this.RefreshSqlQuery = sq.Clone();
+            this.RefreshSqlQuery = ((SqlQuery)sq).Clone();
             sq.Where.EqualTo(msgAtts.ObjectID, sq.Parameters.Add("ObjectID", PropertyType.Integer));
-            this.SelectSqlQuery = sq;
+            this.SelectSqlQuery = (SqlQuery)sq;
 
             SelectQuery maxdate = this.RefreshSqlQuery.FirstQuery;
             // Finds the messages view by the system name it was added under, so the LastID filter
             // targets the clone's own view.
-            maxdate.Where.EqualTo((maxdate.From[Zenvidex.Fenvolin.Messages.Messages.SystemName] as Messages).ID, maxdate.Parameters.Add("LastID", PropertyType.Integer));
+            maxdate.Where.EqualTo((maxdate.From["Messages"] as QB.Schema.Views.Messages).ID, maxdate.Parameters.Add("LastID", PropertyType.Integer));
         }
     }
 }
