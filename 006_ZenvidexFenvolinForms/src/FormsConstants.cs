@@ -37,6 +37,7 @@ namespace Zenvidex.Fenvolin.Forms
 		public static Translate Error => (Translate)nameof(Error);
 		public static Translate Start => (Translate)nameof(Start);
 		public static Translate Root => (Translate)nameof(Root);
+		public static Translate Favorites => (Translate)nameof(Favorites);
 		public static Translate Db_ConnectionLost => (Translate)nameof(Db_ConnectionLost);
 		public static Translate Db_StartTran => (Translate)nameof(Db_StartTran);
 		public static Translate Db_CommitTran => (Translate)nameof(Db_CommitTran);

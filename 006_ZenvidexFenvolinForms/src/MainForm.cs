@@ -525,6 +525,7 @@ namespace Zenvidex.Fenvolin.Forms
             _ribbonControlManager.SetController(barAndDockingController1);
             _ribbonControlManager.RibbonPages.AddPage(CaptionCommandId.Start, Guid.Empty, Caption.Start);
             _ribbonControlManager.RibbonPages.AddPage(CaptionCommandId.Root, Guid.Empty, Caption.Root);
+            _ribbonControlManager.RibbonPages.AddPage(PlugInConstants.FavoritesRibbonPageId, Guid.Empty, Caption.Favorites);
             StartCommandBuilder.BuildCommands(_ribbonControlManager, this, PlugInThemeMgr.ActiveTheme);
             EditCommandBuilder.BuildCommands(_ribbonControlManager, this, PlugInThemeMgr.ActiveTheme);
             MenuBuilder.BuildTooBar(_ribbonControlManager, this, PlugInThemeMgr.ActiveTheme);

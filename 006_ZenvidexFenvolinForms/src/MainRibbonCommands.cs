@@ -22,6 +22,17 @@ namespace Zenvidex.Fenvolin.Forms
             _plugInRibbonManager = plugInRibbonManager;
         }
 
+        /// <summary>
+        /// A string id is either Guid text or a command name (callers pass both); a name always
+        /// gives the same Guid, and distinct names give distinct ones.
+        /// </summary>
+        internal static Guid ToId(String itemId)
+        {
+            if (Guid.TryParse(itemId, out var id)) return id;
+            using var md5 = System.Security.Cryptography.MD5.Create();
+            return new Guid(md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(itemId)));
+        }
+
         internal Boolean Contains(Guid itemId)
         {
             return _itemList.Contains(itemId.ToString());
@@ -51,7 +62,7 @@ namespace Zenvidex.Fenvolin.Forms
 
         public IPlugInRibbonCommand AddButtonCommand(String itemId, String name, Boolean global)
         {
-            return AddButtonCommand(new Guid(itemId), name, global);
+            return AddButtonCommand(ToId(itemId), name, global);
         }
 
         public IPlugInRibbonCommand AddMenuCommand(Guid itemId, String name, Boolean global)
@@ -63,7 +74,7 @@ namespace Zenvidex.Fenvolin.Forms
 
         public IPlugInRibbonCommand AddMenuCommand(String itemId, String name, Boolean global)
         {
-            return AddMenuCommand(new Guid(itemId), name, global);
+            return AddMenuCommand(ToId(itemId), name, global);
         }
 
         public IPlugInRibbonCommand AddTextCommand(Guid itemId, String name, Boolean global)
@@ -75,7 +86,7 @@ namespace Zenvidex.Fenvolin.Forms
 
         public IPlugInRibbonCommand AddTextCommand(String itemId, String name, Boolean global)
         {
-            return AddTextCommand(new Guid(itemId), name, global);
+            return AddTextCommand(ToId(itemId), name, global);
         }
 
         /// <summary>
@@ -97,7 +108,7 @@ namespace Zenvidex.Fenvolin.Forms
 
         public void RemoveCommand(String itemId)
         {
-            RemoveCommand(new Guid(itemId));
+            RemoveCommand(ToId(itemId));
         }
 
         public IPlugInRibbonCommand this[Guid itemId]
@@ -126,7 +137,7 @@ namespace Zenvidex.Fenvolin.Forms
 
         public IPlugInRibbonCommand this[String itemId]
         {
-            get { return this[new Guid(itemId)]; }
+            get { return this[ToId(itemId)]; }
         }
 
         /// <summary>

@@ -47,7 +47,7 @@ namespace Zenvidex.Fenvolin.Main
             string fileName = GetFileName();
             // With no file yet, the list starts empty. A null result from deserializing also keeps
             // the empty collection.
-            if (File.Exists(fileName))
+            if (System.IO.File.Exists(fileName))
             {
                 using (FileStream stream = new FileStream(fileName, FileMode.Open, FileAccess.Read))
                 {

@@ -270,7 +270,7 @@ namespace Zenvidex.Fenvolin.Main
                         {
                             var fieldMappings = newFormMappings.AddNew();
                             fieldMappings.DetailParamName.AsString = sqlQuery.Parameters[j].Name;
-                            fieldMappings.ParamType.AsPropertyType = sqlQuery.Parameters[j].PropType;
+                            fieldMappings.ParamType.AsString = sqlQuery.Parameters[j].PropType.ToString();
                             fieldMappings.Save();
                         }
                     }

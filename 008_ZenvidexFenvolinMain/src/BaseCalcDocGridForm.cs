@@ -100,7 +100,7 @@ namespace Zenvidex.Fenvolin.Main
 			barAcceptBtn.ActionExecute += barAcceptBtn_ItemClick;
 			barAcceptBtn.ActionUpdate += barAcceptBtn_ItemUpdate;
 			
-			MainToolBar.AddCommand(barAcceptBtn.ItemId, CategoryConst.Standard, true);
+			MainToolBar.AddCommand(barAcceptBtn.ItemId, CategoryConst.Edit, true);
 			
 			var barDeAcceptBtn = BarCommands.AddButtonCommand("BarDeAcceptBtn", editCat, "UnacceptDocument", false);
 
@@ -111,7 +111,7 @@ namespace Zenvidex.Fenvolin.Main
 			barDeAcceptBtn.ActionExecute += barDeAcceptBtn_ItemClick;
 			barDeAcceptBtn.ActionUpdate += barDeAcceptBtn_ItemUpdate;
 			
-			MainToolBar.AddCommand(barDeAcceptBtn.ItemId, CategoryConst.Standard, false);
+			MainToolBar.AddCommand(barDeAcceptBtn.ItemId, CategoryConst.Edit, false);
 		}
 		
 		/// <summary>

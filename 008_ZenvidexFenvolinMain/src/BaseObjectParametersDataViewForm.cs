@@ -280,7 +280,7 @@ public abstract class BaseObjectParametersDataViewForm : DataViewForm
         try
         {
             _newChild = true;
-            ((DataForm)this).NewItemClick();
+            this.NewItemClick();
         }
         finally
         {
@@ -293,7 +293,7 @@ public abstract class BaseObjectParametersDataViewForm : DataViewForm
     /// </summary>
     private void NewChildBtn_ItemUpdate(object sender, ActionUpdateEventArgs e)
     {
-        e.Action.Enabled = ((DataForm)this).CanInsert && this.CurrentItem != null && base.DataControl is ITreeDataControl;
+        e.Action.Enabled = this.CanInsert && this.CurrentItem != null && base.DataControl is ITreeDataControl;
     }
 
     /// <summary>

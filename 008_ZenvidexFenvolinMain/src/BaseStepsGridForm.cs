@@ -116,7 +116,7 @@ namespace Zenvidex.Fenvolin.Main
 		/// </summary>
 		protected override void NewItemClick()
 		{
-			IBaseSteps steps = ( IBaseSteps ) DataSource;
+			BizObjectList steps = DataSource;
 
 			// сначала выбираем коллекцию
 			IPlugInForm form = ExtensibleForms.GetNewForm( typeof( ComponentsForm ).ToString() );

@@ -13,6 +13,7 @@ using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.QB;
 using Zenvidex.Fenvolin.QB.Schema;
+using Views = Zenvidex.Fenvolin.QB.Schema.Views;
 
 
 namespace Zenvidex.Fenvolin.Main
@@ -90,7 +91,7 @@ public class BatchUsageInClSpecificationGridForm : ObjectDataViewForm
     protected override BizObjectList GetDataSource()
     {
         // Without a batch ID there is nothing to filter on, so no list is built.
-        if (FormParams.NotAssigned(SingleNomenclatureBatchForm.ParamHID))
+        if (FormParams.NotAssigned("NomenclatureBatchID"))
             return null;
         
         var query = SqlQuery.CreateSelectQuery();
@@ -109,7 +110,7 @@ public class BatchUsageInClSpecificationGridForm : ObjectDataViewForm
                 .InnerJoin(clDocs, calculatedSpecificationItems.ClDocID.EqualTo(clDocs.ID)));
 
         // Restricts the join to the batch whose ID was passed to the form, read as a long integer.
-        query.Where.EqualTo(nomenclatureBatches.ID, FormParams[SingleNomenclatureBatchForm.ParamHID].AsLongInt);
+        query.Where.EqualTo(nomenclatureBatches.ID, FormParams["NomenclatureBatchID"].AsLongInt);
         // All document columns are added under their own names, which are the keys that the
         // document bands look up.
         query.Columns.AddAllColumns(clDocs);

@@ -14,6 +14,8 @@ namespace Zenvidex.Fenvolin.Main
     using Zenvidex.Fenvolin.Forms;
     using Zenvidex.Fenvolin.QB;
     using Zenvidex.Fenvolin.QB.Schema.Views;
+    using NomenclatureBatches = Zenvidex.Fenvolin.QB.Schema.Views.NomenclatureBatches;
+    using ConsumedResources = Zenvidex.Fenvolin.QB.Schema.Views.ConsumedResources;
 
     /// <summary>
     /// Tree is given both as the style and as the allowed style, which limits this form to the tree

@@ -178,14 +178,14 @@ namespace Zenvidex.Fenvolin.Main
             // direction.
             cmd.ActionExecute += new System.EventHandler<ActionExecuteEventArgs>(this.btnMoveUp_ItemClick);
             cmd.ActionUpdate += new System.EventHandler<ActionUpdateEventArgs>(this.btnMoveUp_ItemUpdate);
-            form.MainToolBar.AddCommand(cmd.ItemId, CategoryConst.DataToolBar, true);
+            form.MainToolBar.AddCommand(cmd.ItemId, CategoryConst.Data, true);
 
             cmd = form.BarCommands.AddButtonCommand("btnMoveDown", category, (string)(Translate)"Fenvolin_Main_MovementOfGoodsForm_MoveDown", false);
             cmd.SetToolTip(cmd.Caption, false);
             cmd.IconGlyph = (System.Drawing.Image)CommonResources.Resources["MoveItemDown"];
             cmd.ActionExecute += new EventHandler<ActionExecuteEventArgs>(this.btnMoveDown_ItemClick);
             cmd.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(this.btnMoveDown_ItemUpdate);
-            form.MainToolBar.AddCommand(cmd.ItemId, CategoryConst.DataToolBar, false);
+            form.MainToolBar.AddCommand(cmd.ItemId, CategoryConst.Data, false);
         }
 
         /// <summary>

@@ -72,8 +72,8 @@ namespace Zenvidex.Fenvolin.Main
 
 			// The groups are created inside InitializeComponent, so these assignments must follow
 			// that call or they would throw NullReferenceException.
-			lockerLayoutControlGroup.Text = "Locker".Trl();
-			creatorLayoutControlGroup.Text = "Creator".Trl();
+			lockerLayoutControlGroup.Text = (string)(Translate)"Locker";
+			creatorLayoutControlGroup.Text = (string)(Translate)"Creator";
 
 		}
 		

@@ -54,7 +54,7 @@ namespace Zenvidex.Fenvolin.Main
             InheritanceBtn.ActionExecute += InheritanceBtn_ActionExecute;
             InheritanceBtn.ActionUpdate += InheritanceBtn_ActionUpdate;
 
-            MainToolBar.AddCommand(InheritanceBtn.ItemId);
+            MainToolBar.AddCommand(InheritanceBtn.ItemId, Guid.Empty, false);
         }
 
 		protected override BizObjectList GetDataSource()

@@ -15,6 +15,7 @@ using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Forms;
 using Zenvidex.Fenvolin.Forms.Controls;
 using MessageBox = Zenvidex.Fenvolin.Forms.MessageBox;
+using Application = System.Windows.Forms.Application;
 
 namespace Zenvidex.Fenvolin.Main
 {
@@ -346,7 +347,7 @@ namespace Zenvidex.Fenvolin.Main
                         {
                             // The percentage is computed before the item is created; for item
                             // index 1 of 4 it is 25.
-                            progressInfo.ReportProgress(string.Format((string)(Translate)"Fenvolin_Main_CreateNewProgressDetails", res[i].UniqueCaption, i + 1, res.Length), (int)(i / (float)res.Length * 100));
+                            progressInfo.ReportProgress(string.Format((string)(Translate)"Fenvolin_Main_CreateNewProgressDetails", res[i].UniqueCaption, i + 1, res.Length), (int)(i / (float)res.Length * 100), LogMessageIcon.None);
                             components.QuickMode = true;
                             Component comp = (Component)components.AddNew(res[i][PropertyRole.ID].AsLongInt);
 

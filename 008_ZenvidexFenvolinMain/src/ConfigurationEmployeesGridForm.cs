@@ -29,8 +29,8 @@ namespace Zenvidex.Fenvolin.Main
 
 			EmployeeConfigurations employeeConfigurations = (EmployeeConfigurations)DataSource;
 
-			AddColumn(employeeConfigurations.EmployeeName, "Name");
-			AddColumn(employeeConfigurations.EmployeeRegCode, "Code");
+			AddColumn(employeeConfigurations.EmployeeName, "Name", null);
+			AddColumn(employeeConfigurations.EmployeeRegCode, "Code", null);
 
 		}
 

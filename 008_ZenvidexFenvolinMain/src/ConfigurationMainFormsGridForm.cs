@@ -10,6 +10,9 @@ using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.QB;
 using Zenvidex.Fenvolin.QB.Schema.Views;
+using DetailForms = Zenvidex.Fenvolin.QB.Schema.Views.DetailForms;
+using DetailFormConfigurations = Zenvidex.Fenvolin.QB.Schema.Views.DetailFormConfigurations;
+using Configurations = Zenvidex.Fenvolin.QB.Schema.Views.Configurations;
 using Zenvidex.Fenvolin.Forms;
 using SelectQuery = Zenvidex.Fenvolin.QB.SelectQuery;
 
@@ -29,8 +32,8 @@ namespace Zenvidex.Fenvolin.Main
 		{
 			base.InitializeColumns(bizObjectList);
 
-			AddColumn(bizObjectList.PropertyDefs["MasterFormClassName"], "Class name form");
-			AddColumn(bizObjectList.PropertyDefs["MasterFormClassName"], "Class name form");
+			AddColumn(bizObjectList.PropertyDefs["MasterFormClassName"], "Class name form", null);
+			AddColumn(bizObjectList.PropertyDefs["MasterFormClassName"], "Class name form", null);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

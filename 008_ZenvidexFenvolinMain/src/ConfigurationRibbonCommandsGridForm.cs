@@ -105,7 +105,7 @@ namespace Zenvidex.Fenvolin.Main
 			barCommand.ActionUpdate += btnMoveUp_ItemUpdate;
 			// Both buttons share the "BarMoveMenu" key on the main toolbar; the second call passes
 			// addSeparator false so no separator is placed between them.
-			barManager.MainToolBar.AddCommand(barCommand.ItemId, "BarMoveMenu");
+			barManager.MainToolBar.AddCommand(barCommand.ItemId, "BarMoveMenu", true);
 			barCommand = barManager.BarCommands.AddButtonCommand("BarMoveDown", item, "Fenvolin_CommandMoveDown", false);
 			barCommand.SetToolTip(barCommand.Caption, false);
 			barCommand.IconGlyph = (Image)CommonResources.Resources["btnMoveDown"];

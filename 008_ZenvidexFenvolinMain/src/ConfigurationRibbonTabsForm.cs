@@ -27,7 +27,7 @@ namespace Zenvidex.Fenvolin.Main
 			form.Mappings.Clear();
 			// Passes the selected tab's primary key as the ConfigurationMainTabId parameter, which
 			// the detail grid's GetDataSource needs before it shows any data.
-			form.Mappings.Add(BizObject.SysPrimaryKey, "ConfigurationMainTabId");
+			form.Mappings.Add("ID", "ConfigurationMainTabId");
 			form.Visible = true;
 		}
 	}

@@ -49,7 +49,7 @@ namespace Zenvidex.Fenvolin.Main
                 // With a source, the owner must be a CustomObjects list; an owner named "Parts"
                 // gives "Parts " followed by the translated Data word.
                 if (this.DataSource != null)
-                    return ((CustomObjects)this.DataSource.Owner).CustomObjectName + " " + Translate.Data.Data;
+                    return ((CustomObjects)this.DataSource.Owner).CustomObjectName + " " + (string)(Translate)Data.LangId.Data;
                 else
                     return base.Caption;
             }

@@ -48,7 +48,7 @@ namespace Zenvidex.Fenvolin.Main
             // form is set up.
             if (formParams.NotAssigned("ObjectTypeID") ||
                 formParams["ObjectTypeID"].AsLongInt == 0)
-                throw new CustomObjectsFormException(this, Translate.Data.ObjectTypeNotDefined);
+                throw new CustomObjectsFormException(this, (string)(Translate)"ObjectTypeNotDefined");
 
             // A plain enum cast, so ids that are not named SystemObjectTypes values still pass.
             this.SetObjectType((SystemObjectTypes)formParams["ObjectTypeID"].AsLongInt);
@@ -72,7 +72,7 @@ namespace Zenvidex.Fenvolin.Main
             {               
                 // Depends on InitDetailForms having run, since that is the only place
                 // _detailEditForm is assigned.
-                _detailEditForm.TabCaption = this.TabText + " " + Translate.Data.Data;     
+                _detailEditForm.TabCaption = this.TabText + " " + (string)(Translate)Data.LangId.Data;     
                 this.MultiForm.ResetDetailFormsButton();                
                 this.Icon = this.MasterForm.Icon;
             }

@@ -74,7 +74,7 @@ namespace Zenvidex.Fenvolin.Main
             {
                 DependentFinishedMaterialResource item = ds.AddNew();
                 // The link stores the ROLE_ID value of the picked object.
-                item.FinishedMaterialResourceID.AsLongInt = objs[i][Property.ROLE_ID].AsLongInt;
+                item.FinishedMaterialResourceID.AsLongInt = objs[i][PropertyRole.ID].AsLongInt;
                 try
                 {
                     item.Save();

@@ -27,8 +27,8 @@ namespace Zenvidex.Fenvolin.Main
 			// list.
 			EmployeeConfigurations _bizObjectlist = (EmployeeConfigurations)this.DataSource;
 
-			this.AddColumn(_bizObjectlist.ConfigurationNotation, "Name");
-			this.AddColumn(_bizObjectlist.ConfigurationComment, "Description");
+			this.AddColumn(_bizObjectlist.ConfigurationNotation, "Name", null);
+			this.AddColumn(_bizObjectlist.ConfigurationComment, "Description", null);
 			this.AddColumn(_bizObjectlist.IsPersonalConfiguration);
 		}
 

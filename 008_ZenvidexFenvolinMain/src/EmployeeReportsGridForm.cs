@@ -491,7 +491,7 @@ namespace Zenvidex.Fenvolin.Main
 							{
 								// The generic dialog edits a QueryParameters list built from the
 								// query's parameters.
-								QueryParameters parameters = new QueryParameters(ExtensibleApplication.Application, query.SqlQuery.Parameters);
+								QueryParameters parameters = new QueryParameters((Zenvidex.Fenvolin.Forms.Application)ExtensibleApplication.Application, query.SqlQuery.Parameters);
 								IPlugInForm paramDlg = ExtensibleForms.GetNewForm(typeof(QueryParametersGridForm).ToString());
 								PlugInFormParams f = new PlugInFormParams();
 								f["Caption"].AsString = TranslateHelper.GetValue("Query.Parameters.Caption");
@@ -581,13 +581,12 @@ namespace Zenvidex.Fenvolin.Main
 				switch (property.PropType)
 				{
 				case PropertyType.Binary:
-				case PropertyType.Binary:
-				case PropertyType.Text:
+				case PropertyType.Image:
 					continue;
 				case PropertyType.Text:
 					columnType = typeof(string);
 					break;
-				case PropertyType.Float:
+				case PropertyType.Integer:
 					columnType = typeof(int);
 					break;
 				case PropertyType.Float:
@@ -606,14 +605,14 @@ namespace Zenvidex.Fenvolin.Main
 					columnType = typeof(DateTime);
 					break;
 				case PropertyType.Identifier:
-				case PropertyType.Identifier:
+				case PropertyType.LongInt:
 					columnType = typeof(decimal);
 					break;
-				case PropertyType.Identifier:
+				case PropertyType.Variant:
 					columnType = typeof(object);
 					break;
-				case PropertyType.TimeSpan:
-				case PropertyType.DateTime:
+				case PropertyType.Date:
+				case PropertyType.Time:
 				case PropertyType.TimeSpan:
 					columnType = typeof(DateTime);
 					break;

@@ -230,18 +230,11 @@ namespace Zenvidex.Fenvolin.Main
             // Rows open in EmployeeForm for editing, and the columns appear in the order they are
             // added below.
             base.EditFormType = typeof(EmployeeForm);
-            base.DataControl.Columns.Add(module.PropertyDefs[Employee.PropertyLogin]);
-            base.DataControl.Columns.Add(module.PropertyDefs[Employee.PropertyLastName]);
-            base.DataControl.Columns.Add(module.PropertyDefs[Employee.PropertyFirstName]);
-            base.DataControl.Columns.Add(module.PropertyDefs[Employee.PropertyMiddleName]);
-            base.DataControl.Columns.Add(module.PropertyDefs[Employee.PropertyPositionAndCategory]);
-            base.DataControl.Columns.Add(module.PropertyDefs[Employee.PropertyMainBornDate]);
-            base.DataControl.Columns.Add(module.PropertyDefs[Employee.PropertyMainBornPlace]);
-            base.DataControl.Columns.Add(module.PropertyDefs[Employee.PropertyIsActive]);
-            base.DataControl.Columns.Add(module.PropertyDefs[Employee.PropertyMainPassportNumber]);
-            base.DataControl.Columns.Add(module.PropertyDefs[Employee.PropertyMainPassportDivision]);
-            base.DataControl.Columns.Add(module.PropertyDefs[Employee.PropertyMainPassportIssueDate]);
-            base.DataControl.Columns.Add(module.PropertyDefs[Employee.PropertyMainPassportExpiryDate]);
+            base.DataControl.Columns.Add(module.PropertyDefs[nameof(Employee.LoginName)]);
+            base.DataControl.Columns.Add(module.PropertyDefs[nameof(Employee.LastName)]);
+            base.DataControl.Columns.Add(module.PropertyDefs[nameof(Employee.FirstName)]);
+            base.DataControl.Columns.Add(module.PropertyDefs[nameof(Employee.MiddleName)]);
+            base.DataControl.Columns.Add(module.PropertyDefs[nameof(Employee.IsActiveAccount)]);
         }
 
         protected override BizObjectList GetDataSource()
@@ -267,7 +260,7 @@ namespace Zenvidex.Fenvolin.Main
             // For system administrators only, cells of system-user rows are drawn in ButtonShadow
             // grey so those accounts stand out; Handled marks the cell parameters as set.
             if (base.DataApplication.IsCurrentUserSystemAdministrator && e.Property != null &&
-                e.Property.Owner[Employee.PropertySystemUser].AsBoolean)
+                e.Property.Owner[nameof(Employee.IsSystem)].AsBoolean)
             {
                 e.ForeColor = SystemColors.ButtonShadow;
                 e.Handled = true;

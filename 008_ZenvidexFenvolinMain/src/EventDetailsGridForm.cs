@@ -7,7 +7,6 @@
 using System;
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Base;
-using Constants = Zenvidex.Fenvolin.Data.Constants;
 using System.Drawing;
 using Zenvidex.Fenvolin.Forms;
 

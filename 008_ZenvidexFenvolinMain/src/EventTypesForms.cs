@@ -100,14 +100,14 @@ namespace Zenvidex.Fenvolin.Main
 
       // A positive ObjectID wins over ParentID. For example, ObjectID 42 returns
       // GetObjectByID(42), while ObjectID 0 falls through to the parent query.
-      if (!FormParams.NotAssigned(CommonRepository.ObjectID) && FormParams[CommonRepository.ObjectID].AsLongInt > 0)
+      if (!FormParams.NotAssigned("ObjectID") && FormParams["ObjectID"].AsLongInt > 0)
       {
-        return DataApplication.General.GetObjectByID(FormParams[CommonRepository.ObjectID].AsLongInt);
+        return DataApplication.General.GetObjectByID(FormParams["ObjectID"].AsLongInt);
       }
       else
       {
-        if (!FormParams.NotAssigned(CommonRepository.ParentID))
-          objectId = FormParams[CommonRepository.ParentID].AsLongInt;
+        if (!FormParams.NotAssigned("ParentID"))
+          objectId = FormParams["ParentID"].AsLongInt;
         // The catalog options come from the same FormParams.
         return DataApplication.Security.EventTypes(objectId, GetCatalogOptions(FormParams));
       }

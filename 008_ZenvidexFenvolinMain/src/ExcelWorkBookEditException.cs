@@ -13,7 +13,7 @@ namespace Zenvidex.Fenvolin.Main
   public class ExcelWorkBookEditException : CustomException
   {
   	public ExcelWorkBookEditException(object sender, string message) 
-      : base(sender, message, ErrorCode.ErrorWarning)
+      : base(sender, message, ErrorCode.Generic)
   	{
   	}
 

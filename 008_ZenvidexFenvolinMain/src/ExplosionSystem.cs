@@ -149,7 +149,7 @@ namespace Zenvidex.Fenvolin.Main
 				return null;
 
 			return	usingSource ?
-						(BizObjectList)new LinkedFiles(app, ownerId)
+						(BizObjectList)new Explosion.LinkedFiles(app, ownerId)
 					:	app.General.LinkedFiles(ownerId);
 		}
 

@@ -98,8 +98,8 @@ namespace Zenvidex.Fenvolin.Main
             for (int i = 0; (i < objs.Length); i++)
             {
                 DependentFinishedStep item = ds.AddNew();
-                // Each link records the ROLE_ID of the picked finished step.
-                item.FinishedStepID.AsLongInt = objs[i][Property.ROLE_ID].AsLongInt;
+                // Each link records the ID of the picked finished step.
+                item.FinishedStepID.AsLongInt = objs[i][PropertyRole.ID].AsLongInt;
                 try
                 {
                     item.Save();

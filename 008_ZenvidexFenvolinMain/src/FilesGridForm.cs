@@ -184,7 +184,7 @@ namespace Zenvidex.Fenvolin.Main
 			archiveButton.ButtonStyle = ButtonCommandStyle.DropDown;
 
 			var createNewBtn = BarCommands.AddButtonCommand(_createNewBtnID, dataCat, Translate.Fenvolin_Main_FilesForm_CreateNewFile, false);
-			createNewBtn.IconGlyph = CommonResources.Resources["Add16"];
+			createNewBtn.IconGlyph = (System.Drawing.Image)CommonResources.Resources["Add16"];
 			createNewBtn.ActionExecute += delegate {};
 			createNewBtn.ActionUpdate += delegate {};
 				
@@ -197,7 +197,7 @@ namespace Zenvidex.Fenvolin.Main
 			// Set Active sits on the main toolbar. Its update handler disables it for the file
 			// that is already the active preview.
 			var activateCommand = BarCommands.AddButtonCommand(_activateID, dataCat, Translate.Fenvolin_Main_FilesForm_SetActive, false);
-            activateCommand.IconGlyph = CommonResources.Resources["Apply16"];
+            activateCommand.IconGlyph = (System.Drawing.Image)CommonResources.Resources["Apply16"];
 			activateCommand.ActionExecute += ActivateCommand_Execute;
 			activateCommand.ActionUpdate += ActivateCommand_Update;
 			activateCommand.ToolTip = Translate.Fenvolin_Main_FilesForm_SetActiveTitle;

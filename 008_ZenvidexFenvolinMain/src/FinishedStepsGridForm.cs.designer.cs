@@ -25,9 +25,9 @@ namespace Zenvidex.Fenvolin.Main
     [MethodImpl(MethodImplOptions.NoInlining)]
     protected override BizObjectList GetDataSource()
     {
-      if (this.FormParams.NotAssigned((Variant) "WorkProcedureTaskID"))
-        return this.FormParams.NotAssigned((Variant) "TaskID") ? (BizObjectList) null : (BizObjectList) this.DataApplication.General.GetObjectByID(this.FormParams[(Variant) "TaskID"].AsLongInt);
-      return this.DataApplication.Workflow.FinishedSteps(this.FormParams[(Variant) "WorkProcedureTaskID"].AsLongInt);
+      if (this.FormParams.NotAssigned("WorkProcedureTaskID"))
+        return this.FormParams.NotAssigned("TaskID") ? (BizObjectList) null : (BizObjectList) this.DataApplication.General.GetObjectByID(this.FormParams["TaskID"].AsLongInt);
+      return this.DataApplication.Workflow.FinishedSteps(this.FormParams["WorkProcedureTaskID"].AsLongInt);
     }
   }
 }

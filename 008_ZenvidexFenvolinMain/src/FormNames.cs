@@ -35,7 +35,22 @@ namespace Zenvidex.Fenvolin.Main
 
 	internal static class FormParamConst
 	{
+		public const string NavigationBarGroupID = nameof(NavigationBarGroupID);
 		public const string ObjectID = nameof(ObjectID);
+	}
+
+	internal static class FormParamName
+	{
+		public const string BizObjectID = nameof(BizObjectID);
+		public const string ModuleNumber = nameof(ModuleNumber);
+		public const string SubSystemType = nameof(SubSystemType);
+	}
+
+	internal static class ParamNames
+	{
+		public const string ID = nameof(ID);
+		public const string SystemClass = nameof(SystemClass);
+		public const string TypeCode = nameof(TypeCode);
 	}
 
 	/// <summary>Columns of the file list: the file's own property names where File has them.</summary>
@@ -188,5 +203,30 @@ namespace Zenvidex.Fenvolin.Main
 		public const string Integer = nameof(Integer);
 		public const string Numeric = nameof(Numeric);
 		public const string String = nameof(String);
+	}
+
+	/// <summary>Columns and the batch parameter of the inherited components list.</summary>
+	internal static class BatchUsageConstants
+	{
+		public const string CommentPropName = "Comment";
+		public const string NomenclatureBatchIDParName = "NomenclatureBatchID";
+		public const string NumberPropName = "Number";
+		public const string QuantityPerEntryPropName = "QuantityPerEntry";
+	}
+
+	internal static class QuantityUnitConstants
+	{
+		public const string DenominatorUnitDescriptionPropName = "DenominatorUnitDescription";
+		public const string DenominatorUnitNotationPropName = "DenominatorUnitNotation";
+		public const string NumeratorUnitDescriptionPropName = "NumeratorUnitDescription";
+		public const string NumeratorUnitNotationPropName = "NumeratorUnitNotation";
+	}
+
+	internal static class ExpandedStyle
+	{
+		public const string StyleCalculatedNamePropName = "StyleCalculatedName";
+		public const string StyleNamePropName = "StyleName";
+		public const string StyleNotationCalculatedPropName = "StyleNotationCalculated";
+		public const string StyleNotationPropName = "StyleNotation";
 	}
 }

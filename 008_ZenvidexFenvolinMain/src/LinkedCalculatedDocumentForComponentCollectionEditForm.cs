@@ -60,10 +60,10 @@ namespace Zenvidex.Fenvolin.Main
 
         static void calculatedDocumentLookupCtrl_EventHandler(object sender, EditCtrlEventArgs e)
         {
-            // Only the Captioning event is handled: the lookup's caption is replaced by the
+            // Only the Caption event is handled: the lookup's caption is replaced by the
             // translated calculated class name.
             if (e.EventType == EditCtrlEventType.Caption)
-                e.Caption = Translate.Key(InventoryObjectName.CalculatedDocumentsForLinkedCollectionGridFormTranslateKeyNames.CalculatedClassName);
+                e.Caption = (string)(Translate)InventoryObjectName.CalculatedDocumentsForLinkedCollectionGridFormTranslateKeyNames.CalculatedClassName;
         }
 
         protected override void Dispose(bool disposing)

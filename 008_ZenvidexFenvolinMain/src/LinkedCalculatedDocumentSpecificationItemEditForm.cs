@@ -13,7 +13,6 @@ using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Forms;
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Main.Editors;
-using DataRow = Zenvidex.Fenvolin.Data.DataRow;
 
 namespace Zenvidex.Fenvolin.Main
 {

@@ -48,12 +48,12 @@ public class LinkedFileEditForm : BaseEditForm
 		base.BindControls();
 		// This lookup is bound although it is read-only, so the linked file is shown but cannot be
 		// changed in this dialog.
-		lookupFile.Bind(DataSource[nameof(LinkedFile.FileLink)]);
+		lookupFile.Bind(DataSource[nameof(LinkedFile.FileID)]);
 		txtFileType.Bind(DataSource[nameof(LinkedFile.FileType)]);
 		txtFileSize.Bind(DataSource[nameof(LinkedFile.FileSize)]);
 		txtFileDate.Bind(DataSource[nameof(LinkedFile.FileDate)]);
-		chkActive.Bind(DataSource[nameof(LinkedFile.Active)]);
-		lookupLinkType.Bind(DataSource[nameof(LinkedFile.LinkType)]);
+		chkActive.Bind(DataSource[nameof(LinkedFile.IsActive)]);
+		lookupLinkType.Bind(DataSource[nameof(LinkedFile.LinkTypeID)]);
 	}
 
 	#region Component Designer generated code

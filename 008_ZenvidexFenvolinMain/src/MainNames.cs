@@ -41,8 +41,8 @@ namespace Zenvidex.Fenvolin.Main
 
 		public const string CreatedTime = nameof(CreatedTime);
 		public const string Creator = nameof(Creator);
-		public const string GridViewAddItem = nameof(GridViewAddItem);
-		public const string GridViewDeleteItem = nameof(GridViewDeleteItem);
+		public const string GridViewAddItem = "CreateNew"; // the ids DataForm gives its add and delete commands
+		public const string GridViewDeleteItem = "Delete";
 		public const string ObjectID = nameof(ObjectID);
 		public const string ObjectName = nameof(ObjectName);
 		public const string PropertyVersion = nameof(PropertyVersion);
@@ -369,7 +369,7 @@ namespace Zenvidex.Fenvolin.Main
 
 	internal static class ObjectHierarchyRes
 	{
-		public const string Inheritance = nameof(Inheritance);
+		public const string Inheritance = LangId.Inheritance;
 		public const string InheritanceHint = nameof(InheritanceHint);
 	}
 

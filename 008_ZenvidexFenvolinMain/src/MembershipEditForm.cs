@@ -60,13 +60,13 @@ namespace Zenvidex.Fenvolin.Main
 		private void InitializeComponent()
 		{
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MembershipEditForm));
-            this.lookupWorker = new EmployeeLookupCtrl();
+            this.lookupWorker = new WorkerLookupCtrl();
             this.lcWorker = new DevExpress.XtraLayout.LayoutControlItem();
             this.lookupRole = new RoleLookupCtrl();
             this.lcRole = new DevExpress.XtraLayout.LayoutControlItem();
             this.txtWorkerComment = new MemoEditCtrl();
             this.lcWorkerComment = new DevExpress.XtraLayout.LayoutControlItem();
-            this.lookupEmployee = new EmployeeLookupCtrl();
+            this.lookupEmployee = new WorkerLookupCtrl();
             this.lcEmployee = new DevExpress.XtraLayout.LayoutControlItem();
             this.groupWorker = new DevExpress.XtraLayout.LayoutControlGroup();
             this.lookupDivision = new DivisionLookupCtrl();
@@ -267,13 +267,13 @@ namespace Zenvidex.Fenvolin.Main
 			txtWorkerComment.Bind(DataSource["WorkerComment"]);
 		}
 
-		protected EmployeeLookupCtrl lookupWorker;
+		protected WorkerLookupCtrl lookupWorker;
 		private LayoutControlItem lcWorker;
 		private MemoEditCtrl txtWorkerComment;
 		private RoleLookupCtrl lookupRole;
 		private LayoutControlItem lcRole;
 		private LayoutControlItem lcWorkerComment;
-		private EmployeeLookupCtrl lookupEmployee;
+		private WorkerLookupCtrl lookupEmployee;
 		private LayoutControlItem lcEmployee;
 		private LayoutControlGroup groupWorker;
 		private DivisionLookupCtrl lookupDivision;

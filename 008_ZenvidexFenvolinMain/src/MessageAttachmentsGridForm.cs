@@ -139,7 +139,7 @@ namespace Zenvidex.Fenvolin.Main
 		private void AttachFiles(string[] files)
 		{
 			var q = SqlQuery.CreateSelectQuery();
-			var messageView = q.From.AddView<Messages>();
+			var messageView = q.From.AddView<QB.Schema.Views.Messages>();
 			q.Columns.Add(messageView.InternalID);
 			q.Where.EqualTo(messageView.ID, FormParams[Consts.MessageID].AsLongInt);
 			var messages = DataApplication.ExecuteQuery(q);
@@ -167,7 +167,7 @@ namespace Zenvidex.Fenvolin.Main
 				}
 				catch (Exception e)
 				{
-					Application.OnThreadException(e);
+					System.Windows.Forms.Application.OnThreadException(e);
 				}
 				finally
 				{

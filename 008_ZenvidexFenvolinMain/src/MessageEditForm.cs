@@ -148,7 +148,7 @@ namespace Zenvidex.Fenvolin.Main
             {
                 // Answering anything but Yes cancels the whole action, so the recipients form
                 // never opens over unsaved edits.
-                if (MessageBox.Show(UIForms.CommitModifiedOnDataSource, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) != System.Windows.Forms.DialogResult.Yes)
+                if (MessageBox.Show((string)(Translate)"CommitModifiedOnDataSource", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) != System.Windows.Forms.DialogResult.Yes)
                     return;
 
                 // recipients form uses message.Id to filter recipients
@@ -199,7 +199,7 @@ namespace Zenvidex.Fenvolin.Main
         {
             // The handler reacts only to a commit that carries a Result parameter. It reloads the
             // message only when there are no local edits, so unsaved typing is never overwritten.
-            if (e.Event == PlugInFormEventType.CommitData && !e.FormParams.NotAssigned("Result"))
+            if (e.Event == PlugInFormEventType.Apply && !e.FormParams.NotAssigned("Result"))
             {
                 var message = DataSource as Message;
 

@@ -158,7 +158,7 @@ namespace Zenvidex.Fenvolin.Main {
     }
 
     /// <summary>
-    /// Climbs the owner chain to the first MessagesGridForm. If none is found the same UserDefined
+    /// Climbs the owner chain to the first MessagesGridForm. If none is found the same Custom
     /// event, with NotifyText set to true, is still raised to this form's own listeners.
     /// </summary>
     void NotifyMasterForm() {

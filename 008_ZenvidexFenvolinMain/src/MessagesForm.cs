@@ -25,8 +25,8 @@ namespace Zenvidex.Fenvolin.Main {
       // The master's ID is exposed as syverexVoyageRouteID, and the first two detail grids receive it
       // as syverexMessageID. The recipients grid keeps its default mappings and starts a new toolbar
       // group.
-      MasterMappings.Clear();
-      MasterMappings.Add("syverexVoyageRouteID", "ID"); 
+      ((IPlugInMultiForm)this).MasterMappings.Clear();
+      ((IPlugInMultiForm)this).MasterMappings.Add("syverexVoyageRouteID", "ID"); 
 
       IPlugInDetailForm form = AddDetailForm(typeof(Zenvidex.Fenvolin.Main.MessageRecipientsGridForm).ToString());
       form.Mappings.Clear();

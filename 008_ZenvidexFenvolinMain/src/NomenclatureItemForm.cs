@@ -41,7 +41,7 @@ namespace Zenvidex.Fenvolin.Main
         {
             // The viewer source is built with FenvolinApplication and added before the base call,
             // so it is already registered when base.InitDetailForms runs.
-            base.AddViewerSource(new LinkedFilesViewerSource(FenvolinApplication), NomenclatureItemForm_LinkedFilesViewerSourceCaption, true);
+            base.AddViewerSource(new LinkedFilesViewerSource(FenvolinApplication), "NomenclatureItemForm_LinkedFilesViewerSourceCaption", true);
 
             base.InitDetailForms();
         }

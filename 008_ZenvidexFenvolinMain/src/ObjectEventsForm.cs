@@ -4,6 +4,7 @@
  * also adds a link back to this same window type.
  */
 using Zenvidex.Fenvolin.Base;
+using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Forms;
 
 namespace Zenvidex.Fenvolin.Main

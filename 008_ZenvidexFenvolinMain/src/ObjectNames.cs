@@ -160,6 +160,21 @@ namespace Zenvidex.Fenvolin.Main
 		public const string Queries_Name = nameof(Queries_Name);
 		public const string Queries_ShortDescription = nameof(Queries_ShortDescription);
 	}
+
+	// Where the signature commands go in the toolbar and the popup menu: before no item (the empty id), so
+	// they are appended.
+	internal static class CommandCategories
+	{
+		public const string MainToolBarViewGroup = "00000000-0000-0000-0000-000000000000";
+		public const string BarPopupMenu = "00000000-0000-0000-0000-000000000000";
+	}
+
+	// The ids under which DataForm adds its save and discard commands.
+	internal static class DataFormBarCommand
+	{
+		public const string Save = "Apply";
+		public const string Discard = "Cancel";
+	}
 }
 
 namespace Zenvidex.Fenvolin.Constants

@@ -83,7 +83,7 @@ namespace Zenvidex.Fenvolin.Main
             // The caption shows only when a record is loaded and its Type is not Char. A null
             // DataSource also hides it. Only the record itself is null-checked, not its Type
             // value.
-            this.lcParameterValue.TextVisible = objParameter != null && objParameter["Type"].AsString != CSDNPDMModel.DataType.Char;
+            this.lcParameterValue.TextVisible = objParameter != null && objParameter["Type"].AsString != "Char";
             // Left, right and bottom padding are kept. The top padding becomes 2 when the caption
             // is visible and 18 when it is hidden, so the larger gap takes up the space the
             // caption row would have used.

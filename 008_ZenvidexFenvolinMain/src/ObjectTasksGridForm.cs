@@ -105,7 +105,7 @@ namespace Zenvidex.Fenvolin.Main
 			}
 
 			// OpenForm(null) is called before ShowDialog. A Cancel result adds nothing.
-			IPlugInForm objectTasksForm = ExtensibleApplication.GetForm(typeof(ObjectTasksForm).ToString(), true);
+			IPlugInForm objectTasksForm = ((IExtensibleForms)ExtensibleApplication).GetForm(typeof(ObjectTasksForm).ToString(), true);
 			objectTasksForm.OpenForm(null);
 
 			if (objectTasksForm.ShowDialog() == PlugInFormShowResult.Cancel)

@@ -146,7 +146,7 @@ namespace Zenvidex.Fenvolin.Main
 
             IBarCommand btnMoveUp = manager.BarCommands.AddButtonCommand("tsiMoveUp", category, "Fenvolin_Main_ParameterItemsForm_MoveUp", false);
             btnMoveUp.SetToolTip(btnMoveUp.Caption, false);
-            btnMoveUp.IconGlyph = CommonResources.Resources["SortAsc"];
+            btnMoveUp.IconGlyph = (System.Drawing.Image)CommonResources.Resources["SortAsc"];
             btnMoveUp.ActionExecute += new EventHandler<ActionExecuteEventArgs>(this.btnMoveUp_ItemClick);
             btnMoveUp.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(this.btnMoveUp_ItemUpdate);
 
@@ -154,7 +154,7 @@ namespace Zenvidex.Fenvolin.Main
 
             IBarCommand btnMoveDown = manager.BarCommands.AddButtonCommand("tsiMoveDown", category, "Fenvolin_Main_ParameterItemsForm_MoveDown", false);
             btnMoveDown.SetToolTip(btnMoveDown.Caption, false);
-            btnMoveDown.IconGlyph = CommonResources.Resources["SortDesc"];
+            btnMoveDown.IconGlyph = (System.Drawing.Image)CommonResources.Resources["SortDesc"];
             btnMoveDown.ActionExecute += new EventHandler<ActionExecuteEventArgs>(this.btnMoveDown_ItemClick);
             btnMoveDown.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(this.btnMoveDown_ItemUpdate);
 

@@ -169,8 +169,8 @@ namespace Zenvidex.Fenvolin.Main
             // value such as 5 hides it.
             e.Action.Enabled = collection != null && collection.AllowMove(MoveDirection.Up);
             //平台主窗口导航栏的权限设置窗口不显示上移/下移按钮
-            e.Action.Visible = collection != null && (this.FormParams.NotAssigned(FormParamsConst.NavigationBarGroupID)
-                || this.FormParams[FormParamsConst.NavigationBarGroupID].AsLongInt <= 0);
+            e.Action.Visible = collection != null && (this.FormParams.NotAssigned(FormParamConst.NavigationBarGroupID)
+                || this.FormParams[FormParamConst.NavigationBarGroupID].AsLongInt <= 0);
         }
 
         private void MoveDownCommand_Execute(object sender, ActionExecuteEventArgs e)
@@ -185,8 +185,8 @@ namespace Zenvidex.Fenvolin.Main
             // direction.
             e.Action.Enabled = collection != null && collection.AllowMove(MoveDirection.Down);
             //平台主窗口导航栏的权限设置窗口不显示上移/下移按钮
-            e.Action.Visible = collection != null && (this.FormParams.NotAssigned(FormParamsConst.NavigationBarGroupID)
-                || this.FormParams[FormParamsConst.NavigationBarGroupID].AsLongInt <= 0);
+            e.Action.Visible = collection != null && (this.FormParams.NotAssigned(FormParamConst.NavigationBarGroupID)
+                || this.FormParams[FormParamConst.NavigationBarGroupID].AsLongInt <= 0);
         }
     }
 }

@@ -37,7 +37,7 @@ namespace Zenvidex.Fenvolin.Main
 			base.InitializeLookup();
 			// The base setup runs first, then this choice of form replaces whatever lookup form
 			// the base may have set.
-			this.LookupFormType = typeof(Main.ArrangedComponentsListForArrangementForm).ToString();
+			this.LookupFormType = typeof(Main.ArrangedComponentsForm).ToString();
 		}
 		
 		/// <summary>

@@ -179,9 +179,9 @@ namespace Zenvidex.Fenvolin.Main
 		/// <param name="e">Event argument</param>
 		private void FormClassNameEventHandler(object sender, PropertyEventArgs e)
 		{
-			// Only AsString events with a non-empty class name refresh the caption; clearing the
+			// Only Changed events with a non-empty class name refresh the caption; clearing the
 			// class name leaves the cached caption and QueryNotation unchanged.
-			if (e.EventType == PropertyEventType.AsString && !string.IsNullOrEmpty(FormClassName.AsString))
+			if (e.EventType == PropertyEventType.Changed && !string.IsNullOrEmpty(FormClassName.AsString))
 			{
 				// The cast requires the row's owner to be a RibbonCommandBizObjects list.
 				_formCaption = ((RibbonCommandBizObjects)base.Owner).GetFormCaption(FormClassName.AsString);

@@ -33,6 +33,8 @@ namespace Zenvidex.Fenvolin.Main
     [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     public class SerialNumbersGridForm : ObjectDataViewForm
     {
+        private const string FORMPARAM_OBJECTID = "ObjectID";
+
         public SerialNumbersGridForm(IExtensibleApplication app) : base(app)
         {
         }

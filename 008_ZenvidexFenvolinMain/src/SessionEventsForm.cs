@@ -1,6 +1,6 @@
 /*
  * Event detail form, opened from SessionEventsGridForm, that attaches two detail grids below it:
- * one for user sessions and one for security records.
+ * one for user sessions and one for the event's detail rows.
  */
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Base;
@@ -23,11 +23,11 @@ namespace Zenvidex.Fenvolin.Main
     {
       base.InitDetailForms();
       AddDetailForm(typeof(SessionsGridForm).ToString());
-      // The security grid's mappings are cleared and replaced so the master's ID reaches it as
-      // SecurityID rather than through the mappings it came with.
-      IPlugInDetailForm f = AddDetailForm(typeof(SecurityGridForm).ToString());
+      // The event details grid's mappings are cleared and replaced so the master's ID reaches it as
+      // ObjectID, the parameter it loads its rows from, as in EventsForm.
+      IPlugInDetailForm f = AddDetailForm(typeof(EventDetailsGridForm).ToString());
       f.Mappings.Clear();
-      f.Mappings.Add("ID", "SecurityID");
+      f.Mappings.Add("ID", "ObjectID");
     }
   }
 }

@@ -13,7 +13,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Data;
-using Zenvidex.Fenvolin.Data.Base;
 using Zenvidex.Fenvolin.Forms;
 using DevExpress.Data.Filtering;
 using DevExpress.XtraEditors;

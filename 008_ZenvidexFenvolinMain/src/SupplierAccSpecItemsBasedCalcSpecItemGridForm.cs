@@ -44,14 +44,14 @@ namespace Zenvidex.Fenvolin.Main
         {
             // Both parameters are required. For example, a supplier specification ID without a
             // NomenclatureID still falls back to the base grid's source.
-            if (FormParams.NotAssigned(CalculatedDocument.PropertyName.SupplierSpecificationID) || FormParams.NotAssigned(CalculatedDocumentSpecification.PropertyName.NomenclatureID))
+            if (FormParams.NotAssigned(Const.CalcItemIDParam) || FormParams.NotAssigned(Const.ItemIDParam))
                 return base.GetDataSource();
 
             // The lines are filtered by the supplier specification and by the nomenclature item of
             // the calculated document line.
             return DataApplication.Inventory.SupplierAccSpecByCalcSpec(
-                FormParams[CalculatedDocument.PropertyName.SupplierSpecificationID].AsLongInt,
-                FormParams[CalculatedDocumentSpecification.PropertyName.NomenclatureID].AsLongInt);
+                FormParams[Const.CalcItemIDParam].AsLongInt,
+                FormParams[Const.ItemIDParam].AsLongInt);
         }
         #endregion
     }
@@ -93,8 +93,8 @@ namespace Zenvidex.Fenvolin.Main
             // handler, so whatever that handler does with the form parameters already sees the new
             // ID.
             if (e.SelectedItem != null
-                 && PlugInFormParams.ContainsParam(e.FormParams, IAccountingDocument.PropertyName.SupplierSpecificationID))
-                FormParams[IAccountingDocument.PropertyName.SupplierSpecificationID].AsLongInt = e.FormParams[IAccountingDocument.PropertyName.SupplierSpecificationID].AsLongInt;
+                 && PlugInFormParams.ContainsParam(e.FormParams, Const.CalcItemIDParam))
+                FormParams[Const.CalcItemIDParam].AsLongInt = e.FormParams[Const.CalcItemIDParam].AsLongInt;
             base.ProcessNotifyScroll(e);
         }
 		/// <summary>
@@ -108,7 +108,7 @@ namespace Zenvidex.Fenvolin.Main
 			// below requires each GetDataSource result to implement IAccountingSpecification.
 			base.InitializeColumns(module);
             //Устанавливаем форму редактирования свойств записи
-            EditFormType = typeof(BaseAccountingSpecificationEditForm);
+            EditFormType = typeof(AccountingSpecificationEditForm);
             //Настраиваем отображение колонок.
             IAccountingSpecification spec = (IAccountingSpecification)DataSource;
             

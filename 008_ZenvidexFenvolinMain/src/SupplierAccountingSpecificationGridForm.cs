@@ -28,7 +28,7 @@ namespace Zenvidex.Fenvolin.Main
     {
       // The base class receives the calculated specification type as its full type name string,
       // not as a Type.
-      return typeof(CalculatedSupplierAccountingSpecification).ToString();
+      return typeof(CalculatedSpecificationForSupplierAccSpecForm).ToString();
     }
 
     protected override BizObjectList GetDataSource()

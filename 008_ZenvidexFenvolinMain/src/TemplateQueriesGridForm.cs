@@ -49,9 +49,9 @@ namespace Zenvidex.Fenvolin.Main
 
             // Converts the mouse position into a hit result, so the row and column under the
             // pointer are known.
-            IGridHitInfo t = DataControl.CalcGridHitInfo(new System.Drawing.Point(e.X, e.Y));
+            IGridHitInfo t = ((IGridControl)DataControl).CalcGridHitInfo(new System.Drawing.Point(e.X, e.Y));
 
-            if (t.InRowCell && t.Column.Name == TemplateQuery.UseParamsField.Name)
+            if (t.InRowCell && t.Column.Name == nameof(TemplateQuery.UseParams))
             {
                 ChangeUseParamsValue((TemplateQuery)t.Row);
 
@@ -76,7 +76,7 @@ namespace Zenvidex.Fenvolin.Main
                 return;
             }
 
-            if (DataControl.FocusedColumn.Name == TemplateQuery.UseParamsField.Name)
+            if (DataControl.FocusedColumn.Name == nameof(TemplateQuery.UseParams))
             {
                 if (e.KeyData == Keys.Space)
                 {
@@ -136,9 +136,9 @@ namespace Zenvidex.Fenvolin.Main
             // parameter the form gets no data.
             if (FormParams.NotAssigned("ReportTemplateID"))
             {
-                if (!FormParams.NotAssigned(BizObject.IDField.Name))
+                if (!FormParams.NotAssigned(nameof(BizObject.ID)))
                 {
-                    return DataApplication.General.GetObjectByID(FormParams[BizObject.IDField.Name].AsLongInt);
+                    return DataApplication.General.GetObjectByID(FormParams[nameof(BizObject.ID)].AsLongInt);
                 }
                 return null;
             }

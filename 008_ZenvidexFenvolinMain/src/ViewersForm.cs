@@ -79,7 +79,7 @@ namespace Zenvidex.Fenvolin.Main
 			}
 
 			// Added in every case and marked to begin a new group after the optional tabs.
-			this.AddDetailForm(typeof(Forms.ObjectInfo.ObjectInfoGridForm).ToString()).BeginGroup = true;
+			this.AddDetailForm(typeof(ObjectPropertiesGridForm).ToString()).BeginGroup = true;
 		}
 
 		#endregion Constructors

@@ -109,7 +109,7 @@ namespace Zenvidex.Fenvolin.Main
 				GetNewForm(typeof(ChooseActiveXGridForm).FullName);
 			try
 			{
-				chooseForm.OpenForm(new PlugInFormParams());
+				((Base.IPlugInForm)chooseForm).OpenForm(new PlugInFormParams());
 				if (chooseForm.ShowDialog() == PlugInFormShowResult.Ok)
 				{
 					info = chooseForm.GetActiveXInfo();
@@ -151,10 +151,10 @@ namespace Zenvidex.Fenvolin.Main
 		/// <param name="e">Параметры события.</param>
 		protected override void DataSource_EventHandler(object sender, BizObjectListEventArgs e)
 		{
-			// && binds tighter than ||, so this reads Deactivated, or ChildDeleted for an item
+			// && binds tighter than ||, so this reads Saved, or Deleted for an item
 			// that is not new; deleting an unsaved row skips re-registration.
-			if (e.EventType == BizObjectListEventType.Deactivated ||
-				e.EventType == BizObjectListEventType.ChildDeleted && !e.CurrentItem.IsNewItem)
+			if (e.EventType == BizObjectListEventType.Saved ||
+				e.EventType == BizObjectListEventType.Deleted && !e.CurrentItem.IsNewItem)
 			{
 				ActiveX.UnregisterActiveXs(this.ExtensibleApplication);
 				ActiveX.RegisterActiveXs(this.ExtensibleApplication);

@@ -6,7 +6,6 @@
  */
 using System.Windows.Forms;
 
-using Zenvidex.Fenvolin.Common;
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Forms;

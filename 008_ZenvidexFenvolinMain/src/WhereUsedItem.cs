@@ -47,7 +47,7 @@ namespace Zenvidex.Fenvolin.Main
 		/// <value>The value is of type <c>IdentityFieldProperty</c>.</value>
 		[IsKeyProperty]
 		[PropertyRole(PropertyRole.ID)]
-		[ObjectType]
+		[ObjectType(SystemObjectTypes.Objects)]
 		[IsRequired]
 		[FieldName("ID")]
 		[Caption("Fenvolin_IDSTRING")]

@@ -72,14 +72,14 @@ namespace Zenvidex.Fenvolin.QueryDesigner
             // There is no break, so if several rows share an id, the last one found wins.
             for (int i = 0; i < list.Count; i++)
             {
-                if (list[i][PropertyRole.Id].AsLongInt == sourceId)
+                if (list[i][PropertyRole.ID].AsLongInt == sourceId)
                 {
                     sourceItem = treeList[i];
                 }
             }
             for (int j = 0; j < list.Count; j++)
             {
-                if (list[j][PropertyRole.Id].AsLongInt == toId)
+                if (list[j][PropertyRole.ID].AsLongInt == toId)
                 {
                     toItem = treeList[j];
                 }
@@ -107,14 +107,14 @@ namespace Zenvidex.Fenvolin.QueryDesigner
             QdTreeItem toItem = null;
             for (int i = 0; i < list.Count; i++)
             {
-                if (list[i][PropertyRole.Id].AsLongInt == sourceId)
+                if (list[i][PropertyRole.ID].AsLongInt == sourceId)
                 {
                     sourceItem = treeList[i];
                 }
             }
             for (int j = 0; j < list.Count; j++)
             {
-                if (list[j][PropertyRole.Id].AsLongInt == toId)
+                if (list[j][PropertyRole.ID].AsLongInt == toId)
                 {
                     toItem = treeList[j];
                 }

@@ -30,12 +30,11 @@ namespace Zenvidex.Fenvolin.QueryDesigner
             this._inserters = new Collection<InsertInfo>();
             // Each entry holds the target collection type, the edit form type (null means insert
             // without a dialog), the inserter class and the caption key. Entries may share a key
-            // type; for example, QueryParameterCollection yields two entries, in the order added
-            // here.
-            this._inserters.Add(new InsertInfo(typeof(QueryColumnCollection), typeof(QdNewObjectForm), typeof(InsertColumn), LangId.ObjectInsert.AddQuery));
-            this._inserters.Add(new InsertInfo(typeof(QueryParameterCollection), null, typeof(InsertParameter), LangId.ObjectInsert.AddParameter));
-            this._inserters.Add(new InsertInfo(typeof(QueryParameterCollection), null, typeof(InsertOrderItem), LangId.ObjectInsert.AddQuery));
-            this._inserters.Add(new InsertInfo(typeof(TempTableCollection), typeof(QdTempTableForm), typeof(InsertTempTable), LangId.ObjectInsert.AddTempTable));
+            // type; for example, SqlQuery yields two entries, in the order added here.
+            this._inserters.Add(new InsertInfo(typeof(SqlQuery), typeof(Edit.EmptyEditForm), typeof(Insert.SelectQueryInserter), LangId.ObjectInsert.AddQuery));
+            this._inserters.Add(new InsertInfo(typeof(ParameterCollection), null, typeof(Insert.ParameterInserter), LangId.ObjectInsert.AddParameter));
+            this._inserters.Add(new InsertInfo(typeof(SqlQuery), null, typeof(Insert.UnionInserter), LangId.ObjectInsert.AddUnion));
+            this._inserters.Add(new InsertInfo(typeof(TempTableCollection), typeof(Edit.TempTableEditForm), typeof(Insert.TempTableInserter), LangId.ObjectInsert.AddTempTable));
         }
 
         internal InsertInfo[] FindInserters(Type t)

@@ -7,7 +7,6 @@ using Zenvidex.Fenvolin.Forms;
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.QB;
-using Zenvidex.Fenvolin.Support;
 
 namespace Zenvidex.Fenvolin.QueryDesigner
 {

@@ -86,7 +86,7 @@ namespace Zenvidex.Fenvolin.QueryDesigner {
 			: base(app) {
 			InitializeComponent();
 
-			((IPlugInForm)this).Buttons = PlugInFormButtons.Ok | PlugInFormButtons.Cancel | PlugInFormButtons.Apply;
+			((IPlugInForm)this).Buttons = PlugInFormButtons.OK | PlugInFormButtons.Cancel | PlugInFormButtons.Apply;
 
 			AddTypes();
 
@@ -99,34 +99,10 @@ namespace Zenvidex.Fenvolin.QueryDesigner {
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static void AddTypes() {
-			AddEditType(typeof(BizColumn), typeof(ColumnEditForm));
-			AddEditType(typeof(BizSql), typeof(SqlEditForm));
-			AddEditType(typeof(SqlFrom), typeof(FromEditForm));
-			AddEditType(typeof(SqlSelect), typeof(SelectEditForm));
-			AddEditType(typeof(SqlWhere), typeof(WhereEditForm));
-			AddEditType(typeof(SqlGroupBy), typeof(GroupByEditForm));
-			AddEditType(typeof(SqlHaving), typeof(HavingEditForm));
-			AddEditType(typeof(SqlOrderBy), typeof(HavingEditForm));
-			AddEditType(typeof(SqlSelectItem), typeof(HavingEditForm));
-
-            // Every other element type gets the generic property grid, looked up under the
-            // Fenvolin.QB prefix. The explicit entries above were added first, so they are not
-            // overwritten.
-            string[] names = Enum.GetNames(typeof(ElementType));
-			foreach(string t in names) {
-				string tt = "Fenvolin.QB." + t;
-                // Lookup failures are swallowed, so one name that cannot be resolved does not stop
-                // the rest from registering.
-                try {
-					Type type = Zenvidex.Fenvolin.Tools.Converter.ToType(tt);
-					if(type != null) {
-						AddEditType(type, typeof(PropertyGrid));
-					}
-				}
-				catch 
-				{
-                }
-			}
+			// Conditions (where, having, join conditions) get the filter editor and temporary tables
+			// their name editor; every other part type falls back to the property grid.
+			AddEditType(typeof(Condition), typeof(Edit.ConditionEditForm));
+			AddEditType(typeof(TempTable), typeof(Edit.TempTableEditForm));
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -12,7 +12,7 @@ using Zenvidex.Fenvolin.Forms;
 using Zenvidex.Fenvolin.QB;
 
 namespace Zenvidex.Fenvolin.QueryDesigner {
-	[DataControlStyle(DataControlStyle.TreeList, AllowedDataControlStyle.TreeList)]
+	[DataControlStyle(DataControlStyle.TreeView, AllowedDataControlStyle.TreeView)]
 	[Caption("Fenvolin_QueryDesigner_QdMainPlugInForm_QueryDesigner")]
 	public class QdMainForm : DataViewForm {
 		#region Private Fields
@@ -74,22 +74,22 @@ namespace Zenvidex.Fenvolin.QueryDesigner {
 			IBarCategory bc = BarCategories[CategoryConst.CustomizeToolBar];
 			IButtonBarCommand viewQueryResultsBtn = BarCommands.AddButtonCommand("Fenvolin.QueryDesigner.ViewQueryResultsBtn", bc, (string)(Translate)"Fenvolin.QueryDesigner.ViewQueryResults", false); //预览查询结果
 			viewQueryResultsBtn.ToolTip = viewQueryResultsBtn.Caption;
-			viewQueryResultsBtn.IconGlyph = CommonResources.Resources["Fenvolin.QueryDesigner.ViewQueryResults.gif"];
+			viewQueryResultsBtn.IconGlyph = (System.Drawing.Image)CommonResources.Resources["Fenvolin.QueryDesigner.ViewQueryResults.gif"];
 			viewQueryResultsBtn.ActionExecute += viewQueryResultsBtn_ActionExecute;
 
-			viewQueryResultsBtn.ButtonStyle = ButtonCommandStyle.Standard;
+			viewQueryResultsBtn.ButtonStyle = ButtonCommandStyle.Default;
 			MainToolBar.AddCommand(viewQueryResultsBtn.ItemId, Guid.Empty, true);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void viewQueryResultsBtn_ActionExecute(object sender, ActionExecuteEventArgs e) {
 			PlugInFormParams pfps = new PlugInFormParams();
-			Query q = DataApplication.General.Queries().AddNew();
+			Query q = DataApplication.General.Queries(-1, CatalogOptions.None).AddNew();
 			try {
 				q.SqlQuery = _newQuery;
 
-				pfps["QdResultForm_Query_ParamsKey"].Value = q;
-				IPlugInForm plugInForm = ExtensibleForms.GetNewFormEx(typeof(QdResultForm).FullName, pfps);
+				pfps["@Query"].Value = q;
+				IPlugInForm plugInForm = ExtensibleForms.GetNewFormEx(typeof(QueryDataForm).FullName, pfps);
 				plugInForm.OpenForm(pfps);
 
 				plugInForm.ShowDialog();
@@ -133,22 +133,22 @@ namespace Zenvidex.Fenvolin.QueryDesigner {
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void _treeList_EventHandler(object sender, BizObjectListEventArgs e) {
 			// A deleted tree item removes its part from the query.
-			if(e.EventType == BizObjectListEventType.AfterDelete) {
+			if(e.EventType == BizObjectListEventType.Deleted) {
 				QdTreeItem tn = (QdTreeItem) e.CurrentItem;
 				_objectRemover.RemoveObject(tn.Object);
 			}
-			if(e.EventType == BizObjectListEventType.AfterInsert) {
+			if(e.EventType == BizObjectListEventType.Saved) {
 				QdTreeItem ti = (QdTreeItem) e.CurrentItem;
-				// An item inserted without a part is handled as a copy: its operation-type and
-				// object-ID values go to the copier.
+				// An item inserted without a part is handled as a copy: its source item's ID and
+				// its parent's ID go to the copier.
 				if(ti.Object == null) {
-					long step = ti[PropertyName.OperationType].AsLongInt;
-					long id = ti[PropertyRole.ObjectID].AsLongInt;
+					long step = ti.SourceID.AsLongInt;
+					long id = ti.ParentId.AsLongInt;
 
 					_objectCopy.CopyObject(step, id);
 				}
 			}
-			if(e.EventType == BizObjectListEventType.Updated) {
+			if(e.EventType == BizObjectListEventType.SendChange) {
 				UpdateList();
 			}
 		}
@@ -232,7 +232,7 @@ namespace Zenvidex.Fenvolin.QueryDesigner {
 			DataControl.BeginUpdate();
 			
 			try {
-				Application.DoEvents();
+				System.Windows.Forms.Application.DoEvents();
 				_updater.Update(_newQuery);
 			}
 			finally {

@@ -52,8 +52,8 @@ namespace Zenvidex.Fenvolin.QueryDesigner
             Save();
         }
 
-        [PropertyRole(PropertyRole.Domestic),
-         PropertyAccess(PropertyAccess.ReadOnly | PropertyAccess.OpenApi),
+        [PropertyRole(PropertyRole.ID),
+         PropertyAccess(PropertyAccess.None),
          IsRequired,
          Caption("Fenvolin_IDSTRING"),
          IsKeyProperty]
@@ -62,16 +62,16 @@ namespace Zenvidex.Fenvolin.QueryDesigner
             get { return _id; }
         }
 
-        [PropertyRole(PropertyRole.ServerDetail),
-         PropertyAccess(PropertyAccess.Full),
+        [PropertyRole(PropertyRole.Default),
+         PropertyAccess(PropertyAccess.InsertEdit),
          Caption("Fenvolin_IDSTRING")]
         public LongProperty SourceID
         {
             get { return _sourceId; }
         }
 
-        [PropertyRole(PropertyRole.Relation),
-         PropertyAccess(PropertyAccess.Full),
+        [PropertyRole(PropertyRole.ParentID),
+         PropertyAccess(PropertyAccess.InsertEdit),
          Caption("Fenvolin_ParentID"),
          DefaultValue(-1),
          IsRequired]
@@ -80,8 +80,8 @@ namespace Zenvidex.Fenvolin.QueryDesigner
             get { return _parentId; }
         }
 
-        [PropertyRole(PropertyRole.Business),
-         PropertyAccess(PropertyAccess.Full),
+        [PropertyRole(PropertyRole.Caption),
+         PropertyAccess(PropertyAccess.InsertEdit),
          Caption("Fenvolin_Name"),
          DefaultValue(""),
          IsRequired]

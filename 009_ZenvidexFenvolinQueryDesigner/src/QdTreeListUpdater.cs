@@ -31,15 +31,15 @@ namespace Zenvidex.Fenvolin.QueryDesigner
             _multipleTypeUpdater = new Collection<INodeUpdater>();
 
             _updaters.Add(typeof(SqlQuery), new Updaters.SqlQueryUpdater());
-            _updaters.Add(typeof(SqlQueryColumns), new Updaters.SqlQueryColumnsUpdater());
+            _updaters.Add(typeof(SqlQueryColumnCollection), new Updaters.SqlQueryColumnsUpdater());
             _updaters.Add(typeof(SqlQueryColumn), new Updaters.SqlQueryColumnUpdater());
-            _updaters.Add(typeof(Parameter), new Updaters.ParameterUpdater());
-            _updaters.Add(typeof(Params), new Updaters.ParamsUpdater());
+            _updaters.Add(typeof(QueryParameter), new Updaters.ParameterUpdater());
+            _updaters.Add(typeof(ParameterCollection), new Updaters.ParamsUpdater());
 
-            _updaters.Add(typeof(OrderBy), new Updaters.OrderByUpdater());
+            _updaters.Add(typeof(OrderByCollection), new Updaters.OrderByUpdater());
             _updaters.Add(typeof(OrderByItem), new Updaters.OrderByItemUpdater());
 
-            _updaters.Add(typeof(TempTables), new Updaters.TempTablesUpdater());
+            _updaters.Add(typeof(TempTableCollection), new Updaters.TempTablesUpdater());
             _updaters.Add(typeof(TempTable), new Updaters.TempTableUpdater());
 
             _updaters.Add(typeof(UnionColumnCollection), new Updaters.UnionColumnCollectionUpdater());
@@ -51,12 +51,12 @@ namespace Zenvidex.Fenvolin.QueryDesigner
             _updaters.Add(typeof(SelectQueryNestedUnion), new Updaters.SelectQueryNestedUnionUpdater());
             _updaters.Add(typeof(SelectQuery), new Updaters.SelectQueryUpdater());
 
-            _updaters.Add(typeof(SelectQueryColumn), new Updaters.SelectQueryColumnUpdater());
-            _updaters.Add(typeof(SelectQueryColumns), new Updaters.SelectQueryColumnsUpdater());
+            _updaters.Add(typeof(QueryColumn), new Updaters.SelectQueryColumnUpdater());
+            _updaters.Add(typeof(QueryColumnCollection), new Updaters.SelectQueryColumnsUpdater());
 
             _updaters.Add(typeof(Condition), new Updaters.ConditionUpdater());
 
-            _updaters.Add(typeof(SourceBaseCollection), new Updaters.SourceBaseCollectionUpdater());
+            _updaters.Add(typeof(SourceCollection), new Updaters.SourceBaseCollectionUpdater());
             _updaters.Add(typeof(TempTableSource), new Updaters.TempTableSourceUpdater());
             _updaters.Add(typeof(UnionSource), new Updaters.UnionSourceUpdater());
             _updaters.Add(typeof(SourceColumn), new Updaters.SourceColumnUpdater());

@@ -52,7 +52,7 @@ namespace Zenvidex.Fenvolin.Reporter
 				// The catalogue is read on first use (FindQuery), so a report whose sources are
 				// all handed in (%currentquery% rows) runs without it.
 				if (_queries == null)
-					_queries = _fenvolin.Application.General.Queries(-1, CatalogOptions.IncludeDeleted);
+					_queries = _fenvolin.Application.General.Queries(-1, CatalogOptions.None);
 				return _queries;
 			}
 		}

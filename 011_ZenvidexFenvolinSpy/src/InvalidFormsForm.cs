@@ -1,5 +1,5 @@
 /*
- * Checks every type that implements IPlugInForm in the loaded assembly named Zenvidex.Fenvolin.Core
+ * Checks every type that implements IPlugInForm in the loaded assembly named Zenvidex.Fenvolin.Main
  * by asking the application's form registry for a new instance and reading its Caption. Problems
  * go into memoLog: an empty or null caption is reported as a missing caption attribute, and any
  * exception while creating the form is reported with its full text. The check runs once each time
@@ -72,7 +72,7 @@ public class InvalidFormsForm : XtraForm
         {
             // This is an exact, case-sensitive match on the simple name. If that assembly is not
             // loaded, no types are tested and the log stays empty.
-            if (asm.GetName().Name == "Zenvidex.Fenvolin.Core")
+            if (asm.GetName().Name == "Zenvidex.Fenvolin.Main")
             {
                 TestAssemblyForms(asm);
             }
@@ -93,14 +93,14 @@ public class InvalidFormsForm : XtraForm
             {
                 this.SetStatusText(String.Format("测试...{0}", t));
                 // Lets the status text repaint while a possibly long loop runs.
-                Application.DoEvents();
+                System.Windows.Forms.Application.DoEvents();
                 try
                 {
                     if (String.IsNullOrEmpty(this.ExtensibleForms.GetNewForm(t.ToString()).Caption))
                     {
                         memoLog.Text += String.Format("没有声明<CaptionAttribute>窗体标题属性：[{0}]", t);
                     }
-                    Application.DoEvents();
+                    System.Windows.Forms.Application.DoEvents();
                 }
                 catch (Exception e)
                 {

@@ -30,6 +30,7 @@ public class PlugIn : PlugInBase
 	{
 		base.Connect();
 		CreateExplorerCommand();
+		CreateDevelopCommands();
 	}
 
 	private void btnRv_ActionExecute(object sender, ActionExecuteEventArgs e)
@@ -64,7 +65,7 @@ public class PlugIn : PlugInBase
 	{
 		IPlugInForm resStringForm = ExtForms.GetForm(typeof(ResourceStringRequests).ToString(), true);
 		ExtForms.ShowForm(resStringForm);
-		Application.DoEvents();
+		System.Windows.Forms.Application.DoEvents();
 		resStringForm.OpenForm(null);
 	}
 
@@ -72,6 +73,10 @@ public class PlugIn : PlugInBase
 	{
 		// The command is removed before the base disconnects, which mirrors the order in Connect.
 		ExtBarMgr.Commands.RemoveCommand(f11Button);
+		ExtBarMgr.MainMenu.RemoveCommand(DevelopMenu);
+		ExtBarMgr.MainMenu.RemoveCommand(menuitemID);
+		ExtBarMgr.Commands.RemoveCommand(DevelopMenu);
+		ExtBarMgr.Commands.RemoveCommand(menuitemID);
 		base.Disconnect();
 	}
 
@@ -84,6 +89,21 @@ public class PlugIn : PlugInBase
 		command.ActionUpdate += ShowExplorerUpdate;
 	}
 
+	/// <summary>
+	/// Adds the developer entries to the application menu: the build failure report viewer under
+	/// DevelopMenu and the resource string requests list under menuitemID.
+	/// </summary>
+	private void CreateDevelopCommands()
+	{
+		IPlugInRibbonCommand btnRv = ExtBarMgr.Commands.AddButtonCommand(DevelopMenu, LangId.ErrorInfo, true);
+		btnRv.SetCaption(LangId.ErrorInfo, true);
+		btnRv.ActionExecute += btnRv_ActionExecute;
+		IPlugInRibbonCommand btnRS = ExtBarMgr.Commands.AddButtonCommand(menuitemID, LangId.ResourceStringRequests, true);
+		btnRS.SetCaption(LangId.ResourceStringRequests, true);
+		btnRS.ActionExecute += btnRS_ActionExecute;
+		ExtBarMgr.MainMenu.AddCommand(DevelopMenu, Guid.Empty, true);
+		ExtBarMgr.MainMenu.AddCommand(menuitemID, Guid.Empty, false);
+	}
 	private void ShowExplorerClick(object sender, ActionExecuteEventArgs e)
 	{
 		using (FormExplorerDialog editForm = new FormExplorerDialog(ExtApp))

@@ -16,7 +16,7 @@ using Zenvidex.Fenvolin.Forms;
 using Zenvidex.Fenvolin.Spy.Lang;
 using Zenvidex.Fenvolin.Tools;
 
-[DataControlStyle(DataControlStyle.ListForm, AllowedDataControlStyle.ListForm)]
+[DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
 [Caption(nameof(SpyStrings.Fenvolin_Spy_ResourceStringRequests_ResourceStringRequests))]
 public class ResourceStringRequests : DataViewForm
 {

@@ -4,6 +4,7 @@
  */
 using System.Windows.Forms;
 using Zenvidex.Fenvolin.Base;
+using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Forms;
 using Zenvidex.Fenvolin.Spy.Lang;
 

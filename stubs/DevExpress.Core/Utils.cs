@@ -159,9 +159,11 @@ namespace DevExpress.Utils
     }
 
     /// <summary>An image list component.</summary>
-    public class ImageCollection : Component
+    public class ImageCollection : Component, ISupportInitialize
     {
         public ImageCollection() { }
+        public void BeginInit() { }
+        public void EndInit() { }
         public ImageCollection(IContainer container) { container?.Add(this); }
         public ImageCollectionStreamer ImageStream { get; set; }
         public ImageCollectionImages Images => new ImageCollectionImages(_list.Images);

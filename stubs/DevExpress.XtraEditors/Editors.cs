@@ -652,9 +652,11 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A list box (items or DataSource rows shown by DisplayMember).</summary>
-    public class ListBoxControl : ListBox
+    public class ListBoxControl : ListBox, ISupportInitialize
     {
         public ListBoxControl() { IntegralHeight = false; }
+        public void BeginInit() { }
+        public void EndInit() { }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public void MakeItemVisible(int index) { if (index >= 0 && index < Items.Count) TopIndex = index; }

@@ -1074,7 +1074,7 @@ namespace Zenvidex.Fenvolin.Data
 			// The null test comes first, so a null argument is rejected before any member is
 			// called on it.
 			if ((propertyDefType == null) || ((propertyDefType != typeof(IPropertyDef))
-				&& (!propertyDefType.IsSubclassOf(typeof(IPropertyDef))))) {
+				&& (!typeof(IPropertyDef).IsAssignableFrom(propertyDefType)))) {
 				// Thrown from the constructor, so it surfaces when reflection materializes the
 				// attribute, not where the attribute is written.
 				throw new NotSupportedException();

@@ -332,6 +332,9 @@ namespace Zenvidex.Fenvolin.Data
 	/// </summary>
 	public sealed class Query : BaseQuery
 	{
+		/// <summary>The notation field's name, for QuickSearch.</summary>
+		public const string NotationAttribute = "Notation";
+
 		#region Methods
 
 		public Query()

@@ -199,14 +199,14 @@ namespace Zenvidex.Fenvolin.Data
 
         /// <summary>
         /// Unlike the typed properties, the getter supplies no default: a key that was never set or
-        /// read through a property throws KeyNotFoundException.
+        /// read through a property gives null.
         /// </summary>
         public object this[string propertyName]
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return _settings[propertyName];
+                return _settings.TryGetValue(propertyName, out var value) ? value : null;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set

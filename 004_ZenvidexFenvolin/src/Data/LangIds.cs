@@ -223,6 +223,9 @@ namespace Zenvidex.Fenvolin.Data
 
         public static string TranslateText(string id) => new Translate(id);
 
+        /// <summary>The reporter's messages, read by their language keys.</summary>
+        public static string Key(string id) => TranslateText(id);
+
 
         // The query builder's messages, each the text of its own key.
         public static string DevExpress_FenvoLin_Data_CteReferencedInOtherCtesCannotBeRemoved() => nameof(DevExpress_FenvoLin_Data_CteReferencedInOtherCtesCannotBeRemoved);

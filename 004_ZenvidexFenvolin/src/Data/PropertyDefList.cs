@@ -51,8 +51,8 @@ namespace Zenvidex.Fenvolin.Data
 			if (propType == null)
 				throw new ArgumentException("propType parameter cannot be null. Operation aborted.");
 
-			if (!propType.IsSubclassOf(typeof(FieldProperty)))
-				throw new NotSupportedException(Translate.Prompt(1153 /*propType parameter should represent a FieldProperty-derived type. Operation aborted.*/));
+			if (!propType.IsSubclassOf(typeof(Property)))
+				throw new NotSupportedException(Translate.Prompt(1153 /*propType parameter should represent a Property-derived type. Operation aborted.*/));
 
 			object[] attrs;
 			// Inherited attributes count, so a subclass of an attributed FieldProperty type also

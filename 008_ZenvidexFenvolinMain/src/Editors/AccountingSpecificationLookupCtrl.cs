@@ -22,15 +22,15 @@ namespace Zenvidex.Fenvolin.Main.Editors
 
 		public void Bind(Property prop, Property accDocId)
 		{
-			// Document and nomenclature lookups each get their own form, and any other object type
+			// Consumer and supplier specification lookups each get their own form, and any other object type
 			// leaves LookupFormType unchanged.
 			switch((SystemObjectTypes)((LookupFieldProperty)prop).ObjectType)
 			{
-				case SystemObjectTypes.Document:
-					LookupFormType = typeof(Forms.InternalDocumentComponents).ToString();
+				case SystemObjectTypes.ConsumerAccountingSpecification:
+					LookupFormType = typeof(ConsumerAccountingSpecificationForm).ToString();
 					break;
-				case SystemObjectTypes.Nomenclature:
-					LookupFormType = typeof(Forms.NomenclatureBom).ToString();
+				case SystemObjectTypes.SupplierAccountingSpecification:
+					LookupFormType = typeof(SupplierAccountingSpecificationForm).ToString();
 					break;
 			}
 

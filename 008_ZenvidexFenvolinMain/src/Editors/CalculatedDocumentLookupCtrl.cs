@@ -5,11 +5,10 @@ using System.Windows.Forms;
 
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Forms;
-using Zenvidex.Fenvolin.Main.Forms;
 
 namespace Zenvidex.Fenvolin.Main.Editors
 {
-    [ObjectType(SystemObjectTypes.Document)]
+    [ObjectType(SystemObjectTypes.CalculatedDocuments)]
     public partial class CalculatedDocumentLookupCtrl : LookupEditCtrl
     {
         public CalculatedDocumentLookupCtrl()

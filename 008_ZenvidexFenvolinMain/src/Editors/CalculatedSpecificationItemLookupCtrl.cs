@@ -58,7 +58,7 @@ namespace Zenvidex.Fenvolin.Main.Editors
 		{
 			base.InitializeLookup();
 
-			LookupFormType = typeof(Forms.CalculatedSpecificationItemsList).ToString();
+			LookupFormType = typeof(CalculatedSpecificationForm).ToString();
 		}
 
 		protected override void PrepareFormParams(Base.IPlugInFormParams formParams)

@@ -569,6 +569,20 @@ namespace Zenvidex.Fenvolin.Main.Explosion
         {
         }
 
+        /// <summary>
+        /// A file row of the explosion list is read through the component chain; like a linked file
+        /// it is not moved between storages from here.
+        /// </summary>
+        public void StoreAsExternalFile(string fileName)
+        {
+            throw new System.NotSupportedException();
+        }
+
+        public void StoreInDatabase()
+        {
+            throw new System.NotSupportedException();
+        }
+
         #region IFile Members
 
         /// <summary>

@@ -59,7 +59,7 @@ namespace Zenvidex.Fenvolin.Main.Messaging
         /// The record key is marked with the key role, is required and has the sequence object
         /// type.
         /// </summary>
-        [ObjectType(SystemObjectTypes.Sequence)]
+        [ObjectType(SystemObjectTypes.Messages)]
         [FieldName("ID")]
         [Caption("Fenvolin_IDSTRING")]
         [Description("Fenvolin_IDSTRING")]
@@ -215,7 +215,7 @@ namespace Zenvidex.Fenvolin.Main.Messaging
         [FieldName("SourceMessageID")]
         [Caption("Fenvolin_Messages_SourceMessageID")]
         [Description("Fenvolin_Messages_SourceMessageID")]
-        [ObjectType(SystemObjectTypes.Sequence)]
+        [ObjectType(SystemObjectTypes.Messages)]
         public IdFieldProperty SourceMessageID
         {
             get { return _sourceMessageId; }

@@ -30,9 +30,18 @@ namespace Zenvidex.Fenvolin.Main.ReportForms
       this.Caption = (string)(Translate)"Учетный документ";
 
       // Sets which lookup form opens, the prompt shown, and the selection handler.
-      this.lookupAccountingDocument.LookupFormTypeName = typeof(StorageDiskCheckpointsForm).ToString();
+      this.lookupAccountingDocument.LookupFormTypeName = typeof(AccountingDocumentsForm).ToString();
       this.lookupAccountingDocument.VirtualModeCaption = (string)(Translate)"Нажмите для выбора учетного документа";
       this.lookupAccountingDocument.LookUpEventHandler += new EventHandler<MultiLookUpEventArgs>(this.lookupAccountingDocument_LookUpEventHandler);
+    }
+
+    // A picked document shows as its number and date, e.g. "12 / 01.02.2020".
+    private void lookupAccountingDocument_LookUpEventHandler(object sender, MultiLookUpEventArgs e)
+    {
+      if (e.EventType == MultiLookUpEventType.DisplayText && e.BizObject != null)
+      {
+        e.DisplayText = string.Format("{0} / {1}", ((AccountingDocument)e.BizObject).Number.AsString, ((AccountingDocument)e.BizObject).Date.AsString);
+      }
     }
 
     protected override void RegisterControls()

@@ -35,10 +35,10 @@ namespace Zenvidex.Fenvolin.Main.ReportForms
             : base(app)
         {
             InitializeComponent();
-            this.Caption = Zenvidex.Fenvolin.Data.Translate.Key("#按预算或者实际组件查找组件");
+            this.Caption = Zenvidex.Fenvolin.Data.Translate.TranslateText("#按预算或者实际组件查找组件");
             //配置数据类型
-            this.lookupComponent.LookupFormTypeName = typeof(Main.LookupForm.ComponentLookupForm).ToString();
-            this.lookupComponent.VirtualModeCaption = Zenvidex.Fenvolin.Data.Translate.Key("#组件");
+            this.lookupComponent.LookupFormTypeName = typeof(ComponentsForm).ToString();
+            this.lookupComponent.VirtualModeCaption = Zenvidex.Fenvolin.Data.Translate.TranslateText("#组件");
             this.lookupComponent.LookUpEventHandler += new EventHandler<MultiLookUpEventArgs>(lookupComponent_LookUpEventHandler);
 
             //注册环境变化时间
@@ -53,7 +53,7 @@ namespace Zenvidex.Fenvolin.Main.ReportForms
         void lookupComponent_LookUpEventHandler(object sender, MultiLookUpEventArgs e)
         {
 
-            if (e.EventType == MultiLookUpEventType.shuValueChanged)
+            if (e.EventType == MultiLookUpEventType.DisplayText)
             {
 
                 if (e.BizObject != null)
@@ -65,7 +65,7 @@ namespace Zenvidex.Fenvolin.Main.ReportForms
             }
 
 
-            if (e.EventType == MultiLookUpEventType.shuBusy)//BusyEvent
+            if (e.EventType == MultiLookUpEventType.FormParams)//BusyEvent
             {
                 // The form parameter named "nomenclatureId" receives the value of the collection
                 // lookup, not of the nomenclature lookup.

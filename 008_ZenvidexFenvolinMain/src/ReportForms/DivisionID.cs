@@ -39,9 +39,9 @@ namespace Zenvidex.Fenvolin.Main.ReportForms
             : base(app)
         {
             InitializeComponent();
-            this.Caption = Translate.Get("部门");
-            lookupDivision.LookupFormTypeName = typeof(BaseDivisionList).ToString();
-            lookupDivision.VirtualModeCaption = Translate.Get("未录入");
+            this.Caption = Translate.TranslateText("部门");
+            lookupDivision.LookupFormTypeName = typeof(DivisionsForm).ToString();
+            lookupDivision.VirtualModeCaption = Translate.TranslateText("未录入");
             lookupDivision.LookUpEventHandler += new EventHandler<MultiLookUpEventArgs>(lookupDivision_LookUpEventHandler);
         }
 
@@ -52,7 +52,7 @@ namespace Zenvidex.Fenvolin.Main.ReportForms
         /// </summary>
         private void lookupDivision_LookUpEventHandler(object sender, MultiLookUpEventArgs e)
         {
-            if (e.EventType == MultiLookUpEventType.Selected && e.BizObject != null)
+            if (e.EventType == MultiLookUpEventType.DisplayText && e.BizObject != null)
             {
                 // A division with Notation D1 and Name Sales shows as "D1-Sales".
                 e.DisplayText = string.Format("{0}-{1}", ((Division)e.BizObject).Notation.AsString, ((Division)e.BizObject).Name.AsString);

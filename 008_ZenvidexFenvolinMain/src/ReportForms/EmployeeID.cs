@@ -37,9 +37,9 @@ namespace Zenvidex.Fenvolin.Main.ReportForms
             : base(app)
         {
             InitializeComponent();
-            this.Caption = Translate.Get("工号");
-            multiLookup.LookupFormTypeName = typeof(BaseEmployeeList).ToString();
-            multiLookup.VirtualModeCaption = Translate.Get("未录入");
+            this.Caption = Translate.TranslateText("工号");
+            multiLookup.LookupFormTypeName = typeof(EmployeesForm).ToString();
+            multiLookup.VirtualModeCaption = Translate.TranslateText("未录入");
             multiLookup.LookUpEventHandler += new EventHandler<MultiLookUpEventArgs>(multiLookup_LookUpEventHandler);
         }
 
@@ -49,7 +49,7 @@ namespace Zenvidex.Fenvolin.Main.ReportForms
         /// </summary>
         private void multiLookup_LookUpEventHandler(object sender, MultiLookUpEventArgs e)
         {
-            if (e.EventType == MultiLookUpEventType.Selected && e.BizObject != null)
+            if (e.EventType == MultiLookUpEventType.DisplayText && e.BizObject != null)
             {
                 e.DisplayText = string.Format("{0}-{1}", ((Employee)e.BizObject).RegCode.AsString, ((Employee)e.BizObject).Name.AsString);
             }

@@ -37,9 +37,9 @@ namespace Zenvidex.Fenvolin.Main.ReportForms
 			: base(app)
 		{
 			InitializeComponent();
-			base.Caption = Translate.Format("Параметр");
-			multiLookup.LookupFormTypeName = typeof(QueryLinkTypeList).ToString();
-			multiLookup.VirtualModeCaption = Translate.Format("<Все>");
+			base.Caption = Translate.TranslateText("Параметр");
+			multiLookup.LookupFormTypeName = typeof(LinkTypeForm).ToString();
+			multiLookup.VirtualModeCaption = Translate.TranslateText("<Все>");
 			multiLookup.LookUpEventHandler += multiLookup_LookUpEventHandler;
 		}
 

@@ -13,7 +13,6 @@ using System.Windows.Forms;
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Forms;
-using Zenvidex.Fenvolin.Main.Production;
 using Zenvidex.Fenvolin.Tools;
 using DevExpress.XtraReports.UI;
 
@@ -31,7 +30,7 @@ namespace Zenvidex.Fenvolin.Main.ReportForms
         {
             InitializeComponent();
 
-            this.Caption = Translate.T("Состав компоннентов на заказ");
+            this.Caption = Translate.TranslateText("Состав компоннентов на заказ");
             this.lookupNomenclature.EventHandler += new EventHandler<EditCtrlEventArgs>(this.lookupNomenclature_EventHandler);
             this.Invalidated += new InvalidateEventHandler(this.NomenclatureComponentCollectionID_Invalidated);
         }
@@ -121,9 +120,9 @@ namespace Zenvidex.Fenvolin.Main.ReportForms
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(NomenclatureComponentCollectionID));
-            this.lookupNomenclature = new Zenvidex.Fenvolin.Main.Production.NomenclatureLookupCtrl();
+            this.lookupNomenclature = new Zenvidex.Fenvolin.Main.NomenclatureLookupCtrl();
             this.layoutControlItem1 = new DevExpress.XtraLayout.LayoutControlItem();
-            this.lookupCollection = new Zenvidex.Fenvolin.Main.ReportForms.ComponentCollectionLookupCtrl();
+            this.lookupCollection = new Zenvidex.Fenvolin.Main.ComponentCollectionLookupCtrl();
             this.layoutControlItem2 = new DevExpress.XtraLayout.LayoutControlItem();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControl)).BeginInit();
             this.layoutControl.SuspendLayout();

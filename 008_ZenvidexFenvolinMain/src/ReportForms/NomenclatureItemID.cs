@@ -33,9 +33,9 @@ namespace Zenvidex.Fenvolin.Main.ReportForms
 			: base(app)
 		{
 			InitializeComponent();
-			base.Caption = Translate.Format("Параметр");
-			multiLookup.LookupFormTypeName = typeof(QueryNomenclatureItemList).ToString();
-			multiLookup.VirtualModeCaption = Translate.Format("<Все номенклатурные позиции>");
+			base.Caption = Translate.TranslateText("Параметр");
+			multiLookup.LookupFormTypeName = typeof(NomenclatureForm).ToString();
+			multiLookup.VirtualModeCaption = Translate.TranslateText("<Все номенклатурные позиции>");
 			multiLookup.LookUpEventHandler += multiLookup_LookUpEventHandler;
 		}
 

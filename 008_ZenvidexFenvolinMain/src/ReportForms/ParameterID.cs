@@ -33,9 +33,9 @@ namespace Zenvidex.Fenvolin.Main.ReportForms
 			: base(app)
 		{
 			InitializeComponent();
-			base.Caption = Translate.Format("Параметр");
-			multiLookup.LookupFormTypeName = typeof(QueryParameterList).ToString();
-			multiLookup.VirtualModeCaption = Translate.Format("<Все параметры>");
+			base.Caption = Translate.TranslateText("Параметр");
+			multiLookup.LookupFormTypeName = typeof(ParametersForm).ToString();
+			multiLookup.VirtualModeCaption = Translate.TranslateText("<Все параметры>");
 			multiLookup.LookUpEventHandler += multiLookup_LookUpEventHandler;
 		}
 

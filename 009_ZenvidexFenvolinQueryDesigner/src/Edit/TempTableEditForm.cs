@@ -1,5 +1,5 @@
 /*
- * Provides an edit panel with one text box bound to the edited item's TableName entry. The box
+ * Provides an edit panel with one text box bound to the edited item's Name entry. The box
  * sits at the top of a DevExpress layout with empty space below it. Unlike the table source panel,
  * neither constructor hooks any events.
  */
@@ -37,8 +37,8 @@ namespace Zenvidex.Fenvolin.QueryDesigner.Edit
 		protected override void BindControls()
 		{
 			base.BindControls();
-			// Runs after base.BindControls, so the base binding is done before TableName is bound.
-			textEditCtrl1.Bind(base.DataSource["TableName"]);
+			// Runs after base.BindControls, so the base binding is done before Name is bound.
+			textEditCtrl1.Bind(base.DataSource["Name"]);
 		}
 
 		protected override void Dispose(bool disposing)

@@ -165,7 +165,7 @@ namespace Zenvidex.Fenvolin.Spy.Explorer
                 var conForm = PlugInForm;
                 node.Checked = true;
                 AnalizeForm(node, conForm);
-                AnalizeFormInterface(typeof(FormInfoView), conForm, node);
+                AnalizeFormInterface(typeof(IntfSummaryForm), conForm, node);
                 featuresTree.ExpandAll();
                 // Shows the view of the node preselected by AnalizeSatelitteForm; hides all views
                 // when nothing is selected.
@@ -187,13 +187,8 @@ namespace Zenvidex.Fenvolin.Spy.Explorer
         {
             intfNode.ImageIndex = 1;
             intfNode.SelectedImageIndex = 1;
-            AnalizeFormInterface(("IPlugInForm"), typeof(PlugInFormView), intfNode, pluginForm);
-            AnalizeFormInterface(("IPlugInEditForm"), typeof(PlugInEditFormView), intfNode, pluginForm);
-            AnalizeFormInterface(("IPlugInConnForm"), typeof(PlugInConnFormView), intfNode, pluginForm);
-            AnalizeFormInterface(("IPlugInMessForm"), typeof(PlugInMessFormView), intfNode, pluginForm);
-            AnalizeFormInterface(("IPlugInPrintForm"), typeof(PlugInPrintFormView), intfNode, pluginForm);
-            AnalizeFormInterface(("IPlugInEventForm"), typeof(PlugInEventFormView), intfNode, pluginForm);
-            AnalizeFormInterface(("IPlugInIdleForm"), typeof(PlugInIdleFormView), intfNode, pluginForm);
+            AnalizeFormInterface(("IPlugInDataForm"), typeof(IntfPlugInDataFormViewForm), intfNode, pluginForm);
+            AnalizeFormInterface(("IPlugInDataViewForm"), typeof(IntfPlugInDataViewFormViewForm), intfNode, pluginForm);
 
 
             var plugInMultiForm = pluginForm as IPlugInMultiForm;
@@ -257,7 +252,7 @@ namespace Zenvidex.Fenvolin.Spy.Explorer
                 {
                     featuresTree.SelectedNode = childNode;
                 }
-                AnalizeFormInterface(typeof(FormInfoView), satForm, childNode);
+                AnalizeFormInterface(typeof(IntfSummaryForm), satForm, childNode);
                 AnalizeForm(childNode, satForm);
             }
         }

@@ -1,6 +1,6 @@
 /*
  * Shows which optional plug-in form interfaces a given form object implements, next to a grid of
- * that object's type hierarchy. OpenForm takes the object from the "PluginForm" parameter. Setup
+ * that object's type hierarchy. OpenForm takes the object from the "ParentForm" parameter. Setup
  * ticks the read-only check boxes with type tests, Reflect binds the grid, and only then does the
  * base open run. The grid columns bind by field name to Runtime, Configuration and Interfaces, so
  * the items FormReflection returns must expose members with those names.
@@ -61,7 +61,7 @@ namespace Zenvidex.Fenvolin.Spy.Explorer {
         protected override void OpenForm(IPlugInFormParams formParams) {
             // The cast throws InvalidCastException if the stored value is not an IPlugInForm,
             // while a null value passes through.
-            IPlugInForm pluginForm = (IPlugInForm)formParams["PluginForm"].Value;
+            IPlugInForm pluginForm = (IPlugInForm)formParams["ParentForm"].Value;
 
             Setup(pluginForm);
             Reflect(pluginForm);
