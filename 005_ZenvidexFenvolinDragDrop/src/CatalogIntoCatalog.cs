@@ -74,7 +74,7 @@ namespace Zenvidex.Fenvolin.DragDrop
             if (dragContext.ExtApplication != null)
             {
                 dragContext.ExtApplication.SetWaitCursor(true);
-                dragContext.ExtApplication.SetStatusText(Translate.Caption("Vogbit_Project_Message_AssociatedDirectory"));
+                dragContext.ExtApplication.SetStatusText(Translate.Key("Vogbit_Project_Message_AssociatedDirectory"));
             }
 
             target.QuickMode = true;

@@ -10,6 +10,8 @@ using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Forms;
 using System.Windows.Forms;
+using DragAction = Zenvidex.Fenvolin.Base.DragAction;
+using Application = System.Windows.Forms.Application;
 
 namespace Zenvidex.Fenvolin.DragDrop
 {
@@ -25,7 +27,7 @@ namespace Zenvidex.Fenvolin.DragDrop
         {
             // Requires an exact LinkedLinkTypes target that allows inserts, and a dragged class
             // name equal to the full name of LinkTypes or LinkType.
-            return (dataSource.CanInsert && (dataSource.GetType() == typeof(Zenvidex.Fenvolin.Data.LinkedLinkTypes)) && (className == typeof(Zenvidex.Fenvolin.Data.LinkTypes).ToString() || className == typeof(Zenvidex.Fenvolin.Data.LinkType).ToString()));
+            return (dataSource.CanInsert && (dataSource.GetType() == typeof(Zenvidex.Fenvolin.Data.LinkedComponentCollections)) && (className == typeof(Zenvidex.Fenvolin.Data.LinkTypes).ToString() || className == typeof(Zenvidex.Fenvolin.Data.LinkType).ToString()));
         }
 
         public override bool Accept(IDragContext dragContext, IDragObject dragObject)

@@ -28,8 +28,8 @@ namespace Zenvidex.Fenvolin.DragDrop
         private static bool CompareClassName(BizObjectList dataSource, string className)
         {
             return (dataSource.CanInsert)
-                && (dataSource.GetType() == typeof(Collections))
-                && (className == typeof(Collection).ToString());
+                && (dataSource.GetType() == typeof(ArrangedComponentCollections))
+                && (className == typeof(ComponentCollections).ToString());
         }
         /// <summary>
         /// 判断对象是否符合某种拖放操作
@@ -64,7 +64,7 @@ namespace Zenvidex.Fenvolin.DragDrop
             if (dragContext.ExtApplication != null)
             {
                 dragContext.ExtApplication.SetWaitCursor(true);
-                dragContext.ExtApplication.SetStatusText(Translate.Caption("Vogbit_Project_Message_AssociatedComponents"));
+                dragContext.ExtApplication.SetStatusText(Translate.Key("Vogbit_Project_Message_AssociatedComponents"));
             }
             target.QuickMode = true;
             try

@@ -73,7 +73,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 
 			if (dragContext.DataSource != null && CompareClassName(dragContext.DataSource, dragObject.Info.ClassName))
 			{
-				if (dragObject.Info.ClassName == typeof(NomenclatureCatalog).ToString() || dragObject.Info.ClassName == typeof(LinkedObjects).ToString())
+				if (dragObject.Info.ClassName == typeof(Nomenclature).ToString() || dragObject.Info.ClassName == typeof(LinkedObjects).ToString())
 				{
 					return true;
 				}
@@ -86,7 +86,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 					for (int i = 0; i < props.Count; i++)
 					{
 						PropertyDef p = props[i];
-						if (p is IIdPropertyDef && p.PropertyRole != PropertyRole.Redefinition && (p as IIdPropertyDef).ObjectType == SystemObjectTypes.NomenclatureCatalog)
+						if (p is IIdPropertyDef && p.PropertyRole != PropertyRole.ID && (p as IIdPropertyDef).ObjectType == SystemObjectTypes.Nomenclature)
 						{
 							return true;
 						}
@@ -147,7 +147,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 
 			try
 			{
-				if (dragObject.Info.ClassName == typeof(NomenclatureCatalog).ToString())
+				if (dragObject.Info.ClassName == typeof(Nomenclature).ToString())
 				{
 					FromNomenclatureCatalog(dragContext, bl, dragObject, linkTypeID, measureID, rootId, flgInsertParams);
 				}
@@ -189,16 +189,16 @@ namespace Zenvidex.Fenvolin.DragDrop
 					Component comp = (Component)dataSource.AddNew();
 					if (rootId > 0)
 					{
-						comp[PropertyRole.Key].AsLongInt = rootId;
+						comp[PropertyRole.ParentID].AsLongInt = rootId;
 					}
 					else
 					{
-						comp[PropertyRole.Key].SetNull();
+						comp[PropertyRole.ParentID].SetNull();
 					}
 					comp.LinkTypeID.AsLongInt = linkTypeID;
 					// The Mnemonic of the dragged catalog item is used as the component's
 					// nomenclature id.
-					comp.NomenclatureID.AsLongInt = bo[PropertyRole.Mnemonic].AsLongInt;
+					comp.NomenclatureID.AsLongInt = bo[PropertyRole.ID].AsLongInt;
                     if (measureID != -1)
                     {
                         comp.MeasureID.AsLongInt = measureID;
@@ -246,16 +246,16 @@ namespace Zenvidex.Fenvolin.DragDrop
 				{
 					// Rows bound to any other object type are skipped. They are never added to
 					// tempList, so their children fall back to rootId.
-					if (bo[KeysRU.ТипOБъектаПривязки].AsLongInt != (long)SystemObjectTypes.NomenclatureCatalog)
+					if (bo[KeysRU.ТипOБъектаПривязки].AsLongInt != (long)SystemObjectTypes.Nomenclature)
 					{
 						continue;
 					}
 
 					Component comp = (Component)dataSource.AddNew();
 
-					if (tempList.ContainsKey(bo[PropertyRole.Key].AsLongInt))
+					if (tempList.ContainsKey(bo[PropertyRole.ParentID].AsLongInt))
 					{
-						comp.ParentID.AsLongInt = tempList[bo[PropertyRole.Key].AsLongInt];
+						comp.ParentID.AsLongInt = tempList[bo[PropertyRole.ParentID].AsLongInt];
 					}
 					else
 					{
@@ -269,9 +269,9 @@ namespace Zenvidex.Fenvolin.DragDrop
 						}
 					}
 
-					comp.NomenclatureID.AsLongInt = bo["IdObjectPivyazki"].AsLongInt;
+					comp.NomenclatureID.AsLongInt = bo["ObjectID"].AsLongInt;
 					// The link type comes from each source row rather than from the dialog.
-					comp.LinkTypeID.AsLongInt = bo["LinkType"].AsLongInt;
+					comp.LinkTypeID.AsLongInt = bo["LinkTypeID"].AsLongInt;
 
 					if (measureID != -1)
 					{
@@ -280,7 +280,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 
 					// Dictionary.Add throws on a duplicate source Mnemonic, and the catch below
 					// then cancels the whole batch.
-					tempList.Add(bo[PropertyRole.Mnemonic].AsLongInt, comp[PropertyRole.Mnemonic].AsLongInt);
+					tempList.Add(bo[PropertyRole.ID].AsLongInt, comp[PropertyRole.ID].AsLongInt);
                     copiedList.Add(new long[2] { comp.NomenclatureID.AsLongInt, comp.ID.AsLongInt });
 				}
 
@@ -314,11 +314,11 @@ namespace Zenvidex.Fenvolin.DragDrop
 
                     if (rootId > 0)
                     {
-                        comp[PropertyRole.Key].AsLongInt = rootId;
+                        comp[PropertyRole.ParentID].AsLongInt = rootId;
                     }
                     else
                     {
-                        comp[PropertyRole.Key].SetNull();
+                        comp[PropertyRole.ParentID].SetNull();
                     }
 
                     comp.LinkTypeID.AsLongInt = linkTypeID;
@@ -347,7 +347,7 @@ namespace Zenvidex.Fenvolin.DragDrop
                     for (int i = 0; i < props.Count; i++)
                     {
                         PropertyDef p = props[i];
-                        if (p is IIdPropertyDef && p.PropertyRole != PropertyRole.Redefinition && NomenclatureIDSetted && (p as IIdPropertyDef).ObjectType == SystemObjectTypes.NomenclatureCatalog)
+                        if (p is IIdPropertyDef && p.PropertyRole != PropertyRole.ID && NomenclatureIDSetted && (p as IIdPropertyDef).ObjectType == SystemObjectTypes.Nomenclature)
                         {
                             comp.NomenclatureID.AsLongInt = bo[p.Name].AsLongInt;
                             NomenclatureIDSetted = false;
@@ -515,7 +515,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 					{
 						// Uses the AddNew overload on Components that takes the Mnemonic of the
 						// source component.
-						Component comp = ((Components)bl).AddNew(bo[PropertyRole.Mnemonic].AsLongInt);
+						Component comp = ((Components)bl).AddNew(bo[PropertyRole.ID].AsLongInt);
 
 						if (this.СhooseLinkType)
 						{
@@ -535,9 +535,9 @@ namespace Zenvidex.Fenvolin.DragDrop
 						// whose Key matches an already copied Mnemonic is placed under that copy;
 						// otherwise it goes under rootId, or gets a null parent when there is no
 						// root.
-						if (tempList.ContainsKey(bo[PropertyRole.Key].AsLongInt))
+						if (tempList.ContainsKey(bo[PropertyRole.ParentID].AsLongInt))
 						{
-							comp.ParentID.AsLongInt = tempList[bo[PropertyRole.Key].AsLongInt];
+							comp.ParentID.AsLongInt = tempList[bo[PropertyRole.ParentID].AsLongInt];
 						}
 						else
 						{
@@ -553,7 +553,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 
 						// A duplicate source Mnemonic makes Add throw, which cancels the whole
 						// batch in the catch below.
-						tempList.Add(bo[PropertyRole.Mnemonic].AsLongInt, comp[PropertyRole.Mnemonic].AsLongInt);
+						tempList.Add(bo[PropertyRole.ID].AsLongInt, comp[PropertyRole.ID].AsLongInt);
 						copiedList.Add(new long[2] { comp.NomenclatureID.AsLongInt, comp.ID.AsLongInt });
 					}
 
@@ -642,7 +642,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 		{
 			// Accepts only LaborResources dropped onto an insertable list whose runtime type is
 			// exactly DependentActualLabourResources.
-			return dataSource.CanInsert && (dataSource.GetType() == typeof(DependentActualLabourResources) && className == typeof(LaborResources).ToString());
+			return dataSource.CanInsert && (dataSource.GetType() == typeof(DependentFinishedLabourResources) && className == typeof(FinishedLabourResources).ToString());
 		}
 
 		/// <summary>
@@ -691,7 +691,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 					BizObject newBo = bl.AddNew();
 					// Each new row refers to the dragged labour resource through its Mnemonic, and
 					// no other field is set.
-					newBo[KeysRU.ТрудовыеРесурсы].AsLongInt = bo[PropertyRole.Mnemonic].AsLongInt;
+					newBo[KeysRU.ТрудовыеРесурсы].AsLongInt = bo[PropertyRole.ID].AsLongInt;
 				}
 
 				bl.SaveAll();

@@ -10,10 +10,11 @@
 using System;
 using System.Windows.Forms;
 using Zenvidex.Fenvolin.Tools;
-using Zenvidex.Fenvolin.Main.Nomenclature;
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Forms;
+using DragAction = Zenvidex.Fenvolin.Base.DragAction;
+using Application = System.Windows.Forms.Application;
 
 namespace Zenvidex.Fenvolin.DragDrop 
 {	
@@ -33,7 +34,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 		/// </summary>
 		private static bool CompareClassName(BizObjectList dataSource, string className)
 		{
-			return dataSource.CanInsert && dataSource.GetType() == typeof(Vogbit.Main.Nomenclature.Priteria) && className != typeof(Vogbit.Main.Nomenclature.Priteria).ToString();
+			return dataSource.CanInsert && dataSource.GetType() == typeof(Nomenclature) && className != typeof(Nomenclature).ToString();
 		}
 		
 		/// <summary>
@@ -52,7 +53,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 					// link into.
 					if (ldatasrc.CurrentFolderId != -1)
 					{
-						if (dragObject.Info.Action == DragAction.Move)
+						if (dragObject.Info.Action == DragAction.Cut)
 							return false;
 				
 						PropertyDefList propertyDefs = dragObject.DataSource.PropertyDefs;
@@ -61,7 +62,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 							PropertyDef propdef = propertyDefs[i];
 							// The first matching ID property is enough; Execute later reads the
 							// item ID from such a property when the source has no Priteria.Id column.
-							if (propdef is IIdPropertyDef && propdef.PropertyRole != PropertyRole.System && ((IIdPropertyDef) propdef).ObjectType ==  SystemObjectTypes.Nomenclature)
+							if (propdef is IIdPropertyDef && propdef.PropertyRole != PropertyRole.ID && ((IIdPropertyDef) propdef).ObjectType ==  SystemObjectTypes.Nomenclature)
 								return true;
 						}
 					}
@@ -81,7 +82,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 			if (dragContext.ExtApplication != null)
 			{
 				dragContext.ExtApplication.SetWaitCursor(true);
-				dragContext.ExtApplication.SetStatusText(Translate._("Vogbit_DragDrop_PriteriaIntoPriteriaCatalog_Processing"));
+				dragContext.ExtApplication.SetStatusText(Translate.Key("Vogbit_DragDrop_PriteriaIntoPriteriaCatalog_Processing"));
 			}
 			// QuickMode stays on for the whole loop and is reset in finally, even when an
 			// exception escapes.
@@ -102,12 +103,12 @@ namespace Zenvidex.Fenvolin.DragDrop
 						// Так принято (почему - не ведомо, сделано до нас), что
 						// наследуют ID. Соответственно первый попавшийся ID
 						// и наследуем.
-						if (propertyDefs.Contains(Vogbit.Main.Nomenclature.Priteria.Id))
+						if (propertyDefs.Contains(Priteria.Id))
 						{
 							// The ID goes into whichever property has the Id role in the target
 							// row. Setting copyId to false stops the loop below from overwriting
 							// it.
-							row[PropertyRole.Id].AsLongInt = srcRow[Vogbit.Main.Nomenclature.Priteria.Id].AsLongInt;
+							row[PropertyRole.ID].AsLongInt = srcRow[Priteria.Id].AsLongInt;
 							copyId = false;
 						}
 			
@@ -118,11 +119,11 @@ namespace Zenvidex.Fenvolin.DragDrop
 						for (int i=0; i<propertyDefs.Count; i++)
 						{
 							PropertyDef propdef = propertyDefs[i];
-							if (propdef is IIdPropertyDef && propdef.PropertyRole != PropertyRole.System)
+							if (propdef is IIdPropertyDef && propdef.PropertyRole != PropertyRole.ID)
 							{
 								if (copyId && ((IIdPropertyDef) propdef).ObjectType ==  SystemObjectTypes.Nomenclature)
 								{
-									row[PropertyRole.Id].AsLongInt = srcRow[propdef.Name].AsLongInt;
+									row[PropertyRole.ID].AsLongInt = srcRow[propdef.Name].AsLongInt;
 									copyId = false;
 								}
 							}
@@ -131,7 +132,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 						// just written to the new row, and tests it against the folder selected in
 						// the target.
 						if (dragContext.DataApplication.General.CheckObjectInCategory(
-							srcRow[PropertyRole.Id].AsLongInt, 
+							srcRow[PropertyRole.ID].AsLongInt, 
 							((IMultiArrangedObjects) dragContext.DataSource).CurrentFolderId))
 						{
 							// Это позиция уже есть в выбранной папке КТП
@@ -183,7 +184,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 		/// </summary>
 		private static bool CompareClassName(BizObjectList dataSource)
 		{
-			return !(dataSource is Vogbit.Data.TreeObjectList) && dataSource.CanInsert && dataSource.GetType() == typeof(Vogbit.Main.Nomenclature.ConsumedResources);
+			return !(dataSource is TreeObjectList) && dataSource.CanInsert && dataSource.GetType() == typeof(ConsumedResources);
 		}
 		
 		/// <summary>
@@ -192,7 +193,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 		/// </summary>
 		public override bool Accept(IDragContext dragContext, IDragObject dragObject)
 		{
-			if (dragObject.Info.Action == DragAction.Move)
+			if (dragObject.Info.Action == DragAction.Cut)
 				return false;
 
 			if (dragContext.DataSource != null && CompareClassName(dragContext.DataSource))
@@ -201,7 +202,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 				for (int i=0; i<propertyDefs.Count; i++)
 				{
 					PropertyDef propdef = propertyDefs[i];
-					if (propdef is IIdPropertyDef && propdef.PropertyRole != PropertyRole.System && ((IIdPropertyDef) propdef).ObjectType ==  SystemObjectTypes.Nomenclature)
+					if (propdef is IIdPropertyDef && propdef.PropertyRole != PropertyRole.ID && ((IIdPropertyDef) propdef).ObjectType ==  SystemObjectTypes.Nomenclature)
 						return true;
 				}
 			}
@@ -219,7 +220,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 			if (dragContext.ExtApplication != null)
 			{
 				dragContext.ExtApplication.SetWaitCursor(true);
-				dragContext.ExtApplication.SetStatusText(Translate._("Vogbit_DragDrop_PriteriaIntoPriteriaCatalog_Processing"));
+				dragContext.ExtApplication.SetStatusText(Translate.Key("Vogbit_DragDrop_PriteriaIntoPriteriaCatalog_Processing"));
 			}
 			dataSource.QuickMode = true;
 			try
@@ -235,22 +236,22 @@ namespace Zenvidex.Fenvolin.DragDrop
 					// Так принято (почему - не ведомо, сделано до нас), что
 					// наследуют ID. Соответственно первый попавшийся ID
 					// и наследуем.
-					if (propertyDefs.Contains(Vogbit.Main.Nomenclature.Priteria.Id))
+					if (propertyDefs.Contains(Priteria.Id))
 					{
 						// Here the ID is written to the Priteria.Id property of the new row, not to its
 						// Id-role property as in the catalogue method.
-						row[Vogbit.Main.Nomenclature.Priteria.Id].AsLongInt = srcRow[Vogbit.Main.Nomenclature.Priteria.Id].AsLongInt;
+						row[Priteria.Id].AsLongInt = srcRow[Priteria.Id].AsLongInt;
 						copyId = false;
 					}
 			
 					for (int i=0; i<propertyDefs.Count; i++)
 					{
 						PropertyDef propdef = propertyDefs[i];
-						if (propdef is IIdPropertyDef && propdef.PropertyRole != PropertyRole.System)
+						if (propdef is IIdPropertyDef && propdef.PropertyRole != PropertyRole.ID)
 						{
 							if (copyId && ((IIdPropertyDef) propdef).ObjectType ==  SystemObjectTypes.Nomenclature)
 							{
-								row[Vogbit.Main.Nomenclature.Priteria.Id].AsLongInt = srcRow[propdef.Name].AsLongInt;
+								row[Priteria.Id].AsLongInt = srcRow[propdef.Name].AsLongInt;
 								copyId = false;
 							}
 						}
@@ -260,25 +261,25 @@ namespace Zenvidex.Fenvolin.DragDrop
 						// value is not null; otherwise the new row keeps its default. Quantity is
 						// copied as a raw Value, while the unit and the two Calc values go through
 						// AsLongInt.
-						if (propdef.Name == Vogbit.Main.Nomenclature.Priteria.QuantityPropName)
+						if (propdef.Name == Priteria.QuantityPropName)
 						{
-							if (!srcRow[Vogbit.Main.Nomenclature.Priteria.QuantityPropName].IsNull)
-								row[Vogbit.Main.Nomenclature.Priteria.QuantityPropName].Value = srcRow[Vogbit.Main.Nomenclature.Priteria.QuantityPropName].Value;
+							if (!srcRow[Priteria.QuantityPropName].IsNull)
+								row[Priteria.QuantityPropName].Value = srcRow[Priteria.QuantityPropName].Value;
 						}
-						if (propdef.Name == Vogbit.Main.Nomenclature.Priteria.ResourceUnitPropName)
+						if (propdef.Name == Priteria.ResourceUnitPropName)
 						{
-							if (!srcRow[Vogbit.Main.Nomenclature.Priteria.ResourceUnitPropName].IsNull)
-								row[Vogbit.Main.Nomenclature.Priteria.ResourceUnitPropName].AsLongInt = srcRow[Vogbit.Main.Nomenclature.Priteria.ResourceUnitPropName].AsLongInt;
+							if (!srcRow[Priteria.ResourceUnitPropName].IsNull)
+								row[Priteria.ResourceUnitPropName].AsLongInt = srcRow[Priteria.ResourceUnitPropName].AsLongInt;
 						}
-						if (propdef.Name == Vogbit.Main.Nomenclature.Calc.QuantityTaxonundPriec)
+						if (propdef.Name == Calc.QuantityTaxonundPriec)
 						{
-							if (!srcRow[Vogbit.Main.Nomenclature.Calc.QuantityTaxonundPriec].IsNull)
-								row[Vogbit.Main.Nomenclature.Calc.QuantityTaxonundPriec].AsLongInt = srcRow[Vogbit.Main.Nomenclature.Calc.QuantityTaxonundPriec].AsLongInt;
+							if (!srcRow[Calc.QuantityTaxonundPriec].IsNull)
+								row[Calc.QuantityTaxonundPriec].AsLongInt = srcRow[Calc.QuantityTaxonundPriec].AsLongInt;
 						}
-						if (propdef.Name == Vogbit.Main.Nomenclature.Calc.Proizvodnost)
+						if (propdef.Name == Calc.Proizvodnost)
 						{
-							if (!srcRow[Vogbit.Main.Nomenclature.Calc.Proizvodnost].IsNull)
-								row[Vogbit.Main.Nomenclature.Calc.Proizvodnost].AsLongInt = srcRow[Vogbit.Main.Nomenclature.Calc.Proizvodnost].AsLongInt;
+							if (!srcRow[Calc.Proizvodnost].IsNull)
+								row[Calc.Proizvodnost].AsLongInt = srcRow[Calc.Proizvodnost].AsLongInt;
 						}
 					}
 				}
@@ -322,12 +323,12 @@ namespace Zenvidex.Fenvolin.DragDrop
 		/// </summary>
 		private static bool CompareClassName(BizObjectList dataSource)
 		{
-			return !(dataSource is Vogbit.Data.TreeObjectList) && dataSource.CanInsert && dataSource.GetType() == typeof(Vogbit.Main.Nomenclature.CalcSpecification);
+			return !(dataSource is TreeObjectList) && dataSource.CanInsert && dataSource.GetType() == typeof(CalculatedSpecification);
 		}
 		
 		public override bool Accept(IDragContext dragContext, IDragObject dragObject)
 		{
-			if (dragObject.Info.Action == DragAction.Move)
+			if (dragObject.Info.Action == DragAction.Cut)
 				return false;
 
 			if (dragContext.DataSource != null && CompareClassName(dragContext.DataSource))
@@ -336,7 +337,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 				for (int i=0; i<propertyDefs.Count; i++)
 				{
 					PropertyDef propdef = propertyDefs[i];
-					if (propdef is IIdPropertyDef && propdef.PropertyRole != PropertyRole.System && ((IIdPropertyDef) propdef).ObjectType ==  SystemObjectTypes.Nomenclature)
+					if (propdef is IIdPropertyDef && propdef.PropertyRole != PropertyRole.ID && ((IIdPropertyDef) propdef).ObjectType ==  SystemObjectTypes.Nomenclature)
 						return true;
 				}
 			}
@@ -359,7 +360,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 			if (dragContext.ExtApplication != null)
 			{
 				dragContext.ExtApplication.SetWaitCursor(true);
-				dragContext.ExtApplication.SetStatusText(Translate._("Vogbit_DragDrop_PriteriaIntoPriteriaCatalog_Processing"));
+				dragContext.ExtApplication.SetStatusText(Translate.Key("Vogbit_DragDrop_PriteriaIntoPriteriaCatalog_Processing"));
 			}
 			dataSource.QuickMode = true;
 			try
@@ -373,43 +374,43 @@ namespace Zenvidex.Fenvolin.DragDrop
 					// Так принято (почему - не ведомо, сделано до нас), что
 					// наследуют ID. Соответственно первый попавшийся ID
 					// и наследуем.
-					if (propertyDefs.Contains(Vogbit.Main.Nomenclature.Priteria.Id))
+					if (propertyDefs.Contains(Priteria.Id))
 					{
-						row[Vogbit.Main.Nomenclature.Priteria.Id].AsLongInt = srcRow[Vogbit.Main.Nomenclature.Priteria.Id].AsLongInt;
+						row[Priteria.Id].AsLongInt = srcRow[Priteria.Id].AsLongInt;
 						copyId = false;
 					}
 			
 					for (int i=0; i<propertyDefs.Count; i++)
 					{
 						PropertyDef propdef = propertyDefs[i];
-						if (propdef is IIdPropertyDef && propdef.PropertyRole != PropertyRole.System)
+						if (propdef is IIdPropertyDef && propdef.PropertyRole != PropertyRole.ID)
 						{
 							if (copyId && ((IIdPropertyDef) propdef).ObjectType ==  SystemObjectTypes.Nomenclature)
 							{
-								row[Vogbit.Main.Nomenclature.Priteria.Id].AsLongInt = srcRow[propdef.Name].AsLongInt;
+								row[Priteria.Id].AsLongInt = srcRow[propdef.Name].AsLongInt;
 								copyId = false;
 							}
 						}
 
-						if (propdef.Name == Vogbit.Main.Nomenclature.Priteria.QuantityPropName)
+						if (propdef.Name == Priteria.QuantityPropName)
 						{
-							if (!srcRow[Vogbit.Main.Nomenclature.Priteria.QuantityPropName].IsNull)
-								row[Vogbit.Main.Nomenclature.Priteria.QuantityPropName].Value = srcRow[Vogbit.Main.Nomenclature.Priteria.QuantityPropName].Value;
+							if (!srcRow[Priteria.QuantityPropName].IsNull)
+								row[Priteria.QuantityPropName].Value = srcRow[Priteria.QuantityPropName].Value;
 						}
-						if (propdef.Name == Vogbit.Main.Nomenclature.Priteria.ResourceUnitPropName)
+						if (propdef.Name == Priteria.ResourceUnitPropName)
 						{
-							if (!srcRow[Vogbit.Main.Nomenclature.Priteria.ResourceUnitPropName].IsNull)
-								row[Vogbit.Main.Nomenclature.Priteria.ResourceUnitPropName].AsLongInt = srcRow[Vogbit.Main.Nomenclature.Priteria.ResourceUnitPropName].AsLongInt;
+							if (!srcRow[Priteria.ResourceUnitPropName].IsNull)
+								row[Priteria.ResourceUnitPropName].AsLongInt = srcRow[Priteria.ResourceUnitPropName].AsLongInt;
 						}
-						if (propdef.Name == Vogbit.Main.Nomenclature.Calc.QuantityTaxonundPriec)
+						if (propdef.Name == Calc.QuantityTaxonundPriec)
 						{
-							if (!srcRow[Vogbit.Main.Nomenclature.Calc.QuantityTaxonundPriec].IsNull)
-								row[Vogbit.Main.Nomenclature.Calc.QuantityTaxonundPriec].AsLongInt = srcRow[Vogbit.Main.Nomenclature.Calc.QuantityTaxonundPriec].AsLongInt;
+							if (!srcRow[Calc.QuantityTaxonundPriec].IsNull)
+								row[Calc.QuantityTaxonundPriec].AsLongInt = srcRow[Calc.QuantityTaxonundPriec].AsLongInt;
 						}
-						if (propdef.Name == Vogbit.Main.Nomenclature.Calc.Proizvodnost)
+						if (propdef.Name == Calc.Proizvodnost)
 						{
-							if (!srcRow[Vogbit.Main.Nomenclature.Calc.Proizvodnost].IsNull)
-								row[Vogbit.Main.Nomenclature.Calc.Proizvodnost].AsLongInt = srcRow[Vogbit.Main.Nomenclature.Calc.Proizvodnost].AsLongInt;
+							if (!srcRow[Calc.Proizvodnost].IsNull)
+								row[Calc.Proizvodnost].AsLongInt = srcRow[Calc.Proizvodnost].AsLongInt;
 						}
 					}
 				}
@@ -459,7 +460,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 		
 		public override bool Accept(IDragContext dragContext, IDragObject dragObject)
 		{
-			if (dragObject.Info.Action == DragAction.Move)
+			if (dragObject.Info.Action == DragAction.Cut)
 				return false;
 
 			if (dragContext.DataSource != null)
@@ -468,8 +469,8 @@ namespace Zenvidex.Fenvolin.DragDrop
 				// up by their full name, and classes implementing ITree or IHierarchyParams are
 				// refused, so hierarchical lists are never copied this way.
 				Type ftype = Converter.ToType(dragObject.Info.ClassName);
-				if (ftype.GetInterface(typeof(ITree).ToString()) != null ||
-					ftype.GetInterface(typeof(IHierarchyParams).ToString()) != null)
+				if (ftype.GetInterface(typeof(ITreeObject).ToString()) != null ||
+					ftype.GetInterface(typeof(ITreeObject).ToString()) != null)
 					return false;
 
 				return CompareClassName(dragContext.DataSource, dragObject.Info.ClassName);
@@ -488,7 +489,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 			if (dragContext.ExtApplication != null)
 			{
 				dragContext.ExtApplication.SetWaitCursor(true);
-				dragContext.ExtApplication.SetStatusText(Translate._("Vogbit_DragDrop_PriteriaIntoPriteriaCatalog_Processing"));
+				dragContext.ExtApplication.SetStatusText(Translate.Key("Vogbit_DragDrop_PriteriaIntoPriteriaCatalog_Processing"));
 			}
 			dataSource.QuickMode = true;
 			try
@@ -505,7 +506,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 						Property prop = (Property) row[i];
 						// File and image properties, and any that are not editable, keep the new
 						// row's defaults.
-						if (prop.PropType != PropertyType.File && 
+						if (prop.PropType != PropertyType.Binary && 
 							prop.PropType != PropertyType.Image && prop.AllowEdit)
 								prop.Value = srcRow[prop.Name].Value;
 					}

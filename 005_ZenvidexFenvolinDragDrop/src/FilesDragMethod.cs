@@ -10,7 +10,6 @@ using System;
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Forms;
-using Zenvidex.Fenvolin.Project;
 
 namespace Zenvidex.Fenvolin.DragDrop
 {
@@ -35,13 +34,13 @@ namespace Zenvidex.Fenvolin.DragDrop
 			// files and rows from another linked-file list.
 			if (!dataSource.CanInsert)
 				return false;
-			if (dataSource.GetType() == typeof(FileList))
+			if (dataSource.GetType() == typeof(Files))
 			{
-				return (className == typeof(FileList).ToString());
+				return (className == typeof(Files).ToString());
 			}
-			else if (dataSource.GetType() == typeof(LinkedFileList))
+			else if (dataSource.GetType() == typeof(LinkedFiles))
 			{
-				return (className == typeof(FileList).ToString() || className == typeof(LinkedFileList).ToString());
+				return (className == typeof(Files).ToString() || className == typeof(LinkedFiles).ToString());
 			}
 			return false;
 		}
@@ -69,18 +68,18 @@ namespace Zenvidex.Fenvolin.DragDrop
 				if (dragContext.ExtApplication != null)
 				{
 					dragContext.ExtApplication.SetWaitCursor(true);
-					dragContext.ExtApplication.SetStatusText(Translate.Caption("Vogbit_Project_Message_CuttingFile"));
+					dragContext.ExtApplication.SetStatusText(Translate.Key("Vogbit_Project_Message_CuttingFile"));
 				}
 				// Every dragged file goes to the single folder read here from the target's
 				// parameters. A failed move is reported through the thread exception handler and
 				// the loop goes on, so one bad file does not stop the rest. The refresh and source
 				// notification run only if the loop completes.
-				long folderId = target.Params[PropertyRole.CurrentFolderID].AsLongInt;
+				long folderId = target.Params[PropertyRole.OwnerID].AsLongInt;
 				foreach (BizObject inputFile in dragObject.DataSource)
 				{
 					try
 					{
-						dragContext.DataApplication.General.MoveFile(inputFile["fiID"].AsLongInt, folderId);
+						dragContext.DataApplication.General.MoveFile(inputFile["ID"].AsLongInt, folderId);
 					}
 					catch (Exception e)
 					{
@@ -117,7 +116,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 			// chosen once for the whole drop. A result of -1 from ChooseLinkType ends the drop
 			// with false before anything is changed.
 			long linkTypeId = -2;
-			bool isFileList = (dragObject.Info.ClassName == typeof(FileList).ToString());
+			bool isFileList = (dragObject.Info.ClassName == typeof(Files).ToString());
 			if (isFileList)
 			{
 				linkTypeId = Tools.ChooseLinkType(dragContext.ExtApplication);
@@ -132,7 +131,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 				if (dragContext.ExtApplication != null)
 				{
 					dragContext.ExtApplication.SetWaitCursor(true);
-					dragContext.ExtApplication.SetStatusText(Translate.Caption("Vogbit_Project_Message_AssociatedFile"));
+					dragContext.ExtApplication.SetStatusText(Translate.Key("Vogbit_Project_Message_AssociatedFile"));
 				}
 				foreach (BizObject inputFile in dragObject.DataSource)
 				{
@@ -145,12 +144,12 @@ namespace Zenvidex.Fenvolin.DragDrop
 						if (isFileList)
 						{
 							linkedFile.LinkTypeID.AsLongInt = linkTypeId;
-							linkedFile.FileID.AsLongInt = (inputFile["fiID"]).AsLongInt;
+							linkedFile.FileID.AsLongInt = (inputFile["ID"]).AsLongInt;
 						}
 						else
 						{
-							linkedFile.LinkTypeID.AsLongInt = (inputFile["fiLinkTypeID"]).AsLongInt;
-							linkedFile.FileID.AsLongInt = (inputFile["fiFileID"]).AsLongInt;
+							linkedFile.LinkTypeID.AsLongInt = (inputFile["LinkTypeID"]).AsLongInt;
+							linkedFile.FileID.AsLongInt = (inputFile["FileID"]).AsLongInt;
 						}
 						linkedFile.Save();
 					}
@@ -189,14 +188,14 @@ namespace Zenvidex.Fenvolin.DragDrop
 			if (target == null)
 				return false;
 
-			if (target.GetType() == typeof(FileList))
+			if (target.GetType() == typeof(Files))
 			{
 				if (dragObject.Info.Action == DragAction.Copy)
 					return ExecuteFilesCopy(dragContext, dragObject);
 				else
 					return ExecuteFilesCut(dragContext, dragObject);
 			}
-			else if (target.GetType() == typeof(LinkedFileList))
+			else if (target.GetType() == typeof(LinkedFiles))
 				return ExecuteLinkedFiles(dragContext, dragObject);
 			return false;
 		}

@@ -26,7 +26,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 		/// <returns></returns>
 		private static bool CompareClassName(BizObjectList dataSource, string className)
 		{
-			return dataSource.CanInsert && dataSource.GetType() == typeof(BasePlannedLabourResources) && className == typeof(Labour).ToString();
+			return dataSource.CanInsert && dataSource.GetType() == typeof(BasePlannedLabourResources) && className == typeof(PlannedLabourResources).ToString();
 		}
 		/// <summary>
 		/// 判断对象是否符合某种拖放操作
@@ -57,7 +57,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 			if (dragContext.ExtApplication != null)
 			{
 				dragContext.ExtApplication.SetWaitCursor(true);
-				dragContext.ExtApplication.SetStatusText(Translate.Caption("Vogbit_Project_Message_AddResourceMaster"));
+				dragContext.ExtApplication.SetStatusText(Translate.Key("Vogbit_Project_Message_AddResourceMaster"));
 			}
 			target.QuickMode = true;
 			try
@@ -69,7 +69,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 				foreach (BizObject sourceObject in dragObject.DataSource)
 				{
 					BizObject targetObject = target.AddNew();
-					targetObject["reLabourID"].AsLongInt = sourceObject[PropertyRole.ID].AsLongInt;
+					targetObject["PlannedLabourResourceID"].AsLongInt = sourceObject[PropertyRole.ID].AsLongInt;
 				}
 				target.SaveAll();
 				return true;

@@ -26,7 +26,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 		/// <returns></returns>
 		private static bool CompareClassName(BizObjectList dataSource, string className)
 		{
-			return dataSource.CanInsert && dataSource.GetType() == typeof(BasePlannedMaterialResources) && className == typeof(Material).ToString();
+			return dataSource.CanInsert && dataSource.GetType() == typeof(BasePlannedMaterialResources) && className == typeof(PlannedMaterialResources).ToString();
 		}
 		/// <summary>
 		/// 判断对象是否符合某种拖放操作
@@ -57,7 +57,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 			if (dragContext.ExtApplication != null)
 			{
 				dragContext.ExtApplication.SetWaitCursor(true);
-				dragContext.ExtApplication.SetStatusText(Translate.Caption("Vogbit_Project_Message_AddResourceMaster"));
+				dragContext.ExtApplication.SetStatusText(Translate.Key("Vogbit_Project_Message_AddResourceMaster"));
 			}
 			target.QuickMode = true;
 			try
@@ -69,7 +69,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 				foreach (BizObject sourceObject in dragObject.DataSource)
 				{
 					BizObject targetObject = target.AddNew();
-					targetObject["reMaterialID"].AsLongInt = sourceObject[PropertyRole.ID].AsLongInt;
+					targetObject["PlannedMaterialResourceID"].AsLongInt = sourceObject[PropertyRole.ID].AsLongInt;
 				}
 				target.SaveAll();
 				return true;

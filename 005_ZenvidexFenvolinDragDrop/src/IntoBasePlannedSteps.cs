@@ -27,7 +27,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 		/// <returns></returns>
 		private static bool CompareClassName(BizObjectList dataSource, string className)
 		{
-			return dataSource.CanInsert && dataSource.GetType() == typeof(BasePlannedSteps) && className == typeof(Step).ToString();
+			return dataSource.CanInsert && dataSource.GetType() == typeof(BasePlannedSteps) && className == typeof(PlannedSteps).ToString();
 		}
 		/// <summary>
 		/// 判断对象是否符合某种拖放操作
@@ -58,7 +58,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 			if (dragContext.ExtApplication != null)
 			{
 				dragContext.ExtApplication.SetWaitCursor(true);
-				dragContext.ExtApplication.SetStatusText(Translate.Caption("Vogbit_Project_Message_AddPlannedComponent"));
+				dragContext.ExtApplication.SetStatusText(Translate.Key("Vogbit_Project_Message_AddPlannedComponent"));
 			}
 			target.QuickMode = true;
 			try
@@ -71,7 +71,7 @@ namespace Zenvidex.Fenvolin.DragDrop
                     BizObject targetObject = target.AddNew();
                     // The link comes from the step's opID field rather than its ID role, and it is
                     // stored in pstActID.
-                    targetObject["pstActID"].AsLongInt = sourceObject["opID"].AsLongInt;
+                    targetObject["PlannedStepID"].AsLongInt = sourceObject["ID"].AsLongInt;
 					targetObject.Save();
 				}
 				return true;

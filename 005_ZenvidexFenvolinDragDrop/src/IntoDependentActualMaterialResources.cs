@@ -12,6 +12,8 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using DragAction = Zenvidex.Fenvolin.Base.DragAction;
+using Application = System.Windows.Forms.Application;
 	namespace Zenvidex.Fenvolin.DragDrop
 {
   [ID("524594BE-FAF4-450f-B3AF-3D4759CBB87F")]
@@ -23,7 +25,7 @@ using System.Windows.Forms;
     public override bool Accept(IDragContext dragContext, IDragObject dragObject)
     {
       // Component transfers are left to other handlers, so this method never claims them.
-      if (dragObject.Info.Action == DragAction.TransferComponent)
+      if (dragObject.Info.Action == DragAction.Cut)
       {
         return false;
       }
@@ -34,7 +36,7 @@ using System.Windows.Forms;
     {
       // The exact runtime type is compared, so a list whose class derives from
       // ActualMaterialResources is not matched.
-      return ((dataSource.CanInsert && (dataSource.GetType() == typeof(ActualMaterialResources))) && className.Equals(typeof(MaterialResources).ToString()));
+      return ((dataSource.CanInsert && (dataSource.GetType() == typeof(DependentFinishedMaterialResources))) && className.Equals(typeof(FinishedMaterialResources).ToString()));
     }
 
     public override bool Execute(IDragContext dragContext, IDragObject dragObject)

@@ -12,6 +12,8 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using DragAction = Zenvidex.Fenvolin.Base.DragAction;
+using Application = System.Windows.Forms.Application;
 namespace Zenvidex.Fenvolin.DragDrop
 {
   [Caption("Fenvolin_DragDrop_IntoDependentFinishedSteps_PasteFinishedSteps"), ID("192845B3-AED4-4e7a-B145-D8430579E043"), Description("Fenvolin_DragDrop_IntoDependentFinishedSteps_PasteFinishedSteps")]
@@ -21,7 +23,7 @@ namespace Zenvidex.Fenvolin.DragDrop
     public override bool Accept(IDragContext dragContext, IDragObject dragObject)
     {
       // Component transfers are always refused here.
-      if (dragObject.Info.Action == DragAction.TransferComponent)
+      if (dragObject.Info.Action == DragAction.Cut)
       {
         return false;
       }
@@ -30,7 +32,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 
     private static bool CompareClassName(BizObjectList dataSource, string className)
     {
-      return ((dataSource.CanInsert && (dataSource.GetType() == typeof(FinishedStepsStatement))) && className.Equals(typeof(FinishedSteps).ToString()));
+      return ((dataSource.CanInsert && (dataSource.GetType() == typeof(DependentFinishedSteps))) && className.Equals(typeof(FinishedSteps).ToString()));
     }
 
     public override bool Execute(IDragContext dragContext, IDragObject dragObject)

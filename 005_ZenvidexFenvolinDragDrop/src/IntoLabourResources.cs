@@ -12,6 +12,8 @@ using Zenvidex.Fenvolin.Forms;
 using System;
 using System.Collections;
 using System.Windows.Forms;
+using DragAction = Zenvidex.Fenvolin.Base.DragAction;
+using Application = System.Windows.Forms.Application;
 	namespace Zenvidex.Fenvolin.DragDrop
 {
   [Caption("Fenvolin_DragDrop_PasteEmployees"), ID("590B1E97-2092-4efa-9D6A-C58A5444449A"), Description("Fenvolin_DragDrop_PasteEmployees")]
@@ -20,7 +22,7 @@ using System.Windows.Forms;
     // Methods
     public override bool Accept(IDragContext dragContext, IDragObject dragObject)
     {
-      if (dragObject.Info.Action == DragAction.TransferComponent)
+      if (dragObject.Info.Action == DragAction.Cut)
       {
         return false;
       }
@@ -49,7 +51,7 @@ using System.Windows.Forms;
       {
         PropertyDef def = propList[i];
         IIdPropertyDef idDef = def as IIdPropertyDef;
-        if ((idDef != null) && (def.PropertyRole != PropertyRole.PrimaryKey) && (idDef.ObjectType == SystemObjectTypes.Employee))
+        if ((idDef != null) && (def.PropertyRole != PropertyRole.ID) && (idDef.ObjectType == SystemObjectTypes.Employees))
         {
           propertyName = def.Name;
           return true;
@@ -61,7 +63,7 @@ using System.Windows.Forms;
 
     private static bool CompareClassName(BizObjectList dataSource)
     {
-      return (dataSource.CanInsert && ((dataSource.GetType() == typeof(ActualLabourResources)) || (dataSource.GetType() == typeof(LabourResources))));
+      return (dataSource.CanInsert && ((dataSource.GetType() == typeof(FinishedLabourResources)) || (dataSource.GetType() == typeof(PlannedLabourResources))));
     }
 
     public override bool Execute(IDragContext dragContext, IDragObject dragObject)

@@ -13,6 +13,8 @@ using Zenvidex.Fenvolin.Forms;
 using System;
 using System.Collections;
 using System.Windows.Forms;
+using DragAction = Zenvidex.Fenvolin.Base.DragAction;
+using Application = System.Windows.Forms.Application;
 	namespace Zenvidex.Fenvolin.DragDrop
 {
   [Caption("Fenvolin_DragDrop_PasteNomenclature"), ID("1296844F-6C6D-4052-9595-E223F6FC5CE7"), Description("Fenvolin_DragDrop_PasteNomenclature")]
@@ -21,7 +23,7 @@ using System.Windows.Forms;
     // Methods
     public override bool Accept(IDragContext dragContext, IDragObject dragObject)
     {
-      if (dragObject.Info.Action == DragAction.TransferComponent)
+      if (dragObject.Info.Action == DragAction.Cut)
       {
         return false;
       }
@@ -35,7 +37,7 @@ using System.Windows.Forms;
         for (int i = 0; i < propertyDefs.Count; i++)
         {
           PropertyDef def = propertyDefs[i];
-          if (((def is IIdPropertyDef) && (def.PropertyRole != PropertyRole.PrimaryKey)) && ((def as IIdPropertyDef).ObjectType == SystemObjectTypes.Assembly))
+          if (((def is IIdPropertyDef) && (def.PropertyRole != PropertyRole.ID)) && ((def as IIdPropertyDef).ObjectType == SystemObjectTypes.Nomenclature))
           {
             return true;
           }
@@ -46,7 +48,7 @@ using System.Windows.Forms;
 
     private static bool CompareClassName(BizObjectList dataSource)
     {
-      return (dataSource.CanInsert && ((dataSource.GetType() == typeof(ActualMaterialResources)) || (dataSource.GetType() == typeof(MaterialResources))));
+      return (dataSource.CanInsert && ((dataSource.GetType() == typeof(FinishedMaterialResources)) || (dataSource.GetType() == typeof(PlannedMaterialResources))));
     }
 
     public override bool Execute(IDragContext dragContext, IDragObject dragObject)
@@ -137,7 +139,7 @@ using System.Windows.Forms;
           for (int i = 0; i < propertyDefs.Count; i++)
           {
             PropertyDef def = propertyDefs[i];
-            if (((def is IIdPropertyDef) && (def.PropertyRole != PropertyRole.PrimaryKey)) && (flag && ((def as IIdPropertyDef).ObjectType == SystemObjectTypes.Assembly)))
+            if (((def is IIdPropertyDef) && (def.PropertyRole != PropertyRole.ID)) && (flag && ((def as IIdPropertyDef).ObjectType == SystemObjectTypes.Nomenclature)))
             {
               obj3[DemandResources.MaterialID].AsLongInt = obj2[def.Name].AsLongInt;
               // Clearing flag stops later assembly-type properties from overwriting the material

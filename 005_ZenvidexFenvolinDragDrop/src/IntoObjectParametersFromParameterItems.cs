@@ -12,6 +12,8 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using DragAction = Zenvidex.Fenvolin.Base.DragAction;
+using Application = System.Windows.Forms.Application;
 namespace Zenvidex.Fenvolin.DragDrop
 {
   [Caption("Fenvolin_DragDrop_PasteParameterItems"), ID("B907EAD4-3D41-41b2-8ABE-153881A99B56"), Description("Fenvolin_DragDrop_PasteParameterItems")]
@@ -20,7 +22,7 @@ namespace Zenvidex.Fenvolin.DragDrop
     // Methods
     public override bool Accept(IDragContext dragContext, IDragObject dragObject)
     {
-      if (dragObject.Info.Action == DragAction.TransferComponent)
+      if (dragObject.Info.Action == DragAction.Cut)
       {
         return false;
       }
@@ -70,8 +72,8 @@ namespace Zenvidex.Fenvolin.DragDrop
           {
             parameter[PropertyRole.ParentID].SetNull();
           }
-          parameter.ParameterID.AsLongInt = obj2[ParameterItems.ID].AsLongInt;
-          parameter.ParameterValue.Value = obj2[ParameterItems.DefaultValue].Value;
+          parameter.ParameterID.AsLongInt = obj2[PropertyRole.ID].AsLongInt;
+          parameter.ParameterValue.Value = obj2["ItemValue"].Value;
         }
         list.SaveAll();
         return true;

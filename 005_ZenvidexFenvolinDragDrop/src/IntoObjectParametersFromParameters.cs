@@ -33,7 +33,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 		{
 			// A move drag is never accepted here, so dropped parameters are always copied and
 			// never taken from their source.
-			if (dragObject.Info.Action == DragAction.Move)
+			if (dragObject.Info.Action == DragAction.Cut)
 			{
 				return false;
 			}
@@ -66,9 +66,9 @@ namespace Zenvidex.Fenvolin.DragDrop
 					{
 						ObjectParameter par = (ObjectParameter)list.AddNew();
 						if (rootID > 0)
-							par[PropertyRole.Master].AsLongInt = rootID;
+							par[PropertyRole.ParentID].AsLongInt = rootID;
 						else
-							par[PropertyRole.Master].SetNull();
+							par[PropertyRole.ParentID].SetNull();
 						par.ParameterID.AsLongInt = obj[PropertyRole.ID].AsLongInt;
 					}
 					list.SaveAll();

@@ -22,13 +22,13 @@ namespace Zenvidex.Fenvolin.DragDrop
 			// The target is matched by looking up an interface by its full name, so any list type
 			// that implements ITechProcessStepsObjectList qualifies, not just one exact class.
 			return (dataSource.CanInsert &&
-				(dataSource.GetType().GetInterface(typeof(Zenvidex.Fenvolin.Data.ITechProcessStepsObjectList).ToString()) != null)) &&
+				(dataSource.GetType().GetInterface(typeof(Zenvidex.Fenvolin.Data.IBaseSteps).ToString()) != null)) &&
 				(className == typeof(Zenvidex.Fenvolin.Data.Components).ToString());
 		}
 
 		public override bool Accept(IDragContext dragContext, IDragObject dragObject)
 		{
-			if (dragObject.Info.Action == DragAction.Move)
+			if (dragObject.Info.Action == DragAction.Cut)
 			{
 				return false;
 			}

@@ -24,10 +24,10 @@ namespace Zenvidex.Fenvolin.DragDrop
 			{
 				// The target must be exactly Orders or Steps, and the dropped class may be either
 				// one, so steps can be pasted into orders and orders into steps.
-				if ((dataSource.GetType() == typeof(Zenvidex.Fenvolin.Data.Orders)) || (dataSource.GetType() == typeof(Zenvidex.Fenvolin.Data.Steps)))
+				if ((dataSource.GetType() == typeof(Zenvidex.Fenvolin.Data.PlannedSteps)) || (dataSource.GetType() == typeof(Zenvidex.Fenvolin.Data.FinishedSteps)))
 				{
-					return (className == typeof(Zenvidex.Fenvolin.Data.Orders).ToString()
-						|| className == typeof(Zenvidex.Fenvolin.Data.Steps).ToString());
+					return (className == typeof(Zenvidex.Fenvolin.Data.PlannedSteps).ToString()
+						|| className == typeof(Zenvidex.Fenvolin.Data.FinishedSteps).ToString());
 				}
 			}
 			return false;
@@ -36,7 +36,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 
 		public override bool Accept(IDragContext  dragContext, IDragObject dragObject)
 		{
-			if (dragObject.Info.Action == DragAction.Move)
+			if (dragObject.Info.Action == DragAction.Cut)
 			{
 				return false;
 			}

@@ -15,6 +15,9 @@ namespace Zenvidex.Fenvolin.DragDrop
 	using Zenvidex.Fenvolin.Base;
 	using Zenvidex.Fenvolin.QB;
 	using Zenvidex.Fenvolin.QB.Schema.Views;
+	using Folders = Zenvidex.Fenvolin.Data.Folders;
+	using Divisions = Zenvidex.Fenvolin.Data.Divisions;
+	using Categories = Zenvidex.Fenvolin.QB.Schema.Views.Categories;
 
 	[Caption("Fenvolin_DragDrop_ItemsIntoFolder_CatalogItemsToFolder")]
 	[Description("Fenvolin_DragDrop_ItemsIntoFolder_CatalogItemsToFolderDescription")]
@@ -62,7 +65,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 					BizObject[] objectArray = _categories.QuickSearch(new string[] { Function.Id }, new object[] { categoryID });
 					if (objectArray.Length == 1)
 					{
-						folderID = objectArray[0][Categories.ObjectType].AsLongInt;
+						folderID = objectArray[0][Function.ObjectType].AsLongInt;
 					}
 				}
 				if (dragObject.DataSource.Count > 0)
@@ -89,7 +92,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 							BizObject obj3 = dragObject.DataSource[0];
 							// Dropping an object onto the folder it already belongs to (its
 							// MasterID) is rejected.
-							if ((obj3[PropertyRole.MasterID] != null) && (id == obj3[PropertyRole.MasterID].AsLongInt))
+							if ((obj3[PropertyRole.FolderID] != null) && (id == obj3[PropertyRole.FolderID].AsLongInt))
 							{
 								return false;
 							}
@@ -149,9 +152,9 @@ namespace Zenvidex.Fenvolin.DragDrop
 							// folder directly. Otherwise its current folder is found through the
 							// target's category, and the removal is skipped when that category is
 							// -1.
-							if (obj2[PropertyRole.MasterID] != null)
+							if (obj2[PropertyRole.FolderID] != null)
 							{
-								dragContext.DataApplication.General.RemoveFromCategory(obj3[PropertyRole.ID].AsLongInt, obj2[PropertyRole.MasterID].AsLongInt);
+								dragContext.DataApplication.General.RemoveFromCategory(obj3[PropertyRole.ID].AsLongInt, obj2[PropertyRole.FolderID].AsLongInt);
 							}
 							else
 							{
@@ -188,13 +191,13 @@ namespace Zenvidex.Fenvolin.DragDrop
 		{
 			// The dropped class name chooses the lookup: Documents and Departments use a typed
 			// lookup, and every other class uses the untyped ID lookup.
-			if (dragObject.Info.ClassName == typeof(Documents).ToString())
+			if (dragObject.Info.ClassName == typeof(AccountingDocuments).ToString())
 			{
-				return dragContext.DataApplication.General.GetObjectByID(typeof(Documents), id);
+				return dragContext.DataApplication.General.GetObjectByID(typeof(AccountingDocuments), id);
 			}
-			else if (dragObject.Info.ClassName == typeof(Departments).ToString())
+			else if (dragObject.Info.ClassName == typeof(Divisions).ToString())
 			{
-				return dragContext.DataApplication.General.GetObjectByID(typeof(Departments), id);
+				return dragContext.DataApplication.General.GetObjectByID(typeof(Divisions), id);
 			}
 			return dragContext.DataApplication.General.GetObjectByID(id);
 		}

@@ -81,6 +81,7 @@ namespace Zenvidex.Fenvolin.DragDrop
         /// A short generic key with no drag-case segment, shared by any caller that needs it.
         /// </summary>
         public const string Question = "Fenvolin_DragDrop_Question";
+        public const string AttachedObjectNotDefined = "Fenvolin_DragDrop_Messaging_AttachedObjectNotDefined";
         public const string DoYouWantToInsertNomenclatureParameters = "Fenvolin_DragDrop_IntoComponents_DoYouWantToInsertNomenclatureParameters";
         public const string CannotInsertItemsTheyAreNotObjects = "Fenvolin_DragDrop_CannotInsertItemsTheyAreNotObjects";
         public const string CatalogItemsToFolder = "Fenvolin_DragDrop_ItemsIntoFolder_CatalogItemsToFolder";

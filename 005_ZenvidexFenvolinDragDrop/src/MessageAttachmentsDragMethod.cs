@@ -9,6 +9,8 @@ using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Forms;
 using System.Windows.Forms;
+using DragAction = Zenvidex.Fenvolin.Base.DragAction;
+using Application = System.Windows.Forms.Application;
 
 namespace Zenvidex.Fenvolin.DragDrop
 {
@@ -30,7 +32,7 @@ namespace Zenvidex.Fenvolin.DragDrop
         {
             // A Move is refused before the target is even examined, so this method never handles
             // moves.
-            if (dragObject.Info.Action == DragAction.Move)
+            if (dragObject.Info.Action == DragAction.Cut)
                 return false;
             // The null check comes first, so a missing target returns false before the type and
             // CanInsert checks run.
@@ -53,11 +55,11 @@ namespace Zenvidex.Fenvolin.DragDrop
             if (bsources == null)
                 return false;
             // вставляем во вложения ссылку на объект который перетаскивают
-            IIdPropertyDef destIdDef = dragObject.DataSource.PropertyDefs[PropertyRole.Id] as IIdPropertyDef;
+            IIdPropertyDef destIdDef = dragObject.DataSource.PropertyDefs[PropertyRole.ID] as IIdPropertyDef;
             // This runs before the cursor is set and outside the try, so throwing here leaves
             // nothing to restore.
-            if (destIdDef == null || destIdDef.ObjectType == SystemObjectTypes.Unknown || destIdDef.ObjectType == SystemObjectTypes.InvalidType)
-                throw new Exception(Data.Translate.Key(ClientForms.LangId.AttachedObjectNotDefined));
+            if (destIdDef == null || destIdDef.ObjectType == SystemObjectTypes.Unknown || destIdDef.ObjectType == SystemObjectTypes.NotObjects)
+                throw new Exception(Data.Translate.Key(LangId.AttachedObjectNotDefined));
             if (dragContext.ExtApplication != null)
             {
                 dragContext.ExtApplication.SetWaitCursor(true);
@@ -72,7 +74,7 @@ namespace Zenvidex.Fenvolin.DragDrop
                         BizObject bdest = bsources.AddNew();
                         // Copying the Id-role value into the system Id makes the row point to the
                         // dropped record instead of copying its data.
-                        bdest[Data.SystemProperty.Id].AsLongInt = bcontent[PropertyRole.Id].AsLongInt;
+                        bdest[PropertyRole.ID].AsLongInt = bcontent[PropertyRole.ID].AsLongInt;
                         bdest.Save();
                     }
                     catch (Exception E)

@@ -10,6 +10,8 @@ using System.Windows.Forms;
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Forms;
+using DragAction = Zenvidex.Fenvolin.Base.DragAction;
+using Application = System.Windows.Forms.Application;
 
 namespace Zenvidex.Fenvolin.DragDrop
 {
@@ -33,8 +35,8 @@ namespace Zenvidex.Fenvolin.DragDrop
 			}
 			
 			//检查当前页面上的物料属性是否匹配
-			if ((dataSource.GetType() != typeof(MaterialFlow)) &&
-				(dataSource.GetType() != typeof(ProcessProcedureMaterial)))
+			if ((dataSource.GetType() != typeof(FinishedMaterialResources)) &&
+				(dataSource.GetType() != typeof(PlannedMaterialResources)))
 			{
 				return false;
 			}
@@ -49,7 +51,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 		public override bool Accept(IDragContext dragContext,IDragObject dragObject)
 		{
 			//如果是Clone型的拖拽,则不允许
-			if (dragObject.Info.Action == DragAction.Clone)
+			if (dragObject.Info.Action == DragAction.Cut)
 			{
 				return false;
 			}
@@ -63,7 +65,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 				
 				// The check compares the full type name, so only rows dragged from a
 				// ZENVIDEXResourceScraoFlow list qualify.
-				if (dragObject.Info.ClassName != typeof(ZENVIDEXResourceScraoFlow).ToString())
+				if (dragObject.Info.ClassName != typeof(NomenclatureBatches).ToString())
 				{
 					return false;
 				}
@@ -111,8 +113,8 @@ namespace Zenvidex.Fenvolin.DragDrop
 					BizObject newObj = ds.AddNew();
 					// Accept checks only the class name, so the source rows are assumed to have
 					// both Retail_ResourceFlowID and Retail_NomenclatureBatchID.
-					newObj["Retail_ResourceFlowID"].AsLongInt = bo_["Retail_ResourceFlowID"].AsLongInt;
-					newObj["Retail_AddtionalID"].AsLongInt = bo_["Retail_NomenclatureBatchID"].AsLongInt;
+					newObj["NomenclatureID"].AsLongInt = bo_["NomenclatureID"].AsLongInt;
+					newObj["NomenclatureBatchID"].AsLongInt = bo_[PropertyRole.ID].AsLongInt;
 					#endregion								
 				}
 				// A single SaveAll after the loop stores every added row; if it throws, the catch

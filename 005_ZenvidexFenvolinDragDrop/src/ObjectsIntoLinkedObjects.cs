@@ -1,6 +1,6 @@
 /*
  * Turns dragged objects into new rows of a nomenclature linked-object list. Accept allows the drop
- * only into an insertable NomenclatureLinkedObjects list, and only from some other kind of list.
+ * only into an insertable LinkedObjects list, and only from some other kind of list.
  * Execute first asks whether to link under the focused item and which link type to use; either
  * prompt can abort. It then adds one link row per dragged object in quick mode, saves them
  * together, and cancels them all on error.
@@ -11,6 +11,8 @@ using System.Windows.Forms;
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Forms;
+using DragAction = Zenvidex.Fenvolin.Base.DragAction;
+using Application = System.Windows.Forms.Application;
 
 namespace Zenvidex.Fenvolin.DragDrop
 {
@@ -31,13 +33,13 @@ namespace Zenvidex.Fenvolin.DragDrop
 			{
 				return false;
 			}
-			if (dataSource.GetType() != typeof(NomenclatureLinkedObjects))
+			if (dataSource.GetType() != typeof(LinkedObjects))
 			{
 				return false;
 			}
-			// A drag that comes from a NomenclatureLinkedObjects list is refused, so link rows
+			// A drag that comes from a LinkedObjects list is refused, so link rows
 			// cannot be dropped back into a link list.
-			if (className == typeof(NomenclatureLinkedObjects).ToString())
+			if (className == typeof(LinkedObjects).ToString())
 			{
 				return false;
 			}
@@ -51,7 +53,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 		public override bool Accept(IDragContext dragContext,IDragObject dragObject)
 		{
 			//如果是Clone型的拖拽,则不允许
-			if (dragObject.Info.Action == DragAction.Clone)
+			if (dragObject.Info.Action == DragAction.Cut)
 			{
 				return false;
 			}
@@ -89,7 +91,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 					// Yes links under the focused item's OID, No keeps a top-level link, and
 					// Cancel aborts before any row is touched.
 					case DialogResult.Yes:
-						parent = dragContext.CurrentItem[PropertyRole.OID].AsLongInt;
+						parent = dragContext.CurrentItem[PropertyRole.ID].AsLongInt;
 					break;
 					
 					case DialogResult.Cancel:
@@ -123,20 +125,20 @@ namespace Zenvidex.Fenvolin.DragDrop
 					//把当前对象作为源对象
 					if (parent > 0)
 					{
-						newObj[PropertyRole.SourceID].AsLongInt = parent;
+						newObj[PropertyRole.ParentID].AsLongInt = parent;
 					}
 					else
 					{
-						newObj[PropertyRole.SourceID].SetNull();
+						newObj[PropertyRole.ParentID].SetNull();
 					}
 					
-					newObj["SystemLinkTypeID"].AsLongInt = theLinkType;
+					newObj["LinkTypeID"].AsLongInt = theLinkType;
 					// The dragged object's own OID becomes the nomenclature this link row points
 					// to.
-					newObj["Retail_NomenclatureID"].AsLongInt = obj[PropertyRole.OID].AsLongInt;
+					newObj["ObjectID"].AsLongInt = obj[PropertyRole.ID].AsLongInt;
 					
 					//禁止tree环
-					if (newObj["Retail_NomenclatureID"].AsLongInt == newObj[PropertyRole.DestinationID].AsLongInt)
+					if (newObj["ObjectID"].AsLongInt == newObj[PropertyRole.OwnerID].AsLongInt)
 					{
 						// Only this row is cancelled; the other new rows still go to SaveAll.
 						newObj.Cancel();

@@ -12,6 +12,8 @@ using System.Windows.Forms;
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Forms;
+using DragAction = Zenvidex.Fenvolin.Base.DragAction;
+using Application = System.Windows.Forms.Application;
 
 namespace Zenvidex.Fenvolin.DragDrop
 {
@@ -45,7 +47,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 		public override bool Accept(IDragContext dragContext,IDragObject dragObject)
 		{
 			//如果是Clone型的拖拽,则不允许
-			if (dragObject.Info.Action == DragAction.Clone)
+			if (dragObject.Info.Action == DragAction.Cut)
 			{
 				return false;
 			}
@@ -59,11 +61,11 @@ namespace Zenvidex.Fenvolin.DragDrop
 					{
 						// Dropping an item onto itself, or onto the parent it already has, is
 						// refused. One such item rejects the whole drop.
-						if (obj[PropertyRole.OID].AsLongInt == dragContext.CurrentItem[PropertyRole.OID].AsLongInt)
+						if (obj[PropertyRole.ID].AsLongInt == dragContext.CurrentItem[PropertyRole.ID].AsLongInt)
 						{
 							return false;
 						}
-						if (obj[PropertyRole.ParentOID].AsLongInt == dragContext.CurrentItem[PropertyRole.OID].AsLongInt)
+						if (obj[PropertyRole.ParentID].AsLongInt == dragContext.CurrentItem[PropertyRole.ID].AsLongInt)
 						{
 							return false;
 						}
@@ -94,7 +96,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 			// in the list, or 1024 steps. Example: target C has parent B, and B has parent A;
 			// dropping A. Step 0 sees C's parent B and looks B up. Step 1 sees B's parent A, which
 			// equals the dropped OID, so the method returns true.
-			for(int times = 0;currentItem[PropertyRole.ParentOID].AsLongInt != -1;times++)
+			for(int times = 0;currentItem[PropertyRole.ParentID].AsLongInt != -1;times++)
 			{
 				// The step cap keeps a parent loop already in the data from running forever;
 				// reaching it counts as no cycle found.
@@ -102,15 +104,15 @@ namespace Zenvidex.Fenvolin.DragDrop
 				{
 					break;
 				}
-				if (dropObject[PropertyRole.OID].AsLongInt == currentItem[PropertyRole.ParentOID].AsLongInt)
+				if (dropObject[PropertyRole.ID].AsLongInt == currentItem[PropertyRole.ParentID].AsLongInt)
 				{
 					return true;
 				}
 				
 				// The parent row is found by searching the OID column for the current ParentOID
 				// value, taking at most one match.
-				BizObject[] parentObjs = dragContext.DataSource.QuickSearch(new string[]{currentItem[PropertyRole.OID].Name}
-				                                            ,new object[]{currentItem[PropertyRole.ParentOID].AsLongInt}
+				BizObject[] parentObjs = dragContext.DataSource.QuickSearch(new string[]{currentItem[PropertyRole.ID].Name}
+				                                            ,new object[]{currentItem[PropertyRole.ParentID].AsLongInt}
 				                                            ,1);
 				if (parentObjs.Length == 0)
 				{
@@ -147,21 +149,21 @@ namespace Zenvidex.Fenvolin.DragDrop
 					{
 						// Each dragged item is matched back to a row of the target list by OID; an
 						// item with no matching row is skipped.
-						BizObject[] sameAsAddObjs = ds.QuickSearch(new string[]{addObj[PropertyRole.OID].Name}
-                                                                    ,new object[]{addObj[PropertyRole.OID].AsLongInt}
+						BizObject[] sameAsAddObjs = ds.QuickSearch(new string[]{addObj[PropertyRole.ID].Name}
+                                                                    ,new object[]{addObj[PropertyRole.ID].AsLongInt}
 				                                                    ,1);
 						BizObject sameAsAddObj = sameAsAddObjs.Length == 1 ? sameAsAddObjs[0] : null;
 						if (sameAsAddObj != null)
 						{
 							if (parentObj != null)
 							{
-								sameAsAddObj[PropertyRole.ParentOID].AsLongInt = parentObj[PropertyRole.OID].AsLongInt;
+								sameAsAddObj[PropertyRole.ParentID].AsLongInt = parentObj[PropertyRole.ID].AsLongInt;
 							}
 							else
 							{
 								// With no focused item the row becomes a root, using -1, the same
 								// no-parent value that MoveToChild stops at.
-								sameAsAddObj[PropertyRole.ParentOID].AsLongInt = -1;
+								sameAsAddObj[PropertyRole.ParentID].AsLongInt = -1;
 							}
 						}
 					}
@@ -193,7 +195,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 					IPlugInFormEvents events = dragContext.PlugInForm as IPlugInFormEvents;
 					if (events != null)
 					{
-						PlugInFormEventArgs args = new PlugInFormEventArgsCode(PlugInFormEventType.NewItemTitleChange);
+						PlugInFormEventArgs args = new PlugInFormEventArgsCode(PlugInFormEventType.CaptionChanged);
 						args.FormParams["BoFormId"].AsString = dragContext.PlugInForm.Id.ToString();					
 						events.NotifyPlugInForm(this,args);
 					}

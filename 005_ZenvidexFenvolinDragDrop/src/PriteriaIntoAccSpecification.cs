@@ -23,12 +23,12 @@ namespace Zenvidex.Fenvolin.DragDrop
 			// Nomenclatures type passes.
 			return (!(dataSource is TreeObjectList) &&
 				(dataSource.CanInsert &&
-				((dataSource.GetType() == typeof(Zenvidex.Fenvolin.Data.Components)) || (dataSource.GetType() == typeof(Zenvidex.Fenvolin.Data.Nomenclatures)))));
+				((dataSource.GetType() == typeof(Zenvidex.Fenvolin.Data.Components)) || (dataSource.GetType() == typeof(Zenvidex.Fenvolin.Data.Nomenclature)))));
 		}
 
 		public override bool Accept(IDragContext dragContext, IDragObject dragObject)
 		{
-			if (dragObject.Info.Action == DragAction.Move)
+			if (dragObject.Info.Action == DragAction.Cut)
 			{
 				return false;
 			}
@@ -41,7 +41,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 					PropertyDef fld = fields[i];
 					// MasterID columns are skipped, so a parent link alone never makes a list
 					// acceptable.
-					if (fld is IIdPropertyDef && fld.PropertyRole != PropertyRole.MasterID && (fld as IIdPropertyDef).ObjectType == (SystemObjectTypes.Nomenclatures))
+					if (fld is IIdPropertyDef && fld.PropertyRole != PropertyRole.ID && (fld as IIdPropertyDef).ObjectType == (SystemObjectTypes.Nomenclature))
 						return true;
 				}
 			}
@@ -75,30 +75,30 @@ namespace Zenvidex.Fenvolin.DragDrop
 						bool isNomenclature = true;
 						// A dropped list with its own PrimitiveNomenclature column has that value
 						// copied directly, and the ID-column search below is switched off.
-						if (defs.Contains(Components.PrimitiveNomenclature))
+						if (defs.Contains(KeysRU.КатНоменклатура))
 						{
-							newPriteria[Components.PrimitiveNomenclature].AsLongInt = dataRow[Components.PrimitiveNomenclature].AsLongInt;
+							newPriteria[KeysRU.КатНоменклатура].AsLongInt = dataRow[KeysRU.КатНоменклатура].AsLongInt;
 							isNomenclature = false;
 						}
 						for (int i = 0; i < defs.Count; i++)
 						{
 							PropertyDef prop = defs[i];
-							if (prop is IIdPropertyDef && prop.PropertyRole != PropertyRole.MasterID)
+							if (prop is IIdPropertyDef && prop.PropertyRole != PropertyRole.ID)
 							{
 								// The first qualifying column wins. For example, if two columns
 								// point at Nomenclatures, only the earlier one in the definition
 								// order is used, because the flag is cleared after the first.
-								if (isNomenclature && (prop as IIdPropertyDef).ObjectType == (SystemObjectTypes.Nomenclatures))
+								if (isNomenclature && (prop as IIdPropertyDef).ObjectType == (SystemObjectTypes.Nomenclature))
 								{
-									newPriteria[Components.PrimitiveNomenclature].AsLongInt = dataRow[prop.Name].AsLongInt;
+									newPriteria[KeysRU.КатНоменклатура].AsLongInt = dataRow[prop.Name].AsLongInt;
 									isNomenclature = false;
 								}
 							}
 							// Quantity is copied only when the source value is non-null; otherwise
 							// the new row keeps its default quantity.
-							if (prop.Name == Components.Quantity && !dataRow[Components.Quantity].IsNull)
+							if (prop.Name == KeysRU.Количество && !dataRow[KeysRU.Количество].IsNull)
 							{
-								newPriteria[Components.Quantity].Value = dataRow[Components.Quantity].Value;
+								newPriteria[KeysRU.Количество].Value = dataRow[KeysRU.Количество].Value;
 							}
 						}
 					}

@@ -12,6 +12,8 @@ using System.Windows.Forms;
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Forms;
+using DragAction = Zenvidex.Fenvolin.Base.DragAction;
+using Application = System.Windows.Forms.Application;
 
 namespace Zenvidex.Fenvolin.DragDrop
 {
@@ -43,8 +45,8 @@ namespace Zenvidex.Fenvolin.DragDrop
 			
             // The types are compared exactly, so a subclass of ResConsumptions or OperConsumptions
             // is refused too.
-            if ((dataSource.GetType() != typeof(ResConsumptions)) &&
-                (dataSource.GetType() != typeof(OperConsumptions)))
+            if ((dataSource.GetType() != typeof(CalculatedResourceConsumptions)) &&
+                (dataSource.GetType() != typeof(AccountingResourceConsumptions)))
             {
                 return false;
             }
@@ -59,7 +61,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 		public override bool Accept(IDragContext dragContext,IDragObject dragObject)
 		{
 			//如果是Clone型的拖拽,则不允许
-			if (dragObject.Info.Action == DragAction.Clone)
+			if (dragObject.Info.Action == DragAction.Cut)
 			{
 				return false;
 			}
@@ -79,7 +81,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 					for (int i = 0; i < pds.Count; i++)
 					{
 						PropertyDef pd = pds[i];
-						if (pd is IIdPropertyDef && (pd.PropertyRole != PropertyRole.DestinationID))
+						if (pd is IIdPropertyDef && (pd.PropertyRole != PropertyRole.ID))
 						{
 							if (((pd as IIdPropertyDef).ObjectType == SystemObjectTypes.Nomenclature))
 							{
@@ -136,9 +138,9 @@ namespace Zenvidex.Fenvolin.DragDrop
 					bool bFirst = true;					
 					
 					//第一列是附加列，不同操作所拖的附加信息肯定不一样，所以第一步先来判断附加列信息的类型
-					if (pds.Contains("Retail_AddtionalID"))
+					if (pds.Contains("NomenclatureID"))
 					{
-						newObj["Retail_AddtionalID"].AsLongInt = bo_["Retail_AddtionalID"].AsLongInt;						
+						newObj["NomenclatureID"].AsLongInt = bo_["NomenclatureID"].AsLongInt;						
 						bFirst = false;
 					}
 					
@@ -146,7 +148,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 					for (int i = 0; i < pds.Count; i++)
 					{
 						PropertyDef pd = pds[i];
-						if (pd is IIdPropertyDef && (pd.PropertyRole != PropertyRole.DestinationID))
+						if (pd is IIdPropertyDef && (pd.PropertyRole != PropertyRole.ID))
 						{
 							// Example: the source has Retail_NomenclatureID and
 							// Retail_ResourceQuantity = 5 but no Retail_AddtionalID. The new row
@@ -156,29 +158,29 @@ namespace Zenvidex.Fenvolin.DragDrop
 							if (bFirst && ((pd as IIdPropertyDef).ObjectType == SystemObjectTypes.Nomenclature))
 							{
 								//取附加列信息的
-								newObj["Retail_AddtionalID"].AsLongInt = bo_[pd.Name].AsLongInt;
+								newObj["NomenclatureID"].AsLongInt = bo_[pd.Name].AsLongInt;
 								bFirst = false;
 							}							
 						}
 						
 						//m3数量填充
-						if(pd.Name == "Retail_VolumeMeasureQuantity")
+						if(pd.Name == "Quantity")
 						{
 							// A quantity is copied only when the source has the column and its
 							// value is not null, so a missing or null quantity never overwrites
 							// the new row's field.
-							if(!bo_["Retail_VolumeMeasureQuantity"].IsNull)
+							if(!bo_["Quantity"].IsNull)
 							{
-								newObj["Retail_VolumeMeasureQuantity"].Value = bo_["Retail_VolumeMeasureQuantity"].Value;
+								newObj["Quantity"].Value = bo_["Quantity"].Value;
 							}
 						}
 						
 						//资源消耗表记录物料数量
-						if(pd.Name == "Retail_ResourceQuantity")
+						if(pd.Name == "ResourceQuantity")
 						{
-							if(!bo_["Retail_ResourceQuantity"].IsNull)
+							if(!bo_["ResourceQuantity"].IsNull)
 							{
-								newObj["Retail_ResourceQuantity"].AsLongInt = bo_["Retail_ResourceQuantity"].AsLongInt;
+								newObj["ResourceQuantity"].AsLongInt = bo_["ResourceQuantity"].AsLongInt;
 							}
 						}
 					}

@@ -10,6 +10,8 @@ using System.Windows.Forms;
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Forms;
+using DragAction = Zenvidex.Fenvolin.Base.DragAction;
+using Application = System.Windows.Forms.Application;
 
 namespace Zenvidex.Fenvolin.DragDrop
 {
@@ -33,8 +35,8 @@ namespace Zenvidex.Fenvolin.DragDrop
 			}
 			
 			//检查当前页面上的物料属性是否匹配
-			if ((dataSource.GetType() != typeof(MaterialFlow)) &&
-				(dataSource.GetType() != typeof(ProcessProcedureMaterial)))
+			if ((dataSource.GetType() != typeof(FinishedMaterialResources)) &&
+				(dataSource.GetType() != typeof(PlannedMaterialResources)))
 			{
 				return false;
 			}
@@ -49,7 +51,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 		public override bool Accept(IDragContext dragContext,IDragObject dragObject)
 		{
 			//如果是Clone型的拖拽,则不允许
-			if (dragObject.Info.Action == DragAction.Clone)
+			if (dragObject.Info.Action == DragAction.Cut)
 			{
 				return false;
 			}
@@ -61,7 +63,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 					return false;
 				}
 				//检查当前拖拽对象的类型是否匹配
-				if (dragObject.Info.ClassName != typeof(SerialNumber).ToString())
+				if (dragObject.Info.ClassName != typeof(SerialNumbers).ToString())
 				{
 					return false;
 				}
@@ -109,9 +111,9 @@ namespace Zenvidex.Fenvolin.DragDrop
 					// Accept checks only the class name, so the source rows are assumed to have
 					// Retail_ResourceFlowID and Retail_SerialNumberID.
 					BizObject newObj = ds.AddNew();
-					newObj["Retail_ResourceFlowID"].AsLongInt = bo_["Retail_ResourceFlowID"].AsLongInt;
+					newObj["NomenclatureID"].AsLongInt = bo_["NomenclatureID"].AsLongInt;
 					//如果是流水号就将源中"Retail_SerialNumberID"写入"Retail_AddtionalID"
-					newObj["Retail_AddtionalID"].AsLongInt = bo_["Retail_SerialNumberID"].AsLongInt;
+					newObj["SerialNumberID"].AsLongInt = bo_[PropertyRole.ID].AsLongInt;
 					#endregion
 				}
 				// Nothing is stored until this single call. If it throws, the catch cancels every

@@ -13,6 +13,8 @@ using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Forms;
 using Zenvidex.Fenvolin.Main;
+using DragAction = Zenvidex.Fenvolin.Base.DragAction;
+using Application = System.Windows.Forms.Application;
 
 namespace Zenvidex.Fenvolin.DragDrop
 {
@@ -31,7 +33,7 @@ namespace Zenvidex.Fenvolin.DragDrop
         /// </summary>
         private static bool CompareClassName(Zenvidex.Fenvolin.Data.BizObjectList dataSource, string className)
         {
-            return (dataSource.CanInsert && (dataSource.GetType() == typeof(Zenvidex.Fenvolin.Data.ObjectTaskList)) && (className == typeof(Zenvidex.Fenvolin.Data.CollectionTask).ToString() || className == typeof(Zenvidex.Fenvolin.Data.ObjectTaskList).ToString()));
+            return (dataSource.CanInsert && (dataSource.GetType() == typeof(Zenvidex.Fenvolin.Data.ObjectTasks)) && (className == typeof(Zenvidex.Fenvolin.Data.Tasks).ToString() || className == typeof(Zenvidex.Fenvolin.Data.ObjectTasks).ToString()));
         }
 
         public override bool Accept(IDragContext dragContext, IDragObject dragObject)
@@ -71,10 +73,10 @@ namespace Zenvidex.Fenvolin.DragDrop
                     // The search looks for at most one row with that ObjectID, and a row is added
                     // only when none is found. Dropping a task already in the list, or the same
                     // task twice, adds nothing.
-                    if (list.QuickSearch(new string[] { "ObjectID" }, new object[] { (dragObject.Info.ClassName == typeof(CollectionTask).ToString()) ? task[PropertyRole.ID].AsLongInt : task["ObjectID"].AsLongInt }, 1).Length == 0)
+                    if (list.QuickSearch(new string[] { "TaskID" }, new object[] { (dragObject.Info.ClassName == typeof(Tasks).ToString()) ? task[PropertyRole.ID].AsLongInt : task["TaskID"].AsLongInt }, 1).Length == 0)
                     {
                         BizObject objTask = list.AddNew();
-                        objTask["ObjectID"].AsLongInt = (dragObject.Info.ClassName == typeof(CollectionTask).ToString()) ? task[PropertyRole.ID].AsLongInt : task["ObjectID"].AsLongInt;
+                        objTask["TaskID"].AsLongInt = (dragObject.Info.ClassName == typeof(Tasks).ToString()) ? task[PropertyRole.ID].AsLongInt : task["TaskID"].AsLongInt;
                     }
                 }
                 list.SaveAll();

@@ -26,22 +26,22 @@ namespace Zenvidex.Fenvolin.DragDrop
             if (dragContext.CurrentItem!=null)
             {
                 bool isRoot = false;
-                if ((dragContext.CurrentItem[PropertyRole.AggregationLevel].IsNull) || (dragContext.CurrentItem[PropertyRole.AggregationOrder].IsNull))
+                if ((dragContext.CurrentItem[PropertyRole.HierarchyLevel].IsNull) || (dragContext.CurrentItem[PropertyRole.OrderNumber].IsNull))
                 {//Нет информации для укрупнения. Считаем что родитель будет предком.
                     isRoot = true;
                 }
-                else if(dragContext.CurrentItem[PropertyRole.AggregationLevel].AsInteger == 0)
+                else if(dragContext.CurrentItem[PropertyRole.HierarchyLevel].AsInteger == 0)
                 {
                     isRoot = true;
                     // Если уже есть предки с большим укрупнением
-                    int currentOrder = dragContext.CurrentItem[PropertyRole.AggregationOrder].AsInteger;
+                    int currentOrder = dragContext.CurrentItem[PropertyRole.OrderNumber].AsInteger;
                     // A level-0 item counts as a root only if no other level-0 item in the data
                     // source has a higher aggregation order. For example, with current order 2 and
                     // another level-0 item of order 5, the current item is not a root, so its ID
                     // is used without asking.
                     foreach (Zenvidex.Fenvolin.Data.BizObject item in dragContext.DataSource)
                     {
-                        if ((item[PropertyRole.AggregationLevel].AsInteger == 0) && (item[PropertyRole.AggregationOrder].AsInteger > currentOrder))
+                        if ((item[PropertyRole.HierarchyLevel].AsInteger == 0) && (item[PropertyRole.OrderNumber].AsInteger > currentOrder))
                         {
                             isRoot = false;
                             break;
@@ -135,7 +135,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 
                 foreach (IPlugInForm openedForm in parentForms.TopForms)
                 {
-                    if (openedForm.GetType().ToString() == typeof(Zenvidex.Fenvolin.Accounts.LinkTypeFormShell).ToString())
+                    if (openedForm.GetType().ToString() == typeof(Zenvidex.Fenvolin.Main.LinkTypeForm).ToString())
                     {
                         BizObject item = ((IPlugInDataForm)openedForm).CurrentItem;
                         if (item == null)
@@ -143,21 +143,21 @@ namespace Zenvidex.Fenvolin.DragDrop
                         return item[PropertyRole.ID].AsLongInt;
                     }
                 }
-                formOut = parentForms.FindForm(typeof(Zenvidex.Fenvolin.Accounts.LinkTypeFormShell).ToString(), false);
+                formOut = parentForms.FindForm(typeof(Zenvidex.Fenvolin.Main.LinkTypeForm).ToString(), false);
                 if (formOut != null)
                 {
                     BizObject item = ((IPlugInDataForm)formOut).CurrentItem;
                     if (item != null)
                         return item[PropertyRole.ID].AsLongInt;
                 }
-                formOut = parentForms.GetForm(typeof(Zenvidex.Fenvolin.Accounts.LinkTypeFormShell).ToString(), true);
+                formOut = parentForms.GetForm(typeof(Zenvidex.Fenvolin.Main.LinkTypeForm).ToString(), true);
                 try
                 {
                     // Any dialog result other than OK returns -1. The form is closed on every
                     // path, including the early return and an exception.
                     formOut.OpenForm(null);
                     // Покажем форму выбора жесткой привязки
-                    if (formOut.ShowDialog() != PlugInFormShowResult.OK)
+                    if (formOut.ShowDialog() != PlugInFormShowResult.Ok)
                         return -1;
                     // Получим ID выбранной нами позиции.
                     return ((IPlugInDataForm)formOut).CurrentItem[PropertyRole.ID].AsLongInt;
@@ -188,7 +188,7 @@ namespace Zenvidex.Fenvolin.DragDrop
                 // Same lookup order as ChooseLinkType, but matching EdunitChoiceFormShell.
                 foreach (IPlugInForm openedForm in parentForms.TopForms)
                 {
-                    if (openedForm.GetType().ToString() == typeof(Zenvidex.Fenvolin.Units.EdunitChoiceFormShell).ToString())
+                    if (openedForm.GetType().ToString() == typeof(Zenvidex.Fenvolin.Main.MeasuresForm).ToString())
                     {
                         BizObject item = ((IPlugInDataForm)openedForm).CurrentItem;
                         if (item == null)
@@ -196,7 +196,7 @@ namespace Zenvidex.Fenvolin.DragDrop
                         return item[PropertyRole.ID].AsLongInt;
                     }
                 }
-                formOut = parentForms.FindForm(typeof(Zenvidex.Fenvolin.Units.EdunitChoiceFormShell).ToString(), false);
+                formOut = parentForms.FindForm(typeof(Zenvidex.Fenvolin.Main.MeasuresForm).ToString(), false);
                 if (formOut != null)
                 {
                     BizObject item = ((IPlugInDataForm)formOut).CurrentItem;
@@ -207,12 +207,12 @@ namespace Zenvidex.Fenvolin.DragDrop
                 // already open and returns -1 when none has a current item.
                 if (openForm)
                 {
-                    formOut = (ExtApplication as IExtensibleForms).GetForm(typeof(Zenvidex.Fenvolin.Units.EdunitChoiceFormShell).ToString(), true);
+                    formOut = (ExtApplication as IExtensibleForms).GetForm(typeof(Zenvidex.Fenvolin.Main.MeasuresForm).ToString(), true);
                     try
                     {
                         formOut.OpenForm(null);
                         // Покажем форму выбора единицы измерения
-                        if (formOut.ShowDialog() != PlugInFormShowResult.OK)
+                        if (formOut.ShowDialog() != PlugInFormShowResult.Ok)
                             return -1;
                         // Получим ID выбранной нами позиции.
                         return ((IPlugInDataForm)formOut).CurrentItem[PropertyRole.ID].AsLongInt;

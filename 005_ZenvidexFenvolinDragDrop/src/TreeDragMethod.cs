@@ -13,6 +13,8 @@ using System.Linq;
 
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Forms;
+using DragAction = Zenvidex.Fenvolin.Base.DragAction;
+using Application = System.Windows.Forms.Application;
 using Zenvidex.Fenvolin.Base;
 using System.Windows.Forms;
 
@@ -73,7 +75,7 @@ namespace Zenvidex.Fenvolin.DragDrop
                 // ten or fewer, reportForm stays null and copying cannot be interrupted.
                 if (dragObject.Info.Count > 10)
                 {
-                    reportForm = new ProgressInfo((string)(Translate)"Fenvolin_Common_Copying", Zenvidex.Fenvolin.Forms.ProgressFormOptions.CommonStyle | Zenvidex.Fenvolin.Forms.ProgressFormOptions.Cancelable);
+                    reportForm = new ProgressInfo((string)(Translate)"Fenvolin_Common_Copying", Zenvidex.Fenvolin.Forms.ProgressFormOptions.Default | Zenvidex.Fenvolin.Forms.ProgressFormOptions.AllowCancellation);
                     reportForm.Text = (string)(Translate)"Fenvolin_Common_Copying";
                     if (dragContext.ExtApplication != null)
                     {
@@ -96,7 +98,7 @@ namespace Zenvidex.Fenvolin.DragDrop
                             if (reportForm.Closed) break;
                             // Reports the share done before the current record: with 50 records,
                             // record index 25 reports 50.
-                            reportForm.ReportProgress("", (int)(j * 100) / dragObject.DataSource.Count);
+                            reportForm.ReportProgress("", (int)(j * 100) / dragObject.DataSource.Count, LogMessageIcon.None);
                         }
                         // The source ID is later read through the name of the new object's ID
                         // property. This relies on source and target sharing property names, which
@@ -117,7 +119,7 @@ namespace Zenvidex.Fenvolin.DragDrop
                             if (propObj.AllowEdit == true)
                             {
                                 //Если данное свойства является - Внешним ключем
-                                if (propObj.PropertyRole == PropertyRole.ParentElement)
+                                if (propObj.PropertyRole == PropertyRole.ParentID)
                                 {
                                     //И он находится в hash таблице то присваиваем ему значение из нее                                    
                                     if (hash.ContainsKey(sourceObj[propObj.Name].AsLongInt))

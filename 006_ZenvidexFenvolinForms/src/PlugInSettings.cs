@@ -167,14 +167,14 @@ namespace Zenvidex.Fenvolin.Forms
             CheckInitialized(false);
 
             // The caption is translated once, when the definition is added, and a null property
-            // class becomes String.
+            // class becomes OptionsProperty, which takes its name, type and default from this saver.
             var prop = new PropSaver
                        {
                            Caption = TranslateHelper.GetValue(caption),
                            Name = name,
                            PropType = pType,
                            DefaultValue = defaultValue,
-                           PropertyClass = propertyClass ?? typeof(String)
+                           PropertyClass = propertyClass ?? typeof(OptionsProperty)
                        };
 
             _notCreatedProperties.Add(prop);

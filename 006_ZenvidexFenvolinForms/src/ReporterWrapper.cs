@@ -28,7 +28,8 @@ namespace Zenvidex.Fenvolin.Forms
             // The reporter assembly is requested with this assembly's own public key token, so it
             // loads only if it is signed with the same key. Repeated loads return the assembly
             // that is already loaded.
-            string keyToken = Converter.ToHexString(Assembly.GetExecutingAssembly().GetName().GetPublicKeyToken());
+            // An unsigned build has no token and asks for PublicKeyToken=null.
+            string keyToken = Converter.ToHexString(Assembly.GetExecutingAssembly().GetName().GetPublicKeyToken()) is { Length: > 0 } token ? token : "null";
             Assembly asm = Assembly.Load("Zenvidex.Fenvolin.Reporter, Version=0.0.0.0, Culture=neutral, PublicKeyToken=" + keyToken);
             object theReporter = FastActivator.CreateInstance(asm.GetType("Zenvidex.Fenvolin.Reporter.Reporter", false));
             // Looking the method up by name alone requires Reporter to have a single public method
@@ -39,7 +40,7 @@ namespace Zenvidex.Fenvolin.Forms
 
         public static bool ExecuteReport(string fileName, SqlQuery sqlCurrentQuery)
         {
-            string keyToken = Converter.ToHexString(Assembly.GetExecutingAssembly().GetName().GetPublicKeyToken());
+            string keyToken = Converter.ToHexString(Assembly.GetExecutingAssembly().GetName().GetPublicKeyToken()) is { Length: > 0 } token ? token : "null";
             Assembly asm = Assembly.Load("Zenvidex.Fenvolin.Reporter, Version=0.0.0.0, Culture=neutral, PublicKeyToken=" + keyToken);
             object theReporter = FastActivator.CreateInstance(asm.GetType("Zenvidex.Fenvolin.Reporter.Reporter", false));
             // The explicit parameter types select the SqlQuery overload of Reporter.ExecuteReport.
@@ -54,7 +55,7 @@ namespace Zenvidex.Fenvolin.Forms
 
         public static bool ExecuteReport(string fileName, DataTable currentItems)
         {
-            string keyToken = Converter.ToHexString(Assembly.GetExecutingAssembly().GetName().GetPublicKeyToken());
+            string keyToken = Converter.ToHexString(Assembly.GetExecutingAssembly().GetName().GetPublicKeyToken()) is { Length: > 0 } token ? token : "null";
             Assembly asm = Assembly.Load("Zenvidex.Fenvolin.Reporter, Version=0.0.0.0, Culture=neutral, PublicKeyToken=" + keyToken);
             object theReporter = FastActivator.CreateInstance(asm.GetType("Zenvidex.Fenvolin.Reporter.Reporter", false));
             object retVal = theReporter.GetType().GetMethod("ExecuteReport",

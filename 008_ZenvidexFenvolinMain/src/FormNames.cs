@@ -182,7 +182,7 @@ namespace Zenvidex.Fenvolin.Main
 	/// <summary>Excel's automation class and the members the report editor drives.</summary>
 	internal static class LBComConst
 	{
-		public static readonly System.Type DEF_SHELL = System.Type.GetTypeFromProgID("Excel.Application");
+		public static System.Type DEF_SHELL => System.Type.GetTypeFromProgID("Excel.Application");
 
 		public static class SHELLPROPTYPES
 		{

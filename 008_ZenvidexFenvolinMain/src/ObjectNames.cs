@@ -146,7 +146,7 @@ namespace Zenvidex.Fenvolin.Main
 	internal static class Params
 	{
 		public const string Caption = nameof(Caption);
-		public const string Data = nameof(Data);
+		public const string Data = "@Query"; // the parameter QueryDataForm reads its query from
 		public const string ID = nameof(ID);
 	}
 
@@ -167,6 +167,53 @@ namespace Zenvidex.Fenvolin.Main
 	{
 		public const string MainToolBarViewGroup = "00000000-0000-0000-0000-000000000000";
 		public const string BarPopupMenu = "00000000-0000-0000-0000-000000000000";
+	}
+
+	// Tab captions of the where-used form's detail forms.
+	internal static class _Main
+	{
+		public const string WhereUsedBrowsePage = nameof(WhereUsedBrowsePage);
+		public const string WhereUsedDetailsPage = nameof(WhereUsedDetailsPage);
+		public const string WhereUsedDependentObjectPage = nameof(WhereUsedDependentObjectPage);
+	}
+
+	// The master table and structure names the viewers form's detail forms are mapped with.
+	internal static class DataStructureProps
+	{
+		public const string MasterTable = nameof(MasterTable);
+	}
+
+	internal static class VBODataStructures
+	{
+		public const string Viewers = nameof(Viewers);
+	}
+
+	// The parameter the wizard's parameter list is handed to WizardParametersForm in (BaseObjectParametersDataViewForm).
+	internal static class FormParameters
+	{
+		public const string PARENT_ID = "WizardParameters";
+	}
+
+	// The queries grid's execute command, the texts it shows and the key its detail forms are mapped to.
+	internal static class ClientCommands
+	{
+		public const string ExecuteQuery = "E181B6EA-C8EE-4CC5-96A7-BAA303D46623";
+	}
+
+	internal static class ResStrings
+	{
+		public const string FENVOLIN_MAIN_QUERIESFORM_NOSQLSCRIPTDEFINED = nameof(FENVOLIN_MAIN_QUERIESFORM_NOSQLSCRIPTDEFINED);
+		public const string FENVOLIN_MAIN_QUERIESFORM_DATA = nameof(FENVOLIN_MAIN_QUERIESFORM_DATA);
+	}
+
+	internal static class Translations
+	{
+		public const string REPORTPARAMETERSFORM_DIALOGCAPTION = nameof(REPORTPARAMETERSFORM_DIALOGCAPTION);
+	}
+
+	internal static class SystemObjectProperties
+	{
+		public const string ID = nameof(ID);
 	}
 
 	// The ids under which DataForm adds its save and discard commands.

@@ -65,7 +65,7 @@ namespace Zenvidex.Fenvolin.Main
 
 			// BeginGroup starts a new group before both the parameter grid and the files form,
 			// which sets them apart from the shared forms and from each other.
-			AddDetailForm(typeof(QueryParamsGridForm).ToString()).BeginGroup = true;
+			AddDetailForm(typeof(QueryParametersGridForm).ToString()).BeginGroup = true;
 
 			AddDetailForm(typeof(FilesForm).ToString()).BeginGroup = true;
 		}

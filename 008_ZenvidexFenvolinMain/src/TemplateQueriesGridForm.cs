@@ -136,9 +136,9 @@ namespace Zenvidex.Fenvolin.Main
             // parameter the form gets no data.
             if (FormParams.NotAssigned("ReportTemplateID"))
             {
-                if (!FormParams.NotAssigned(nameof(BizObject.ID)))
+                if (!FormParams.NotAssigned(Params.ID))
                 {
-                    return DataApplication.General.GetObjectByID(FormParams[nameof(BizObject.ID)].AsLongInt);
+                    return DataApplication.General.GetObjectByID(FormParams[Params.ID].AsLongInt);
                 }
                 return null;
             }

@@ -1,7 +1,7 @@
 /*
  * Registers the where-used plugin form, with WhereUsedGridForm as its master list and three detail
  * tabs fed from the selected row. Each tab clears its default mappings and links one row field to
- * the detail form's parameter, so the same WhereUsedItemDetailForm type can show either the item
+ * the detail form's parameter, so the same ObjectDependenciesForm type can show either the item
  * itself or its dependent object.
  */
 using System.Windows.Forms;
@@ -28,21 +28,21 @@ namespace Zenvidex.Fenvolin.Main
 		{
 			base.InitDetailForms ();
 
-			IPlugInDetailForm whereUsedItemForm = AddDetailForm(typeof(WhereUsedItemForm).ToString());
+			IPlugInDetailForm whereUsedItemForm = AddDetailForm(typeof(ObjectPropertiesForm).ToString());
 			whereUsedItemForm.Mappings.Clear();
 			whereUsedItemForm.Mappings.Add(World.ObjectID, World.ObjectID);
 			whereUsedItemForm.TabCaption = _Main.WhereUsedBrowsePage;
 
-			IPlugInDetailForm whereUsedItemDetailForm = AddDetailForm(typeof(WhereUsedItemDetailForm).ToString());
+			IPlugInDetailForm whereUsedItemDetailForm = AddDetailForm(typeof(ObjectDependenciesForm).ToString());
 			whereUsedItemDetailForm.Mappings.Clear();
-			whereUsedItemDetailForm.Mappings.Add(World.ObjectID, World.ID);
+			whereUsedItemDetailForm.Mappings.Add(World.ObjectID, World.ObjectID);
 			whereUsedItemDetailForm.TabCaption = _Main.WhereUsedDetailsPage;
 
 			// This second instance of the detail form differs from the one above only in mapping
-			// DependentObjectID rather than ObjectID to ID.
-			IPlugInDetailForm whereUsedDependenceForm = AddDetailForm(typeof(WhereUsedItemDetailForm).ToString());
+			// DependentObjectID rather than ObjectID to its ObjectID.
+			IPlugInDetailForm whereUsedDependenceForm = AddDetailForm(typeof(ObjectDependenciesForm).ToString());
 			whereUsedDependenceForm.Mappings.Clear();
-			whereUsedDependenceForm.Mappings.Add(World.DependentObjectID, World.ID);
+			whereUsedDependenceForm.Mappings.Add(World.DependentObjectID, World.ObjectID);
 			whereUsedDependenceForm.TabCaption = _Main.WhereUsedDependentObjectPage;
 		}
 	}

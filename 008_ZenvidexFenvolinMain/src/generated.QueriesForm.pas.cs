@@ -2,7 +2,7 @@
  * Defines the plug-in forms for saved queries, security principals and linked objects.
  * QueriesGridForm lists queries and adds an execute button. Pressing the button refreshes the
  * selected query and asks for parameter values when its SQL has any. It then saves those values on
- * the query and opens ReportResultForm with the query passed as Params.Data. QueriesForm uses
+ * the query and opens QueryDataForm with the query passed as Params.Data. QueriesForm uses
  * QueriesGridForm as its master and attaches detail forms keyed by the query's ID.
  * PrincipalsGridForm lists principals from the application's security service.
  */
@@ -72,7 +72,7 @@ namespace Zenvidex.Fenvolin.Main
 			IBarCategory queryCategory = this.GetDataCategory();
 			System.Resources.ResourceManager resourceManager = XtraForm.GetResourceManager();
 
-			IButtonBarCommand queryExecuteBtn = BarCommands.AddButtonCommand(ClientCommands.ExecuteQuery, queryCategory, ResStrings.FENVOLIN_MAIN_QUERIESFORM_EXECUTEQUERY, false);
+			IButtonBarCommand queryExecuteBtn = BarCommands.AddButtonCommand(ClientCommands.ExecuteQuery, queryCategory, LangId.QueriesGridForm.ExecuteQuery, false);
 			queryExecuteBtn.ToolTip = queryExecuteBtn.Caption;
 			queryExecuteBtn.IconGlyph = (System.Drawing.Image)resourceManager.GetObject("ExecuteQuery");
 			queryExecuteBtn.ActionExecute += new EventHandler<ActionExecuteEventArgs>(queryExecuteBtn_ActionExecute);
@@ -112,7 +112,7 @@ namespace Zenvidex.Fenvolin.Main
 			PlugInFormParams	pParams = new PlugInFormParams();
 			pParams[Params.Data].Value = q;
 
-			IPlugInForm f = this.ExtensibleForms.GetNewFormEx(typeof(ReportResultForm).ToString(), pParams);
+			IPlugInForm f = this.ExtensibleForms.GetNewFormEx(typeof(QueryDataForm).ToString(), pParams);
 			f.OpenForm(pParams);
 			this.ExtensibleForms.ShowForm(f);
 		}
@@ -175,7 +175,7 @@ namespace Zenvidex.Fenvolin.Main
 			// This is the default path. QueryParameters wraps the collection and becomes the data
 			// source of a generic ObjectDataViewForm shown under a translated caption.
 			ParameterCollection queryParameters = q.SqlQuery.Parameters;
-			Forms.QueryParameters qp = new Forms.QueryParameters(ExtensibleApplication.Application, queryParameters);
+			Forms.QueryParameters qp = new Forms.QueryParameters((Forms.Application)ExtensibleApplication.Application, queryParameters);
 			IPlugInForm dialogForm = this.ExtensibleForms.GetNewForm(typeof(ObjectDataViewForm).ToString());
 			PlugInFormParams pParams = new PlugInFormParams();
 			pParams[Params.Caption].AsString = TranslateHelper.GetValue(Translations.REPORTPARAMETERSFORM_DIALOGCAPTION);
@@ -288,7 +288,7 @@ namespace Zenvidex.Fenvolin.Main
 			
 			// The SQL editor and the query edit form are always added, after the shared forms, and
 			// each starts a new group.
-			AddDetailForm(typeof(QueriesSqlEditForm).ToString(), String.Empty, SqlEditFormId).BeginGroup = true;
+			AddDetailForm(typeof(QuerySqlEditForm).ToString(), String.Empty, SqlEditFormId).BeginGroup = true;
 			AddDetailForm(typeof(QueryEditForm).ToString(), String.Empty, QueryEditFormId).BeginGroup = true;
 		}
 	}

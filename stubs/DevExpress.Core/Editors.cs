@@ -337,7 +337,7 @@ namespace DevExpress.XtraEditors
                 _maskBox.ReadOnly = p.ReadOnly || p.TextEditStyle != TextEditStyles.Standard;
                 _maskBox.MaxLength = p.MaxLength > 0 ? p.MaxLength : 32767;
                 _maskBox.UseSystemPasswordChar = p.UseSystemPasswordChar;
-                if (p.Appearance.Options.UseBackColor) _maskBox.BackColor = p.Appearance.BackColor;
+                if (p.Appearance.Options.UseBackColor) _maskBox.BackColor = p.Appearance.BackColor.A == 255 ? p.Appearance.BackColor : BackColor; // a text box paints no transparency: the editor's own colour shows
                 if (p.Appearance.Options.UseForeColor) _maskBox.ForeColor = p.Appearance.ForeColor;
                 if (p.Appearance.Options.UseFont) _maskBox.Font = p.Appearance.Font;
                 _maskBox.TextAlign = p.Appearance.TextOptions.HAlignment == HorzAlignment.Center ? HorizontalAlignment.Center :
@@ -356,6 +356,7 @@ namespace DevExpress.XtraEditors
         public string SelectedText { get => _maskBox.SelectedText; set => _maskBox.SelectedText = value; }
         public override void SelectAll() => _maskBox.SelectAll();
         public void ResetSelection() { _maskBox.SelectionLength = 0; }
+        public void Select(int start, int length) => _maskBox.Select(start, length);
         public void Cut() => _maskBox.Cut();
         public void Copy() => _maskBox.Copy();
         public void Paste() => _maskBox.Paste();

@@ -162,6 +162,14 @@ namespace Zenvidex.Fenvolin.Data.Properties
 			}
 		}
 
+		[UserScopedSetting]
+		[DebuggerNonUserCode]
+		public System.Collections.Specialized.StringCollection RecentStateFiles
+		{
+			get { return (System.Collections.Specialized.StringCollection)this["RecentStateFiles"]; }
+			set { this["RecentStateFiles"] = value; }
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		static Settings()
 		{
