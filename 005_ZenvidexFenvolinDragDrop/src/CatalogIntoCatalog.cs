@@ -15,8 +15,8 @@ namespace Zenvidex.Fenvolin.DragDrop
     /// <summary>
     /// 过程方法：将目录对象链接到1个目录中
     /// </summary>
-    [Caption("Vogbit_DragDrop_CatalogIntoCatalog_LinkCatalogItemToCurrentFolder")]
-    [Description("Vogbit_DragDrop_CatalogIntoCatalog_LinkCatalogItemToCurrentFolder")]
+    [Caption("Fenvolin_DragDrop_CatalogIntoCatalog_LinkCatalogItemToCurrentFolder")]
+    [Description("Fenvolin_DragDrop_CatalogIntoCatalog_LinkCatalogItemToCurrentFolder")]
     [ID("{078CD7D3-F865-4f2f-8679-E60BDCE66DD2}")]
     public class CatalogIntoCatalog : DragMethodBase
     {

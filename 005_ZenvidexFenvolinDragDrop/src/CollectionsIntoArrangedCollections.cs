@@ -14,8 +14,8 @@ namespace Zenvidex.Fenvolin.DragDrop
     /// <summary>
     /// 过程方法：将构件集对象拷贝到当前目录中
     /// </summary>
-    [Caption("Vogbit_DragDrop_PasteComponentCollectionsToTheCurrentFolder")]
-    [Description("Vogbit_DragDrop_PasteComponentCollectionsToTheCurrentFolder")]
+    [Caption("Fenvolin_DragDrop_PasteComponentCollectionsToTheCurrentFolder")]
+    [Description("Fenvolin_DragDrop_PasteComponentCollectionsToTheCurrentFolder")]
     [ID("18BAA882-775F-4854-8324-9BFF54A1D2E9")]
     public class CollectionsIntoArrangedCollections : DragMethodBase
     {

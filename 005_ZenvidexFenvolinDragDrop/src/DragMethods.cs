@@ -19,8 +19,8 @@ using Application = System.Windows.Forms.Application;
 namespace Zenvidex.Fenvolin.DragDrop 
 {	
 	[IDAttribute("0582BB4D-0E25-4379-A97D-044588454089")]
-	[CaptionAttribute("Vogbit_DragDrop_PriteriaIntoPriteriaCatalog_LinkNomenclature")]
-	[DescriptionAttribute("Vogbit_DragDrop_PriteriaIntoPriteriaCatalog_LinkNomenclatureToCurrentFolder")]
+	[CaptionAttribute("Fenvolin_DragDrop_PriteriaIntoPriteriaCatalog_LinkNomenclature")]
+	[DescriptionAttribute("Fenvolin_DragDrop_PriteriaIntoPriteriaCatalog_LinkNomenclatureToCurrentFolder")]
 	public class PriteriaIntoPriteriaCatalog : DragMethodBase
 	{
 		public PriteriaIntoPriteriaCatalog()
@@ -170,8 +170,8 @@ namespace Zenvidex.Fenvolin.DragDrop
 	}
 
 	[IDAttribute("{9DC9E541-6CCA-4626-A253-35B44664122F}")]
-	[CaptionAttribute("Vogbit_DragDrop_PasteNomenclature")]
-	[DescriptionAttribute("Vogbit_DragDrop_PasteNomenclatureItemsWithQuantitiesAndMeasures")]
+	[CaptionAttribute("Fenvolin_DragDrop_PasteNomenclature")]
+	[DescriptionAttribute("Fenvolin_DragDrop_PasteNomenclatureItemsWithQuantitiesAndMeasures")]
 	public class PriteriaIntoConsumedResources : DragMethodBase
 	{
 		public PriteriaIntoConsumedResources()
@@ -310,8 +310,8 @@ namespace Zenvidex.Fenvolin.DragDrop
 	}
 
 	[IDAttribute("0B36C6E2-D686-4d3f-B495-35E5B6B0A0D4")]
-	[CaptionAttribute("Vogbit_DragDrop_PasteNomenclature")]
-	[DescriptionAttribute("Vogbit_DragDrop_PasteNomenclatureItemsWithQuantitiesAndMeasures")]
+	[CaptionAttribute("Fenvolin_DragDrop_PasteNomenclature")]
+	[DescriptionAttribute("Fenvolin_DragDrop_PasteNomenclatureItemsWithQuantitiesAndMeasures")]
 	public class PriteriaIntoCalcSpecification : DragMethodBase
 	{
 		public PriteriaIntoCalcSpecification()
@@ -437,8 +437,8 @@ namespace Zenvidex.Fenvolin.DragDrop
 	}
 
 	[IDAttribute("47D10F8F-6D88-4ebe-AE7F-6BEE7CBDDCE3")]
-	[CaptionAttribute("Vogbit_DragDrop_CommonDragMethod_CopyingDataBetweenSimilarObjects")]
-	[DescriptionAttribute("Vogbit_DragDrop_CommonDragMethod_CommonGeneralAlgorithmToCopyDataBetweenSimilarObjects")]
+	[CaptionAttribute("Fenvolin_DragDrop_CommonDragMethod_CopyingDataBetweenSimilarObjects")]
+	[DescriptionAttribute("Fenvolin_DragDrop_CommonDragMethod_CommonGeneralAlgorithmToCopyDataBetweenSimilarObjects")]
 	public class SimpleDragMethod : DragMethodBase
 	{
 		public SimpleDragMethod()

@@ -16,8 +16,8 @@ namespace Zenvidex.Fenvolin.DragDrop
 	/// <summary>
 	/// 过程方法：拷贝文件对象
 	/// </summary>
-	[Caption("Vogbit_DragDrop_FilesDragMethod_CopyingFiles")]
-	[Description("Vogbit_DragDrop_FilesDragMethod_CopyingFiles")]
+	[Caption("Fenvolin_DragDrop_FilesDragMethod_CopyingFiles")]
+	[Description("Fenvolin_DragDrop_FilesDragMethod_CopyingFiles")]
 	[ID("3FA5343D-7EF2-4076-A1BB-4D27B3F9DC01")]
 	public partial class FilesDragMethod : DragMethodBase
 	{

@@ -13,8 +13,8 @@ namespace Zenvidex.Fenvolin.DragDrop
 	/// <summary>
 	/// 过程方法：将人工对象添加到贯时资源静态对象清单中
 	/// </summary>
-	[Caption("Vogbit_DragDrop_PastePlannedLabourResources")]
-	[Description("Vogbit_DragDrop_PastePlannedLabourResources")]
+	[Caption("Fenvolin_DragDrop_PastePlannedLabourResources")]
+	[Description("Fenvolin_DragDrop_PastePlannedLabourResources")]
 	[ID("00D09488-8809-4637-8C89-6A9AEEF5B24D")]
 	public class IntoBasePlannedLabourResources : DragMethodBase
 	{

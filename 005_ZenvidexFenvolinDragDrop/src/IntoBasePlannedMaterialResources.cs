@@ -13,8 +13,8 @@ namespace Zenvidex.Fenvolin.DragDrop
 	/// <summary>
 	/// 过程方法：将材料对象添加到贯时资源静态对象清单中
 	/// </summary>
-	[Caption("Vogbit_DragDrop_PastePlannedMaterialResources")]
-	[Description("Vogbit_DragDrop_PastePlannedMaterialResources")]
+	[Caption("Fenvolin_DragDrop_PastePlannedMaterialResources")]
+	[Description("Fenvolin_DragDrop_PastePlannedMaterialResources")]
 	[ID("BC0B5969-8408-4ebe-B800-557281D1508E")]
 	public class IntoBasePlannedMaterialResources : DragMethodBase
 	{

@@ -14,8 +14,8 @@ namespace Zenvidex.Fenvolin.DragDrop
 	/// <summary>
 	/// 过程方法：将作业分解结构对象链接到1个贯时层次结构中
 	/// </summary>
-	[Caption("Vogbit_DragDrop_IntoBasePlannedSteps_PastePlannedSteps")]
-	[Description("Vogbit_DragDrop_IntoBasePlannedSteps_PastePlannedSteps")]
+	[Caption("Fenvolin_DragDrop_IntoBasePlannedSteps_PastePlannedSteps")]
+	[Description("Fenvolin_DragDrop_IntoBasePlannedSteps_PastePlannedSteps")]
 	[ID("5907F9FB-C13C-4940-B770-2CED2D3BDAF9")]
 	public class IntoBasePlannedSteps : DragMethodBase
 	{

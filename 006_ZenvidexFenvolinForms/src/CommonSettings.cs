@@ -180,9 +180,10 @@ namespace Zenvidex.Fenvolin.Forms
 
             internal PlugInFormsSettingsNode PlugInFormsSettingsNodeParent { get; set; }
 
+            // A value's element is named after its id, made a valid XML name.
             private static string ValueId(string id)
             {
-                return "Value " + id;
+                return "Value_" + XmlConvert.EncodeLocalName(id);
             }
 
             private XmlNode RefreshXmlNode(string id)
@@ -323,7 +324,7 @@ namespace Zenvidex.Fenvolin.Forms
                     for (var i = 0; i < XmlNode.ChildNodes.Count; i++)
                     {
                         var childNode = XmlNode.ChildNodes[i];
-                        if (!childNode.Name.Contains("Value "))
+                        if (!childNode.Name.StartsWith("Value_"))
                         {
                             var pins = new PlugInFormsSettingsNode(childNode, _doc, _cParent)
                             {
@@ -551,7 +552,7 @@ namespace Zenvidex.Fenvolin.Forms
 
                 private static string ExtractNodeName(string p)
                 {
-                    return p.Substring(9);
+                    return XmlConvert.DecodeName(p.Substring(6));
                 }
 
                 private void Refresh()
@@ -569,7 +570,7 @@ namespace Zenvidex.Fenvolin.Forms
 
                 private static bool IsValueNode(XmlNode node)
                 {
-                    return node.Name.StartsWith("Value ");
+                    return node.Name.StartsWith("Value_");
                 }
 
                 string IExtensibleSettingsValueNames.this[int index] => ExtractNodeName(_nodes[index].Name);

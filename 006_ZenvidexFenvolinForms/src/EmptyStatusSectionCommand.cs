@@ -8,7 +8,7 @@ namespace Zenvidex.Fenvolin.Forms
 {
 	internal sealed class EmptyStatusSectionCommand : BaseStatusSectionCommand<IStatusSection>
 	{
-		public EmptyStatusSectionCommand(IStatusSectionCommandManager commandManager) : base(commandManager, StatusBarSection.Common) { }
+		public EmptyStatusSectionCommand(IStatusSectionCommandManager commandManager) : base(commandManager, System.Guid.NewGuid()) { } // its own section: Common is the main form's text section
 		#region Properties
 		public override CommandLifetime Lifetime
 		{

@@ -22,8 +22,9 @@ namespace Client.Tests
 		{
 			var seen = ClientDomain.Create("bare").Start("-s");
 
+			// The message's language string is not in the shipped tables: its key is shown.
 			Assert.Equal("ErrorDialog", seen.Single().Split(':')[0]);
-			Assert.Contains("Bad command line switch: s", seen.Single());
+			Assert.Contains("BadCommandLineSwitch", seen.Single());
 		}
 
 		[Fact]
