@@ -1,8 +1,8 @@
 /*
- * Converts a node by using reflection to find a public instance method named Convert on the
+ * Converts a node by using reflection to find a public instance ConvertNode overload on the
  * concrete converter whose single parameter type is exactly the node's type. If none matches, it
- * tries each base class of the node, stopping before object. Subclasses add one Convert overload
- * per node type and call ConvertNode to recurse into child nodes. Nodes with no matching overload
+ * tries each base class of the node, stopping before object. Subclasses add one ConvertNode
+ * overload per node type and call ConvertNode to recurse into child nodes. Nodes with no matching overload
  * go to DefaultConvertNode, which throws unless it is overridden.
  */
 using System;
@@ -40,14 +40,14 @@ namespace Zenvidex.Fenvolin.QB
 			MethodInfo method;
 			try
 			{
-				method = GetType().GetMethod("Convert", BindingFlags.Instance | BindingFlags.Public | BindingFlags.ExactBinding, Type.DefaultBinder, new Type[] { node.GetType() }, new ParameterModifier[0]);
+				method = GetType().GetMethod("ConvertNode", BindingFlags.Instance | BindingFlags.Public | BindingFlags.ExactBinding, Type.DefaultBinder, new Type[] { node.GetType() }, new ParameterModifier[0]);
 				if (method == null) 
 				{
 					// Interfaces are not searched, so a Convert overload that takes an interface
 					// is never picked.
 					for (Type curType = node.GetType().BaseType; curType != typeof(object); curType = curType.BaseType) 
 					{
-						method = GetType().GetMethod("Convert", BindingFlags.Instance | BindingFlags.Public | BindingFlags.ExactBinding, Type.DefaultBinder, new Type[] { curType }, new ParameterModifier[0]);
+						method = GetType().GetMethod("ConvertNode", BindingFlags.Instance | BindingFlags.Public | BindingFlags.ExactBinding, Type.DefaultBinder, new Type[] { curType }, new ParameterModifier[0]);
 						if (method != null)
 						{
 							break; 
