@@ -163,27 +163,27 @@ namespace Zenvidex.Fenvolin.Forms
         {
             // new Guid throws FormatException for text that is not a GUID, so the string overloads
             // can fail before any menu change is made.
-            AddCommand(new Guid(itemId), new Guid(beforeItemId), beginGroup);
+            AddCommand(MainRibbonCommands.ToId(itemId), MainRibbonCommands.ToId(beforeItemId), beginGroup);
         }
 
         public void RemoveCommand(string itemId)
         {
-            RemoveCommand(new Guid(itemId));
+            RemoveCommand(MainRibbonCommands.ToId(itemId));
         }
 
         public IBarCommand this[string index]
         {
-            get { return this[new Guid(index)]; }
+            get { return this[MainRibbonCommands.ToId(index)]; }
         }
 
         public void AddCommand(Guid itemId, string beforeItemId, bool beginGroup)
         {
-            AddCommand(itemId, new Guid(beforeItemId), beginGroup);
+            AddCommand(itemId, MainRibbonCommands.ToId(beforeItemId), beginGroup);
         }
 
         public void AddCommand(string itemId, Guid beforeItemId, bool beginGroup)
         {
-            AddCommand(new Guid(itemId), beforeItemId, beginGroup);
+            AddCommand(MainRibbonCommands.ToId(itemId), beforeItemId, beginGroup);
         }
 
         private void CreatePopupMenu()

@@ -160,23 +160,23 @@ namespace Zenvidex.Fenvolin.Forms
         }
         public void AddCommand(System.Guid itemId, string beforeItemId, bool beginGroup)
         {
-            this.AddCommand(itemId, new System.Guid(beforeItemId), beginGroup);
+            this.AddCommand(itemId, MainRibbonCommands.ToId(beforeItemId), beginGroup);
         }
         public void AddCommand(string itemId, System.Guid beforeItemId, bool beginGroup)
         {
-            this.AddCommand(new System.Guid(itemId), beforeItemId, beginGroup);
+            this.AddCommand(MainRibbonCommands.ToId(itemId), beforeItemId, beginGroup);
         }
         public void AddCommand(string itemId, string beforeItemId, bool beginGroup)
         {
-            this.AddCommand(new System.Guid(itemId), new System.Guid(beforeItemId), beginGroup);
+            this.AddCommand(MainRibbonCommands.ToId(itemId), MainRibbonCommands.ToId(beforeItemId), beginGroup);
         }
         public void RemoveCommand(string itemId)
         {
-            this.RemoveCommand(new System.Guid(itemId));
+            this.RemoveCommand(MainRibbonCommands.ToId(itemId));
         }
         public IBarCommand this[string index]
         {
-            get { return this[new System.Guid(index)]; }
+            get { return this[MainRibbonCommands.ToId(index)]; }
         }
     }
 }

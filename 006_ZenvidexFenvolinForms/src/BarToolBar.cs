@@ -218,27 +218,27 @@ namespace Zenvidex.Fenvolin.Forms
         {
             // Both strings must be valid GUID text, otherwise new Guid throws FormatException
             // before any toolbar change is made.
-            AddCommand(new Guid(itemId), new Guid(beforeItemId), beginGroup);
+            AddCommand(MainRibbonCommands.ToId(itemId), MainRibbonCommands.ToId(beforeItemId), beginGroup);
         }
 
         public void RemoveCommand(string itemId)
         {
-            RemoveCommand(new Guid(itemId));
+            RemoveCommand(MainRibbonCommands.ToId(itemId));
         }
 
         public IBarCommand this[string itemId]
         {
-            get { return this[new Guid(itemId)]; }
+            get { return this[MainRibbonCommands.ToId(itemId)]; }
         }
 
         public void AddCommand(Guid itemId, string beforeItemId, bool beginGroup)
         {
-            AddCommand(itemId, new Guid(beforeItemId), beginGroup);
+            AddCommand(itemId, MainRibbonCommands.ToId(beforeItemId), beginGroup);
         }
 
         public void AddCommand(string itemId, Guid beforeItemId, bool beginGroup)
         {
-            AddCommand(new Guid(itemId), beforeItemId, beginGroup);
+            AddCommand(MainRibbonCommands.ToId(itemId), beforeItemId, beginGroup);
         }
         #endregion
     }

@@ -23,9 +23,9 @@ namespace Zenvidex.Fenvolin.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected BaseCommand(string id)
         {
-            // new Guid throws on a null id or on a string that is not in a Guid format, so a bad
-            // id fails when the command is constructed, not when it runs.
-            fId = new Guid(id);
+            // The id is Guid text or a command name (MainRibbonCommands.ToId); a null id fails when
+            // the command is constructed, not when it runs.
+            fId = MainRibbonCommands.ToId(id);
         }
 
         #region ICommand Members

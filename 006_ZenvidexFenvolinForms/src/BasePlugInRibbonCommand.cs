@@ -159,17 +159,17 @@ public abstract class BasePlugInRibbonCommand : IPlugInRibbonCommand, IObjectLis
     /// </summary>
     public void AddCommand(Guid itemId, string beforeItemId, bool beginGroup)
     {
-        AddCommand(itemId, new Guid(beforeItemId), beginGroup);
+        AddCommand(itemId, MainRibbonCommands.ToId(beforeItemId), beginGroup);
     }
 
     public void AddCommand(string itemId, Guid beforeItemId, bool beginGroup)
     {
-        AddCommand(new Guid(itemId), beforeItemId, beginGroup);
+        AddCommand(MainRibbonCommands.ToId(itemId), beforeItemId, beginGroup);
     }
 
     public void AddCommand(string itemId, string beforeItemId, bool beginGroup)
     {
-        AddCommand(new Guid(itemId), new Guid(beforeItemId), beginGroup);
+        AddCommand(MainRibbonCommands.ToId(itemId), MainRibbonCommands.ToId(beforeItemId), beginGroup);
     }
 
     public void RemoveCommand(Guid itemId)
@@ -182,7 +182,7 @@ public abstract class BasePlugInRibbonCommand : IPlugInRibbonCommand, IObjectLis
 
     public void RemoveCommand(string itemId)
     {
-        RemoveCommand(new Guid(itemId));
+        RemoveCommand(MainRibbonCommands.ToId(itemId));
     }
 
     public void ClearCommands()
@@ -216,7 +216,7 @@ public abstract class BasePlugInRibbonCommand : IPlugInRibbonCommand, IObjectLis
 
     public IPlugInRibbonCommand this[Guid itemId] => _baseRibbonCommand[itemId];
 
-    public IPlugInRibbonCommand this[string itemId] => this[new Guid(itemId)];
+    public IPlugInRibbonCommand this[string itemId] => this[MainRibbonCommands.ToId(itemId)];
 
     /// <summary>
     /// Enabled and Visible have no ownership check, so any plug-in may enable, disable, show or

@@ -264,22 +264,22 @@ namespace Zenvidex.Fenvolin.Forms
 		/// </summary>
 		public void AddCommand(Guid itemId, string beforeItemId, bool beginGroup)
 		{
-			this.AddCommand(itemId, new Guid(beforeItemId), beginGroup);
+			this.AddCommand(itemId, MainRibbonCommands.ToId(beforeItemId), beginGroup);
 		}
 
 		public void AddCommand(string itemId, Guid beforeItemId, bool beginGroup)
 		{
-			this.AddCommand(new Guid(itemId), beforeItemId, beginGroup);
+			this.AddCommand(MainRibbonCommands.ToId(itemId), beforeItemId, beginGroup);
 		}
 
 		public void AddCommand(string itemId, string beforeItemId, bool beginGroup)
 		{
-			this.AddCommand(new Guid(itemId), new Guid(beforeItemId), beginGroup);
+			this.AddCommand(MainRibbonCommands.ToId(itemId), MainRibbonCommands.ToId(beforeItemId), beginGroup);
 		}
 
 		public void RemoveCommand(string itemId)
 		{
-			this.RemoveCommand(new Guid(itemId));
+			this.RemoveCommand(MainRibbonCommands.ToId(itemId));
 		}
 
 		public object Tag
@@ -318,7 +318,7 @@ namespace Zenvidex.Fenvolin.Forms
 		{
 			get
 			{
-				return this[new Guid(itemId)];
+				return this[MainRibbonCommands.ToId(itemId)];
 			}
 		}
 

@@ -1158,7 +1158,7 @@ namespace Zenvidex.Fenvolin.Forms
         [DebuggerNonUserCode]
         private static bool UpdateChildCommand(string id, IAction action)
         {
-            return UpdateChildCommand(new Guid(id), action);
+            return UpdateChildCommand(MainRibbonCommands.ToId(id), action);
         }
 
         /// <summary>
@@ -1188,7 +1188,7 @@ namespace Zenvidex.Fenvolin.Forms
         [DebuggerNonUserCode]
         private static bool ExecuteChildCommand(string id)
         {
-            return ExecuteChildCommand(new Guid(id));
+            return ExecuteChildCommand(MainRibbonCommands.ToId(id));
         }
 
         /// <summary>

@@ -94,17 +94,17 @@ namespace Zenvidex.Fenvolin.Forms
         /// </summary>
         public void AddCommand(Guid itemId, string beforeItemId, bool beginGroup)
         {
-            AddCommand(itemId, new Guid(beforeItemId), beginGroup);
+            AddCommand(itemId, MainRibbonCommands.ToId(beforeItemId), beginGroup);
         }
 
         public void AddCommand(string itemId, Guid beforeItemId, bool beginGroup)
         {
-            AddCommand(new Guid(itemId), beforeItemId, beginGroup);
+            AddCommand(MainRibbonCommands.ToId(itemId), beforeItemId, beginGroup);
         }
 
         public void AddCommand(string itemId, string beforeItemId, bool beginGroup)
         {
-            AddCommand(new Guid(itemId), new Guid(beforeItemId), beginGroup);
+            AddCommand(MainRibbonCommands.ToId(itemId), MainRibbonCommands.ToId(beforeItemId), beginGroup);
         }
 
         /// <summary>
@@ -122,7 +122,7 @@ namespace Zenvidex.Fenvolin.Forms
 
         public void RemoveCommand(string itemId)
         {
-            RemoveCommand(new Guid(itemId));
+            RemoveCommand(MainRibbonCommands.ToId(itemId));
         }
 
         /// <summary>
@@ -161,7 +161,7 @@ namespace Zenvidex.Fenvolin.Forms
             }
         }
 
-        public IPlugInRibbonCommand this[string itemId] { get => this[new Guid(itemId)]; }
+        public IPlugInRibbonCommand this[string itemId] { get => this[MainRibbonCommands.ToId(itemId)]; }
 
         public int Count { get => RealApplicationMenu.ItemLinks.Count; }
     }
@@ -284,17 +284,17 @@ namespace Zenvidex.Fenvolin.Forms
 
         public void AddCommand(Guid itemId, string beforeItemId, bool beginGroup)
         {
-            AddCommand(itemId, new Guid(beforeItemId), beginGroup);
+            AddCommand(itemId, MainRibbonCommands.ToId(beforeItemId), beginGroup);
         }
 
         public void AddCommand(string itemId, Guid beforeItemId, bool beginGroup)
         {
-            AddCommand(new Guid(itemId), beforeItemId, beginGroup);
+            AddCommand(MainRibbonCommands.ToId(itemId), beforeItemId, beginGroup);
         }
 
         public void AddCommand(string itemId, string beforeItemId, bool beginGroup)
         {
-            AddCommand(new Guid(itemId), new Guid(beforeItemId), beginGroup);
+            AddCommand(MainRibbonCommands.ToId(itemId), MainRibbonCommands.ToId(beforeItemId), beginGroup);
         }
 
         /// <summary>
@@ -312,7 +312,7 @@ namespace Zenvidex.Fenvolin.Forms
 
         public void RemoveCommand(string itemId)
         {
-            RemoveCommand(new Guid(itemId));
+            RemoveCommand(MainRibbonCommands.ToId(itemId));
         }
 
         public IPlugInRibbonCommand this[Guid itemId]
@@ -346,7 +346,7 @@ namespace Zenvidex.Fenvolin.Forms
             }
         }
 
-        public IPlugInRibbonCommand this[string itemId] { get => this[new Guid(itemId)]; }
+        public IPlugInRibbonCommand this[string itemId] { get => this[MainRibbonCommands.ToId(itemId)]; }
 
         public int Count { get => _popupMenu != null ? _popupMenu.ItemLinks.Count : 0; }
     }

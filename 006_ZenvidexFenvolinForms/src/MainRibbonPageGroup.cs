@@ -91,17 +91,17 @@ namespace Zenvidex.Fenvolin.Forms
         /// </summary>
         public void AddCommand(Guid itemId, String beforeItemId, Boolean beginGroup)
         {
-            AddCommand(itemId, new Guid(beforeItemId), beginGroup);
+            AddCommand(itemId, MainRibbonCommands.ToId(beforeItemId), beginGroup);
         }
 
         public void AddCommand(String itemId, Guid beforeItemId, Boolean beginGroup)
         {
-            AddCommand(new Guid(itemId), beforeItemId, beginGroup);
+            AddCommand(MainRibbonCommands.ToId(itemId), beforeItemId, beginGroup);
         }
 
         public void AddCommand(String itemId, String beforeItemId, Boolean beginGroup)
         {
-            AddCommand(new Guid(itemId), new Guid(beforeItemId), beginGroup);
+            AddCommand(MainRibbonCommands.ToId(itemId), MainRibbonCommands.ToId(beforeItemId), beginGroup);
         }
 
         /// <summary>
@@ -117,7 +117,7 @@ namespace Zenvidex.Fenvolin.Forms
 
         public void RemoveCommand(String itemId)
         {
-            RemoveCommand(new Guid(itemId));
+            RemoveCommand(MainRibbonCommands.ToId(itemId));
         }
 
         /// <summary>
@@ -171,7 +171,7 @@ namespace Zenvidex.Fenvolin.Forms
         {
             get
             {
-                return this[new Guid(itemId)];
+                return this[MainRibbonCommands.ToId(itemId)];
             }
         }
 

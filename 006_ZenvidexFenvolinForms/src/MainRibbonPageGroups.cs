@@ -46,7 +46,7 @@ namespace Zenvidex.Fenvolin.Forms
 
         public IPlugInRibbonPageGroup this[String itemId]
         {
-            get { return this[new Guid(itemId)]; }
+            get { return this[MainRibbonCommands.ToId(itemId)]; }
         }
 
         /// <summary>
@@ -76,17 +76,17 @@ namespace Zenvidex.Fenvolin.Forms
 
         public IPlugInRibbonPageGroup AddPageGroup(String itemId, Guid beforeItemId, String name)
         {
-            return AddPageGroup(new Guid(itemId), beforeItemId, name);
+            return AddPageGroup(MainRibbonCommands.ToId(itemId), beforeItemId, name);
         }
 
         public IPlugInRibbonPageGroup AddPageGroup(Guid itemId, String beforeItemId, String name)
         {
-            return AddPageGroup(itemId, new Guid(beforeItemId), name);
+            return AddPageGroup(itemId, MainRibbonCommands.ToId(beforeItemId), name);
         }
 
         public IPlugInRibbonPageGroup AddPageGroup(String itemId, String beforeItemId, String name)
         {
-            return AddPageGroup(new Guid(itemId), new Guid(beforeItemId), name);
+            return AddPageGroup(MainRibbonCommands.ToId(itemId), MainRibbonCommands.ToId(beforeItemId), name);
         }
 
         /// <summary>
@@ -105,7 +105,7 @@ namespace Zenvidex.Fenvolin.Forms
 
         public void RemovePageGroup(String itemId)
         {
-            RemovePageGroup(new Guid(itemId));
+            RemovePageGroup(MainRibbonCommands.ToId(itemId));
         }
 
         /// <summary>

@@ -92,7 +92,7 @@ namespace Zenvidex.Fenvolin.Forms
         {
             // new Guid(string) throws on null or malformed text, so a bad ID fails before anything
             // is added.
-            return AddPage(new Guid(itemId), beforeItemId, name);
+            return AddPage(MainRibbonCommands.ToId(itemId), beforeItemId, name);
         }
 
         /// <summary> 增加工具栏页
@@ -103,7 +103,7 @@ namespace Zenvidex.Fenvolin.Forms
         /// <returns>工具栏页,不是以插件传入名称命名的标题工具条页</returns>
         public IPlugInRibbonPage AddPage(Guid itemId, string beforeItemId, string name)
         {
-            return AddPage(itemId, new Guid(beforeItemId), name);
+            return AddPage(itemId, MainRibbonCommands.ToId(beforeItemId), name);
         }
 
         /// <summary> 增加工具栏页
@@ -115,7 +115,7 @@ namespace Zenvidex.Fenvolin.Forms
         public IPlugInRibbonPage AddPage(string itemId, string beforeItemId, string name)
         {
             // Both IDs are parsed. Either one can throw before the Guid overload runs.
-            return AddPage(new Guid(itemId), new Guid(beforeItemId), name);
+            return AddPage(MainRibbonCommands.ToId(itemId), MainRibbonCommands.ToId(beforeItemId), name);
         }
 
         /// <summary>
@@ -143,7 +143,7 @@ namespace Zenvidex.Fenvolin.Forms
         /// <returns>工具栏页;没找到返回null</returns>
         public IPlugInRibbonPage this[string itemId]
         {
-            get { return this[new Guid(itemId)]; }
+            get { return this[MainRibbonCommands.ToId(itemId)]; }
         }
 
         /// <summary>
@@ -192,7 +192,7 @@ namespace Zenvidex.Fenvolin.Forms
         /// <param name="itemId">工具栏页ID</param>
         public void RemovePage(string itemId)
         {
-            RemovePage(new Guid(itemId));
+            RemovePage(MainRibbonCommands.ToId(itemId));
         }
 
         /// <summary>

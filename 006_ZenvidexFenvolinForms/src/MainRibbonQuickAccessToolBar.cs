@@ -105,7 +105,7 @@ namespace Zenvidex.Fenvolin.Forms
         /// <param name="beginGroup">是否与前一个按钮分组，分组显示</param>
         public void AddCommand(Guid itemId, string beforeItemId, bool beginGroup)
         {
-            AddCommand(itemId, new Guid(beforeItemId), beginGroup);
+            AddCommand(itemId, MainRibbonCommands.ToId(beforeItemId), beginGroup);
         }
 
         /// <summary>
@@ -116,7 +116,7 @@ namespace Zenvidex.Fenvolin.Forms
         /// <param name="beginGroup">是否与前一个按钮分组，分组显示</param>
         public void AddCommand(string itemId, Guid beforeItemId, bool beginGroup)
         {
-            AddCommand(new Guid(itemId), beforeItemId, beginGroup);
+            AddCommand(MainRibbonCommands.ToId(itemId), beforeItemId, beginGroup);
         }
 
         /// <summary>
@@ -127,7 +127,7 @@ namespace Zenvidex.Fenvolin.Forms
         /// <param name="beginGroup">是否与前一个按钮分组，分组显示</param>
         public void AddCommand(string itemId, string beforeItemId, bool beginGroup)
         {
-            AddCommand(new Guid(itemId),new Guid(beforeItemId),beginGroup);
+            AddCommand(MainRibbonCommands.ToId(itemId),MainRibbonCommands.ToId(beforeItemId),beginGroup);
         }
 
         /// <summary>
@@ -150,7 +150,7 @@ namespace Zenvidex.Fenvolin.Forms
         /// <param name="itemId">插件ID</param>
         public void RemoveCommand(string itemId)
         {
-            RemoveCommand(new Guid(itemId));
+            RemoveCommand(MainRibbonCommands.ToId(itemId));
         }
 
         /// <summary>
@@ -213,7 +213,7 @@ namespace Zenvidex.Fenvolin.Forms
         {
             get
             {
-                return this[new Guid(itemId)];
+                return this[MainRibbonCommands.ToId(itemId)];
             }
         }
     }

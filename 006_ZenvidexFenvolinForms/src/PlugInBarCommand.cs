@@ -216,28 +216,28 @@ namespace Zenvidex.Fenvolin.Forms
             // new Guid throws FormatException on a malformed string and ArgumentNullException on
             // null, before any ownership check runs. The other string overloads behave the same
             // way.
-            AddCommand(new Guid(itemID), new Guid(beforeItemID), beginGroup);
+            AddCommand(MainRibbonCommands.ToId(itemID), MainRibbonCommands.ToId(beforeItemID), beginGroup);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void AddCommand(Guid itemId, string beforeItemId, bool beginGroup)
         {
-            AddCommand(itemId, new Guid(beforeItemId), beginGroup);
+            AddCommand(itemId, MainRibbonCommands.ToId(beforeItemId), beginGroup);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void AddCommand(string itemId, Guid beforeItemId, bool beginGroup)
         {
-            AddCommand(new Guid(itemId), beforeItemId, beginGroup);
+            AddCommand(MainRibbonCommands.ToId(itemId), beforeItemId, beginGroup);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void RemoveCommand(string itemID)
         {
-            RemoveCommand(new Guid(itemID));
+            RemoveCommand(MainRibbonCommands.ToId(itemID));
         }
 
         public IBarCommand this[string index]
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return this[new Guid(index)]; }
+            get { return this[MainRibbonCommands.ToId(index)]; }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -25,7 +25,7 @@ namespace Zenvidex.Fenvolin.Forms
         public IButtonBarCommand AddButtonCommand(string itemID,
                 IBarCategory category, string name, bool global)
         {
-            return this.AddButtonCommand(new System.Guid(itemID),
+            return this.AddButtonCommand(MainRibbonCommands.ToId(itemID),
                 category, name, global);
         }
         public IMenuBarCommand AddMenuCommand(System.Guid itemID,
@@ -37,16 +37,16 @@ namespace Zenvidex.Fenvolin.Forms
         public IMenuBarCommand AddMenuCommand(string itemID,
                 IBarCategory category, string name, bool global)
         {
-            return this.AddMenuCommand(new System.Guid(itemID),
+            return this.AddMenuCommand(MainRibbonCommands.ToId(itemID),
                 category, name, global);
         }
         public void RemoveCommand(string itemId)
         {
-            this.RemoveCommand(new System.Guid(itemId));
+            this.RemoveCommand(MainRibbonCommands.ToId(itemId));
         }
         public IBarCommand this[string itemId]
         {
-            get { return this[new System.Guid(itemId)]; }
+            get { return this[MainRibbonCommands.ToId(itemId)]; }
         }
         public void RemoveCommand(System.Guid itemID)
         {

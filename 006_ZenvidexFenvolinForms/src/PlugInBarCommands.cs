@@ -59,20 +59,20 @@ namespace Zenvidex.Fenvolin.Forms
         }
 
         /// <summary>
-        /// new Guid throws on a null or badly formatted string, and the same holds for every string
-        /// overload here.
+        /// A string id is Guid text or a command name, as for the ribbon commands (MainRibbonCommands.ToId);
+        /// the same holds for every string overload here.
         /// </summary>
         public IButtonBarCommand AddButtonCommand(string itemID, IBarCategory category, string name, bool global)
         {
-            return AddButtonCommand(new Guid(itemID), category, name, global);
+            return AddButtonCommand(MainRibbonCommands.ToId(itemID), category, name, global);
         }
 
         public void RemoveCommand(string itemId)
         {
-            RemoveCommand(new Guid(itemId));
+            RemoveCommand(MainRibbonCommands.ToId(itemId));
         }
 
-        public IBarCommand this[string itemId] => this[new Guid(itemId)];
+        public IBarCommand this[string itemId] => this[MainRibbonCommands.ToId(itemId)];
 
         /// <summary>
         /// The category is looked up again by CategoryId, so any IBarCategory whose id is
@@ -102,7 +102,7 @@ namespace Zenvidex.Fenvolin.Forms
 
         public IMenuBarCommand AddMenuCommand(string itemID, IBarCategory category, string name, bool global)
         {
-            return AddMenuCommand(new Guid(itemID), category, name, global);
+            return AddMenuCommand(MainRibbonCommands.ToId(itemID), category, name, global);
         }
 
         /// <summary>

@@ -94,7 +94,7 @@ namespace Zenvidex.Fenvolin.Forms
         {
             // new Guid throws FormatException for malformed text and ArgumentNullException for
             // null, before the ribbon is checked.
-            return AddButtonCommand(new Guid(itemId), name, global);
+            return AddButtonCommand(MainRibbonCommands.ToId(itemId), name, global);
         }
 
         /// <summary>
@@ -126,7 +126,7 @@ namespace Zenvidex.Fenvolin.Forms
         /// <returns>Возвращает созданную команду</returns>
         public IPlugInRibbonCommand AddMenuCommand(string itemId, string name, bool global)
         {
-            return AddMenuCommand(new Guid(itemId), name, global);
+            return AddMenuCommand(MainRibbonCommands.ToId(itemId), name, global);
         }
 
         /// <summary>
@@ -158,7 +158,7 @@ namespace Zenvidex.Fenvolin.Forms
         /// <returns>Возвращает созданную команду</returns>
         public IPlugInRibbonCommand AddTextCommand(string itemId, string name, bool global)
         {
-            return AddTextCommand(new Guid(itemId), name, global);
+            return AddTextCommand(MainRibbonCommands.ToId(itemId), name, global);
         }
 
         /// <summary>
@@ -184,7 +184,7 @@ namespace Zenvidex.Fenvolin.Forms
         /// <param name="itemId">Идентификатор команды</param>
         public void RemoveCommand(string itemId)
         {
-            RemoveCommand(new Guid(itemId));
+            RemoveCommand(MainRibbonCommands.ToId(itemId));
         }
 
         /// <summary>
@@ -245,7 +245,7 @@ namespace Zenvidex.Fenvolin.Forms
         {
             get 
             {
-                return this[new Guid(itemId)];
+                return this[MainRibbonCommands.ToId(itemId)];
             }
         }
 

@@ -96,7 +96,7 @@ namespace Zenvidex.Fenvolin.Forms
         public void AddCommand(Guid itemId, string beforeItemId, bool beginGroup)
         {
             // Converting the string throws for null or malformed text before the group is touched.
-            AddCommand(itemId, new Guid(beforeItemId), beginGroup);
+            AddCommand(itemId, MainRibbonCommands.ToId(beforeItemId), beginGroup);
         }
 
         /// <summary>
@@ -107,7 +107,7 @@ namespace Zenvidex.Fenvolin.Forms
         /// <param name="beginGroup">Начало группы</param>
         public void AddCommand(string itemId, Guid beforeItemId, bool beginGroup)
         {
-            AddCommand(new Guid(itemId), beforeItemId, beginGroup);
+            AddCommand(MainRibbonCommands.ToId(itemId), beforeItemId, beginGroup);
         }
 
         /// <summary>
@@ -118,7 +118,7 @@ namespace Zenvidex.Fenvolin.Forms
         /// <param name="beginGroup">Начало группы</param>
         public void AddCommand(string itemId, string beforeItemId, bool beginGroup)
         {
-            AddCommand(new Guid(itemId), new Guid(beforeItemId), beginGroup);
+            AddCommand(MainRibbonCommands.ToId(itemId), MainRibbonCommands.ToId(beforeItemId), beginGroup);
         }
 
         /// <summary>
@@ -143,7 +143,7 @@ namespace Zenvidex.Fenvolin.Forms
         /// <param name="itemId">Идентификатор команды</param>
         public void RemoveCommand(string itemId)
         {
-            RemoveCommand(new Guid(itemId));
+            RemoveCommand(MainRibbonCommands.ToId(itemId));
         }
 
         /// <summary>
@@ -193,7 +193,7 @@ namespace Zenvidex.Fenvolin.Forms
         /// </summary>
         public IPlugInRibbonCommand this[string itemId]
         {
-            get { return this[new Guid(itemId)]; }
+            get { return this[MainRibbonCommands.ToId(itemId)]; }
         }
 
         /// <summary>

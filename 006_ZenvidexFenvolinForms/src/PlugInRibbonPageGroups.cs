@@ -91,7 +91,7 @@ namespace Zenvidex.Fenvolin.Forms
         /// </summary>
         public IPlugInRibbonPageGroup this[string itemId]
         {
-            get { return this[new Guid(itemId)]; }
+            get { return this[MainRibbonCommands.ToId(itemId)]; }
         }
 
         /// <summary>
@@ -139,7 +139,7 @@ namespace Zenvidex.Fenvolin.Forms
         public IPlugInRibbonPageGroup AddPageGroup(string itemId, Guid beforeItemId, string name)
         {
             // new Guid throws for null or malformed text before any existing group is checked.
-            return AddPageGroup(new Guid(itemId), beforeItemId, name);
+            return AddPageGroup(MainRibbonCommands.ToId(itemId), beforeItemId, name);
         }
 
         /// <summary>
@@ -152,7 +152,7 @@ namespace Zenvidex.Fenvolin.Forms
         /// <returns>Созданная группа</returns>
         public IPlugInRibbonPageGroup AddPageGroup(Guid itemId, string beforeItemId, string name)
         {
-            return AddPageGroup(itemId, new Guid(beforeItemId), name);
+            return AddPageGroup(itemId, MainRibbonCommands.ToId(beforeItemId), name);
         }
 
         /// <summary>
@@ -165,7 +165,7 @@ namespace Zenvidex.Fenvolin.Forms
         /// <returns>Созданная группа</returns>
         public IPlugInRibbonPageGroup AddPageGroup(string itemId, string beforeItemId, string name)
         {
-            return AddPageGroup(new Guid(itemId), new Guid(beforeItemId), name);
+            return AddPageGroup(MainRibbonCommands.ToId(itemId), MainRibbonCommands.ToId(beforeItemId), name);
         }
 
         /// <summary>
@@ -194,7 +194,7 @@ namespace Zenvidex.Fenvolin.Forms
         /// <param name="itemId">Идентификатор группы</param>
         public void RemovePageGroup(string itemId)
         {
-            RemovePageGroup(new Guid(itemId));
+            RemovePageGroup(MainRibbonCommands.ToId(itemId));
         }
 
         /// <summary>

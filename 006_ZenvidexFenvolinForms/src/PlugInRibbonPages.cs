@@ -74,17 +74,17 @@ namespace Zenvidex.Fenvolin.Forms
         /// </summary>
         public IPlugInRibbonPage AddPage(string itemId, Guid beforeItemId, string name)
         {
-            return AddPage(new Guid(itemId), beforeItemId, name);
+            return AddPage(MainRibbonCommands.ToId(itemId), beforeItemId, name);
         }
 
         public IPlugInRibbonPage AddPage(Guid itemId, string beforeItemId, string name)
         {
-            return AddPage(itemId, new Guid(beforeItemId), name);
+            return AddPage(itemId, MainRibbonCommands.ToId(beforeItemId), name);
         }
 
         public IPlugInRibbonPage AddPage(string itemId, string beforeItemId, string name)
         {
-            return AddPage(new Guid(itemId), new Guid(beforeItemId), name);
+            return AddPage(MainRibbonCommands.ToId(itemId), MainRibbonCommands.ToId(beforeItemId), name);
         }
 
         #endregion
@@ -118,7 +118,7 @@ namespace Zenvidex.Fenvolin.Forms
         {
             get
             {
-                return this[new Guid(itemId)];
+                return this[MainRibbonCommands.ToId(itemId)];
             }
         }
 
@@ -176,7 +176,7 @@ namespace Zenvidex.Fenvolin.Forms
 
         public void RemovePage(string itemId)
         {
-            RemovePage(new Guid(itemId));
+            RemovePage(MainRibbonCommands.ToId(itemId));
         }
 
         #endregion

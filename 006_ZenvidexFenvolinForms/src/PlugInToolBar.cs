@@ -59,24 +59,24 @@ namespace Zenvidex.Fenvolin.Forms
         public void AddCommand(string itemId, string beforeItemId, bool beginGroup)
         {
             // new Guid(string) throws on null or malformed text before the toolbar is touched.
-            AddCommand(new Guid(itemId), new Guid(beforeItemId), beginGroup);
+            AddCommand(MainRibbonCommands.ToId(itemId), MainRibbonCommands.ToId(beforeItemId), beginGroup);
         }
 
         public void RemoveCommand(string itemId)
         {
-            RemoveCommand(new Guid(itemId));
+            RemoveCommand(MainRibbonCommands.ToId(itemId));
         }
 
-        public IBarCommand this[string itemId] => this[new Guid(itemId)];
+        public IBarCommand this[string itemId] => this[MainRibbonCommands.ToId(itemId)];
 
         public void AddCommand(Guid itemId, string beforeItemId, bool beginGroup)
         {
-            AddCommand(itemId, new Guid(beforeItemId), beginGroup);
+            AddCommand(itemId, MainRibbonCommands.ToId(beforeItemId), beginGroup);
         }
 
         public void AddCommand(string itemId, Guid beforeItemId, bool beginGroup)
         {
-            AddCommand(new Guid(itemId), beforeItemId, beginGroup);
+            AddCommand(MainRibbonCommands.ToId(itemId), beforeItemId, beginGroup);
         }
     }
 }

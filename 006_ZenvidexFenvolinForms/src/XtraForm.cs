@@ -123,7 +123,7 @@ public class XtraForm : BaseForm, IBarManager, IPlugInFormTranslateSupport
 	/// </summary>
 	public XtraForm()
 	{
-		_toolBarID = new Guid("F45E3400000025C4");
+		_toolBarID = new Guid("F45E3400-0000-25C4-0000-000000000000");
 		_showToolBarInDialog = true;
 		_showToolbar = true;
 		_showToolbarChanged = DateTime.MinValue;
@@ -133,7 +133,7 @@ public class XtraForm : BaseForm, IBarManager, IPlugInFormTranslateSupport
 	public XtraForm(IExtensibleApplication app)
 		: base(app)
 	{
-		_toolBarID = new Guid("F45E3400000025C4");
+		_toolBarID = new Guid("F45E3400-0000-25C4-0000-000000000000");
 		_showToolBarInDialog = true;
 		_showToolbar = true;
 		_showToolbarChanged = DateTime.MinValue;
@@ -1106,7 +1106,7 @@ public class XtraForm : BaseForm, IBarManager, IPlugInFormTranslateSupport
 		dockManager1.TopZIndexControls.AddRange(new string[2] { "2aWulLRFdkKJEWFlQ4nUGg=4", "2aWulLRFdkKJEWFlQ4nUGg=4" });
 		dockPanel1.Controls.Add(controlContainer1);
 		dockPanel1.Dock = DevExpress.XtraBars.Docking.DockingStyle.Right;
-		dockPanel1.ID = new System.Guid("AAB8Jm0iEUqPOU/T7etMfw=4");
+		dockPanel1.ID = MainRibbonCommands.ToId("AAB8Jm0iEUqPOU/T7etMfw=4");
 		resources.ApplyResources(dockPanel1, "dockPanel1");
 		dockPanel1.Name = "dockPanel1";
 		dockPanel1.SavedDock = DevExpress.XtraBars.Docking.DockingStyle.Right;
