@@ -1912,7 +1912,7 @@ namespace Zenvidex.Fenvolin.Forms
 			IButtonBarCommand printButtonCmd = null;
 			if (!CommandDisabled("Print"))
 			{
-				// Print is registered twice under one id: a dropdown toolbar button whose update
+				// Print is registered twice, under two ids: a dropdown toolbar button whose update
 				// only needs records, and an entry inside it that also needs a DataObjectList.
 				// CreateReport and SaveFormsAsQuery join the dropdown when it exists and go to the
 				// main toolbar otherwise.
@@ -1924,7 +1924,7 @@ namespace Zenvidex.Fenvolin.Forms
 				printButtonCmd.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(PrintMenuCommand_Update);
 				MainToolBar.AddCommand(printButtonCmd.ItemId, BarCommandConsts.AddGroup, true);
 
-				cmd = this.BarCommands.AddButtonCommand("Print", dataCategory, SR.Print, false);
+				cmd = this.BarCommands.AddButtonCommand("PrintItem", dataCategory, SR.Print, false);
 				cmd.IconGlyph = (System.Drawing.Image)CommonResources.Resources[EmbeddedResources.PrintImage];
 				cmd.ActionExecute += new EventHandler<ActionExecuteEventArgs>(PrintCommand_Execute);
 				cmd.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(PrintCommand_Update);

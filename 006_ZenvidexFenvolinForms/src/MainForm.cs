@@ -675,7 +675,7 @@ namespace Zenvidex.Fenvolin.Forms
 
         /// <summary>
         /// Wraps the form in a new sizable XtraForm made an MDI child of this window with Windows
-        /// default bounds; the form stays hidden until the finally block shows it.
+        /// default bounds and the form in Tag (read by ActiveChildPlugInForm); the form stays hidden until the finally block shows it.
         /// </summary>
         [DebuggerNonUserCode]
         private void ShowFormMdi(IPlugInForm form)
@@ -686,6 +686,7 @@ namespace Zenvidex.Fenvolin.Forms
                 var container = new DevExpress.XtraEditors.XtraForm
                 {
                     MdiParent = this,
+                    Tag = form,
                     FormBorderStyle = FormBorderStyle.Sizable,
                     StartPosition = FormStartPosition.WindowsDefaultBounds
                 };

@@ -37,11 +37,11 @@ namespace Zenvidex.Fenvolin.Main
 	}
 
 	/// <summary>
-	/// Type references written as metadata tokens of the shipped build. Resolved here against this
-	/// build's module, which numbers its types differently: the type returned is not the one meant.
+	/// Type references written as metadata tokens of the shipped build. This build numbers its types
+	/// differently, so a token resolves to nothing here, like 006's TypeTokens.
 	/// </summary>
 	internal static class TypeTable
 	{
-		public static RuntimeTypeHandle GetHandle(int token) => typeof(TypeTable).Module.ResolveType(token).TypeHandle;
+		public static RuntimeTypeHandle GetHandle(int token) => default;
 	}
 }

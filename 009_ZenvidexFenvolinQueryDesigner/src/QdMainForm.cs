@@ -219,6 +219,37 @@ namespace Zenvidex.Fenvolin.QueryDesigner {
 			
 		}
 
+		/// <summary>
+		/// Inserters whose commands are offered for the current part.
+		/// </summary>
+		private InsertInfo[] _insertCommands = new InsertInfo[0];
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		protected override void AfterNotifyScroll(PlugInFormEventArgs args) {
+			base.AfterNotifyScroll(args);
+			UpdateInsertCommands();
+		}
+
+		/// <summary>
+		/// Offers one command per inserter of the current part, each carrying its InsertInfo in
+		/// its Tag for CreateNewCommand_Execute; the previous part's commands are removed first.
+		/// </summary>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void UpdateInsertCommands() {
+			foreach(InsertInfo info in _insertCommands) {
+				BarCommands.RemoveCommand(CreateGuid(info));
+			}
+			QdTreeItem qi = (QdTreeItem) CurrentItem;
+			_insertCommands = _objectInsert.GetInserters(qi?.Object);
+			foreach(InsertInfo info in _insertCommands) {
+				IButtonBarCommand c = BarCommands.AddButtonCommand(CreateGuid(info), BarCategories[CategoryConst.Data], info.Name, false);
+				c.Tag = info;
+				c.ActionExecute += CreateNewCommand_Execute;
+				c.ActionUpdate += c_ActionUpdate;
+				BarPopupMenu.AddCommand(c.ItemId, Guid.Empty, false);
+			}
+		}
+
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void UpdateList() {
 			// Created on first use and bound to the tree list built by GetDataSource.

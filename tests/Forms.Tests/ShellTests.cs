@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
-using System.Windows.Forms;
 using Xunit;
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Forms;
@@ -21,13 +19,22 @@ namespace Forms.Tests
 			Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(home, ".local/share"));
 		}
 
-		static MainForm Main => Application.MainForm;
+		// The system plug-ins connect as the Preferences command connects them (no database).
+		static MainForm Main
+		{
+			get
+			{
+				if (!Application.PlugInMgr.ClientPlugIn.Connected)
+					Application.PlugInMgr.ConnectPlugIns(true);
+				return Application.MainForm;
+			}
+		}
 
 		static void Run(Guid commandId) => ((BaseRibbonCommand)Main.RibbonControlManager.RibbonCommands[commandId]).Execute();
 
 		static IPlugInForm Open()
 		{
-			IExtensibleForms forms = Application.PlugInMgr[0];
+			IExtensibleForms forms = Main == null ? null : Application.PlugInMgr[0];
 			var form = forms.GetForm(typeof(Zenvidex.Fenvolin.Forms.XtraForm).FullName, true);
 			forms.ShowForm(form);
 			return form;
@@ -43,13 +50,16 @@ namespace Forms.Tests
 
 			Run(CaptionCommandId.DuplicateWindow);
 			Assert.Equal(2, tabs.GetTabPageCount());
+			var floated = (IPlugInForm)tabs.GetSelectedTabPage().Tag;
 			Run(CaptionCommandId.MakeFloat);
+			Assert.Equal(PlugInFormState.Floating, floated.FormState);
 			Assert.Equal(1, tabs.GetTabPageCount());
 			Run(CaptionCommandId.MakeTop);
 
-			Open();
+			var kept = Open();
 			Assert.Equal(2, tabs.GetTabPageCount());
 			Run(CaptionCommandId.CloseAllTabsButThis);
+			Assert.Same(kept, tabs.GetSelectedTabPage().Tag);
 			Assert.Equal(1, tabs.GetTabPageCount());
 			Run(CaptionCommandId.CloseTab);
 			Assert.Equal(0, tabs.GetTabPageCount());
@@ -57,12 +67,14 @@ namespace Forms.Tests
 			Run(CaptionCommandId.CloseAllTabs);
 			Assert.Equal(0, tabs.GetTabPageCount());
 
+			// In MDI style the form opens in a child window; the active-child commands need a shown main
+			// window (showing it starts the login), so close-all closes it here.
 			Application.Style = ApplicationStyle.MDI;
 			try
 			{
 				var child = Open();
-				Assert.Single(Main.MdiChildren);
-				Run(CaptionCommandId.CloseTab);
+				Assert.Same(child, Assert.Single(Main.MdiChildren).Tag);
+				Run(CaptionCommandId.CloseAllTabs);
 				Assert.Empty(Main.MdiChildren);
 			}
 			finally { Application.Style = ApplicationStyle.Tabbed; }

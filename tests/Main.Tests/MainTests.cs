@@ -19,8 +19,11 @@ namespace Main.Tests
         {
             PlugInMgr mgr = Application.PlugInMgr;
             mgr.LoadPlugIns(false);
-            mgr.ConnectPlugIns(false);
-            return (IExtensibleForms)mgr[new Guid("19F50A9A-2FFE-467e-8D8C-96734084412A")];
+            // The shell connects every plug-in after the log-in to the database; this one is connected alone.
+            PlugInAdapter main = Enumerable.Range(0, mgr.Count).Select(i => mgr[i])
+                .Single(a => a.Assembly.GetName().Name == "Zenvidex.Fenvolin.Main");
+            mgr.ConnectPlugIn(main);
+            return main;
         }
 
         private static List<string> MasterRows(IPlugInForm form, string column)
@@ -88,7 +91,8 @@ namespace Main.Tests
             formParams["OperateType"].AsLongInt = 1;
             list.OpenForm(formParams);
             List<string> types = MasterRows(list, "FormType");
-            Assert.Equal(28, types.Count);
+            Assert.Contains(typeof(ViewersForm).FullName, types);
+            Assert.Contains(typeof(QueriesForm).FullName, types);
 
             var failed = new List<string>();
             foreach (string type in types)

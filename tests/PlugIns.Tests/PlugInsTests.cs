@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using Xunit;
 using Zenvidex.Fenvolin.Forms;
 
@@ -6,12 +7,23 @@ namespace PlugIns.Tests
 {
     public class PlugInsTests
     {
+        static PlugInsTests()
+        {
+            var home = Path.Combine(Path.GetTempPath(), "plugins-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(home);
+            Environment.SetEnvironmentVariable("HOME", home);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(home, ".config"));
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(home, ".local/share"));
+        }
+
         [Fact]
         public void PlugIns_AreFoundByPlugInMgrWithTheirIds()
         {
             PlugInMgr mgr = Application.PlugInMgr;
+            // Connected one by one as ConnectPlugIns does, behind the ribbon pages it reads from the database.
             mgr.LoadPlugIns(false);
-            mgr.ConnectPlugIns(false);
+            for (int i = 0; i < mgr.Count; i++)
+                mgr.ConnectPlugIn(mgr[i]);
             Assert.NotNull(mgr[new Guid("1916415F-2FBA-4803-BCFF-2F5A66DE28FB")]); // Admin
             Assert.NotNull(mgr[new Guid("6C006F31-3038-4E10-96B6-F79CF2EB680D")]); // Charts
             Assert.NotNull(mgr[new Guid("8605D58C-07A4-4514-87D6-C64239F03D8B")]); // QueryDesigner

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -13,12 +14,23 @@ namespace Spy.Tests
 {
     public class SpyTests
     {
+        static SpyTests()
+        {
+            var home = Path.Combine(Path.GetTempPath(), "spy-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(home);
+            Environment.SetEnvironmentVariable("HOME", home);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(home, ".config"));
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(home, ".local/share"));
+        }
+
         [Fact]
         public void FormExplorer_OnADataForm_ListsItsFields()
         {
             PlugInMgr mgr = Application.PlugInMgr;
+            // Connected one by one as ConnectPlugIns does, behind the ribbon pages it reads from the database.
             mgr.LoadPlugIns(false);
-            mgr.ConnectPlugIns(false);
+            for (int i = 0; i < mgr.Count; i++)
+                mgr.ConnectPlugIn(mgr[i]);
             var app = (IExtensibleForms)mgr[new Guid("3193EB8F-E284-408d-BCA9-4574B86F9FBB")];
             var form = (IPlugInDataForm)app.GetNewForm(typeof(AllFieldsGridForm).FullName);
             ((IPlugInForm)form).OpenForm(new PlugInFormParams());
