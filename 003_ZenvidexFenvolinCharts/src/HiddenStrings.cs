@@ -1,7 +1,7 @@
 /*
  * Stand-ins for this assembly's hidden-string and metadata-handle helpers. The hidden strings are
  * not decoded: jaF3pdf1Vb returns the id's decimal text, so distinct ids stay distinct. GetTypeHandle
- * resolves a TypeDef metadata token of this assembly's module to its type's handle.
+ * takes a type token of the shipped build, which numbers its types differently: it resolves nothing.
  */
 namespace j5wkyNJoEQPLa8Rspw
 {
@@ -15,6 +15,6 @@ namespace Runtime.Metadata
 {
 	internal static class MetadataHandles
 	{
-		public static System.RuntimeTypeHandle GetTypeHandle(int token) => typeof(MetadataHandles).Module.ResolveType(token).TypeHandle;
+		public static System.RuntimeTypeHandle GetTypeHandle(int token) => default;
 	}
 }

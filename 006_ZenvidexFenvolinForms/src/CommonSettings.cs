@@ -111,7 +111,8 @@ namespace Zenvidex.Fenvolin.Forms
             var node = doc.DocumentElement.SelectSingleNode("Culture");
             if (node != null)
             {
-                node.ChildNodes[0].Value = GetCultureString();
+                // InnerText, since an empty culture name (the invariant culture) left no text child.
+                node.InnerText = GetCultureString();
             }
             else
             {

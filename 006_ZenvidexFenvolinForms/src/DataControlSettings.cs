@@ -44,11 +44,11 @@ namespace Zenvidex.Fenvolin.Forms
         protected override void BindProperties()
         {
             Bind(() => DataControl.Options, "Options")
-                .ToProperty("Options", "Columns", PropertyType.Variant, false);
+                .ToProperty("Columns", "Columns", PropertyType.Variant, false);
             Bind(() => DataControl.Options, "Options")
-                .ToProperty("Options", "Formatting", PropertyType.Variant, false);
+                .ToProperty("Formatting", "Formatting", PropertyType.Variant, false);
             Bind(() => DataControl.Options, "Options")
-                .ToProperty("Options", "FormatRules", PropertyType.Variant, true);
+                .ToProperty("FormatRules", "FormatRules", PropertyType.Variant, true);
         }
 
         protected override void AfterInitialize()

@@ -124,6 +124,14 @@ namespace Zenvidex.Fenvolin.Forms
 	{
 		public const string Caption_EditCommands = nameof(Caption_EditCommands);
 	}
+    // Shared names of the shell: the program files' folder under the exe's own folder (none: the exe's folder).
+    public static class FormsUtils
+    {
+        public static class Strings
+        {
+            public const string ProgramExecutableSubDirName = "";
+        }
+    }
 }
 
 namespace Zenvidex.Fenvolin.Exceptions

@@ -19,8 +19,8 @@ namespace Zenvidex.Fenvolin.Forms
         public PropertySettingsBinding(Func<TOwner> owner, string ownerPropertyName, Func<Property> prop)
         {
             _owner = owner;
-            // The property is looked up once, by name; a missing public property yields null,
-            // which fails only when a copy runs.
+            // The property is looked up once, by name; a name the owner type lacks yields null,
+            // and that binding then copies nothing.
             _propertyInfo = typeof(TOwner).GetProperty(ownerPropertyName);
             _property = prop;
         }
@@ -32,12 +32,13 @@ namespace Zenvidex.Fenvolin.Forms
 
         public void ReadFromProperty()
         {
-            _propertyInfo.SetValue(_owner(), _property().Value, null);
+            _propertyInfo?.SetValue(_owner(), _property().Value, null);
         }
 
         public void WriteToProperty()
         {
-            _property().Value = _propertyInfo.GetValue(_owner(), null);
+            if (_propertyInfo != null)
+                _property().Value = _propertyInfo.GetValue(_owner(), null);
         }
     }
 }

@@ -238,7 +238,9 @@ namespace DevExpress.XtraEditors
         {
             UpdateDisplay();
             Invalidate();
-            EditValueChanged?.Invoke(this, EventArgs.Empty);
+            // Mono leaves a removed Binding's handler attached: only bindings still in DataBindings hear the change.
+            foreach (var h in EditValueChanged?.GetInvocationList() ?? new Delegate[0])
+                if (!(h.Target is Binding b) || DataBindings.Cast<Binding>().Contains(b)) ((EventHandler)h)(this, EventArgs.Empty);
             Properties.RaiseEditValueChanged(this, EventArgs.Empty);
             OnTextChanged(EventArgs.Empty);
         }

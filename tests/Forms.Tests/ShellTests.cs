@@ -1,9 +1,12 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Forms;
 using Application = Zenvidex.Fenvolin.Forms.Application;
+using Timer = System.Windows.Forms.Timer;
 
 namespace Forms.Tests
 {
@@ -30,11 +33,29 @@ namespace Forms.Tests
 			}
 		}
 
+		static PlugInMgr PlugIns => Main == null ? null : Application.PlugInMgr;
+
 		static void Run(Guid commandId) => ((BaseRibbonCommand)Main.RibbonControlManager.RibbonCommands[commandId]).Execute();
+
+		// Runs a command whose modal dialog the user answers: `answer` gets the dialog once it is open.
+		static void RunModal<T>(string commandId, Action<T> answer) where T : Form
+		{
+			var timer = new Timer { Interval = 50 };
+			timer.Tick += (s, e) =>
+			{
+				var dialog = System.Windows.Forms.Application.OpenForms.OfType<T>().FirstOrDefault();
+				if (dialog == null) return;
+				timer.Stop();
+				answer(dialog);
+			};
+			timer.Start();
+			((BaseRibbonCommand)Main.RibbonControlManager.RibbonCommands[commandId]).Execute();
+			timer.Dispose();
+		}
 
 		static IPlugInForm Open()
 		{
-			IExtensibleForms forms = Main == null ? null : Application.PlugInMgr[0];
+			IExtensibleForms forms = PlugIns[0];
 			var form = forms.GetForm(typeof(Zenvidex.Fenvolin.Forms.XtraForm).FullName, true);
 			forms.ShowForm(form);
 			return form;
@@ -78,6 +99,24 @@ namespace Forms.Tests
 				Assert.Empty(Main.MdiChildren);
 			}
 			finally { Application.Style = ApplicationStyle.Tabbed; }
+		}
+
+		[Fact]
+		public void PreferencesAreSavedToTheUserFileAndReadBack()
+		{
+			var groups = (IPlugInSettingsCollection)PlugIns.ClientPlugIn.PlugIn;
+			RunModal<OptionDialog>("Preferences", dialog =>
+			{
+				groups[0][PlugInThemeMgr.ExitWithoutConfirmationPropertyId].AsBoolean = true;
+				groups[1][CommonResources.SaveOnDisconnect].AsBoolean = false;
+				dialog.ClickOk();
+			});
+			Assert.Contains(CommonResources.SaveOnDisconnect, File.ReadAllText(PlugInSettingsSaveRestore.GetConfigNameFile()));
+
+			Application.PlugInMgr.DisconnectPlugIns();
+			groups = (IPlugInSettingsCollection)PlugIns.ClientPlugIn.PlugIn;
+			Assert.True(groups[0][PlugInThemeMgr.ExitWithoutConfirmationPropertyId].AsBoolean);
+			Assert.False(groups[1][CommonResources.SaveOnDisconnect].AsBoolean);
 		}
 	}
 }

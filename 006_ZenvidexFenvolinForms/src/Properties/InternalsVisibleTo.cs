@@ -2,3 +2,5 @@
 [assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Main.Tests")]
 [assembly: System.Runtime.CompilerServices.InternalsVisibleTo("DragDrop.Tests")]
 [assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Client.Tests")]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Spy.Tests")]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("PlugIns.Tests")]

@@ -296,7 +296,7 @@ namespace Forms
                 query.SqlQuery = QB.SqlQuery.MergeQueries(joinTypeObjects.FormQueryTree, null);
                 
                 PlugInFormParams formParams = new PlugInFormParams();
-                formParams["Query"].Value = query;
+                formParams[QueryPlugIn.PARAM_QUERY].Value = query;
 
                 // The first preview creates the form and docks it in panelBottom; later previews
                 // only reopen that same form with the new query.
