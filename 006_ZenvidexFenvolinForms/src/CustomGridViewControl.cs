@@ -54,6 +54,8 @@ internal abstract class CustomGridViewControl : BaseDataControl, IGridControl, I
 {
     protected CustomGridViewControl(Control parent) : base(parent, new GridDataControlEvents())
     {
+        _gridOptions = new GridOptions(this);
+        _repositoryItems = new DataControlEditorsCache();
     }
 
     /// <summary>

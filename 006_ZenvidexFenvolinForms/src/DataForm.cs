@@ -230,9 +230,9 @@ namespace Zenvidex.Fenvolin.Forms
 			}
 			set
 			{
-				// Accepts only null or a type derived from DetailForm; anything else throws
+				// Accepts only null or a plug-in form type; anything else throws
 				// NotSupportedException before the field changes.
-				if (value != null && !value.IsSubclassOf(typeof(DetailForm)))
+				if (value != null && !typeof(IPlugInForm).IsAssignableFrom(value))
 				{
 					throw new NotSupportedException();
 				}

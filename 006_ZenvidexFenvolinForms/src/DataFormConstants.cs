@@ -124,7 +124,8 @@ namespace Zenvidex.Fenvolin.Forms
 	/// <summary>Names of the entries of a form's settings node.</summary>
 	internal static class SettingsTags
 	{
-		public const string Type = nameof(Type);
+		// The key MainForm.LoadState reads a saved form's class from.
+		public const string Type = "FormClass";
 	}
 
 	/// <summary>Captions and tooltips of the data form's commands, the folder form's command ids and its start-folder parameter;

@@ -662,6 +662,10 @@ namespace Zenvidex.Fenvolin.Forms
                     // browser form, or with the owner form when there is no browser.
                     NotifyPlugInForm(_masterForm, e);
                     break;
+                // A hosted form's OwnerForm asks this; its owner is the plug-in form holding this multi-form.
+                case PlugInFormEventType.GetOwnerForm:
+                    e.PlugInForm = _ownerForm;
+                    break;
             }
         }
 
@@ -726,6 +730,9 @@ namespace Zenvidex.Fenvolin.Forms
                     break;
                 case PlugInFormEventType.GetMasterPlugInForm:
                     NotifyPlugInForm(_browserForm, e);
+                    break;
+                case PlugInFormEventType.GetOwnerForm:
+                    e.PlugInForm = _ownerForm;
                     break;
                 case PlugInFormEventType.ShowForm:
                     NotifyPlugInForm(sender, e);

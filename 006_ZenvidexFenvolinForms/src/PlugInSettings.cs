@@ -167,14 +167,15 @@ namespace Zenvidex.Fenvolin.Forms
             CheckInitialized(false);
 
             // The caption is translated once, when the definition is added, and a null property
-            // class becomes OptionsProperty, which takes its name, type and default from this saver.
+            // class, or a value type such as an enumeration, becomes OptionsProperty, which takes
+            // its name, type and default from this saver.
             var prop = new PropSaver
                        {
                            Caption = TranslateHelper.GetValue(caption),
                            Name = name,
                            PropType = pType,
                            DefaultValue = defaultValue,
-                           PropertyClass = propertyClass ?? typeof(OptionsProperty)
+                           PropertyClass = propertyClass != null && propertyClass.IsSubclassOf(typeof(Property)) ? propertyClass : typeof(OptionsProperty)
                        };
 
             _notCreatedProperties.Add(prop);

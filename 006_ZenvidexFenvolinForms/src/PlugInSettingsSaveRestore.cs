@@ -146,8 +146,8 @@ namespace Zenvidex.Fenvolin.Forms
 						LoadSettings(this._settingsCollection[i], nodeSet);
 				}
 			}
-			catch(Exception e)
-			{Console.WriteLine("DBG " + e);}
+			catch(Exception)
+			{}
 		}				
 		/// <summary>
 		/// Static, so the flag is shared by every instance and every plug-in.

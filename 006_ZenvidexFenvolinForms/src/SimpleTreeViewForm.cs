@@ -19,12 +19,13 @@ namespace Zenvidex.Fenvolin.Forms
             base.OverrideControlSettings();
 
             // Only when settings exist: automatic search and the root node are turned off and
-            // group nodes are shown, overriding whatever the base set.
+            // group nodes are shown, overriding whatever the base set; a setting the control's
+            // settings do not declare is passed over.
             if (DataControlSettings != null)
             {
-                DataControlSettings["AutoSearch"].AsBoolean = false;
-                DataControlSettings["ShowRootNode"].AsBoolean = false;
-                DataControlSettings["ShowGroupNodes"].AsBoolean = true;
+                DataControlSettings["AutoSearch"]?.AsBoolean = false;
+                DataControlSettings["ShowRootNode"]?.AsBoolean = false;
+                DataControlSettings["ShowGroupNodes"]?.AsBoolean = true;
             }
         }
     }

@@ -123,7 +123,7 @@ namespace Zenvidex.Fenvolin.Main
 
             var attachedPlugInFormSelectProjectFormsForm = ((IExtensibleForms)ExtensibleApplication).GetForm(typeof(ShowFormListForm).ToString(), true);
             PlugInFormParams formParams = new PlugInFormParams();
-            formParams["LoadProjectFormsType"].AsLongInt = 0;
+            formParams["OperateType"].AsLongInt = 0;
             attachedPlugInFormSelectProjectFormsForm.OpenForm(formParams);
             // A Cancel result means no choice was made; any other result goes on to read the
             // selection.

@@ -10,7 +10,7 @@ using Zenvidex.Fenvolin.Forms;
 namespace Zenvidex.Fenvolin.Main;
 
 
-[DataControlStyle(DataControlStyle.CardView, AllowedDataControlStyle.GridView)]
+[DataControlStyle(DataControlStyle.BandedGridView, AllowedDataControlStyle.BandedGridView)]
 [Caption("Fenvolin_Main_TasksGridForm_Tasks")]
 public class BaseTasksGridForm : ObjectDataViewForm
 {

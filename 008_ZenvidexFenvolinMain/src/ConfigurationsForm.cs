@@ -26,21 +26,21 @@ namespace Zenvidex.Fenvolin.Main
         /// <summary>
         /// Per-tab ids passed to AddDetailForm, one for each detail form added in InitDetailForms.
         /// </summary>
-        private static readonly Guid UsedInCatalogsFormId;
+        private static readonly Guid UsedInCatalogsFormId = new Guid("{6977A75D-47A7-42DC-B08F-728267416EED}");
 
-        private static readonly Guid ObjectDependenciesFormId;
+        private static readonly Guid ObjectDependenciesFormId = new Guid("{76E1D440-5B28-47AB-AB00-91D41C259276}");
 
-        private static readonly Guid ObjectEventsFormId;
+        private static readonly Guid ObjectEventsFormId = new Guid("{E7CEE8E7-6260-4C3D-A2FC-402999B4BBE5}");
 
-        private static readonly Guid ObjectMessagesFormId;
+        private static readonly Guid ObjectMessagesFormId = new Guid("{2FAD85C2-FF75-48CB-B470-262615BC6145}");
 
-        private static readonly Guid ObjectPermissionsFormId;
+        private static readonly Guid ObjectPermissionsFormId = new Guid("{4BB1A5C3-CF8F-44DD-82F4-B443ED28C089}");
 
-        private static readonly Guid ConfigurationEmployeesFormId;
+        private static readonly Guid ConfigurationEmployeesFormId = new Guid("{F47673F9-89CB-4FD1-A921-2B414D72193F}");
 
-        private static readonly Guid ConfigurationMainFormsFormId;
+        private static readonly Guid ConfigurationMainFormsFormId = new Guid("{E68C32D2-5A17-4EA8-80EF-F5964B9D7C23}");
 
-        private static readonly Guid ConfigurationRibbonTabsFormId;
+        private static readonly Guid ConfigurationRibbonTabsFormId = new Guid("{EA8A65F6-831A-4FF0-8114-210C6E14161C}");
 
         public ConfigurationsForm(IExtensibleApplication app)
             : base(app)

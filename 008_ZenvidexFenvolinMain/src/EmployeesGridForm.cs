@@ -26,13 +26,6 @@ namespace Zenvidex.Fenvolin.Main
         public EmployeesGridForm(IExtensibleApplication app)
             : base(app)
         {
-            // Fixed GUIDs identify each command, so BarCommands can look a command up by id later,
-            // as the row filter and the settings methods do for the active-only toggle.
-            _passwordId = new Guid("{5B9B69F8-B4AF-4b67-90F0-E1145AE7FF74}");
-            _restoreLoginsId = new Guid("{E6DDF898-F904-485f-A940-9CC8565E55BC}");
-            _showActiveOnlyId = new Guid("{53A11C8C-6027-4911-8043-9C20BB127BC2}");
-            _makeActiveId = new Guid("{53A11C8C-6027-4911-8043-9C20BB127BC3}");
-            _makeInactiveId = new Guid("{53A11C8C-6027-4911-8043-9C20BB127BC4}");
         }
 
         protected override void InitializeToolBar()
@@ -267,11 +260,14 @@ namespace Zenvidex.Fenvolin.Main
             }
         }
 
-        private readonly Guid _passwordId;
-        private readonly Guid _restoreLoginsId;
-        private readonly Guid _showActiveOnlyId;
-        private readonly Guid _makeActiveId;
-        private readonly Guid _makeInactiveId;
+        // Fixed GUIDs identify each command, so BarCommands can look a command up by id later,
+        // as the row filter and the settings methods do for the active-only toggle. They are set
+        // before the base constructor builds the toolbar.
+        private readonly Guid _passwordId = new Guid("{5B9B69F8-B4AF-4b67-90F0-E1145AE7FF74}");
+        private readonly Guid _restoreLoginsId = new Guid("{E6DDF898-F904-485f-A940-9CC8565E55BC}");
+        private readonly Guid _showActiveOnlyId = new Guid("{53A11C8C-6027-4911-8043-9C20BB127BC2}");
+        private readonly Guid _makeActiveId = new Guid("{53A11C8C-6027-4911-8043-9C20BB127BC3}");
+        private readonly Guid _makeInactiveId = new Guid("{53A11C8C-6027-4911-8043-9C20BB127BC4}");
     }
     #endregion
 }

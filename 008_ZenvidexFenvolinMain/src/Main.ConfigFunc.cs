@@ -29,6 +29,7 @@ namespace Zenvidex.Fenvolin.Main
                     return (string)(Translate)"Fenvolin_PropertyTypeGuid";
                 case PropertyType.Integer:
                     return (string)(Translate)"Fenvolin_PropertyTypeInt32";
+                case PropertyType.Identifier:
                 case PropertyType.LongInt:
                     return (string)(Translate)"Fenvolin_PropertyTypeInt64";
                 case PropertyType.Currency:

@@ -1,6 +1,7 @@
 /*
  * Registers, when the plug-in connects, which catalog form and which single-item form open for
- * each system object type. Connect runs the base connection step first and then AssignForms.
+ * each system object type, and the shared forms it holds in CommonRepository. Connect runs the
+ * base connection step first and then AssignForms.
  * AssignObjectTypeForms writes both form types into the parameters that ObjectTypeParamList
  * returns for a given type.
  */
@@ -68,6 +69,17 @@ namespace Zenvidex.Fenvolin.Main
             AssignObjectTypeForms(SystemObjectTypes.Staff, null, typeof(WorkerForm));
             AssignObjectTypeForms(SystemObjectTypes.PlannedSteps, null, typeof(PlannedStepForm));
             AssignObjectTypeForms(SystemObjectTypes.FinishedSteps, null, typeof(FinishedStepForm));
+            // The shared dialogs and detail forms that the shell and other forms open by type.
+            CommonRepository.ObjectDependenciesForm = typeof(ObjectDependenciesForm);
+            CommonRepository.ObjectEventsForm = typeof(ObjectEventsForm);
+            CommonRepository.ObjectPermissionsForm = typeof(ObjectPermissionsForm);
+            CommonRepository.ObjectMessagesForm = typeof(ObjectMessagesForm);
+            CommonRepository.MacrosForm = typeof(MacrosForm);
+            CommonRepository.OwnerHierarchyForm = typeof(OwnerHierarchyForm);
+            CommonRepository.QueriesForm = typeof(QueriesForm);
+            CommonRepository.QueryEditForm = typeof(QueryEditForm);
+            CommonRepository.QueriesDialogForm = typeof(QueriesDialogForm);
+            CommonRepository.MessageEditForm = typeof(MessageEditForm);
         }
 
         /// <summary>

@@ -166,7 +166,7 @@ namespace Zenvidex.Fenvolin.Main {
 		[Data.PropertyRole(Data.PropertyRole.Default)]
 		[Data.FieldName("FormType")]
 		[Data.IsRequired]
-		[Data.PropertyAccess(Data.PropertyAccess.None)]
+		[Data.PropertyAccess(Data.PropertyAccess.Insert)]
 		[Data.Description("Fenvolin_Filters_Form")]
 		public Data.StringProperty FormType {
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -177,7 +177,7 @@ namespace Zenvidex.Fenvolin.Main {
 		[Data.Description("Fenvolin_DetailForms_Caption")]
 		[Data.PropertyRole(Data.PropertyRole.Default)]
 		[Data.IsRequired]
-		[Data.PropertyAccess(Data.PropertyAccess.None)]
+		[Data.PropertyAccess(Data.PropertyAccess.Insert)]
 		public Data.StringProperty FormCaption {
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get { return this._formCaption; }
@@ -277,7 +277,7 @@ namespace Zenvidex.Fenvolin.Main {
 		[Data.PropertyRole(Data.PropertyRole.Default)]
 		[Data.Description("Fenvolin_Name")]
 		[Data.IsRequired]
-		[Data.PropertyAccess(Data.PropertyAccess.None)]
+		[Data.PropertyAccess(Data.PropertyAccess.Insert)]
 		[Data.Caption("Fenvolin_Name")]
 		public Data.StringProperty ParamName {
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -285,7 +285,7 @@ namespace Zenvidex.Fenvolin.Main {
 		}
 
 		[Data.Description("Fenvolin_ReportTemplates_ParameterFormType")]
-		[Data.PropertyAccess(Data.PropertyAccess.None)]
+		[Data.PropertyAccess(Data.PropertyAccess.Insert)]
 		[Data.Caption("Fenvolin_ReportTemplates_ParameterFormType")]
 		[Data.IsRequired]
 		[Data.FieldName("ParamType")]

@@ -22,7 +22,7 @@ internal class ReportParametersFormItem : BizObject
 	/// <summary>
 	/// Обозначение формы отчета.
 	/// </summary>
-	[FieldName("FormName")][PropertyAccess(PropertyAccess.None)][PropertyRole(PropertyRole.Notation)][IsRequired][Caption("Fenvolin_ReportTemplates_FormNotation")][Description("Fenvolin_ReportTemplates_FormNotation")]
+	[FieldName("FormName")][PropertyAccess(PropertyAccess.Insert)][PropertyRole(PropertyRole.Notation)][IsRequired][Caption("Fenvolin_ReportTemplates_FormNotation")][Description("Fenvolin_ReportTemplates_FormNotation")]
 	public StringProperty FormName
 	{
 		get

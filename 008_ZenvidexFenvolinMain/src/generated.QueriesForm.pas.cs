@@ -58,6 +58,38 @@ namespace Zenvidex.Fenvolin.Main
 			base.InitializeToolBar();
 
 			AddExecuteQueryButton();
+			AddQueryDesignerButton();
+		}
+
+		// Offered only when a query designer plug-in has registered its form.
+		private void AddQueryDesignerButton()
+		{
+			if(CommonRepository.QueryDesignerForm == null)
+			{
+				return;
+			}
+			IButtonBarCommand designerBtn = BarCommands.AddButtonCommand("Fenvolin.Main.QueryDesignerBtn", this.GetDataCategory(), LangId.QueryDesigner, false);
+			designerBtn.ActionExecute += queryDesignerBtn_ActionExecute;
+			MainToolBar.AddCommand(designerBtn.ItemId, Guid.Empty, true);
+		}
+
+		// Opens the designer on the focused query's SQL; on OK the edited copy it hands back is saved on the query.
+		private void queryDesignerBtn_ActionExecute(object sender, ActionExecuteEventArgs e)
+		{
+			Query q = (Query)CurrentItem;
+			if(q == null)
+			{
+				return;
+			}
+			PlugInFormParams pParams = new PlugInFormParams();
+			pParams["QdResultForm_Query_ParamsKey"].Value = q.SqlQuery;
+			IPlugInForm f = this.ExtensibleForms.GetNewFormEx(CommonRepository.QueryDesignerForm.ToString(), pParams);
+			f.OpenForm(pParams);
+			if(f.ShowDialog() == PlugInFormShowResult.Ok)
+			{
+				q.SqlQuery = (SqlQuery)f.FormParams["SqlQueryParamsKey"].Value;
+				q.Save();
+			}
 		}
 
 		private void AddExecuteQueryButton()

@@ -28,7 +28,7 @@ namespace DevExpress.XtraBars.Ribbon
         public string Name { get; set; } = "";
         public string Text { get => Tab.Text; set => Tab.Text = value; }
         public string KeyTip { get; set; } = "";
-        public bool Visible { get => _visible; set { _visible = value; Ribbon?.UpdatePages(); } }
+        public bool Visible { get => _visible; set { if (_visible == value) return; _visible = value; Ribbon?.UpdatePages(); } }
         public RibbonPageGroupCollection Groups { get; }
         public RibbonControl Ribbon { get; internal set; }
         internal void UpdateGroups()

@@ -4,9 +4,11 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraVerticalGrid
 {
-    public class PropertyGridControl : PropertyGrid
+    public class PropertyGridControl : PropertyGrid, System.ComponentModel.ISupportInitialize
     {
         public PropertyGridControl() { ToolbarVisible = false; HelpVisible = false; }
+        public void BeginInit() { }
+        public void EndInit() { }
         public PropertyGridOptionsView OptionsView { get; } = new PropertyGridOptionsView();
         public IServiceProvider ServiceProvider { get; set; }
     }

@@ -73,7 +73,24 @@ namespace Client.Tests
 
 			Assert.Equal("missing: ; active: False", seen.Last());
 			Assert.Contains(seen, s => s.StartsWith("LogInDialog"));
-			Assert.Contains(seen, s => s.StartsWith("ErrorDialog") && s.Contains("127.0.0.1"));
+			Assert.True(seen.Any(s => s.StartsWith("ErrorDialog") && s.Contains("System.Data.SqlClient.SqlException")), string.Join("\n", seen));
+		}
+
+		[Fact]
+		public void EachPlugInFileBesideTheFormsAssemblyIsLoaded()
+		{
+			var files = Directory.GetFiles(Path.GetDirectoryName(ClientDomain.ClientExe), "*.plug-in").Select(Path.GetFileNameWithoutExtension).OrderBy(n => n);
+
+			var seen = ClientDomain.Create("plug-ins").Run(() =>
+			{
+				// The loading a successful login starts: the core plug-ins, then each *.plug-in file.
+				var plugIns = Application.PlugInMgr;
+				plugIns.LoadPlugIns(false);
+				return string.Join(", ", Enumerable.Range(2, plugIns.Count - 2).Select(i => plugIns[i].Assembly.GetName().Name).OrderBy(n => n));
+			});
+
+			Assert.NotEmpty(files);
+			Assert.Equal(new[] { string.Join(", ", files) }, seen);
 		}
 	}
 }

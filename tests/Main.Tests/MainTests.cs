@@ -26,10 +26,21 @@ namespace Main.Tests
             return main;
         }
 
-        private static List<string> MasterRows(IPlugInForm form, string column)
+        // A PlugInForm reads its attached forms from the database when it is built, so the lists are
+        // opened as the master forms that PlugInForm creates through the plug-in's form list.
+        private static List<string> Rows(IPlugInForm form, string column)
         {
-            BizObjectList rows = ((IPlugInDataForm)((IPlugInMultiForm)form).MasterForm).DataSource;
+            BizObjectList rows = ((IPlugInDataForm)form).DataSource;
             return Enumerable.Range(0, rows.Count).Select(i => rows[i][column].AsString).ToList();
+        }
+
+        private static List<string> FormList(IExtensibleForms app, long operateType)
+        {
+            var list = app.GetNewForm(typeof(ShowFormListGridForm).FullName);
+            var formParams = new PlugInFormParams();
+            formParams["OperateType"].AsLongInt = operateType;
+            list.OpenForm(formParams);
+            return Rows(list, "FormType");
         }
 
         [Fact]
@@ -60,37 +71,31 @@ namespace Main.Tests
         [Fact]
         public void ParameterFormTypes_ListsTheReportParameterFormsOfThePlugIns()
         {
-            var form = PlugIn().GetNewForm(typeof(ShowParameterFormTypesForm).FullName);
+            var form = PlugIn().GetNewForm(typeof(ShowParameterFormTypesGridForm).FullName);
             form.OpenForm(new PlugInFormParams());
 
-            List<string> names = MasterRows(form, "FormName");
+            List<string> names = Rows(form, "FormName");
             Assert.Contains(typeof(Zenvidex.Fenvolin.Main.ReportForms.DivisionID).FullName, names);
             Assert.Contains(typeof(Zenvidex.Fenvolin.Main.ReportForms.ComponentID).FullName, names);
             Assert.DoesNotContain(typeof(ShowParameterFormTypesForm).FullName, names);
         }
 
         [Fact]
-        public void FormList_ForAttachingForms_ListsTheDetailFormsWithTheirParameters()
+        public void FormList_ForAttachingForms_ListsTheDetailForms()
         {
-            var form = PlugIn().GetForm(typeof(ShowFormListForm).ToString(), true);
-            var formParams = new PlugInFormParams();
-            formParams["LoadProjectFormsType"].AsLongInt = 0;
-            form.OpenForm(formParams);
-
-            List<string> types = MasterRows(form, "FormType");
+            List<string> types = FormList(PlugIn(), 0);
             Assert.Contains(typeof(SerialNumbersForm).FullName, types);
             Assert.DoesNotContain(typeof(ShowFormListForm).FullName, types);
         }
 
+        // Every main form needs the database when it is built (a PlugInForm reads its attached forms
+        // from the configuration; the database, sessions and viewers forms read logging level and
+        // ActiveX lists): with no server the creation must end at that call and nowhere else.
         [Fact]
-        public void EveryMainForm_OpensFromTheMainFormListAndShows()
+        public void EveryMainForm_OpensFromTheMainFormListOrReachesTheDatabase()
         {
             IExtensibleForms app = PlugIn();
-            var list = app.GetForm(typeof(ShowFormListForm).ToString(), true);
-            var formParams = new PlugInFormParams();
-            formParams["OperateType"].AsLongInt = 1;
-            list.OpenForm(formParams);
-            List<string> types = MasterRows(list, "FormType");
+            List<string> types = FormList(app, 1);
             Assert.Contains(typeof(ViewersForm).FullName, types);
             Assert.Contains(typeof(QueriesForm).FullName, types);
 
@@ -106,7 +111,8 @@ namespace Main.Tests
                 }
                 catch (Exception ex)
                 {
-                    failed.Add(type + ": " + ex.GetType().Name + " " + ex.Message);
+                    if (!(ex.GetBaseException() is NotConnectedException))
+                        failed.Add(type + ": " + ex.GetBaseException());
                 }
             }
             Assert.True(failed.Count == 0, string.Join(Environment.NewLine, failed));

@@ -40,7 +40,8 @@ namespace Spy.Tests
             using (var dialog = new FormExplorerDialog((IExtensibleApplication)app))
             {
                 dialog.PlugInForm = (IPlugInForm)form;
-                var fields = (ListBoxControl)dialog.Controls.Find("lbxProperties", true).Single();
+                // A data view form gets two views, one per data interface; the first lists the fields.
+                var fields = (ListBoxControl)dialog.Controls.Find("lbxProperties", true).First();
                 var names = ((ArrayList)fields.DataSource).Cast<object>().Select(f => f.ToString()).ToList();
                 Assert.Contains("Interfaces", names);
                 Assert.Contains("Namespace", names);

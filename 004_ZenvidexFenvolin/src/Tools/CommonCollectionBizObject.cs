@@ -125,14 +125,14 @@ namespace Zenvidex.Fenvolin.Tools
                 {
                     if (!this.PropertyDefs.Contains(pi.Name))
                     {
-                        PropertyDef pd = PropertyDefs.CreateDynamicProperty(typeof(object), pi.Name);
+                        PropertyDef pd = PropertyDefs.CreateDynamicProperty(typeof(TypedCalculatedProperty), pi.Name);
                         ((TypedCalculatedPropertyDef)pd).SetPropertyType(GetPropertyType(pi), pi);
                         pd.IsSystem = true;
                     }
                 }
 
                 MethodInfo indexerGetter = item0.GetType().GetMethod("get_Item");
-                PropertyDef indexProperty = PropertyDefs.CreateDynamicProperty(typeof(object), "get_Item");
+                PropertyDef indexProperty = PropertyDefs.CreateDynamicProperty(typeof(TypedCalculatedProperty), "get_Item");
                 ((TypedCalculatedPropertyDef)indexProperty).SetPropertyType(PropertyType.Text, indexerGetter);
                 indexProperty.IsSystem = true;
 
