@@ -61,36 +61,6 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 	{
 		public const string OwnerID = nameof(OwnerID);
 	}
-
-	internal static class Strings
-	{
-		public const string Fenvolin_ComponentCollections_LinkType = nameof(Fenvolin_ComponentCollections_LinkType);
-		public const string Fenvolin_ComponentCollections_LinkTypeName = nameof(Fenvolin_ComponentCollections_LinkTypeName);
-		public const string Fenvolin_Components_Component = nameof(Fenvolin_Components_Component);
-		public const string Fenvolin_Components_LinkTypeIdentifierDescription = nameof(Fenvolin_Components_LinkTypeIdentifierDescription);
-		public const string Fenvolin_Components_LinkTypeNameDescription = nameof(Fenvolin_Components_LinkTypeNameDescription);
-		public const string Fenvolin_Components_LinkTypeNotationDescription = nameof(Fenvolin_Components_LinkTypeNotationDescription);
-		public const string Fenvolin_Components_SourceCollectionId = nameof(Fenvolin_Components_SourceCollectionId);
-		public const string Fenvolin_Components_SourceCollectionIdDescription = nameof(Fenvolin_Components_SourceCollectionIdDescription);
-		public const string Fenvolin_Components_SourceCollectionName = nameof(Fenvolin_Components_SourceCollectionName);
-		public const string Fenvolin_Components_SourceCollectionNameDescription = nameof(Fenvolin_Components_SourceCollectionNameDescription);
-		public const string Fenvolin_Components_SourceCollectionNotation = nameof(Fenvolin_Components_SourceCollectionNotation);
-		public const string Fenvolin_Components_SourceCollectionNotationDescription = nameof(Fenvolin_Components_SourceCollectionNotationDescription);
-		public const string Fenvolin_Components_SourceComponentID = nameof(Fenvolin_Components_SourceComponentID);
-		public const string Fenvolin_Components_SourceComponentIdDescription = nameof(Fenvolin_Components_SourceComponentIdDescription);
-		public const string Fenvolin_Components_SourceComponentName = nameof(Fenvolin_Components_SourceComponentName);
-		public const string Fenvolin_Components_SourceComponentNotation = nameof(Fenvolin_Components_SourceComponentNotation);
-		public const string Fenvolin_Components_SourceComponentNumber = nameof(Fenvolin_Components_SourceComponentNumber);
-		public const string Fenvolin_Components_SourceComponentNumberDescription = nameof(Fenvolin_Components_SourceComponentNumberDescription);
-		public const string Fenvolin_Components_SourceLinkTypeID = nameof(Fenvolin_Components_SourceLinkTypeID);
-		public const string Fenvolin_Components_SourceNomenclature = nameof(Fenvolin_Components_SourceNomenclature);
-		public const string Fenvolin_Components_SourceNomenclatureIDDescription = nameof(Fenvolin_Components_SourceNomenclatureIDDescription);
-		public const string Fenvolin_Components_SourceNomenclatureId = nameof(Fenvolin_Components_SourceNomenclatureId);
-		public const string Fenvolin_Components_SourceNomenclatureName = nameof(Fenvolin_Components_SourceNomenclatureName);
-		public const string Fenvolin_Components_SourceNomenclatureNameDescription = nameof(Fenvolin_Components_SourceNomenclatureNameDescription);
-		public const string Fenvolin_Components_SourceNomenclatureNotationDescription = nameof(Fenvolin_Components_SourceNomenclatureNotationDescription);
-		public const string Fenvolin_GUID = nameof(Fenvolin_GUID);
-	}
 }
 
 namespace Zenvidex.Fenvolin.Properties
