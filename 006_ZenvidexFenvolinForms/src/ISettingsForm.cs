@@ -28,6 +28,8 @@ namespace Zenvidex.Fenvolin.Forms
 			for (int i = 0; i < DataSource.Count; i++)
 			{
 				Property setting = DataSource[i];
+				if (!Edits(setting))
+					continue;
 				if (!_editors.TryGetValue(setting.Name, out BaseEditCtrl editor))
 				{
 					editor = setting.PropType == PropertyType.Boolean ? new CheckEditCtrl() : new TextEditCtrl();
@@ -39,5 +41,8 @@ namespace Zenvidex.Fenvolin.Forms
 				editor.Bind(setting);
 			}
 		}
+
+		/// <summary>Whether this form gets an editor for the setting: every setting here.</summary>
+		protected virtual bool Edits(Property setting) => true;
 	}
 }

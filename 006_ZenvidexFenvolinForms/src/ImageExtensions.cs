@@ -1,8 +1,7 @@
 /*
- * Scales toolbar, tab and editor glyphs to the screen's DPI: at 96 DPI or less an image is returned
- * as it is, above that a copy enlarged by DPI/96 is returned.
+ * Scales toolbar, tab and editor glyphs to the display's DPI as Display measures it: at a scale
+ * factor of 1 or less an image is returned as it is, above that a copy enlarged by the factor.
  */
-using System;
 using System.Drawing;
 
 namespace Zenvidex.Fenvolin.Forms
@@ -14,9 +13,7 @@ namespace Zenvidex.Fenvolin.Forms
 			if (image == null)
 				return null;
 
-			float factor;
-			using (Graphics graphics = Graphics.FromHwnd(IntPtr.Zero))
-				factor = graphics.DpiX / 96f;
+			float factor = Controls.Display.GetDisplayScaleFactor();
 
 			if (factor <= 1f)
 				return image;

@@ -57,7 +57,7 @@ namespace Zenvidex.Fenvolin.Forms.Reporting
 				{
 					// The stored report has no path, so its default file name is its name plus the
 					// report suffix.
-					panel.FileName = $"{report.Name}{FenvolinConstants.ReportSuffix}";
+					panel.FileName = $"{report.Name}{ReportFile.Extension}";
 					panel.FindForm().FormClosing += (o, eventArgs) => eventArgs.Cancel = true;
 				}
 				else
@@ -195,7 +195,7 @@ namespace Zenvidex.Fenvolin.Forms.Reporting
 				{
 					Title = Translate.Фз_ОткрытиеОтчета,
 					FileName = null,
-					Filter = $"{Translate.Фз_отчеты} (*{FenvolinConstants.ReportSuffix})|*{FenvolinConstants.ReportSuffix}"
+					Filter = $"{Translate.Фз_отчеты} (*{ReportFile.Extension})|*{ReportFile.Extension}"
 				};
 
 				if (dialog.ShowDialog() == DialogResult.OK)
@@ -232,7 +232,7 @@ namespace Zenvidex.Fenvolin.Forms.Reporting
 				{
 					Title = Translate.Фз_СохранениеОтчетаКак,
 					FileName = _panel.FileName,
-					Filter = $"{Translate.Фз_отчеты} (*{FenvolinConstants.ReportSuffix})|*{FenvolinConstants.ReportSuffix}"
+					Filter = $"{Translate.Фз_отчеты} (*{ReportFile.Extension})|*{ReportFile.Extension}"
 				};
 
 				if (dialog.ShowDialog() == DialogResult.OK)
