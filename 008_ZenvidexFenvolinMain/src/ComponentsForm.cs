@@ -1,7 +1,7 @@
 /*
  * Declares a detail plug-in form for components. It has ComponentsTreeForm as its master and takes
  * a CollectionID business-object parameter. It adds no behaviour beyond its attributes and base
- * constructor.
+ * constructor, and holds the column and parameter names InheritedComponentsGridForm reads.
  */
 using System.Runtime.CompilerServices;
 using Zenvidex.Fenvolin;
@@ -23,6 +23,31 @@ namespace Zenvidex.Fenvolin.Main
 		public ComponentsForm(IExtensibleApplication app)
 			: base(app)
 		{
+		}
+
+		/// <summary>Columns and the batch parameter of the inherited components list.</summary>
+		internal static class BatchUsageConstants
+		{
+			public const string CommentPropName = "Comment";
+			public const string NomenclatureBatchIDParName = "NomenclatureBatchID";
+			public const string NumberPropName = "Number";
+			public const string QuantityPerEntryPropName = "QuantityPerEntry";
+		}
+
+		internal static class QuantityUnitConstants
+		{
+			public const string DenominatorUnitDescriptionPropName = "DenominatorUnitDescription";
+			public const string DenominatorUnitNotationPropName = "DenominatorUnitNotation";
+			public const string NumeratorUnitDescriptionPropName = "NumeratorUnitDescription";
+			public const string NumeratorUnitNotationPropName = "NumeratorUnitNotation";
+		}
+
+		internal static class ExpandedStyle
+		{
+			public const string StyleCalculatedNamePropName = "StyleCalculatedName";
+			public const string StyleNamePropName = "StyleName";
+			public const string StyleNotationCalculatedPropName = "StyleNotationCalculated";
+			public const string StyleNotationPropName = "StyleNotation";
 		}
 	}
 }

@@ -204,29 +204,4 @@ namespace Zenvidex.Fenvolin.Main
 		public const string Numeric = nameof(Numeric);
 		public const string String = nameof(String);
 	}
-
-	/// <summary>Columns and the batch parameter of the inherited components list.</summary>
-	internal static class BatchUsageConstants
-	{
-		public const string CommentPropName = "Comment";
-		public const string NomenclatureBatchIDParName = "NomenclatureBatchID";
-		public const string NumberPropName = "Number";
-		public const string QuantityPerEntryPropName = "QuantityPerEntry";
-	}
-
-	internal static class QuantityUnitConstants
-	{
-		public const string DenominatorUnitDescriptionPropName = "DenominatorUnitDescription";
-		public const string DenominatorUnitNotationPropName = "DenominatorUnitNotation";
-		public const string NumeratorUnitDescriptionPropName = "NumeratorUnitDescription";
-		public const string NumeratorUnitNotationPropName = "NumeratorUnitNotation";
-	}
-
-	internal static class ExpandedStyle
-	{
-		public const string StyleCalculatedNamePropName = "StyleCalculatedName";
-		public const string StyleNamePropName = "StyleName";
-		public const string StyleNotationCalculatedPropName = "StyleNotationCalculated";
-		public const string StyleNotationPropName = "StyleNotation";
-	}
 }

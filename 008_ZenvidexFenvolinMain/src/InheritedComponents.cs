@@ -66,19 +66,19 @@ namespace Zenvidex.Fenvolin.Main
             EditFormType = typeof(InheritedComponentsForm);
 
             // Each column is looked up by property name in the list's PropertyDefs, using name
-            // constants; the order of these calls is the order the columns are
+            // constants from ComponentsForm; the order of these calls is the order the columns are
             // added.
-            DataControl.Columns.Add(bizObjectList.PropertyDefs[BatchUsageConstants.QuantityPerEntryPropName]);
-            DataControl.Columns.Add(bizObjectList.PropertyDefs[BatchUsageConstants.NumberPropName]);
-            DataControl.Columns.Add(bizObjectList.PropertyDefs[QuantityUnitConstants.NumeratorUnitDescriptionPropName]);
-            DataControl.Columns.Add(bizObjectList.PropertyDefs[QuantityUnitConstants.NumeratorUnitNotationPropName]);
-            DataControl.Columns.Add(bizObjectList.PropertyDefs[QuantityUnitConstants.DenominatorUnitDescriptionPropName]);
-            DataControl.Columns.Add(bizObjectList.PropertyDefs[QuantityUnitConstants.DenominatorUnitNotationPropName]);
-            DataControl.Columns.Add(bizObjectList.PropertyDefs[ExpandedStyle.StyleNotationPropName]);
-            DataControl.Columns.Add(bizObjectList.PropertyDefs[ExpandedStyle.StyleNamePropName]);
-            DataControl.Columns.Add(bizObjectList.PropertyDefs[ExpandedStyle.StyleNotationCalculatedPropName]);
-            DataControl.Columns.Add(bizObjectList.PropertyDefs[ExpandedStyle.StyleCalculatedNamePropName]);
-            DataControl.Columns.Add(bizObjectList.PropertyDefs[BatchUsageConstants.CommentPropName]);
+            DataControl.Columns.Add(bizObjectList.PropertyDefs[ComponentsForm.BatchUsageConstants.QuantityPerEntryPropName]);
+            DataControl.Columns.Add(bizObjectList.PropertyDefs[ComponentsForm.BatchUsageConstants.NumberPropName]);
+            DataControl.Columns.Add(bizObjectList.PropertyDefs[ComponentsForm.QuantityUnitConstants.NumeratorUnitDescriptionPropName]);
+            DataControl.Columns.Add(bizObjectList.PropertyDefs[ComponentsForm.QuantityUnitConstants.NumeratorUnitNotationPropName]);
+            DataControl.Columns.Add(bizObjectList.PropertyDefs[ComponentsForm.QuantityUnitConstants.DenominatorUnitDescriptionPropName]);
+            DataControl.Columns.Add(bizObjectList.PropertyDefs[ComponentsForm.QuantityUnitConstants.DenominatorUnitNotationPropName]);
+            DataControl.Columns.Add(bizObjectList.PropertyDefs[ComponentsForm.ExpandedStyle.StyleNotationPropName]);
+            DataControl.Columns.Add(bizObjectList.PropertyDefs[ComponentsForm.ExpandedStyle.StyleNamePropName]);
+            DataControl.Columns.Add(bizObjectList.PropertyDefs[ComponentsForm.ExpandedStyle.StyleNotationCalculatedPropName]);
+            DataControl.Columns.Add(bizObjectList.PropertyDefs[ComponentsForm.ExpandedStyle.StyleCalculatedNamePropName]);
+            DataControl.Columns.Add(bizObjectList.PropertyDefs[ComponentsForm.BatchUsageConstants.CommentPropName]);
 
         }
 
@@ -100,9 +100,9 @@ namespace Zenvidex.Fenvolin.Main
             {
                 // The caption comes from the base class while no batch id is set; once it is set,
                 // CachedOwnerCaption resolves a caption from that id.
-                if (FormParams.NotAssigned(BatchUsageConstants.NomenclatureBatchIDParName))
+                if (FormParams.NotAssigned(ComponentsForm.BatchUsageConstants.NomenclatureBatchIDParName))
                     return base.OwnerCaption;
-                return CachedOwnerCaption(FormParams[BatchUsageConstants.NomenclatureBatchIDParName].AsLongInt);
+                return CachedOwnerCaption(FormParams[ComponentsForm.BatchUsageConstants.NomenclatureBatchIDParName].AsLongInt);
             }
         }
     }

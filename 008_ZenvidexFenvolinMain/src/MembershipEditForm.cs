@@ -66,7 +66,7 @@ namespace Zenvidex.Fenvolin.Main
             this.lcRole = new DevExpress.XtraLayout.LayoutControlItem();
             this.txtWorkerComment = new MemoEditCtrl();
             this.lcWorkerComment = new DevExpress.XtraLayout.LayoutControlItem();
-            this.lookupEmployee = new WorkerLookupCtrl();
+            this.lookupEmployee = new EmployeeLookupCtrl();
             this.lcEmployee = new DevExpress.XtraLayout.LayoutControlItem();
             this.groupWorker = new DevExpress.XtraLayout.LayoutControlGroup();
             this.lookupDivision = new DivisionLookupCtrl();
@@ -273,7 +273,7 @@ namespace Zenvidex.Fenvolin.Main
 		private RoleLookupCtrl lookupRole;
 		private LayoutControlItem lcRole;
 		private LayoutControlItem lcWorkerComment;
-		private WorkerLookupCtrl lookupEmployee;
+		private EmployeeLookupCtrl lookupEmployee;
 		private LayoutControlItem lcEmployee;
 		private LayoutControlGroup groupWorker;
 		private DivisionLookupCtrl lookupDivision;
