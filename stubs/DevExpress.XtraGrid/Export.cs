@@ -21,6 +21,8 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraPrinting;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("DevExpress.XtraTreeList")]
+
 namespace DevExpress.XtraExport
 {
     /// <summary>Receives a table (a caption row, then the rows) and writes it.</summary>

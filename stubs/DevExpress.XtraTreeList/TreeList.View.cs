@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
-using System.IO.Compression;
 using System.Linq;
 using System.Security;
 using System.Text;
@@ -16,6 +15,7 @@ using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Menu;
@@ -429,68 +429,12 @@ namespace DevExpress.XtraTreeList
                 "--NEXT.PART\r\nContent-Type: text/html; charset=\"utf-8\"\r\nContent-Transfer-Encoding: base64\r\nContent-Location: file:///index.html\r\n\r\n" + body + "\r\n--NEXT.PART--\r\n", Encoding.ASCII);
         }
 
-        public void ExportToText(string filePath) => File.WriteAllLines(filePath, ExportRows().Select(r => string.Join("\t", r)), Encoding.UTF8);
-
-        public void ExportToRtf(string filePath)
-        {
-            static string Rtf(string s) => string.Concat(s.Select(ch => ch == '\\' || ch == '{' || ch == '}' ? "\\" + ch : ch > 127 ? $"\\u{(short)ch}?" : ch.ToString()));
-            File.WriteAllText(filePath, "{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0 Arial;}}\\fs18\n" +
-                string.Concat(ExportRows().Select((r, i) => (i == 0 ? "\\b " : "") + string.Join("\\tab ", r.Select(Rtf)) + (i == 0 ? "\\b0" : "") + "\\par\n")) + "}", Encoding.ASCII);
-        }
-
-        public void ExportToXls(string filePath)
-        {
-            var xml = new StringBuilder("<?xml version=\"1.0\"?>\n<Workbook xmlns=\"urn:schemas-microsoft-com:office:spreadsheet\" xmlns:ss=\"urn:schemas-microsoft-com:office:spreadsheet\"><Worksheet ss:Name=\"Sheet1\"><Table>\n");
-            foreach (var row in ExportRows())
-                xml.Append("<Row>").Append(string.Concat(row.Select(t => "<Cell><Data ss:Type=\"String\">" + SecurityElement.Escape(t) + "</Data></Cell>"))).Append("</Row>\n");
-            File.WriteAllText(filePath, xml.Append("</Table></Worksheet></Workbook>\n").ToString(), Encoding.UTF8);
-        }
-
-        public void ExportToXlsx(string filePath)
-        {
-            const string ns = "http://schemas.openxmlformats.org/";
-            var parts = new Dictionary<string, string>
-            {
-                ["[Content_Types].xml"] = $"<Types xmlns=\"{ns}package/2006/content-types\"><Default Extension=\"rels\" ContentType=\"application/vnd.openxmlformats-package.relationships+xml\"/><Default Extension=\"xml\" ContentType=\"application/xml\"/><Override PartName=\"/xl/workbook.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml\"/><Override PartName=\"/xl/worksheets/sheet1.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml\"/></Types>",
-                ["_rels/.rels"] = $"<Relationships xmlns=\"{ns}package/2006/relationships\"><Relationship Id=\"rId1\" Type=\"{ns}officeDocument/2006/relationships/officeDocument\" Target=\"xl/workbook.xml\"/></Relationships>",
-                ["xl/workbook.xml"] = $"<workbook xmlns=\"{ns}spreadsheetml/2006/main\" xmlns:r=\"{ns}officeDocument/2006/relationships\"><sheets><sheet name=\"Sheet1\" sheetId=\"1\" r:id=\"rId1\"/></sheets></workbook>",
-                ["xl/_rels/workbook.xml.rels"] = $"<Relationships xmlns=\"{ns}package/2006/relationships\"><Relationship Id=\"rId1\" Type=\"{ns}officeDocument/2006/relationships/worksheet\" Target=\"worksheets/sheet1.xml\"/></Relationships>",
-                ["xl/worksheets/sheet1.xml"] = $"<worksheet xmlns=\"{ns}spreadsheetml/2006/main\"><sheetData>" + string.Concat(ExportRows().Select(r =>
-                    "<row>" + string.Concat(r.Select(t => "<c t=\"inlineStr\"><is><t xml:space=\"preserve\">" + SecurityElement.Escape(t) + "</t></is></c>")) + "</row>")) + "</sheetData></worksheet>"
-            };
-            if (File.Exists(filePath)) File.Delete(filePath);
-            using var zip = ZipFile.Open(filePath, ZipArchiveMode.Create);
-            foreach (var part in parts)
-                using (var writer = new StreamWriter(zip.CreateEntry(part.Key).Open(), new UTF8Encoding(false)))
-                    writer.Write("<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?>" + part.Value);
-        }
-
+        public void ExportToText(string filePath) => TableExport.Write(ExportTarget.Text, filePath, ExportRows());
+        public void ExportToRtf(string filePath) => TableExport.Write(ExportTarget.Rtf, filePath, ExportRows());
+        public void ExportToXls(string filePath) => TableExport.Write(ExportTarget.Xls, filePath, ExportRows());
+        public void ExportToXlsx(string filePath) => TableExport.Write(ExportTarget.Xlsx, filePath, ExportRows());
         /// <summary>A plain one-font PDF listing the rows, 60 lines a page.</summary>
-        public void ExportToPdf(string filePath)
-        {
-            static string Pdf(string s) => string.Concat(s.Select(ch => ch == '(' || ch == ')' || ch == '\\' ? "\\" + ch : ch > 255 ? "?" : ch.ToString()));
-            var lines = ExportRows().Select(r => string.Join("    ", r)).ToList();
-            var pages = Enumerable.Range(0, Math.Max(1, (lines.Count + 59) / 60)).Select(p => lines.Skip(p * 60).Take(60).ToList()).ToList();
-            var objects = new List<string> { "<< /Type /Catalog /Pages 2 0 R >>", null, "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica /Encoding /WinAnsiEncoding >>" };
-            var kids = new List<string>();
-            foreach (var page in pages)
-            {
-                var content = "BT /F1 9 Tf 36 806 Td 12 TL " + string.Concat(page.Select(l => "(" + Pdf(l) + ") Tj T* ")) + "ET";
-                objects.Add($"<< /Length {Encoding.GetEncoding(1252).GetByteCount(content)} >>\nstream\n{content}\nendstream");
-                objects.Add($"<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << /Font << /F1 3 0 R >> >> /Contents {objects.Count} 0 R >>");
-                kids.Add($"{objects.Count} 0 R");
-            }
-            objects[1] = $"<< /Type /Pages /Kids [{string.Join(" ", kids)}] /Count {pages.Count} >>";
-            var encoding = Encoding.GetEncoding(1252);
-            using var stream = File.Create(filePath);
-            var offsets = new List<long>();
-            void Write(string s) { var b = encoding.GetBytes(s); stream.Write(b, 0, b.Length); }
-            Write("%PDF-1.4\n");
-            for (var i = 0; i < objects.Count; i++) { offsets.Add(stream.Position); Write($"{i + 1} 0 obj\n{objects[i]}\nendobj\n"); }
-            var xref = stream.Position;
-            Write($"xref\n0 {objects.Count + 1}\n0000000000 65535 f \n" + string.Concat(offsets.Select(o => $"{o:D10} 00000 n \n")));
-            Write($"trailer\n<< /Size {objects.Count + 1} /Root 1 0 R >>\nstartxref\n{xref}\n%%EOF\n");
-        }
+        public void ExportToPdf(string filePath) => TableExport.Write(ExportTarget.Pdf, filePath, ExportRows());
         #endregion
     }
 }
