@@ -10,11 +10,11 @@ using Xunit;
 
 public class UninstallerTests : IDisposable
 {
-    private const string Key = "VOGBIT_is1";
+    private const string Key = "Fenvolin_is1";
     private readonly string _root = Path.Combine(Path.GetTempPath(), "unins-test-" + Guid.NewGuid().ToString("N"));
 
     private string App => Path.Combine(_root, "app");
-    private string Shortcut => Path.Combine(_root, "desktop", "VOGBIT.desktop");
+    private string Shortcut => Path.Combine(_root, "desktop", "Fenvolin.desktop");
     private string Record => Path.Combine(_root, "home/.mono/registry/CurrentUser/software/microsoft/windows/currentversion/uninstall", Key.ToLowerInvariant());
 
     public UninstallerTests()
@@ -54,8 +54,8 @@ public class UninstallerTests : IDisposable
     {
         Directory.CreateDirectory(Record);
         File.WriteAllText(Path.Combine(Record, "values.xml"), "<values>\n"
-            + $"<value name=\"DisplayName\" type=\"string\">VOGBIT</value>\n<value name=\"InstallLocation\" type=\"string\">{App}</value>\n"
-            + "<value name=\"ProductName\" type=\"string\">VOGBIT client</value>\n<value name=\"FileList\" type=\"string\">files.xml</value>\n"
+            + $"<value name=\"DisplayName\" type=\"string\">Fenvolin</value>\n<value name=\"InstallLocation\" type=\"string\">{App}</value>\n"
+            + "<value name=\"ProductName\" type=\"string\">Fenvolin client</value>\n<value name=\"FileList\" type=\"string\">files.xml</value>\n"
             + $"<value name=\"ShortcutList\" type=\"string\">shortcuts.xml</value>\n<value name=\"FolderList\" type=\"string\">{folderList}</value>\n</values>\n");
     }
 
