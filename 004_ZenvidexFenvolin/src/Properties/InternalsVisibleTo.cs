@@ -1,1 +1,2 @@
 [assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Fenvolin")]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Core.Tests")]

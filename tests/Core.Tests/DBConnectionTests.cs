@@ -1,0 +1,172 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Security.Cryptography.X509Certificates;
+using Xunit;
+using Zenvidex.Fenvolin.Data;
+using Zenvidex.Fenvolin.QB;
+using G = Zenvidex.Fenvolin.QB.Schema.General;
+
+namespace Core.Tests
+{
+	/// <summary>The client's DBConnection against the SQL Server stand-in (stubs/SqlServer), started here on a free port.</summary>
+	public class DBConnectionTests : IClassFixture<DBConnectionTests.StandIn>
+	{
+		const string Script = @"
+CREATE TABLE General.Nomenclature (ID bigint IDENTITY(1,1) NOT NULL PRIMARY KEY, Code nvarchar(50) NOT NULL, Notation nvarchar(50) NULL, Name nvarchar(200) NULL, Comment nvarchar(max) NULL)
+GO
+INSERT INTO General.Nomenclature (Code, Name) VALUES (N'B-1', N'Bolt'), (N'N-1', N'Nut'), (N'B-1', N'Bolt, long')
+GO
+CREATE TABLE admin.Generators (Name varchar(80) NOT NULL PRIMARY KEY, Value bigint NOT NULL)
+GO
+CREATE PROCEDURE admin.get_new_id @genname varchar(80), @newid bigint OUTPUT
+AS
+BEGIN
+	SET NOCOUNT ON
+	IF NOT EXISTS (SELECT 1 FROM admin.Generators WHERE Name = @genname)
+		INSERT INTO admin.Generators (Name, Value) VALUES (@genname, 0)
+	UPDATE admin.Generators SET Value = Value + 1 WHERE Name = @genname
+	SELECT @newid = Value FROM admin.Generators WHERE Name = @genname
+END";
+
+		/// <summary>
+		/// A self-signed certificate for localhost, trusted through cert-sync in a Mono store of the tests' own
+		/// (XDG_CONFIG_HOME), and the stand-in with one database made from Script.
+		/// </summary>
+		public sealed class StandIn : IDisposable
+		{
+			public readonly SqlServer.Server Server;
+			public readonly string Password = Guid.NewGuid().ToString("N");
+			readonly string _folder = Path.Combine(Path.GetTempPath(), "sqlserver-" + Guid.NewGuid().ToString("N"));
+			readonly string _config = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+
+			public StandIn()
+			{
+				Directory.CreateDirectory(_folder);
+				Run("openssl", "req -x509 -newkey rsa:2048 -nodes -keyout key.pem -out cert.pem -days 1 -subj /CN=localhost -addext subjectAltName=DNS:localhost");
+				Run("openssl", "pkcs12 -export -legacy -in cert.pem -inkey key.pem -out cert.pfx -passout pass:");
+				Run("cert-sync", "--user cert.pem");
+				Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(_folder, "config"));
+				Server = new SqlServer.Server(0, Path.Combine(_folder, "data"), "fenvolin", Password, new X509Certificate2(Path.Combine(_folder, "cert.pfx"), ""));
+				Server.CreateDatabase("Fenvolin", Script);
+			}
+
+			void Run(string program, string arguments)
+			{
+				var start = new ProcessStartInfo(program, arguments) { WorkingDirectory = _folder, UseShellExecute = false };
+				start.EnvironmentVariables["XDG_CONFIG_HOME"] = Path.Combine(_folder, "config");
+				using var process = Process.Start(start);
+				process.WaitForExit();
+				Assert.True(process.ExitCode == 0, program + " " + arguments);
+			}
+
+			public void Dispose()
+			{
+				Server.Dispose();
+				Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", _config);
+				Directory.Delete(_folder, true);
+			}
+		}
+
+		readonly StandIn _standIn;
+
+		public DBConnectionTests(StandIn standIn)
+		{
+			_standIn = standIn;
+		}
+
+		/// <summary>
+		/// Opens as Application.Login does. Its liveness probe stays off: the full probe sends the licence serial
+		/// number, which the licence check refuses.
+		/// </summary>
+		DBConnection Connect(Application app, string password = null, string database = "Fenvolin")
+		{
+			var connection = new DBConnection(app) { ServerName = "localhost," + _standIn.Server.Port, Database = database, UserName = "fenvolin", Password = password ?? _standIn.Password, SkipCheckAlive = true };
+			connection.Open();
+			return connection;
+		}
+
+		int Count(DBConnection connection) => Convert.ToInt32(connection.SqlQueryTable("SELECT COUNT(*) FROM General.Nomenclature", false).Rows[0][0]);
+
+		[Fact]
+		public void Open_SetsUpTheSessionAndKeepsThePacketSizeTheServerReports()
+		{
+			var app = new Application();
+			var events = new List<AppEventType>();
+			app.AppEvent += (_, e) => events.Add(e.EventType);
+
+			using var connection = Connect(app);
+
+			Assert.Equal(ConnectionState.Open, connection.Connection.State);
+			Assert.Equal("Fenvolin", connection.Connection.Database);
+			Assert.Equal(8000, connection.Connection.PacketSize);
+			Assert.Equal(new[] { AppEventType.Connecting, AppEventType.Connected }, events.ToArray());
+		}
+
+		[Fact]
+		public void QueryBuilderSelect_ReadsTheRowsItsParameterSelects()
+		{
+			SelectQuery q = SqlQuery.CreateSelectQuery();
+			var sql = (SqlQuery)q;
+			var n = (G.Nomenclature)q.From.Add(typeof(G.Nomenclature), "n");
+			q.Columns.Add(n.ID, "ID");
+			q.Columns.Add(n.Name, "Name");
+			QueryParameter code = sql.Parameters.Add("Code", PropertyType.Text);
+			code.Value = "B-1";
+			q.Where.EqualTo(n.Code, code);
+			using var connection = Connect(new Application());
+
+			DataTable rows = connection.SqlQueryTable(sql.ToSql(null), false, sql.GetParameterArray());
+
+			Assert.Equal(new[] { "Bolt", "Bolt, long" }, rows.Rows.Cast<DataRow>().Select(r => r["Name"]));
+			Assert.Equal(new object[] { 1L, 3L }, rows.Rows.Cast<DataRow>().Select(r => r["ID"]));
+		}
+
+		[Fact]
+		public void GetNewID_ReturnsTheOutputParameterOfTheProcedure()
+		{
+			using var connection = Connect(new Application());
+
+			long first = connection.GetNewID("Nomenclature");
+			long second = connection.GetNewID("Nomenclature");
+
+			Assert.Equal(first + 1, second);
+			Assert.Equal(second, connection.SqlQueryTable("SELECT Value FROM admin.Generators WHERE Name = @name", false, "@name", "Nomenclature").Rows[0][0]);
+		}
+
+		[Fact]
+		public void RolledBackTransaction_LeavesTheTableAsItWas()
+		{
+			using var connection = Connect(new Application());
+			int before = Count(connection);
+
+			connection.BeginTransaction();
+			connection.SqlExec("INSERT INTO General.Nomenclature (Code, Name) VALUES (@code, @name)", false, "@code", "W-1", "@name", "Washer");
+			int inside = Count(connection);
+			connection.Rollback();
+
+			Assert.Equal(before + 1, inside);
+			Assert.Equal(before, Count(connection));
+		}
+
+		[Fact]
+		public void LogInRefusals_EndInTheClientsExceptions()
+		{
+			// 18456 for a wrong password; 4060 for an unknown database, which the client then looks up on master.
+			Assert.Throws<IncorrectCredentialsException>(() => Connect(new Application(), "wrong"));
+			Assert.Throws<UnknownDatabaseException>(() => Connect(new Application(), database: "Missing"));
+		}
+
+		[Fact]
+		public void StatementOnAMissingTable_EndsInTheClientsExceptionAndTheSessionGoesOn()
+		{
+			using var connection = Connect(new Application());
+			var missing = Assert.Throws<SqlServerException>(() => connection.SqlQueryTable("SELECT Name FROM General.Missing", false));
+			Assert.Equal(208, missing.Number);
+			Assert.Equal(3, Count(connection));
+		}
+	}
+}
