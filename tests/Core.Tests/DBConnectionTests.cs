@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Security.Cryptography.X509Certificates;
 using Xunit;
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.QB;
@@ -19,55 +17,14 @@ namespace Core.Tests
 CREATE TABLE General.Nomenclature (ID bigint IDENTITY(1,1) NOT NULL PRIMARY KEY, Code nvarchar(50) NOT NULL, Notation nvarchar(50) NULL, Name nvarchar(200) NULL, Comment nvarchar(max) NULL)
 GO
 INSERT INTO General.Nomenclature (Code, Name) VALUES (N'B-1', N'Bolt'), (N'N-1', N'Nut'), (N'B-1', N'Bolt, long')
-GO
-CREATE TABLE admin.Generators (Name varchar(80) NOT NULL PRIMARY KEY, Value bigint NOT NULL)
-GO
-CREATE PROCEDURE admin.get_new_id @genname varchar(80), @newid bigint OUTPUT
-AS
-BEGIN
-	SET NOCOUNT ON
-	IF NOT EXISTS (SELECT 1 FROM admin.Generators WHERE Name = @genname)
-		INSERT INTO admin.Generators (Name, Value) VALUES (@genname, 0)
-	UPDATE admin.Generators SET Value = Value + 1 WHERE Name = @genname
-	SELECT @newid = Value FROM admin.Generators WHERE Name = @genname
-END";
+";
 
-		/// <summary>
-		/// A self-signed certificate for localhost, trusted through cert-sync in a Mono store of the tests' own
-		/// (XDG_CONFIG_HOME), and the stand-in with one database made from Script.
-		/// </summary>
-		public sealed class StandIn : IDisposable
+		/// <summary>The stand-in with one database made from the product's schema script and Script.</summary>
+		public sealed class StandIn : global::Tests.Shared.StandIn
 		{
-			public readonly SqlServer.Server Server;
-			public readonly string Password = Guid.NewGuid().ToString("N");
-			readonly string _folder = Path.Combine(Path.GetTempPath(), "sqlserver-" + Guid.NewGuid().ToString("N"));
-			readonly string _config = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
-
 			public StandIn()
 			{
-				Directory.CreateDirectory(_folder);
-				Run("openssl", "req -x509 -newkey rsa:2048 -nodes -keyout key.pem -out cert.pem -days 1 -subj /CN=localhost -addext subjectAltName=DNS:localhost");
-				Run("openssl", "pkcs12 -export -legacy -in cert.pem -inkey key.pem -out cert.pfx -passout pass:");
-				Run("cert-sync", "--user cert.pem");
-				Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(_folder, "config"));
-				Server = new SqlServer.Server(0, Path.Combine(_folder, "data"), "fenvolin", Password, new X509Certificate2(Path.Combine(_folder, "cert.pfx"), ""));
-				Server.CreateDatabase("Fenvolin", Script);
-			}
-
-			void Run(string program, string arguments)
-			{
-				var start = new ProcessStartInfo(program, arguments) { WorkingDirectory = _folder, UseShellExecute = false };
-				start.EnvironmentVariables["XDG_CONFIG_HOME"] = Path.Combine(_folder, "config");
-				using var process = Process.Start(start);
-				process.WaitForExit();
-				Assert.True(process.ExitCode == 0, program + " " + arguments);
-			}
-
-			public void Dispose()
-			{
-				Server.Dispose();
-				Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", _config);
-				Directory.Delete(_folder, true);
+				Server.CreateDatabase("Fenvolin", System.IO.File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Schema.sql")) + "\nGO\n" + Script);
 			}
 		}
 
@@ -84,7 +41,7 @@ END";
 		/// </summary>
 		DBConnection Connect(Application app, string password = null, string database = "Fenvolin")
 		{
-			var connection = new DBConnection(app) { ServerName = "localhost," + _standIn.Server.Port, Database = database, UserName = "fenvolin", Password = password ?? _standIn.Password, SkipCheckAlive = true };
+			var connection = new DBConnection(app) { ServerName = _standIn.ServerName, Database = database, UserName = _standIn.Login, Password = password ?? _standIn.Password, SkipCheckAlive = true };
 			connection.Open();
 			return connection;
 		}
@@ -134,7 +91,7 @@ END";
 			long second = connection.GetNewID("Nomenclature");
 
 			Assert.Equal(first + 1, second);
-			Assert.Equal(second, connection.SqlQueryTable("SELECT Value FROM admin.Generators WHERE Name = @name", false, "@name", "Nomenclature").Rows[0][0]);
+			Assert.Equal(second, connection.SqlQueryTable("SELECT Value FROM admin.Counters WHERE Name = @name", false, "@name", "Nomenclature").Rows[0][0]);
 		}
 
 		[Fact]

@@ -48,9 +48,9 @@ namespace Zenvidex.Fenvolin.Data
 			}
 			DetailForms recordList = new DetailForms();
 			recordList.SetCreateParams(Application);
-			recordList.Params["FormClassName"].AsString = formClassName;
+			recordList.Params["FormNotation"].AsString = formClassName;
 			// Only positive IDs become the ConfigurationID parameter, so with -1 the list carries
-			// just the FormClassName parameter.
+			// just the FormNotation parameter.
 			if (configurationId > 0)
 			{
 				recordList.Params["ConfigurationID"].AsLongInt = configurationId;
@@ -77,7 +77,7 @@ namespace Zenvidex.Fenvolin.Data
 			}
 			DetailForms recordList = new DetailForms();
 			recordList.SetCreateParams(Application);
-			recordList.Params["DataSetID"].AsLongInt = masterQueryId;
+			recordList.Params["QueryID"].AsLongInt = masterQueryId;
 			if (configurationId > 0)
 			{
 				recordList.Params["ConfigurationID"].AsLongInt = configurationId;
