@@ -1,11 +1,18 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using DevExpress.LookAndFeel;
+using DevExpress.XtraReports.UI;
+using DevExpress.XtraReports.UserDesigner;
 using Xunit;
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Data;
+using Zenvidex.Fenvolin.Data.Licensing;
+using Zenvidex.Fenvolin.Data.Reporting;
 using Application = Zenvidex.Fenvolin.Forms.Application;
 using Zenvidex.Fenvolin.Forms;
+using Zenvidex.Fenvolin.Forms.Reporting;
 using Zenvidex.Fenvolin.Main;
 using Zenvidex.Fenvolin.Main.Reports;
 using WinForms = System.Windows.Forms;
@@ -13,8 +20,42 @@ using WinForms = System.Windows.Forms;
 namespace Main.Tests
 {
     // The tests begin behind the licence check: the plug-in is loaded and connected by the shell's plug-in manager.
-    public class MainTests
+    // The database session is the application's one (Application.CurrentInstance), so the tests that open one stay
+    // in this class, which runs its tests one at a time.
+    public class MainTests : IClassFixture<MainTests.Database>
     {
+        /// <summary>The SQL Server stand-in with a database made from the product's schema script.</summary>
+        public sealed class Database : global::Tests.Shared.StandIn
+        {
+            public const string Name = "Fenvolin";
+
+            public Database()
+            {
+                Server.CreateDatabase(Name, System.IO.File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Schema.sql")));
+            }
+        }
+
+        private readonly Database _database;
+
+        public MainTests(Database database)
+        {
+            _database = database;
+        }
+
+        // Runs the job in a database session (Session.Begin); closing it sends only EXEC dbo.FinishSession.
+        private void InSession(System.Action job)
+        {
+            try
+            {
+                Session.Begin(_database.ServerName, Database.Name, _database.Login, _database.Password);
+                job();
+            }
+            finally
+            {
+                Application.CurrentInstance.Close();
+            }
+        }
+
         private static IExtensibleForms PlugIn()
         {
             PlugInMgr mgr = Application.PlugInMgr;
@@ -88,34 +129,72 @@ namespace Main.Tests
             Assert.DoesNotContain(typeof(ShowFormListForm).FullName, types);
         }
 
-        // Every main form needs the database when it is built (a PlugInForm reads its attached forms
-        // from the configuration; the database, sessions and viewers forms read logging level and
-        // ActiveX lists): with no server the creation must end at that call and nowhere else.
+        // With a database session every main form runs until its code ends: a data form's constructor fills the
+        // shell's icon list first, so it ends at the licence check of that fill before it sends a statement; a form
+        // with no list is opened and shown. None may end at the missing session or at an object the schema lacks.
         [Fact]
-        public void EveryMainForm_OpensFromTheMainFormListOrReachesTheDatabase()
+        public void EveryMainForm_WithASession_OpensOrEndsAtTheLicenceCheckOfItsFirstListFill()
         {
             IExtensibleForms app = PlugIn();
+            // The list form is a data form too: it is built before the session.
             List<string> types = FormList(app, 1);
             Assert.Contains(typeof(ViewersForm).FullName, types);
             Assert.Contains(typeof(QueriesForm).FullName, types);
 
             var failed = new List<string>();
-            foreach (string type in types)
+            InSession(() =>
             {
-                try
+                foreach (string type in types)
                 {
-                    IPlugInForm form = app.GetNewForm(type);
-                    form.OpenForm(new PlugInFormParams());
-                    app.ShowForm(form);
-                    app.RemoveForm(form);
+                    try
+                    {
+                        IPlugInForm form = app.GetNewForm(type);
+                        form.OpenForm(new PlugInFormParams());
+                        app.ShowForm(form);
+                        app.RemoveForm(form);
+                    }
+                    catch (Exception ex)
+                    {
+                        Exception end = ex.GetBaseException();
+                        if (!(end is LicensingException && end.StackTrace.Contains("DataAdapter.FillDataTable")))
+                            failed.Add(type + ": " + end);
+                    }
                 }
-                catch (Exception ex)
-                {
-                    if (!(ex.GetBaseException() is NotConnectedException))
-                        failed.Add(type + ": " + ex.GetBaseException());
-                }
-            }
+            });
             Assert.True(failed.Count == 0, string.Join(Environment.NewLine, failed));
+        }
+
+        // The report designer with a session: the report system tells its subscribers, the modal designer shows the
+        // report under its name, and its Save goes to the caller's handler. A timer saves and closes the designer.
+        [Fact]
+        public void ReportDesigner_WithASession_ShowsTheReportAndHandsItsSaveToTheCaller()
+        {
+            IReport report = Zenvidex.Fenvolin.Data.Reporting.Report.Create(7, "Sales", new XtraReport());
+            var events = new List<ReportEventType>();
+            string fileName = null;
+            IReport saved = null;
+            using var timer = new WinForms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var designer = WinForms.Application.OpenForms.OfType<XRDesignRibbonForm>().FirstOrDefault();
+                if (designer == null) return;
+                timer.Stop();
+                XRDesignPanel panel = designer.DesignMdiController.ActiveDesignPanel;
+                fileName = panel.FileName;
+                panel.ExecCommand(ReportCommand.SaveFile);
+                designer.Close();
+            };
+
+            InSession(() =>
+            {
+                Application.CurrentInstance.Reports.ReportEventHandler += (s, e) => events.Add(e.EventType);
+                timer.Start();
+                ReportDesigner.Create(Application.CurrentInstance, UserLookAndFeel.Default).Open(report, r => saved = r);
+            });
+
+            Assert.Equal(ReportEventType.Designing, Assert.Single(events));
+            Assert.Equal("Sales" + ReportFile.Extension, fileName);
+            Assert.Same(report, saved);
         }
     }
 }
