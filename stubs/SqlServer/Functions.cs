@@ -62,10 +62,16 @@ namespace SqlServer
 		public override int Compare(string x, string y) => string.Compare(x, y, StringComparison.OrdinalIgnoreCase);
 	}
 
-	[SqliteFunction(Name = "QUOTENAME", Arguments = 1)]
+	/// <summary>QUOTENAME(text[, quote]): brackets, or the quote character given (' " `) on both sides, doubled inside.</summary>
+	[SqliteFunction(Name = "QUOTENAME", Arguments = -1)]
 	sealed class QuoteName : SqliteFunction
 	{
-		public override object Invoke(object[] a) => a[0] is DBNull ? DBNull.Value : (object)("[" + Convert.ToString(a[0]).Replace("]", "]]") + "]");
+		public override object Invoke(object[] a)
+		{
+			string q = a.Length > 1 ? Convert.ToString(a[1]) : "[";
+			string open = q == "]" ? "[" : q, close = q == "[" || q == "]" ? "]" : q;
+			return a[0] is DBNull ? DBNull.Value : (object)(open + Convert.ToString(a[0]).Replace(close, close + close) + close);
+		}
 	}
 
 	[SqliteFunction(Name = "OBJECT_ID", Arguments = -1)]

@@ -1,6 +1,6 @@
 /*
  * Stand-in for SQL Server and the product's database server, which can't be had here: one client
- * connection in TDS 7.4 as System.Data.SqlClient speaks it. PRELOGIN answers encryption on, the TLS
+ * connection in TDS 7.4 as System.Data.SqlClient speaks it. PRELOGIN answers encryption required, the TLS
  * handshake travels in PRELOGIN packets and then TLS carries the whole session; LOGIN7 is checked against
  * the one login; then SQL batches, RPCs (sp_executesql and stored procedures by name, OUTPUT parameters
  * as RETURNVALUE) and transaction requests are answered with result sets, DONE and ERROR tokens.
@@ -161,6 +161,8 @@ namespace SqlServer
 		internal string Database, Login, Host = "", App = "";
 		internal int PacketSize = 4096;
 		internal SqliteConnection Db;
+		const string Procs = "__procs (name TEXT PRIMARY KEY COLLATE NOCASE, kind TEXT, text TEXT)";
+		readonly HashSet<string> _attached = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
 		public Session(Server server, TcpClient client, short spid)
 		{
@@ -264,8 +266,8 @@ namespace SqlServer
 
 		void PreLogin()
 		{
-			// VERSION 11.0, ENCRYPTION on, INSTOPT, THREADID, MARS off.
-			W.Write(new byte[] { 0, 0, 26, 0, 6, 1, 0, 32, 0, 1, 2, 0, 33, 0, 1, 3, 0, 34, 0, 0, 4, 0, 34, 0, 1, 0xFF, 11, 0, 0x0C, 0x38, 0, 0, 1, 0, 0 });
+			// VERSION 11.0, ENCRYPTION required (a client that asks for none encrypts all the same), INSTOPT, THREADID, MARS off.
+			W.Write(new byte[] { 0, 0, 26, 0, 6, 1, 0, 32, 0, 1, 2, 0, 33, 0, 1, 3, 0, 34, 0, 0, 4, 0, 34, 0, 1, 0xFF, 11, 0, 0x0C, 0x38, 0, 0, 3, 0, 0 });
 			Send();
 		}
 
@@ -318,7 +320,22 @@ namespace SqlServer
 			Db = new SqliteConnection("Data Source=" + _server.PathOf(database));
 			Db.Open();
 			Database = database;
-			Exec("CREATE TABLE IF NOT EXISTS __procs (name TEXT PRIMARY KEY COLLATE NOCASE, kind TEXT, text TEXT)");
+			_attached.Clear();
+			Exec("CREATE TABLE IF NOT EXISTS " + Procs);
+		}
+
+		/// <summary>The SQLite schema of a database named in a three-part name (attached to this connection), or null for none.</summary>
+		internal string Attach(string database)
+		{
+			string found = _server.Find(database);
+			if (found == null || found.Equals(Database, StringComparison.OrdinalIgnoreCase))
+				return found == null ? null : "main";
+			if (_attached.Add(found))
+			{
+				Exec("ATTACH DATABASE " + Lit(_server.PathOf(found)) + " AS [" + found + "]");
+				Exec("CREATE TABLE IF NOT EXISTS [" + found + "]." + Procs);
+			}
+			return "[" + found + "]";
 		}
 
 		void Request(byte type, byte[] d)

@@ -2,7 +2,8 @@
  * Stand-in for SQL Server and the product's database server, which can't be had here: runs the T-SQL the
  * client sends and the product's schema script holds on SQLite. ScriptDom parses it; control flow
  * (IF, WHILE, BEGIN END, DECLARE, SET, EXEC, RETURN, RAISERROR) runs here, and each query is handed to
- * SQLite rewritten: dbo.X and [dbo].[X] name the table X, any other S.X or [S.X] the table "S.X";
+ * SQLite rewritten: dbo.X and [dbo].[X] name the table X, any other S.X or [S.X] the table "S.X", and
+ * [db].S.X that table in the file of database db, attached to the connection;
  * variables become literals, N'..' plain strings, TOP a LIMIT, + a TADD call, scalar functions are
  * inlined. Procedures and functions are kept as their text in the table __procs. The catalogue views
  * (sys.databases, sysprocesses ...) are temporary tables filled from this stand-in's state when named.
@@ -435,17 +436,22 @@ namespace SqlServer
 			_readBack = name.Equals("sysprocesses", StringComparison.OrdinalIgnoreCase);
 		}
 
-		/// <summary>OBJECT_ID: the table's or view's SQLite rowid, a procedure's or function's plus 1000000.</summary>
-		internal object ObjectId(string name)
+		/// <summary>OBJECT_ID: the table's or view's SQLite rowid, a procedure's or function's plus 1000000; [db].S.X looks in database db.</summary>
+		internal object ObjectId(string text)
 		{
-			name = NameOf(name);
-			return new SqliteCommand("SELECT rowid FROM sqlite_master WHERE type IN ('table', 'view') AND name = " + Lit(name) + " COLLATE NOCASE UNION ALL SELECT rowid + 1000000 FROM __procs WHERE name = " + Lit(name), Db).ExecuteScalar() ?? DBNull.Value;
+			var parts = Parts(text);
+			string db = parts.Length > 2 ? Attach(parts[parts.Length - 3]) : "main", name = NameOf(text);
+			if (db == null)
+				return DBNull.Value;
+			return new SqliteCommand("SELECT rowid FROM " + db + ".sqlite_master WHERE type IN ('table', 'view') AND name = " + Lit(name) + " COLLATE NOCASE UNION ALL SELECT rowid + 1000000 FROM " + db + ".__procs WHERE name = " + Lit(name), Db).ExecuteScalar() ?? DBNull.Value;
 		}
+
+		static string[] Parts(string text) => Regex.Matches(text, @"\[([^\]]*)\]|([^.\[\]]+)").Cast<Match>().Select(m => m.Groups[1].Success ? m.Groups[1].Value : m.Groups[2].Value.Trim()).ToArray();
 
 		/// <summary>The object a name in text stands for: X, dbo.X, [dbo].[X] name X; S.X, [S].[X], [S.X] name S.X.</summary>
 		internal static string NameOf(string text)
 		{
-			var parts = Regex.Matches(text, @"\[([^\]]*)\]|([^.\[\]]+)").Cast<Match>().Select(m => m.Groups[1].Success ? m.Groups[1].Value : m.Groups[2].Value.Trim()).ToArray();
+			var parts = Parts(text);
 			return parts.Length > 1 ? Map(parts[parts.Length - 2], parts[parts.Length - 1]) : parts.FirstOrDefault() ?? "";
 		}
 
@@ -514,6 +520,12 @@ namespace SqlServer
 			public override void ExplicitVisit(SchemaObjectName node)
 			{
 				string name = Name(node);
+				if (node.DatabaseIdentifier != null)
+				{
+					string db = _session.Attach(node.DatabaseIdentifier.Value) ?? throw new SqlError(208, $"Invalid object name '{Text(node)}'.");
+					Edit(node, db + ".[" + name + "]");
+					return;
+				}
 				_session.Touch(name);
 				Edit(node, "[" + name + "]");
 			}
