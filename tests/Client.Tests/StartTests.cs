@@ -12,22 +12,14 @@ namespace Client.Tests
 		[Fact]
 		public void StartEndsInTheLicenceRefusal()
 		{
-			var dialogs = Path.Combine(Path.GetDirectoryName(ClientDomain.ClientExe), "lic_dlg");
-
 			var seen = ClientDomain.Create("start").Start("-s:127.0.0.1,1", "-d:Fenvolin", "-u:sa", "-p:secret");
 
 			Assert.Contains(seen, s => s.StartsWith("ErrorDialog") && s.Contains("The license is invalid"));
 			Assert.DoesNotContain(seen, s => s.Contains("Fatal Windows Forms Error"));
 			// Then the licence dialog runs as a process of its own (mono runs it from lic_dlg) and stays open until closed.
-			var dialog = Process.GetProcesses().Single(p => CommandLine(p).Contains(dialogs));
+			var dialog = ClientDomain.LicenceDialogs().Single();
 			Assert.False(dialog.WaitForExit(3000), "the licence dialog ended by itself");
 			dialog.Kill();
-		}
-
-		private static string CommandLine(Process process)
-		{
-			try { return File.ReadAllText("/proc/" + process.Id + "/cmdline"); }
-			catch (IOException) { return ""; }
 		}
 
 		[Fact]
