@@ -286,9 +286,10 @@ namespace SqlServer
 			string database = Text(68);
 			if (Login != _server.Login || Encoding.Unicode.GetString(password) != _server.Password)
 				return Refuse(18456, $"Login failed for user '{Login}'.", 14);
-			if (_server.Find(database.Length == 0 ? "master" : database) == null)
+			string found = _server.Find(database.Length == 0 ? "master" : database);
+			if (found == null)
 				return Refuse(4060, $"Cannot open database \"{database}\" requested by the login. The login failed.", 11);
-			Open(_server.Find(database.Length == 0 ? "master" : database));
+			Open(found);
 			EnvChange(1, Database, "master");
 			EnvChange(7, Collation, new byte[0]);
 			Token(0xAD, () =>
