@@ -11,8 +11,8 @@ namespace Client.Tests
 	/// <summary>
 	/// Runs in an application domain of its own whose base is the client's output folder, so each test
 	/// starts the client with fresh statics, its plug-ins and its native stand-ins. Modal windows block
-	/// under xvfb: a timer records each one (type, caption, texts) and closes it, after pressing its
-	/// OK button once when its type is in Accept, or after the user's steps when its type is in Steps.
+	/// under xvfb: a timer records each one (type, caption, texts) and closes it, after the user's steps
+	/// when its type is in Steps.
 	/// </summary>
 	public sealed class ClientDomain : MarshalByRefObject
 	{
@@ -22,8 +22,6 @@ namespace Client.Tests
 		private Form _inSteps;
 
 		public static string ClientExe => typeof(ClientDomain).Assembly.GetCustomAttributes<AssemblyMetadataAttribute>().Single(a => a.Key == "ClientExe").Value;
-
-		public string[] Accept { get; set; } = new string[0];
 
 		/// <summary>What the user does in a window of that type, once; the text it returns is recorded.</summary>
 		public void Steps(string type, Func<Form, string> steps) => _steps[type] = steps;
@@ -80,8 +78,6 @@ namespace Client.Tests
 							finally { _inSteps = null; }
 						}));
 					}
-					else if (form.AcceptButton != null && Accept.Contains(form.GetType().Name) && _accepted.Add(form))
-						form.BeginInvoke(new Action(form.AcceptButton.PerformClick));
 					else
 						form.BeginInvoke(new Action(form.Close));
 				}

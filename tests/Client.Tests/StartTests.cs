@@ -57,7 +57,11 @@ namespace Client.Tests
 		public void BehindTheLicenceCheckAFailedLoginLeavesTheClientDisconnected()
 		{
 			var client = ClientDomain.Create("behind");
-			client.Accept = new[] { "LogInDialog" };
+			client.Steps("LogInDialog", form =>
+			{
+				form.AcceptButton.PerformClick();
+				return "accepted";
+			});
 
 			var seen = client.Run(() =>
 			{
