@@ -48,7 +48,7 @@ namespace Zenvidex.Fenvolin.Forms
 			{
 				return false;
 			}
-			if (!DragEngine.CheckVersion(dragObject.Info.ProductVersion, "v3.0.3.33"))
+			if (!DragEngine.CheckVersion(dragObject.Info.ProductVersion, this._app.Version.ToString()))
 			{
 				return false;
 			}
@@ -109,7 +109,7 @@ namespace Zenvidex.Fenvolin.Forms
 
 		public IDragObject DragObjectFromClipboard(bool cached)
 		{
-			if (!Clipboard.ContainsData("Zenvidex.Fenvolin.Data.DragObject"))
+			if (!Clipboard.ContainsData("ZenvidexFenvolinDataSerialization"))
 			{
 				this._lastClipboard = null;
 				return null;

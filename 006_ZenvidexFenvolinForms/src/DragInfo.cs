@@ -55,7 +55,7 @@ namespace Zenvidex.Fenvolin.Forms
 
 		public string ProductVersion
 		{
-			get {return GetStringValue("ProductVersion");}
+			get {return GetStringValue("Version");}
 		}
 
 		public Guid ID
@@ -65,7 +65,7 @@ namespace Zenvidex.Fenvolin.Forms
 				if (_id == Guid.Empty)
 				{
 					// A text that is not a GUID makes the Guid constructor throw here.
-					_id = new Guid(GetStringValue("ID"));
+					_id = new Guid(GetStringValue("DragObjectId"));
 				}
 				return _id;
 			}
@@ -77,7 +77,7 @@ namespace Zenvidex.Fenvolin.Forms
 			{
 				if (_formId == Guid.Empty)
 				{
-					_formId = new Guid(GetStringValue("FormID"));
+					_formId = new Guid(GetStringValue("AppId"));
 				}
 				return _formId;
 			}
@@ -85,7 +85,7 @@ namespace Zenvidex.Fenvolin.Forms
 
 		public string ClassName
 		{
-			get {return GetStringValue("ClassName");}
+			get {return GetStringValue("SourceType");}
 		}
 
 		public long Count
@@ -95,19 +95,19 @@ namespace Zenvidex.Fenvolin.Forms
 
 		public DragAction Action
 		{
-			get {return (DragAction) GetLongValue("ActionID");}
+			get {return (DragAction) GetLongValue("DragAction");}
 		}
 
 		public int DataSourceHashCode
 		{
 			// Convert.ToInt32 throws OverflowException when the stored number lies outside the int
 			// range.
-			get {return Convert.ToInt32(GetLongValue("DataSourceHash"));}
+			get {return Convert.ToInt32(GetLongValue("SourceId"));}
 		}
 
 		public DateTime CreateTime
 		{
-			get {return GetDateTimeValue("CreateTime");}
+			get {return GetDateTimeValue("DateTime");}
 		}
 
 		private object GetValue(string name)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using DevExpress.LookAndFeel;
@@ -15,6 +16,7 @@ using Zenvidex.Fenvolin.Forms;
 using Zenvidex.Fenvolin.Forms.Reporting;
 using Zenvidex.Fenvolin.Main;
 using Zenvidex.Fenvolin.Main.Reports;
+using Zenvidex.Fenvolin.QB;
 using WinForms = System.Windows.Forms;
 
 namespace Main.Tests
@@ -162,6 +164,46 @@ namespace Main.Tests
                 }
             });
             Assert.True(failed.Count == 0, string.Join(Environment.NewLine, failed));
+        }
+
+        // Drag and drop with a session, through the engine as ConnectPlugIns builds it once the plug-ins are connected.
+        // A catalogue list is built with its folder and recursion parameters, but it cannot be the source here: the
+        // drag object reads the list's rows, and opening a catalogue ends at a hidden parameter name, any other database
+        // list at the licence check of its first fill. The source is a list the client fills itself, the query
+        // parameters. Its drag object is read back under the names it is written with; one from another database is
+        // refused before a handler is asked, and for its own Accept passes the server, database and version checks and
+        // asks the handlers: the first asks the target list whether it can insert, which opens it at the licence check.
+        [Fact]
+        public void DragEngine_WithASession_ReadsItsDragObjectAndAsksTheHandlersOnlyForItsOwnDatabase()
+        {
+            PlugIn();
+            PlugInMgr mgr = Application.PlugInMgr;
+            mgr.ConnectPlugIn(Enumerable.Range(0, mgr.Count).Select(i => mgr[i])
+                .Single(a => a.Assembly.GetName().Name == "Zenvidex.Fenvolin.DragDrop"));
+            InSession(() =>
+            {
+                var app = Application.CurrentInstance;
+                Assert.True(app.General.Queries(-1, CatalogOptions.Recursive).Params["Recursive"].AsBoolean);
+
+                var engine = new DragEngine(mgr[new Guid(Translate.LANG_MSG_12_055)], app);
+                var source = new QueryParameters(app, new QueryParameter[0]);
+                Guid formId = Guid.NewGuid();
+                IDragObject drag = engine.CreateDragObject(source, null, DragAction.Copy, formId);
+                drag.ChangeAction(DragAction.Cut);
+                IDragInfo info = drag.Info;
+                Assert.Equal((app.ServerName, app.DatabaseName, app.Version.ToString()),
+                    (info.ServerName, info.DatabaseName, info.ProductVersion));
+                Assert.Equal((typeof(QueryParameters).ToString(), DragAction.Cut, formId, source.GetHashCode()),
+                    (info.ClassName, info.Action, info.FormID, info.DataSourceHashCode));
+                Assert.NotEqual(Guid.Empty, info.ID);
+
+                var target = new DragContext { DataSource = app.General.Files(1), DataApplication = app };
+                DataSet other = ((DataSet)drag.SaveToSerializableObject()).Copy();
+                other.Tables["Info"].Rows[0]["DatabaseName"] = "Other";
+                Assert.False(engine.Accept(target, engine.DragObjectFromSerializedObject(other)));
+                Exception end = Assert.ThrowsAny<Exception>(() => engine.Accept(target, drag)).GetBaseException();
+                Assert.True(end is LicensingException && end.StackTrace.Contains("DataAdapter.FillDataTable"), end.ToString());
+            });
         }
 
         // The report designer with a session: the report system tells its subscribers, the modal designer shows the

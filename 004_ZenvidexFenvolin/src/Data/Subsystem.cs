@@ -111,7 +111,7 @@ namespace Zenvidex.Fenvolin.Data
 
       baseObjectList.SetCreateParams(this.Application, null);
       baseObjectList.Params["FolderId"].AsLongInt = folderId;
-      baseObjectList.Params["ShowItemsRecursive"].AsBoolean = GeneralSystem.IsShowItemsRecursive(catalogOptions);
+      baseObjectList.Params["Recursive"].AsBoolean = GeneralSystem.IsShowItemsRecursive(catalogOptions);
       baseObjectList.Params["ShowAllFolderFields"].AsBoolean = GeneralSystem.ShowAllFolderFields(catalogOptions);
       return baseObjectList;
     }
