@@ -2257,7 +2257,7 @@ namespace Zenvidex.Fenvolin.Forms
         
 
         /// <summary>
-        /// Turns the dragged DataTable into a drag object; null data leaves nothing to drag, and no
+        /// Turns the dragged DataSet into a drag object; null data leaves nothing to drag, and no
         /// drag engine leaves the previous state untouched.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -2266,7 +2266,7 @@ namespace Zenvidex.Fenvolin.Forms
             IDragEngine de = ExtensibleApplication.DragEngine;
             if (de == null)
                 return;
-            _currentDragObject = de.DragObjectFromSerializedObject(e.Data.GetData(typeof(DataTable)));
+            _currentDragObject = de.DragObjectFromSerializedObject(e.Data.GetData(typeof(DataSet)));
         }
 
         /// <summary>
@@ -2280,7 +2280,7 @@ namespace Zenvidex.Fenvolin.Forms
             IDragEngine de = ExtensibleApplication.DragEngine;
             if (de == null)
                 return;
-            _currentDragObject = de.DragObjectFromSerializedObject(e.Data.GetData(typeof(DataTable)));
+            _currentDragObject = de.DragObjectFromSerializedObject(e.Data.GetData(typeof(DataSet)));
             bool link = ChangeDragEffect(e);
             if (_currentDragObject != null)
             {
