@@ -60,13 +60,19 @@ namespace Main.Tests
 
         private static IExtensibleForms PlugIn()
         {
-            PlugInMgr mgr = Application.PlugInMgr;
-            mgr.LoadPlugIns(false);
+            Application.PlugInMgr.LoadPlugIns(false);
             // The shell connects every plug-in after the log-in to the database; this one is connected alone.
-            PlugInAdapter main = Enumerable.Range(0, mgr.Count).Select(i => mgr[i])
-                .Single(a => a.Assembly.GetName().Name == "Zenvidex.Fenvolin.Main");
-            mgr.ConnectPlugIn(main);
+            PlugInAdapter main = Adapter("Main");
+            Application.PlugInMgr.ConnectPlugIn(main);
             return main;
+        }
+
+        /// <summary>The loaded adapter of the plug-in Zenvidex.Fenvolin.{name}.</summary>
+        private static PlugInAdapter Adapter(string name)
+        {
+            PlugInMgr mgr = Application.PlugInMgr;
+            return Enumerable.Range(0, mgr.Count).Select(i => mgr[i])
+                .Single(a => a.Assembly.GetName().Name == "Zenvidex.Fenvolin." + name);
         }
 
         // A PlugInForm reads its attached forms from the database when it is built, so the lists are
@@ -178,8 +184,7 @@ namespace Main.Tests
         {
             PlugIn();
             PlugInMgr mgr = Application.PlugInMgr;
-            mgr.ConnectPlugIn(Enumerable.Range(0, mgr.Count).Select(i => mgr[i])
-                .Single(a => a.Assembly.GetName().Name == "Zenvidex.Fenvolin.DragDrop"));
+            mgr.ConnectPlugIn(Adapter("DragDrop"));
             InSession(() =>
             {
                 var app = Application.CurrentInstance;
