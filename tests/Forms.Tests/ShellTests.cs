@@ -16,11 +16,7 @@ namespace Forms.Tests
 	{
 		static ShellTests()
 		{
-			var home = Path.Combine(Path.GetTempPath(), "forms-tests-" + Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(home);
-			Environment.SetEnvironmentVariable("HOME", home);
-			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(home, ".config"));
-			Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(home, ".local/share"));
+			global::Tests.Shared.Home.UseOwn("forms-tests-");
 		}
 
 		// Each test starts with no form open.

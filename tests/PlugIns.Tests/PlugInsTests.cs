@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using Xunit;
 using Zenvidex.Fenvolin.Forms;
 
@@ -9,11 +8,7 @@ namespace PlugIns.Tests
     {
         static PlugInsTests()
         {
-            var home = Path.Combine(Path.GetTempPath(), "plugins-tests-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(home);
-            Environment.SetEnvironmentVariable("HOME", home);
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(home, ".config"));
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(home, ".local/share"));
+            global::Tests.Shared.Home.UseOwn("plugins-tests-");
         }
 
         [Fact]

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -16,11 +15,7 @@ namespace Spy.Tests
     {
         static SpyTests()
         {
-            var home = Path.Combine(Path.GetTempPath(), "spy-tests-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(home);
-            Environment.SetEnvironmentVariable("HOME", home);
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(home, ".config"));
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(home, ".local/share"));
+            global::Tests.Shared.Home.UseOwn("spy-tests-");
         }
 
         [Fact]
