@@ -323,7 +323,8 @@ namespace Zenvidex.Fenvolin.Launcher
 
             var reader = p.StandardOutput;
 
-            while (!p.HasExited)
+            // After the batch has ended, the lines it wrote that are not read yet are still printed.
+            while (!p.HasExited || !reader.EndOfStream)
             {
                 var line = reader.ReadLine();
 
