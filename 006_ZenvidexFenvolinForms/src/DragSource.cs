@@ -77,20 +77,20 @@ namespace Zenvidex.Fenvolin.Forms
     public class DragSource : BizObjectList<DragSourceItem>
     {
         /// <summary>
-        /// Maps a stored DefType to the field property class whose definition is created. A DefType with no entry makes
+        /// Maps a stored DefType to the property class whose definition is created. A DefType with no entry makes
         /// the lookup in PrepareInternal throw KeyNotFoundException. Image never appears because it
         /// is not saved.
         /// </summary>
         private static readonly Dictionary<PropertyType, Type> _propMap = new Dictionary<PropertyType, Type>
         {
-            {PropertyType.Text, typeof (StringFieldProperty)},
-            {PropertyType.Boolean, typeof (BoolFieldProperty)},
-            {PropertyType.Date, typeof (DateFieldProperty)},
-            {PropertyType.Float, typeof (FloatFieldProperty)},
-            {PropertyType.SmallInt, typeof (SmallIntFieldProperty)},
-            {PropertyType.Integer, typeof (IntFieldProperty)},
-            {PropertyType.Identifier, typeof (StringFieldProperty)},
-            {PropertyType.Binary, typeof (StringFieldProperty)}
+            {PropertyType.Text, typeof (StringProperty)},
+            {PropertyType.Boolean, typeof (BoolProperty)},
+            {PropertyType.Date, typeof (DateProperty)},
+            {PropertyType.Float, typeof (FloatProperty)},
+            {PropertyType.SmallInt, typeof (LongProperty)},
+            {PropertyType.Integer, typeof (LongProperty)},
+            {PropertyType.Identifier, typeof (StringProperty)},
+            {PropertyType.Binary, typeof (StringProperty)}
         };
 
         private readonly DragObject _dragObject;

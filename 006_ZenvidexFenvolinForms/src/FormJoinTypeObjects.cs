@@ -15,7 +15,7 @@ namespace Zenvidex.Fenvolin.Forms
 {
     [KeyValueItems("L", "Fenvolin_Forms_FormJoinTypeObjects_Left")]
     [KeyValueItems("I", "Fenvolin_Forms_FormJoinTypeObjects_Inner")]
-    internal sealed class JoinTypeProperty: StringListFieldProperty
+    internal sealed class JoinTypeProperty: StringProperty
     {
         public JoinTypeProperty(BizObject item)
             : base(item)
@@ -94,7 +94,7 @@ namespace Zenvidex.Fenvolin.Forms
 
         [Caption("Fenvolin_Forms_FormJoinTypeObjects_FormName")]
         [Description("Fenvolin_Forms_FormJoinTypeObjects_FormNameDescription")]
-        [PropertyAccess(PropertyAccess.None)]
+        [PropertyAccess(PropertyAccess.Insert)]
         public StringProperty Name
         {
             get
@@ -106,7 +106,7 @@ namespace Zenvidex.Fenvolin.Forms
         [Caption("Fenvolin_Forms_FormJoinTypeObjects_Id")]
         [Description("Fenvolin_Forms_FormJoinTypeObjects_FormIdentifier")]
         [PropertyRole(PropertyRole.ID)]
-        [PropertyAccess(PropertyAccess.None)]
+        [PropertyAccess(PropertyAccess.Insert)]
         public LongProperty Id
         {
             get
@@ -117,7 +117,7 @@ namespace Zenvidex.Fenvolin.Forms
 
         [PropertyRole(PropertyRole.OwnerID)]
         [Caption("Fenvolin_Forms_FormJoinTypeObjects_ParentId")]
-        [PropertyAccess(PropertyAccess.None)]
+        [PropertyAccess(PropertyAccess.Insert)]
         [Description("Fenvolin_Forms_FormJoinTypeObjects_ParentFromIdentifier")]
         public LongProperty ParentId
         {

@@ -1,5 +1,5 @@
 /*
- * Supplies a single-row, read-only business object whose name and notation are filled from a
+ * Supplies a single-row business object, never new, whose name and notation are filled from a
  * database lookup whenever its id changes, and a list type that holds that one row.
  * InitializeInternal subscribes to the id property's events. A change of current value runs
  * RefreshNameNotation, which either clears both strings or queries the objects view for the
@@ -37,7 +37,7 @@ namespace Zenvidex.Fenvolin.Forms
         [PropertyRole(PropertyRole.HierarchyLevel)]
         [Caption("Fenvolin_IDSTRING")]
         [Description("Fenvolin_IDSTRING")]
-        [PropertyAccess(PropertyAccess.None)]
+        [PropertyAccess(PropertyAccess.Edit)]
         [IsKeyProperty]
         public IdProperty ID
         {
@@ -47,7 +47,7 @@ namespace Zenvidex.Fenvolin.Forms
         [PropertyRole(PropertyRole.Caption)]
         [Caption("Fenvolin_Name")]
         [Description("Fenvolin_MultiClassifiedObjects_NameDescription")]
-        [PropertyAccess(PropertyAccess.None)]
+        [PropertyAccess(PropertyAccess.Edit)]
         public StringProperty Name
         {
             get { return _name; }
@@ -56,7 +56,7 @@ namespace Zenvidex.Fenvolin.Forms
         [PropertyRole(PropertyRole.Notation)]
         [Description("Fenvolin_MultiClassifiedObjects_ObjectNotationDescription")]
         [Caption("Fenvolin_Notation")]
-        [PropertyAccess(PropertyAccess.None)]
+        [PropertyAccess(PropertyAccess.Edit)]
         public StringProperty Notation
         {
             get { return _notation; }

@@ -80,7 +80,7 @@ namespace Zenvidex.Fenvolin.Forms
     ///<para>Код русского перевода RDQV</para>
 		/// </summary>
 		[Caption("Fenvolin_Forms_QueryParameters_ParameterName")]
-		[PropertyAccess(PropertyAccess.None)]
+		[PropertyAccess(PropertyAccess.Insert)]
 		[Description("Fenvolin_Forms_QueryParameters_ParameterNameDescription")]
     public StringProperty Name
       { get { return _name; } }
@@ -89,7 +89,7 @@ namespace Zenvidex.Fenvolin.Forms
     /// Тип параметра.
     /// </summary>
     [Caption("Fenvolin_Forms_QueryParameters_Type")]
-    [PropertyAccess(PropertyAccess.None)]
+    [PropertyAccess(PropertyAccess.Insert)]
     [Description("Fenvolin_Forms_QueryParameters_ParameterTypeDescription")]
     public StringProperty Type
 		{
@@ -101,7 +101,7 @@ namespace Zenvidex.Fenvolin.Forms
     ///<para>Код русского перевода TSGV</para>
     /// </summary>
     [Caption("Fenvolin_Forms_QueryParameters_Type")]
-    [PropertyAccess(PropertyAccess.None)]
+    [PropertyAccess(PropertyAccess.Insert)]
     [Description("Fenvolin_Forms_QueryParameters_ParameterTypeDescription")]
     public StringProperty ParamType
     {

@@ -266,8 +266,9 @@ namespace Zenvidex.Fenvolin.Forms
 			Close();
 			for (int i = 0; i < ncp.Count; i++) {
 				// Each saver becomes one dynamic property of its class and name. Its caption is
-				// used as both the caption and the description.
+				// used as both the caption and the description. Like every option, it can be edited.
 				var pd = base.PropertyDefs.CreateDynamicProperty(ncp[i].PropertyClass, ncp[i].Name);
+				pd.PropAccess = Data.PropertyAccess.InsertEdit;
 				pd.Caption = ncp[i].Caption;
 				pd.Description = ncp[i].Caption;
 				pd.DefaultValue = ncp[i].DefaultValue;

@@ -494,7 +494,7 @@ namespace Zenvidex.Fenvolin.Main
 								QueryParameters parameters = new QueryParameters((Zenvidex.Fenvolin.Forms.Application)ExtensibleApplication.Application, query.SqlQuery.Parameters);
 								IPlugInForm paramDlg = ExtensibleForms.GetNewForm(typeof(QueryParametersGridForm).ToString());
 								PlugInFormParams f = new PlugInFormParams();
-								f["Caption"].AsString = TranslateHelper.GetValue("Query.Parameters.Caption");
+								f["@Caption"].AsString = TranslateHelper.GetValue("Query.Parameters.Caption");
 								paramDlg.OpenForm(f);
 								((IPlugInDataForm)paramDlg).DataSource = parameters;
 								if (paramDlg.ShowDialog() != PlugInFormShowResult.Ok)

@@ -1,13 +1,18 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Base.Settings;
+using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Forms;
+using Zenvidex.Fenvolin.QB;
+using Zenvidex.Fenvolin.Tools;
 using Application = Zenvidex.Fenvolin.Forms.Application;
 using Timer = System.Windows.Forms.Timer;
+using File = System.IO.File;
 
 namespace Forms.Tests
 {
@@ -102,7 +107,7 @@ namespace Forms.Tests
 		}
 
 		// The options dialog edits the application and client groups and OK writes them to the per-user XML.
-		// Reading the file back fails here: the proxy group's keys are hidden strings (ids), not XML names.
+		// Reading the whole file back fails here: the proxy group's keys are hidden strings (ids), not XML names.
 		[Fact]
 		public void PreferencesAreSavedToTheUserFile()
 		{
@@ -116,6 +121,14 @@ namespace Forms.Tests
 			var saved = File.ReadAllText(PlugInSettingsSaveRestore.GetConfigNameFile());
 			Assert.Contains("<ExitWithoutConfirmation>True</ExitWithoutConfirmation>", saved);
 			Assert.Contains("<SaveOnDisconnect>False</SaveOnDisconnect>", saved);
+
+			// Read back as the plug-in's connect reads it. The whole file does not load (the proxy group's keys), so
+			// the file is read without that group.
+			var proxy = "ID" + groups[2].Id;
+			File.WriteAllText(PlugInSettingsSaveRestore.GetConfigNameFile(), Regex.Replace(saved, $"<{proxy}>.*</{proxy}>", "", RegexOptions.Singleline));
+			groups[1][CommonResources.SaveOnDisconnect].AsBoolean = true;
+			new PlugInSettingsSaveRestore(PlugIns.ClientPlugIn.PlugIn, groups).RestoreSettings();
+			Assert.False(groups[1][CommonResources.SaveOnDisconnect].AsBoolean);
 		}
 
 		// The Save State / Load State commands' work behind their file dialogs (they are enabled once the
@@ -181,6 +194,48 @@ namespace Forms.Tests
 			Assert.NotSame(form, again);
 			Assert.Equal(Shortcut.CtrlShiftF12, again.BarCommands[command.ItemId].Shortcut);
 			again.CloseForm();
+		}
+
+		// The lists that the shell's dialogs build in memory, with no database: their own code fills the rows
+		// that the user may only partly edit.
+		[Fact]
+		public void InMemoryListsFillTheirRowsAndKeepTheirReadOnlyFields()
+		{
+			// The query parameters dialog: one row a parameter; a value typed in comes back on the next open.
+			var query = (SqlQuery)SqlQuery.CreateSelectQuery();
+			query.Parameters.Add("Name", PropertyType.Text).Value = "abc";
+			query.Parameters.Add("Count", PropertyType.Integer);
+			var parameters = new QueryParameters(Application.CurrentInstance, query.Parameters);
+			parameters.Open();
+			Assert.Equal(new[] { "Name|Text|iParamText|abc", "Count|Integer|iParamLowInt|" },
+				parameters.Cast<QueryParameterObject>().Select(p => string.Join("|", p.Name.AsString, p.Type.AsString, p.ParamType.AsString, p.Value.AsString)));
+			parameters[1].Value.AsLongInt = 7;
+			parameters.Close();
+			parameters.Open();
+			Assert.Equal(7, parameters[1].Value.AsLongInt);
+			Assert.False(parameters[0].Name.AllowEdit);
+			Assert.Throws<AccessDeniedException>(() => parameters[0].Name.AsString = "x");
+
+			// The join-types dialog: one row a form; the master's join type is fixed, a child's goes back to its node.
+			var master = new TreeNode<FormQueryData>(null, new FormQueryData("Master", query, null, null));
+			var child = new TreeNode<FormQueryData>(master, new FormQueryData("Detail", query, null, null) { JoinType = JoinType.Inner });
+			master.ChildNodes.Add(child);
+			var joins = new FormJoinTypeObjects(Application.CurrentInstance, master);
+			joins.Open();
+			Assert.Equal(new[] { "0|-1|Master|", "1|0|Detail|I" },
+				joins.Cast<FormJoinTypeObject>().Select(j => string.Join("|", j.Id.AsLongInt, j.ParentId.AsLongInt, j.Name.AsString, j.JoinType.AsString)));
+			Assert.False(joins[0].JoinType.AllowEdit);
+			joins[1].JoinType.AsString = "L";
+			joins.SaveAll();
+			Assert.Equal(JoinType.Left, child.Data.JoinType);
+
+			// A lookup in virtual mode: clearing the id clears the name; setting it looks the object up in the database.
+			var lookup = new LookupVirtualObjectList(Application.CurrentInstance)[0];
+			lookup.ID.SetNull();
+			Assert.Null(lookup.Name.AsString);
+			Assert.Null(lookup.Notation.AsString);
+			var failed = Assert.Throws<ApplicationException>(() => lookup.ID.AsLongInt = 5);
+			Assert.IsType<NotConnectedException>(failed.InnerException);
 		}
 	}
 }

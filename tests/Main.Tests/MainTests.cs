@@ -176,7 +176,7 @@ namespace Main.Tests
         // A catalogue list is built with its folder and recursion parameters, but it cannot be the source here: the
         // drag object reads the list's rows, and opening a catalogue ends at a hidden parameter name, any other database
         // list at the licence check of its first fill. The source is a list the client fills itself, the query
-        // parameters. Its drag object is read back under the names it is written with; one from another database is
+        // parameters. Its drag object is read back under the names it is written with, rows too; one from another database is
         // refused before a handler is asked, and for its own Accept passes the server, database and version checks and
         // asks the handlers: the first asks the target list whether it can insert, which opens it at the licence check.
         [Fact]
@@ -191,7 +191,10 @@ namespace Main.Tests
                 Assert.True(app.General.Queries(-1, CatalogOptions.Recursive).Params["Recursive"].AsBoolean);
 
                 var engine = new DragEngine(mgr[new Guid(Translate.LANG_MSG_12_055)], app);
-                var source = new QueryParameters(app, new QueryParameter[0]);
+                var query = (SqlQuery)SqlQuery.CreateSelectQuery();
+                query.Parameters.Add("Name", PropertyType.Text).Value = "abc";
+                query.Parameters.Add("Count", PropertyType.Integer).Value = 7;
+                var source = new QueryParameters(app, query.Parameters);
                 Guid formId = Guid.NewGuid();
                 IDragObject drag = engine.CreateDragObject(source, null, DragAction.Copy, formId);
                 drag.ChangeAction(DragAction.Cut);
@@ -201,6 +204,8 @@ namespace Main.Tests
                 Assert.Equal((typeof(QueryParameters).ToString(), DragAction.Cut, formId, source.GetHashCode()),
                     (info.ClassName, info.Action, info.FormID, info.DataSourceHashCode));
                 Assert.NotEqual(Guid.Empty, info.ID);
+                Assert.Equal(new[] { "Name|abc", "Count|7" },
+                    ((DragObject)drag).DataSource.Cast<BizObject>().Select(row => row["Name"].AsString + "|" + row["Value"].AsString));
 
                 var target = new DragContext { DataSource = app.General.Files(1), DataApplication = app };
                 DataSet other = ((DataSet)drag.SaveToSerializableObject()).Copy();
