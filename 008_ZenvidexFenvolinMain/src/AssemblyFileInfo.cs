@@ -1,6 +1,6 @@
 /*
- * One row of the custom program file list, exposing its path through a FileName property marked
- * read-only.
+ * One row of the custom program file list, exposing its path through a FileName property that
+ * is set only while the row is new, before its first save.
  */
 using Zenvidex.Fenvolin.Data;
 
@@ -39,7 +39,7 @@ namespace Zenvidex.Fenvolin.Main
 
         }
 
-        [PropertyAccess(PropertyAccess.None)]
+        [PropertyAccess(PropertyAccess.Insert)]
         [Description("Fenvolin_Files_FileNameDescription")]
         [Caption("Fenvolin_Name")]
         public StringProperty FileName

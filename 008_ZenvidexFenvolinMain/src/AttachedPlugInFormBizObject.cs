@@ -27,6 +27,11 @@ namespace Zenvidex.Fenvolin.Main
 		/// is null SavingInternal does no syncing.
 		/// </summary>
 		DetailForm _detailForm;
+		/// <summary>
+		/// Set while CopyFrom copies a definition's values in, so that the copy may write
+		/// properties the base rule keeps read-only.
+		/// </summary>
+		bool _directAccess;
 
 		private readonly LongProperty _id;
 		private readonly LongProperty _queryId;
@@ -82,20 +87,8 @@ namespace Zenvidex.Fenvolin.Main
 		/// <param name="load"></param>
 		internal void SetDetaiForm(DetailForm detailForm, string formCaption, bool load)
 		{
-			// Values are copied by index, so both objects must expose the same properties in the
-			// same order. Index i here and in SavingInternal must name the same property on each
-			// side.
 			_formCaption = formCaption;
-			for (int i = 0; i < Count; i++)
-            {
-				this[i].Value = detailForm[i].Value;
-			}
-			// A definition with no caption of its own shows the form class caption instead. For
-			// example, an empty Caption with formCaption "Orders" becomes "Orders".
-			if (string.IsNullOrEmpty(Caption.AsString))
-            {
-				Caption.AsString = _formCaption;
-			}
+			CopyFrom(detailForm);
             // Only entries loaded from existing definitions are saved here. New entries (load
             // false) stay unsaved until the user saves them.
             if (load)
@@ -106,6 +99,36 @@ namespace Zenvidex.Fenvolin.Main
 			// It therefore neither writes the just-copied values back nor saves the definition
 			// again.
 			_detailForm = detailForm;
+		}
+
+		/// <summary>
+		/// 从从表复制值
+		/// </summary>
+		/// <param name="detailForm"></param>
+		private void CopyFrom(DetailForm detailForm)
+		{
+			// Values are copied by index, so both objects must expose the same properties in the
+			// same order. Index i here and in SavingInternal must name the same property on each
+			// side. Direct access lifts the edit checks during the copy, and the finally block
+			// clears it even if a copy throws.
+			_directAccess = true;
+			try
+			{
+				for (int i = 0; i < Count; i++)
+				{
+					this[i].Value = detailForm[i].Value;
+				}
+				// A definition with no caption of its own shows the form class caption instead.
+				// For example, an empty Caption with formCaption "Orders" becomes "Orders".
+				if (string.IsNullOrEmpty(Caption.AsString))
+				{
+					Caption.AsString = _formCaption;
+				}
+			}
+			finally
+			{
+				_directAccess = false;
+			}
 		}
 		#endregion
 
@@ -331,6 +354,22 @@ namespace Zenvidex.Fenvolin.Main
 
 		#region Fired
 		/// <summary>
+		/// 属性是否允许编辑
+		/// </summary>
+		/// <param name="prop"></param>
+		/// <param name="allow"></param>
+		/// <returns></returns>
+		protected override bool InternalPropAllowEdit(Property prop, bool allow)
+		{
+			// While CopyFrom copies a definition's values in, every property is editable.
+			if (_directAccess)
+			{
+				return true;
+			}
+			return base.InternalPropAllowEdit(prop, allow);
+		}
+
+		/// <summary>
 		/// 删除
 		/// </summary>
 		protected override void DeleteInternal()
@@ -371,17 +410,9 @@ namespace Zenvidex.Fenvolin.Main
 				}
 				_detailForm.Save();
                 // Every value is copied back after saving, including ones this side could not
-                // write. This entry then shows exactly what the definition holds after its save.
-                for (int i = 0; i < Count; i++)
-                {
-					this[i].Value = _detailForm[i].Value;
-                }
-                // Same fallback as in SetDetaiForm, applied in case the copy-back left Caption
-                // empty.
-                if (string.IsNullOrEmpty(Caption.AsString))
-                {
-					Caption.AsString = _formCaption;
-				}
+                // write. This entry then shows exactly what the definition holds after its save,
+                // with the same Caption fallback as in SetDetaiForm.
+                CopyFrom(_detailForm);
 			}
 			base.SavingInternal();
 		}

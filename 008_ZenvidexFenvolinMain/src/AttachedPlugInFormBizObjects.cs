@@ -80,9 +80,9 @@ namespace Zenvidex.Fenvolin.Main
 		/// <returns></returns>
 		internal string GetFormCaption(string formClassName)
 		{
-			// Exact match on FormClassName. When several project forms match, the first one's
+			// Exact match on FormType. When several project forms match, the first one's
 			// caption is used, and null is returned when none match.
-			BizObject[] bizObjects = _formList.QuickSearch(new string[] { "FormClassName" }, new object[] { formClassName });
+			BizObject[] bizObjects = _formList.QuickSearch(new string[] { "FormType" }, new object[] { formClassName });
 			if (bizObjects.Length > 0)
 			{
 				return ((ProjectFormItem)bizObjects[0]).FormCaption.AsString;

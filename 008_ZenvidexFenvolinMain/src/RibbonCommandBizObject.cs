@@ -197,8 +197,8 @@ namespace Zenvidex.Fenvolin.Main
 		/// <returns>Final AllowEdit of the property</returns>
 		protected override bool InternalPropAllowEdit(Property prop, bool allow)
 		{
-			// During the copy-back after a save, every property is editable so values can be
-			// written that the base rule would refuse.
+			// While the record's values are copied in, and during the copy-back after a save,
+			// every property is editable so values can be written that the base rule would refuse.
 			if (_directAccess)
 			{
 				return true;
@@ -218,10 +218,19 @@ namespace Zenvidex.Fenvolin.Main
 			int num = 0;
 			// Values are copied by index, so the row and the record must declare their properties
 			// in the same order, and the record needs at least as many properties as the row.
-			while (num < base.Count)
+			// Direct access lifts the edit checks during the copy, as in the copy-back.
+			_directAccess = true;
+			try
 			{
-				base[num].Value = ribbonCommand[num].Value;
-				num++;
+				while (num < base.Count)
+				{
+					base[num].Value = ribbonCommand[num].Value;
+					num++;
+				}
+			}
+			finally
+			{
+				_directAccess = false;
 			}
 			// Example: a record with an empty FormClassName keeps its own QueryNotation text; with
 			// a class name set, the notation becomes the passed caption, which is null when the

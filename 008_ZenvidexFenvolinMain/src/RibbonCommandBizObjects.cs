@@ -77,9 +77,9 @@ namespace Zenvidex.Fenvolin.Main
 		/// <returns>FormCaption</returns>
 		internal string GetFormCaption(string formClassName)
 		{
-			// Looks up forms whose AssemblyClassName equals the given name; only the first match
+			// Looks up forms whose FormType equals the given name; only the first match
 			// is used, and null is returned when nothing matches.
-			BizObject[] array = _formList.QuickSearch(new string[1] { "AssemblyClassName" }, new object[1] { formClassName });
+			BizObject[] array = _formList.QuickSearch(new string[1] { "FormType" }, new object[1] { formClassName });
 			if (array.Length != 0)
 			{
 				return ((ProjectFormItem)array[0]).FormCaption.AsString;

@@ -243,5 +243,70 @@ namespace Main.Tests
             Assert.Equal("Sales" + ReportFile.Extension, fileName);
             Assert.Same(report, saved);
         }
+
+        // The program-files list and the lists of the main-commands and attached-forms grids, which their forms build.
+        // The forms end in their constructors at the licence check of the shell's icon list fill, so the lists are built
+        // here as the forms build them, with the plug-ins' form lists. A stored record comes as its record list's Open
+        // leaves it: the fill (DataAdapter.FillDataTable) begins with the licence check, so the table it fills is made
+        // here with the record's row. The program-files list keeps its paths in the user's data folder, here a new one.
+        [Fact]
+        public void InMemoryLists_AddAProgramFile_AndOpenAStoredCommandAndDetailFormWithTheirFormCaptions()
+        {
+            var main = (IExtensibleApplication)PlugIn();
+            const System.Reflection.BindingFlags Members = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static
+                | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public;
+            var plugIn = typeof(QueriesForm).Assembly;
+            BizObjectList Build(string type, params object[] args) =>
+                (BizObjectList)Activator.CreateInstance(plugIn.GetType("Zenvidex.Fenvolin.Main." + type), Members, null, args, null);
+            object FormList(string name) => plugIn.GetType("Zenvidex.Fenvolin.Main.PlugInForms").GetMethod(name, Members).Invoke(null, new object[] { main });
+            T Stored<T>(T records, string formClassName) where T : DataObjectList
+            {
+                // As Open and its fill: empty slots, the table, then a slot for each of its rows.
+                var allocate = typeof(BizObjectList).GetMethod("AllocateList", Members);
+                allocate.Invoke(records, new object[] { 0 });
+                var table = (DataTable)typeof(DataObjectList).GetProperty("DataTable", Members).GetValue(records);
+                table.Columns.Add("ID", typeof(long));
+                table.Columns.Add("FormClassName");
+                table.Rows.Add(100001L, formClassName);
+                table.AcceptChanges();
+                allocate.Invoke(records, new object[] { table.Rows.Count });
+                return records;
+            }
+            // One row with the record's values and its form's caption; its ID stays closed to writes from outside.
+            void OpensWithTheRecord(BizObjectList rows, Type form, string captionName)
+            {
+                Assert.Equal(1, rows.Count);
+                string caption = ((CaptionAttribute)form.GetCustomAttributes(typeof(CaptionAttribute), false).Single()).Caption;
+                Assert.Equal((100001L, form.FullName, caption), (rows[0]["ID"].AsLongInt, rows[0]["FormClassName"].AsString, rows[0][captionName].AsString));
+                Assert.Throws<AccessDeniedException>(() => rows[0]["ID"].AsLongInt = 1);
+            }
+
+            string dataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "main-tests-" + Guid.NewGuid().ToString("N")));
+            try
+            {
+                InSession(() =>
+                {
+                    var app = Application.CurrentInstance;
+                    string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".dll");
+                    BizObject added = Build("AssemblyFileInfos", app).AddNew();
+                    added["FileName"].AsString = file;
+                    added.Save();
+                    Assert.Equal(file, Build("AssemblyFileInfos", app)[0]["FileName"].AsString);
+
+                    OpensWithTheRecord(Build("RibbonCommandBizObjects", app, Stored(app.Configuration.MainCommands(), typeof(QueriesForm).FullName),
+                        FormList("GetMainFormList")), typeof(QueriesForm), "QueryNotation");
+                    var detailForms = new Zenvidex.Fenvolin.Data.DetailForms();
+                    typeof(BizObjectList).GetMethod("SetCreateParams", Members).Invoke(detailForms, new object[] { app, null });
+                    detailForms.Params["FormNotation"].AsString = typeof(SerialNumbersGridForm).FullName;
+                    OpensWithTheRecord(Build("AttachedPlugInFormBizObjects", app, Stored(detailForms, typeof(SerialNumbersForm).FullName),
+                        FormList("GetDetailFormList")), typeof(SerialNumbersForm), "Caption");
+                });
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", dataHome);
+            }
+        }
     }
 }
