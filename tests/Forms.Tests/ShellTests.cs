@@ -17,7 +17,7 @@ using File = System.IO.File;
 namespace Forms.Tests
 {
 	// The shell as Application.Run builds it (CheckCurrentInstance) up to the licence check; the tests begin behind it.
-	public class ShellTests
+	public partial class ShellTests
 	{
 		static ShellTests()
 		{

@@ -24,7 +24,7 @@ namespace Main.Tests
     // The tests begin behind the licence check: the plug-in is loaded and connected by the shell's plug-in manager.
     // The database session is the application's one (Application.CurrentInstance), so the tests that open one stay
     // in this class, which runs its tests one at a time.
-    public class MainTests : IClassFixture<MainTests.Database>
+    public partial class MainTests : IClassFixture<MainTests.Database>
     {
         /// <summary>The SQL Server stand-in with a database made from the product's schema script.</summary>
         public sealed class Database : global::Tests.Shared.StandIn
