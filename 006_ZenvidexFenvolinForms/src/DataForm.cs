@@ -1630,8 +1630,8 @@ namespace Zenvidex.Fenvolin.Forms
 			// chosen report runs against the same list.
 			IPlugInForm frmDlg = ExtensibleForms.GetForm(CommonRepository.EmployeeReportsForm.ToString(), true);
 			IPlugInFormParams formParams = new PlugInFormParams();
-			formParams["TopDataForm"].AsString = this.GetType().ToString();
-			formParams["Data Source"].Value = DataSource;
+			formParams["FormType"].AsString = this.GetType().ToString();
+			formParams["DefaultDataSource"].Value = DataSource;
 			((IPlugInForm)frmDlg).OpenForm(formParams);
 			if (frmDlg.ShowDialog() == PlugInFormShowResult.Ok)
 			{

@@ -117,8 +117,8 @@ namespace Zenvidex.Fenvolin.Forms
 
 	internal static class ReportSelectorConst
 	{
-		public const string FILTERCRITERIA = nameof(FILTERCRITERIA);
-		public const string SELECTEDITEMS = nameof(SELECTEDITEMS);
+		public const string FILTERCRITERIA = "FormType"; // the keys EmployeeReportsGridForm reads
+		public const string SELECTEDITEMS = "DefaultDataSource";
 	}
 
 	/// <summary>Names of the entries of a form's settings node.</summary>

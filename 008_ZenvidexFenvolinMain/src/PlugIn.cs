@@ -80,6 +80,8 @@ namespace Zenvidex.Fenvolin.Main
             CommonRepository.QueryEditForm = typeof(QueryEditForm);
             CommonRepository.QueriesDialogForm = typeof(QueriesDialogForm);
             CommonRepository.MessageEditForm = typeof(MessageEditForm);
+            CommonRepository.EmployeeReportsForm = typeof(EmployeeReportsForm);
+            CommonRepository.UsedInCatalogsForm = typeof(UseInCategoriesForm);
         }
 
         /// <summary>
