@@ -691,11 +691,11 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 		/// </summary>
 		public void SetActive()
 		{
-			// Fetches the file list of the owner given by FileOwnerID and searches it by FileID.
-			// The field-name array and the value array are paired by position, so
-			// FieldNames.FileID is matched against this record's FileID value.
+			// Fetches the file list of the owner given by FileOwnerID and searches it by file ID.
+			// The field-name array and the value array are paired by position, so a file's ID
+			// is matched against this record's FileID value.
 			var files = Application.General.Files(FileOwnerID.AsLongInt).QuickSearch(
-				new[] { FieldNames.FileID },
+				new[] { World.ID },
 				new object[] { FileID.AsLongInt });
 
 			// Only the first match is activated. When the search returns null or an empty array,
