@@ -73,12 +73,12 @@ public abstract class BaseObjectParametersDataViewForm : DataViewForm
     }
 
     /// <summary>
-    /// Acts only on the column bound to the row's ParameterType property. Other columns, null or
+    /// Acts only on the column bound to the row's ParamType property. Other columns, null or
     /// disposed rows, and rows whose ParameterTypeName is null keep the default editor.
     /// </summary>
     private static void Events_GetCustomColumnEdit(object sender, DataControlGetCustomEditorEventArgs e)
     {
-        if (e.BizObject == null || e.BizObject.Disposed || e.Column.Name != e.BizObject["ParameterType"].Name || e.BizObject["ParameterTypeName"].IsNull)
+        if (e.BizObject == null || e.BizObject.Disposed || e.Column.Name != e.BizObject["ParamType"].Name || e.BizObject["ParameterTypeName"].IsNull)
         {
             return;
         }

@@ -43,12 +43,12 @@ namespace Zenvidex.Fenvolin.Main
             base.AddColumn(bizObjectList.PropertyDefs["SerialNumber"], StringResources.Fenvolin_Main_NomenclatureBatchGridForm_SerialNumber, content1GridBand);
             // Unlike the other columns, no caption is passed here, so the header is left to the
             // base form's handling of a null caption.
-            base.AddColumn(bizObjectList.PropertyDefs["Nomenclature"], (string) null, content1GridBand);
+            base.AddColumn(bizObjectList.PropertyDefs["NomenclatureID"], (string) null, content1GridBand);
             base.AddColumn(bizObjectList.PropertyDefs["ConsumptionDocument"], StringResources.Fenvolin_Main_NomenclatureBatchListForm_ConsumptionDoc, content1GridBand);
             base.AddColumn(bizObjectList.PropertyDefs["ConsumptionDocumentDate"], StringResources.Fenvolin_Main_NomenclatureBatchListForm_ConsumptionDocDate, content1GridBand);
             base.AddColumn(bizObjectList.PropertyDefs["ConsumptionCertificate"], StringResources.Fenvolin_Main_SNUsageInConsumedResourcesForm_ConsumptionCertificate, calculatedDocumentSpecificationGridBand);
-            base.AddColumn(bizObjectList.PropertyDefs["ClDocNumber"], StringResources.Fenvolin_Main_NomenclatureBatchListForm_CalculatedDocumentNumber, calculatedDocumentSpecificationGridBand);
-            base.AddColumn(bizObjectList.PropertyDefs["ClDocDate"], StringResources.Fenvolin_Main_NomenclatureBatchListForm_CalculatedDocumentDate, calculatedDocumentSpecificationGridBand);
+            base.AddColumn(bizObjectList.PropertyDefs["Number"], StringResources.Fenvolin_Main_NomenclatureBatchListForm_CalculatedDocumentNumber, calculatedDocumentSpecificationGridBand);
+            base.AddColumn(bizObjectList.PropertyDefs["Date"], StringResources.Fenvolin_Main_NomenclatureBatchListForm_CalculatedDocumentDate, calculatedDocumentSpecificationGridBand);
             base.AddColumn(bizObjectList.PropertyDefs["Count"], StringResources.Fenvolin_Main_NomenclatureBatchGridForm_Count, countGridBand);
             IGridBand customDataGridBand = base.AddGridBand(StringResources.Fenvolin_Main_SNUsageInConsumedResourcesForm_CustomData, StringResources.Fenvolin_Main_SNUsageInConsumedResourcesForm_CustomDataDescription);
             IGridBand nomenclatureSpecificationGridBand = base.AddGridBand(StringResources.Fenvolin_Main_NomenclatureBatchGridForm_NomenclatureSpecification, StringResources.Fenvolin_Main_NomenclatureBatchGridForm_NomenclatureSpecificationDescription);

@@ -33,8 +33,8 @@ namespace Zenvidex.Fenvolin.Main
             // Base columns come first, then the two viewer columns are looked up by name in the
             // list's property definitions.
             base.InitializeColumns(bizObjectList);
-            this.DataControl.Columns.Add(bizObjectList.PropertyDefs["SysViewers_Description"]);
-            this.DataControl.Columns.Add(bizObjectList.PropertyDefs["SysViewers_ViewerId"]);
+            this.DataControl.Columns.Add(bizObjectList.PropertyDefs["Description"]);
+            this.DataControl.Columns.Add(bizObjectList.PropertyDefs["ViewerId"]);
         }
 
         protected override BizObjectList GetDataSource()

@@ -53,10 +53,10 @@ namespace Zenvidex.Fenvolin.Main
             // The keys must match DataSource field names exactly, because each control is looked
             // up by its string key.
             txtNumber.Bind(DataSource["Number"]);
-            lookupNomenclature.Bind(DataSource["Nomenclature"]);
-            lookupLinkType.Bind(DataSource["LinkType"]);
+            lookupNomenclature.Bind(DataSource["NomenclatureID"]);
+            lookupLinkType.Bind(DataSource["LinkTypeID"]);
             numQuantity.Bind(DataSource["Quantity"]);
-            lookupMeasure.Bind(DataSource["Measure"]);
+            lookupMeasure.Bind(DataSource["MeasureID"]);
             txtComment.Bind(DataSource["Comment"]);
         }
 		protected override void Dispose( bool disposing )

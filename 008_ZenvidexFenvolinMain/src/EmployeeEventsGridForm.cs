@@ -27,7 +27,7 @@ namespace Zenvidex.Fenvolin.Main
             // Base columns come first, and the columns below are appended after them in the order
             // they are added.
             base.InitializeColumns(bizObjectList);
-            this.DataControl.Columns.Add(bizObjectList.PropertyDefs["UserCaption"]);
+            this.DataControl.Columns.Add(bizObjectList.PropertyDefs["EmployeeName"]);
             this.DataControl.Columns.Add(bizObjectList.PropertyDefs["Caption"]);
             this.DataControl.Columns.Add(bizObjectList.PropertyDefs["CustomerNames"]);
             this.DataControl.Columns.Add(bizObjectList.PropertyDefs["ObjectNames"]);

@@ -77,7 +77,7 @@ namespace Zenvidex.Fenvolin.Main
                     var dataControl = DataControl;
                     foreach (var selectedItem in dataControl.SelectedItems)
                     {
-                        var p = selectedItem["IsActive"];
+                        var p = selectedItem["IsActiveAccount"];
                         if (!p.AsBoolean && p.AllowEdit)
                         {
                             p.AsBoolean = true;
@@ -91,7 +91,7 @@ namespace Zenvidex.Fenvolin.Main
                 // Enabled only when something is selected and at least one selected row is
                 // inactive.
                 args.Action.Enabled = dataControl != null && dataControl.SelectedItemsCount > 0 &&
-                                      dataControl.SelectedItems.Any(row => !row["IsActive"].AsBoolean);
+                                      dataControl.SelectedItems.Any(row => !row["IsActiveAccount"].AsBoolean);
             };
             BarPopupMenu.AddCommand(btnMakeActive.ItemId, "Make employee active", true);
 
@@ -104,7 +104,7 @@ namespace Zenvidex.Fenvolin.Main
                     // followed by one SaveAll.
                     foreach (var selectedItem in dataControl.SelectedItems)
                     {
-                        var p = selectedItem["IsActive"];
+                        var p = selectedItem["IsActiveAccount"];
                         if (p.AsBoolean && p.AllowEdit)
                         {
                             p.AsBoolean = false;
@@ -117,7 +117,7 @@ namespace Zenvidex.Fenvolin.Main
                 var dataControl = DataControl;
                 // Enabled when any selected row is still active.
                 args.Action.Enabled = dataControl != null && dataControl.SelectedItemsCount > 0 &&
-                                      dataControl.SelectedItems.Any(row => row["IsActive"].AsBoolean);
+                                      dataControl.SelectedItems.Any(row => row["IsActiveAccount"].AsBoolean);
             };
             BarPopupMenu.AddCommand(btnMakeInactive.ItemId, "Make employee active", false);
         }
@@ -139,7 +139,7 @@ namespace Zenvidex.Fenvolin.Main
             // off. An inactive employee with the toggle on gives false || false || false, so it is
             // hidden. Handled makes the grid use this result.
             args.Visible = args.CurrentRow == null ||
-                   args.CurrentRow["IsActive"].AsBoolean ||
+                   args.CurrentRow["IsActiveAccount"].AsBoolean ||
                    !((IButtonBarCommand)BarCommands[_showActiveOnlyId]).Checked;
             args.Handled = true;
         }

@@ -90,7 +90,7 @@ namespace Zenvidex.Fenvolin.Main
       }
 
       { // Колонка
-        IGridColumn DocDate = (IGridColumn)this.DataControl.Columns.Add(module.PropertyDefs["DocDate"]);
+        IGridColumn DocDate = (IGridColumn)this.DataControl.Columns.Add(module.PropertyDefs["Date"]);
         ((IDataColumn)DocDate).Caption = (Zenvidex.Fenvolin.Data.Translate)"Fenvolin_Main_CalcSpecForLinkedCollectionForm___COLOR_1060__DocDate__COLOR_default__________see_PropertyDef_Caption__________REGION_6";
         DocDate.Band = column2Band;
       }
@@ -135,7 +135,7 @@ namespace Zenvidex.Fenvolin.Main
       }
 
       { // Колонка
-        IGridColumn ItemCost = (IGridColumn)this.DataControl.Columns.Add(module.PropertyDefs["ItemCost"]);
+        IGridColumn ItemCost = (IGridColumn)this.DataControl.Columns.Add(module.PropertyDefs["Cost"]);
         ((IDataColumn)ItemCost).Caption = (Zenvidex.Fenvolin.Data.Translate)"Fenvolin_Main_CalcSpecForLinkedCollectionForm___COLOR_1060__ItemCost__COLOR_default__________see_PropertyDef_Caption__________REGION_13";
         ItemCost.Band = column4Band;
       }

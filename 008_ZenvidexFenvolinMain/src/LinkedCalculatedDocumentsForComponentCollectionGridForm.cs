@@ -84,7 +84,7 @@ namespace Zenvidex.Fenvolin.Main
       }
 
       { // Колонка
-        IGridColumn DocDate = (IGridColumn)this.DataControl.Columns.Add(module.PropertyDefs["DocDate"]);
+        IGridColumn DocDate = (IGridColumn)this.DataControl.Columns.Add(module.PropertyDefs["Date"]);
         ((IDataColumn)DocDate).Caption = (Zenvidex.Fenvolin.Data.Translate)"Fenvolin_Main_CalcDocsForLinkedCollectionGridForm___COLOR_1060__DocDate__COLOR_default__________see_PropertyDef_Caption__________REGION_6";
         DocDate.Band = column2Band;
       }

@@ -123,10 +123,10 @@ namespace Zenvidex.Fenvolin.Main
 			DataControl.Columns.Add(bizObjectList.PropertyDefs["DisplayName"]);
 			DataControl.Columns.Add(bizObjectList.PropertyDefs["Name"]);
 			DataControl.Columns.Add(bizObjectList.PropertyDefs["Extension"]);
-			DataControl.Columns.Add(bizObjectList.PropertyDefs["Size"]);
+			DataControl.Columns.Add(bizObjectList.PropertyDefs["FileSize"]);
 			DataControl.Columns.Add(bizObjectList.PropertyDefs["Hardness"]);
 			DataControl.Columns.Add(bizObjectList.PropertyDefs["Strain"]);
-			DataControl.Columns.Add(bizObjectList.PropertyDefs["Path"]);
+			DataControl.Columns.Add(bizObjectList.PropertyDefs["FilePath"]);
 			DataControl.Columns.Add(bizObjectList.PropertyDefs["ExternalState"]).EditorStyle = ColumnEditorStyle.Integer;
 			DataControl.Columns.Add(bizObjectList.PropertyDefs["IsActive"]);
 

@@ -62,7 +62,7 @@ namespace Zenvidex.Fenvolin.Main
 
 		protected virtual void AddObjectColumns(BizObjectList module)
 		{
-			base.AddColumn(module.PropertyDefs["ObjectName"]);
+			base.AddColumn(module.PropertyDefs["Name"]);
 			base.AddColumn(module.PropertyDefs["Description"]);
 			base.AddColumn(module.PropertyDefs["DirType"]);
 			base.AddColumn(module.PropertyDefs["Property"]);

@@ -48,7 +48,7 @@ namespace Zenvidex.Fenvolin.Main
             // throws InvalidCastException here.
             ProcedureItems procedure = (ProcedureItems)bizObjectList;
             // Columns appear in this order: caption, name, parameter, description.
-            DataControl.Columns.Add(procedure.PropertyDefs["Caption"]);
+            DataControl.Columns.Add(procedure.PropertyDefs["CaptionText"]);
             DataControl.Columns.Add(procedure.PropertyDefs["Name"]);
             DataControl.Columns.Add(procedure.PropertyDefs["Parameter"]);
             DataControl.Columns.Add(procedure.PropertyDefs["Description"]);

@@ -35,15 +35,15 @@ namespace Zenvidex.Fenvolin.Main
 			// a row uses MembershipEditForm.
 			base.InitializeColumns(bizObjectList);
 		  base.EditFormType = typeof(MembershipEditForm);
-			DataControl.Columns.Add(bizObjectList.PropertyDefs["Role"]);
+			DataControl.Columns.Add(bizObjectList.PropertyDefs["RoleID"]);
 			// Employee, Worker and Division get translated captions, while Role and WorkerComment
 			// keep their default headers.
-			DataControl.Columns.Add(bizObjectList.PropertyDefs["Employee"], 
+			DataControl.Columns.Add(bizObjectList.PropertyDefs["EmployeeID"], 
 			  (string)(Translate)"$Fenvolin_Main_Security_Employee");
-			DataControl.Columns.Add(bizObjectList.PropertyDefs["Worker"], 
+			DataControl.Columns.Add(bizObjectList.PropertyDefs["WorkerID"], 
 			  (string)(Translate)"$Fenvolin_Main_Security_Worker");
 			DataControl.Columns.Add(bizObjectList.PropertyDefs["WorkerComment"]);
-			DataControl.Columns.Add(bizObjectList.PropertyDefs["Division"], 
+			DataControl.Columns.Add(bizObjectList.PropertyDefs["DivisionID"], 
 			  (string)(Translate)"$Fenvolin_Main_Employee_Division");
 		}
   }

@@ -260,9 +260,9 @@ namespace Zenvidex.Fenvolin.Main
 		{
 			// The base binding runs before the five controls are bound to their properties.
 			base.BindControls();
-			lookupEmployee.Bind(DataSource["Employee"]);
-			lookupWorker.Bind(DataSource["Worker"]);
-			lookupRole.Bind(DataSource["Role"]);
+			lookupEmployee.Bind(DataSource["EmployeeID"]);
+			lookupWorker.Bind(DataSource["WorkerID"]);
+			lookupRole.Bind(DataSource["RoleID"]);
 			lookupDivision.Bind(DataSource["DivisionID"]);
 			txtWorkerComment.Bind(DataSource["WorkerComment"]);
 		}

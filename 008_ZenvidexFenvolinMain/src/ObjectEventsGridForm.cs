@@ -28,9 +28,9 @@ namespace Zenvidex.Fenvolin.Main
             this.EditFormType = typeof(ObjectEventsForm);
             // Columns
             this.DataControl.Columns.Add(bizObjectList.PropertyDefs["Comment"]);
-            this.DataControl.Columns.Add(bizObjectList.PropertyDefs["ObjectName"]);
+            this.DataControl.Columns.Add(bizObjectList.PropertyDefs["Name"]);
             this.DataControl.Columns.Add(bizObjectList.PropertyDefs["Revision"]);
-            this.DataControl.Columns.Add(bizObjectList.PropertyDefs["ObjectType"]);
+            this.DataControl.Columns.Add(bizObjectList.PropertyDefs["ObjectTypeName"]);
         }
 
         protected override BizObjectList GetDataSource()

@@ -63,9 +63,9 @@ namespace Zenvidex.Fenvolin.Main
         }
 
         /// <summary>
-        /// Columns come out as Notation, IdentValue, then each notation field followed by its value
+        /// Columns come out as Notation, Value, then each notation field followed by its value
         /// field. With notation names [A, B] and value names [X, Y] the order is Notation,
-        /// IdentValue, A, X, B, Y. The loop is bounded by the notation names, so the value-name
+        /// Value, A, X, B, Y. The loop is bounded by the notation names, so the value-name
         /// array must be at least as long. The cast throws InvalidCastException for any list that
         /// is not ObjectTableParameters.
         /// </summary>
@@ -77,7 +77,7 @@ namespace Zenvidex.Fenvolin.Main
             var notationNames = module0.NotationFieldNames;
             var valuesFields = module0.ValuesFiedNames;
             DataControl.Columns.Add(module0.PropertyDefs["Notation"]);
-            DataControl.Columns.Add(module0.PropertyDefs["IdentValue"]);
+            DataControl.Columns.Add(module0.PropertyDefs["Value"]);
             for (int i = 0; i < notationNames.Length; i++)
             {
                 DataControl.Columns.Add(module0.PropertyDefs[notationNames[i]]);

@@ -41,11 +41,11 @@ namespace Zenvidex.Fenvolin.Main
 
 	        // Columns are looked up by result property name, so each key here must equal a column
 	        // name or alias that GetDataSource selects.
-	        AddColumn(bizObjectList.PropertyDefs["CalDocNumber"], "Common_Caption_Number", mainDataGroup);
-	        AddColumn(bizObjectList.PropertyDefs["CalDocDate"], "Common_Caption_Date", mainDataGroup);
+	        AddColumn(bizObjectList.PropertyDefs["Number"], "Common_Caption_Number", mainDataGroup);
+	        AddColumn(bizObjectList.PropertyDefs["Date"], "Common_Caption_Date", mainDataGroup);
 	        // No caption text is given for the document sum; the cast fixes which AddColumn
 	        // overload the null binds to.
-	        AddColumn(bizObjectList.PropertyDefs["CalDocSum"], (string)null, mainDataGroup);
+	        AddColumn(bizObjectList.PropertyDefs["Sum"], (string)null, mainDataGroup);
 	        AddColumn(bizObjectList.PropertyDefs["TransactionOpTypeValue"], "Common_Caption_TransactionOpType", mainDataGroup);
 	        AddColumn(bizObjectList.PropertyDefs["Comment"], "Common_Caption_Comment", mainDataGroup);
 

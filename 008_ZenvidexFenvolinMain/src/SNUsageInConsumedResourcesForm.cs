@@ -60,11 +60,11 @@ namespace Zenvidex.Fenvolin.Main
             IGridBand specItemsGrp = AddGridBand("Fenvolin_Main_SNUsageInConsumedResourcesForm_CalculatedItems", "Fenvolin_Main_SNUsageInConsumedResourcesForm_CalculatedItemsData");
             IGridBand sumGroup = AddGridBand("Sum", "Common_Caption_Sum");
 
-            AddColumn(bizObjectList.PropertyDefs["CalDocNumber"], "Common_Caption_Number", mainDataGroup);
-            AddColumn(bizObjectList.PropertyDefs["CalDocDate"], "Common_Caption_Date", mainDataGroup);
+            AddColumn(bizObjectList.PropertyDefs["Number"], "Common_Caption_Number", mainDataGroup);
+            AddColumn(bizObjectList.PropertyDefs["Date"], "Common_Caption_Date", mainDataGroup);
             // No caption text is given for the document sum; the cast fixes which AddColumn
             // overload the null binds to.
-            AddColumn(bizObjectList.PropertyDefs["CalDocSum"], (string)null, mainDataGroup);
+            AddColumn(bizObjectList.PropertyDefs["Sum"], (string)null, mainDataGroup);
             AddColumn(bizObjectList.PropertyDefs["TransactionOpTypeValue"], "Common_Caption_TransactionOpType", mainDataGroup);
             AddColumn(bizObjectList.PropertyDefs["Comment"], "Common_Caption_Comment", mainDataGroup);
 

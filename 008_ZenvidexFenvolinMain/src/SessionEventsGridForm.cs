@@ -21,11 +21,11 @@ namespace Zenvidex.Fenvolin.Main
     {
       base.InitializeColumns(bizObjectList);
       // These caption columns are appended after whatever columns the base form defines.
-      base.DataControl.Columns.Add(bizObjectList.PropertyDefs["ObjectTypeCaption"]);
+      base.DataControl.Columns.Add(bizObjectList.PropertyDefs["ObjectTypeName"]);
       base.DataControl.Columns.Add(bizObjectList.PropertyDefs["ObjectCaption"]);
       base.DataControl.Columns.Add(bizObjectList.PropertyDefs["SenderCaption"]);
       base.DataControl.Columns.Add(bizObjectList.PropertyDefs["ReceiverCaption"]);
-      base.DataControl.Columns.Add(bizObjectList.PropertyDefs["EventCaption"]);
+      base.DataControl.Columns.Add(bizObjectList.PropertyDefs["EventTypeNotation"]);
     }
 
     protected override BizObjectList GetDataSource()

@@ -83,12 +83,12 @@ namespace Zenvidex.Fenvolin.Main
 
       // Columns are added one after another in this sequence, after whatever the base call set up.
       DataControl.Columns.Add(bizObjectList.PropertyDefs["SignerHeldPosition"]);
-      DataControl.Columns.Add(bizObjectList.PropertyDefs["SignerName"]);
-      DataControl.Columns.Add(bizObjectList.PropertyDefs["SignDateTime"]);
+      DataControl.Columns.Add(bizObjectList.PropertyDefs["EmployeeName"]);
+      DataControl.Columns.Add(bizObjectList.PropertyDefs["DateSigned"]);
       DataControl.Columns.Add(bizObjectList.PropertyDefs["RegistrationDate"]);
       DataControl.Columns.Add(bizObjectList.PropertyDefs["GroupCaption"]);
       DataControl.Columns.Add(bizObjectList.PropertyDefs["IsMainSignature"]);
-      DataControl.Columns.Add(bizObjectList.PropertyDefs["Status"]);
+      DataControl.Columns.Add(bizObjectList.PropertyDefs["Signed"]);
       DataControl.Columns.Add(bizObjectList.PropertyDefs["StorageName"]);
       DataControl.Columns.Add(bizObjectList.PropertyDefs["Comment"]);
     }
@@ -161,10 +161,10 @@ namespace Zenvidex.Fenvolin.Main
 
     void SignCommand_ActionUpdate(object sender, ActionUpdateEventArgs e)
     {
-      // Status is read as a boolean, with true meaning signed. Example: SignerID 12, current user
-      // 12 and Status false enables Sign.
-      e.Action.Enabled = this.CurrentItem != null && !this.CurrentItem["Status"].AsBoolean &&
-        this.CurrentItem["SignerID"].AsLongInt == this.DataApplication.CurrentUserId;
+      // Signed is read as a boolean, with true meaning signed. Example: EmployeeID 12, current user
+      // 12 and Signed false enables Sign.
+      e.Action.Enabled = this.CurrentItem != null && !this.CurrentItem["Signed"].AsBoolean &&
+        this.CurrentItem["EmployeeID"].AsLongInt == this.DataApplication.CurrentUserId;
     }
 
     void UnSignCommand_ActionExecute(object sender, ActionExecuteEventArgs e)
@@ -176,8 +176,8 @@ namespace Zenvidex.Fenvolin.Main
     {
       // This is the mirror of the Sign rule: the row must already be signed and belong to the
       // current user.
-      e.Action.Enabled = this.CurrentItem != null && this.CurrentItem["Status"].AsBoolean &&
-        this.CurrentItem["SignerID"].AsLongInt == this.DataApplication.CurrentUserId;
+      e.Action.Enabled = this.CurrentItem != null && this.CurrentItem["Signed"].AsBoolean &&
+        this.CurrentItem["EmployeeID"].AsLongInt == this.DataApplication.CurrentUserId;
     }
   }
   #endregion
