@@ -46,6 +46,8 @@ namespace Zenvidex.Fenvolin.Forms
 
         public IDataColumn Add(PropertyDef propDef)
         {
+            if (propDef == null)
+                return null;
             var column = this[propDef.Name];
             if (column != null)
                 return column;
@@ -68,7 +70,8 @@ namespace Zenvidex.Fenvolin.Forms
         public IDataColumn Add(PropertyDef propDef, string caption)
         {
             var result = this.Add(propDef);
-            result.Caption = caption;
+            if (result != null)
+                result.Caption = caption;
             return result;
         }
 

@@ -133,7 +133,7 @@ namespace Zenvidex.Fenvolin.Forms
                 IDataColumn column = bandBuilder.GridControl.Columns.Add(prop);
 
                 // A null or empty captionId keeps the caption the column got from Columns.Add.
-                if (!String.IsNullOrEmpty(captionId))
+                if (column != null && !String.IsNullOrEmpty(captionId))
                     column.Caption = (string)(Translate) captionId;
 
                 IGridColumn gridColumn = column as IGridColumn;

@@ -1973,7 +1973,7 @@ namespace Zenvidex.Fenvolin.Forms
         protected IDataColumn AddColumn(PropertyDef prop, string caption, IGridBand band)
         {
             IDataColumn col = DataControl.Columns.Add(prop);
-            if (!string.IsNullOrEmpty(caption))
+            if (col != null && !string.IsNullOrEmpty(caption))
             {
                 col.Caption = (string)(Translate)caption;
             }
