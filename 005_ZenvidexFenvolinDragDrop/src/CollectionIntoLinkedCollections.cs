@@ -2,7 +2,7 @@
  * Links a chosen link type to each dragged link type by adding rows to a LinkedLinkTypes list.
  * Accept admits non-Copy drags of LinkTypes or LinkType items onto an insertable LinkedLinkTypes
  * list. Execute first gets a link type ID from Tools.ChooseLinkType. It then adds one row per
- * dragged item, pairing that ID as ELinkTypeID with the item's own ID as ALinkTypeID, and saves
+ * dragged item, pairing that ID as LinkTypeID with the item's own ID as ALinkTypeID, and saves
  * all rows together.
  */
 using System;
@@ -70,7 +70,7 @@ namespace Zenvidex.Fenvolin.DragDrop
                     try
                     {
                         BizObject referenceObj = list.AddNew();
-                        referenceObj["ELinkTypeID"].AsLongInt = eLinkTypeID;
+                        referenceObj["LinkTypeID"].AsLongInt = eLinkTypeID;
                         referenceObj["ALinkTypeID"].AsLongInt = linkTypes[PropertyRole.ID].AsLongInt;
                     }
                     catch (Exception ex)

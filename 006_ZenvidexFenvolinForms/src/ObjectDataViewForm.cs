@@ -503,7 +503,7 @@ namespace Zenvidex.Fenvolin.Forms
 
             // возможно объект найден, но затем не показан из-за категории. метод "прописывает" соответствующую категорию в фильтр,
             // после чего можно открыть папки и найти (выделить) объект. однако это и делается пользователем в данном случае
-            long folderId = DataApplication.General.GetObjectFolder(findResult["ID"].AsLongInt, bizObjectList[0]["ID"].AsLongInt);
+            long folderId = DataApplication.General.GetObjectFolder(findResult["ID"].AsLongInt, bizObjectList[0]["CategoryID"].AsLongInt);
             // Only a negative folder ID stops here; 0 still reaches NotifySetFolderID, which
             // ignores it while CurrentFolderId is 0 or below.
             if (folderId < 0)

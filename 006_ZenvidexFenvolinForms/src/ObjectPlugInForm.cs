@@ -468,7 +468,7 @@ namespace Zenvidex.Fenvolin.Forms
 
                 // The command id is derived from the category id, so a category keeps the same id
                 // across refills, and RemoveCommand by ItemId finds it.
-                Guid itemID = XtraForm.IdToGuid((ulong)item["cat_id"].AsLongInt, 255);
+                Guid itemID = XtraForm.IdToGuid((ulong)item["ID"].AsLongInt, 255);
                 IButtonBarCommand folderMenu = forFrm.BarCommands.AddButtonCommand(itemID, barCategory, "", false);
                 folderMenu.SetCaption(item["Name"].AsString, false);
                 folderMenu.SetToolTip(folderMenu.Caption, false);
@@ -476,7 +476,7 @@ namespace Zenvidex.Fenvolin.Forms
                 // The button is registered on the browser form and then placed into the menu;
                 // ClearCategoryMenu removes it by the same id.
                 categoryMenuBtn.AddCommand(folderMenu.ItemId, Guid.Empty, false);
-                ((BarButtonCommand)folderMenu).BarItem.Tag = item["cat_id"].AsLongInt;
+                ((BarButtonCommand)folderMenu).BarItem.Tag = item["ID"].AsLongInt;
                 _arrayRootFolders[i] = (BarButtonCommand)folderMenu;
                 folderMenu.Visible = true;
             }

@@ -55,7 +55,7 @@ namespace Zenvidex.Fenvolin.Forms
 			base.UpdateFormView();
 			// A null DataSource also hides the caption, because the && stops before the
 			// ParameterType lookup.
-			lcValue.TextVisible = (DataSource != null) && (DataSource["ParameterType"].AsString != "User");
+			lcValue.TextVisible = (DataSource != null) && (DataSource["ParamType"].AsString != "User");
 			// Only the top padding changes, to 2 pixels with the caption or 18 without, scaled for
 			// DPI; left, right and bottom keep their current values.
 			lcValue.Padding = new DevExpress.XtraLayout.Utils.Padding(lcValue.Padding.Left, lcValue.Padding.Right,

@@ -355,7 +355,7 @@ namespace Zenvidex.Fenvolin.Forms
             // parameter do not pile up. The values are looked up by the owning record's Parameter
             // id.
             _comboBox.Properties.Items.Clear();
-            foreach (var item in OwnerForm.ExtensibleApplication.Application.General.ParameterItems(prop.Owner["Parameter"].AsLongInt))
+            foreach (var item in OwnerForm.ExtensibleApplication.Application.General.ParameterItems(prop.Owner["ParameterID"].AsLongInt))
             {
                 _comboBox.Properties.Items.Add(item.ItemValue.AsString);
             }

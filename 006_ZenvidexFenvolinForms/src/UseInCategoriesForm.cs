@@ -2,7 +2,7 @@
  * Lists the folders a document is filed in, together with each folder's category, as a read-only
  * tree. UseInCategoriesForm is the detail shell, and UseInCategoriesGridForm is its master. The
  * grid pulls rows from UseInCategoriesBizObjectList when an "ObjectID" parameter is set. It adds
- * the Ext_Categories column and strips the create, edit and delete commands.
+ * the category Name column and strips the create, edit and delete commands.
  */
 using System;
 using Zenvidex.Fenvolin.Data;
@@ -78,9 +78,8 @@ namespace Zenvidex.Fenvolin.Forms
 		protected override void InitializeColumns(Data.BizObjectList bizObjectList)
 		{
 			base.InitializeColumns(bizObjectList);
-			// Ext_Categories must exist in the list's property definitions; it is added after the
-			// base columns.
-			DataControl.Columns.Add(bizObjectList.PropertyDefs["Ext_Categories"]);
+			// The list's category Name is added after the base columns.
+			DataControl.Columns.Add(bizObjectList.PropertyDefs["Name"]);
 		}
 		
 		protected override Data.BizObjectList GetDataSource()

@@ -44,16 +44,16 @@ namespace Zenvidex.Fenvolin.Forms
             base.BindControls();
             // Each editor is tied to a data source field by name, so renaming a field means
             // changing the matching string here too.
-            this.textEditCtrl1.Bind(this.DataSource["Title"]);
-            this.textEditCtrl2.Bind(this.DataSource["Hint"]);
+            this.textEditCtrl1.Bind(this.DataSource["Caption"]);
+            this.textEditCtrl2.Bind(this.DataSource["ToolTip"]);
             this.hotKeyEditCtrl1.Bind(this.DataSource["Shortcut"]);
         }
 
         private void simpleButton1_Click(object sender, System.EventArgs e)
         {
-            // ActionId identifies the command. If no default was recorded for it, the lookup
+            // Id identifies the command. If no default was recorded for it, the lookup
             // yields Shortcut.None, so the button clears the shortcut instead of restoring one.
-            Shortcut defaultShortCut = XtraFormHotKeysSettings.GetDefaultShortCut(this.DataSource["ActionId"].AsGuid);
+            Shortcut defaultShortCut = XtraFormHotKeysSettings.GetDefaultShortCut(this.DataSource["Id"].AsGuid);
             // The value is stored as an int to match the integer Shortcut property. WriteValue
             // then pushes the new data source value into the shortcut editor.
             this.DataSource["Shortcut"].Value = (object)(int)defaultShortCut;

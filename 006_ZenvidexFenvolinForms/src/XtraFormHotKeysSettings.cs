@@ -54,7 +54,7 @@ namespace Zenvidex.Fenvolin.Forms
         protected override void InitializeColumns(BizObjectList bizObjectList)
         {
 			base.InitializeColumns(bizObjectList);
-			DataControl.Columns.Add(DataSource.PropertyDefs["Name"]);
+			DataControl.Columns.Add(DataSource.PropertyDefs["Caption"]);
 			DataControl.Columns.Add(DataSource.PropertyDefs["ToolTip"]);
 			DataControl.Columns.Add(DataSource.PropertyDefs["Id"]);
 			DataControl.Columns.Add(DataSource.PropertyDefs["shortcut"]);
@@ -147,7 +147,7 @@ namespace Zenvidex.Fenvolin.Forms
 				{
 					BizObject command = DataSource[i];
 					if (item != command && command["shortcut"].AsInteger == item["shortcut"].AsInteger)
-						throw new ApplicationException(String.Format((string)(Translate)"Shortcut_Only_Once", command["Name"].AsString));
+						throw new ApplicationException(String.Format((string)(Translate)"Shortcut_Only_Once", command["Caption"].AsString));
 				}
 			}
 			base.DataSource_Saving(item);
