@@ -165,6 +165,8 @@ namespace Zenvidex.Fenvolin.Forms
                 case PropertyType.Integer:
                 case PropertyType.SmallInt:
                 case PropertyType.LongInt:
+                    EditorStyle = ColumnEditorStyle.Numeric;
+                    break;
                 // A Guid column gets a lookup popup when some definition in the data source is a
                 // LookupPropertyDef whose DisplayProperty names this column's property. The first
                 // match wins, and with no match the Guid is shown as plain text.

@@ -7,6 +7,7 @@
  * a parent and a valid query. SavingInternal writes the chosen join type back to the node's data.
  */
 using System;
+using System.Collections;
 using Zenvidex.Fenvolin.Tools;
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.QB;
@@ -15,11 +16,36 @@ namespace Zenvidex.Fenvolin.Forms
 {
     [KeyValueItems("L", "Fenvolin_Forms_FormJoinTypeObjects_Left")]
     [KeyValueItems("I", "Fenvolin_Forms_FormJoinTypeObjects_Inner")]
-    internal sealed class JoinTypeProperty: StringProperty
+    internal sealed class JoinTypeProperty: StringProperty, IValueListProperty
     {
         public JoinTypeProperty(BizObject item)
             : base(item)
         {
+        }
+
+        /// <summary>
+        /// An item's text, as the in-place editor writes it, is stored as that item's code; a code
+        /// is stored as it is.
+        /// </summary>
+        protected override void InternalSetValue(object value)
+        {
+            KeyValueList items = KeyValueItems;
+            for (int i = 0; value != null && i < items.Count; i++)
+            {
+                if (items[i].Value.ToString() == value.ToString())
+                    value = items[i].Key;
+            }
+            base.InternalSetValue(value);
+        }
+
+        public ArrayList Items
+        {
+            get { return null; }
+        }
+
+        public KeyValueList KeyValueItems
+        {
+            get { return PropertyDef.KeyValueItems; }
         }
     }
 

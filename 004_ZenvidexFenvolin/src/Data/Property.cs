@@ -238,6 +238,53 @@ namespace Zenvidex.Fenvolin.Data {
             }
         }
 
+        /// <summary>
+        /// The value as a date editor binds it: null while the property is null, and the date
+        /// otherwise. Writing null (DBNull, as a binding writes a cleared editor) clears the
+        /// property.
+        /// </summary>
+        public object AsDate {
+            get {
+                if (IsNull) {
+                    return null;
+                }
+                return AsDateTime;
+            }
+            set {
+                if (Converter.IsEmpty(value)) {
+                    SetNull();
+                }
+                else {
+                    AsDateTime = (System.DateTime)value;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The text a combo box shows for the value: the text of the KeyValueItems item whose key
+        /// is the value, otherwise AsString. Writing an item's text stores that item's key, and
+        /// any other text is stored as AsString.
+        /// </summary>
+        public string ItemKeyValueString {
+            get {
+                KeyValueList items = (this as IValueListProperty)?.KeyValueItems;
+                if (items != null && !IsNull && items.ContainsKey(Value)) {
+                    return items[items.IndexOfKey(Value)].Value.ToString();
+                }
+                return AsString;
+            }
+            set {
+                KeyValueList items = (this as IValueListProperty)?.KeyValueItems;
+                for (int i = 0; items != null && i < items.Count; i++) {
+                    if (items[i].Value.ToString() == value) {
+                        Value = items[i].Key;
+                        return;
+                    }
+                }
+                AsString = value;
+            }
+        }
+
         public virtual System.Guid AsGuid {
             get {
                 throw new InvalidTypecastException(this);

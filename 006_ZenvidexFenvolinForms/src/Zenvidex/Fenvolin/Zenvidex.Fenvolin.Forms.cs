@@ -168,7 +168,7 @@ namespace Forms
         }
     }
 
-    [DataControlStyle(Base.DataControlStyle.GridView, Base.AllowedDataControlStyle.GridView | Base.AllowedDataControlStyle.CardView | Base.AllowedDataControlStyle.BandedGridView)]
+    [DataControlStyle(Base.DataControlStyle.TreeView, Base.AllowedDataControlStyle.TreeView)]
     [DisableCommand("386500BF-985B-449a-BC41-71533293B22D")]
     [DisableCommand("7A17311E-6600-40de-A0D0-9ECC4DECB133")]
     [DisableCommand("D6EE37BA-3E5B-4e88-9471-D0D76887198E")]
