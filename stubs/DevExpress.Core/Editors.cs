@@ -185,7 +185,7 @@ namespace DevExpress.XtraEditors
         private object _editValue;
         private string _errorText = "";
         private readonly ErrorProvider _error = new ErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink };
-        public BaseEdit() { SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint, true); }
+        public BaseEdit() { SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint, true); }
 
         public virtual string EditorTypeName => "BaseEdit";
         protected virtual RepositoryItem CreateRepositoryItem()
