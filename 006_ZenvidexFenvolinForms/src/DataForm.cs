@@ -1832,10 +1832,10 @@ namespace Zenvidex.Fenvolin.Forms
 				selectAllCmd.ToolTip = SR.SelectAll;
 			}
 
-			// Create new
-			if (!CommandDisabled("CreateNew"))
+			// Create new, under the id that DisableCommand attributes and the forms' New drop-downs name
+			if (!CommandDisabled(ButtonConst.CreateNew))
 			{
-				cmd = this.BarCommands.AddButtonCommand("CreateNew", dataCategory, SR.CreateNew, false);
+				cmd = this.BarCommands.AddButtonCommand(ButtonConst.CreateNew, dataCategory, SR.CreateNew, false);
 				cmd.IconGlyph = (System.Drawing.Image)CommonResources.Resources[EmbeddedResources.CreateNewImage];
 				cmd.ActionExecute += new EventHandler<ActionExecuteEventArgs>(CreateNewCommand_Execute);
 				cmd.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(CreateNewCommand_Update);

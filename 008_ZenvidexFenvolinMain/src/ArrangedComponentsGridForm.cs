@@ -178,7 +178,7 @@ namespace Zenvidex.Fenvolin.Main
 		/// </summary>
 		protected override void CreateNewCommand_Execute(object sender, ActionExecuteEventArgs e)
 		{
-			((IButtonBarCommand)this.BarCommands["CreateNew"]).ShowPopupMenu();
+			((IButtonBarCommand)this.BarCommands[ButtonConst.CreateNew]).ShowPopupMenu();
 		}
 
 	}
