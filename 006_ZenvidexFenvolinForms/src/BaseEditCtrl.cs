@@ -492,6 +492,7 @@ namespace Zenvidex.Fenvolin.Forms
             this.actnList.Items.AddRange(new object[] {
             this.actnCaption});
             this.actnList.Parent = this;
+            this.actnCaption.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(this.actnCaption_ActionUpdate);
             // 
             // BaseEditCtrl
             // 

@@ -1754,6 +1754,11 @@ namespace Zenvidex.Fenvolin.Forms
             clientPanelControl.Size = new Size(585, 648);
             clientPanelControl.TabIndex = 1;
             // 
+            // actnCaptions
+            // 
+            actionList.Items.AddRange(new object[] { actnCaptions });
+            actnCaptions.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(actnCaptions_ActionUpdate);
+            // 
             // MultiForm
             // 
             AutoScaleDimensions = new SizeF(10F, 23F);

@@ -1,0 +1,52 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using Zenvidex.Fenvolin.Base;
+using Zenvidex.Fenvolin.Data;
+using Zenvidex.Fenvolin.Forms;
+using Zenvidex.Fenvolin.QB;
+using Application = Zenvidex.Fenvolin.Forms.Application;
+using Timer = System.Windows.Forms.Timer;
+
+namespace Forms.Tests
+{
+	public partial class ShellTests
+	{
+		// An edit control's caption action is updated when the application is idle, as the shell's action manager updates
+		// every action list: the "edited" mark follows the bound property, which the property's own events do not refresh.
+		[Fact]
+		public void EditControlMarksItsPropertyEditedWhenTheApplicationIsIdle()
+		{
+			Assert.NotNull(Main);
+			var query = (SqlQuery)SqlQuery.CreateSelectQuery();
+			query.Parameters.Add("Name", PropertyType.Text);
+			var parameters = new QueryParameters(Application.CurrentInstance, query.Parameters);
+			parameters.Open();
+			var edit = new TextEditCtrl();
+			edit.Bind(parameters[0].Value);
+			edit.EditMode = EditMode.UnLocked;
+			Control edited = edit.Controls.Find("picEdited", true).Single();
+			bool before = true, after = false;
+			using var host = new Form();
+			host.Controls.Add(edit);
+			using var timer = new Timer { Interval = 50 };
+			int ticks = 0;
+			timer.Tick += (s, e) =>
+			{
+				if (++ticks == 1)
+				{
+					before = edited.Visible;
+					parameters[0].Value.AsString = "abc";
+					return;
+				}
+				after = edited.Visible;
+				if (after || ticks > 20)
+					host.Close();
+			};
+			host.Shown += (s, e) => timer.Start();
+			host.ShowDialog();
+			Assert.False(before);
+			Assert.True(after);
+		}
+	}
+}
