@@ -1546,6 +1546,34 @@ namespace Zenvidex.Fenvolin.Forms
 			e.Action.Enabled = CanInsert;
 		}
 
+		/// <summary>
+		/// Adds a Data command with its handlers (update may be null) under menu, a drop-down such as New, or,
+		/// without one, on the main toolbar.
+		/// </summary>
+		protected IButtonBarCommand AddDataCommand(Guid itemId, string caption, EventHandler<ActionExecuteEventArgs> execute,
+			EventHandler<ActionUpdateEventArgs> update, IBarCommand menu)
+		{
+			IButtonBarCommand cmd = BarCommands.AddButtonCommand(itemId, BarCategories[CategoryConst.Data], caption, false);
+			cmd.ActionExecute += execute;
+			if (update != null)
+				cmd.ActionUpdate += update;
+			if (menu != null)
+				menu.AddCommand(cmd.ItemId, Guid.Empty, false);
+			else
+				MainToolBar.AddCommand(cmd.ItemId, Guid.Empty, false);
+			return cmd;
+		}
+
+		/// <summary>
+		/// Turns New into a drop-down and returns it.
+		/// </summary>
+		protected IButtonBarCommand NewDropDown()
+		{
+			IButtonBarCommand newBtn = (IButtonBarCommand)BarCommands[ButtonConst.CreateNew];
+			newBtn.ButtonStyle = ButtonCommandStyle.DropDown;
+			return newBtn;
+		}
+
 		protected virtual void SaveCommand_Execute(object sender, ActionExecuteEventArgs e)
 		{
 			ApplyItemClick();

@@ -21,9 +21,10 @@ namespace Zenvidex.Fenvolin.Main
     [Caption("Fenvolin_Main_AttachedPlugInFormsForm_AttachedForms")]
     public class AttachedPlugInFormsGridForm : DataViewForm
     {
-        private readonly Guid _newFormId;
+        // Set where declared: the base constructor runs InitializeToolBar before this constructor's body.
+        private readonly Guid _newFormId = new Guid("B87223C1-4C9F-4500-B3C0-5DA67044F10E");
         private readonly Guid _newMenuId;
-        private readonly Guid _newQueryId;
+        private readonly Guid _newQueryId = new Guid("73D29F62-5B38-430f-A894-5F9EC2B81146");
         /// <summary>
         /// Set on every scroll notification: true only when this form's FormParams carry
         /// MasterParams, false otherwise.
@@ -33,9 +34,7 @@ namespace Zenvidex.Fenvolin.Main
         public AttachedPlugInFormsGridForm(IExtensibleApplication app)
             : base(app)
         {
-            _newFormId = new Guid("B87223C1-4C9F-4500-B3C0-5DA67044F10E");
             _newMenuId = new Guid("116CFC4A-B2C1-44c9-A6D0-FB504BCE14BD");
-            _newQueryId = new Guid("73D29F62-5B38-430f-A894-5F9EC2B81146");
         }
 
         /// <summary>
@@ -58,6 +57,16 @@ namespace Zenvidex.Fenvolin.Main
             AddColumn(bizObject.QueryNotation);
             AddColumn(bizObject.Caption, "_Caption", null);
             AddColumn(bizObject.BeginGroup);
+        }
+
+        /// <summary>
+        /// New is disabled; attaching a form or a query has its own button, enabled as New would be.
+        /// </summary>
+        protected override void InitializeToolBar()
+        {
+            base.InitializeToolBar();
+            AddDataCommand(_newFormId, LangId.AttachForm, NewFormBtn_ActionExecute, CreateNewCommand_Update, null);
+            AddDataCommand(_newQueryId, LangId.AttachQuery, NewQueryBtn_ActionExecute, CreateNewCommand_Update, null);
         }
 
         protected override BizObjectList GetDataSource()

@@ -18,18 +18,17 @@ namespace Zenvidex.Fenvolin.Main
 		protected abstract string GetCalculatedSpecificationForAccSpecForm();
 
 		private readonly Guid _addMenuID;
-		private readonly Guid _fromClSpecBtnID;
+		// Set where declared: the base constructor runs InitializeToolBar before this constructor's body.
+		private readonly Guid _fromClSpecBtnID = new Guid("58026c11-49af-4b4e-bc90-be8276296d82");
 
 		protected BaseAccDocSpecificationGridForm()
 		{
 			_addMenuID = new Guid("E612651A-3110-4170-8836-35361BFDB042");
-			_fromClSpecBtnID = new Guid("58026c11-49af-4b4e-bc90-be8276296d82");
 		}
 
 		protected BaseAccDocSpecificationGridForm(IExtensibleApplication app) : base(app)
 		{
 			_addMenuID = new Guid("E612651A-3110-4170-8836-35361BFDB042");
-			_fromClSpecBtnID = new Guid("58026c11-49af-4b4e-bc90-be8276296d82");
 		}
 
 		/// <summary>
@@ -129,6 +128,16 @@ namespace Zenvidex.Fenvolin.Main
 		protected Guid FromClSpecBtnID
 		{
 			get { return _fromClSpecBtnID; }
+		}
+
+		/// <summary>
+		/// Filling from the calculated specification hangs under New, which the subclasses turn
+		/// into a drop-down and show it in, or back, by the rows they load.
+		/// </summary>
+		protected override void InitializeToolBar()
+		{
+			base.InitializeToolBar();
+			AddDataCommand(_fromClSpecBtnID, LangId.FillAccountingSpecificationUsingCalulatedDocumentSpecification, barFullFromCalcSpec_ItemClick, barFullFromCalcSpec_ItemUpdate, NewDropDown());
 		}
 
 		protected virtual void barFullFromCalcSpec_ItemClick(object sender, ActionExecuteEventArgs e)

@@ -73,6 +73,20 @@ public abstract class BaseObjectParametersDataViewForm : DataViewForm
     }
 
     /// <summary>
+    /// New becomes a drop-down of add (New's own handlers) and add-child; the merged table and the
+    /// wizard sit on the main toolbar.
+    /// </summary>
+    protected override void InitializeToolBar()
+    {
+        base.InitializeToolBar();
+        IButtonBarCommand newBtn = NewDropDown();
+        AddDataCommand(_addNewBtnID, newBtn.Caption, CreateNewCommand_Execute, CreateNewCommand_Update, newBtn).SetCaption(newBtn.Caption, false);
+        AddDataCommand(_addNewChildBtnID, LangId.NewChildParameter, NewChildBtn_ItemClick, NewChildBtn_ItemUpdate, newBtn);
+        AddDataCommand(_asTableBtnID, LangId.ShowAsCellMergeTable, ShowAsMergeTable_ItemClick, ShowAsMergeTable_ItemUpdate, null);
+        AddDataCommand(_addFromWizardBtnID, LangId.RunWizard, AddFromWizardBtn_ItemClick, AddFromWizardBtn_ActionUpdate, null);
+    }
+
+    /// <summary>
     /// Acts only on the column bound to the row's ParameterType property. Other columns, null or
     /// disposed rows, and rows whose ParameterTypeName is null keep the default editor.
     /// </summary>

@@ -22,9 +22,9 @@ namespace Zenvidex.Fenvolin.Main
 
         /// <summary>
         /// Fixed key for the inheritance button in BarCommands, used both to add the button and to
-        /// look it up later.
+        /// look it up later. Set where declared: the base constructor runs InitializeToolBar.
         /// </summary>
-        private readonly Guid InheritanceID;
+        private readonly Guid InheritanceID = new Guid("{76B08D6D-DCC6-491a-A9A2-A3C472500594}");
 
         #endregion
 
@@ -33,7 +33,6 @@ namespace Zenvidex.Fenvolin.Main
         public ComponentParametersTreeForm(IExtensibleApplication app)
             : base(app)
         {
-            InheritanceID = new Guid("{76B08D6D-DCC6-491a-A9A2-A3C472500594}");
         }
 
         #endregion

@@ -23,8 +23,8 @@ namespace Zenvidex.Fenvolin.Main
   public class ComponentsTreeForm : LinkedObjectsTreeForm
     {
         /// <summary>
-        /// Of these command keys, only InheritanceID is read in this class; it indexes the
-        /// inheritance toggle in BarCommands.
+        /// InheritanceID indexes the inheritance toggle in BarCommands. CreateNewRootBtnID,
+        /// NewAnotherChildBtnID, NewAnotherRootBtnID and ShowSourceID are not read.
         /// </summary>
         private readonly Guid CancelInheritanceID = new Guid("{70834647-AD8C-4864-85F3-1D641AE0A7AC}");
         private readonly Guid CreateNewChildBtnID = new Guid("{A4E7796E-3EAB-4531-AB11-6DF87FA8BD41}");
@@ -68,6 +68,20 @@ namespace Zenvidex.Fenvolin.Main
             // Multi-selection feeds DataControl.SelectedItems, which cancelling inheritance works
             // on as a set.
             DataControl.Options.AllowMultiSelect = true;
+        }
+
+        /// <summary>
+        /// The inherited child entry copies from a component collection; the link-type-first child,
+        /// the inheritance toggle, renumbering and cancelling inheritance are added here.
+        /// </summary>
+        protected override void InitializeToolBar()
+        {
+            base.InitializeToolBar();
+            BarCommands[NewChildBtnID].SetCaption(LangId.AddChildFromComponentCollection, true);
+            AddDataCommand(CreateNewChildBtnID, LangId.CreateNewChild, barBtnCreateNewChild_ItemClick, barNewChildBtn_ItemUpdate, BarCommands[ButtonConst.CreateNew]);
+            AddDataCommand(InheritanceID, LangId.ShowActualinheritedValues, InheritanceBtn_ActionExecute, InheritanceBtn_ActionUpdate, null).ButtonStyle = ButtonCommandStyle.Check;
+            AddDataCommand(EnumerateID, LangId.Components.RenumerateComponentsWithHierarchy, ReNumerateBtn_ActionExecute, ReNumerateBtn_ActionUpdate, null);
+            AddDataCommand(CancelInheritanceID, LangId.Components.CancelInheritance, CancelInheritance_ActionExecute, CancelInheritance_ActionUpdate, null);
         }
 
 

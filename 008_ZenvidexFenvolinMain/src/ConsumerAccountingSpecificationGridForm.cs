@@ -46,14 +46,14 @@ namespace Zenvidex.Fenvolin.Main
 	            return null;
 	        
 	        BarCommands[FromClSpecBtnID].Visible = false;
-	        ((IButtonBarCommand) BarCommands[Const.BtnAddBtnID]).ButtonStyle =
+	        ((IButtonBarCommand) BarCommands[ButtonConst.CreateNew]).ButtonStyle =
 	            ButtonCommandStyle.Default;
 	        
 	        return DataApplication.General.GetObjectByID(FormParams[Const.AccDocID].AsLongInt);
 	    }
 	        
 	    BarCommands[FromClSpecBtnID].Visible = true;
-	    ((IButtonBarCommand) BarCommands[Const.BtnAddBtnID]).ButtonStyle =
+	    ((IButtonBarCommand) BarCommands[ButtonConst.CreateNew]).ButtonStyle =
 	        ButtonCommandStyle.DropDown;
 	    return DataApplication.Inventory.ConsumerAccountingSpecifications(FormParams[Const.FromDocParam].AsLongInt);
 	}		

@@ -273,6 +273,8 @@ namespace Zenvidex.Fenvolin.Main
 
 		public const String LinkedObjects = "Fenvolin_Main_LinkedObjectsForm_LinkedObjects";
 
+		public const String NewChildLinkedObject = "Fenvolin_Main_LinkedObjectsForm_NewChild";
+
 		public const String LinkedObject = "Fenvolin_Main_LinkedObjectForm_LinkedObject";
 
 		public const String LinkTypeProperties = "Fenvolin_Main_LinkTypeEditForm_LinkTypeProperties";
@@ -322,6 +324,8 @@ namespace Zenvidex.Fenvolin.Main
 		public const String MakeThisFileActive = "Fenvolin_Main_FilesGridForm_MaskThisFileActive";
 
 		public const String ShowAsCellMergeTable = "Fenvolin_Main_ObjectParametersTreeForm_ShowAsCellMergeTable";
+
+		public const String NewChildParameter = "Fenvolin_Main_ObjectParametersTreeForm_NewChild";
 
 		public const String ShowAllParams = "Fenvolin_Main_ObjectParametersPivotGridForm_ShowAllParams";
 
@@ -1094,6 +1098,10 @@ namespace Zenvidex.Fenvolin.Main
 		public const String CustomCatalog = "Fenvolin_Main_MainCommandsGridForm_CustomCatalog";
 
 		public const String Form = "Fenvolin_Main_RibbonCommandsGridForm_Form";
+
+		public const String RibbonCommandQuery = "Fenvolin_Main_RibbonCommandsGridForm_Query";
+
+		public const String RibbonCommandUserObject = "Fenvolin_Main_RibbonCommandsGridForm_UserObject";
 
 		public const String FinishedStepProperties = "Fenvolin_Main_FinishedStepEditForm_FinishedStepProperties";
 

@@ -245,10 +245,10 @@ namespace Zenvidex.Fenvolin.Main
 			long nomenclatureId = singleComponents.Count == 0 ? GetNomenclatureId() : singleComponents[0].NomenclatureID.AsLongInt;
 			if (nomenclatureId == -1)
 				return;
-			// The set picker gets the nomenclature ID as its ObjectID parameter.
-			IPlugInForm plugInForm = ExtensibleForms.GetForm("Zenvidex.Vogbit.Main.ComponentCollectionsPickupForm", true);
+			// The set picker gets the nomenclature ID as its OwnerID parameter.
+			IPlugInForm plugInForm = ExtensibleForms.GetForm(typeof(OwnedComponentCollectionsForm).ToString(), true);
 			IPlugInFormParams formParams = new PlugInFormParams();
-			formParams[FormParamConst.ObjectID].AsLongInt = nomenclatureId;
+			formParams[OwnerParameter.OwnerID].AsLongInt = nomenclatureId;
 			plugInForm.OpenForm(formParams);
 			if (plugInForm.ShowDialog() == PlugInFormShowResult.Ok)
 			{
@@ -270,7 +270,7 @@ namespace Zenvidex.Fenvolin.Main
 					return;
 				}
 				//выбор типа связанной комплетации для множественного выбора
-				IPlugInForm selectLinkTypeForm = ExtensibleForms.GetForm("Zenvidex.Vogbit.Directories.LinkedComponentCollectionsDirectory.LinkedComponentCollectionsListFolder.LinkedComponentCollectionsListForm", true);
+				IPlugInForm selectLinkTypeForm = ExtensibleForms.GetForm(typeof(LinkTypeForm).ToString(), true);
 				// For several picks, one link type is chosen for all of them. Cancelling that
 				// dialog adds no rows.
 				selectLinkTypeForm.OpenForm(null);

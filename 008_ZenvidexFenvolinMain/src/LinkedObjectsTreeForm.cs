@@ -18,9 +18,9 @@ namespace Zenvidex.Fenvolin.Main
 	[Caption("Fenvolin_Main_LinkedObjectsForm_LinkedObjects")]
 	public class LinkedObjectsTreeForm : DataViewForm
 	{
-		protected readonly Guid NewChildBtnID = new Guid("{vo_Fenvolin_2029_023_000018}");
+		protected readonly Guid NewChildBtnID = new Guid("{00002029-0023-0000-0000-000000000018}");
 
-		protected readonly Guid NewRootBtnID = new Guid("{vo_Fenvolin_2029_023_000019}");
+		protected readonly Guid NewRootBtnID = new Guid("{00002029-0023-0000-0000-000000000019}");
 		
 		/// <summary>
 		/// True only while barNewChildBtn_ItemClick runs base.NewItemClick; the finally block
@@ -58,6 +58,18 @@ namespace Zenvidex.Fenvolin.Main
 			base.EditFormType = typeof(LinkedObjectForm);
 			
 			this.AddObjectColumns(module);
+		}
+
+		/// <summary>
+		/// New becomes a drop-down: a new root entry with New's own handlers, and a new child
+		/// entry under the current item.
+		/// </summary>
+		protected override void InitializeToolBar()
+		{
+			base.InitializeToolBar();
+			IButtonBarCommand newBtn = NewDropDown();
+			AddDataCommand(NewRootBtnID, newBtn.Caption, CreateNewCommand_Execute, CreateNewCommand_Update, newBtn).SetCaption(newBtn.Caption, false);
+			AddDataCommand(NewChildBtnID, LangId.NewChildLinkedObject, barNewChildBtn_ItemClick, barNewChildBtn_ItemUpdate, newBtn);
 		}
 
 		protected virtual void AddObjectColumns(BizObjectList module)

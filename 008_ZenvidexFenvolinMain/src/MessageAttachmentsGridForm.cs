@@ -20,13 +20,13 @@ namespace Zenvidex.Fenvolin.Main
 	public class MessageAttachmentsGridForm : DataViewForm
 	{
 		private readonly Guid _AddObjectButtonID;
-		private readonly Guid AddFilesButtonID;
+		// Set where declared: the base constructor runs InitializeToolBar before this constructor's body.
+		private readonly Guid AddFilesButtonID = new Guid("CC48427C-7984-4f77-A0B1-4380C9E2C4AD");
 		private OpenFileDialog _dlg;
 		public MessageAttachmentsGridForm(IExtensibleApplication app) : 
 				base(app)
 		{
 			 _AddObjectButtonID = new Guid("25749240-B497-433b-95F1-1B953CBE60EA");
-			 AddFilesButtonID = new Guid("CC48427C-7984-4f77-A0B1-4380C9E2C4AD");
 		}
 
 		protected override void InitializeColumns(BizObjectList bizObjectList)
@@ -37,6 +37,13 @@ namespace Zenvidex.Fenvolin.Main
 			DataControl.Columns.Add(bizObjectList.PropertyDefs[Consts.MessageID], 
 					// fenvolin-no-translate-next
 					(string)(Translate)"Message Id");
+		}
+
+		protected override void InitializeToolBar()
+		{
+			base.InitializeToolBar();
+			// Add Files is enabled as New is, whenever a data source is loaded.
+			AddDataCommand(AddFilesButtonID, LangId.Messages.AddFiles, barBtnAddFiles_ItemClick, CreateNewCommand_Update, null);
 		}
 
 		protected override BizObjectList GetDataSource()

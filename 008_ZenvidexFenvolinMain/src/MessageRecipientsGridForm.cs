@@ -15,17 +15,14 @@ namespace Zenvidex.Fenvolin.Main {
   [IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Contact")]   
   [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
   public class MessageRecipientsGridForm : DataViewForm {
-    readonly Guid AddEmployeeButtonID;
-    readonly Guid AddDivisionButtonID;
-    readonly Guid AddWorkerButtonID;
-    readonly Guid AddRoleButtonID;
+    // Set where declared: the base constructor runs InitializeToolBar before this constructor's body.
+    readonly Guid AddEmployeeButtonID = new Guid("{B3E28EED-E7C6-44ea-8574-A75BB648F1DE}");
+    readonly Guid AddDivisionButtonID = new Guid("{3ED693E6-07D4-4331-A915-71003C746334}");
+    readonly Guid AddWorkerButtonID = new Guid("{EC96A874-A982-43cb-931C-3FEE98C54F9F}");
+    readonly Guid AddRoleButtonID = new Guid("{F87D46F9-8CE0-4e4d-B3C8-3DFBADD71AC4}");
 
     public MessageRecipientsGridForm(IExtensibleApplication app) :
       base(app) {
-      AddEmployeeButtonID = new Guid("{B3E28EED-E7C6-44ea-8574-A75BB648F1DE}");
-      AddDivisionButtonID = new Guid("{3ED693E6-07D4-4331-A915-71003C746334}");
-      AddWorkerButtonID = new Guid("{EC96A874-A982-43cb-931C-3FEE98C54F9F}");
-      AddRoleButtonID = new Guid("{F87D46F9-8CE0-4e4d-B3C8-3DFBADD71AC4}");
     }
        
     protected override void InitializeColumns(BizObjectList bizObjectList) {
@@ -35,6 +32,18 @@ namespace Zenvidex.Fenvolin.Main {
       DataControl.Columns.Add(bizObjectList.PropertyDefs["DateModified"]);
 
       EditFormType = typeof(Zenvidex.Fenvolin.Main.MessageRecipientEditForm);
+    }
+
+    /// <summary>
+    /// New (employees) becomes a drop-down that also adds a division's, a role's or a worker's people.
+    /// </summary>
+    protected override void InitializeToolBar() {
+      base.InitializeToolBar();
+      IButtonBarCommand newBtn = NewDropDown();
+      AddDataCommand(AddEmployeeButtonID, LangId.Messages.AddEmployee, CreateNewCommand_Execute, CreateNewCommand_Update, newBtn);
+      AddDataCommand(AddDivisionButtonID, LangId.Messages.AddDivision, barBtnNewDivision_ItemClick, CreateNewCommand_Update, newBtn);
+      AddDataCommand(AddRoleButtonID, LangId.Messages.AddRole, barBtnNewRole_ItemClick, CreateNewCommand_Update, newBtn);
+      AddDataCommand(AddWorkerButtonID, LangId.Messages.AddWorker, barBtnNewWorker_ItemClick, CreateNewCommand_Update, newBtn);
     }
     
     /// <summary>

@@ -33,9 +33,10 @@ namespace Zenvidex.Fenvolin.Main
     public class RibbonCommandsGridForm : DataViewForm
     {
         private readonly Guid _newMenuId;
-        private readonly Guid _newFormId;
-        private readonly Guid _newQueryId;
-        private readonly Guid _newUserObjectId;
+        // Set where declared: the base constructor runs InitializeToolBar before this constructor's body.
+        private readonly Guid _newFormId = new Guid("{FD7B439B-63EE-4527-BF5D-BCE89293B977}");
+        private readonly Guid _newQueryId = new Guid("{55C06CBF-C9AA-4893-AAE1-FCE9397D3496}");
+        private readonly Guid _newUserObjectId = new Guid("163F7C48-F9FC-40e8-90EB-9219B18D6420");
 
         /// <summary>
         /// Selects the builder for the next CreateNewItemInstance call; Unknown reaches its
@@ -52,12 +53,6 @@ namespace Zenvidex.Fenvolin.Main
         public RibbonCommandsGridForm(IExtensibleApplication app) : base(app)
         {
             _newMenuId = new Guid("{F82C7C2A-9EB8-4cb2-B5FD-B6B85234D0C4}");
-
-            _newFormId = new Guid("{FD7B439B-63EE-4527-BF5D-BCE89293B977}");
-
-            _newQueryId = new Guid("{55C06CBF-C9AA-4893-AAE1-FCE9397D3496}");
-
-            _newUserObjectId = new Guid("163F7C48-F9FC-40e8-90EB-9219B18D6420");
         }
         /// <summary>
         /// The cast requires the list to be a RibbonCommandBizObjects, the type GetDataSource
@@ -75,6 +70,16 @@ namespace Zenvidex.Fenvolin.Main
             AddColumn(columns.CustomObjectTypeName);
             AddColumn(columns.UID);
             AddColumn(columns.ShowAsDialog);
+        }
+        /// <summary>
+        /// New is disabled; each kind of command has its own button, enabled as New would be.
+        /// </summary>
+        protected override void InitializeToolBar()
+        {
+            base.InitializeToolBar();
+            AddDataCommand(_newFormId, LangId.Form, NewFormBtn_ActionExecute, CreateNewCommand_Update, null);
+            AddDataCommand(_newQueryId, LangId.RibbonCommandQuery, NewQueryBtn_ActionExecute, CreateNewCommand_Update, null);
+            AddDataCommand(_newUserObjectId, LangId.RibbonCommandUserObject, NewUserObjectBtn_ActionExecute, CreateNewCommand_Update, null);
         }
         protected override BizObjectList GetDataSource()
         {

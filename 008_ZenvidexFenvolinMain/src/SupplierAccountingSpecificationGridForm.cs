@@ -2,7 +2,7 @@
  * Grid of a supplier's accounting specification, working in one of two modes chosen from the form
  * parameters. It shows either the full specification of the version given by ID_Version, or the
  * single object given by ID. The mode also decides whether the FromClSpec command is visible and
- * whether AddFromClSpec is a plain button or a drop-down button.
+ * whether New is a plain button or a drop-down button.
  */
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Data;
@@ -42,12 +42,12 @@ namespace Zenvidex.Fenvolin.Main
         // These toolbar changes run inside GetDataSource, so the buttons always match the mode
         // chosen by the most recent data load.
         base.BarCommands[FromClSpecBtnID].Visible = false;
-        ((IButtonBarCommand) BarCommands["AddFromClSpec"]).ButtonStyle = ButtonCommandStyle.Default;
+        ((IButtonBarCommand) BarCommands[ButtonConst.CreateNew]).ButtonStyle = ButtonCommandStyle.Default;
         return DataApplication.General.GetObjectByID(this.FormParams["ID"].AsLongInt);
       }
 	  
       base.BarCommands[FromClSpecBtnID].Visible = true;
-      ((IButtonBarCommand) BarCommands["AddFromClSpec"]).ButtonStyle = ButtonCommandStyle.DropDown;
+      ((IButtonBarCommand) BarCommands[ButtonConst.CreateNew]).ButtonStyle = ButtonCommandStyle.DropDown;
       return DataApplication.Inventory.SupplierAccountingSpecifications(FormParams["ID_Version"].AsLongInt);
     }
   }
