@@ -1201,11 +1201,11 @@ namespace Zenvidex.Fenvolin.Forms
 		{
 			// Ignored while Locked, which RefreshData holds during list assignment.
 			if (Locked) return;
-			if (e.FormParams.Contains("Mappings"))
+			if (e.FormParams.Contains(FormParamsConst.Mappings))
 			{
 				// Mappings come only with some events; the last set received is kept for the
 				// following ones.
-				_mappings = e.FormParams["Mappings"].Value as IMasterDetailMappings;
+				_mappings = e.FormParams[FormParamsConst.Mappings].Value as IMasterDetailMappings;
 			}
 			if (_mappings != null)
 			{

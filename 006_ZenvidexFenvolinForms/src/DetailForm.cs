@@ -411,18 +411,18 @@ namespace Zenvidex.Fenvolin.Forms
 					_plugInForm.Caption = createParams.TabText;
 					_plugInForm.TabText = createParams.TabText;
 				}
-				// The owner is subscribed before the create notice is sent. The notice carries the
-				// new form under "plugInForm" and the mappings under "mappings", and only
-				// afterwards does the plug-in's own event feed the MultiForm.
+				// The owner is subscribed before the opening notice, which carries the new form under
+				// "Value" and the mappings under "MasterDetailMappings" for the owner to hand on with
+				// its current item; only afterwards does the plug-in's own event feed the MultiForm.
 				if ((createParams.OwnerForm != null) && (_plugInForm is IPlugInFormEvents))
 				{
 					IPlugInFormEvents ownerEvents = createParams.OwnerForm as IPlugInFormEvents;
 					if (ownerEvents != null)
 					{
 						ownerEvents.EventHandler += ((IPlugInFormEvents)_plugInForm).NotifyPlugInForm;
-						PlugInFormEventArgsCode eventArgs = new PlugInFormEventArgsCode(PlugInFormEventType.On_InternalFormCreate);
-						eventArgs.FormParams["plugInForm"].Value = _plugInForm;
-						eventArgs.FormParams["mappings"].Value = _mappings;
+						PlugInFormEventArgsCode eventArgs = new PlugInFormEventArgsCode(PlugInFormEventType.DetailFormOpening);
+						eventArgs.FormParams[FormParamName.Value].Value = _plugInForm;
+						eventArgs.FormParams[FormParamsConst.Mappings].Value = _mappings;
 						ownerEvents.NotifyPlugInForm(createParams.MultiForm, eventArgs);
 						IPlugInFormEvents formEvents = _plugInForm as IPlugInFormEvents;
 						if (formEvents != null)

@@ -1389,7 +1389,7 @@ namespace Zenvidex.Fenvolin.Forms
                         BizObject[] items = mappingsData.QuickSearch(new[] { "DetailFormID" }, new object[] { detailForm.ID.AsLongInt });
 
                         newForm.BeginGroup = detailForm.BeginGroup.AsBoolean;
-                        // Drops the default ID-to-MasterID mapping AddDetailForm added, so only
+                        // Drops the default ID mapping AddDetailForm added, so only
                         // configured mappings remain; a form with no configured rows ends up with
                         // none.
                         newForm.Mappings.Clear();
@@ -1588,8 +1588,8 @@ namespace Zenvidex.Fenvolin.Forms
         }
 
         /// <summary>
-        /// Defaults: docked at the bottom, hidden, key ID mapped to MasterID, a fresh Guid and no
-        /// caption.
+        /// Defaults: docked at the bottom, hidden, key ID mapped to #MasterDetailMasterId, a fresh
+        /// Guid and no caption.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected IPlugInDetailForm AddDetailForm(string detailFormType)
@@ -1605,7 +1605,7 @@ namespace Zenvidex.Fenvolin.Forms
 
         /// <summary>
         /// Adds the form to the MultiForm and links the given key field, or ID when blank, to the
-        /// detail's MasterID; e.g. keyFieldName DocID gives the mapping DocID to MasterID.
+        /// detail's #MasterDetailMasterId; e.g. keyFieldName DocID gives the mapping DocID to it.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected IPlugInDetailForm AddDetailForm(string detailFormType, DockStyle dock, bool visible, 
@@ -1619,11 +1619,11 @@ namespace Zenvidex.Fenvolin.Forms
 
             if (string.IsNullOrEmpty(keyFieldName))
             {
-                detailForm.Mappings.Add("ID", "MasterID");
+                detailForm.Mappings.Add("ID", "#MasterDetailMasterId");
             }
             else
             {
-                detailForm.Mappings.Add(keyFieldName, "MasterID");
+                detailForm.Mappings.Add(keyFieldName, "#MasterDetailMasterId");
             }
 
             // An empty caption leaves TabCaption as DetailForms.Add set it.

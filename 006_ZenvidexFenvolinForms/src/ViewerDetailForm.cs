@@ -72,11 +72,11 @@ namespace Zenvidex.Fenvolin.Forms
 		{
 			if (!Locked)
 			{
-				if (e.FormParams.Contains("#MasterDetailMappings"))
+				if (e.FormParams.Contains(FormParamsConst.Mappings))
 				{
 					// Mappings are replaced only when the event brings new ones; otherwise the set
 					// stored earlier is reused.
-					_mappings = e.FormParams["#MasterDetailMappings"].Value as IMasterDetailMappings;
+					_mappings = e.FormParams[FormParamsConst.Mappings].Value as IMasterDetailMappings;
 				}
 				if (_mappings != null)
 				{
