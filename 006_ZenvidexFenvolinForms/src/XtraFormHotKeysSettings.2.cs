@@ -61,13 +61,13 @@ namespace Zenvidex.Fenvolin.Forms
         {
             get
             {
-                return typeof(XtraFormCustomizeEditForm).FullName;
+                return typeof(XtraFormCustomizeDataForm).FullName;
             }
         }
 
         /// <summary>
-        /// Creates the edit dialog by its type name. It passes this settings' form as InstanceForm
-        /// when opening the dialog, then returns it.
+        /// Creates the shortcuts page by its type name. It passes this settings' form as DataFormType
+        /// when opening the page, then returns it.
         /// </summary>
         public override Zenvidex.Fenvolin.Base.IPlugInEditForm CreateNewSettingsForm
         {
@@ -75,7 +75,7 @@ namespace Zenvidex.Fenvolin.Forms
             {
                 Zenvidex.Fenvolin.Base.IPlugInForm newForm = (this.ExtensibleApplication as Zenvidex.Fenvolin.Base.IExtensibleForms).GetNewForm(this.EditFormTypeName);
                 PlugInFormParams plugInFormParams = new PlugInFormParams();
-                plugInFormParams["InstanceForm"].Value = (object)this._xtraForm;
+                plugInFormParams["DataFormType"].Value = (object)this._xtraForm;
                 newForm.OpenForm((Zenvidex.Fenvolin.Base.IPlugInFormParams)plugInFormParams);
                 return (Zenvidex.Fenvolin.Base.IPlugInEditForm)newForm;
             }
