@@ -170,7 +170,7 @@ namespace Zenvidex.Fenvolin.Forms
 		public const string RES_ID_MOVE_LEFT = nameof(RES_ID_MOVE_LEFT);
 		public const string RES_ID_MOVE_RIGHT = nameof(RES_ID_MOVE_RIGHT);
 		public const string RES_ID_MOVE_UP = nameof(RES_ID_MOVE_UP);
-		public const string RES_ID_STARTFOLDERID = nameof(RES_ID_STARTFOLDERID);
+		public const string RES_ID_STARTFOLDERID = "currFolderID";
 		public const string RES_ID_REFRESH = "Refresh";
 	}
 

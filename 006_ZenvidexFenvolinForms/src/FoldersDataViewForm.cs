@@ -82,8 +82,8 @@ namespace Zenvidex.Fenvolin.Forms
         {
             get
             {
-                if (PlugInFormParams.ContainsParam(FormParams, BizObjectListParameters.CategoryID) && FormParams[BizObjectListParameters.CategoryID].Value != null)
-                    return FormParams[BizObjectListParameters.CategoryID].AsLongInt;
+                if (PlugInFormParams.ContainsParam(FormParams, "folderId") && FormParams["folderId"].Value != null)
+                    return FormParams["folderId"].AsLongInt;
                 return -1;
             }
         }
