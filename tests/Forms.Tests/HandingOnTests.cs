@@ -1,0 +1,70 @@
+using System.Linq;
+using Xunit;
+using Zenvidex.Fenvolin.Base;
+using Zenvidex.Fenvolin.Data;
+using Zenvidex.Fenvolin.Forms;
+using Zenvidex.Fenvolin.QB;
+using Zenvidex.Fenvolin.Tools;
+using Application = Zenvidex.Fenvolin.Forms.Application;
+
+namespace Forms.Tests
+{
+	// A multi-form as the plug-ins build theirs: a list master with two detail tabs, a list mapped by hand
+	// (its parameters are what a list's GetDataSource reads) and a document pane on AddDetailForm's default
+	// mapping, which the pane reads as its master id. No configured tabs, so no database.
+	[MasterForm(typeof(DataViewForm)), DisableAttachDetailForm]
+	public class ListWithDetailsForm : PlugInForm
+	{
+		public ListWithDetailsForm(IExtensibleApplication app) : base(app) { }
+
+		// The pane is built with its parameters, as the shell builds its document panes.
+		protected override void InitDetailForms()
+		{
+			IPlugInDetailForm list = AddDetailForm(typeof(DataViewForm).ToString()), pane = AddDetailForm(typeof(ViewerDetailForm).ToString());
+			pane.PlugInFormParams = new PlugInFormParams();
+			list.Mappings.Clear();
+			list.Mappings.Add("Name", "FormName");
+		}
+	}
+
+	public partial class ShellTests
+	{
+		// The shell hands values on: a detail tab follows its master's current row, and the form's settings
+		// command opens the shortcuts page on the form's commands.
+		[Fact]
+		public void DetailTabsFollowTheMasterAndTheShortcutsPageListsTheCommands()
+		{
+			// Made here, as the shell makes a form it hands out: with its stored settings, then shown.
+			var host = new ListWithDetailsForm(PlugIns[0]);
+			((IExtensibleFormSettings)host).Restore(PlugIns.CommonSettings.GetSettings(host.GetType().FullName));
+			((IExtensibleForms)PlugIns[0]).ShowForm(host);
+			var master = (DataViewForm)host.MasterForm;
+			var query = (SqlQuery)SqlQuery.CreateSelectQuery();
+			var root = new TreeNode<FormQueryData>(null, new FormQueryData("Master", query, null, null));
+			root.ChildNodes.Add(new TreeNode<FormQueryData>(root, new FormQueryData("Detail", query, null, null)));
+			var rows = new FormJoinTypeObjects(Application.CurrentInstance, root);
+			rows.Open();
+			master.DataSource = rows;
+			IPlugInDetailForms details = ((IPlugInMultiForm)host).DetailForms;
+			details[0].Visible = true;
+			details[1].Visible = true;
+			IPlugInForm list = details[0].PlugInForm, pane = details[1].PlugInForm;
+			Assert.Equal("Master", list.FormParams["FormName"].AsString);
+
+			((IPlugInDataForm)master).CurrentItem = rows[1];
+			Assert.Equal("Detail", list.FormParams["FormName"].AsString);
+			Assert.Equal(rows[1].Id.Value, pane.FormParams["#MasterDetailMasterId"].Value);
+			host.CloseForm();
+
+			// The settings command's dialog opens each page through its settings' CreateNewSettingsForm; the shortcuts
+			// page lists the form's commands. (The dialog's close cancels the page, which re-posts the rows and stops
+			// at the row list's "get_Item" field, which the command rows lack; so the page is closed by itself.)
+			var form = (Zenvidex.Fenvolin.Forms.XtraForm)Open();
+			var hotKeys = ((IPlugInSettingsCollection)form.FormSettingsCollection)[XtraFormHotKeysSettings.StaticId];
+			var page = Assert.IsAssignableFrom<IPlugInDataForm>(hotKeys.CreateNewSettingsForm);
+			Assert.Contains(form.BarCommands[0].ItemId, page.DataSource.Cast<BizObject>().Select(c => c[PropertyRole.ID].AsGuid));
+			((IPlugInForm)page).CloseForm();
+			form.CloseForm();
+		}
+	}
+}
