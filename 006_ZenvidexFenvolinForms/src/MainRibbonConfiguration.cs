@@ -492,8 +492,8 @@ namespace Zenvidex.Fenvolin.Forms
         }
 
         /// <summary>
-        /// Opens a form for a custom object type, passing the type id as the ObjectType parameter.
-        /// As a dialog, a fresh form is always created and shown modally. Docked, an open form for
+        /// Opens a form for a custom object type, passing the type id as the ObjectTypeID
+        /// parameter. As a dialog, a fresh form is always created and shown modally. Docked, an open form for
         /// the same object type is reused before a new one is created. OpenForm runs after
         /// ShowForm, so a reused form is reopened with the parameters each time. The wait cursor is
         /// reset in finally even if creating or opening throws.
@@ -503,7 +503,7 @@ namespace Zenvidex.Fenvolin.Forms
             var extensibleForms = (IExtensibleForms)_app.ExtApp;
             var pParams = new PlugInFormParams
             {
-                ["ObjectType"] = { AsLongInt = objectTypeId }
+                ["ObjectTypeID"] = { AsLongInt = objectTypeId }
             };
             if (dialog)
             {
@@ -567,8 +567,8 @@ namespace Zenvidex.Fenvolin.Forms
         }
 
         /// <summary>
-        /// Finds an open top-level form of the given type whose own QueryID parameter equals
-        /// queryId, so each saved query keeps a separate docked form.
+        /// Finds an open top-level form of the given type whose own ID parameter equals queryId, so
+        /// each saved query keeps a separate docked form.
         /// </summary>
         private IPlugInForm GetQueryRootForm(string formType, long queryId)
         {
@@ -576,14 +576,14 @@ namespace Zenvidex.Fenvolin.Forms
             if (extensibleForms.TopForms.Length > 0)
                 foreach (var topForm in extensibleForms.TopForms)
                 {
-                    if (topForm.GetType().ToString() == formType && topForm.FormParams["QueryID"].AsLongInt == queryId)
+                    if (topForm.GetType().ToString() == formType && topForm.FormParams["ID"].AsLongInt == queryId)
                         return topForm;
                 }
             return null;
         }
 
         /// <summary>
-        /// Opens the form that shows a saved query, with QueryID as its only parameter.
+        /// Opens the form that shows a saved query, with the query's ID as its only parameter.
         /// GetNewFormEx receives the parameters when the form is created, and OpenForm receives
         /// them again afterwards. Docked, an open form for the same query is reused, and the wait
         /// cursor is always reset in finally.
@@ -593,7 +593,7 @@ namespace Zenvidex.Fenvolin.Forms
             var extensibleForms = (IExtensibleForms)_app.ExtApp;
             var pParams = new PlugInFormParams
             {
-                ["QueryID"] = { AsLongInt = queryId }
+                ["ID"] = { AsLongInt = queryId }
             };
             if (dialog)
             {

@@ -15,10 +15,10 @@ namespace Zenvidex.Fenvolin.Main
 			: base(app) {}
 		protected override BizObjectList GetDataSource() {
 			// If either reference parameter is missing, the grid falls back to the single record
-			// named by BizObjectID, or to null.
+			// named by ID, or to null.
 			if (base.FormParams.NotAssigned("RefObjectType") || base.FormParams.NotAssigned("RefObjectID")) {
-				if (!base.FormParams.NotAssigned("BizObjectID")) {
-					return base.DataApplication.General.GetObjectByID(base.FormParams["BizObjectID"].AsLongInt);
+				if (!base.FormParams.NotAssigned("ID")) {
+					return base.DataApplication.General.GetObjectByID(base.FormParams["ID"].AsLongInt);
 				}
 				return null;
 			}

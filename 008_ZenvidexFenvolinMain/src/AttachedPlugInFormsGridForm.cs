@@ -319,8 +319,8 @@ namespace Zenvidex.Fenvolin.Main
         {
             var attachedPlugInFormParamsToMappingForm = ((IExtensibleForms)ExtensibleApplication).GetForm(typeof(ParamMappingsForm).ToString(), true);
             IPlugInFormParams formParams = new PlugInFormParams();
-            formParams["DetailFormId"].AsLongInt = detailFormId;
-            formParams["MasterParams"].Value = masterFields;
+            formParams["ID"].AsLongInt = detailFormId;
+            formParams["masterFields"].Value = masterFields;
             attachedPlugInFormParamsToMappingForm.OpenForm(formParams);
             return attachedPlugInFormParamsToMappingForm.ShowDialog() == PlugInFormShowResult.Ok;
         }
@@ -333,7 +333,7 @@ namespace Zenvidex.Fenvolin.Main
         {
             var attachedPlugInFormMapingConfigurationsForm = ((IExtensibleForms)ExtensibleApplication).GetForm(typeof(DetailFormConfigurationsForm).ToString(), true);
             IPlugInFormParams formParams = new PlugInFormParams();
-            formParams["DetailFormId"].AsLongInt = detailFormId;
+            formParams["ID"].AsLongInt = detailFormId;
             attachedPlugInFormMapingConfigurationsForm.OpenForm(formParams);
             return attachedPlugInFormMapingConfigurationsForm.ShowDialog() == PlugInFormShowResult.Ok;
         }

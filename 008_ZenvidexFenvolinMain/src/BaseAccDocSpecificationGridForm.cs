@@ -139,7 +139,7 @@ namespace Zenvidex.Fenvolin.Main
 			if (docs.Count > 0)
 			{
 				var calcPar = new PlugInFormParams();
-				calcPar["CalcDocID"].AsLongInt = docs[0].ClDocID.AsLongInt;
+				calcPar[Consts.CalculatedProductIdFormParam].AsLongInt = docs[0].ClDocID.AsLongInt;
 				calcPar["AccDocID"].AsLongInt = id;
 				var form = ExtensibleForms.GetNewForm(GetCalculatedSpecificationForAccSpecForm());
 				try

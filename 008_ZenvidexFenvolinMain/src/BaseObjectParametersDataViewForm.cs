@@ -249,13 +249,13 @@ public abstract class BaseObjectParametersDataViewForm : DataViewForm
     }
 
     /// <summary>
-    /// Opens the merged table form modally, passing on the ParentParameterID parameter of this
-    /// screen's data source.
+    /// Opens the merged table form modally, passing on the OwnerID parameter of this screen's data
+    /// source as the table's ObjectID.
     /// </summary>
     private void ShowAsMergeTable_ItemClick(object sender, ActionExecuteEventArgs e)
     {
         PlugInFormParams val = new PlugInFormParams();
-        val["ParentParameterID"].AsLongInt = ((DataForm)this).DataSource.Params["ParentParameterID"].AsLongInt;
+        val["ObjectID"].AsLongInt = ((DataForm)this).DataSource.Params["OwnerID"].AsLongInt;
         IPlugInForm form = base.ExtensibleForms.GetForm(typeof(ObjectParametersTableForm).ToString(), true);
         form.OpenForm((IPlugInFormParams)val);
         form.ShowDialog();

@@ -1,7 +1,8 @@
 /*
- * Lists the planned material resources of the task named in the "Task" form parameter, and adds
- * new ones that the user picks in a MainMaterialResourcesForm dialog. NewItemClick uses the list
- * built by GetDataSource and opens the picker with the "Object" parameter. It then creates and
+ * Lists the planned material resources of the finished material resource named in the
+ * "FinishedMaterialResourceID" form parameter, and adds new ones that the user picks in a
+ * MainMaterialResourcesForm dialog. NewItemClick uses the list built by GetDataSource and opens the
+ * picker with the "ObjectID" parameter's value. It then creates and
  * saves one row for each picked item. A save that breaks the planned-resource unique index is
  * undone and reported, and the user may stop the batch; any other duplicate-key error propagates.
  */
@@ -23,20 +24,20 @@ public class BasePlannedMaterialResourcesGridForm : BaseMaterialResourcesGridFor
 
     protected override BizObjectList GetDataSource()
     {
-        // Without a task there is nothing to list, so the grid gets a null source.
-        if (FormParams.NotAssigned("Task"))
+        // Without a finished resource there is nothing to list, so the grid gets a null source.
+        if (FormParams.NotAssigned("FinishedMaterialResourceID"))
             return null;
-        return (BizObjectList)DataApplication.Workflow.BasePlannedMaterialResources(FormParams["Task"].AsLongInt);
+        return (BizObjectList)DataApplication.Workflow.BasePlannedMaterialResources(FormParams["FinishedMaterialResourceID"].AsLongInt);
     }
 
     protected override void NewItemClick()
     {
-        if (FormParams.NotAssigned("Object"))
+        if (FormParams.NotAssigned("ObjectID"))
             return;
         var at = (BasePlannedMaterialResources)DataSource;
         var atForm = ExtensibleForms.GetNewForm(typeof(PlannedMaterialResourcesForm).ToString());
         var plugInformParams = (IPlugInFormParams)new PlugInFormParams();
-        plugInformParams["Object"].AsLongInt = FormParams["Object"].AsLongInt;
+        plugInformParams["Object"].AsLongInt = FormParams["ObjectID"].AsLongInt;
         atForm.OpenForm(plugInformParams);
         if (atForm.ShowDialog() != PlugInFormShowResult.Ok)
             return;

@@ -1,8 +1,8 @@
 /*
- * Lists the planned steps of the task in the "Task" parameter and adds steps picked in a
- * MainStepsForm dialog opened with the "FinishedStep" parameter. Each picked step becomes a new
- * row that is saved straight away. A save rejected by the planned-step unique index is cancelled
- * and reported, and the user can stop the rest; other duplicate-key errors are rethrown.
+ * Lists the planned steps of the task in the "TaskID" parameter and adds steps picked in a
+ * MainStepsForm dialog opened with the "FinishedStepID" parameter's value. Each picked step becomes
+ * a new row that is saved straight away. A save rejected by the planned-step unique index is
+ * cancelled and reported, and the user can stop the rest; other duplicate-key errors are rethrown.
  */
 using System.Windows.Forms;
 using Zenvidex.Fenvolin.Base;
@@ -21,21 +21,21 @@ public class BasePlannedStepsGridForm : BaseStepsGridForm
 
     protected override BizObjectList GetDataSource()
     {
-        if (FormParams.NotAssigned("Task"))
+        if (FormParams.NotAssigned("TaskID"))
             return null;
-        return (BizObjectList)DataApplication.Workflow.BasePlannedSteps(FormParams["Task"].AsLongInt);
+        return (BizObjectList)DataApplication.Workflow.BasePlannedSteps(FormParams["TaskID"].AsLongInt);
     }
 
     protected override void NewItemClick()
     {
         // The picker is opened with this value, so without it the command returns before showing
         // anything.
-        if (FormParams.NotAssigned("FinishedStep"))
+        if (FormParams.NotAssigned("FinishedStepID"))
             return;
         var plannedSteps = (BasePlannedSteps)DataSource;
         var atForm = ExtensibleForms.GetNewForm(typeof(PlannedStepsForm).ToString());
         var plugInformParams = (IPlugInFormParams)new PlugInFormParams();
-        plugInformParams["FinishedStep"].AsLongInt = FormParams["FinishedStep"].AsLongInt;
+        plugInformParams["FinishedStep"].AsLongInt = FormParams["FinishedStepID"].AsLongInt;
         atForm.OpenForm(plugInformParams);
         if (atForm.ShowDialog() != PlugInFormShowResult.Ok)
             return;

@@ -33,28 +33,28 @@ namespace Zenvidex.Fenvolin.Main
 			{
 				IPlugInDetailForm detailForm = AddDetailForm(CommonRepository.ObjectDependenciesForm.ToString());
 				detailForm.Mappings.Clear();
-				detailForm.Mappings.Add("ID", "ID");
+				detailForm.Mappings.Add("ID", "ObjectID");
 			}
 
 			if (CommonRepository.ObjectEventsForm != null)
 			{
 				IPlugInDetailForm detailForm = AddDetailForm(CommonRepository.ObjectEventsForm.ToString());
 				detailForm.Mappings.Clear();
-				detailForm.Mappings.Add("ID", "ID");
+				detailForm.Mappings.Add("ID", "ObjectID");
 			}
 
 			if (CommonRepository.ObjectPermissionsForm != null)
 			{
 				IPlugInDetailForm detailForm = AddDetailForm(CommonRepository.ObjectPermissionsForm.ToString());
 				detailForm.Mappings.Clear();
-				detailForm.Mappings.Add("ID", "ID");
+				detailForm.Mappings.Add("ID", "ObjectID");
 			}
 
 			if (CommonRepository.ObjectMessagesForm != null)
 			{
 				IPlugInDetailForm detailForm = AddDetailForm(CommonRepository.ObjectMessagesForm.ToString());
 				detailForm.Mappings.Clear();
-				detailForm.Mappings.Add("ID", "ID");
+				detailForm.Mappings.Add("ID", "ObjectID");
 			}
 
 			// The properties form stays in the same group as the shared forms, while the preview

@@ -123,24 +123,24 @@ namespace Zenvidex.Fenvolin.Main
 			form.OpenForm( null );
 			if ( form.ShowDialog() == PlugInFormShowResult.Ok ) 
 			{
-				// The ID of the chosen collection becomes ParentCollectionID, which the next
-				// dialog is opened with.
+				// The ID of the chosen collection becomes MaterialID, which the next dialog is
+				// opened with.
 				long componentsCollectionID = ( ( IPlugInDataForm ) form ).CurrentItem[ PropertyRole.ID ].AsLongInt;
 				// затем выбираем изделие
 				{
 					IPlugInForm nomenclatureform = ExtensibleForms.GetNewForm( typeof( ComponentsForm ).ToString() );
-					nomenclatureform.FormParams["ParentCollectionID"].AsLongInt = componentsCollectionID;
+					nomenclatureform.FormParams["MaterialID"].AsLongInt = componentsCollectionID;
 					nomenclatureform.OpenForm( nomenclatureform.FormParams );
 					if ( nomenclatureform.ShowDialog() == PlugInFormShowResult.Ok ) 
 					{
-						// This ID is passed to a second BaseComponentsForm as BaseComponentID, and
-						// the final components are picked there.
+						// This ID is passed to a second BaseComponentsForm as MaterialID, and the
+						// final components are picked there.
 						long nomenclatureCollectionID = ( ( IPlugInDataForm ) nomenclatureform ).CurrentItem[ PropertyRole.ID ].AsLongInt;
 						
 						// затем выбираем группу изделий
 						{
 							IPlugInForm nomenclatureGroupsform = ExtensibleForms.GetNewForm( typeof( ComponentsForm ).ToString() );
-							nomenclatureGroupsform.FormParams["BaseComponentID"].AsLongInt = nomenclatureCollectionID;
+							nomenclatureGroupsform.FormParams["MaterialID"].AsLongInt = nomenclatureCollectionID;
 							nomenclatureGroupsform.OpenForm( nomenclatureGroupsform.FormParams );
 							if ( nomenclatureGroupsform.ShowDialog() == PlugInFormShowResult.Ok ) 
 							{

@@ -30,10 +30,10 @@ namespace Zenvidex.Fenvolin.Main
             // The base detail forms are set up first, and the extra one is added after them.
             base.InitDetailForms();
             IPlugInDetailForm paForm = AddDetailForm(typeof(CalculatedSpecificationForm).ToString());
-            // Any default mappings are removed, so the single Id–ClDocID pair is the only link to
-            // this form.
+            // Any default mappings are removed, so the single pair of Id and
+            // CalculatedProductIdFormParam is the only link to this form.
             paForm.Mappings.Clear();
-            paForm.Mappings.Add("Id", "ClDocID");
+            paForm.Mappings.Add("Id", Consts.CalculatedProductIdFormParam);
             paForm.Visible = true;
         }
 

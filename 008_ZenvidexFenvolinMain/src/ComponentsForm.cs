@@ -1,6 +1,6 @@
 /*
  * Declares a detail plug-in form for components. It has ComponentsTreeForm as its master and takes
- * a CollectionID business-object parameter. It adds no behaviour beyond its attributes and base
+ * a MaterialID business-object parameter. It adds no behaviour beyond its attributes and base
  * constructor, and holds the column and parameter names InheritedComponentsGridForm reads.
  */
 using System.Runtime.CompilerServices;
@@ -12,7 +12,7 @@ using Zenvidex.Fenvolin.Forms;
 namespace Zenvidex.Fenvolin.Main
 {
 	[Caption("Vogbit_Main_Components")]
-	[DetailFormParameter("CollectionID", PropertyType.Identifier)]
+	[DetailFormParameter("MaterialID", PropertyType.Identifier)]
 	[IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Component")]
 	[LargeIconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "Component32")]
 	[DetailForm]

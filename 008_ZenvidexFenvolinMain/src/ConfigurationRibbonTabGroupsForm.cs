@@ -26,9 +26,10 @@ namespace Zenvidex.Fenvolin.Main
             // gets the same id on every run.
             IPlugInDetailForm detailForm = this.AddDetailForm(typeof(ConfigurationRibbonCommandsGridForm).ToString(), null, ConfigurationRibbonCommandsFormId);
 
-            // Existing mappings are cleared so that only the RibbonTabGroup-to-Id link applies.
+            // Existing mappings are cleared so that only the RibbonTabGroup-to-CustomObjectID link
+            // applies.
             detailForm.Mappings.Clear();
-            detailForm.Mappings.Add("RibbonTabGroup", "Id");
+            detailForm.Mappings.Add("RibbonTabGroup", "CustomObjectID");
             detailForm.Visible = true;
         }
 

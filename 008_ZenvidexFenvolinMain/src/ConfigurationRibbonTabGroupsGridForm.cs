@@ -96,7 +96,7 @@ namespace Zenvidex.Fenvolin.Main
 			// Modal picker; a Cancel result ends the method before any row is created.
 			IPlugInForm masterForm = ((IExtensibleForms)ExtensibleApplication).GetForm(typeof(RibbonTabGroupsForm).ToString(), true);
 			PlugInFormParams masterFormParams = new PlugInFormParams();
-			masterFormParams["MainTabID"].AsLongInt = _mainTabId;
+			masterFormParams["RibbonTabId"].AsLongInt = _mainTabId;
 			masterForm.OpenForm(masterFormParams);
 			if (masterForm.ShowDialog() == PlugInFormShowResult.Cancel)
 				return;

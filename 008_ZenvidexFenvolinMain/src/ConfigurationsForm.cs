@@ -66,25 +66,25 @@ namespace Zenvidex.Fenvolin.Main
             {
                 IPlugInDetailForm dependenciesDetailForm = AddDetailForm(CommonRepository.ObjectDependenciesForm.ToString(), null, ObjectDependenciesFormId);
                 dependenciesDetailForm.Mappings.Clear();
-                dependenciesDetailForm.Mappings.Add("ConfigurationID", "ID");
+                dependenciesDetailForm.Mappings.Add("ConfigurationID", "ObjectID");
             }
             if (CommonRepository.ObjectEventsForm != null)
             {
                 IPlugInDetailForm eventsDetailForm = AddDetailForm(CommonRepository.ObjectEventsForm.ToString(), null, ObjectEventsFormId);
                 eventsDetailForm.Mappings.Clear();
-                eventsDetailForm.Mappings.Add("ConfigurationID", "ID");
+                eventsDetailForm.Mappings.Add("ConfigurationID", "ObjectID");
             }
             if (CommonRepository.ObjectPermissionsForm != null)
             {
                 IPlugInDetailForm permissionsDetailForm = AddDetailForm(CommonRepository.ObjectPermissionsForm.ToString(), null, ObjectPermissionsFormId);
                 permissionsDetailForm.Mappings.Clear();
-                permissionsDetailForm.Mappings.Add("ConfigurationID", "ID");
+                permissionsDetailForm.Mappings.Add("ConfigurationID", "ObjectID");
             }
             if (CommonRepository.ObjectMessagesForm != null)
             {
                 IPlugInDetailForm messagesDetailForm = AddDetailForm(CommonRepository.ObjectMessagesForm.ToString(), null, ObjectMessagesFormId);
                 messagesDetailForm.Mappings.Clear();
-                messagesDetailForm.Mappings.Add("ConfigurationID", "ID");
+                messagesDetailForm.Mappings.Add("ConfigurationID", "ObjectID");
             }
             // The configuration-specific forms are always added. Their mappings give the pair in
             // the reverse order to the shared forms above, with ID first and ConfigurationID

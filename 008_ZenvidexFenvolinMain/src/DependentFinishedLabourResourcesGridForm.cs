@@ -1,7 +1,7 @@
 /*
  * Lists the finished labour resources that depend on the planned labour resource in the
- * "PlannedLabourResource" parameter. More can be linked by picking them in a
- * MainFinishedLabourResourcesForm dialog opened with the "Object" parameter. Every picked item is
+ * "PlannedLabourResourceID" parameter. More can be linked by picking them in a
+ * MainFinishedLabourResourcesForm dialog opened with the "ObjectID" parameter. Every picked item is
  * saved as its own row. A save that breaks the finished-labour-resource unique index is cancelled
  * and reported so the user can go on or stop, and any other duplicate key is rethrown.
  */
@@ -24,19 +24,19 @@ public class DependentFinishedLabourResourcesGridForm : BaseLabourResourcesGridF
     protected override BizObjectList GetDataSource()
     {
         // No planned labour resource means no list, so the grid gets a null source.
-        if (FormParams.NotAssigned("PlannedLabourResource"))
+        if (FormParams.NotAssigned("PlannedLabourResourceID"))
             return null;
-        return (BizObjectList)DataApplication.Workflow.DependentFinishedLabourResources(FormParams["PlannedLabourResource"].AsLongInt);
+        return (BizObjectList)DataApplication.Workflow.DependentFinishedLabourResources(FormParams["PlannedLabourResourceID"].AsLongInt);
     }
 
     protected override void NewItemClick()
     {
-        if (FormParams.NotAssigned("Object"))
+        if (FormParams.NotAssigned("ObjectID"))
             return;
         var depFinLabResrcs = (DependentFinishedLabourResources)DataSource;
         var atForm = ExtensibleForms.GetNewForm(typeof(FinishedLabourResourcesForm).ToString());
         var plugInformParams = (IPlugInFormParams)new PlugInFormParams();
-        plugInformParams["Object"].AsLongInt = FormParams["Object"].AsLongInt;
+        plugInformParams["ObjectID"].AsLongInt = FormParams["ObjectID"].AsLongInt;
         atForm.OpenForm(plugInformParams);
         // Closing the picker without OK adds nothing.
         if (atForm.ShowDialog() != PlugInFormShowResult.Ok)

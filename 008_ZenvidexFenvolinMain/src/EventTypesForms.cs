@@ -1,9 +1,9 @@
 /*
  * Two forms for event types. EventTypesForm is the main plug-in form, and its master is
  * EventTypesGridForm. It adds detail tabs that are each tied to the selected row through
- * EventTypeID, and then adds the edit form. EventTypesGridForm sets up four columns and picks its
- * data from the form parameters. It returns a single object when a positive ObjectID is given, and
- * otherwise the event types under ParentID.
+ * EventTypeID or ObjectID, and then adds the edit form. EventTypesGridForm sets up four columns and
+ * picks its data from the form parameters. It returns a single object when a positive ID is given,
+ * and otherwise the event types under ParentID.
  */
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Data;
@@ -46,25 +46,25 @@ namespace Zenvidex.Fenvolin.Main
       {
         IPlugInDetailForm dependenciesForm = AddDetailForm(CommonRepository.ObjectDependenciesForm.ToString());
         dependenciesForm.Mappings.Clear();
-        dependenciesForm.Mappings.Add("ObjectID", "EventTypeID");
+        dependenciesForm.Mappings.Add("ObjectID", "ObjectID");
       }
       if (CommonRepository.ObjectEventsForm != null)
       {
         IPlugInDetailForm eventsForm = AddDetailForm(CommonRepository.ObjectEventsForm.ToString());
         eventsForm.Mappings.Clear();
-        eventsForm.Mappings.Add("ObjectID", "EventTypeID");
+        eventsForm.Mappings.Add("ObjectID", "ObjectID");
       }
       if (CommonRepository.ObjectPermissionsForm != null)
       {
         IPlugInDetailForm permissionsForm = AddDetailForm(CommonRepository.ObjectPermissionsForm.ToString());
         permissionsForm.Mappings.Clear();
-        permissionsForm.Mappings.Add("ObjectID", "EventTypeID");
+        permissionsForm.Mappings.Add("ObjectID", "ObjectID");
       }
       if (CommonRepository.ObjectMessagesForm != null)
       {
         IPlugInDetailForm messagesForm = AddDetailForm(CommonRepository.ObjectMessagesForm.ToString());
         messagesForm.Mappings.Clear();
-        messagesForm.Mappings.Add("ObjectID", "EventTypeID");
+        messagesForm.Mappings.Add("ObjectID", "ObjectID");
       }
 
       // The edit form is always added, after all the optional tabs, and BeginGroup puts it in a
@@ -98,11 +98,11 @@ namespace Zenvidex.Fenvolin.Main
       // The value -1 is passed on when no ParentID is assigned.
       long objectId = -1;
 
-      // A positive ObjectID wins over ParentID. For example, ObjectID 42 returns
-      // GetObjectByID(42), while ObjectID 0 falls through to the parent query.
-      if (!FormParams.NotAssigned("ObjectID") && FormParams["ObjectID"].AsLongInt > 0)
+      // A positive ID wins over ParentID. For example, ID 42 returns
+      // GetObjectByID(42), while ID 0 falls through to the parent query.
+      if (!FormParams.NotAssigned("ID") && FormParams["ID"].AsLongInt > 0)
       {
-        return DataApplication.General.GetObjectByID(FormParams["ObjectID"].AsLongInt);
+        return DataApplication.General.GetObjectByID(FormParams["ID"].AsLongInt);
       }
       else
       {

@@ -2,8 +2,8 @@
  * The main plug-in form for viewable file extensions, with ExtensionsGridForm as its master.
  * InitDetailForms attaches the detail views: the shared usage, dependency, event, permission and
  * message forms come first, and each is added only if CommonRepository supplies it. Each of those
- * forms gets a single mapping from ObjGuid to OGuidList. After them the extensions grid and the
- * edit form are added, and each one opens a new group.
+ * forms gets a single mapping from ObjGuid, to OGuidList or ObjectID. After them the extensions
+ * grid and the edit form are added, and each one opens a new group.
  */
 using Zenvidex.Fenvolin.Forms;
 using Zenvidex.Fenvolin.Data;
@@ -46,28 +46,28 @@ namespace Zenvidex.Fenvolin.Main
             {
                 IPlugInDetailForm formObjectDependencies = AddDetailForm(CommonRepository.ObjectDependenciesForm.ToString());
                 formObjectDependencies.Mappings.Clear();
-                formObjectDependencies.Mappings.Add("ObjGuid", "OGuidList");
+                formObjectDependencies.Mappings.Add("ObjGuid", "ObjectID");
             }
 
             if (CommonRepository.ObjectEventsForm != null)
             {
                 IPlugInDetailForm formObjectEvents = AddDetailForm(CommonRepository.ObjectEventsForm.ToString());
                 formObjectEvents.Mappings.Clear();
-                formObjectEvents.Mappings.Add("ObjGuid", "OGuidList");
+                formObjectEvents.Mappings.Add("ObjGuid", "ObjectID");
             }
 
             if (CommonRepository.ObjectPermissionsForm != null)
             {
                 IPlugInDetailForm formObjectPermissions = AddDetailForm(CommonRepository.ObjectPermissionsForm.ToString());
                 formObjectPermissions.Mappings.Clear();
-                formObjectPermissions.Mappings.Add("ObjGuid", "OGuidList");
+                formObjectPermissions.Mappings.Add("ObjGuid", "ObjectID");
             }
 
             if (CommonRepository.ObjectMessagesForm != null)
             {
                 IPlugInDetailForm formObjectMessages = AddDetailForm(CommonRepository.ObjectMessagesForm.ToString());
                 formObjectMessages.Mappings.Clear();
-                formObjectMessages.Mappings.Add("ObjGuid", "OGuidList");
+                formObjectMessages.Mappings.Add("ObjGuid", "ObjectID");
             }
 
             // The grid is also added as a detail form, with ObjGuid mapped to ExtensionGuid

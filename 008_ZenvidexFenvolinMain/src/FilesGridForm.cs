@@ -133,11 +133,11 @@ namespace Zenvidex.Fenvolin.Main
 			// setting from the first update.
 			_linkFilesByDefault = DataApplication.Administration.LinkFilesByDefault;
 
-			// A positive _RowId takes precedence over FilesGroupID and loads that single object.
-			// For example, _RowId 42 and FilesGroupID 7 loads object 42.
-			if (!FormParams.NotAssigned("_RowId") && FormParams["_RowId"].AsLongInt > 0)
+			// A positive ID takes precedence over FilesGroupID and loads that single object.
+			// For example, ID 42 and FilesGroupID 7 loads object 42.
+			if (!FormParams.NotAssigned("ID") && FormParams["ID"].AsLongInt > 0)
 			{
-				return DataApplication.General.GetObjectByID(FormParams["_RowId"].AsLongInt);
+				return DataApplication.General.GetObjectByID(FormParams["ID"].AsLongInt);
 			}
 
 			if (FormParams.NotAssigned("FilesGroupID"))

@@ -25,9 +25,9 @@ namespace Zenvidex.Fenvolin.Main
     [MethodImpl(MethodImplOptions.NoInlining)]
     protected override BizObjectList GetDataSource()
     {
-      if (this.FormParams.NotAssigned("WorkProcedureTaskID"))
-        return this.FormParams.NotAssigned("TaskID") ? (BizObjectList) null : (BizObjectList) this.DataApplication.General.GetObjectByID(this.FormParams["TaskID"].AsLongInt);
-      return this.DataApplication.Workflow.FinishedSteps(this.FormParams["WorkProcedureTaskID"].AsLongInt);
+      if (this.FormParams.NotAssigned("TaskID"))
+        return this.FormParams.NotAssigned("ID") ? (BizObjectList) null : (BizObjectList) this.DataApplication.General.GetObjectByID(this.FormParams["ID"].AsLongInt);
+      return this.DataApplication.Workflow.FinishedSteps(this.FormParams["TaskID"].AsLongInt);
     }
   }
 }

@@ -41,7 +41,7 @@ namespace Zenvidex.Fenvolin.Main
 
 	internal static class FormParamName
 	{
-		public const string BizObjectID = nameof(BizObjectID);
+		public const string BizObjectID = "ID";
 		public const string ModuleNumber = nameof(ModuleNumber);
 		public const string SubSystemType = nameof(SubSystemType);
 	}
@@ -132,7 +132,7 @@ namespace Zenvidex.Fenvolin.Main
 			public const string OwnerType = nameof(OwnerType);
 			public const string RoleDesc = nameof(RoleDesc);
 			public const string StaffDesc = nameof(StaffDesc);
-			public const string StaffID = nameof(StaffID);
+			public const string StaffID = "EmployeeID";
 			public const string StaffRole = nameof(StaffRole);
 		}
 	}

@@ -124,11 +124,11 @@ namespace Zenvidex.Fenvolin.Main
 		/// <returns>Источник данных формы</returns>
 		protected override BizObjectList GetDataSource()
 		{
-			// ObjectID takes priority only when it is assigned and positive, and then a single
-			// object is loaded by that ID. For example, an ObjectID of 0 falls through to the
+			// ID takes priority only when it is assigned and positive, and then a single
+			// object is loaded by that ID. For example, an ID of 0 falls through to the
 			// LinkedComponentID check.
-			if (!FormParams.NotAssigned(FormParamConst.ObjectID) && FormParams[FormParamConst.ObjectID].AsLongInt > 0)
-				return DataApplication.General.GetObjectByID(FormParams[FormParamConst.ObjectID].AsLongInt);
+			if (!FormParams.NotAssigned(ParamConsts.ID) && FormParams[ParamConsts.ID].AsLongInt > 0)
+				return DataApplication.General.GetObjectByID(FormParams[ParamConsts.ID].AsLongInt);
 
 			// With neither parameter usable, the form gets no data source.
 			if (FormParams.NotAssigned("LinkedComponentID"))

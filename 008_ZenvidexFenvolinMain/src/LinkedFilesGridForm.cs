@@ -265,9 +265,9 @@ namespace Zenvidex.Fenvolin.Main
 			try
 			{
 				IPlugInFormParams formParams = new PlugInFormParams();
-				// The collection Id is passed under a different parameter key than the one used by
-				// the collection picker.
-				formParams[ProductSamplesConst.FormParams_CardId].AsLongInt = collectionId;
+				// The collection Id is passed as MaterialID, a different parameter key than the one
+				// used by the collection picker.
+				formParams["MaterialID"].AsLongInt = collectionId;
 				form.OpenForm(formParams);
 				if (form.ShowDialog() == PlugInFormShowResult.Ok)
 				{

@@ -87,20 +87,20 @@ namespace Zenvidex.Fenvolin.Main
 
 		protected override BizObjectList GetDataSource()
 		{
-			// A positive LinkedObjectsID loads that single object; otherwise ObjectID decides, and
-			// with neither set there is no data. Example: LinkedObjectsID 0 and ObjectID 42 loads
+			// A positive LinkedObjectsID loads that single object; otherwise OwnerID decides, and
+			// with neither set there is no data. Example: LinkedObjectsID 0 and OwnerID 42 loads
 			// LinkedObjects(42).
 			if ((!this.FormParams.NotAssigned("LinkedObjectsID")) && this.FormParams["LinkedObjectsID"].AsLongInt > 0)
 			{
 				return this.DataApplication.General.GetObjectByID(this.FormParams["LinkedObjectsID"].AsLongInt);
 			}
-			else if (this.FormParams.NotAssigned("ObjectID"))
+			else if (this.FormParams.NotAssigned("OwnerID"))
 			{
 				return null;
 			}
 			else
 			{
-				return this.DataApplication.General.LinkedObjects(this.FormParams["ObjectID"].AsLongInt);
+				return this.DataApplication.General.LinkedObjects(this.FormParams["OwnerID"].AsLongInt);
 			}
 		}
 

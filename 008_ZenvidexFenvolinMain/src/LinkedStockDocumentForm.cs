@@ -1,7 +1,7 @@
 /*
  * Registers the detail form for a linked stock document record and builds its tabs. The
  * dependency, event and message tabs are added only when the common repository supplies a form
- * type for them, and each pairs the record's ID with LinkedDocumentID. After them come two
+ * type for them, and each pairs the record's ID with ObjectID. After them come two
  * BillListForm tabs: one mapped from SourceDocumentID and one from LinkedDocumentID, each with its
  * own caption.
  */
@@ -41,24 +41,24 @@ namespace Zenvidex.Fenvolin.Main
             if (CommonRepository.ObjectDependenciesForm != null)
             {
                 IPlugInDetailForm fDependencies = AddDetailForm(CommonRepository.ObjectDependenciesForm.ToString());
-                // Clearing first leaves the single ID-to-LinkedDocumentID pair as the only mapping
+                // Clearing first leaves the single ID-to-ObjectID pair as the only mapping
                 // this tab uses.
                 fDependencies.Mappings.Clear();
-                fDependencies.Mappings.Add("ID", "LinkedDocumentID");
+                fDependencies.Mappings.Add("ID", "ObjectID");
             }
 
             if (CommonRepository.ObjectEventsForm != null)
             {
                 IPlugInDetailForm fEvents = AddDetailForm(CommonRepository.ObjectEventsForm.ToString());
                 fEvents.Mappings.Clear();
-                fEvents.Mappings.Add("ID", "LinkedDocumentID");
+                fEvents.Mappings.Add("ID", "ObjectID");
             }
 
             if (CommonRepository.ObjectMessagesForm != null)
             {
                 IPlugInDetailForm fMessages = AddDetailForm(CommonRepository.ObjectMessagesForm.ToString());
                 fMessages.Mappings.Clear();
-                fMessages.Mappings.Add("ID", "LinkedDocumentID");
+                fMessages.Mappings.Add("ID", "ObjectID");
             }
 
             // The source and dependent tabs use the same BillListForm type and differ only in

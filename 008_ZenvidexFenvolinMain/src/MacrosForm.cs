@@ -43,7 +43,7 @@ namespace Zenvidex.Fenvolin.Main
                 IPlugInDetailForm detailForm = AddDetailForm(CommonRepository.UsedInCatalogsForm.ToString());
                 // The default mappings are dropped so the view receives exactly one value: the
                 // catalog caption passed as the object type. The same three steps repeat for each
-                // view below.
+                // view below, which take it as ObjectID.
                 detailForm.Mappings.Clear();
                 detailForm.Mappings.Add(FormMappingFields.ObjectType, FormMappingValues.CatalogCaption);
             }
@@ -53,7 +53,7 @@ namespace Zenvidex.Fenvolin.Main
             {
                 IPlugInDetailForm detailForm = AddDetailForm(CommonRepository.ObjectDependenciesForm.ToString());
                 detailForm.Mappings.Clear();
-                detailForm.Mappings.Add(FormMappingFields.ObjectType, FormMappingValues.CatalogCaption);
+                detailForm.Mappings.Add(FormMappingFields.ObjectType, ParamConsts.ObjectID);
             }
 
             // Вносим в список подчиненных справочников события, связанные с данным объектом.
@@ -61,7 +61,7 @@ namespace Zenvidex.Fenvolin.Main
             {
                 IPlugInDetailForm detailForm = AddDetailForm(CommonRepository.ObjectEventsForm.ToString());
                 detailForm.Mappings.Clear();
-                detailForm.Mappings.Add(FormMappingFields.ObjectType, FormMappingValues.CatalogCaption);
+                detailForm.Mappings.Add(FormMappingFields.ObjectType, ParamConsts.ObjectID);
             }
 
             // The permissions and messages views follow the same rule: they are added only if
@@ -70,14 +70,14 @@ namespace Zenvidex.Fenvolin.Main
             {
                 IPlugInDetailForm detailForm = AddDetailForm(CommonRepository.ObjectPermissionsForm.ToString());
                 detailForm.Mappings.Clear();
-                detailForm.Mappings.Add(FormMappingFields.ObjectType, FormMappingValues.CatalogCaption);
+                detailForm.Mappings.Add(FormMappingFields.ObjectType, ParamConsts.ObjectID);
             }
 
             if (CommonRepository.ObjectMessagesForm != null)
             {
                 IPlugInDetailForm detailForm = AddDetailForm(CommonRepository.ObjectMessagesForm.ToString());
                 detailForm.Mappings.Clear();
-                detailForm.Mappings.Add(FormMappingFields.ObjectType, FormMappingValues.CatalogCaption);
+                detailForm.Mappings.Add(FormMappingFields.ObjectType, ParamConsts.ObjectID);
             }
 
             // Подчиненная форма свойств - последняя.

@@ -9,14 +9,14 @@ namespace Zenvidex.Fenvolin.Main
 		public const string AccDocID = nameof(AccDocID);
 		public const string BtnAddBtnID = nameof(BtnAddBtnID);
 		public const string CalcItemIDParam = nameof(CalcItemIDParam);
-		public const string CollectionIDParam = nameof(CollectionIDParam);
+		public const string CollectionIDParam = "CollectionID";
 		public const string FromCurrentBtnID = nameof(FromCurrentBtnID);
 		public const string FromDocParam = nameof(FromDocParam);
 		public const string HierarchyIconGlyph = nameof(HierarchyIconGlyph);
 		public const string ItemIDParam = nameof(ItemIDParam);
 		public const string MoveDownBtnID = nameof(MoveDownBtnID);
 		public const string MoveUpBtnID = nameof(MoveUpBtnID);
-		public const string OwnerIDParam = nameof(OwnerIDParam);
+		public const string OwnerIDParam = "OwnerID";
 	}
 
 	internal static class Constants
@@ -33,7 +33,7 @@ namespace Zenvidex.Fenvolin.Main
 
 			public static class PlugInFormParamKeys
 			{
-				public const string NOMENCLATURE_ID = nameof(NOMENCLATURE_ID);
+				public const string NOMENCLATURE_ID = "NomenclatureID";
 				public const string OBJECTTYPE_ID = nameof(OBJECTTYPE_ID);
 			}
 
@@ -59,7 +59,7 @@ namespace Zenvidex.Fenvolin.Main
 			public const string ChangedMessageID = nameof(ChangedMessageID);
 			public const string DisplayAll = nameof(DisplayAll);
 			public const string MessageFolderID = nameof(MessageFolderID);
-			public const string MessageID = nameof(MessageID);
+			public const string MessageID = "ID";
 			public const string UserID = nameof(UserID);
 		}
 

@@ -1,7 +1,8 @@
 /*
  * Sets up the message attachment plug-in form, whose master is the attachments grid, and adds two
  * detail forms to it: a preview and a file view. Each detail form's default mappings are cleared
- * and replaced by a single pairing of ObjectID and ID, given in opposite order for the two forms.
+ * and replaced by a single mapping to ID, from ObjectID for the preview and from ID for the file
+ * view.
  */
 using System.Windows.Forms;
 using Zenvidex.Fenvolin.Data;
@@ -34,7 +35,7 @@ namespace Zenvidex.Fenvolin.Main
 			{
 				var detailForm = this.AddDetailForm(typeof(FileForm).ToString());
 				detailForm.Mappings.Clear();
-				detailForm.Mappings.Add(Consts.ID, Consts.ObjectID);
+				detailForm.Mappings.Add(Consts.ID, Consts.ID);
 			}
 		}
 	}

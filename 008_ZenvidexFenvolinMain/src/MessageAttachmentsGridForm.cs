@@ -42,17 +42,17 @@ namespace Zenvidex.Fenvolin.Main
 		protected override BizObjectList GetDataSource()
 		{
 			// A positive ObjectID takes priority and loads that single object. Otherwise the
-			// message's attachments are listed, or nothing is shown when MessageID is also
+			// message's attachments are listed, or nothing is shown when the message's ID is also
 			// unassigned.
 			if ((FormParams.NotAssigned(Consts.ObjectID) == false) && FormParams[Consts.ObjectID].AsLongInt > 0)
 			{
 				return DataApplication.General.GetObjectByID(FormParams[Consts.ObjectID].AsLongInt);
 			}
-			if ((FormParams.NotAssigned(Consts.MessageID) == true))
+			if ((FormParams.NotAssigned(Consts.ID) == true))
 			{
 				return null;
 			}
-			return DataApplication.Messaging.Attachments(FormParams[Consts.MessageID].AsLongInt);
+			return DataApplication.Messaging.Attachments(FormParams[Consts.ID].AsLongInt);
 		}
 
 		protected override void CreateNewCommand_Execute(Object sender, ActionExecuteEventArgs e)

@@ -161,11 +161,11 @@ namespace Zenvidex.Fenvolin.Main
             // The outer finally hides the recipients form even when OpenForm or ShowDialog throws.
             try
             {
-                // recipientsForm uses Form.FormParams["ParentDataID"].AsLongInt,指定父数据行ID
+                // recipientsForm uses Form.FormParams["syverexMessageID"].AsLongInt,指定父数据行ID
                 IPlugInFormParams formParams = new PlugInFormParams();
 
                 // ParentID
-                formParams["ParentDataID"].AsLongInt = message.ID.AsLongInt;
+                formParams["syverexMessageID"].AsLongInt = message.ID.AsLongInt;
 
                 form.OpenForm(formParams);
 

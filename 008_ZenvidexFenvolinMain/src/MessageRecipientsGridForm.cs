@@ -128,7 +128,7 @@ namespace Zenvidex.Fenvolin.Main {
 
     /// <summary>
     /// Works in two steps: the user picks an entry from the second staff list, and its ID goes as
-    /// syverexRoleID to the worker pick form. Nothing happens if that first pick is cancelled or has no
+    /// OwnerID to the worker pick form. Nothing happens if that first pick is cancelled or has no
     /// current item.
     /// </summary>
     void barBtnNewWorker_ItemClick(object sender, ActionExecuteEventArgs e) {
@@ -138,7 +138,7 @@ namespace Zenvidex.Fenvolin.Main {
         if (form.ShowDialog() == PlugInFormShowResult.Ok) {
           BizObject item = ((IPlugInDataForm)form).CurrentItem;
           if (item != null) {
-            CreateNewItems(typeof(StaffGridForm), "syverexRoleID", item[PropertyRole.ID].AsLongInt);
+            CreateNewItems(typeof(StaffGridForm), "OwnerID", item[PropertyRole.ID].AsLongInt);
           }
         }
       }

@@ -22,9 +22,9 @@ namespace Zenvidex.Fenvolin.Main {
     protected override void InitDetailForms() {
       base.InitDetailForms();
 
-      // The master's ID is exposed as syverexVoyageRouteID, and the first two detail grids receive it
-      // as syverexMessageID. The recipients grid keeps its default mappings and starts a new toolbar
-      // group.
+      // The master's ID is exposed as syverexVoyageRouteID; the first recipients grid receives it
+      // as syverexMessageID and the attachments grid as ID. The second recipients grid keeps its
+      // default mappings and starts a new toolbar group.
       ((IPlugInMultiForm)this).MasterMappings.Clear();
       ((IPlugInMultiForm)this).MasterMappings.Add("syverexVoyageRouteID", "ID"); 
 
@@ -34,7 +34,7 @@ namespace Zenvidex.Fenvolin.Main {
       
       IPlugInDetailForm form2 = AddDetailForm(typeof(Zenvidex.Fenvolin.Main.MessageAttachmentsGridForm).ToString());
       form2.Mappings.Clear();
-      form2.Mappings.Add("syverexVoyageRouteID", "syverexMessageID");
+      form2.Mappings.Add("syverexVoyageRouteID", "ID");
 
       AddDetailForm(typeof(Zenvidex.Fenvolin.Main.MessageRecipientsGridForm).ToString()).BeginGroup = true;
     }

@@ -1,6 +1,6 @@
 /*
  * Pairs a plug-in host form for batches with the grid form it shows as its master. The grid picks
- * its data from form parameters. A positive BizObjectID loads that one record. Otherwise an
+ * its data from form parameters. A positive ID loads that one record. Otherwise an
  * assigned NomenclatureID loads every batch of that item. With neither parameter, it returns null.
  * The grid then adds Number and Comment columns and names NomenclatureBatchEditForm as the form
  * used to edit a row.
@@ -58,7 +58,7 @@ namespace Zenvidex.Fenvolin.Main
 
         protected override BizObjectList GetDataSource()
         {
-            // A BizObjectID assigned as 0 fails the > 0 test, so control falls through to the
+            // An ID assigned as 0 fails the > 0 test, so control falls through to the
             // NomenclatureID branch.
             if (!this.FormParams.NotAssigned(FormParamName.BizObjectID) &&
                 this.FormParams[FormParamName.BizObjectID].AsLongInt > 0)

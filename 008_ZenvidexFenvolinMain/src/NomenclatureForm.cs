@@ -1,7 +1,7 @@
 /*
  * Defines the main catalogue screen. The plug-in host form opens NomenclatureGridForm as its
  * master. That grid lists items with Notation, Name and Comment columns and opens
- * NomenclatureItemEditForm to edit a row. Data comes from form parameters. A positive BizObjectID
+ * NomenclatureItemEditForm to edit a row. Data comes from form parameters. A positive ID
  * loads that single record. Otherwise both SubSystemType and ModuleNumber must be assigned, and
  * the catalogue is then loaded for the subsystem type with options built from the same parameters.
  */

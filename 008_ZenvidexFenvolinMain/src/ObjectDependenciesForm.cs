@@ -35,8 +35,8 @@ namespace Zenvidex.Fenvolin.Main
 
             detailForm = AddDetailForm(typeof(LinkedObjectsForm).ToString());
             detailForm.Mappings.Clear();
-            // LinkedObjectsForm receives the related object's id through its ID parameter.
-            detailForm.Mappings.Add("RelatedObjectID", "ID");
+            // LinkedObjectsForm receives the related object's id through its OwnerID parameter.
+            detailForm.Mappings.Add("RelatedObjectID", "OwnerID");
         }
     }
 }

@@ -22,7 +22,7 @@ namespace Zenvidex.Fenvolin.Main
 
         /// <summary>The object parameter, and the property-definition UIDs the macro list is limited to.</summary>
         public const string OBJECT_ID = "ObjectID";
-        public const string POSSIBLE_OBJECTUIDS = nameof(POSSIBLE_OBJECTUIDS);
+        public const string POSSIBLE_OBJECTUIDS = "AvailableTypes";
 
         public ObjectPropertiesForm(IExtensibleApplication app) : base(app) { }
     }

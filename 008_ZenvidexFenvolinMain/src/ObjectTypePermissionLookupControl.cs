@@ -43,8 +43,8 @@ namespace Zenvidex.Fenvolin.Main
 		protected override void PrepareFormParams(IPlugInFormParams formParams)
 		{
 			base.PrepareFormParams(formParams);
-			// The enum is stored under the object-type key as its numeric value, cast to long.
-			formParams[ Constants.Common.PlugInFormParamKeys.OBJECTTYPE_ID ].AsLongInt = (long)_objectTypeId;
+			// The enum is stored under the key the grid reads as its numeric value, cast to long.
+			formParams[ ParamConsts.PrincipalEntity ].AsLongInt = (long)_objectTypeId;
 		}
 		
 		#region Component Designer generated code

@@ -1,7 +1,7 @@
 /*
  * Shows the object-type screen as a side bar plus a master grid and hangs three detail views under
  * it. ObjectTypesForm registers the detail forms, and ObjectTypesGridForm fills the grid. The grid
- * either loads one object by DetailID or, when there is none, asks SystemSystem.ObjectTypesCanLink
+ * either loads one object by ID or, when there is none, asks SystemSystem.ObjectTypesCanLink
  * for a list built from optional form parameters.
  */
 using System;
@@ -36,7 +36,7 @@ namespace Zenvidex.Fenvolin.Main
       // Clears the default mappings, so that only the pair added next is passed to the detail
       // form.
       detailForm.Mappings.Clear();
-      detailForm.Mappings.Add("DetailID", "Role");
+      detailForm.Mappings.Add("DetailID", "DivisionID");
       
       // The report and chart views both pair DetailID with InsightGroup, so they share the same
       // key.
@@ -81,11 +81,11 @@ namespace Zenvidex.Fenvolin.Main
     
     protected override BizObjectList GetDataSource()
     {
-      // A DetailID above zero wins over every other parameter; a DetailID of 0 or below falls
+      // An ID above zero wins over every other parameter; an ID of 0 or below falls
       // through to the linkable-types query.
-      if (!FormParams.NotAssigned("DetailID") && FormParams["DetailID"].AsLongInt > 0)
+      if (!FormParams.NotAssigned("ID") && FormParams["ID"].AsLongInt > 0)
       {
-        return DataApplication.General.GetObjectByID(FormParams["DetailID"].AsLongInt);
+        return DataApplication.General.GetObjectByID(FormParams["ID"].AsLongInt);
       }
       
       // These defaults apply to any parameter not assigned; for example, with only TestView=true

@@ -61,14 +61,14 @@ namespace Zenvidex.Fenvolin.Main
 
         protected override BizObjectList GetDataSource()
         {
-            // A positive ObjectID takes priority. A zero or negative ObjectID falls through to the
-            // GUID check. For example, ObjectID 0 with ObjectGUID and ObjectType both assigned
+            // A positive ID takes priority. A zero or negative ID falls through to the
+            // GUID check. For example, ID 0 with ObjectGUID and ObjectType both assigned
             // loads the parameter list, while a missing GUID or type gives a null data source.
             // ObjectType must be assigned even though only ObjectGUID and the catalog options are
             // passed on.
-            if ((!this.FormParams.NotAssigned("ObjectID")) && (this.FormParams["ObjectID"].AsLongInt > 0))
+            if ((!this.FormParams.NotAssigned("ID")) && (this.FormParams["ID"].AsLongInt > 0))
             {
-                return this.DataApplication.General.GetObjectByID(this.FormParams["ObjectID"].AsLongInt);
+                return this.DataApplication.General.GetObjectByID(this.FormParams["ID"].AsLongInt);
             }
             else if ((this.FormParams.NotAssigned("ObjectGUID")) || (this.FormParams.NotAssigned("ObjectType")))
             {

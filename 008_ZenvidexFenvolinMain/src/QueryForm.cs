@@ -26,8 +26,8 @@ namespace Zenvidex.Fenvolin.Main
 			base.InitDetailForms();
 
 			// Each shared form is optional, and a null repository entry is skipped. Clearing the
-			// default mappings before adding ID to ID leaves the query's ID as the only link the
-			// sub-form receives.
+			// default mappings before adding the one pair leaves the query's ID as the only link
+			// the sub-form receives.
 			if (CommonRepository.UsedInCatalogsForm != null)
 			{
 				IPlugInDetailForm detailForm = AddDetailForm(CommonRepository.UsedInCatalogsForm.ToString());
@@ -39,28 +39,28 @@ namespace Zenvidex.Fenvolin.Main
 			{
 				IPlugInDetailForm detailForm = AddDetailForm(CommonRepository.ObjectDependenciesForm.ToString());
 				detailForm.Mappings.Clear();
-				detailForm.Mappings.Add("ID", "ID");
+				detailForm.Mappings.Add("ID", "ObjectID");
 			}
 
 			if (CommonRepository.ObjectEventsForm != null)
 			{
 				IPlugInDetailForm detailForm = AddDetailForm(CommonRepository.ObjectEventsForm.ToString());
 				detailForm.Mappings.Clear();
-				detailForm.Mappings.Add("ID", "ID");
+				detailForm.Mappings.Add("ID", "ObjectID");
 			}
 
 			if (CommonRepository.ObjectPermissionsForm != null)
 			{
 				IPlugInDetailForm detailForm = AddDetailForm(CommonRepository.ObjectPermissionsForm.ToString());
 				detailForm.Mappings.Clear();
-				detailForm.Mappings.Add("ID", "ID");
+				detailForm.Mappings.Add("ID", "ObjectID");
 			}
 
 			if (CommonRepository.ObjectMessagesForm != null)
 			{
 				IPlugInDetailForm detailForm = AddDetailForm(CommonRepository.ObjectMessagesForm.ToString());
 				detailForm.Mappings.Clear();
-				detailForm.Mappings.Add("ID", "ID");
+				detailForm.Mappings.Add("ID", "ObjectID");
 			}
 
 			// BeginGroup starts a new group before both the parameter grid and the files form,

@@ -141,7 +141,7 @@ namespace Zenvidex.Fenvolin.Main
             }
             IPlugInForm plugInForm = ExtensibleForms.GetForm(typeof(ShowFormListGridForm).ToString(), true);
             PlugInFormParams args = new PlugInFormParams();
-            args["ShowAsSingleRow"].AsLongInt = 1L;
+            args["OperateType"].AsLongInt = 1L;
             plugInForm.OpenForm(args);
             if (plugInForm.ShowDialog() == PlugInFormShowResult.Cancel)
             {

@@ -33,7 +33,7 @@ namespace Zenvidex.Fenvolin.Main
     [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     public class SerialNumbersGridForm : ObjectDataViewForm
     {
-        private const string FORMPARAM_OBJECTID = "ObjectID";
+        private const string FORMPARAM_OBJECTID = "ID";
 
         public SerialNumbersGridForm(IExtensibleApplication app) : base(app)
         {

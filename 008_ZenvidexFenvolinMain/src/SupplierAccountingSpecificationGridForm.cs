@@ -1,6 +1,6 @@
 /*
  * Grid of a supplier's accounting specification, working in one of two modes chosen from the form
- * parameters. It shows either the full specification of the version given by ID_Version, or the
+ * parameters. It shows either the full specification of the document given by AccDocID, or the
  * single object given by ID. The mode also decides whether the FromClSpec command is visible and
  * whether AddFromClSpec is a plain button or a drop-down button.
  */
@@ -33,7 +33,7 @@ namespace Zenvidex.Fenvolin.Main
 
     protected override BizObjectList GetDataSource()
     {
-      if(FormParams.NotAssigned("ID_Version"))
+      if(FormParams.NotAssigned("AccDocID"))
       {
         if(FormParams.NotAssigned("ID") )
         {
@@ -48,7 +48,7 @@ namespace Zenvidex.Fenvolin.Main
 	  
       base.BarCommands[FromClSpecBtnID].Visible = true;
       ((IButtonBarCommand) BarCommands["AddFromClSpec"]).ButtonStyle = ButtonCommandStyle.DropDown;
-      return DataApplication.Inventory.SupplierAccountingSpecifications(FormParams["ID_Version"].AsLongInt);
+      return DataApplication.Inventory.SupplierAccountingSpecifications(FormParams["AccDocID"].AsLongInt);
     }
   }
 }

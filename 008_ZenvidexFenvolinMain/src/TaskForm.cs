@@ -22,7 +22,7 @@ namespace Zenvidex.Fenvolin.Main
 
 		protected override void SetAnotherFormParams(PlugInFormParams formParams)
 		{
-			formParams["Filter"].AsLongInt = -1;
+			formParams["SubjectID"].AsLongInt = -1;
 		}
 
 		protected override void InitDetailForms()

@@ -47,7 +47,7 @@ namespace Zenvidex.Fenvolin.Main
 
         /// <summary>
         /// A group query runs only when both GroupID and FullTextQuery are assigned. If only
-        /// GroupID is set, the code falls through to SubjectID, then to _id, and returns null when
+        /// GroupID is set, the code falls through to SubjectID, then to ID, and returns null when
         /// neither is assigned.
         /// </summary>
         protected override BizObjectList GetDataSource()
@@ -56,10 +56,10 @@ namespace Zenvidex.Fenvolin.Main
             {
                 if (FormParams.NotAssigned("SubjectID"))
                 {
-                    if (FormParams.NotAssigned("_id"))
+                    if (FormParams.NotAssigned("ID"))
                         return null;
                     else
-                        return DataApplication.General.GetObjectByID(FormParams["_id"].AsLongInt);
+                        return DataApplication.General.GetObjectByID(FormParams["ID"].AsLongInt);
                 }
                 else
                     return DataApplication.Workflow.Tasks(FormParams["SubjectID"].AsLongInt);

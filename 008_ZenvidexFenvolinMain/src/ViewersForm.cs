@@ -44,7 +44,7 @@ namespace Zenvidex.Fenvolin.Main
 			{
 				// Clearing the mappings drops any the detail form already had, so the viewers
 				// structure is its only master table; the same three steps repeat for each
-				// optional form below.
+				// optional form below, which take it as ObjectID.
 				IPlugInDetailForm det = this.AddDetailForm(CommonRepository.UsedInCatalogsForm.ToString());
 				det.Mappings.Clear();
 				det.Mappings.Add(DataStructureProps.MasterTable, VBODataStructures.Viewers);
@@ -54,28 +54,28 @@ namespace Zenvidex.Fenvolin.Main
 			{
 				IPlugInDetailForm det = this.AddDetailForm(CommonRepository.ObjectDependenciesForm.ToString());
 				det.Mappings.Clear();
-				det.Mappings.Add(DataStructureProps.MasterTable, VBODataStructures.Viewers);
+				det.Mappings.Add(DataStructureProps.MasterTable, ParamConsts.ObjectID);
 			}
 
 			if (CommonRepository.ObjectEventsForm != null)
 			{
 				IPlugInDetailForm det = this.AddDetailForm(CommonRepository.ObjectEventsForm.ToString());
 				det.Mappings.Clear();
-				det.Mappings.Add(DataStructureProps.MasterTable, VBODataStructures.Viewers);
+				det.Mappings.Add(DataStructureProps.MasterTable, ParamConsts.ObjectID);
 			}
 
 			if (CommonRepository.ObjectPermissionsForm != null)
 			{
 				IPlugInDetailForm det = this.AddDetailForm(CommonRepository.ObjectPermissionsForm.ToString());
 				det.Mappings.Clear();
-				det.Mappings.Add(DataStructureProps.MasterTable, VBODataStructures.Viewers);
+				det.Mappings.Add(DataStructureProps.MasterTable, ParamConsts.ObjectID);
 			}
 
 			if (CommonRepository.ObjectMessagesForm != null)
 			{
 				IPlugInDetailForm det = this.AddDetailForm(CommonRepository.ObjectMessagesForm.ToString());
 				det.Mappings.Clear();
-				det.Mappings.Add(DataStructureProps.MasterTable, VBODataStructures.Viewers);
+				det.Mappings.Add(DataStructureProps.MasterTable, ParamConsts.ObjectID);
 			}
 
 			// Added in every case and marked to begin a new group after the optional tabs.

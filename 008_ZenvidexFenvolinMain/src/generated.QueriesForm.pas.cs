@@ -280,8 +280,8 @@ namespace Zenvidex.Fenvolin.Main
 		protected override void InitDetailForms()
 		{
 			// Each shared detail form is added only when CommonRepository supplies its type. Its
-			// default mappings are cleared so that Params.ID with SystemObjectProperties.ID is the
-			// only mapping.
+			// default mappings are cleared so that Params.ID with SystemObjectProperties.ID (with
+			// ParamConsts.ObjectID for the object tabs) is the only mapping.
 			base.InitDetailForms();
 			if(CommonRepository.UsedInCatalogsForm != null)
 			{
@@ -294,28 +294,28 @@ namespace Zenvidex.Fenvolin.Main
 			{
 				IPlugInDetailForm detailForm = AddDetailForm(CommonRepository.ObjectDependenciesForm.ToString(), String.Empty, ObjectDependenciesFormId);
 				detailForm.Mappings.Clear();
-				detailForm.Mappings.Add(Params.ID, SystemObjectProperties.ID);
+				detailForm.Mappings.Add(Params.ID, ParamConsts.ObjectID);
 			}
 
 			if(CommonRepository.ObjectEventsForm != null)
 			{
 				IPlugInDetailForm detailForm = AddDetailForm(CommonRepository.ObjectEventsForm.ToString(), String.Empty, ObjectEventsFormId);
 				detailForm.Mappings.Clear();
-				detailForm.Mappings.Add(Params.ID, SystemObjectProperties.ID);
+				detailForm.Mappings.Add(Params.ID, ParamConsts.ObjectID);
 			}
 
 			if (CommonRepository.ObjectPermissionsForm != null)
 			{
 				IPlugInDetailForm detailForm = AddDetailForm(CommonRepository.ObjectPermissionsForm.ToString(), String.Empty, ObjectPermissionsFormId);
 				detailForm.Mappings.Clear();
-				detailForm.Mappings.Add(Params.ID, SystemObjectProperties.ID);
+				detailForm.Mappings.Add(Params.ID, ParamConsts.ObjectID);
 			}
 
 			if (CommonRepository.ObjectMessagesForm != null)
 			{
 				IPlugInDetailForm detailForm = AddDetailForm(CommonRepository.ObjectMessagesForm.ToString(), String.Empty, ObjectMessagesFormId);
 				detailForm.Mappings.Clear();
-				detailForm.Mappings.Add(Params.ID, SystemObjectProperties.ID);
+				detailForm.Mappings.Add(Params.ID, ParamConsts.ObjectID);
 			}
 			
 			// The SQL editor and the query edit form are always added, after the shared forms, and

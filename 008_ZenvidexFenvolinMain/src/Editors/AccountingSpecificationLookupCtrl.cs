@@ -69,7 +69,7 @@ namespace Zenvidex.Fenvolin.Main.Editors
 			base.PrepareFormParams(formParams);
 			// The lookup form receives the current accounting document id under the document-id
 			// parameter.
-			formParams[GlobalNames.ParDocumentId].AsLongInt = _accDocId.AsLongInt;
+			formParams[Const.AccDocID].AsLongInt = _accDocId.AsLongInt;
 		}
 
 

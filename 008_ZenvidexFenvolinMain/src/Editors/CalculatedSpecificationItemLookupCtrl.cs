@@ -64,9 +64,9 @@ namespace Zenvidex.Fenvolin.Main.Editors
 		protected override void PrepareFormParams(Base.IPlugInFormParams formParams)
 		{
 			base.PrepareFormParams(formParams);
-			// The items form receives the current calculated document id under the document-id
-			// parameter.
-			formParams[GlobalNames.ParDocumentId].AsLongInt = _clDocId.AsLongInt;
+			// The items form receives the current calculated document id under the parameter its
+			// grid reads.
+			formParams[Consts.CalculatedProductIdFormParam].AsLongInt = _clDocId.AsLongInt;
 		}
 
 		public override string DisplayText

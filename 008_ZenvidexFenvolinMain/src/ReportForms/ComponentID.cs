@@ -67,9 +67,9 @@ namespace Zenvidex.Fenvolin.Main.ReportForms
 
             if (e.EventType == MultiLookUpEventType.FormParams)//BusyEvent
             {
-                // The form parameter named "nomenclatureId" receives the value of the collection
+                // The form parameter named "MaterialID" receives the value of the collection
                 // lookup, not of the nomenclature lookup.
-                e.FormParams["nomenclatureId"].AsLongInt = this.lookupCollection.Property.AsLongInt;
+                e.FormParams["MaterialID"].AsLongInt = this.lookupCollection.Property.AsLongInt;
             }
 
         }
