@@ -68,7 +68,7 @@ namespace Main.Tests
             // they load: not for a single line, but for a document's lines.
             foreach ((IBarManager grid, string line, string lines) in new[] {
                 (Build<ConsumerAccountingSpecificationGridForm>(), "AccDocID", "FromDocParam"),
-                (Build<SupplierAccountingSpecificationGridForm>(), "ID", "ID_Version") })
+                (Build<SupplierAccountingSpecificationGridForm>(), "ID", "AccDocID") })
             {
                 UnderNew(grid, LangId.FillAccountingSpecificationUsingCalulatedDocumentSpecification);
                 IBarCommand fill = Command(grid, LangId.FillAccountingSpecificationUsingCalulatedDocumentSpecification);
