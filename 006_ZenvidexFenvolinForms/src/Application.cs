@@ -61,7 +61,7 @@ namespace Zenvidex.Fenvolin.Forms
 		private bool _connecting = false;
 		private EventHandler<ExtensibleFormsEventArgs> _formsNotify = null;
 
-		private static readonly Guid ClientPluginId = new("D04FBB5C-83E6-11D5-B598-00010366E774");
+		private static readonly Guid ClientPluginId = new(Zenvidex.Fenvolin.Base.PlugInId.VogbitClient);
 		/// <summary>
 		/// Cached main window handle, kept current by the HandleCreated and HandleDestroyed
 		/// handlers so other threads can read it without touching the form; IntPtr.Zero when no
