@@ -1793,7 +1793,7 @@ namespace Zenvidex.Fenvolin.Forms
 		{
 			base.InitializeToolBar();
 
-			// Each command is added only when CommandDisabled does not exclude its name. Popup
+			// Each command is added only when CommandDisabled does not exclude its id. Popup
 			// placement refers to earlier commands by id, such as Cut and PasteAs, so the order of
 			// these blocks matters.
 			IBarCategory editCategory = this.BarCategories.Add(CategoryConst.Edit, SR.Content);
@@ -1876,9 +1876,9 @@ namespace Zenvidex.Fenvolin.Forms
 			}
 
 			// Delete
-			if (!CommandDisabled("Delete"))
+			if (!CommandDisabled(ButtonConst.Delete))
 			{
-				cmd = this.BarCommands.AddButtonCommand("Delete", dataCategory, SR.Delete, false);
+				cmd = this.BarCommands.AddButtonCommand(ButtonConst.Delete, dataCategory, SR.Delete, false);
 				cmd.IconGlyph = (System.Drawing.Image)CommonResources.Resources[EmbeddedResources.DeleteImage];
 				cmd.ActionExecute += new EventHandler<ActionExecuteEventArgs>(DeleteCommand_Execute);
 				cmd.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(DeleteCommand_Update);
@@ -1889,22 +1889,22 @@ namespace Zenvidex.Fenvolin.Forms
 			}
 
 			// View properties
-			if (!CommandDisabled("ViewProperties"))
+			if (!CommandDisabled(ButtonConst.Properties))
 			{
-				cmd = this.BarCommands.AddButtonCommand("ViewProperties", dataCategory, SR.ViewProperties, false);
+				cmd = this.BarCommands.AddButtonCommand(ButtonConst.Properties, dataCategory, SR.ViewProperties, false);
 				cmd.IconGlyph = (System.Drawing.Image)CommonResources.Resources[EmbeddedResources.ViewPropertiesImage];
 				cmd.ActionExecute += new EventHandler<ActionExecuteEventArgs>(PropertiesCommand_Execute);
 				cmd.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(PropertiesCommand_Update);
 				cmd.Shortcut = HotKeyEditBox.CreateShortCut(System.Windows.Forms.Keys.Return, true, false, false);
 				cmd.ToolTip = SR.ViewPropertiesTooltip;
-				MainToolBar.AddCommand(cmd.ItemId, "Delete", false);
+				MainToolBar.AddCommand(cmd.ItemId, ButtonConst.Delete, false);
 				BarPopupMenu.AddCommand(cmd.ItemId, "Cut", false);
 			}
 
 			// Apply
-			if (!CommandDisabled("Apply"))
+			if (!CommandDisabled(ButtonConst.Apply))
 			{
-				IBarCommand saveCmd = this.BarCommands.AddButtonCommand("Apply", dataCategory, SR.Apply, false);
+				IBarCommand saveCmd = this.BarCommands.AddButtonCommand(ButtonConst.Apply, dataCategory, SR.Apply, false);
 				saveCmd.IconGlyph = (System.Drawing.Image)CommonResources.Resources[EmbeddedResources.ApplyImage];
 				saveCmd.ActionExecute += new EventHandler<ActionExecuteEventArgs>(SaveCommand_Execute);
 				saveCmd.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(SaveCommand_Update);
@@ -1913,9 +1913,9 @@ namespace Zenvidex.Fenvolin.Forms
 			}
 
 			// Cancel
-			if (!CommandDisabled("Cancel"))
+			if (!CommandDisabled(ButtonConst.Cancel))
 			{
-				IBarCommand cancelCmd = this.BarCommands.AddButtonCommand("Cancel", dataCategory, SR.Cancel, false);
+				IBarCommand cancelCmd = this.BarCommands.AddButtonCommand(ButtonConst.Cancel, dataCategory, SR.Cancel, false);
 				cancelCmd.IconGlyph = (System.Drawing.Image)CommonResources.Resources[EmbeddedResources.CancelImage];
 				cancelCmd.ActionExecute += new EventHandler<ActionExecuteEventArgs>(CancelCommand_Execute);
 				cancelCmd.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(CancelCommand_Update);
@@ -1924,9 +1924,9 @@ namespace Zenvidex.Fenvolin.Forms
 			}
 
 			// Refresh
-			if (!CommandDisabled("Refresh"))
+			if (!CommandDisabled(ButtonConst.Refresh))
 			{
-				cmd = this.BarCommands.AddButtonCommand("Refresh", dataCategory, SR.Refresh, false);
+				cmd = this.BarCommands.AddButtonCommand(ButtonConst.Refresh, dataCategory, SR.Refresh, false);
 				cmd.IconGlyph = (System.Drawing.Image)CommonResources.Resources[EmbeddedResources.RefreshImage];
 				cmd.ActionExecute += new EventHandler<ActionExecuteEventArgs>(RefreshCommand_Execute);
 				cmd.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(RefreshCommand_Update);
@@ -1938,13 +1938,13 @@ namespace Zenvidex.Fenvolin.Forms
 
 			// Print
 			IButtonBarCommand printButtonCmd = null;
-			if (!CommandDisabled("Print"))
+			if (!CommandDisabled(ButtonConst.Print))
 			{
 				// Print is registered twice, under two ids: a dropdown toolbar button whose update
 				// only needs records, and an entry inside it that also needs a DataObjectList.
 				// CreateReport and SaveFormsAsQuery join the dropdown when it exists and go to the
 				// main toolbar otherwise.
-				printButtonCmd = this.BarCommands.AddButtonCommand("Print", dataCategory, SR.Print, false);
+				printButtonCmd = this.BarCommands.AddButtonCommand(ButtonConst.Print, dataCategory, SR.Print, false);
 				printButtonCmd.ButtonStyle = ButtonCommandStyle.DropDown;
 				printButtonCmd.SetToolTip(printButtonCmd.Caption, false);
 				printButtonCmd.IconGlyph = (System.Drawing.Image)CommonResources.Resources[EmbeddedResources.PrintImage];
@@ -1963,9 +1963,9 @@ namespace Zenvidex.Fenvolin.Forms
 
 			// CreateReport
 			IButtonBarCommand cmdCreateReport;
-			if (!CommandDisabled("CreateReport"))
+			if (!CommandDisabled(ButtonConst.CreateReport))
 			{
-				cmdCreateReport = this.BarCommands.AddButtonCommand("CreateReport", dataCategory, Data.SR.CreateXtraReport, false);
+				cmdCreateReport = this.BarCommands.AddButtonCommand(ButtonConst.CreateReport, dataCategory, Data.SR.CreateXtraReport, false);
 				cmdCreateReport.IconGlyph = (System.Drawing.Image)CommonResources.Resources[EmbeddedResources.CreateReportImage];
 				cmdCreateReport.ActionExecute += new EventHandler<ActionExecuteEventArgs>(CreateReportCommand_Execute);
 				cmdCreateReport.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(CreateReportCommand_Update);
@@ -1982,9 +1982,9 @@ namespace Zenvidex.Fenvolin.Forms
 
 			// SaveFormsAsQuery
 			IButtonBarCommand cmdSaveFormsAsQuery;
-			if (!CommandDisabled("SaveFormsAsQuery"))
+			if (!CommandDisabled(ButtonConst.SaveOpenFormsQuery))
 			{
-				cmdSaveFormsAsQuery = this.BarCommands.AddButtonCommand("SaveFormsAsQuery", dataCategory, SR.SaveFormsAsQuery, false);
+				cmdSaveFormsAsQuery = this.BarCommands.AddButtonCommand(ButtonConst.SaveOpenFormsQuery, dataCategory, SR.SaveFormsAsQuery, false);
 				cmdSaveFormsAsQuery.IconGlyph = (System.Drawing.Image)CommonResources.Resources[EmbeddedResources.SaveFormsAsQueryImage];
 				cmdSaveFormsAsQuery.ToolTip = SR.SaveFormsAsQueryTooltip;
 				cmdSaveFormsAsQuery.ActionExecute += new EventHandler<ActionExecuteEventArgs>(SaveFormsAsQueryCommand_Execute);

@@ -1,7 +1,8 @@
 /*
  * Holds the fixed string identifiers the data forms read through class names: toolbar and menu
  * command ids, the resource names of their glyphs, group ids the toolbars place commands after,
- * and the names of form parameters and settings entries. Each value is the text of its own name.
+ * and the names of form parameters and settings entries. Each value is the text of its own name, but
+ * for the commands that have an id in ButtonConst.
  */
 namespace Zenvidex.Fenvolin.Forms
 {
@@ -13,7 +14,7 @@ namespace Zenvidex.Fenvolin.Forms
 		public const string CollapseFoldersAll = nameof(CollapseFoldersAll);
 		public const string CreateFolder = nameof(CreateFolder);
 		public const string CreateFoldersExpandAll = nameof(CreateFoldersExpandAll);
-		public const string CustomFilter = nameof(CustomFilter);
+		public const string CustomFilter = ButtonConst.Filter;
 		public const string CustomFilter2 = nameof(CustomFilter2);
 		public const string ExportToExcel = nameof(ExportToExcel);
 		public const string ExportToHtml = nameof(ExportToHtml);
@@ -24,7 +25,7 @@ namespace Zenvidex.Fenvolin.Forms
 		public const string PrintToViewer = nameof(PrintToViewer);
 		public const string ResetAll = nameof(ResetAll);
 		public const string ShowViewerColumns = nameof(ShowViewerColumns);
-		public const string StoredFilters = nameof(StoredFilters);
+		public const string StoredFilters = ButtonConst.StoredFilters;
 	}
 
 	/// <summary>Resource names of the glyphs of the common commands.</summary>
@@ -171,7 +172,7 @@ namespace Zenvidex.Fenvolin.Forms
 		public const string RES_ID_MOVE_RIGHT = nameof(RES_ID_MOVE_RIGHT);
 		public const string RES_ID_MOVE_UP = nameof(RES_ID_MOVE_UP);
 		public const string RES_ID_STARTFOLDERID = nameof(RES_ID_STARTFOLDERID);
-		public const string RES_ID_REFRESH = "Refresh";
+		public const string RES_ID_REFRESH = ButtonConst.Refresh;
 	}
 
 	/// <summary>The start parameter that hands a query to the query data form.</summary>

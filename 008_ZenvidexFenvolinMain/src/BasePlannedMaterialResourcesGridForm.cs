@@ -79,7 +79,7 @@ public class BasePlannedMaterialResourcesGridForm : BaseMaterialResourcesGridFor
     protected override void InitializeToolBar()
     {
         base.InitializeToolBar();
-        ((IBarManager)this).BarCommands.RemoveCommand("New");
-        ((IBarManager)this).BarCommands.RemoveCommand("Refresh");
+        ((IBarManager)this).BarCommands.RemoveCommand(ButtonConst.CreateNew);
+        ((IBarManager)this).BarCommands.RemoveCommand(ButtonConst.Refresh);
     }
 }

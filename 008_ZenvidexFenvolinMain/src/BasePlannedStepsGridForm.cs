@@ -77,7 +77,7 @@ public class BasePlannedStepsGridForm : BaseStepsGridForm
         // The removal must follow base.InitializeToolBar so that it acts on the command set that
         // call builds.
         base.InitializeToolBar();
-        ((IBarManager)this).BarCommands.RemoveCommand("New");
-        ((IBarManager)this).BarCommands.RemoveCommand("Refresh");
+        ((IBarManager)this).BarCommands.RemoveCommand(ButtonConst.CreateNew);
+        ((IBarManager)this).BarCommands.RemoveCommand(ButtonConst.Refresh);
     }
 }

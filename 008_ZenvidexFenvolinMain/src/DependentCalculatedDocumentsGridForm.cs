@@ -67,7 +67,7 @@ namespace Zenvidex.Fenvolin.Main
       
       // With Delete and DirectDelete removed, rows in this grid can only be reordered from its
       // toolbar, not deleted.
-      BarCommands.RemoveCommand("Delete");
+      BarCommands.RemoveCommand(ButtonConst.Delete);
       BarCommands.RemoveCommand("DirectDelete");
 
     }

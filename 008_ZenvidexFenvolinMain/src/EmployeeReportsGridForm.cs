@@ -209,7 +209,7 @@ namespace Zenvidex.Fenvolin.Main
 			// удалим стандартные команды "Создать", "Редактировать" и "Просмотреть"
 			// из toolbar-а, т.к. они нам не нужны.
 
-			BarCommands.RemoveCommand("New");
+			BarCommands.RemoveCommand(ButtonConst.CreateNew);
 			// The toolbar then keeps the two move buttons and the remaining base commands; adding
 			// still runs through CreateNewItem.
 			BarCommands.RemoveCommand("Edit");

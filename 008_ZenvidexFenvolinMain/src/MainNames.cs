@@ -42,7 +42,7 @@ namespace Zenvidex.Fenvolin.Main
 		public const string CreatedTime = nameof(CreatedTime);
 		public const string Creator = nameof(Creator);
 		public const string GridViewAddItem = Forms.ButtonConst.CreateNew; // the ids DataForm gives its add and delete commands
-		public const string GridViewDeleteItem = "Delete";
+		public const string GridViewDeleteItem = Forms.ButtonConst.Delete;
 		public const string ObjectID = nameof(ObjectID);
 		public const string ObjectName = nameof(ObjectName);
 		public const string PropertyVersion = nameof(PropertyVersion);

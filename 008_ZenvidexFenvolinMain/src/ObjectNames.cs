@@ -167,7 +167,7 @@ namespace Zenvidex.Fenvolin.Main
 	// The queries grid's execute command, the texts it shows and the key its detail forms are mapped to.
 	internal static class ClientCommands
 	{
-		public const string ExecuteQuery = "E181B6EA-C8EE-4CC5-96A7-BAA303D46623";
+		public const string ExecuteQuery = Forms.ButtonConst.Execute;
 	}
 
 	internal static class ResStrings
@@ -189,8 +189,8 @@ namespace Zenvidex.Fenvolin.Main
 	// The ids under which DataForm adds its save and discard commands.
 	internal static class DataFormBarCommand
 	{
-		public const string Save = "Apply";
-		public const string Discard = "Cancel";
+		public const string Save = Forms.ButtonConst.Apply;
+		public const string Discard = Forms.ButtonConst.Cancel;
 	}
 }
 

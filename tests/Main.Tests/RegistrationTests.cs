@@ -22,7 +22,7 @@ namespace Main.Tests
             form.OpenForm(new PlugInFormParams());
             InSession(() =>
             {
-                Exception thrown = Assert.ThrowsAny<Exception>(() => ((IBarManager)form).BarCommands["Print"].Execute());
+                Exception thrown = Assert.ThrowsAny<Exception>(() => ((IBarManager)form).BarCommands[ButtonConst.Print].Execute());
                 Exception end = thrown.GetBaseException();
                 Assert.True(end is LicensingException && end.StackTrace.Contains("DataAdapter.FillDataTable"), thrown.ToString());
                 Assert.Contains(typeof(EmployeeReportsGridForm).FullName + "..ctor", thrown.ToString());
