@@ -1447,7 +1447,8 @@ namespace Zenvidex.Fenvolin.Forms
         /// <summary>
         /// Only the first DetailFormViewerAttribute counts. Its viewer source type is built through
         /// a constructor taking the application, registered under the detail form's caption without
-        /// translation, and handed to the detail form in the FormObject parameter.
+        /// translation, and handed to the detail form in the #ViewerSource parameter, which
+        /// ViewerDetailForm reads.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ReloadViewersDetailForms(IPlugInDetailForm detailForm, Zenvidex.Fenvolin.Data.DetailForm df, Object[] attrs)
@@ -1458,7 +1459,7 @@ namespace Zenvidex.Fenvolin.Forms
             object newViewerSource = Activator.CreateInstance(viewerSourceType, FenvolinApplication);
             IViewerSource viewerSource = newViewerSource as IViewerSource;
             AddViewerSource(viewerSource, detailForm.Caption, false);
-            detailForm.PlugInFormParams["FormObject"].Value =
+            detailForm.PlugInFormParams["#ViewerSource"].Value =
                 viewerSource;
 
             // IsSubclassOf is false for BaseViewerSource itself, so only derived
