@@ -108,7 +108,7 @@ namespace Zenvidex.Fenvolin.Forms
 			}
 		}
 
-		protected string AdvancedDisplayText
+		public string AdvancedDisplayText
 		{
 			get
 			{
