@@ -116,10 +116,10 @@ namespace Zenvidex.Fenvolin.Forms
                 if (DisplayProperty != null && DisplayProperty.Owner.Disposed) 
                     return null;
                 if (DisplayProperty == null)
-                    return DisplayText;
+                    return base.DisplayText;
                 string name1, name2;
                 // For example, "DeptID." gives name1 "Dept." and name2 "DeptID.", and "Dept."
-                // gives the same pair. Any other name falls back to DisplayText.
+                // gives the same pair. Any other name falls back to the base DisplayText.
                 if (DisplayProperty.Name.EndsWith("ID."))
                 {
                     name2 = DisplayProperty.Name;
@@ -131,13 +131,13 @@ namespace Zenvidex.Fenvolin.Forms
                     name2 = name1.Substring(0, name1.Length - ".".Length) + "ID.";
                 }
                 else
-                    return DisplayText;
+                    return base.DisplayText;
                 Property p1 = DisplayProperty.Owner[name1];
                 if (p1 == null)
-                    return DisplayText;
+                    return base.DisplayText;
                 Property p2 = DisplayProperty.Owner[name2];
                 if (p2 == null)
-                    return DisplayText;
+                    return base.DisplayText;
                 // With an empty code only the name is shown; otherwise the result is "code: name".
                 if (string.IsNullOrEmpty(p2.AsString))
                     return p1.AsString;
