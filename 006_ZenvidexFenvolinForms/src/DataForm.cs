@@ -1574,6 +1574,16 @@ namespace Zenvidex.Fenvolin.Forms
 			return newBtn;
 		}
 
+		/// <summary>
+		/// Turns New into a drop-down whose first entry, under ownEntryId, runs New itself under New's caption.
+		/// </summary>
+		protected IButtonBarCommand NewDropDown(Guid ownEntryId)
+		{
+			IButtonBarCommand newBtn = NewDropDown();
+			AddDataCommand(ownEntryId, newBtn.Caption, CreateNewCommand_Execute, CreateNewCommand_Update, newBtn).SetCaption(newBtn.Caption, false);
+			return newBtn;
+		}
+
 		protected virtual void SaveCommand_Execute(object sender, ActionExecuteEventArgs e)
 		{
 			ApplyItemClick();

@@ -2,7 +2,7 @@
  * Holds the fixed string identifiers the data forms read through class names: toolbar and menu
  * command ids, the resource names of their glyphs, group ids the toolbars place commands after,
  * and the names of form parameters and settings entries. Each value is the text of its own name, but
- * for the commands that have an id in ButtonConst.
+ * for the commands that have an id in ButtonConst and the parameter names that other forms read.
  */
 namespace Zenvidex.Fenvolin.Forms
 {

@@ -79,8 +79,7 @@ public abstract class BaseObjectParametersDataViewForm : DataViewForm
     protected override void InitializeToolBar()
     {
         base.InitializeToolBar();
-        IButtonBarCommand newBtn = NewDropDown();
-        AddDataCommand(_addNewBtnID, newBtn.Caption, CreateNewCommand_Execute, CreateNewCommand_Update, newBtn).SetCaption(newBtn.Caption, false);
+        IButtonBarCommand newBtn = NewDropDown(_addNewBtnID);
         AddDataCommand(_addNewChildBtnID, LangId.NewChildParameter, NewChildBtn_ItemClick, NewChildBtn_ItemUpdate, newBtn);
         AddDataCommand(_asTableBtnID, LangId.ShowAsCellMergeTable, ShowAsMergeTable_ItemClick, ShowAsMergeTable_ItemUpdate, null);
         AddDataCommand(_addFromWizardBtnID, LangId.RunWizard, AddFromWizardBtn_ItemClick, AddFromWizardBtn_ActionUpdate, null);

@@ -67,8 +67,7 @@ namespace Zenvidex.Fenvolin.Main
 		protected override void InitializeToolBar()
 		{
 			base.InitializeToolBar();
-			IButtonBarCommand newBtn = NewDropDown();
-			AddDataCommand(NewRootBtnID, newBtn.Caption, CreateNewCommand_Execute, CreateNewCommand_Update, newBtn).SetCaption(newBtn.Caption, false);
+			IButtonBarCommand newBtn = NewDropDown(NewRootBtnID);
 			AddDataCommand(NewChildBtnID, LangId.NewChildLinkedObject, barNewChildBtn_ItemClick, barNewChildBtn_ItemUpdate, newBtn);
 		}
 

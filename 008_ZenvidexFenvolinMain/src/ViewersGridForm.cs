@@ -80,8 +80,7 @@ namespace Zenvidex.Fenvolin.Main
 		{
 			base.InitializeToolBar();
 			// New becomes a drop-down: the ActiveX pick (New's own handlers) and the viewer made by hand.
-			IButtonBarCommand newBtn = NewDropDown();
-			AddDataCommand(NewButton, newBtn.Caption, CreateNewCommand_Execute, CreateNewCommand_Update, newBtn).SetCaption(newBtn.Caption, false);
+			IButtonBarCommand newBtn = NewDropDown(NewButton);
 			AddDataCommand(NewManual, LangId.CreateNewManual, NewManual_ActionExecute, CreateNewCommand_Update, newBtn);
 			AddDataCommand(UpdateInteropButton, LangId.UpdateActiveXInterops, UpdateInterop_ActionExecute, null, null).IconGlyph = Properties.Resources.UpdateInterops;
 		}
