@@ -7,7 +7,6 @@ using Xunit;
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Forms;
-using Timer = System.Windows.Forms.Timer;
 
 namespace Forms.Tests
 {
@@ -59,21 +58,15 @@ namespace Forms.Tests
 			rows[0]["Shortcut"].Value = (int)Shortcut.CtrlShiftF10;
 			string shown = null;
 			int reset = -1;
-			using var timer = new Timer { Interval = 50 };
-			timer.Tick += (s, e) =>
+			RunModal<Form>(((DataForm)shortcuts).PropertiesClick, dialog =>
 			{
-				var dialog = System.Windows.Forms.Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Controls.Find("textEditCtrl2", true).Any());
-				if (dialog == null) return;
-				timer.Stop();
 				string Edited(string editor) => dialog.Controls.Find(editor, true).Single().Controls.Find("txtEdit", true).Single().Text;
 				shown = Edited("textEditCtrl1") + "|" + Edited("textEditCtrl2");
 				try { ((Button)dialog.Controls.Find("simpleButton1", true).Single()).PerformClick(); }
 				catch (Exception failed) { shown += "|" + failed.GetType().Name; }
 				reset = rows[0]["Shortcut"].AsInteger;
 				dialog.Close();
-			};
-			timer.Start();
-			((DataForm)shortcuts).PropertiesClick();
+			}, f => f.Controls.Find("textEditCtrl2", true).Any());
 			Assert.Equal(command.Caption + "|" + command.ToolTip, shown);
 			Assert.Equal(byDefault, reset);
 

@@ -7,7 +7,6 @@ using Zenvidex.Fenvolin.Base.Settings;
 using Zenvidex.Fenvolin.Forms;
 using Zenvidex.Fenvolin.Forms.Extensible.Proxy;
 using File = System.IO.File;
-using Timer = System.Windows.Forms.Timer;
 
 namespace Forms.Tests
 {
@@ -27,25 +26,20 @@ namespace Forms.Tests
 			Directory.CreateDirectory(Path.GetDirectoryName(file));
 			File.WriteAllText(file, settings);
 			string shown = null;
-			var timer = new Timer { Interval = 50 };
-			timer.Tick += (s, e) =>
-			{
-				var dialog = System.Windows.Forms.Application.OpenForms.OfType<ProxySettingsDlg>().FirstOrDefault();
-				if (dialog == null) return;
-				timer.Stop();
-				shown = string.Join("|", new[] { "txtProxyAddress", "txtLogin" }.Select(n => dialog.Controls.Find(n, true).Single().Text));
-				dialog.ClickCancel();
-			};
-			timer.Start();
+			bool accepted = true;
 			try
 			{
-				Assert.False(new InitialFormsAppProxySettingsProvider().OpenDialog(new WebException("unreachable")));
+				RunModal<ProxySettingsDlg>(() => accepted = new InitialFormsAppProxySettingsProvider().OpenDialog(new WebException("unreachable")), dialog =>
+				{
+					shown = string.Join("|", new[] { "txtProxyAddress", "txtLogin" }.Select(n => dialog.Controls.Find(n, true).Single().Text));
+					dialog.ClickCancel();
+				});
+				Assert.False(accepted);
 				Assert.Equal("http://proxy.example:3128/|someone", shown);
 				Assert.Equal(settings, File.ReadAllText(file));
 			}
 			finally
 			{
-				timer.Dispose();
 				if (before == null) File.Delete(file); else File.WriteAllText(file, before);
 			}
 		}

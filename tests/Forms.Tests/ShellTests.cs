@@ -43,19 +43,23 @@ namespace Forms.Tests
 		static void Run(Guid commandId) => ((BaseRibbonCommand)Main.RibbonControlManager.RibbonCommands[commandId]).Execute();
 
 		// Runs a command whose modal dialog the user answers: `answer` gets the dialog once it is open.
-		static void RunModal<T>(string commandId, Action<T> answer) where T : Form
+		static void RunModal<T>(string commandId, Action<T> answer) where T : Form =>
+			RunModal(() => ((BaseRibbonCommand)Main.RibbonControlManager.RibbonCommands[commandId]).Execute(), answer);
+
+		// Runs `open`, which shows a modal dialog that the user answers: `answer` gets the first open T (that `which`
+		// accepts) once it is open.
+		static void RunModal<T>(System.Action open, Action<T> answer, Func<T, bool> which = null) where T : Form
 		{
-			var timer = new Timer { Interval = 50 };
+			using var timer = new Timer { Interval = 50 };
 			timer.Tick += (s, e) =>
 			{
-				var dialog = System.Windows.Forms.Application.OpenForms.OfType<T>().FirstOrDefault();
+				var dialog = System.Windows.Forms.Application.OpenForms.OfType<T>().FirstOrDefault(which ?? (f => true));
 				if (dialog == null) return;
 				timer.Stop();
 				answer(dialog);
 			};
 			timer.Start();
-			((BaseRibbonCommand)Main.RibbonControlManager.RibbonCommands[commandId]).Execute();
-			timer.Dispose();
+			open();
 		}
 
 		static IPlugInForm Open()
@@ -160,19 +164,12 @@ namespace Forms.Tests
 		[Fact]
 		public void ErrorDialogShows()
 		{
-			var timer = new Timer { Interval = 50 };
 			string shown = null;
-			timer.Tick += (s, e) =>
+			RunModal<ErrorDialog>(() => ErrorDialog.ShowError(Main, "Failure", new InvalidOperationException("it broke")), dialog =>
 			{
-				var dialog = System.Windows.Forms.Application.OpenForms.OfType<ErrorDialog>().FirstOrDefault();
-				if (dialog == null) return;
-				timer.Stop();
 				shown = dialog.Text + "|" + dialog.Controls.Find("richMessage", true).Single().Text;
 				dialog.Close();
-			};
-			timer.Start();
-			ErrorDialog.ShowError(Main, "Failure", new InvalidOperationException("it broke"));
-			timer.Dispose();
+			});
 			Assert.Equal("Failure|it broke", shown);
 		}
 
