@@ -19,7 +19,7 @@ namespace Client.Tests
 			public Databases()
 			{
 				string schema = File.ReadAllText(Path.Combine(Path.GetDirectoryName(ClientDomain.ClientExe), "Schema.sql"));
-				Server.CreateDatabase("Fenvolin", schema);
+				Server.CreateDatabase("Fenvolin", schema + $"\nGO\nINSERT INTO dbo.Employees (ID, LoginName) VALUES (1, N'other'), (7, N'{Login}')\nINSERT INTO dbo.GLOBALID (ID, OBJECTTYPEID) VALUES (500, 33), (501, 8)");
 				Server.CreateDatabase("Old", schema + "\nGO\nUPDATE dbo.DbInfo SET BuildNumber = 63000");
 				Server.CreateDatabase("Other", "CREATE TABLE dbo.Items (ID int NOT NULL)");
 			}
@@ -115,6 +115,28 @@ namespace Client.Tests
 				catch (Exception e) { return e.Message; }
 				return "logged in";
 			}).Last());
+		}
+
+		/// <summary>
+		/// Behind the licence line, on the connection that Login opens (its liveness probe held back, as Login holds it): the
+		/// current user that ConnectPlugIns reads, and the type check of a component collection.
+		/// </summary>
+		[Fact]
+		public void BehindTheLicenceTheCurrentUserAndTheObjectTypesAreReadFromTheSchema()
+		{
+			var seen = Client("user").Run(() =>
+			{
+				var app = new Zenvidex.Fenvolin.Data.Application();
+				var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+				typeof(Zenvidex.Fenvolin.Data.Application).GetMethod("OpenConnection", flags).Invoke(app, new object[] { Data("server"), "Fenvolin", Data("login"), Data("password") });
+				var connection = typeof(Zenvidex.Fenvolin.Data.Application).GetMethod("GetConnection", flags).Invoke(app, null);
+				connection.GetType().GetProperty("SkipCheckAlive").SetValue(connection, true);
+				string read = $"{app.CurrentUserId} {app.General.Components(500) != null} {app.General.Components(501) != null}";
+				app.Close();
+				return read;
+			});
+
+			Assert.Equal("7 True False", seen.Last());
 		}
 
 		[Fact]

@@ -1,9 +1,13 @@
 -- The product database's plainest schema: only what the client's login reaches (Data.Application.Login,
--- LoginUpdate, Close) and the id generators (DBConnection.GetNewID/GetNewIds). T-SQL that SQL Server
+-- LoginUpdate, Close), the id generators (DBConnection.GetNewID/GetNewIds), the current user (Application.CurrentUserId)
+-- and the object type check (GeneralSystem.GetObjectTypeByObjectId). T-SQL that SQL Server
 -- accepts; the SQL Server stand-in (stubs/SqlServer) creates a database from it.
 -- dbo.DbInfo holds CommonProductInfo.Version (src/Data/CommonProductInfo.cs), which DBInfo.CheckVersion
 -- compares (major, minor, build) with the version of Zenvidex.Fenvolin.dll.
 CREATE SCHEMA admin
+GO
+
+CREATE SCHEMA Views
 GO
 
 CREATE TABLE dbo.DbInfo (
@@ -45,6 +49,25 @@ CREATE TABLE admin.NewIds (
 	spid int NOT NULL,
 	ID bigint NOT NULL,
 	CONSTRAINT PK_NewIds PRIMARY KEY (spid, ID)
+)
+GO
+
+-- The employees and their logins: CurrentUserId is the ID of the row whose LoginName is the session's login.
+CREATE TABLE dbo.Employees (
+	ID bigint NOT NULL PRIMARY KEY,
+	LoginName nvarchar(128) NOT NULL
+)
+GO
+
+CREATE VIEW Views.Employees
+AS
+SELECT ID, LoginName FROM dbo.Employees
+GO
+
+-- The type of each registered object id.
+CREATE TABLE dbo.GLOBALID (
+	ID bigint NOT NULL PRIMARY KEY,
+	OBJECTTYPEID bigint NOT NULL
 )
 GO
 
