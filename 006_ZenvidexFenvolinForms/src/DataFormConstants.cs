@@ -21,7 +21,7 @@ namespace Zenvidex.Fenvolin.Forms
 		public const string ExportToTxt = nameof(ExportToTxt);
 		public const string ExportToXml = nameof(ExportToXml);
 		public const string Folder = nameof(Folder);
-		public const string PrintSelected = nameof(PrintSelected);
+		public const string PrintSelected = ButtonConst.Print;
 		public const string PrintToViewer = nameof(PrintToViewer);
 		public const string ResetAll = nameof(ResetAll);
 		public const string ShowViewerColumns = nameof(ShowViewerColumns);

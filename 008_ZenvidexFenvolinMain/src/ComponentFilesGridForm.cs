@@ -27,9 +27,10 @@ namespace Zenvidex.Fenvolin.Main
     public class ComponentFilesGridForm : FilesGridForm
     {
         /// <summary>
-        /// 标识。
+        /// 标识。 The same Guid registers the button in InitializeToolBar and finds it again in every
+        /// other member. Set where declared: the base constructor runs InitializeToolBar.
         /// </summary>
-        private readonly Guid InheritanceID;
+        private readonly Guid InheritanceID = new Guid("{0C608867-F1DF-43fb-BFF6-80763A8CA03F}");
 
         /// <summary>
         /// 初始化 ComponentFilesGridForm 类的新实例。
@@ -37,9 +38,6 @@ namespace Zenvidex.Fenvolin.Main
         /// <param name="app">应用程序。</param>
         public ComponentFilesGridForm(IExtensibleApplication app) : base(app)
         {
-            // The same Guid registers the button in InitializeToolBar and finds it again in every
-            // other member, so all of them must use this field.
-            InheritanceID = new Guid("{0C608867-F1DF-43fb-BFF6-80763A8CA03F}");
         }
 
         /// <summary>

@@ -27,9 +27,10 @@ namespace Zenvidex.Fenvolin.Main
     public class ComponentLinkedFilesGridForm : LinkedFilesGridForm
     {
         /// <summary>
-        /// 标识。
+        /// 标识。 This field is the only key used to register the button and to look it up again.
+        /// Set where declared: the base constructor runs InitializeToolBar.
         /// </summary>
-        private readonly Guid InheritanceID;
+        private readonly Guid InheritanceID = new Guid("{0C608867-F1DF-43fb-BFF6-80763A8CA03F}");
 
         /// <summary>
         /// 初始化 ComponentLinkedFilesGridForm 类的新实例。
@@ -37,9 +38,6 @@ namespace Zenvidex.Fenvolin.Main
         /// <param name="app">应用程序。</param>
         public ComponentLinkedFilesGridForm(IExtensibleApplication app) : base(app)
         {
-            // This field is the only key used to register the button and to look it up again, so
-            // every member depends on it staying unchanged.
-            InheritanceID = new Guid("{0C608867-F1DF-43fb-BFF6-80763A8CA03F}");
         }
 
         /// <summary>

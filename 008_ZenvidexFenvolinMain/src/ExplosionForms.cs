@@ -133,16 +133,15 @@ namespace Zenvidex.Fenvolin.Main
 		/// <summary>
 		/// Command id of the configuration toggle. GetDataSource and OwnerCaption read the button's
 		/// Checked state back through BarCommands by this id, so the toggle state lives only in the
-		/// button.
+		/// button. Set where declared: the base constructor runs InitializeToolBar.
 		/// </summary>
-		readonly Guid InheritanceID;
+		readonly Guid InheritanceID = new Guid("{781B12A2-CC90-4e30-AF6D-31853869F756}");
 
 		/// <summary>
 		/// Конструктор формы просомтра состава связанных объектов
 		/// </summary>
 		public ComponentLinkedObjectsTreeForm(IExtensibleApplication app) : base(app)
 		{
-			this.InheritanceID = new Guid("{781B12A2-CC90-4e30-AF6D-31853869F756}");
 		}
 
 		protected override void InitializeDataControl()
@@ -256,14 +255,13 @@ namespace Zenvidex.Fenvolin.Main
 		/// Same id value as in ComponentLinkedObjectsTreeForm; here too the toggle's state is kept
 		/// only in the button.
 		/// </summary>
-		readonly Guid InheritanceID;
+		readonly Guid InheritanceID = new Guid("{781B12A2-CC90-4e30-AF6D-31853869F756}");
 
 		/// <summary>
 		/// Конструктор формы просомтра состава связанных объектов
 		/// </summary>
 		public ComponentLinkedCollectionsGridForm(IExtensibleApplication app) : base(app)
 		{
-			this.InheritanceID = new Guid("{781B12A2-CC90-4e30-AF6D-31853869F756}");
 		}
 
 		protected override void InitializeToolBar()

@@ -50,6 +50,8 @@ namespace DevExpress.XtraTreeList.Nodes
     {
         bool _expanded;
         internal object[] UnboundValues;
+        // The key text the node was built with, so that a rebuild keeps its state without reading its row again.
+        internal string Key;
 
         protected internal TreeListNode(int id, TreeListNodes owner)
         {

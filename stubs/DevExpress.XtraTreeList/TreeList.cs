@@ -108,11 +108,14 @@ namespace DevExpress.XtraTreeList
             else RefreshDataSource();
         }
 
-        /// <summary>Rebuilds the nodes from the data source, keeping the expanded and focused rows by key.</summary>
+        /// <summary>
+        /// Rebuilds the nodes from the data source, keeping the expanded and focused rows by the keys the old nodes were
+        /// built with (their rows may have left the list by now).
+        /// </summary>
         public void RefreshDataSource()
         {
-            var expanded = new HashSet<string>(NodesIterator.All.Where(n => n.Expanded).Select(KeyText));
-            var focusedKey = _focusedNode == null ? null : KeyText(_focusedNode);
+            var expanded = new HashSet<string>(NodesIterator.All.Where(n => n.Expanded).Select(n => n.Key));
+            var focusedKey = _focusedNode?.Key;
             HideEditor();
             Nodes.Items.Clear();
             Selection.Items.Clear();
@@ -141,11 +144,11 @@ namespace DevExpress.XtraTreeList
                     node.Owner = parent?.Nodes ?? Nodes;
                     node.Owner.Items.Add(node);
                 }
-                foreach (var node in NodesIterator.All) node.SetExpanded(expanded.Contains(KeyText(node)));
+                foreach (var node in NodesIterator.All) node.SetExpanded(expanded.Contains(node.Key = KeyText(node)));
                 SortNodes(Nodes);
             }
             // The row focused before stays focused without an event; otherwise focus moves (with events) to the first node.
-            _focusedNode = focusedKey == null ? null : NodesIterator.All.FirstOrDefault(n => KeyText(n) == focusedKey);
+            _focusedNode = focusedKey == null ? null : NodesIterator.All.FirstOrDefault(n => n.Key == focusedKey);
             if (_focusedNode != null) Selection.Items.Add(_focusedNode);
             ApplyFind();
             LayoutChanged();
@@ -217,6 +220,7 @@ namespace DevExpress.XtraTreeList
                 node = CreateNode(_nextUnboundId++, owner);
                 node.UnboundValues = values;
             }
+            node.Key = KeyText(node);
             owner.Items.Add(node);
             if (parentNode != null && OptionsDragAndDrop.ExpandNodeOnDrag) parentNode.SetExpanded(true);
             LayoutChanged();
