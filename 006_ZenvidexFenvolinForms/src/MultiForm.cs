@@ -34,7 +34,7 @@ namespace Zenvidex.Fenvolin.Forms
     public class MultiForm : BaseForm, IPlugInMultiForm
     {
         private const string BrowserFormNodeName = "BrowserFormNodeName";
-        private const string DetailFormsBtnID = "DetailFormsBtnID";
+        private const string DetailFormsBtnID = "MNU_ATTACHEDFORMS";
         private const string DetailFormsNodeName = "DetailFormsNodeName";
         private const string MasterFormNodeName = "MasterFormNodeName";
         private const string MenuSplitButtonById = "MenuSplitButtonById";

@@ -1504,23 +1504,24 @@ namespace Zenvidex.Fenvolin.Forms
         }
 
         /// <summary>
-        /// Tells the attached-forms dialog which plug-in it edits (LOADED_FORM) and which fields
-        /// the master data offers. The master's own data source is used, or that of the master
-        /// inside a master that is itself a multi-form; without either only LOADED_FORM is set.
+        /// Tells the attached-forms dialog which plug-in it edits (ProjectFormType) and which fields
+        /// the master data offers (MasterParams). The master's own data source is used, or that of
+        /// the master inside a master that is itself a multi-form; without either only
+        /// ProjectFormType is set.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected internal virtual void FillAttachDetailFormParams(IPlugInFormParams formParams)
         {
-            formParams["LOADED_FORM"].AsString = GetType().ToString();
+            formParams["ProjectFormType"].AsString = GetType().ToString();
 
             if (MasterForm == null)
                 return;
 
             if (MasterForm is IPlugInDataForm)
-                formParams["DataSource"].Value = GetFieldList(((IPlugInDataForm)MasterForm).DataSource);
+                formParams["MasterParams"].Value = GetFieldList(((IPlugInDataForm)MasterForm).DataSource);
             else
             if (MasterForm is IPlugInMultiForm && ((IPlugInMultiForm)MasterForm).MasterForm is IPlugInDataForm)
-                formParams["DataSource"].Value = GetFieldList(((IPlugInDataForm)((IPlugInMultiForm)MasterForm).MasterForm).DataSource);
+                formParams["MasterParams"].Value = GetFieldList(((IPlugInDataForm)((IPlugInMultiForm)MasterForm).MasterForm).DataSource);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

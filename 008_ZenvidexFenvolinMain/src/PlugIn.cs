@@ -82,6 +82,7 @@ namespace Zenvidex.Fenvolin.Main
             CommonRepository.MessageEditForm = typeof(MessageEditForm);
             CommonRepository.EmployeeReportsForm = typeof(EmployeeReportsForm);
             CommonRepository.UsedInCatalogsForm = typeof(UseInCategoriesForm);
+            CommonRepository.AttachedFormsForm = typeof(AttachedPlugInFormsGridForm);
         }
 
         /// <summary>
