@@ -1546,6 +1546,16 @@ namespace Zenvidex.Fenvolin.Forms
 			e.Action.Enabled = CanInsert;
 		}
 
+		private void FirstRecordCommand_Execute(object sender, ActionExecuteEventArgs e)
+		{
+			MoveFirst();
+		}
+
+		private void LastRecordCommand_Execute(object sender, ActionExecuteEventArgs e)
+		{
+			MoveLast();
+		}
+
 		/// <summary>
 		/// Adds a Data command with its handlers (update may be null) under menu, a drop-down such as New, or,
 		/// without one, on the main toolbar.
@@ -1931,6 +1941,18 @@ namespace Zenvidex.Fenvolin.Forms
 				cancelCmd.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(CancelCommand_Update);
 				cancelCmd.Shortcut = HotKeyEditBox.CreateShortCut(System.Windows.Forms.Keys.Escape, false, false, false);
 				cancelCmd.ToolTip = SR.CancelTooltip;
+			}
+
+			// First and last record
+			if (!CommandDisabled(SR.RES_ID_FIRST_RECORD))
+			{
+				cmd = this.BarCommands.AddButtonCommand(SR.RES_ID_FIRST_RECORD, dataCategory, SR.RES_ID_FIRST_RECORD, false);
+				cmd.ActionExecute += new EventHandler<ActionExecuteEventArgs>(FirstRecordCommand_Execute);
+			}
+			if (!CommandDisabled(SR.RES_ID_LAST_RECORD))
+			{
+				cmd = this.BarCommands.AddButtonCommand(SR.RES_ID_LAST_RECORD, dataCategory, SR.RES_ID_LAST_RECORD, false);
+				cmd.ActionExecute += new EventHandler<ActionExecuteEventArgs>(LastRecordCommand_Execute);
 			}
 
 			// Refresh

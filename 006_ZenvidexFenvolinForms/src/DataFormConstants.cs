@@ -130,7 +130,7 @@ namespace Zenvidex.Fenvolin.Forms
 	}
 
 	/// <summary>Captions and tooltips of the data form's commands, the folder form's command ids and its start-folder parameter;
-	/// RES_ID_REFRESH is the id the data form gives its Refresh command.</summary>
+	/// RES_ID_REFRESH and RES_ID_FOLDER_SEL are the ids the data forms give their Refresh command and folder menu.</summary>
 	internal static class SR
 	{
 		public const string Apply = nameof(Apply);
@@ -164,7 +164,7 @@ namespace Zenvidex.Fenvolin.Forms
 		public const string ViewPropertiesTooltip = nameof(ViewPropertiesTooltip);
 		public const string RES_ID_EXPORT_ROOT = nameof(RES_ID_EXPORT_ROOT);
 		public const string RES_ID_FIRST_RECORD = nameof(RES_ID_FIRST_RECORD);
-		public const string RES_ID_FOLDER_SEL = nameof(RES_ID_FOLDER_SEL);
+		public const string RES_ID_FOLDER_SEL = CommonCommands.Folder;
 		public const string RES_ID_IMPORT = nameof(RES_ID_IMPORT);
 		public const string RES_ID_LAST_RECORD = nameof(RES_ID_LAST_RECORD);
 		public const string RES_ID_MOVE_DOWN = nameof(RES_ID_MOVE_DOWN);
