@@ -626,8 +626,8 @@ namespace Zenvidex.Fenvolin.Forms
         /// <summary>
         /// Routes the master form's notifications. Caption and hint changes are raised again on the
         /// owner form, with the owner as the form in the arguments. ShowForm goes to detail
-        /// activation through NotifyPlugInForm. Parameter and clip requests go to the owner, cast
-        /// to PlugInForm. GetFormParams goes to the browser. Other event types are ignored.
+        /// activation through NotifyPlugInForm. Parameter, clip and folder requests go to the owner,
+        /// cast to PlugInForm. GetFormParams goes to the browser. Other event types are ignored.
         /// </summary>
         private void MasterFormNotifyHandler(object sender, PlugInFormEventArgs e)
         {
@@ -648,6 +648,7 @@ namespace Zenvidex.Fenvolin.Forms
                 case PlugInFormEventType.ProcessDetailFormParamsReq:
                     ((PlugInForm)_ownerForm).PrepareDetailFormParams(e);
                     break;
+                case PlugInFormEventType.SetFolderID:
                 case PlugInFormEventType.SetCurrentItemClip:
                     ((PlugInForm)_ownerForm).NotifyPlugInForm(sender, e);
                     break;
@@ -710,14 +711,15 @@ namespace Zenvidex.Fenvolin.Forms
         }
 
         /// <summary>
-        /// Routes the browser form's notifications. Parameter requests gain the mappings object and
-        /// then go to the master. GetMasterPlugInForm is answered by NotifyPlugInForm with the
-        /// owner form. ShowForm goes to detail activation.
+        /// Routes the browser form's notifications. Scroll notices and parameter requests gain the
+        /// mappings object and then go to the master. GetMasterPlugInForm is answered by
+        /// NotifyPlugInForm with the owner form. ShowForm goes to detail activation.
         /// </summary>
         private void BrowserFormNotifyHandler(object sender, PlugInFormEventArgs e)
         {
             switch (e.Event)
             {
+                case PlugInFormEventType.Scroll:
                 case PlugInFormEventType.GetFormParams:
                 case PlugInFormEventType.ProcessDetailFormParamsReq:
                     // The indexer's result is used without a check, so the request parameters must

@@ -350,7 +350,7 @@ namespace Zenvidex.Fenvolin.Forms
             }
 
             PlugInFormEventArgs e = new PlugInFormEventArgsCode(PlugInFormEventType.SetFolderID, CurrentItem);
-            e.FormParams[FormParameterNames.FolderID].AsLongInt = folderId;
+            e.FormParams["currFolderID"].AsLongInt = folderId;
             RaiseNotifyEvent(this, e);
         }
 

@@ -2,10 +2,22 @@ using Xunit;
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Forms;
+using Zenvidex.Fenvolin.QB;
+using Zenvidex.Fenvolin.Tools;
+using Application = Zenvidex.Fenvolin.Forms.Application;
 using SR = Zenvidex.Fenvolin.Forms.SR;
 
 namespace Forms.Tests
 {
+	// A catalogue as the plug-ins build theirs: an ObjectPlugInForm of an object type, in the style that shows the folder
+	// tree. Its list is a plain data view: an object list (ObjectDataViewForm) reads its column names from the database
+	// in the catalogue's constructor.
+	[ObjectType(SystemObjectTypes.Objects), ObjectPlugInForm(ObjectPlugInFormStyle.Arranged), MasterForm(typeof(DataViewForm)), DisableAttachDetailForm]
+	public class FolderCatalogueForm : ObjectPlugInForm
+	{
+		public FolderCatalogueForm(IExtensibleApplication app) : base(app) { }
+	}
+
 	public partial class ShellTests
 	{
 		// The catalogues' folder tree, opened as ObjectPlugInForm opens it (its change-folder dialog): its drop-down
@@ -18,6 +30,25 @@ namespace Forms.Tests
 			foreach (string id in new[] { SR.RES_ID_FOLDER_SEL, SR.RES_ID_FIRST_RECORD, SR.RES_ID_LAST_RECORD })
 				Assert.NotNull(dropDown[id]);
 			((IPlugInForm)tree).CloseForm();
+		}
+
+		// The catalogue opens its folder tree, whose scroll reaches the list: the list reads its rows again for the tree's
+		// folder (a plain data view reads none of its own). The tree holds no folder here: its list is filled past the
+		// licence check.
+		[Fact]
+		public void CatalogueListFollowsItsFolderTree()
+		{
+			var catalogue = new FolderCatalogueForm(PlugIns[0]);
+			((IExtensibleFormSettings)catalogue).Restore(PlugIns.CommonSettings.GetSettings(catalogue.GetType().FullName));
+			((IExtensibleForms)PlugIns[0]).ShowForm(catalogue);
+			var list = (DataViewForm)catalogue.MasterForm;
+			var rows = new FormJoinTypeObjects(Application.CurrentInstance, new TreeNode<FormQueryData>(null, new FormQueryData("Master", (SqlQuery)SqlQuery.CreateSelectQuery(), null, null)));
+			rows.Open();
+			list.DataSource = rows;
+			catalogue.OpenForm(new PlugInFormParams());
+			Assert.IsType<FoldersDataViewForm>(catalogue.BrowserForm);
+			Assert.Null(list.DataSource);
+			catalogue.CloseForm();
 		}
 	}
 }
