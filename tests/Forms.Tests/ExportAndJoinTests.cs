@@ -12,17 +12,26 @@ using Zenvidex.Fenvolin.QB;
 using Zenvidex.Fenvolin.Tools;
 using Application = Zenvidex.Fenvolin.Forms.Application;
 using File = System.IO.File;
+using SR = Zenvidex.Fenvolin.Forms.SR;
 
 namespace Forms.Tests
 {
 	public partial class ShellTests
 	{
-		// A data list's print drop-down offers print-to-viewer and the four exports, and its text export writes the list's
-		// rows. The join-types dialog, as the query extractor asks it over a master and an Inner child, answered with Left
-		// in place and OK, returns true and gives the child a left join.
+		// The catalogues' folder tree, opened as ObjectPlugInForm opens it (its change-folder dialog), gathers the folder
+		// menu and the first and last record commands into its drop-down. A data list's print drop-down offers
+		// print-to-viewer and the four exports, and its text export writes the list's rows. The join-types dialog, as the
+		// query extractor asks it over a master and an Inner child, answered with Left in place and OK, returns true and
+		// gives the child a left join.
 		[Fact]
-		public void PrintDropDownExportsTheRowsAndJoinTypesDialogReturnsThePick()
+		public void FolderTreeAndDataListsHoldTheirCommandsAndJoinTypesDialogReturnsThePick()
 		{
+			var tree = (FoldersDataViewForm)((IExtensibleForms)PlugIns[0]).GetForm(typeof(FoldersDataViewForm).ToString(), true);
+			IBarCommand dropDown = tree.BarCommands[BizObjectListParameters.CategoryID + "_Sel"];
+			foreach (string id in new[] { SR.RES_ID_FOLDER_SEL, SR.RES_ID_FIRST_RECORD, SR.RES_ID_LAST_RECORD })
+				Assert.NotNull(dropDown[id]);
+			((IPlugInForm)tree).CloseForm();
+
 			var query = (SqlQuery)SqlQuery.CreateSelectQuery();
 			var master = new TreeNode<FormQueryData>(null, new FormQueryData("Master", query, null, null));
 			var child = new TreeNode<FormQueryData>(master, new FormQueryData("Detail", query, null, null) { JoinType = JoinType.Inner });

@@ -5,7 +5,6 @@ using Zenvidex.Fenvolin.Forms;
 using Zenvidex.Fenvolin.QB;
 using Zenvidex.Fenvolin.Tools;
 using Application = Zenvidex.Fenvolin.Forms.Application;
-using SR = Zenvidex.Fenvolin.Forms.SR;
 
 namespace Forms.Tests
 {
@@ -20,18 +19,6 @@ namespace Forms.Tests
 
 	public partial class ShellTests
 	{
-		// The catalogues' folder tree, opened as ObjectPlugInForm opens it (its change-folder dialog): its drop-down
-		// gathers the folder menu and the first and last record commands.
-		[Fact]
-		public void FolderTreeIsBuiltWithItsDropDown()
-		{
-			var tree = (FoldersDataViewForm)((IExtensibleForms)PlugIns[0]).GetForm(typeof(FoldersDataViewForm).ToString(), true);
-			IBarCommand dropDown = tree.BarCommands[BizObjectListParameters.CategoryID + "_Sel"];
-			foreach (string id in new[] { SR.RES_ID_FOLDER_SEL, SR.RES_ID_FIRST_RECORD, SR.RES_ID_LAST_RECORD })
-				Assert.NotNull(dropDown[id]);
-			((IPlugInForm)tree).CloseForm();
-		}
-
 		// The catalogue opens its folder tree, whose scroll reaches the list: the list reads its rows again for the tree's
 		// folder (a plain data view reads none of its own). The tree holds no folder here: its list is filled past the
 		// licence check.
