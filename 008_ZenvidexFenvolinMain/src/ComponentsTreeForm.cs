@@ -310,8 +310,8 @@ namespace Zenvidex.Fenvolin.Main
 
             Components components = ((Components)DataSource);
 
-            // Three dialogs are chained: nomenclature, then a material filtered by the chosen
-            // LinkTagID, then components of that material. Cancelling any of them returns with
+            // Three dialogs are chained: nomenclature, then the chosen item as a material (its ID),
+            // then components of that material. Cancelling any of them returns with
             // nothing created.
             IPlugInForm f1 = ExtensibleForms.GetNewForm(typeof(NomenclatureForm).ToString());
             f1.OpenForm(null);
@@ -321,7 +321,7 @@ namespace Zenvidex.Fenvolin.Main
             long ltId = ((IPlugInDataForm)f1).CurrentItem[PropertyRole.ID].AsLongInt;
 
             IPlugInForm f2 = ExtensibleForms.GetNewForm(typeof(NomenclatureItemForm).ToString());
-            f2.FormParams["LinkTagID"].AsLongInt = ltId;
+            f2.FormParams["ID"].AsLongInt = ltId;
             f2.OpenForm(f2.FormParams);
             if (f2.ShowDialog() != PlugInFormShowResult.Ok)
                 return;

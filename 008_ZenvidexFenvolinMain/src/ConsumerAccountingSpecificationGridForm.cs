@@ -26,12 +26,12 @@ namespace Zenvidex.Fenvolin.Main
 	}
 		
 	/// <summary>
-	/// Returns the full type name of ConsumerAccountingSpecificationForm as a string, which is what
-	/// Type.ToString produces.
+	/// Returns the full type name of CalculatedSpecificationForConsumerAccSpecForm as a string, which
+	/// is what Type.ToString produces.
 	/// </summary>
 	protected override string GetCalculatedSpecificationForAccSpecForm()
 	{
-	    return typeof (ConsumerAccountingSpecificationForm).ToString();
+	    return typeof (CalculatedSpecificationForConsumerAccSpecForm).ToString();
 	}
 		
 	protected override BizObjectList GetDataSource()

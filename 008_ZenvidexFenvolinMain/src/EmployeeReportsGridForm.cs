@@ -2,11 +2,11 @@
  * Shows the employee's report entries as a tree, adds entries picked from report templates,
  * reorders them with two toolbar buttons, and runs the current entry. GetDataSource chooses which
  * list to load and keeps any data source passed in the form parameters. ExecuteCurrentReport is
- * where a run starts, and the entry's Mandatory flag chooses the path. Mandatory entries load a
+ * where a run starts, and the entry's NewFormat flag chooses the path. NewFormat entries load a
  * stored XtraReport layout, bind it to the SQL query of the passed list, or to a query narrowed to
  * selected rows, and preview it. Other entries go through TryPrepareExecuteCurrentReport, which
  * collects and saves query parameters and names a temporary .xlsx file that ExecExcelReport fills
- * and the shell then opens. Mandatory rows are drawn in bold, so the font shows which path a row
+ * and the shell then opens. NewFormat rows are drawn in bold, so the font shows which path a row
  * will take.
  */
 using System;
@@ -271,9 +271,9 @@ namespace Zenvidex.Fenvolin.Main
 		protected override void DataControl_GetCellParams(object sender, DataControlGetCellParamsEventArgs e)
 		{
 			base.DataControl_GetCellParams(sender, e);
-			// Reads Mandatory from the row that owns the cell; a null or false value leaves the
+			// Reads NewFormat from the row that owns the cell; a null or false value leaves the
 			// base formatting alone.
-			Property mandatoryProp = e.Property.Owner["Mandatory"];
+			Property mandatoryProp = e.Property.Owner["NewFormat"];
 			if (mandatoryProp != null && !mandatoryProp.IsNull && mandatoryProp.AsBoolean)
 			{
 				e.Font = new System.Drawing.Font(e.Font, System.Drawing.FontStyle.Bold);
@@ -520,9 +520,9 @@ namespace Zenvidex.Fenvolin.Main
 
 		internal void ExecuteCurrentReport(BizObjectList currentDataSource)
 		{
-			// Mandatory entries skip the parameter dialogs and the Excel export and open the
+			// NewFormat entries skip the parameter dialogs and the Excel export and open the
 			// designed preview; the cast needs a DataObjectList.
-			if (CurrentItem["Mandatory"].AsBoolean)
+			if (CurrentItem["NewFormat"].AsBoolean)
 			{
 				ExecuteNewFenvolinReport((DataObjectList)currentDataSource);
 				return;
@@ -549,12 +549,12 @@ namespace Zenvidex.Fenvolin.Main
 		}
 
 		/// <summary>
-		/// Running on selected rows works only for Mandatory entries; Excel-template entries always
+		/// Running on selected rows works only for NewFormat entries; Excel-template entries always
 		/// throw NotSupportedException with a translated message.
 		/// </summary>
 		internal void ExecuteCurrentReport(DataObjectList currentDataSource, BizObject[] selectedItems)
 		{
-			if (CurrentItem["Mandatory"].AsBoolean)
+			if (CurrentItem["NewFormat"].AsBoolean)
 			{
 				ExecuteNewFenvolinReport(currentDataSource, selectedItems);
 				return;

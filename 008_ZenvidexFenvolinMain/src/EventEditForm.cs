@@ -27,7 +27,7 @@ namespace Zenvidex.Fenvolin.Main
         protected override void BindControls()
         {
             base.BindControls();
-            captionTextEditCtrl.Bind(DataSource["Caption"]);
+            captionTextEditCtrl.Bind(DataSource["EventTypeNotation"]);
             descriptionMemoEditCtrl.Bind(DataSource["Description"]);
         }
 

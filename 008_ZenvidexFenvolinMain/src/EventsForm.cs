@@ -30,9 +30,9 @@ namespace Zenvidex.Fenvolin.Main
             plugInDetailForm.Mappings.Add("ID", "ObjectID");
             IPlugInDetailForm plugInDetailForm3 = base.AddDetailForm(typeof(EventSessionsForm).ToString());
             plugInDetailForm3.Mappings.Clear();
-            // Sessions pair Owner with ID, and EventSessionsForm loads its data from its ID
-            // parameter.
-            plugInDetailForm3.Mappings.Add("Owner", "ID");
+            // Sessions pair the event's SessionID with ID, and EventSessionsForm loads its data from
+            // its ID parameter.
+            plugInDetailForm3.Mappings.Add("SessionID", "ID");
         }
     }
 }

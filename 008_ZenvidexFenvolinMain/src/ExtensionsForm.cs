@@ -2,8 +2,8 @@
  * The main plug-in form for viewable file extensions, with ExtensionsGridForm as its master.
  * InitDetailForms attaches the detail views: the shared usage, dependency, event, permission and
  * message forms come first, and each is added only if CommonRepository supplies it. Each of those
- * forms gets a single mapping from ObjGuid, to OGuidList or ObjectID. After them the extensions
- * grid and the edit form are added, and each one opens a new group.
+ * forms gets a single mapping from the extension's ID to ObjectID. After them the extensions grid
+ * and the edit form are added, and each one opens a new group.
  */
 using Zenvidex.Fenvolin.Forms;
 using Zenvidex.Fenvolin.Data;
@@ -36,42 +36,42 @@ namespace Zenvidex.Fenvolin.Main
             if (CommonRepository.UsedInCatalogsForm != null)
             {
                 IPlugInDetailForm formUsedInCatalogs = AddDetailForm(CommonRepository.UsedInCatalogsForm.ToString());
-                // Clearing first leaves ObjGuid to OGuidList as the only mapping, so no default
-                // mapping survives.
+                // Clearing first leaves ID to ObjectID as the only mapping, so no default mapping
+                // survives.
                 formUsedInCatalogs.Mappings.Clear();
-                formUsedInCatalogs.Mappings.Add("ObjGuid", "OGuidList");
+                formUsedInCatalogs.Mappings.Add("ID", "ObjectID");
             }
 
             if (CommonRepository.ObjectDependenciesForm != null)
             {
                 IPlugInDetailForm formObjectDependencies = AddDetailForm(CommonRepository.ObjectDependenciesForm.ToString());
                 formObjectDependencies.Mappings.Clear();
-                formObjectDependencies.Mappings.Add("ObjGuid", "ObjectID");
+                formObjectDependencies.Mappings.Add("ID", "ObjectID");
             }
 
             if (CommonRepository.ObjectEventsForm != null)
             {
                 IPlugInDetailForm formObjectEvents = AddDetailForm(CommonRepository.ObjectEventsForm.ToString());
                 formObjectEvents.Mappings.Clear();
-                formObjectEvents.Mappings.Add("ObjGuid", "ObjectID");
+                formObjectEvents.Mappings.Add("ID", "ObjectID");
             }
 
             if (CommonRepository.ObjectPermissionsForm != null)
             {
                 IPlugInDetailForm formObjectPermissions = AddDetailForm(CommonRepository.ObjectPermissionsForm.ToString());
                 formObjectPermissions.Mappings.Clear();
-                formObjectPermissions.Mappings.Add("ObjGuid", "ObjectID");
+                formObjectPermissions.Mappings.Add("ID", "ObjectID");
             }
 
             if (CommonRepository.ObjectMessagesForm != null)
             {
                 IPlugInDetailForm formObjectMessages = AddDetailForm(CommonRepository.ObjectMessagesForm.ToString());
                 formObjectMessages.Mappings.Clear();
-                formObjectMessages.Mappings.Add("ObjGuid", "ObjectID");
+                formObjectMessages.Mappings.Add("ID", "ObjectID");
             }
 
             // The grid is also added as a detail form, with ObjGuid mapped to ExtensionGuid
-            // instead of OGuidList.
+            // instead of ObjectID.
             IPlugInDetailForm grid = AddDetailForm(typeof(ExtensionsGridForm).ToString());
             grid.Mappings.Clear();
             grid.Mappings.Add("ObjGuid", "ExtensionGuid");

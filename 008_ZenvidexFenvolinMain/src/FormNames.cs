@@ -162,14 +162,15 @@ namespace Zenvidex.Fenvolin.Main
 		public const string Quantity = nameof(Quantity);
 	}
 
+	// The macros form's detail mappings: the macro row's ID, handed to the detail forms as ObjectID.
 	internal static class FormMappingFields
 	{
-		public const string ObjectType = nameof(ObjectType);
+		public const string ObjectType = "ID";
 	}
 
 	internal static class FormMappingValues
 	{
-		public const string CatalogCaption = nameof(CatalogCaption);
+		public const string CatalogCaption = "ObjectID";
 	}
 
 	/// <summary>The report template's id and name properties.</summary>

@@ -236,12 +236,12 @@ namespace Zenvidex.Fenvolin.Main
 			// same, and `LinkFiles` returns at once.
 			if (priteriaId == -1)
 				return -1;
-			IPlugInForm form = ExtensibleForms.GetNewForm(typeof(ComponentCollectionsGridForm).ToString());
+			IPlugInForm form = ExtensibleForms.GetNewForm(typeof(OwnedComponentCollectionsGridForm).ToString());
 			try
 			{
 				IPlugInFormParams formParams = new PlugInFormParams();
-				// The chosen product Id is passed under the generic Id key.
-				formParams[TextConst.Id].AsLongInt = priteriaId;
+				// The chosen product Id is passed as the owner of the collections listed.
+				formParams[OwnerParameter.OwnerID].AsLongInt = priteriaId;
 				form.OpenForm(formParams);
 				if (form.ShowDialog() == PlugInFormShowResult.Ok)
 				{

@@ -42,8 +42,7 @@ namespace Zenvidex.Fenvolin.Main
                 // missing one is simply skipped.
                 IPlugInDetailForm detailForm = AddDetailForm(CommonRepository.UsedInCatalogsForm.ToString());
                 // The default mappings are dropped so the view receives exactly one value: the
-                // catalog caption passed as the object type. The same three steps repeat for each
-                // view below, which take it as ObjectID.
+                // macro's ID as ObjectID. The same three steps repeat for each view below.
                 detailForm.Mappings.Clear();
                 detailForm.Mappings.Add(FormMappingFields.ObjectType, FormMappingValues.CatalogCaption);
             }

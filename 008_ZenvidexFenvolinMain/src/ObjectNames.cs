@@ -147,15 +147,15 @@ namespace Zenvidex.Fenvolin.Main
 		public const string WhereUsedDependentObjectPage = nameof(WhereUsedDependentObjectPage);
 	}
 
-	// The master table and structure names the viewers form's detail forms are mapped with.
+	// The viewers form's detail mappings: the viewer row's ID, handed to the detail forms as ObjectID.
 	internal static class DataStructureProps
 	{
-		public const string MasterTable = nameof(MasterTable);
+		public const string MasterTable = "ID";
 	}
 
 	internal static class VBODataStructures
 	{
-		public const string Viewers = nameof(Viewers);
+		public const string Viewers = "ObjectID";
 	}
 
 	// The parameter the wizard's parameter list is handed to WizardParametersForm in (BaseObjectParametersDataViewForm).

@@ -14,7 +14,7 @@ namespace Zenvidex.Fenvolin.Main
     public SessionEventsGridForm(IExtensibleApplication app) : base(app)
     {
       // Rows are opened in the ObjectEvents form.
-      base.EditFormType = typeof(ObjectEvents);
+      base.EditFormType = typeof(ObjectEventsForm);
     }
 
     protected override void InitializeColumns(BizObjectList bizObjectList)

@@ -42,9 +42,9 @@ namespace Zenvidex.Fenvolin.Main
 			// Добавить формы деталей.
 			if (CommonRepository.UsedInCatalogsForm != null)
 			{
-				// Clearing the mappings drops any the detail form already had, so the viewers
-				// structure is its only master table; the same three steps repeat for each
-				// optional form below, which take it as ObjectID.
+				// Clearing the mappings drops any the detail form already had, so the viewer's ID,
+				// as ObjectID, is its only mapping; the same three steps repeat for each optional
+				// form below.
 				IPlugInDetailForm det = this.AddDetailForm(CommonRepository.UsedInCatalogsForm.ToString());
 				det.Mappings.Clear();
 				det.Mappings.Add(DataStructureProps.MasterTable, VBODataStructures.Viewers);

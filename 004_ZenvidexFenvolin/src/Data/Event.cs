@@ -1,5 +1,5 @@
 /*
- * Describes one audit event as a data object with fifteen properties, each wrapping a typed field
+ * Describes one audit event as a data object with sixteen properties, each wrapping a typed field
  * property bound to this instance. The constructor creates every field property once, and each
  * public property returns that same instance; there are no setters, so callers always work with
  * the returned field property. Attributes on each property give its field name and its caption and
@@ -38,9 +38,10 @@ namespace Zenvidex.Fenvolin.Data
         private readonly StringFieldProperty fSchemaName;
         private readonly StringFieldProperty fTableName;
         private readonly IntFieldProperty fIconNumber;
+        private readonly StringFieldProperty fDescription;
 
         /// <summary>
-        /// Each field property receives this, which binds it to this event object; all fifteen
+        /// Each field property receives this, which binds it to this event object; all sixteen
         /// exist as soon as the object is constructed.
         /// </summary>
         public Event()
@@ -60,6 +61,7 @@ namespace Zenvidex.Fenvolin.Data
             fSchemaName = new StringFieldProperty(this);
             fTableName = new StringFieldProperty(this);
             fIconNumber = new IntFieldProperty(this);
+            fDescription = new StringFieldProperty(this);
         }
 
         /// <summary>
@@ -243,6 +245,17 @@ namespace Zenvidex.Fenvolin.Data
             get
             {
                 return fTableName;
+            }
+        }
+
+        [Description("Fenvolin_Comment")]
+        [Caption("Fenvolin_Comment")]
+        [FieldName("Description")]
+        public StringFieldProperty Description 
+        {
+            get
+            {
+                return fDescription;
             }
         }
         

@@ -46,12 +46,12 @@ namespace Zenvidex.Fenvolin.Data {
 
 		[Caption("Fenvolin_Notation")]
 		[Description("Fenvolin_ObjectTableParameters_ParameterNotationDescription")]
-		[FieldName("Notation")]
+		[FieldName("ParameterNotation")]
 		public StringFieldProperty Notation { [MethodImpl(MethodImplOptions.NoInlining)] get { return _itemNotationProperty; } }
 
 		[Caption("Fenvolin_ObjectTableParameters_Value")]
 		[Description("Fenvolin_ObjectTableParameters_ValueDescription")]
-		[FieldName("Value")]
+		[FieldName("StringValue")]
 		public StringFieldProperty Value { [MethodImpl(MethodImplOptions.NoInlining)] get { return _itemValueProperty; } }
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -81,12 +81,12 @@ namespace Zenvidex.Fenvolin.Data {
 		/// <summary>
 		/// Нотация параметра
 		/// </summary>
-		public PropertyDef Notation { [MethodImpl(MethodImplOptions.NoInlining)] get { return PropertyDefs["ParameterNotation"]; } }
+		public PropertyDef Notation { [MethodImpl(MethodImplOptions.NoInlining)] get { return PropertyDefs["Notation"]; } }
 
 		/// <summary>
 		/// Значение
 		/// </summary>
-		public PropertyDef Value { [MethodImpl(MethodImplOptions.NoInlining)] get { return PropertyDefs["StringValue"]; } }
+		public PropertyDef Value { [MethodImpl(MethodImplOptions.NoInlining)] get { return PropertyDefs["Value"]; } }
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void BuildQuery() {
