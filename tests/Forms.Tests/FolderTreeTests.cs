@@ -25,9 +25,7 @@ namespace Forms.Tests
 		[Fact]
 		public void CatalogueListFollowsItsFolderTree()
 		{
-			var catalogue = new FolderCatalogueForm(PlugIns[0]);
-			((IExtensibleFormSettings)catalogue).Restore(PlugIns.CommonSettings.GetSettings(catalogue.GetType().FullName));
-			((IExtensibleForms)PlugIns[0]).ShowForm(catalogue);
+			var catalogue = Shown(new FolderCatalogueForm(PlugIns[0]));
 			var list = (DataViewForm)catalogue.MasterForm;
 			var rows = new FormJoinTypeObjects(Application.CurrentInstance, new TreeNode<FormQueryData>(null, new FormQueryData("Master", (SqlQuery)SqlQuery.CreateSelectQuery(), null, null)));
 			rows.Open();

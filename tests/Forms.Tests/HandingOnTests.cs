@@ -34,10 +34,7 @@ namespace Forms.Tests
 		[Fact]
 		public void DetailTabsFollowTheMasterAndTheShortcutsPageListsTheCommands()
 		{
-			// Made here, as the shell makes a form it hands out: with its stored settings, then shown.
-			var host = new ListWithDetailsForm(PlugIns[0]);
-			((IExtensibleFormSettings)host).Restore(PlugIns.CommonSettings.GetSettings(host.GetType().FullName));
-			((IExtensibleForms)PlugIns[0]).ShowForm(host);
+			var host = Shown(new ListWithDetailsForm(PlugIns[0]));
 			var master = (DataViewForm)host.MasterForm;
 			var query = (SqlQuery)SqlQuery.CreateSelectQuery();
 			var root = new TreeNode<FormQueryData>(null, new FormQueryData("Master", query, null, null));

@@ -62,6 +62,14 @@ namespace Forms.Tests
 			open();
 		}
 
+		// Made as the shell makes a form it hands out: with its stored settings, then shown.
+		static T Shown<T>(T form) where T : PlugInForm
+		{
+			((IExtensibleFormSettings)form).Restore(PlugIns.CommonSettings.GetSettings(form.GetType().FullName));
+			((IExtensibleForms)PlugIns[0]).ShowForm(form);
+			return form;
+		}
+
 		static IPlugInForm Open()
 		{
 			IExtensibleForms forms = PlugIns[0];
