@@ -62,13 +62,13 @@ namespace Zenvidex.Fenvolin.Main
 			// grid.
 			IGridColumn col;
 
-			col = (IGridColumn)this.DataControl.Columns.Add(module.PropertyDefs["Code"]);
+			col = (IGridColumn)this.DataControl.Columns.Add(module.PropertyDefs["Notation"]);
 			col.Caption = (string)(Translate)"Code";
 			
 			if(lv_band1 != null)
 				col.Band = lv_band1;
 
-			col = (IGridColumn)this.DataControl.Columns.Add(module.PropertyDefs["CN_Name"]);
+			col = (IGridColumn)this.DataControl.Columns.Add(module.PropertyDefs["Name"]);
 			col.Caption = (string)(Translate)"CN_Name";
 			if(lv_band1 != null)
 				col.Band = lv_band1;

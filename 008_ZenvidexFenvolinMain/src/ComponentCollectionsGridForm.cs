@@ -70,18 +70,18 @@ namespace Zenvidex.Fenvolin.Main
             IDataColumn c;
             if (FormParams.NotAssigned(ArgConstants.ARG_ADDINSYSTEM))
             {
-                c = DataControl.Columns.Add(module.PropertyDefs["OBJ_CODE"]);
+                c = DataControl.Columns.Add(module.PropertyDefs["Notation"]);
                 c.Caption = (String)(Translate)"OBJINFO_CODE";
                 if (bc1 != null) ((IGridColumn)c).Band = bc1;
 
-                c = DataControl.Columns.Add(module.PropertyDefs["OBJ_ID"]);
+                c = DataControl.Columns.Add(module.PropertyDefs["ID"]);
                 c.Caption = (String)(Translate)"OBJINFO_ID";
                 if (bc1 != null) ((IGridColumn)c).Band = bc1;
             }
 
             // The name column goes to the name band (bc2) when the add-in system argument is
             // given, and otherwise to the Global band (bc3).
-            c = DataControl.Columns.Add(module.PropertyDefs["OBJ_NAME"]);
+            c = DataControl.Columns.Add(module.PropertyDefs["Name"]);
             c.Caption = (String)(Translate)"OBJINFO_NAME";
             ((IGridColumn)c).Band = bc2 ?? bc3;
 

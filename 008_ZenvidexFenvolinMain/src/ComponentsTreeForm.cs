@@ -89,12 +89,12 @@ namespace Zenvidex.Fenvolin.Main
         {
             // Columns appear in the order they are added here; LinkPath and LinkTagCaption come
             // from DataSource rather than module definitions.
-            DataControl.Columns.Add(module.PropertyDefs["Amount"]).Caption = (string)(Translate)"Fenvolin_Main_Amount";
+            DataControl.Columns.Add(module.PropertyDefs["Quantity"]).Caption = (string)(Translate)"Fenvolin_Main_Amount";
             AddColumn(module.PropertyDefs["Memo"]);
-            DataControl.Columns.Add(module.PropertyDefs["Code"]).Caption = (string)(Translate)"Fenvolin_Main_IDCode";
-            DataControl.Columns.Add(module.PropertyDefs["Title"]).Caption = (string)(Translate)"Fenvolin_Main_Title";
+            DataControl.Columns.Add(module.PropertyDefs["Number"]).Caption = (string)(Translate)"Fenvolin_Main_IDCode";
+            DataControl.Columns.Add(module.PropertyDefs["NomenclatureName"]).Caption = (string)(Translate)"Fenvolin_Main_Title";
             DataControl.Columns.Add(DataSource.PropertyDefs["LinkPath"]);
-            DataControl.Columns.Add(module.PropertyDefs["LinkTagID"]).Caption = (string)(Translate)"Fenvolin_Main_RelatedEquipment";
+            DataControl.Columns.Add(module.PropertyDefs["NomenclatureID"]).Caption = (string)(Translate)"Fenvolin_Main_RelatedEquipment";
             DataControl.Columns.Add(DataSource.PropertyDefs["LinkTagCaption"]);
         }
 
@@ -228,11 +228,11 @@ namespace Zenvidex.Fenvolin.Main
                     for (int i = 0; i < items.Length; i++)
                     {
                         // The scan stops at the first selected item that is not an IComponent. For
-                        // example, [component with InheritRid, other object] enables the command,
-                        // but [other object, component with InheritRid] does not.
+                        // example, [component with a source component, other object] enables the
+                        // command, but [other object, component with a source component] does not.
                         if (items[i] is IComponent == false)
                             break;
-                        if (items[i]["InheritRid"].IsNull == false)
+                        if (items[i]["SourceComponentID"].IsNull == false)
                         {
                             result = true;
                             break;

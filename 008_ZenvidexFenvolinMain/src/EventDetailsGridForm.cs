@@ -39,8 +39,8 @@ namespace Zenvidex.Fenvolin.Main
             // from the recorded properties and once from the Current* properties. Only their band
             // tells the two sets apart.
             PropertyDefList defs = bizObjectList.PropertyDefs;
-            ((IBandedGridControl)this.DataControl).AddBand(Constants.ObjectName, defs[Constants.ObjectName].Caption).
-                        AddColumn(defs[Constants.ObjectName], "ObjectName").
+            ((IBandedGridControl)this.DataControl).AddBand(Constants.ObjectName, defs["NewObjectName"].Caption).
+                        AddColumn(defs["NewObjectName"], "ObjectName").
                     AddBand(Constants.Revision, SR.Revision).
                         AddColumn(defs[Constants.Revision], "Revision").
                         AddColumn(defs[Constants.CreatedTime], "CreatedTime").

@@ -254,16 +254,16 @@ namespace Zenvidex.Fenvolin.Main
 	{
 		/// <summary>
 		/// Same id value as in ComponentLinkedObjectsTreeForm; here too the toggle's state is kept
-		/// only in the button.
+		/// only in the button. Set where declared, because the base constructor runs
+		/// InitializeToolBar before this constructor's body.
 		/// </summary>
-		readonly Guid InheritanceID;
+		readonly Guid InheritanceID = new Guid("{781B12A2-CC90-4e30-AF6D-31853869F756}");
 
 		/// <summary>
 		/// Конструктор формы просомтра состава связанных объектов
 		/// </summary>
 		public ComponentLinkedCollectionsGridForm(IExtensibleApplication app) : base(app)
 		{
-			this.InheritanceID = new Guid("{781B12A2-CC90-4e30-AF6D-31853869F756}");
 		}
 
 		protected override void InitializeToolBar()

@@ -57,7 +57,7 @@ namespace Zenvidex.Fenvolin.Main
         // Columns.Add takes a property def found by name in the module; the result is cast to
         // IDataColumn to set the caption and to IGridColumn to set the band, so the column object
         // must implement both interfaces.
-        IGridColumn ObjectKey = (IGridColumn)this.DataControl.Columns.Add(module.PropertyDefs["Boolean0"]);
+        IGridColumn ObjectKey = (IGridColumn)this.DataControl.Columns.Add(module.PropertyDefs["IsAccepted"]);
         ((IDataColumn)ObjectKey).Caption = (Zenvidex.Fenvolin.Data.Translate)"Fenvolin_Main_CalcSpecForLinkedCollectionForm___COLOR_1060__ObjectKey__COLOR_default__________see_PropertyDef_Caption__________REGION_0";
         // Band0 holds this single column.
         ObjectKey.Band = column0Band;
@@ -84,7 +84,7 @@ namespace Zenvidex.Fenvolin.Main
       }
 
       { // Колонка
-        IGridColumn DocNum = (IGridColumn)this.DataControl.Columns.Add(module.PropertyDefs["DocNum"]);
+        IGridColumn DocNum = (IGridColumn)this.DataControl.Columns.Add(module.PropertyDefs["Number"]);
         ((IDataColumn)DocNum).Caption = (Zenvidex.Fenvolin.Data.Translate)"Fenvolin_Main_CalcSpecForLinkedCollectionForm___COLOR_1060__DocNum__COLOR_default__________see_PropertyDef_Caption__________REGION_6";
         DocNum.Band = column1Band;
       }
@@ -123,7 +123,7 @@ namespace Zenvidex.Fenvolin.Main
       }
 
       { // Колонка
-        IGridColumn Amount = (IGridColumn)this.DataControl.Columns.Add(module.PropertyDefs["Amount"]);
+        IGridColumn Amount = (IGridColumn)this.DataControl.Columns.Add(module.PropertyDefs["Quantity"]);
         ((IDataColumn)Amount).Caption = (Zenvidex.Fenvolin.Data.Translate)"Fenvolin_Main_CalcSpecForLinkedCollectionForm___COLOR_1060__Amount__COLOR_default__________see_PropertyDef_Caption__________REGION_11";
         Amount.Band = column4Band;
       }

@@ -53,7 +53,7 @@ namespace Zenvidex.Fenvolin.Main
         // The property def is looked up by name in the module; the returned column is cast to
         // IDataColumn for its caption and to IGridColumn for its band, so it must implement both
         // interfaces.
-        IGridColumn ObjectKey = (IGridColumn)this.DataControl.Columns.Add(module.PropertyDefs["Boolean0"]);
+        IGridColumn ObjectKey = (IGridColumn)this.DataControl.Columns.Add(module.PropertyDefs["IsAccepted"]);
         ((IDataColumn)ObjectKey).Caption = (Zenvidex.Fenvolin.Data.Translate)"Fenvolin_Main_CalcDocsForLinkedCollectionGridForm___COLOR_1060__ObjectKey__COLOR_default__________see_PropertyDef_Caption__________REGION_0";
         ObjectKey.Band = column0Band;
       }
@@ -78,7 +78,7 @@ namespace Zenvidex.Fenvolin.Main
       }
 
       { // Колонка
-        IGridColumn DocNum = (IGridColumn)this.DataControl.Columns.Add(module.PropertyDefs["DocNum"]);
+        IGridColumn DocNum = (IGridColumn)this.DataControl.Columns.Add(module.PropertyDefs["Number"]);
         ((IDataColumn)DocNum).Caption = (Zenvidex.Fenvolin.Data.Translate)"Fenvolin_Main_CalcDocsForLinkedCollectionGridForm___COLOR_1060__DocNum__COLOR_default__________see_PropertyDef_Caption__________REGION_6";
         DocNum.Band = column1Band;
       }

@@ -80,7 +80,7 @@ namespace Zenvidex.Fenvolin.Main
 			// value and description under the last band.
 			if (collectionCharectiricsBand != null)
 				((IGridColumn)column).Band = collectionCharectiricsBand;
-			column = DataControl.Columns.Add(bizObjectList.PropertyDefs["CollectionCaption"]);
+			column = DataControl.Columns.Add(bizObjectList.PropertyDefs["CollectionName"]);
 			column.Caption = (string)(Translate)"Name";
 			if (nomenclatureCharectiricsBand != null)
 				((IGridColumn)column).Band = nomenclatureCharectiricsBand;
@@ -112,7 +112,7 @@ namespace Zenvidex.Fenvolin.Main
 			column.Caption = (string)(Translate)"Value";
 			if (nomenclatureDimensionBand != null)
 				((IGridColumn)column).Band = nomenclatureDimensionBand;
-			column = DataControl.Columns.Add(bizObjectList.PropertyDefs["Description"]);
+			column = DataControl.Columns.Add(bizObjectList.PropertyDefs["Comment"]);
 			column.Caption = (string)(Translate)"Description";
 			if (nomenclatureDimensionBand != null)
 				((IGridColumn)column).Band = nomenclatureDimensionBand;

@@ -63,20 +63,17 @@ namespace Zenvidex.Fenvolin.Main
 		private string _workingFolder;
 
 		/// <summary>
-		/// These fixed IDs are assigned the same way in both constructors. They tie registered
-		/// commands and the file category to later lookups by ID.
+		/// These fixed IDs are set where declared, because the base constructor runs
+		/// InitializeToolBar before either constructor's body. They tie registered commands and the
+		/// file category to later lookups by ID.
 		/// </summary>
-		private readonly Guid ActivateCommandID;
-		private readonly Guid FileCommandCategoryID;
-		private readonly Guid AddFromComponentID;
+		private readonly Guid ActivateCommandID = new Guid("185BCC25-7B35-4080-81D8-FF282C779C9E");
+		private readonly Guid FileCommandCategoryID = new Guid("BA04FD72-0CC5-4262-9F8E-2A390B5D2CCC");
+		private readonly Guid AddFromComponentID = new Guid("8BEA4FA1-492F-4C65-873C-C9C964F37CA3");
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public LinkedFilesGridForm()
 		{
-			ActivateCommandID = new Guid("185BCC25-7B35-4080-81D8-FF282C779C9E");
-			FileCommandCategoryID = new Guid("BA04FD72-0CC5-4262-9F8E-2A390B5D2CCC");
-			AddFromComponentID = new Guid("8BEA4FA1-492F-4C65-873C-C9C964F37CA3");
-
 			InitializeComponent();
 
 			// `actionList1` must join a container so it is disposed with the form; a missing
@@ -90,10 +87,6 @@ namespace Zenvidex.Fenvolin.Main
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public LinkedFilesGridForm(IExtensibleApplication app) : base(app)
 		{
-			ActivateCommandID = new Guid("185BCC25-7B35-4080-81D8-FF282C779C9E");
-			FileCommandCategoryID = new Guid("BA04FD72-0CC5-4262-9F8E-2A390B5D2CCC");
-			AddFromComponentID = new Guid("8BEA4FA1-492F-4C65-873C-C9C964F37CA3");
-
 			InitializeComponent();
 
 			if (components == null)

@@ -81,6 +81,14 @@ namespace Zenvidex.Fenvolin.Data
         readonly NomenclatureLookupProperty fNomenclatureID;
         readonly StringFieldProperty fNomenclatureNotation;
         readonly StringFieldProperty fNomenclatureName;
+        readonly StringFieldProperty fSpecification;
+        readonly StringFieldProperty fPlanChKindName;
+        readonly StringFieldProperty fUsingRuleName;
+        readonly StringFieldProperty fNodeCode;
+        readonly StringFieldProperty fPackingRuleCode;
+        readonly StringFieldProperty fDosageForm;
+        readonly StringFieldProperty fPackingDesc;
+        readonly StringFieldProperty fPackingRule;
 
         /// <summary>
         /// Creates every property object with this component as its owner, in field declaration
@@ -124,6 +132,14 @@ namespace Zenvidex.Fenvolin.Data
             this.fNomenclatureID = new NomenclatureLookupProperty(this);
             this.fNomenclatureNotation = new StringFieldProperty(this);
             this.fNomenclatureName = new StringFieldProperty(this);
+            this.fSpecification = new StringFieldProperty(this);
+            this.fPlanChKindName = new StringFieldProperty(this);
+            this.fUsingRuleName = new StringFieldProperty(this);
+            this.fNodeCode = new StringFieldProperty(this);
+            this.fPackingRuleCode = new StringFieldProperty(this);
+            this.fDosageForm = new StringFieldProperty(this);
+            this.fPackingDesc = new StringFieldProperty(this);
+            this.fPackingRule = new StringFieldProperty(this);
         }
 
         /// <summary>
@@ -299,6 +315,30 @@ namespace Zenvidex.Fenvolin.Data
         [Caption("Nomenclature Item Name")]
         [Description("Nomenclature Item Name")]
         public StringFieldProperty NomenclatureName { [MethodImpl(MethodImplOptions.NoInlining)] get { return this.fNomenclatureName; } }
+
+        [FieldName("Specification")]
+        public StringFieldProperty Specification { [MethodImpl(MethodImplOptions.NoInlining)] get { return this.fSpecification; } }
+
+        [FieldName("PlanChKindName")]
+        public StringFieldProperty PlanChKindName { [MethodImpl(MethodImplOptions.NoInlining)] get { return this.fPlanChKindName; } }
+
+        [FieldName("UsingRuleName")]
+        public StringFieldProperty UsingRuleName { [MethodImpl(MethodImplOptions.NoInlining)] get { return this.fUsingRuleName; } }
+
+        [FieldName("NodeCode")]
+        public StringFieldProperty NodeCode { [MethodImpl(MethodImplOptions.NoInlining)] get { return this.fNodeCode; } }
+
+        [FieldName("PackingRuleCode")]
+        public StringFieldProperty PackingRuleCode { [MethodImpl(MethodImplOptions.NoInlining)] get { return this.fPackingRuleCode; } }
+
+        [FieldName("DosageForm")]
+        public StringFieldProperty DosageForm { [MethodImpl(MethodImplOptions.NoInlining)] get { return this.fDosageForm; } }
+
+        [FieldName("PackingDesc")]
+        public StringFieldProperty PackingDesc { [MethodImpl(MethodImplOptions.NoInlining)] get { return this.fPackingDesc; } }
+
+        [FieldName("PackingRule")]
+        public StringFieldProperty PackingRule { [MethodImpl(MethodImplOptions.NoInlining)] get { return this.fPackingRule; } }
 
         /// <summary>
         /// Always throws NotSupportedException, and no state on the component is read or changed

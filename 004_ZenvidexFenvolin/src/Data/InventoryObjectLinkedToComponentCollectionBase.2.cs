@@ -370,6 +370,9 @@ namespace Zenvidex.Fenvolin.Data
         private readonly StringFieldProperty counteragentName;
         private readonly CurrencyFieldProperty sum;
         private readonly StringFieldProperty comment;
+        private readonly StringFieldProperty notes;
+        private readonly StringFieldProperty pictureKey;
+        private readonly StringFieldProperty iconKey;
 
         /// <summary>
         /// Every property is built here, so all getters return a live instance even before data is
@@ -388,6 +391,9 @@ namespace Zenvidex.Fenvolin.Data
             counteragentName = new StringFieldProperty(this);
             counteragentType = new CounteragentTypeFieldProperty(this);
             sum = new CurrencyFieldProperty(this);
+            notes = new StringFieldProperty(this);
+            pictureKey = new StringFieldProperty(this);
+            iconKey = new StringFieldProperty(this);
         }
 
         [BizObjectListType(typeof(CalculatedDocuments))]
@@ -481,6 +487,24 @@ namespace Zenvidex.Fenvolin.Data
         public StringFieldProperty Comment
         {
             get { return comment; }
+        }
+
+        [FieldName("Notes")]
+        public StringFieldProperty Notes
+        {
+            get { return notes; }
+        }
+
+        [FieldName("PictureKey")]
+        public StringFieldProperty PictureKey
+        {
+            get { return pictureKey; }
+        }
+
+        [FieldName("IconKey")]
+        public StringFieldProperty IconKey
+        {
+            get { return iconKey; }
         }
     }
 }

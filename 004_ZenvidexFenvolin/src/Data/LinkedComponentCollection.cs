@@ -46,6 +46,13 @@ namespace Zenvidex.Fenvolin.Data
 		private readonly Zenvidex.Fenvolin.Data.StringFieldProperty fCreatorRegCode;
 		private readonly Zenvidex.Fenvolin.Data.StringFieldProperty fCreatorName;
 		private readonly Zenvidex.Fenvolin.Data.DateTimeFieldProperty fCreateDate;
+		private readonly Zenvidex.Fenvolin.Data.StringFieldProperty fCollectionNumber;
+		private readonly Zenvidex.Fenvolin.Data.StringFieldProperty fCollectionMarking;
+		private readonly Zenvidex.Fenvolin.Data.StringFieldProperty fCollectionLength;
+		private readonly Zenvidex.Fenvolin.Data.StringFieldProperty fCollectionWidth;
+		private readonly Zenvidex.Fenvolin.Data.StringFieldProperty fCollectionHeight;
+		private readonly Zenvidex.Fenvolin.Data.StringFieldProperty fCollectionDiameter;
+		private readonly Zenvidex.Fenvolin.Data.StringFieldProperty fCollectionValue;
 		/// <summary>
 		/// Creates each field property bound to this object. Each lookup handler is attached right
 		/// after its property is built, so both handlers are in place before any value is assigned
@@ -77,6 +84,13 @@ namespace Zenvidex.Fenvolin.Data
 			fCreatorRegCode = new Zenvidex.Fenvolin.Data.StringFieldProperty( this );
 			fCreatorName = new Zenvidex.Fenvolin.Data.StringFieldProperty( this );
 			fCreateDate = new Zenvidex.Fenvolin.Data.DateTimeFieldProperty( this );
+			fCollectionNumber = new Zenvidex.Fenvolin.Data.StringFieldProperty( this );
+			fCollectionMarking = new Zenvidex.Fenvolin.Data.StringFieldProperty( this );
+			fCollectionLength = new Zenvidex.Fenvolin.Data.StringFieldProperty( this );
+			fCollectionWidth = new Zenvidex.Fenvolin.Data.StringFieldProperty( this );
+			fCollectionHeight = new Zenvidex.Fenvolin.Data.StringFieldProperty( this );
+			fCollectionDiameter = new Zenvidex.Fenvolin.Data.StringFieldProperty( this );
+			fCollectionValue = new Zenvidex.Fenvolin.Data.StringFieldProperty( this );
 		}
 		/// <summary>
 		/// Key and required. Move binds this value as :mTargetId, and AllowMove refuses new items,
@@ -362,6 +376,69 @@ namespace Zenvidex.Fenvolin.Data
 			get
 			{
 				return fCreateDate;
+			}
+		}
+		[FieldName("CollectionNumber")]
+		public Zenvidex.Fenvolin.Data.StringFieldProperty CollectionNumber
+		{
+			[System.Diagnostics.DebuggerStepThrough]
+			get
+			{
+				return fCollectionNumber;
+			}
+		}
+		[FieldName("CollectionMarking")]
+		public Zenvidex.Fenvolin.Data.StringFieldProperty CollectionMarking
+		{
+			[System.Diagnostics.DebuggerStepThrough]
+			get
+			{
+				return fCollectionMarking;
+			}
+		}
+		[FieldName("CollectionLength")]
+		public Zenvidex.Fenvolin.Data.StringFieldProperty CollectionLength
+		{
+			[System.Diagnostics.DebuggerStepThrough]
+			get
+			{
+				return fCollectionLength;
+			}
+		}
+		[FieldName("CollectionWidth")]
+		public Zenvidex.Fenvolin.Data.StringFieldProperty CollectionWidth
+		{
+			[System.Diagnostics.DebuggerStepThrough]
+			get
+			{
+				return fCollectionWidth;
+			}
+		}
+		[FieldName("CollectionHeight")]
+		public Zenvidex.Fenvolin.Data.StringFieldProperty CollectionHeight
+		{
+			[System.Diagnostics.DebuggerStepThrough]
+			get
+			{
+				return fCollectionHeight;
+			}
+		}
+		[FieldName("CollectionDiameter")]
+		public Zenvidex.Fenvolin.Data.StringFieldProperty CollectionDiameter
+		{
+			[System.Diagnostics.DebuggerStepThrough]
+			get
+			{
+				return fCollectionDiameter;
+			}
+		}
+		[FieldName("CollectionValue")]
+		public Zenvidex.Fenvolin.Data.StringFieldProperty CollectionValue
+		{
+			[System.Diagnostics.DebuggerStepThrough]
+			get
+			{
+				return fCollectionValue;
 			}
 		}
 		/// <summary>

@@ -1,11 +1,11 @@
 /*
  * Represents one link between a stored file and an owning record. Every column is a property
  * object created with this instance as its owner. FileType and ImageIndex have no stored column;
- * they are filled on demand from the file name's extension through the Calculating event. The
- * FileData handler adjusts the timestamp and attributes of a copy written to disk, according to
- * whether the content lives in the database or at an external path. SetActive works only on a
- * saved, unchanged item, and the IFile and ILinkedFile members hand out the same property objects
- * as the public properties.
+ * they are filled on demand from the file name's extension through the Calculating event, and
+ * ExternalState likewise from IFile.ExternalState. The FileData handler adjusts the timestamp and
+ * attributes of a copy written to disk, according to whether the content lives in the database or
+ * at an external path. SetActive works only on a saved, unchanged item, and the IFile and
+ * ILinkedFile members hand out the same property objects as the public properties.
  */
 namespace Zenvidex.Fenvolin.Data
 {
@@ -31,6 +31,7 @@ namespace Zenvidex.Fenvolin.Data
         private readonly IdFieldProperty fFileOwnerID;
         private readonly StringProperty fFileType;
         private readonly LongProperty fImageIndex;
+        private readonly LongProperty fExternalState;
         private readonly FileDateFieldProperty fFileDate;
         private readonly FileSizeFieldProperty fFileSize;
         private readonly IntFieldProperty fFileAttributes;
@@ -75,6 +76,8 @@ namespace Zenvidex.Fenvolin.Data
             this.FileType.EventHandler += new EventHandler<PropertyEventArgs>(this.FileTypeName_EventHandler);
             this.fImageIndex = new LongProperty(this);
             this.ImageIndex.EventHandler += new EventHandler<PropertyEventArgs>(this.ImageIndex_EventHandler);
+            this.fExternalState = new LongProperty(this);
+            this.ExternalState.EventHandler += new EventHandler<PropertyEventArgs>(this.ExternalState_EventHandler);
             this.fFileDate = new FileDateFieldProperty(this);
             this.fFileSize = new FileSizeFieldProperty(this);
             this.fFileData = new FileDataFieldProperty(this);
@@ -192,6 +195,17 @@ namespace Zenvidex.Fenvolin.Data
         public LongProperty ImageIndex
         {
             get { return this.fImageIndex; }
+        }
+        /// <summary>
+        /// Calculated with no FieldName: each read answers IFile.ExternalState, the state of the
+        /// external copy, as a number.
+        /// </summary>
+        [Description("Fenvolin_Files_ExternalStateDescription")]
+        [Caption("Fenvolin_Files_ExternalState")]
+        [Calculated]
+        public LongProperty ExternalState
+        {
+            get { return this.fExternalState; }
         }
         [Caption("Fenvolin_Date")]
         [IsRequired]
@@ -482,6 +496,12 @@ namespace Zenvidex.Fenvolin.Data
                     e.Value = -1;
                 }
             }
+        }
+
+        private void ExternalState_EventHandler(object sender, PropertyEventArgs e)
+        {
+            if (e.EventType == PropertyEventType.Calculating)
+                e.Value = (long)this.extState;
         }
 
         #region IFile Members

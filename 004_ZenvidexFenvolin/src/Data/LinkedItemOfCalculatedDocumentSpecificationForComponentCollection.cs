@@ -46,6 +46,13 @@ namespace Zenvidex.Fenvolin.Data
 		readonly StringFieldProperty						_notation;
 		readonly StringFieldProperty						_name;
 		readonly StringFieldProperty						_measureNotation;
+		readonly StringFieldProperty						_notes;
+		readonly StringFieldProperty						_pictureKey;
+		readonly StringFieldProperty						_iconKey;
+		readonly StringFieldProperty						_itemProperty;
+		readonly StringFieldProperty						_specChangeType;
+		readonly StringFieldProperty						_specDiscAmount;
+		readonly StringFieldProperty						_price;
 		/// <summary>
 		///  Конструктор по умолчанию
 		/// </summary>
@@ -78,6 +85,13 @@ namespace Zenvidex.Fenvolin.Data
 			_notation = new StringFieldProperty(this);
 			_name = new StringFieldProperty(this);
 			_measureNotation = new StringFieldProperty(this);
+			_notes = new StringFieldProperty(this);
+			_pictureKey = new StringFieldProperty(this);
+			_iconKey = new StringFieldProperty(this);
+			_itemProperty = new StringFieldProperty(this);
+			_specChangeType = new StringFieldProperty(this);
+			_specDiscAmount = new StringFieldProperty(this);
+			_price = new StringFieldProperty(this);
 		}
 		/// <summary>
 		///  Идентификатор связанного расчетного документа, входящего в состав спецификации.
@@ -412,6 +426,76 @@ namespace Zenvidex.Fenvolin.Data
 			get
 			{
 				return _measureNotation;
+			}
+		}
+		
+		[FieldName("Notes")]
+		public StringFieldProperty Notes
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return _notes;
+			}
+		}
+		
+		[FieldName("PictureKey")]
+		public StringFieldProperty PictureKey
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return _pictureKey;
+			}
+		}
+		
+		[FieldName("IconKey")]
+		public StringFieldProperty IconKey
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return _iconKey;
+			}
+		}
+		
+		[FieldName("ItemProperty")]
+		public StringFieldProperty ItemProperty
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return _itemProperty;
+			}
+		}
+		
+		[FieldName("SpecChangeType")]
+		public StringFieldProperty SpecChangeType
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return _specChangeType;
+			}
+		}
+		
+		[FieldName("SpecDiscAmount")]
+		public StringFieldProperty SpecDiscAmount
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return _specDiscAmount;
+			}
+		}
+		
+		[FieldName("Price")]
+		public StringFieldProperty Price
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return _price;
 			}
 		}
 		

@@ -25,6 +25,8 @@ namespace Zenvidex.Fenvolin.Data
         readonly StringFieldProperty _FOldObjectTypeName;
         readonly ObjectTypeLookupProperty _FNewObjectTypeID;
         readonly StringFieldProperty _FNewObjectTypeName;
+        readonly StringFieldProperty _FRevision;
+        readonly StringFieldProperty _FCurrentRevision;
         #endregion
 
         #region Prop
@@ -102,6 +104,18 @@ namespace Zenvidex.Fenvolin.Data
         {
             get { return _FNewObjectTypeName; }
         }
+
+        [FieldName("Revision")]
+        public StringFieldProperty Revision
+        {
+            get { return _FRevision; }
+        }
+
+        [FieldName("CurrentRevision")]
+        public StringFieldProperty CurrentRevision
+        {
+            get { return _FCurrentRevision; }
+        }
         #endregion
 
         #region Constructor
@@ -121,6 +135,8 @@ namespace Zenvidex.Fenvolin.Data
             _FOldObjectTypeName = new StringFieldProperty(this);
             _FNewObjectTypeID = new ObjectTypeLookupProperty(this);
             _FNewObjectTypeName = new StringFieldProperty(this);
+            _FRevision = new StringFieldProperty(this);
+            _FCurrentRevision = new StringFieldProperty(this);
 
         }
         #endregion

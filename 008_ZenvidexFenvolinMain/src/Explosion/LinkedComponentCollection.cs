@@ -64,6 +64,13 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 			_ownerNomenclatureId = new NomenclatureLookupProperty(this);
 			_ownerNomenclatureNotation = new StringFieldProperty(this);
 			_ownerNomenclatureName = new StringFieldProperty(this);
+			_componentParentID = new StringFieldProperty(this);
+			_componentCodeComponent = new StringFieldProperty(this);
+			_componentCodeComponentWHFull = new StringFieldProperty(this);
+			_componentDirectPosition = new StringFieldProperty(this);
+			_componentIndex = new StringFieldProperty(this);
+			_componentLogicOperator = new StringFieldProperty(this);
+			_componentSubstituteComponent = new StringFieldProperty(this);
 		}
 
 		#region Свойства объекта Fenvolin_LinkedComponentCollection
@@ -104,6 +111,13 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 		private readonly StatusLookupProperty _statusId;
 		private readonly StringFieldProperty _statusName;
 		private readonly StringFieldProperty _statusNotation;
+		private readonly StringFieldProperty _componentParentID;
+		private readonly StringFieldProperty _componentCodeComponent;
+		private readonly StringFieldProperty _componentCodeComponentWHFull;
+		private readonly StringFieldProperty _componentDirectPosition;
+		private readonly StringFieldProperty _componentIndex;
+		private readonly StringFieldProperty _componentLogicOperator;
+		private readonly StringFieldProperty _componentSubstituteComponent;
 		/// <summary>
 		/// Идентификатор объекта
 		/// </summary>
@@ -483,6 +497,48 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 			// The final column is the owner nomenclature name, which shares its caption and
 			// description key with nothing else in the record.
 			get { return _ownerNomenclatureName; }
+		}
+
+		[FieldName("ComponentParentID")]
+		public StringFieldProperty ComponentParentID
+		{
+			get { return _componentParentID; }
+		}
+
+		[FieldName("ComponentCodeComponent")]
+		public StringFieldProperty ComponentCodeComponent
+		{
+			get { return _componentCodeComponent; }
+		}
+
+		[FieldName("ComponentCodeComponentWHFull")]
+		public StringFieldProperty ComponentCodeComponentWHFull
+		{
+			get { return _componentCodeComponentWHFull; }
+		}
+
+		[FieldName("ComponentDirectPosition")]
+		public StringFieldProperty ComponentDirectPosition
+		{
+			get { return _componentDirectPosition; }
+		}
+
+		[FieldName("ComponentIndex")]
+		public StringFieldProperty ComponentIndex
+		{
+			get { return _componentIndex; }
+		}
+
+		[FieldName("ComponentLogicOperator")]
+		public StringFieldProperty ComponentLogicOperator
+		{
+			get { return _componentLogicOperator; }
+		}
+
+		[FieldName("ComponentSubstituteComponent")]
+		public StringFieldProperty ComponentSubstituteComponent
+		{
+			get { return _componentSubstituteComponent; }
 		}
 		#endregion
 	}
