@@ -1,0 +1,76 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using Xunit;
+using Zenvidex.Fenvolin.Base;
+using Zenvidex.Fenvolin.Data;
+using Zenvidex.Fenvolin.Forms;
+using Zenvidex.Fenvolin.Main;
+using Application = Zenvidex.Fenvolin.Forms.Application;
+
+namespace Main.Tests
+{
+    public partial class MainTests
+    {
+        // Issue 43: forms whose own code uses a member of their list's rows. The forms are built as the plug-in builds them,
+        // before the session (in it their constructors end at the licence check of the icon list fill), and get their list in
+        // the session as its Open leaves it (the fill begins with the licence check), with the rows' values. The components
+        // tree reads the quantity and the source component under the names the component has (rule 1); the linked files grid
+        // shows the link's external state, which the object held with no property definition (rule 2); the linked collections
+        // grid shows the collection's dimensions, written on the link for it (rule 3). Each used to end in a
+        // NullReferenceException, the files grid already in its constructor (its toolbar's ids were set after the base ran it).
+        [Fact]
+        public void FormsOpenOnTheirListsWithTheMembersTheirCodeUses()
+        {
+            IExtensibleForms main = PlugIn();
+            const BindingFlags Members = BindingFlags.Instance | BindingFlags.NonPublic;
+            T Stored<T>(T list, params object[] fields) where T : DataObjectList
+            {
+                typeof(BizObjectList).GetMethod("SetCreateParams", Members).Invoke(list, new object[] { Application.CurrentInstance, null });
+                MethodInfo allocate = typeof(BizObjectList).GetMethod("AllocateList", Members);
+                allocate.Invoke(list, new object[] { 0 });
+                var table = (DataTable)typeof(DataObjectList).GetProperty("DataTable", Members).GetValue(list);
+                for (int i = 0; i < fields.Length; i += 2)
+                    table.Columns.Add((string)fields[i], fields[i + 1].GetType());
+                table.Rows.Add(Enumerable.Range(0, fields.Length / 2).Select(i => fields[2 * i + 1]).ToArray());
+                table.AcceptChanges();
+                allocate.Invoke(list, new object[] { 1 });
+                typeof(BizObjectList).GetField("_isActive", Members).SetValue(list, true);
+                return list;
+            }
+            DataViewForm Build<TForm>() => (DataViewForm)main.GetNewForm(typeof(TForm).FullName);
+            IDataColumn[] Columns(DataViewForm form) => Enumerable.Range(0, form.DataControl.Columns.Count).Select(i => form.DataControl.Columns[i]).ToArray();
+            DataViewForm files = Build<LinkedFilesGridForm>(), tree = Build<ComponentsTreeForm>(), collections = Build<LinkedCollectionsGridForm>();
+
+            InSession(() =>
+            {
+                // A data form asks whether the user is an administrator when it builds its columns (Views.Employees, which
+                // Schema.sql does not hold yet: issue 44).
+                typeof(Zenvidex.Fenvolin.Data.Application).GetMethod("SqlExec", Members).Invoke(Application.CurrentInstance, new object[] {
+                    "IF OBJECT_ID(N'Views.Employees') IS NULL EXEC (N'CREATE VIEW Views.Employees AS SELECT SUSER_SNAME() AS LoginName, 0 AS IsAdministrator')",
+                    false, new object[0] });
+
+                files.DataSource = Stored(new LinkedFiles(), "ID", 100031L, "FileName", "a.txt");
+                IDataColumn state = Assert.Single(Columns(files), column => column.Name == "ExternalState");
+                BizObject file = files.DataSource[0];
+                ((IFile)file).ExternalState = ExternalFileState.NotFound;
+                Assert.Equal((ColumnEditorStyle.Integer, (long)ExternalFileState.NotFound), (state.EditorStyle, file["ExternalState"].AsLongInt));
+
+                tree.DataSource = Stored(new Components(), "ID", 100032L, "Quantity", 2d, "SourceComponentID", 100033L);
+                IDataColumn quantity = Assert.Single(Columns(tree), column => column.Name == "Quantity");
+                Assert.Equal(((string)(Translate)"Fenvolin_Main_Amount", 2d), (quantity.Caption, tree.DataSource[0]["Quantity"].AsDouble));
+                ((IPlugInDataForm)tree).SelectedItems = new[] { tree.DataSource[0] };
+                var cancelInheritance = (IBarCommand)((IBarManager)tree).BarCommands[new Guid("{70834647-AD8C-4864-85F3-1D641AE0A7AC}")];
+                object action = cancelInheritance.GetType().GetProperty("Action", Members).GetValue(cancelInheritance);
+                action.GetType().GetMethod("Update").Invoke(action, null);
+                Assert.True(cancelInheritance.Enabled);
+
+                collections.DataSource = Stored(new LinkedComponentCollections(), "ID", 100034L, "CollectionName", "Frame");
+                Assert.Equal(new[] { "LinkTypeID", "CollectionName", "CollectionNumber", "CollectionMarking", "CollectionLength", "CollectionWidth",
+                    "CollectionHeight", "CollectionDiameter", "CollectionValue", "Comment" }, Columns(collections).Select(column => column.Name));
+                Assert.Equal(("Frame", true), (collections.DataSource[0]["CollectionName"].AsString, collections.DataSource[0]["CollectionLength"].IsNull));
+            });
+        }
+    }
+}
