@@ -23,20 +23,18 @@ namespace Zenvidex.Fenvolin.Main
     public class AssemblyFilesDataForm : DataViewForm
     {
         /// <summary>
-        /// Fixed identifier of the save-to-database toolbar command. Both constructors set it to
-        /// the same value, so the command is always registered under one ID.
+        /// Fixed identifier of the save-to-database toolbar command, so the command is always
+        /// registered under one ID. Set where declared: the base constructor runs InitializeToolBar.
         /// </summary>
-        private readonly Guid SaveToDatabaseCommandID;
+        private readonly Guid SaveToDatabaseCommandID = new Guid("{1E5F75CE-8AF5-4f71-A455-4B6DD8E23C89}");
 
         public AssemblyFilesDataForm()
         {
-            this.SaveToDatabaseCommandID = new Guid("{1E5F75CE-8AF5-4f71-A455-4B6DD8E23C89}");
         }
 
         public AssemblyFilesDataForm(IExtensibleApplication app)
             : base(app)
         {
-            this.SaveToDatabaseCommandID = new Guid("{1E5F75CE-8AF5-4f71-A455-4B6DD8E23C89}");
         }
 
         protected override void InitializeColumns(BizObjectList bizObjectList)

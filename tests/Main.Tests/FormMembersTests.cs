@@ -45,12 +45,6 @@ namespace Main.Tests
 
             InSession(() =>
             {
-                // A data form asks whether the user is an administrator when it builds its columns (Views.Employees, which
-                // Schema.sql does not hold yet: issue 44).
-                typeof(Zenvidex.Fenvolin.Data.Application).GetMethod("SqlExec", Members).Invoke(Application.CurrentInstance, new object[] {
-                    "IF OBJECT_ID(N'Views.Employees') IS NULL EXEC (N'CREATE VIEW Views.Employees AS SELECT SUSER_SNAME() AS LoginName, 0 AS IsAdministrator')",
-                    false, new object[0] });
-
                 files.DataSource = Stored(new LinkedFiles(), "ID", 100031L, "FileName", "a.txt");
                 IDataColumn state = Assert.Single(Columns(files), column => column.Name == "ExternalState");
                 BizObject file = files.DataSource[0];

@@ -26,14 +26,15 @@ namespace Main.Tests
     // in this class, which runs its tests one at a time.
     public partial class MainTests : IClassFixture<MainTests.Database>
     {
-        /// <summary>The SQL Server stand-in with a database made from the product's schema script.</summary>
+        /// <summary>The SQL Server stand-in with a database made from the product's schema script, the login an employee.</summary>
         public sealed class Database : global::Tests.Shared.StandIn
         {
             public const string Name = "Fenvolin";
 
             public Database()
             {
-                Server.CreateDatabase(Name, System.IO.File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Schema.sql")));
+                Server.CreateDatabase(Name, System.IO.File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Schema.sql"))
+                    + $"\nGO\nINSERT INTO dbo.Employees (ID, LoginName) VALUES (1, N'{Login}')");
             }
         }
 

@@ -52,16 +52,18 @@ CREATE TABLE admin.NewIds (
 )
 GO
 
--- The employees and their logins: CurrentUserId is the ID of the row whose LoginName is the session's login.
+-- The employees and their logins: CurrentUserId is the ID of the row whose LoginName is the session's login, and a
+-- data form asks its IsAdministrator.
 CREATE TABLE dbo.Employees (
 	ID bigint NOT NULL PRIMARY KEY,
-	LoginName nvarchar(128) NOT NULL
+	LoginName nvarchar(128) NOT NULL,
+	IsAdministrator bit NOT NULL DEFAULT 0
 )
 GO
 
 CREATE VIEW Views.Employees
 AS
-SELECT ID, LoginName FROM dbo.Employees
+SELECT ID, LoginName, IsAdministrator FROM dbo.Employees
 GO
 
 -- The type of each registered object id.
