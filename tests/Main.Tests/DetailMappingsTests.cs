@@ -1,14 +1,11 @@
 using System;
-using System.Data;
 using System.Linq;
-using System.Reflection;
 using DevExpress.XtraEditors;
 using Xunit;
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Forms;
 using Zenvidex.Fenvolin.Main;
-using Application = Zenvidex.Fenvolin.Forms.Application;
 
 namespace Main.Tests
 {
@@ -35,27 +32,13 @@ namespace Main.Tests
 		{
 			IExtensibleForms main = PlugIn();
 			var app = (IExtensibleApplication)main;
-			const BindingFlags Members = BindingFlags.Instance | BindingFlags.NonPublic;
-			BizObject Row(DataObjectList rows, params object[] fields)
-			{
-				typeof(BizObjectList).GetMethod("SetCreateParams", Members).Invoke(rows, new object[] { Application.CurrentInstance, null });
-				MethodInfo allocate = typeof(BizObjectList).GetMethod("AllocateList", Members);
-				allocate.Invoke(rows, new object[] { 0 });
-				var table = (DataTable)typeof(DataObjectList).GetProperty("DataTable", Members).GetValue(rows);
-				for (int i = 0; i < fields.Length; i += 2)
-					table.Columns.Add((string)fields[i], fields[i + 1].GetType());
-				table.Rows.Add(Enumerable.Range(0, fields.Length / 2).Select(i => fields[2 * i + 1]).ToArray());
-				table.AcceptChanges();
-				allocate.Invoke(rows, new object[] { 1 });
-				return rows[0];
-			}
 
 			var host = new ExtensionsFormWithoutConfiguredTabs(app);
 			IPlugInDetailForms details = ((IPlugInMultiForm)host).DetailForms;
 			IPlugInDetailForm tab = Enumerable.Range(0, details.Count).Select(i => details[i])
 				.Single(d => d.FormType == typeof(UseInCategoriesForm).ToString());
 			var grid = (IPlugInFormEvents)main.GetNewForm(typeof(UseInCategoriesGridForm).FullName);
-			var scroll = new PlugInFormEventArgsCode(PlugInFormEventType.Scroll, Row(new Extensions(), "ID", 100051L));
+			var scroll = new PlugInFormEventArgsCode(PlugInFormEventType.Scroll, Stored(new Extensions(), "ID", 100051L)[0]);
 			scroll.FormParams[FormParamsConst.Mappings].Value = tab.Mappings;
 			Exception end = Record.Exception(() => grid.NotifyPlugInForm(host.MasterForm, scroll))?.GetBaseException();
 			Assert.Equal(((object)100051L, typeof(NotConnectedException)), (((IPlugInForm)grid).FormParams["ObjectID"].Value, end?.GetType()));
@@ -63,7 +46,7 @@ namespace Main.Tests
 			// Built outside the plug-in's form list, which closes its forms with the session: under Mono the memo's
 			// unbind writes back into the read-only event (AccessDeniedException), as with MembershipEditForm.
 			var edit = new EventEditForm(app);
-			edit.DataSource = Row(new Events(), "ID", 100041L, "EventTypeNotation", "Login");
+			edit.DataSource = Stored(new Events(), "ID", 100041L, "EventTypeNotation", "Login")[0];
 			Assert.Equal(("EventTypeNotation", "Login", "Description"),
 				(Descendants(edit).OfType<TextEditCtrl>().Single().Property.Name,
 					Descendants(edit).OfType<ButtonEdit>().Single().Text, Descendants(edit).OfType<MemoEditCtrl>().Single().Property.Name));

@@ -1,13 +1,10 @@
-using System.Data;
 using System.Linq;
-using System.Reflection;
 using DevExpress.XtraEditors;
 using Xunit;
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Forms;
 using Zenvidex.Fenvolin.Main;
-using Application = Zenvidex.Fenvolin.Forms.Application;
 using WinForms = System.Windows.Forms;
 
 namespace Main.Tests
@@ -23,7 +20,6 @@ namespace Main.Tests
         public void ComponentEditForm_BindsItsLookupsToTheRowsIdsAndShowsTheirNotations()
         {
             IExtensibleForms main = PlugIn();
-            const BindingFlags Members = BindingFlags.Instance | BindingFlags.NonPublic;
             object[] fields =
             {
                 "ID", 100021L, "Number", "1.", "Quantity", 2m, "NomenclatureID", 100022L, "NomenclatureNotation", "N-1",
@@ -32,17 +28,7 @@ namespace Main.Tests
             };
             InSession(() =>
             {
-                var components = new Components();
-                typeof(BizObjectList).GetMethod("SetCreateParams", Members).Invoke(components, new object[] { Application.CurrentInstance, null });
-                MethodInfo allocate = typeof(BizObjectList).GetMethod("AllocateList", Members);
-                allocate.Invoke(components, new object[] { 0 });
-                var table = (DataTable)typeof(DataObjectList).GetProperty("DataTable", Members).GetValue(components);
-                for (int i = 0; i < fields.Length; i += 2)
-                    table.Columns.Add((string)fields[i], fields[i + 1].GetType());
-                table.Rows.Add(Enumerable.Range(0, fields.Length / 2).Select(i => fields[2 * i + 1]).ToArray());
-                table.AcceptChanges();
-                allocate.Invoke(components, new object[] { 1 });
-                BizObject component = components[0];
+                BizObject component = Stored(new Components(), fields)[0];
 
                 var form = (BaseEditForm)main.GetForm(typeof(ComponentEditForm).FullName, true);
                 form.DataSource = component;

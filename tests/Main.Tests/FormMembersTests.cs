@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Linq;
 using System.Reflection;
 using Xunit;
@@ -25,18 +24,9 @@ namespace Main.Tests
         {
             IExtensibleForms main = PlugIn();
             const BindingFlags Members = BindingFlags.Instance | BindingFlags.NonPublic;
-            T Stored<T>(T list, params object[] fields) where T : DataObjectList
+            T Active<T>(T list, params object[] fields) where T : DataObjectList
             {
-                typeof(BizObjectList).GetMethod("SetCreateParams", Members).Invoke(list, new object[] { Application.CurrentInstance, null });
-                MethodInfo allocate = typeof(BizObjectList).GetMethod("AllocateList", Members);
-                allocate.Invoke(list, new object[] { 0 });
-                var table = (DataTable)typeof(DataObjectList).GetProperty("DataTable", Members).GetValue(list);
-                for (int i = 0; i < fields.Length; i += 2)
-                    table.Columns.Add((string)fields[i], fields[i + 1].GetType());
-                table.Rows.Add(Enumerable.Range(0, fields.Length / 2).Select(i => fields[2 * i + 1]).ToArray());
-                table.AcceptChanges();
-                allocate.Invoke(list, new object[] { 1 });
-                typeof(BizObjectList).GetField("_isActive", Members).SetValue(list, true);
+                typeof(BizObjectList).GetField("_isActive", Members).SetValue(Stored(list, fields), true);
                 return list;
             }
             DataViewForm Build<TForm>() => (DataViewForm)main.GetNewForm(typeof(TForm).FullName);
@@ -45,13 +35,13 @@ namespace Main.Tests
 
             InSession(() =>
             {
-                files.DataSource = Stored(new LinkedFiles(), "ID", 100031L, "FileName", "a.txt");
+                files.DataSource = Active(new LinkedFiles(), "ID", 100031L, "FileName", "a.txt");
                 IDataColumn state = Assert.Single(Columns(files), column => column.Name == "ExternalState");
                 BizObject file = files.DataSource[0];
                 ((IFile)file).ExternalState = ExternalFileState.NotFound;
                 Assert.Equal((ColumnEditorStyle.Integer, (long)ExternalFileState.NotFound), (state.EditorStyle, file["ExternalState"].AsLongInt));
 
-                tree.DataSource = Stored(new Components(), "ID", 100032L, "Quantity", 2d, "SourceComponentID", 100033L);
+                tree.DataSource = Active(new Components(), "ID", 100032L, "Quantity", 2d, "SourceComponentID", 100033L);
                 IDataColumn quantity = Assert.Single(Columns(tree), column => column.Name == "Quantity");
                 Assert.Equal(((string)(Translate)"Fenvolin_Main_Amount", 2d), (quantity.Caption, tree.DataSource[0]["Quantity"].AsDouble));
                 ((IPlugInDataForm)tree).SelectedItems = new[] { tree.DataSource[0] };
@@ -60,7 +50,7 @@ namespace Main.Tests
                 action.GetType().GetMethod("Update").Invoke(action, null);
                 Assert.True(cancelInheritance.Enabled);
 
-                collections.DataSource = Stored(new LinkedComponentCollections(), "ID", 100034L, "CollectionName", "Frame");
+                collections.DataSource = Active(new LinkedComponentCollections(), "ID", 100034L, "CollectionName", "Frame");
                 Assert.Equal(new[] { "LinkTypeID", "CollectionName", "CollectionNumber", "CollectionMarking", "CollectionLength", "CollectionWidth",
                     "CollectionHeight", "CollectionDiameter", "CollectionValue", "Comment" }, Columns(collections).Select(column => column.Name));
                 Assert.Equal(("Frame", true), (collections.DataSource[0]["CollectionName"].AsString, collections.DataSource[0]["CollectionLength"].IsNull));

@@ -59,6 +59,23 @@ namespace Main.Tests
             }
         }
 
+        // The list as its Open leaves it in the session (its fill begins with the licence check), holding one row of these
+        // fields and values.
+        private static T Stored<T>(T list, params object[] fields) where T : DataObjectList
+        {
+            const System.Reflection.BindingFlags Members = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            typeof(BizObjectList).GetMethod("SetCreateParams", Members).Invoke(list, new object[] { Application.CurrentInstance, null });
+            System.Reflection.MethodInfo allocate = typeof(BizObjectList).GetMethod("AllocateList", Members);
+            allocate.Invoke(list, new object[] { 0 });
+            var table = (DataTable)typeof(DataObjectList).GetProperty("DataTable", Members).GetValue(list);
+            for (int i = 0; i < fields.Length; i += 2)
+                table.Columns.Add((string)fields[i], fields[i + 1].GetType());
+            table.Rows.Add(Enumerable.Range(0, fields.Length / 2).Select(i => fields[2 * i + 1]).ToArray());
+            table.AcceptChanges();
+            allocate.Invoke(list, new object[] { 1 });
+            return list;
+        }
+
         private static IExtensibleForms PlugIn()
         {
             Application.PlugInMgr.LoadPlugIns(false);
