@@ -132,6 +132,7 @@ namespace DevExpress.XtraTreeList
                 for (var i = 0; i < _rows.Count; i++)
                 {
                     var node = CreateNode(i, Nodes);
+                    node.Key = KeyText(node);
                     created.Add(node);
                     if (keyField != null) byKey[Text(keyField.GetValue(_rows[i]))] = node;
                 }
@@ -144,7 +145,7 @@ namespace DevExpress.XtraTreeList
                     node.Owner = parent?.Nodes ?? Nodes;
                     node.Owner.Items.Add(node);
                 }
-                foreach (var node in NodesIterator.All) node.SetExpanded(expanded.Contains(node.Key = KeyText(node)));
+                foreach (var node in NodesIterator.All) node.SetExpanded(expanded.Contains(node.Key));
                 SortNodes(Nodes);
             }
             // The row focused before stays focused without an event; otherwise focus moves (with events) to the first node.
