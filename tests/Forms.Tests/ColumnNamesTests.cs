@@ -7,6 +7,7 @@ using Xunit;
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Forms;
+using Modal = global::Tests.Shared.Modal;
 
 namespace Forms.Tests
 {
@@ -58,7 +59,7 @@ namespace Forms.Tests
 			rows[0]["Shortcut"].Value = (int)Shortcut.CtrlShiftF10;
 			string shown = null;
 			int reset = -1;
-			RunModal<Form>(((DataForm)shortcuts).PropertiesClick, dialog =>
+			Modal.Run<Form>(((DataForm)shortcuts).PropertiesClick, dialog =>
 			{
 				string Edited(string editor) => dialog.Controls.Find(editor, true).Single().Controls.Find("txtEdit", true).Single().Text;
 				shown = Edited("textEditCtrl1") + "|" + Edited("textEditCtrl2");

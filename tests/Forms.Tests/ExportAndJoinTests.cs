@@ -13,6 +13,7 @@ using Zenvidex.Fenvolin.Tools;
 using Application = Zenvidex.Fenvolin.Forms.Application;
 using File = System.IO.File;
 using SR = Zenvidex.Fenvolin.Forms.SR;
+using Modal = global::Tests.Shared.Modal;
 
 namespace Forms.Tests
 {
@@ -59,7 +60,7 @@ namespace Forms.Tests
 
 			var request = typeof(QueryExtractor).GetMethod("RequestJoinTypes", BindingFlags.NonPublic | BindingFlags.Static);
 			var answered = false;
-			RunModal<BaseFormDialog>(() => answered = (bool)request.Invoke(null, new object[] { master, Open(), null }), dialog =>
+			Modal.Run<BaseFormDialog>(() => answered = (bool)request.Invoke(null, new object[] { master, Open(), null }), dialog =>
 			{
 				var form = dialog.panelContainer.Controls.OfType<JoinTypesGridForm>().Single();
 				var tree = ((CustomTreeListControl)form.DataControl).TreeListCtrl;

@@ -7,6 +7,7 @@ using Zenvidex.Fenvolin.Base.Settings;
 using Zenvidex.Fenvolin.Forms;
 using Zenvidex.Fenvolin.Forms.Extensible.Proxy;
 using File = System.IO.File;
+using Modal = global::Tests.Shared.Modal;
 
 namespace Forms.Tests
 {
@@ -29,7 +30,7 @@ namespace Forms.Tests
 			bool accepted = true;
 			try
 			{
-				RunModal<ProxySettingsDlg>(() => accepted = new InitialFormsAppProxySettingsProvider().OpenDialog(new WebException("unreachable")), dialog =>
+				Modal.Run<ProxySettingsDlg>(() => accepted = new InitialFormsAppProxySettingsProvider().OpenDialog(new WebException("unreachable")), dialog =>
 				{
 					shown = string.Join("|", new[] { "txtProxyAddress", "txtLogin" }.Select(n => dialog.Controls.Find(n, true).Single().Text));
 					dialog.ClickCancel();

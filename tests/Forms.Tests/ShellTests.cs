@@ -11,8 +11,8 @@ using Zenvidex.Fenvolin.Forms;
 using Zenvidex.Fenvolin.QB;
 using Zenvidex.Fenvolin.Tools;
 using Application = Zenvidex.Fenvolin.Forms.Application;
-using Timer = System.Windows.Forms.Timer;
 using File = System.IO.File;
+using Modal = global::Tests.Shared.Modal;
 
 namespace Forms.Tests
 {
@@ -44,23 +44,7 @@ namespace Forms.Tests
 
 		// Runs a command whose modal dialog the user answers: `answer` gets the dialog once it is open.
 		static void RunModal<T>(string commandId, Action<T> answer) where T : Form =>
-			RunModal(() => ((BaseRibbonCommand)Main.RibbonControlManager.RibbonCommands[commandId]).Execute(), answer);
-
-		// Runs `open`, which shows a modal dialog that the user answers: `answer` gets the first open T (that `which`
-		// accepts) once it is open.
-		static void RunModal<T>(System.Action open, Action<T> answer, Func<T, bool> which = null) where T : Form
-		{
-			using var timer = new Timer { Interval = 50 };
-			timer.Tick += (s, e) =>
-			{
-				var dialog = System.Windows.Forms.Application.OpenForms.OfType<T>().FirstOrDefault(which ?? (f => true));
-				if (dialog == null) return;
-				timer.Stop();
-				answer(dialog);
-			};
-			timer.Start();
-			open();
-		}
+			Modal.Run(() => ((BaseRibbonCommand)Main.RibbonControlManager.RibbonCommands[commandId]).Execute(), answer);
 
 		// Made as the shell makes a form it hands out: with its stored settings, then shown.
 		static T Shown<T>(T form) where T : PlugInForm
@@ -173,7 +157,7 @@ namespace Forms.Tests
 		public void ErrorDialogShows()
 		{
 			string shown = null;
-			RunModal<ErrorDialog>(() => ErrorDialog.ShowError(Main, "Failure", new InvalidOperationException("it broke")), dialog =>
+			Modal.Run<ErrorDialog>(() => ErrorDialog.ShowError(Main, "Failure", new InvalidOperationException("it broke")), dialog =>
 			{
 				shown = dialog.Text + "|" + dialog.Controls.Find("richMessage", true).Single().Text;
 				dialog.Close();

@@ -6,7 +6,7 @@ using Zenvidex.Fenvolin.Forms;
 using Zenvidex.Fenvolin.Main;
 using Zenvidex.Fenvolin.QB;
 using Application = Zenvidex.Fenvolin.Forms.Application;
-using WinForms = System.Windows.Forms;
+using Modal = global::Tests.Shared.Modal;
 
 namespace Main.Tests
 {
@@ -36,17 +36,11 @@ namespace Main.Tests
             master.DataSource = new QueryParameters(Application.CurrentInstance, query.Parameters);
 
             IPlugInForm shown = null;
-            using var timer = new WinForms.Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
+            Modal.Run<BaseFormDialog>(((IBarManager)master).BarCommands["DETAILFORM_ADD"].Execute, dialog =>
             {
-                var dialog = WinForms.Application.OpenForms.OfType<BaseFormDialog>().FirstOrDefault();
-                if (dialog == null) return;
-                timer.Stop();
                 shown = dialog.panelContainer.Controls.OfType<IPlugInForm>().Single();
                 dialog.Close();
-            };
-            timer.Start();
-            ((IBarManager)master).BarCommands["DETAILFORM_ADD"].Execute();
+            });
             Assert.IsType<AttachedPlugInFormsGridForm>(shown);
             Assert.Equal(typeof(AttachingForm).FullName, shown.FormParams["ProjectFormType"].AsString);
             // The master's fields, of which this list has none (its properties are not database fields).

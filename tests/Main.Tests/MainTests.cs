@@ -17,7 +17,7 @@ using Zenvidex.Fenvolin.Forms.Reporting;
 using Zenvidex.Fenvolin.Main;
 using Zenvidex.Fenvolin.Main.Reports;
 using Zenvidex.Fenvolin.QB;
-using WinForms = System.Windows.Forms;
+using Modal = global::Tests.Shared.Modal;
 
 namespace Main.Tests
 {
@@ -59,15 +59,23 @@ namespace Main.Tests
             }
         }
 
-        // The list as its Open leaves it in the session (its fill begins with the licence check), holding one row of these
-        // fields and values.
+        private const System.Reflection.BindingFlags ListMembers = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+
+        // A new list of the session as its Open leaves it (its fill begins with the licence check), holding one row of
+        // these fields and values.
         private static T Stored<T>(T list, params object[] fields) where T : DataObjectList
         {
-            const System.Reflection.BindingFlags Members = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
-            typeof(BizObjectList).GetMethod("SetCreateParams", Members).Invoke(list, new object[] { Application.CurrentInstance, null });
-            System.Reflection.MethodInfo allocate = typeof(BizObjectList).GetMethod("AllocateList", Members);
+            typeof(BizObjectList).GetMethod("SetCreateParams", ListMembers).Invoke(list, new object[] { Application.CurrentInstance, null });
+            return Filled(list, fields);
+        }
+
+        // As Open and its fill leave a created list: empty slots, the table with one row of these fields and values, then
+        // a slot for it.
+        private static T Filled<T>(T list, params object[] fields) where T : DataObjectList
+        {
+            System.Reflection.MethodInfo allocate = typeof(BizObjectList).GetMethod("AllocateList", ListMembers);
             allocate.Invoke(list, new object[] { 0 });
-            var table = (DataTable)typeof(DataObjectList).GetProperty("DataTable", Members).GetValue(list);
+            var table = (DataTable)typeof(DataObjectList).GetProperty("DataTable", ListMembers).GetValue(list);
             for (int i = 0; i < fields.Length; i += 2)
                 table.Columns.Add((string)fields[i], fields[i + 1].GetType());
             table.Rows.Add(Enumerable.Range(0, fields.Length / 2).Select(i => fields[2 * i + 1]).ToArray());
@@ -116,18 +124,12 @@ namespace Main.Tests
             var form = PlugIn().GetNewForm(typeof(ReportViewerForm).FullName);
             string title = null;
             object shown = null;
-            var timer = new WinForms.Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
+            Modal.Run<DevExpress.XtraPrinting.Preview.PrintPreviewRibbonForm>(() => form.OpenForm(new PlugInFormParams()), preview =>
             {
-                var preview = WinForms.Application.OpenForms.OfType<DevExpress.XtraPrinting.Preview.PrintPreviewRibbonForm>().FirstOrDefault();
-                if (preview == null) return;
-                timer.Stop();
                 title = preview.Text;
                 shown = preview.Viewer.DocumentSource;
                 preview.Close();
-            };
-            timer.Start();
-            form.OpenForm(new PlugInFormParams());
+            });
 
             var report = Assert.IsType<DevExpress.XtraReports.UI.XtraReport>(shown);
             Assert.Equal("报表预览", title);
@@ -243,23 +245,17 @@ namespace Main.Tests
             var events = new List<ReportEventType>();
             string fileName = null;
             IReport saved = null;
-            using var timer = new WinForms.Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                var designer = WinForms.Application.OpenForms.OfType<XRDesignRibbonForm>().FirstOrDefault();
-                if (designer == null) return;
-                timer.Stop();
-                XRDesignPanel panel = designer.DesignMdiController.ActiveDesignPanel;
-                fileName = panel.FileName;
-                panel.ExecCommand(ReportCommand.SaveFile);
-                designer.Close();
-            };
 
             InSession(() =>
             {
                 Application.CurrentInstance.Reports.ReportEventHandler += (s, e) => events.Add(e.EventType);
-                timer.Start();
-                ReportDesigner.Create(Application.CurrentInstance, UserLookAndFeel.Default).Open(report, r => saved = r);
+                Modal.Run<XRDesignRibbonForm>(() => ReportDesigner.Create(Application.CurrentInstance, UserLookAndFeel.Default).Open(report, r => saved = r), designer =>
+                {
+                    XRDesignPanel panel = designer.DesignMdiController.ActiveDesignPanel;
+                    fileName = panel.FileName;
+                    panel.ExecCommand(ReportCommand.SaveFile);
+                    designer.Close();
+                });
             });
 
             Assert.Equal(ReportEventType.Designing, Assert.Single(events));
@@ -282,19 +278,6 @@ namespace Main.Tests
             BizObjectList Build(string type, params object[] args) =>
                 (BizObjectList)Activator.CreateInstance(plugIn.GetType("Zenvidex.Fenvolin.Main." + type), Members, null, args, null);
             object FormList(string name) => plugIn.GetType("Zenvidex.Fenvolin.Main.PlugInForms").GetMethod(name, Members).Invoke(null, new object[] { main });
-            T Stored<T>(T records, string formClassName) where T : DataObjectList
-            {
-                // As Open and its fill: empty slots, the table, then a slot for each of its rows.
-                var allocate = typeof(BizObjectList).GetMethod("AllocateList", Members);
-                allocate.Invoke(records, new object[] { 0 });
-                var table = (DataTable)typeof(DataObjectList).GetProperty("DataTable", Members).GetValue(records);
-                table.Columns.Add("ID", typeof(long));
-                table.Columns.Add("FormClassName");
-                table.Rows.Add(100001L, formClassName);
-                table.AcceptChanges();
-                allocate.Invoke(records, new object[] { table.Rows.Count });
-                return records;
-            }
             // One row with the record's values and its form's caption; its ID stays closed to writes from outside.
             void OpensWithTheRecord(BizObjectList rows, Type form, string captionName)
             {
@@ -317,12 +300,12 @@ namespace Main.Tests
                     added.Save();
                     Assert.Equal(file, Build("AssemblyFileInfos", app)[0]["FileName"].AsString);
 
-                    OpensWithTheRecord(Build("RibbonCommandBizObjects", app, Stored(app.Configuration.MainCommands(), typeof(QueriesForm).FullName),
+                    OpensWithTheRecord(Build("RibbonCommandBizObjects", app, Filled(app.Configuration.MainCommands(), "ID", 100001L, "FormClassName", typeof(QueriesForm).FullName),
                         FormList("GetMainFormList")), typeof(QueriesForm), "QueryNotation");
                     var detailForms = new Zenvidex.Fenvolin.Data.DetailForms();
                     typeof(BizObjectList).GetMethod("SetCreateParams", Members).Invoke(detailForms, new object[] { app, null });
                     detailForms.Params["FormNotation"].AsString = typeof(SerialNumbersGridForm).FullName;
-                    OpensWithTheRecord(Build("AttachedPlugInFormBizObjects", app, Stored(detailForms, typeof(SerialNumbersForm).FullName),
+                    OpensWithTheRecord(Build("AttachedPlugInFormBizObjects", app, Filled(detailForms, "ID", 100001L, "FormClassName", typeof(SerialNumbersForm).FullName),
                         FormList("GetDetailFormList")), typeof(SerialNumbersForm), "Caption");
                 });
             }
