@@ -59,9 +59,10 @@ namespace Zenvidex.Fenvolin.Base.Settings
         public void Save(string fileName)
         {
             var settings = new DataContractSerializer(typeof(SettingsRepo), KnownTypes);
-            var fs = new FileStream(fileName, FileMode.Create);
-            settings.WriteObject(fs, this);
-            fs.Close();
+            using (var fs = new FileStream(fileName, FileMode.Create))
+            {
+                settings.WriteObject(fs, this);
+            }
         }
     }
 }
