@@ -95,7 +95,7 @@ namespace Zenvidex.Fenvolin.Charts
         /// <summary>
         /// Builds an empty Gantt chart and adds it to panelFill immediately, so the new control and
         /// the previous one briefly share the panel until BuildGanttChart removes the old one. The
-        /// timer and tooltip controller are replaced on every call.
+        /// timer and tooltip controller are replaced on every call, and the old ones are disposed.
         /// </summary>
         private ChartControl GreateGanttChartControl()
         {
@@ -144,14 +144,16 @@ namespace Zenvidex.Fenvolin.Charts
             diagram.AxisY.Range.AlwaysShowZeroLevel = false;
             diagram.ScrollingOptions.UseScrollBars = true;
             diagram.ZoomingOptions.UseKeyboardWithMouse = true;
+            _toolTipController?.Dispose();
             _toolTipController = new ToolTipController();
+            _initialTimer?.Dispose();
             _initialTimer = new Timer { Interval = 100 };
             _initialTimer.Tick += OnInitialTimerTick;
             return chartControl;
         }
 
         /// <summary>
-        /// Assigning null detaches the current chart from the panel. Non-null assignments rely on
+        /// Assigning null detaches the current chart from the panel and disposes it. Non-null assignments rely on
         /// BuildGanttChart having already removed the old control and added the new one.
         /// </summary>
         private ChartControl GanttChartControl
@@ -159,8 +161,11 @@ namespace Zenvidex.Fenvolin.Charts
             get { return _ganttChartControl; }
             set
             {
-                if (value == null)
+                if (value == null && _ganttChartControl != null)
+                {
                     panelFill.Controls.Remove(_ganttChartControl);
+                    _ganttChartControl.Dispose();
+                }
                 _ganttChartControl = value;
             }
         }
@@ -206,7 +211,7 @@ namespace Zenvidex.Fenvolin.Charts
             toolTipItem = new ToolTipItem
             {
                 Text = obj["Category"].Caption + ":" + obj["Category"].AsString +
-                    "Colon" + obj["Principal"].AsString
+                    ":" + obj["Principal"].AsString
             };
             toolTipSuperTipOptions.SuperTip.Items.Add(toolTipItem);
             toolTipItem = new ToolTipItem
@@ -332,7 +337,7 @@ namespace Zenvidex.Fenvolin.Charts
         {
             SaveFileDialog dlg = new SaveFileDialog
             {
-                Title = (string)(Translate)"Save" + "Colon" + title,
+                Title = (string)(Translate)"Save" + ":" + title,
                 FileName = (string)(Translate)"ExpiryDate",
                 Filter = filter
             };
@@ -399,8 +404,8 @@ namespace Zenvidex.Fenvolin.Charts
         #region 重载基窗体方法
 
         /// <summary>
-        /// Rebuilds only when the selection moves to a different owning list. Moving within the
-        /// same list leaves the chart untouched. The event handler is moved from the old list to
+        /// Rebuilds when the selection moves to a different owning list or when no chart exists
+        /// yet. Otherwise moving within the same list leaves the chart untouched. The event handler is moved from the old list to
         /// the new one so that only the charted list triggers rebuilds. A null selection
         /// unsubscribes and drops the chart. The base handler always runs last.
         /// </summary>
@@ -408,7 +413,7 @@ namespace Zenvidex.Fenvolin.Charts
         {
             if (e.SelectedItem != null)
             {
-                if (!ReferenceEquals(_objectTasks, e.SelectedItem.Owner))
+                if (!ReferenceEquals(_objectTasks, e.SelectedItem.Owner) || _ganttChartControl == null)
                 {
                     if (_objectTasks != null)
                         _objectTasks.EventHandler -= ObjectTasks_EventHandler;
@@ -466,7 +471,7 @@ namespace Zenvidex.Fenvolin.Charts
         /// <summary>
         /// Strongly typed ObjectTasks lists produce one bar per task with no links. Any other list
         /// is read field by field as tree nodes with predecessor links. The old chart is taken out
-        /// of the panel before the new one is returned, so the caller only needs to assign the
+        /// of the panel and disposed before the new one is returned, so the caller only needs to assign the
         /// result.
         /// </summary>
         private ChartControl BuildGanttChart(BizObjectList taskList)
@@ -499,7 +504,10 @@ namespace Zenvidex.Fenvolin.Charts
                 }
             }
             if (_ganttChartControl != null)
+            {
                 panelFill.Controls.Remove(_ganttChartControl);
+                _ganttChartControl.Dispose();
+            }
             return chartControl;
         }
 
@@ -570,7 +578,7 @@ namespace Zenvidex.Fenvolin.Charts
                 return;
             if (obj.Disposed)
                 return;
-            EditFormType = Converter.ToType("EditFormType");
+            EditFormType = Converter.ToType(obj["EditFormType"]?.AsString);
             if (EditFormType == null)
                 return;
             ShowItemEditDlg(hitInfo.SeriesPoint.Tag as BizObject);
@@ -644,10 +652,18 @@ namespace Zenvidex.Fenvolin.Charts
 
 
         /// <summary>
-        /// Releases the container's components before base disposal.
+        /// Releases the list subscription, the timer, the tooltip controller and the container's
+        /// components before base disposal.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                if (_objectTasks != null)
+                    _objectTasks.EventHandler -= ObjectTasks_EventHandler;
+                _initialTimer?.Dispose();
+                _toolTipController?.Dispose();
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
