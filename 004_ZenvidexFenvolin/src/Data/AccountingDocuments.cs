@@ -88,6 +88,7 @@ namespace Zenvidex.Fenvolin.Data
 			// The refresh query is taken from the join before the serial-number filter is added.
 			// It is narrowed by the document's ObjID instead.
 			this.RefreshSqlQuery = this.SelectSqlQuery.Clone();
+			this.RefreshSqlQuery.FirstQuery.Distinct = true;
 			var pRefreshObjID = RefreshSqlQuery.Parameters.Add("ObjID", PropertyType.Identifier);
 			this.RefreshSqlQuery.FirstQuery.Where.EqualTo(this.RefreshSqlQuery.FirstQuery.From[@"AccDocs"].Columns["ObjID"], pRefreshObjID);
 
@@ -113,6 +114,7 @@ namespace Zenvidex.Fenvolin.Data
 			SQ.Joins.Add(NomenclatureBatches.InnerJoin(RegCards).On(NomenclatureBatches.ID.EqualTo(RegCards.NomenclatureBatchID)).InnerJoin(AccountingSpecificationItems).On(RegCards.ID.EqualTo(AccountingSpecificationItems.RegCardID)).InnerJoin(AccDocs).On(AccountingSpecificationItems.AccDocID.EqualTo(AccDocs.ID)));
 			SQ.Columns.AddAllColumns(AccDocs);
 			this.RefreshSqlQuery = this.SelectSqlQuery.Clone();
+			this.RefreshSqlQuery.FirstQuery.Distinct = true;
 			var pRefreshObjID = RefreshSqlQuery.Parameters.Add("ObjID", PropertyType.Identifier);
 			this.RefreshSqlQuery.FirstQuery.Where.EqualTo(this.RefreshSqlQuery.FirstQuery.From[@"AccDocs"].Columns["ObjID"], pRefreshObjID);
 
