@@ -143,10 +143,10 @@ namespace Zenvidex.Fenvolin.Data {
 			//если объект
 			if(IsSingleObject) {
 
-				// For a single object the document is looked up by the ID parameter, otherwise by
-				// AccDocID.
+				// For a single object the document is looked up through the line given by the ID
+				// parameter, otherwise by AccDocID.
 				documentObject = Application.SqlQuery(
-					"SELECT ConsumerID, SupplierID, IsAccepted FROM AccountingDocs WHERE ID = @ID",
+					"SELECT ConsumerID, SupplierID, IsAccepted FROM AccountingDocs WHERE ID = (SELECT AccDocID FROM AccountingSpecificationItems WHERE ID = @ID)",
 					false,
 					"ID",
 					Params["ID"].AsLongInt);
