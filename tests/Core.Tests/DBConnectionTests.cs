@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using Xunit;
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.QB;
@@ -19,14 +20,24 @@ GO
 INSERT INTO General.Nomenclature (Code, Name) VALUES (N'B-1', N'Bolt'), (N'N-1', N'Nut'), (N'B-1', N'Bolt, long')
 ";
 
-		/// <summary>The stand-in with one database made from the product's schema script and Script.</summary>
+		/// <summary>
+		/// The stand-in with one database made from the product's schema script and Script, and one whose program
+		/// files (ProgramFilesScript) have no checksum column.
+		/// </summary>
 		public sealed class StandIn : global::Tests.Shared.StandIn
 		{
 			public StandIn()
 			{
 				Server.CreateDatabase("Fenvolin", System.IO.File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Schema.sql")) + "\nGO\n" + Script);
+				Server.CreateDatabase("NoChecksum", System.IO.File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Schema.sql")) + "\nGO\n" + ProgramFilesScript);
 			}
 		}
+
+		const string ProgramFilesScript = @"
+CREATE TABLE Views.ProgramFiles (ID bigint NOT NULL PRIMARY KEY, Name nvarchar(200) NOT NULL, Folder nvarchar(200) NULL, Data varbinary(max) NULL)
+GO
+INSERT INTO Views.ProgramFiles (ID, Name, Data) VALUES (1, N'program-file-check.bin', 0x616263)
+";
 
 		readonly StandIn _standIn;
 
@@ -107,6 +118,30 @@ INSERT INTO General.Nomenclature (Code, Name) VALUES (N'B-1', N'Bolt'), (N'N-1',
 
 			Assert.Equal(before + 1, inside);
 			Assert.Equal(before, Count(connection));
+		}
+
+		[Fact]
+		public void WithoutTheChecksumColumn_AProgramFileOfTheStoredLengthCountsAsUnchanged()
+		{
+			string file = Path.Combine(Path.GetDirectoryName(typeof(Application).Assembly.Location), "program-file-check.bin");
+			System.IO.File.WriteAllBytes(file, new byte[] { 0x61, 0x62, 0x63 });
+			var app = new Application();
+			var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+			try
+			{
+				// Opened as Login opens it, its liveness probe held back.
+				typeof(Application).GetMethod("OpenConnection", flags).Invoke(app, new object[] { _standIn.ServerName, "NoChecksum", _standIn.Login, _standIn.Password });
+				var connection = typeof(Application).GetMethod("GetConnection", flags).Invoke(app, null);
+				connection.GetType().GetProperty("SkipCheckAlive").SetValue(connection, true);
+
+				Assert.False(app.CheckMD5SumField());
+				Assert.Null(typeof(Application).GetMethod("GetChangedProgramFiles", flags).Invoke(app, null));
+			}
+			finally
+			{
+				app.Close();
+				System.IO.File.Delete(file);
+			}
 		}
 
 		[Fact]

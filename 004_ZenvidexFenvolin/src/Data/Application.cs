@@ -179,8 +179,14 @@ namespace Zenvidex.Fenvolin.Data
 			public static void Execute(Application app, LoggingLevel loggingLevel, Action action)
 			{
 				IDisposable session = Set(app, loggingLevel);
-				action();
-				session.Dispose();
+				try
+				{
+					action();
+				}
+				finally
+				{
+					session.Dispose();
+				}
 			}
 
 			/// <summary>
@@ -257,7 +263,8 @@ namespace Zenvidex.Fenvolin.Data
 			string programPath = new FileInfo(Assembly.GetExecutingAssembly().Location).DirectoryName;
 			Dictionary<long, string> result = null;
 			// Picks the query by whether the MD5 column exists in this database.
-			string sql = CheckMD5SumField() ?
+			bool checkMD5 = CheckMD5SumField();
+			string sql = checkMD5 ?
                 Resources.Data.Application_SelectProgramFiles : Resources.Data.Application_SelectProgramFilesNoMD5;
 			foreach (DataRow row in SqlQueryTable(sql, false).Rows)
 			{
@@ -278,13 +285,16 @@ namespace Zenvidex.Fenvolin.Data
 					if (file.Length != fileLength)
 						badFile = String.Format(Resources.Data.Application_CheckFails_FileLength,
 							folder, name, file.Length, fileLength);
-					string fileMD5 = ComputeMD5(path);
-					string vogbitMD5 = Converter.ToString(row["MD5_SUM"]);
-					// Plain string comparison: the stored sum must have exactly the ToHexString
-					// form, "0x" plus uppercase hex, to count as equal.
-					if (fileMD5 != vogbitMD5)
-						badFile = String.Format(Resources.Data.Application_CheckFails_MD5_SUM,
-							folder, name, fileMD5, vogbitMD5);
+					if (checkMD5)
+					{
+						string fileMD5 = ComputeMD5(path);
+						string vogbitMD5 = Converter.ToString(row["MD5_SUM"]);
+						// Plain string comparison: the stored sum must have exactly the ToHexString
+						// form, "0x" plus uppercase hex, to count as equal.
+						if (fileMD5 != vogbitMD5)
+							badFile = String.Format(Resources.Data.Application_CheckFails_MD5_SUM,
+								folder, name, fileMD5, vogbitMD5);
+					}
 					if (!String.IsNullOrEmpty(badFile))
 					{
 						if (result == null)
@@ -717,7 +727,11 @@ namespace Zenvidex.Fenvolin.Data
 		/// <exception cref="ConnectionClosedException"></exception>
 		public int ProcessID
 		{
-			get { return _connection.ProcessId; }
+			get
+			{
+				CheckConnected();
+				return _connection.ProcessId;
+			}
 		}
 
 		/// <summary>
