@@ -60,10 +60,10 @@ namespace Zenvidex.Fenvolin.Data
             // A null xml throws here before any database call is made.
             if (xml.StartsWith("<?xml"))
             {
-                xml = xml.Substring("<?xml".Length);
+                xml = xml.Substring(xml.IndexOf("?>", StringComparison.Ordinal) + 2);
             }
                         
-            _app.ProcExecTypedParams(MethodBase.GetCurrentMethod().Name.Substring(3) /*проц*/, true, "x", xml, DbType.Xml);
+            _app.ProcExecTypedParams(MethodBase.GetCurrentMethod().Name.Substring(4) /*проц*/, true, "x", xml, DbType.Xml);
         }
         #endregion
 
