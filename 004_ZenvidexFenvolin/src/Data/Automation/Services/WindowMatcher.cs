@@ -247,7 +247,7 @@ namespace Zenvidex.Fenvolin.Data.Automation.Services
                 return true;
             }, IntPtr.Zero);
 
-            if (found.Count == expectedClasses.Length)
+            if (expectedClasses.All(e => found.Contains(e)))
             {
                 return Tuple.Create(true, string.Empty);
             }
