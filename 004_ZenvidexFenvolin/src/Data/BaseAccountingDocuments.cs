@@ -38,8 +38,8 @@ namespace Zenvidex.Fenvolin.Data {
       SelectQuery Select = base.SelectSqlQuery.FirstQuery;
       BaseAccDocs accD = (BaseAccDocs)Select.From[DataSourceAlias()];
       // The parameter is added as a LongInt, and the filter keeps only rows whose ObjectID equals
-      // whatever value is assigned to AdvWarehouse on the list's query parameters.
-      QueryParameter advWarID = SelectSqlQuery.Parameters.Add("AdvWarehouse", PropertyType.LongInt);
+      // whatever value is assigned to ObjectID on the list's query parameters.
+      QueryParameter advWarID = SelectSqlQuery.Parameters.Add("ObjectID", PropertyType.LongInt);
       Select.Where.EqualTo(accD.ObjectID, advWarID);
     }
   }
