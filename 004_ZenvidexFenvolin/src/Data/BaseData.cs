@@ -53,7 +53,7 @@ namespace Zenvidex.Fenvolin.Data
 			// single row by ID alone, whatever its parent.
 			RefreshSqlQuery = SelectSqlQuery.Clone();
 			QueryParameter parameter_IDParameter = RefreshSqlQuery.Parameters.Add("Query_IDParameter", PropertyType.Identifier);
-			RefreshSqlQuery.FirstQuery.Where.EqualTo(RefreshSqlQuery.FirstQuery.From["Z290Z"].Columns["Query_IDParameter"], parameter_IDParameter);
+			RefreshSqlQuery.FirstQuery.Where.EqualTo(RefreshSqlQuery.FirstQuery.From["Z290Z"].Columns["ID"], parameter_IDParameter);
 			// The select lists only commands of the tab group named by the parameter, sorted by
 			// SortOrder.
 			QueryParameter parameter_RibbonTabGroupConfigurationIDParameter_1731_Index = SelectSqlQuery.Parameters.Add("RibbonTabGroupConfigurationID", PropertyType.Identifier);
@@ -452,7 +452,7 @@ namespace Zenvidex.Fenvolin.Data
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return (ID.AsLongInt >= 100000 && base.AllowEdit);
+				return (ID.AsLongInt >= 100000 && base.AllowDelete);
 			}
 		}
 	}
