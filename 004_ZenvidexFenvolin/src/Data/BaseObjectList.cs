@@ -132,7 +132,7 @@ namespace Zenvidex.Fenvolin.Data
             SelectQuery selectQuery1 = SqlQuery.CreateSelectQuery();
             TableBase view;
             // A DataSource that contains the view prefix is added by its enum value. Any other
-            // value is resolved as a type whose name is the tables namespace text joined directly
+            // value is resolved as a type whose name is the tables namespace text joined with a dot
             // to DataSource.
             if (this.DataSource.Contains("Zenvidex.Fenvolin.QB.Schema.Views.Views."))
             {
@@ -140,7 +140,7 @@ namespace Zenvidex.Fenvolin.Data
             }
             else
             {
-                string typeName = "Zenvidex.Fenvolin.QB.Schema.Tables" + DataSource;
+                string typeName = "Zenvidex.Fenvolin.QB.Schema.Tables." + DataSource;
                 view = selectQuery1.From.Add(Type.GetType(typeName), this.DataSourceAlias());
             }
             selectQuery1.Columns.AddAllColumns(view);
