@@ -65,9 +65,9 @@ namespace Zenvidex.Fenvolin.Data
             _propType = type;
             if (_propType == PropertyType.Float)
             {
-                // Unboxing to double needs a boxed double exactly; a default boxed as an int or a
-                // float throws InvalidCastException here.
-                _storedValue = (double)defaultValue;
+                // The default is converted to double, so a default boxed as an int or a float is
+                // accepted here.
+                _storedValue = Convert.ToDouble(defaultValue);
             }
             else
             {
@@ -154,9 +154,8 @@ namespace Zenvidex.Fenvolin.Data
 
         public override long AsLongInt
         {
-            // This is a plain unboxing cast, so it throws when the current value is not a boxed
-            // long, for example when it is an int.
-            get { return (long)Value; }
+            // The current value is converted to long, so a boxed int is also accepted.
+            get { return Convert.ToInt64(Value); }
             set { Value = value; }
         }
 
@@ -167,15 +166,15 @@ namespace Zenvidex.Fenvolin.Data
                 //Нужно проверять формат!!! Т.К мы могли его присвоить как число
                 if (_value is long)
                 {
-                    // Example: a current value of int 5 gives 5.0, while any type other than long,
-                    // int or double fails at the final cast.
+                    // Example: a current value of int 5 gives 5.0, while any type other than long
+                    // or int is converted to double at the end.
                     return (long)Value;
                 }
                 if (_value is int)
                 {
                     return (int)Value;
                 }
-                return (double)_value;
+                return Convert.ToDouble(_value);
             }
             set { Value = value; }
         }
