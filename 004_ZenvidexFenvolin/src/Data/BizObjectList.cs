@@ -303,7 +303,7 @@ namespace Zenvidex.Fenvolin.Data
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                return true;
+                return false;
             }
         }
 
@@ -319,7 +319,7 @@ namespace Zenvidex.Fenvolin.Data
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                return !ReadOnly && CanInsert;
+                return ReadOnly || !CanInsert;
             }
         }
 
@@ -452,7 +452,7 @@ namespace Zenvidex.Fenvolin.Data
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                return true;
+                return false;
             }
         }
 
@@ -479,7 +479,7 @@ namespace Zenvidex.Fenvolin.Data
                 throw new ArgumentNullException("array");
             if (index < 0)
                 throw new System.ArgumentOutOfRangeException();
-            if (array.Rank > 1 || index >= this.Count || this.Count > (array.LongLength - index + 1))
+            if (array.Rank > 1 || this.Count > (array.LongLength - index))
                 throw new ArgumentException();
 
             // Copies through the indexer, so every copied slot is created as a BizObject if it was
