@@ -118,7 +118,7 @@ namespace Zenvidex.Fenvolin.Data
             }
             set
             {
-                this.AsByteArray = new UnicodeEncoding().GetBytes(value);
+                this.AsByteArray = (value == null) ? null : new UnicodeEncoding().GetBytes(value);
             }
         }
     }
