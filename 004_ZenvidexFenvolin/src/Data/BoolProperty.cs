@@ -64,8 +64,16 @@ namespace Zenvidex.Fenvolin.Data
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                // Reads the stored fields directly, without the calculated path, and maps null to
-                // false.
+                // Calculated properties ask the handler; otherwise reads the stored fields directly.
+                // Null maps to false.
+                if (Calculated)
+                {
+                    var calculated = InternalGetValue();
+                    if (calculated == null || string.IsNullOrEmpty(calculated.ToString()))
+                        return false;
+                    bool? converted = Converter.ToBoolean(calculated);
+                    return converted ?? false;
+                }
                 var value = Modified ? _newValue : _oldValue;
                 if (value == null)
                     return false;
