@@ -106,10 +106,10 @@ namespace Zenvidex.Fenvolin.Data
         {
             if (Params[VgParams.AccountingSpecificationID].AsLongInt > 0)
             {
-                // Columns come back as date changed, product, then client document, and the
+                // Columns come back as confirm-update flag, product, then client document, and the
                 // indexes below depend on that order. If no row is found, control falls through to
                 // the client document check.
-                KeyValueList keyValueList = Application.SqlQuery("SELECT CL.DATE_CHANGED, DAD.NOMENCLATURE_ID, CL.ID FROM T_ACC_DOCS_DEPEND DAD INNER JOIN T_ACC_SPEC ACCS ON ACCS.ACC_DOC_ID = DAD.ACC_DOC_ID AND ACCS.ACTIVE_STATUS != -1 INNER JOIN T_CL_DOC CL ON CL.ID = DAD.OWNER_ID WHERE ACCS.ID = %AccountingSpecificationID", false, "AccountingSpecificationID", Params[VgParams.AccountingSpecificationID].AsLongInt);
+                KeyValueList keyValueList = Application.SqlQuery("SELECT CL.IS_CONFIRM_UPDATE, DAD.NOMENCLATURE_ID, CL.ID FROM T_ACC_DOCS_DEPEND DAD INNER JOIN T_ACC_SPEC ACCS ON ACCS.ACC_DOC_ID = DAD.ACC_DOC_ID AND ACCS.ACTIVE_STATUS != -1 INNER JOIN T_CL_DOC CL ON CL.ID = DAD.OWNER_ID WHERE ACCS.ID = %AccountingSpecificationID", false, "AccountingSpecificationID", Params[VgParams.AccountingSpecificationID].AsLongInt);
                 if (keyValueList.Count > 0)
                 {
                     Params[VgParams.ClDocID].AsLongInt = Converter.ToLongInt(keyValueList[2].Value);
