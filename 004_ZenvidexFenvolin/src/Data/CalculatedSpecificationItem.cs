@@ -322,15 +322,15 @@ namespace Zenvidex.Fenvolin.Data
 			switch (direction)
 			{
 			case MoveDirection.Up:
-				text = "<";
+				text = "-";
 				break;
 			case MoveDirection.Down:
-				text = ">";
+				text = "+";
 				break;
 			default:
 				return;
 			}
-			Application.SqlExec("update Data.VogbitFolderAObjectsCalc set SortOrder = SortOrder " + text + " 0 where ID = @ID", true, new object[]
+			Application.SqlExec("update Data.VogbitFolderAObjectsCalc set SortOrder = SortOrder " + text + " 1 where ID = @ID", true, new object[]
 			{
 				"ID",
 				this.ID.AsLongInt
