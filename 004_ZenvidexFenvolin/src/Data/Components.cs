@@ -322,7 +322,7 @@ where ID = @ID";
 declare @ObjectID BigInt
 
 set @ObjectID = ( select OwnerID from Fenvolin.ObjectTasks where ID = @ID )
-exec ExchangeOrders 'Fenvolin.ObjectTasks', 'SortOrder', @ID, " + sortOrder + @",
+exec ExchangeOrders 'Fenvolin.ObjectTasks', 'SortOrder', @ID, '" + sortOrder + @"',
 ' and OwnerID = ' + convert( varchar( 38 ), @ObjectID )", true, "ID", ID.AsLongInt );
 			// The swap changed rows in the database only, so the list is reloaded to show the new
 			// order.
