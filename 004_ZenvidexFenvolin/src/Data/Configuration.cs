@@ -148,9 +148,9 @@ namespace Zenvidex.Fenvolin.Data
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				// Deletion needs an ID of at least 100000 and the base edit permission; unlike
+				// Deletion needs an ID of at least 100000 and the base delete permission; unlike
 				// AllowEdit, there is no exemption for new items.
-				return ID.AsLongInt >= 100000 && base.AllowEdit;
+				return ID.AsLongInt >= 100000 && base.AllowDelete;
 			}
 		}
 		#endregion //AllowDelete
