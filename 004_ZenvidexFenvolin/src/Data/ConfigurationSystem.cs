@@ -230,7 +230,7 @@ namespace Zenvidex.Fenvolin.Data
 			// rebuilds the keys from each group's Id, so a key that differs from its group's Id is
 			// lost on reload.
 			var faves = JsonConvert.SerializeObject(groups.Values, Formatting.Indented);
-			Application.ProcExec(/*sql*/@"system.spu_OptionSave", true, "Value", faves);
+			Application.ProcExec(/*sql*/@"system.spu_OptionSave", true, "Name", "Zenvidex.Favorites", "Value", faves);
 		}
 	}
 }
