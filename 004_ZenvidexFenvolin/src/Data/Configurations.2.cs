@@ -194,7 +194,7 @@ namespace Zenvidex.Fenvolin.Data
     {
         /// <summary>
         /// Commands starts as an empty collection. Callers add to it and never replace it, because
-        /// the property has no setter.
+        /// the property has no public setter.
         /// </summary>
         public FavoritesPageGroup(Guid id, String caption)
         {
@@ -215,7 +215,13 @@ namespace Zenvidex.Fenvolin.Data
         /// once.
         /// </summary>
         [DataMember]
-        public ICollection<Guid> Commands { get; }
+        public ICollection<Guid> Commands { get; private set; }
+
+        [OnDeserializing]
+        private void OnDeserializing(StreamingContext context)
+        {
+            Commands = new Collection<Guid>();
+        }
     }
     #endregion
 
