@@ -59,9 +59,9 @@ namespace Zenvidex.Fenvolin.Data
         {
             base.Initialize();
             // This runs after the base sequence, so the stored and current values are set again
-            // straight from Application.Settings.Culture as read. That replaces any default the
-            // base put in when the setting was empty.
-            InitProperty(ApplicationSettingsConst.Culture, PropertyType.Text, Application.Settings.Culture);
+            // from Application.Settings.Culture. When the setting is empty, DefaultValue is used instead.
+            InitProperty(ApplicationSettingsConst.Culture, PropertyType.Text,
+                string.IsNullOrEmpty(Application.Settings.Culture) ? DefaultValue : Application.Settings.Culture);
         }
 
         #endregion Overrides
