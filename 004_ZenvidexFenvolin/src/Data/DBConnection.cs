@@ -1127,7 +1127,7 @@ namespace Zenvidex.Fenvolin.Data
         lstValues.Add(pName + " = " + paramValue);
       }
 
-      return "(" + String.Join(", ", lstNames.ToArray()) + ") SET (" + String.Join(", ", lstValues.ToArray());
+      return "(" + String.Join(", ", lstNames.ToArray()) + ") SET (" + String.Join(", ", lstValues.ToArray()) + ")";
     }
 
     /// <summary>
