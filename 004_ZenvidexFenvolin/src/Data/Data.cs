@@ -250,8 +250,8 @@ namespace Zenvidex.Fenvolin.Data {
 					// Truncating first means shorter new content leaves none of the old file's
 					// trailing bytes. The source is rewound so it is copied from its start
 					// whatever its position, so it must be seekable.
-					file.SetLength(0);
 					stream.Seek(0, SeekOrigin.Begin);
+					file.SetLength(0);
 					stream.CopyTo(file);
 				}
 			} else {
@@ -918,11 +918,12 @@ namespace Zenvidex.Fenvolin.Data {
 			if (_fields == null) {
 				lock (LockObject) {
 					if (_fields == null) {
-						_fields = new Dictionary<String, String>();
+						Dictionary<String, String> fields = new Dictionary<String, String>();
 						foreach (FieldInfo fieldInfo in typeof(BizObjectListParameters).GetFields(BindingFlags.Public | BindingFlags.Static)) {
 							if (fieldInfo.FieldType != typeof(String)) continue;
-							_fields.Add(Converter.ToString(fieldInfo.GetValue(null)), fieldInfo.Name);
+							fields.Add(Converter.ToString(fieldInfo.GetValue(null)), fieldInfo.Name);
 						}
+						_fields = fields;
 					}
 				}
 			}
@@ -944,7 +945,7 @@ namespace Zenvidex.Fenvolin.Data {
 			if (_fieldTypes == null) {
 				lock (LockObject) {
 					if (_fieldTypes == null) {
-						_fieldTypes = new Dictionary<String, PropertyRole>();
+						Dictionary<String, PropertyRole> fieldTypes = new Dictionary<String, PropertyRole>();
 						foreach (FieldInfo fieldInfo in typeof(BizObjectListParameters).GetFields(BindingFlags.Public | BindingFlags.Static)) {
 							if (fieldInfo.FieldType != typeof(String)) continue;
 							PropertyRole propertyRole = PropertyRole.Default;
@@ -952,8 +953,9 @@ namespace Zenvidex.Fenvolin.Data {
 							if (customAttributes.Length != 0) {
 								propertyRole = ((PropertyRoleAttribute)customAttributes[0]).PropertyRole;
 							}
-							_fieldTypes.Add(Converter.ToString(fieldInfo.GetValue(null)), propertyRole);
+							fieldTypes.Add(Converter.ToString(fieldInfo.GetValue(null)), propertyRole);
 						}
+						_fieldTypes = fieldTypes;
 					}
 				}
 			}
