@@ -108,7 +108,7 @@ namespace Zenvidex.Fenvolin.Data
             get { return _updateBatchSize; }
             set
             {
-                if (_updateBatchSize < 0) throw new IndexOutOfRangeException();
+                if (value < 0) throw new IndexOutOfRangeException();
                 // Only a changed value is pushed to the adapter and its commands, where the batch
                 // size also decides UpdatedRowSource.
                 if (_updateBatchSize != value)
