@@ -392,6 +392,7 @@ namespace Zenvidex.Fenvolin.Data
 			_itemMap.Clear();
 			_ownerCaption = null;
 			_ownerCaptionAssigned = false;
+			_ownerHierarchyAssigned = false;
 		}
 		
 		#endregion Open/Close
@@ -587,9 +588,6 @@ namespace Zenvidex.Fenvolin.Data
 				hasChanges = Modified;
 			if (!hasChanges)
 				return;
-			// Nothing is sent to the server unless the table itself holds pending row changes.
-			if (DataTable.GetChanges() == null)
-				return;
 			 
             // The original SQL texts are saved here and restored in the outer finally, so the
             // generator prefixes and the wrapper delete do not build up across calls.
@@ -656,12 +654,12 @@ namespace Zenvidex.Fenvolin.Data
 					// been committed.
 					CommitAll();
 					base.Apply(raiseEvent);
+					DataTable.RejectChanges();
 				}
 				finally
 				{
-					// Runs whether the save succeeded or not, so pending edits are never left
-					// behind in the table after Apply.
-					DataTable.RejectChanges();
+					// Rolls back the transaction opened by this call when the save did not
+					// complete; pending edits stay in the table for a retry.
 					if (inTransaction && Application.InTransaction) 
 						Application.Rollback();
 				}
