@@ -7,7 +7,7 @@ namespace Zenvidex.Fenvolin.Data
     /// <summary>
     /// Позволяет задать имя базы данных
     /// </summary>
-    [PropertyDataType(PropertyType.Boolean)]
+    [PropertyDataType(PropertyType.Text)]
     public sealed class DatabaseNameProperty : StringOptionProperty
     {
         #region .ctor
