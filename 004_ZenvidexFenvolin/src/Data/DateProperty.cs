@@ -31,10 +31,10 @@ namespace Zenvidex.Fenvolin.Data
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void InternalSetValue(object value)
         {
-            // Null goes through unchanged, so the base class clears the pending value.
-            if (value == null)
+            // Null, DBNull and an empty string are passed on as null, so the base class clears the pending value.
+            if (value == null || Convert.IsDBNull(value) || (value is string && ((string)value).Length == 0))
             {
-                base.InternalSetValue(value);
+                base.InternalSetValue(null);
                 return;
             }
 
