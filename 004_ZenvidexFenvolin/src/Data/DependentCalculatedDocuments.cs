@@ -19,10 +19,10 @@ namespace Zenvidex.Fenvolin.Data
         protected override void Created()
         {
             base.Created();
-            // Insert sends only ID, Number, Date, Comment, OwnerID and SortOrder. Update uses the
-            // same Inventory_DependentPdcDocs_Update function as the accounting-document list.
+            // Insert sends only ID, Number, Date, Comment, OwnerID and SortOrder. Update sends the
+            // same fields to the Inventory_DependentClDocs_Update function.
             InsertSQL = "select * from Views.Inventory_DependentClDocs_Insert(@ID, @Number, @Date, @Comment, @OwnerID, @SortOrder)";
-            UpdateSQL = "select * from Views.Inventory_DependentPdcDocs_Update(@ID, @Number, @Date, @Comment, @ParentID, @SortOrder)";
+            UpdateSQL = "select * from Views.Inventory_DependentClDocs_Update(@ID, @Number, @Date, @Comment, @OwnerID, @SortOrder)";
         }
 
         protected override void BuildQuery()
