@@ -91,6 +91,7 @@ namespace Zenvidex.Fenvolin.Data {
         [FieldMapping("SerialNumber", "SerialNumber")]
         [FieldMapping("MeasureID", "MeasureID")]
         [FieldMapping("ComponentNumber", "ComponentNumber")]
+        [FieldMapping("NomenclatureBatchID", "NomenclatureBatchID")]
         [FieldMapping("NomenclatureBatchNumber", "NomenclatureBatchNumber")]
         [FieldMapping("SortOrder", "SortOrder")]
         [FieldMapping("ComponentQuantity", "ComponentQuantity")]

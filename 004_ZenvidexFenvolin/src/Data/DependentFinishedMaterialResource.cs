@@ -81,6 +81,7 @@ namespace Zenvidex.Fenvolin.Data {
     [FieldMapping("SerialNumberID", "SerialNumberID")]
     [FieldMapping("SerialNumber", "SerialNumber")]
     [FieldMapping("SerialNumberComment", "SerialNumberComment")]
+    [FieldMapping("NomenclatureBatchID", "NomenclatureBatchID")]
     [FieldMapping("NomenclatureBatchNumber", "NomenclatureBatchNumber")]
     [FieldMapping("NomenclatureBatchComment", "NomenclatureBatchComment")]
     [FieldMapping("ObjectID", "ObjectID")]
