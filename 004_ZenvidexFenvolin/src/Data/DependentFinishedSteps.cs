@@ -51,11 +51,11 @@ namespace Zenvidex.Fenvolin.Data
     		// Base setup runs first, so the three statements below replace whatever it assigned.
     		base.Created();
 
-		// Every value is bound by a parameter named after its column. COLLECTIONID is not
-		// inserted, so only updates write it.
-		InsertSQL = "insert into vo.PLANNEDSTEPS (ID, LINKTYPEID, TASKID, SORTORDER, COMMENT, COMPONENTID,"
+		// Every value is bound by a parameter named after its column. COLLECTIONID is written
+		// by both inserts and updates.
+		InsertSQL = "insert into vo.PLANNEDSTEPS (ID, COLLECTIONID, LINKTYPEID, TASKID, SORTORDER, COMMENT, COMPONENTID,"
 			+ " NOMENCLATUREID, STEPMEASUREID, NOMENCLATUREBATCHID)"
-			+ " values (@ID, @LINKTYPEID, @TASKID, @SORTORDER, @COMMENT, @COMPONENTID, @NOMENCLATUREID,"
+			+ " values (@ID, @COLLECTIONID, @LINKTYPEID, @TASKID, @SORTORDER, @COMMENT, @COMPONENTID, @NOMENCLATUREID,"
 			+ " @STEPMEASUREID, @NOMENCLATUREBATCHID)";
 		// The row is found by @OLD_ID, the ID as it was loaded, so an edited ID still updates the
 		// stored row.

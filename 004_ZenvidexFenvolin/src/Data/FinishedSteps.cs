@@ -29,12 +29,12 @@ namespace Zenvidex.Fenvolin.Data
     		// Base setup runs first, so the statements below are the ones kept.
     		base.Created();
 
-		// The insert writes the step type and both dates. It leaves out COLLECTIONID and
+		// The insert writes the collection, the step type and both dates. It leaves out
 		// SERIALNUMBERID, which only the update writes.
-		InsertSQL = "insert into vo.FINISHEDSTEPS (ID, LINKTYPEID, TASKID, SORTORDER, COMMENT,"
+		InsertSQL = "insert into vo.FINISHEDSTEPS (ID, COLLECTIONID, LINKTYPEID, TASKID, SORTORDER, COMMENT,"
 			+ " COMPONENTID, NOMENCLATUREID, STEPMEASUREID, NOMENCLATUREBATCHID, STEPTYPE, STARTDATE,"
 			+ " FINISHDATE)"
-			+ " values (@ID, @LINKTYPEID, @TASKID, @SORTORDER, @COMMENT, @COMPONENTID, @NOMENCLATUREID,"
+			+ " values (@ID, @COLLECTIONID, @LINKTYPEID, @TASKID, @SORTORDER, @COMMENT, @COMPONENTID, @NOMENCLATUREID,"
 			+ " @STEPMEASUREID, @NOMENCLATUREBATCHID, @STEPTYPE, @STARTDATE, @FINISHDATE)";
 		// The row is found by @OLD_ID, the ID as loaded, so the ID column itself is never
 		// rewritten.
