@@ -62,7 +62,7 @@ namespace Zenvidex.Fenvolin.Data
         /// </summary>
         [FieldName("ConfigurationID"), Caption("Fenvolin_DetailForms_ConfigurationIdentifier"), Description("Fenvolin_DetailForms_ConfigurationIdentifier")
             , ObjectType(SystemObjectTypes.Configurations), BizObjectListType(typeof(Configurations)), IsRequired
-            , FieldMapping("ConfigurationCommnet", "Commnet"), FieldMapping("ConfigurationID", "ID"), FieldMapping("ConfigurationNotation", "Notation")
+            , FieldMapping("ConfigurationComment", "Comment"), FieldMapping("ConfigurationID", "ID"), FieldMapping("ConfigurationNotation", "Notation")
             , RefreshSQL("SELECT * FROM Views.Configurations WHERE ID = @ID"), DisplayProperty("ConfigurationNotation"), PropertyAccess(PropertyAccess.InsertEdit)]
         public LookupFieldProperty ConfigurationID
         {
