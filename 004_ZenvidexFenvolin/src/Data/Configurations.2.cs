@@ -296,9 +296,9 @@ namespace Zenvidex.Fenvolin.Data
 
 		/// <summary>
 		/// No exception for new rows here: deletion needs an ID of 100000 or more together with
-		/// base.AllowEdit.
+		/// base.AllowDelete.
 		/// </summary>
-		public override bool AllowDelete { [MethodImpl(MethodImplOptions.NoInlining)]get { return (ID.AsLongInt >= 100000L) && base.AllowEdit; } }
+		public override bool AllowDelete { [MethodImpl(MethodImplOptions.NoInlining)]get { return (ID.AsLongInt >= 100000L) && base.AllowDelete; } }
 	}
     #endregion
 }

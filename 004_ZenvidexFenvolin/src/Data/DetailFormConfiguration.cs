@@ -106,9 +106,9 @@ namespace Zenvidex.Fenvolin.Data
         {
             get
             {
-                // Uses the same threshold and the base AllowEdit value, but without the new-row
+                // Uses the same threshold with the base AllowDelete value, but without the new-row
                 // exception, so a new row whose ID is below 100000 reports false.
-                return (this.ID.AsLongInt >= 100000) && (base.AllowEdit);
+                return (this.ID.AsLongInt >= 100000) && (base.AllowDelete);
             }
         }
     }

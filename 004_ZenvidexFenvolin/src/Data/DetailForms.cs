@@ -492,8 +492,8 @@ namespace Zenvidex.Fenvolin.Data
 			get
 			{
 				// There is no IsNewItem branch here, so the 100000 ID threshold applies to every
-				// item, combined with the base edit permission.
-				return (ID.AsLongInt >= 100000) && base.AllowEdit;
+				// item, combined with the base delete permission.
+				return (ID.AsLongInt >= 100000) && base.AllowDelete;
 			}
 		}
 

@@ -145,9 +145,9 @@ namespace Zenvidex.Fenvolin.Data
 			get
 			{
 				// Unlike AllowEdit, this has no new-item branch, so the ID threshold always
-				// applies together with base.AllowEdit. ID 99999 gives false, and ID 100000 gives
+				// applies together with base.AllowDelete. ID 99999 gives false, and ID 100000 gives
 				// the base result.
-				return this.ID.AsLongInt >= 100000L && base.AllowEdit;
+				return this.ID.AsLongInt >= 100000L && base.AllowDelete;
 			}
 		}
 	}
@@ -360,8 +360,8 @@ namespace Zenvidex.Fenvolin.Data
 			get
 			{
 				// There is no new-item branch here; the result is true only when the ID is at
-				// least 100000 and base.AllowEdit is true.
-				return this.ID.AsLongInt >= 100000L && base.AllowEdit;
+				// least 100000 and base.AllowDelete is true.
+				return this.ID.AsLongInt >= 100000L && base.AllowDelete;
 			}
 		}
 	}

@@ -232,14 +232,13 @@ namespace Zenvidex.Fenvolin.Data
     }
     
     /// <summary>
-    /// Deletion uses the same ID threshold but combines it with the base edit right rather than the
-    /// base delete right.
+    /// Deletion uses the same ID threshold, combined with the base delete right.
     /// </summary>
     public override bool AllowDelete
     {
       get
       {
-        return this.ID.AsLongInt >= 100000 && base.AllowEdit;
+        return this.ID.AsLongInt >= 100000 && base.AllowDelete;
       }
     }
 
@@ -642,14 +641,14 @@ namespace Zenvidex.Fenvolin.Data
     }
     
     /// <summary>
-    /// Deletion requires an ID of at least 100000 together with the base edit right, so ID 500 can
+    /// Deletion requires an ID of at least 100000 together with the base delete right, so ID 500 can
     /// never be deleted.
     /// </summary>
     public override bool AllowDelete
     {
       get
       {
-        return this.ID.AsLongInt >= 100000 && base.AllowEdit;
+        return this.ID.AsLongInt >= 100000 && base.AllowDelete;
       }
     }
     
