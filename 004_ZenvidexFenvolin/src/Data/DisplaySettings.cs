@@ -27,7 +27,7 @@ namespace Zenvidex.Fenvolin.Data
       _currencyFormat = "0.00";
       _dateFormat = "yyyy-MM-dd";
       _timeFormat = @"HH:mm:ss";
-      _integerFormat = "yyyy-MM-dd";
+      _integerFormat = "0";
       _app = app;
     }
 
