@@ -91,7 +91,7 @@ namespace Zenvidex.Fenvolin.Data
 
             // Only this row, chosen by ID, is updated; Owner.Refresh then reloads the list so it
             // reflects the new SortOrder.
-            Application.SqlExec("UPDATE Views.EmployeeReports SET SortOrder = @SortOrder " + updOp + " 1 WHERE ID = @ID", true, "SortOrder", ID.AsLongInt);
+            Application.SqlExec("UPDATE Views.EmployeeReports SET SortOrder = SortOrder " + updOp + " 1 WHERE ID = @ID", true, "ID", ID.AsLongInt);
 
             Owner.Refresh();
         }
