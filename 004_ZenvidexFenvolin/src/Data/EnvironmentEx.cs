@@ -350,8 +350,9 @@ public static class EnvironmentEx
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            ManagementObjectSearcher managementObjectSearcher = new ManagementObjectSearcher("SELECT Manufacturer, Model FROM Win32_ComputerSystem");
-            foreach (ManagementObject item in managementObjectSearcher.Get())
+            using ManagementObjectSearcher managementObjectSearcher = new ManagementObjectSearcher("SELECT Manufacturer, Model FROM Win32_ComputerSystem");
+            using ManagementObjectCollection managementObjectCollection = managementObjectSearcher.Get();
+            foreach (ManagementObject item in managementObjectCollection)
             {
                 string manufacturer = ((object)item["Manufacturer"])?.ToString() ?? string.Empty;
                 string model = ((object)item["Model"])?.ToString() ?? string.Empty;
