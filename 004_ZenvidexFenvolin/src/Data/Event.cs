@@ -192,7 +192,6 @@ namespace Zenvidex.Fenvolin.Data
         [Description("Fenvolin_Events_SessionIdentifierDescription")]
         [Caption("Fenvolin_Events_SessionID")]
         [FieldName("SessionID")]
-        [PropertyRole(PropertyRole.ImageIndex)]
         public SessionLookupProperty SessionID 
         {
             get
