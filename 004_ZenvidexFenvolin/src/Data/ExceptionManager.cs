@@ -40,7 +40,7 @@ namespace Zenvidex.Fenvolin.Data
     public class UpdateRequiredException : CustomException
     {
         readonly UpdateMode fUpdateMode;
-        readonly List<string> fUpdateFiles;
+        readonly List<string> fUpdateFiles = new List<string>();
 
         /// <summary>
         /// Stores updateMode in the read-only field after the base constructor has recorded sender,
