@@ -261,10 +261,12 @@ namespace Zenvidex.Fenvolin.Data
                 // thrown inside it arrives wrapped by Invoke and escapes this method.
                 this.ErrorProc.Invoke(null, new object[] {
                             args});
-                // A bare throw rethrows the exception exactly as it was caught. For a failure
-                // inside the macro, that is the reflection wrapper, not the inner exception that
-                // ExecuteMain would throw.
+                // As in ExecuteMain, the inner exception is rethrown when there is one, so callers
+                // see the macro's own exception rather than the reflection wrapper.
                 if (args.Break) {
+                    if ((null != e.InnerException)) {
+                        throw e.InnerException;
+                    }
                     throw;
                 }
             }
