@@ -86,7 +86,7 @@ namespace Zenvidex.Fenvolin.Data
         protected override void Created()
         {
             base.Created();
-            InsertSQL = "exec OBJ_APPENDFILES :OwnerID, :Data";
+            InsertSQL = "exec OBJ_APPENDFILES :OwnerID, :FileData";
             UpdateSQL = "exec OBJ_UPDATEFILES :ID, :OwnerID, :FilePath, :FileData, :LinkTypeID";
             DeleteSQL = "exec OBJ_REMOVEFILES :ID, :OwnerID";
         }
