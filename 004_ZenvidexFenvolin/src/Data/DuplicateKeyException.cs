@@ -28,6 +28,14 @@ namespace Zenvidex.Fenvolin.Data
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected DuplicateKeyException(SerializationInfo info, StreamingContext context) : base(info, context)
         {
+            _keyName = info.GetString("KeyName");
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("KeyName", _keyName);
         }
 
         /// <summary>
@@ -47,8 +55,7 @@ namespace Zenvidex.Fenvolin.Data
         #endregion
 
         /// <summary>
-        /// Readonly and assigned only in the public constructor. The serialization constructor does
-        /// not set it, so KeyName is null after that path.
+        /// Readonly; the public constructor parses it and the serialization constructor restores it.
         /// </summary>
         private readonly string _keyName;
 

@@ -23,6 +23,13 @@ namespace Zenvidex.Fenvolin.Data {
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected ForeignKeyViolationException(SerializationInfo info, StreamingContext context):base(info, context) {
+			keyName = info.GetString("KeyName");
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public override void GetObjectData(SerializationInfo info, StreamingContext context) {
+			base.GetObjectData(info, context);
+			info.AddValue("KeyName", keyName);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
