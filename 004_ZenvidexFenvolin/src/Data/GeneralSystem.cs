@@ -545,7 +545,7 @@ namespace Zenvidex.Fenvolin.Data {
         internal bool IsNewObjectById(long objectId) {
             if (objectId <= 0)
                 return true;
-            return this.Application.SqlQuery("SELECT NULL FROM [NEWOBJECTS] WHERE [OBJECTID] = @OBJECTID", false, "OBJECTID", objectId).Count == 0;
+            return this.Application.SqlQuery("SELECT NULL FROM [NEWOBJECTS] WHERE [OBJECTID] = @OBJECTID", false, "OBJECTID", objectId).Count > 0;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
