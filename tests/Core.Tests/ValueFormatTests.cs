@@ -1,5 +1,6 @@
 using Xunit;
 using Zenvidex.Fenvolin.Data;
+using Zenvidex.Fenvolin.Data.Generators.General.ObjectParams;
 
 namespace Core.Tests
 {
@@ -10,6 +11,15 @@ namespace Core.Tests
         public void DefaultIntegerFormat_ShowsTheDigits()
         {
             Assert.Equal("42", 42.ToString(new Application().DisplaySettings.IntegerFormat));
+        }
+
+        [Fact]
+        public void UnsetParameterValue_PassesItsBounds()
+        {
+            var helper = new IntValueHelper();
+
+            helper.Validate(null, 1L, null);
+            helper.Validate(null, null, -1L);
         }
     }
 }

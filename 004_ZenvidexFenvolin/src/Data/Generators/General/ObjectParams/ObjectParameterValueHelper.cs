@@ -104,7 +104,7 @@ namespace Zenvidex.Fenvolin.Data.Generators.General.ObjectParams
                 Validate(minValue);
                 var v = GetTypedValue(value);
                 var min = GetTypedValue(minValue);
-                if (v.CompareTo(min) < 0)
+                if (value != null && v.CompareTo(min) < 0)
                 {
                     throw new NotSupportedException(
                         string.Format(Cfg.NotSupportLessThan.ToNsiString(), v, min));
@@ -116,7 +116,7 @@ namespace Zenvidex.Fenvolin.Data.Generators.General.ObjectParams
                 Validate(maxValue);
                 var v = GetTypedValue(value);
                 var max = GetTypedValue(maxValue);
-                if (v.CompareTo(max) > 0)
+                if (value != null && v.CompareTo(max) > 0)
                 {
                     throw new NotSupportedException(
                         string.Format(Cfg.NotSupportGreaterThan.ToNsiString(), v, max));
