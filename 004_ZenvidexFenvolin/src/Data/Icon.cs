@@ -171,8 +171,8 @@ namespace Zenvidex.Fenvolin.Data
             base.Created();
             // The statement text is built from fixed pieces, with @-prefixed parameters named
             // after the ID, Number, Data and IsSystem fields.
-            this.InsertSQL = "\r\n            INSERT INTO Icons" + "(\r\n" + "@ID, " + "@Number, " + "@Data, " + "@IsSystem)" + "\r\n" + "            ";
-            this.UpdateSQL = "\r\n            UPDATE Icons SET     " + "\r\n" + "@ID = @ID, " + "\r\n" + "@Number = @Number, " + "\r\n" + "@Data = @Data, " + "\r\n" + "@IsSystem = @IsSystem" + "\r\n" + "            ";
+            this.InsertSQL = "\r\n            INSERT INTO Icons" + "(\r\n" + "ID, " + "Number, " + "Data, " + "IsSystem)" + "\r\n" + "            VALUES (" + "@ID, " + "@Number, " + "@Data, " + "@IsSystem)" + "\r\n" + "            ";
+            this.UpdateSQL = "\r\n            UPDATE Icons SET     " + "\r\n" + "Number = @Number, " + "\r\n" + "Data = @Data, " + "\r\n" + "IsSystem = @IsSystem" + "\r\n" + "            WHERE ID = @ID" + "\r\n" + "            ";
             // Delete and refresh both address a single row through the ID parameter.
             this.DeleteSQL = "DELETE FROM Icons WHERE  ID = @ID";
             this.RefreshSQL = "\r\n            SELECT * FROM Icons WHERE ID = @ID\r\n" + "            ";
