@@ -2,8 +2,8 @@
  * Makes an identifier property generate its own value. Whenever the value is read while it is
  * null, CheckValue gets a new id from the application, using the generator named in the
  * IdentityFieldPropertyDef, and stores it. New items are marked modified at initialization, so
- * Post writes their id to the row. IsNull and PostValue read the base value without calling
- * CheckValue, which keeps them from triggering generation.
+ * Post writes their id to the row. IsNull reads the base value without calling CheckValue,
+ * which keeps it from triggering generation; PostValue calls CheckValue before posting.
  */
 using System;
 using System.Runtime.InteropServices;
@@ -98,8 +98,8 @@ namespace Zenvidex.Fenvolin.Data
 		{
 			get
 			{
-				// Post writes whatever is stored without generating an id, so an id that was never
-				// read is posted as it stands.
+				// An id that was never read is generated here before Post writes it.
+				CheckValue();
 				return base.InternalGetValue();
 			}
 		}
