@@ -111,7 +111,7 @@ namespace Zenvidex.Fenvolin.Data
             public const String CategoryName = "Fenvolin_ObjectCategories_CategoryName";
             public const String RootIdentifier = "Fenvolin_ObjectCategories_CategoryIdentifier";
             public const String ObjectCategoriesCaption = "Fenvolin_ObjectCategories_ObjectCategories";
-            public const String RootIdentifierDescription = "Fenvolin_ObjectCategories_CategoryIdentifier";
+            public const String RootIdentifierDescription = "Fenvolin_ObjectCategories_CategoryIdentifierDescription";
             public const String FolderLevelDescription = "Fenvolin_ObjectCategories_FolderLevelDescription";
             public const String ParentIdentifierDescription = "Fenvolin_ObjectCategories_ParentIdentifierDescription";
             public const String CategoryNameDescription = "Fenvolin_ObjectCategories_CategoryNameDescription";
