@@ -24,7 +24,8 @@ namespace Zenvidex.Fenvolin.Data
         #region Private Types
         /// <summary>
         /// Wraps one resource table: the set for the current culture, an en-US set loaded from the
-        /// unprefixed table name, and a count of successful lookups used to order the tables.
+        /// unprefixed table name or else its prefixed form, and a count of successful lookups used
+        /// to order the tables.
         /// </summary>
         internal class Store
         {
@@ -55,7 +56,15 @@ namespace Zenvidex.Fenvolin.Data
                 _set = resourceSet;
 				
 				ResourceManager manager = new System.Resources.ResourceManager(tableName, assembly);
-                _defaultResourceSet = manager.GetResourceSet(CultureInfo.GetCultureInfoByIetfLanguageTag("en-US"), true, true);
+                try
+                {
+                    _defaultResourceSet = manager.GetResourceSet(CultureInfo.GetCultureInfoByIetfLanguageTag("en-US"), true, true);
+                }
+                catch (MissingManifestResourceException)
+                {
+                    manager = new System.Resources.ResourceManager(assembly.GetName().Name + ".Resources." + tableName, assembly);
+                    _defaultResourceSet = manager.GetResourceSet(CultureInfo.GetCultureInfoByIetfLanguageTag("en-US"), true, true);
+                }
             }
             #endregion
             #region Internal Properties
@@ -106,6 +115,7 @@ namespace Zenvidex.Fenvolin.Data
             internal string GetValue(string id)
             {
                 _hasDefault = false;
+                _default = null;
                 _lastId = id;
                 string s = ResourceSet.GetString(id, true);
                 if (!(string.IsNullOrEmpty(s)))
@@ -184,6 +194,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             _culture = new CultureInfo(cultureName);
             System.Threading.Thread.CurrentThread.CurrentUICulture = _culture;
+            _notFounded.Clear();
             foreach (Store store in _stringTables)
             {
                 // A null result (table not found for the culture, or the same set already held by
@@ -205,8 +216,9 @@ namespace Zenvidex.Fenvolin.Data
         /// <summary>
         /// First tries the manifest name "&lt;assembly name&gt;.Resources.&lt;table&gt;", and if
         /// creating or loading that throws, tries the table name as given. Loading with tryParents
-        /// set falls back through parent cultures. A set already held by a store yields null; with
-        /// addToStore false the set is only returned, which ChangeCulture1 uses to reload.
+        /// set falls back through parent cultures. A set already held by a store, or on adding a
+        /// table of the same assembly and name, yields null; with addToStore false the set is only
+        /// returned, which ChangeCulture1 uses to reload.
         /// </summary>
         ResourceSet AddRunTimeStringTable1(Assembly assembly,string tableName,bool addToStore)
         {
@@ -234,7 +246,8 @@ namespace Zenvidex.Fenvolin.Data
                 bool exists = false;
                 foreach (Store item in _stringTables)
                 {
-                    if (item.ResourceSet == table)
+                    if (item.ResourceSet == table || (addToStore && item.Assembly == assembly
+                        && string.Compare(item.TableName, tableName, StringComparison.OrdinalIgnoreCase) == 0))
                     {
                         exists = true;
                     }
@@ -244,6 +257,7 @@ namespace Zenvidex.Fenvolin.Data
                     if (addToStore)
                     {
                         _stringTables.Add(new Store(assembly, tableName, table));
+                        _notFounded.Clear();
                     }
                     return table;
                 }
@@ -457,7 +471,7 @@ namespace Zenvidex.Fenvolin.Data
             // time.
             if (lastWithDefault!=null)
             {
-                RaiseEvent(id, lastWithDefault.DefaultString, _lastAcceptedTable);
+                RaiseEvent(id, lastWithDefault.DefaultString, lastWithDefault);
                 return lastWithDefault.DefaultString;
             }
             // Only ids without even an en-US value are recorded; the earlier ContainsKey check
@@ -562,6 +576,7 @@ public string DefaultValue(string id)
                     if (string.Compare(item.TableName, tableName, StringComparison.OrdinalIgnoreCase) == 0
                         || string.Compare(item.TableName, s, StringComparison.OrdinalIgnoreCase) == 0)
                     {
+                        _lastAcceptedTable = null;
                         _stringTables.Remove(item);
                         return true;
                     }
