@@ -540,8 +540,8 @@ namespace Zenvidex.Fenvolin.Data
 			if ( !AllowMove( direction ) )
 				throw new NotSupportedException();
 			string sortingWay = string.Empty;
-			// Up ranks the collection's rows by ascending SORTORDER and Down by descending, so one
-			// statement serves both directions. Only these two fixed literals are concatenated
+			// Up takes the neighbour before the entry and Down the one after it, so one statement
+			// serves both directions. Only these two fixed literals are concatenated
 			// into the SQL, and the target ID goes in as the :mTargetId parameter.
 			switch ( direction )
 			{
@@ -550,9 +550,10 @@ namespace Zenvidex.Fenvolin.Data
 				default : return;
 			}
 			// The statement ranks every LINKEDCOMPONENTCOLLECTIONS row whose COLLECTIONID equals
-			// the target's. It gives each row its ROW_NUMBER as RN and, through LAG, the preceding
-			// row's ID as FIRSTINDEX, then writes new SORTORDER values from that ranking.
-			Application.SqlExec( @"with m(ID, LINKTYPEID, COLLECTIONID, FIRSTINDEX, RN) as (select j.ID, j.LINKTYPEID, j.COLLECTIONID, LAG(j.ID) OVER (order by j.SORTORDER " + sortingWay + @") as FIRSTINDEX, ROW_NUMBER() OVER (order by j.SORTORDER " + sortingWay + @") RN from LINKEDCOMPONENTCOLLECTIONS j where j.COLLECTIONID = (select COLLECTIONID from LINKEDCOMPONENTCOLLECTIONS where id = :mTargetId))update m set FIRSTINDEX = null where m.RN = 1;update LINKEDCOMPONENTCOLLECTIONS set SORTORDER = case LINKEDCOMPONENTCOLLECTIONS.ID when m.ID then m.RN else m.FIRSTINDEX end from m where m.ID = LINKEDCOMPONENTCOLLECTIONS.ID;", true, ((object)@"mTargetId"), ID.AsLongInt );
+			// the target's in ascending order as RN and, through LAG in the chosen direction, finds
+			// the neighbouring row's ID as FIRSTINDEX, then writes RN as SORTORDER with the target
+			// and that neighbour exchanging their ranks.
+			Application.SqlExec( @"with r(ID, RN) as (select j.ID, ROW_NUMBER() OVER (order by j.SORTORDER asc, j.ID asc) from LINKEDCOMPONENTCOLLECTIONS j where j.COLLECTIONID = (select COLLECTIONID from LINKEDCOMPONENTCOLLECTIONS where id = :mTargetId)), m(ID, RN, FIRSTINDEX, FIRSTRN) as (select r.ID, r.RN, LAG(r.ID) OVER (order by r.RN " + sortingWay + @"), LAG(r.RN) OVER (order by r.RN " + sortingWay + @") from r) update LINKEDCOMPONENTCOLLECTIONS set SORTORDER = case when LINKEDCOMPONENTCOLLECTIONS.ID = m.FIRSTINDEX then m.RN when LINKEDCOMPONENTCOLLECTIONS.ID = m.ID then coalesce(m.FIRSTRN, m.RN) else r.RN end from r cross join m where m.ID = :mTargetId and r.ID = LINKEDCOMPONENTCOLLECTIONS.ID;", true, ((object)@"mTargetId"), ID.AsLongInt );
 			// Reloads the owning list so its entries pick up the SORTORDER values just written to
 			// the database.
 			Owner.Refresh();
