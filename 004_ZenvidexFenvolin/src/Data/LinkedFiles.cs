@@ -247,15 +247,6 @@ namespace Zenvidex.Fenvolin.Data
 begin
 	declare inserted integer;
 	
-	insert into Files_Files (
-		OwnerID,
-		FileOwnerID,
-		FileID)
-	values (
-		:OwnerID,
-		:FileOwnerID,
-		:FileID) with auto name;
-
   declare sequenceno integer;
 >SQL<
   select LinkedFile_Max_SequenceNo
@@ -355,7 +346,7 @@ where
       qry.Columns.Add(Null.CastAs(PropertyType.Binary), "FileData");
       // Storage is a constant false in every row.
       qry.Columns.Add(0.CastAs(PropertyType.Boolean), "Storage");
-      qry.Columns.Add(Case.End(Case.When(a.FileData.IsNull()).Then(1).Else(0)).CastAs(PropertyType.Boolean), "Attachment");
+      qry.Columns.Add(Case.End(Case.When(a.FileData.IsNull()).Then(0).Else(1)).CastAs(PropertyType.Boolean), "Attachment");
       // ExistsOnDisk is true exactly when FilePath is not null.
       qry.Columns.Add(Case.End(Case.When(a.FilePath.IsNull()).Then(0).Else(1)).CastAs(PropertyType.Boolean), "ExistsOnDisk");
       qry.Columns.Add(a.FilePath);
@@ -434,9 +425,9 @@ where
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal protected override BizObjectListParam GetParam(PropertyRole fieldType)
     {
-      // The test is > -1, not > 0. With ID = 0 the OwnerID role therefore maps to the ID
-      // parameter, even though BuildQuery still filters by OwnerID.
-      if (fieldType == PropertyRole.OwnerID && Params["ID"].AsLongInt > -1)
+      // The OwnerID role maps to the ID parameter only in single-link mode (ID > 0), matching
+      // the filter that BuildQuery uses.
+      if (fieldType == PropertyRole.OwnerID && Params["ID"].AsLongInt > 0)
         return Params["ID"];
       else
         return base.GetParam(fieldType);
@@ -522,9 +513,6 @@ where
         throw new NotSupportedException();
       
       FileInfo fileInfo = new FileInfo(Path.Combine(WorkingFolder, file.Name.AsString));
-      // The file must already exist in the working folder before anything is locked or written.
-      if (!fileInfo.Exists)
-        throw new FileNotFoundException(string.Format((string)(Translate)"File \"{0}\" not found", fileInfo.FullName), fileInfo.FullName);
       
       // The verb must be registered for the file's extension; otherwise NotSupportedException is
       // thrown.
@@ -537,6 +525,11 @@ where
         Checkout();
       else
         SaveToDisk();
+      
+      // The file must exist in the working folder once it has been written.
+      fileInfo.Refresh();
+      if (!fileInfo.Exists)
+        throw new FileNotFoundException(string.Format((string)(Translate)"File \"{0}\" not found", fileInfo.FullName), fileInfo.FullName);
       
       // Shell execution is required for a verb to take effect; the process starts in the working
       // folder.

@@ -1,0 +1,26 @@
+using Xunit;
+using Zenvidex.Fenvolin.Data;
+
+namespace Core.Tests
+{
+    /// <summary>Which parameter a list hands out as its owner, the one new rows take their owner from.</summary>
+    public class ListOwnerTests
+    {
+        static T Create<T>() where T : BizObjectList, new()
+        {
+            var list = new T();
+            list.SetCreateParams(new Application());
+            return list;
+        }
+
+        [Fact]
+        public void ListOpenedWithIdZero_TakesItsOwnerFromTheOwnerParameter()
+        {
+            // ID 0 lists the owner's rows, so the owner is OwnerID, as the default ID -1 gives it.
+            var linkedFiles = Create<LinkedFiles>();
+            linkedFiles.Params["ID"].AsLongInt = 0;
+
+            Assert.Same(linkedFiles.Params["OwnerID"], linkedFiles.Params[PropertyRole.OwnerID]);
+        }
+    }
+}
