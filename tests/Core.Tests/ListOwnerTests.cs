@@ -17,9 +17,12 @@ namespace Core.Tests
         public void ListOpenedWithIdZero_TakesItsOwnerFromTheOwnerParameter()
         {
             // ID 0 lists the owner's rows, so the owner is OwnerID, as the default ID -1 gives it.
+            var linkedObjects = Create<LinkedObjects>();
             var linkedFiles = Create<LinkedFiles>();
+            linkedObjects.Params["ID"].AsLongInt = 0;
             linkedFiles.Params["ID"].AsLongInt = 0;
 
+            Assert.Same(linkedObjects.Params["OwnerID"], linkedObjects.Params[PropertyRole.OwnerID]);
             Assert.Same(linkedFiles.Params["OwnerID"], linkedFiles.Params[PropertyRole.OwnerID]);
         }
     }

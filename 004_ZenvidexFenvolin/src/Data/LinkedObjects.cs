@@ -132,13 +132,12 @@ namespace Zenvidex.Fenvolin.Data
 			}
 		}
 		/// <summary>
-		/// When asked for the OwnerID role, this returns the ID parameter whenever ID is above -1.
-		/// For example, ID 0 returns the ID parameter here, although BuildQuery treats 0 as owner
-		/// mode. ID -1 goes to the base class.
+		/// When asked for the OwnerID role, this returns the ID parameter whenever ID is above 0,
+		/// as BuildQuery does for single-record mode. ID 0 or -1 goes to the base class.
 		/// </summary>
 		protected internal override BizObjectListParam GetParam(PropertyRole fieldType)
 		{
-			if(fieldType==PropertyRole.OwnerID && Params[Params_ID].AsLongInt>-1)
+			if(fieldType==PropertyRole.OwnerID && Params[Params_ID].AsLongInt>0)
 				return Params[Params_ID];
 			return base.GetParam (fieldType);
 		}
@@ -242,7 +241,7 @@ namespace Zenvidex.Fenvolin.Data
 		}
 		void ICollection<T>.Add(T item)
 		{
-			((System.Collections.IList)this).Insert(Count-1,item);
+			((System.Collections.IList)this).Add(item);
 		}
 		void ICollection<T>.Clear()
 		{
@@ -441,7 +440,7 @@ namespace Zenvidex.Fenvolin.Data
 		}
 		void ICollection<T>.Add(T item)
 		{
-			((System.Collections.IList)this).Insert(Count-1,item);
+			((System.Collections.IList)this).Add(item);
 		}
 		void ICollection<T>.Clear()
 		{
