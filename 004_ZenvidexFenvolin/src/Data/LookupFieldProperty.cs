@@ -193,7 +193,7 @@ namespace Zenvidex.Fenvolin.Data
 			}
 			for (int i = 0; i < mapping.Count; i++)
 			{
-				if (mapping[i].PropertyName != Name)
+				if (mapping[i].PropertyName != Name && Owner[mapping[i].PropertyName] != null)
 				{
 					// Each other mapped property copies the found record's property named by
 					// MappingName.
@@ -228,7 +228,7 @@ namespace Zenvidex.Fenvolin.Data
 			{
 				FieldMapping fieldMapping = mapping[i];
 				// Mapped names missing from the owner's property definitions are skipped here,
-				// unlike the list path, which indexes every other mapped property.
+				// as the list path skips names for which the owner returns null.
 				if (mapping[i].PropertyName != Name && Owner.Owner.PropertyDefs.Contains(fieldMapping.PropertyName))
 				{
 					Owner[fieldMapping.PropertyName].CopyValueFrom(keyValueList[fieldMapping.MappingName]);
