@@ -212,7 +212,7 @@ namespace Zenvidex.Fenvolin.Data
 		protected override void Created()
 		{
 			base.Created();
-			this.InsertSQL = ("INSERT INTO `vMacroEvents`(`ID`, `FormName`, `EventType`, `MacroId`, `MacroName`, `MethodName`, `Priority`) VALUES(`ID`,:`FormName`,:`EventType`,:`MacroId`,:`MacroName`,:`MethodName`,:`Priority`)");
+			this.InsertSQL = ("INSERT INTO `vMacroEvents`(`ID`, `FormName`, `EventType`, `MacroId`, `MacroName`, `MethodName`, `Priority`) VALUES(:`ID`,:`FormName`,:`EventType`,:`MacroId`,:`MacroName`,:`MethodName`,:`Priority`)");
 			this.UpdateSQL = ("UPDATE `vMacroEvents` SET \r\n`FormName` = :`FormName`, \r\n`EventType` = :`EventType`, \r\n`MacroId` = :`MacroId`, \r\n`MacroName` = :`MacroName`, \r\n`MethodName` = :`MethodName`, \r\n`Priority` = :`Priority`\r\nWHERE `ID` = :`ID`");
 			this.DeleteSQL = ("DELETE FROM `vMacroEvents` WHERE `ID` = :`ID`");
 		}
