@@ -234,7 +234,7 @@ namespace Zenvidex.Fenvolin.Data
 		protected override void Created()
 		{
 			base.Created();
-			this.InsertSQL = ("INSERT INTO `vMacros`(`ID`, `ParentID`, `RowChangeID`, `Name`, `Comment`, `MethodName`, `Parameter`, `Shortcut`, `MultilingualName`, `IconID`, `UID`) VALUES(`ID`,:`ParentID`,:`RowChangeID`,:`Name`,:`Comment`,:`MethodName`,:`Parameter`,:`Shortcut`,:`MultilingualName`,:`IconID`,:`UID`)");
+			this.InsertSQL = ("INSERT INTO `vMacros`(`ID`, `ParentID`, `RowChangeID`, `Name`, `Comment`, `MethodName`, `Parameter`, `Shortcut`, `MultilingualName`, `IconID`, `UID`) VALUES(:`ID`,:`ParentID`,:`RowChangeID`,:`Name`,:`Comment`,:`MethodName`,:`Parameter`,:`Shortcut`,:`MultilingualName`,:`IconID`,:`UID`)");
 			this.UpdateSQL = ("UPDATE `vMacros` SET \r\n`ParentID` = :`ParentID`, \r\n`RowChangeID` = :`RowChangeID`, \r\n`Name` = :`Name`, \r\n`Comment` = :`Comment`, \r\n`MethodName` = :`MethodName`, \r\n`Parameter` = :`Parameter`, \r\n`Shortcut` = :`Shortcut`, \r\n`MultilingualName` = :`MultilingualName`, \r\n`IconID` = :`IconID`, \r\n`UID` = :`UID`\r\nWHERE `ID` = :`ID`");
 		}
 		/// <summary>
