@@ -172,8 +172,8 @@ namespace Zenvidex.Fenvolin.Data
 			// Delete needs only the row's ID.
 			base.DeleteSQL = @"exec DIVISION_MEMBER_DELETE_SP
 	@ID = @ID";
-			// Refresh runs the list procedure with no parameters.
-			base.RefreshSQL = @"EXEC DIVISION_MEMBERS_LIST_SP	";
+			// Refresh runs the list procedure for the row's ID.
+			base.RefreshSQL = @"EXEC DIVISION_MEMBERS_LIST_SP	@ID = @ID";
 		}
 
 		/// <summary>
