@@ -98,7 +98,6 @@ namespace Zenvidex.Fenvolin.Data
         [FieldName("SentDate")]
         [Caption("Fenvolin_Messages_SentReceived")]
         [Description("Fenvolin_Messages_SentReceived")]
-        [IsRequired]
         public DateTimeFieldProperty SentDate { get { return this.FSentDate; } }
 
         [FieldName("MessageBody")]
