@@ -135,7 +135,7 @@ namespace Zenvidex.Fenvolin.Data
 			// whose base object has the same type and object ID is deleted. Attaching an object
 			// twice therefore leaves one row rather than two.
 			this.InsertSQL = @"declare @result int
-delete from Messages.MessageAttachments where BaseObjectID in
+delete from Messages.MessageAttachments where MessageID=@OwnerID and BaseObjectID in
 (SELECT ma.BaseObjectID
  FROM messages.MessageAttachments ma
 	inner join objects.BaseObjects bo on ma.BaseObjectID = bo.BaseObjectID
