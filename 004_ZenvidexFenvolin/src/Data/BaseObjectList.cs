@@ -67,12 +67,12 @@ namespace Zenvidex.Fenvolin.Data
         /// <param name="fieldType">数据对象的关系属性值。</param>
         /// <seealso cref="T:Zenvidex.Fenvolin.Data.PropertyRole"/>
         /// <returns>在生成查询时能用到的参数值。
-        /// 对于BaseObjectList类，如果关系属性fieldType是OwnerID，而且“ID”参数大于-1，则返回ID参数。</returns>
+        /// 对于BaseObjectList类，如果关系属性fieldType是OwnerID，而且“ID”参数大于0，则返回ID参数。</returns>
         protected internal override BizObjectListParam GetParam(PropertyRole fieldType)
         {
-            // Any ID parameter of 0 or more is returned as the owner ID. The default -1 falls back
-            // to the base rule.
-            if (fieldType == PropertyRole.OwnerID && this.Params["ID"].AsLongInt > -1L)
+            // An ID parameter above 0, a single object, is returned as the owner ID. An ID of 0 or
+            // the default -1 falls back to the base rule.
+            if (fieldType == PropertyRole.OwnerID && this.Params["ID"].AsLongInt > 0L)
                 return this.Params["ID"];
             return base.GetParam(fieldType);
         }

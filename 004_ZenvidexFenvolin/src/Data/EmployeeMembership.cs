@@ -64,9 +64,9 @@ namespace Zenvidex.Fenvolin.Data
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected internal override BizObjectListParam GetParam(PropertyRole fieldType)
 		{
-			// Owner lookups return the ID parameter whenever ID is 0 or more. Any other role, or
-			// an ID of -1, goes to the base lookup.
-			if (fieldType == PropertyRole.OwnerID && Params["ID"].AsLongInt > -1L)
+			// Owner lookups return the ID parameter whenever ID is above 0. Any other role, or
+			// an ID of 0 or -1, goes to the base lookup.
+			if (fieldType == PropertyRole.OwnerID && Params["ID"].AsLongInt > 0L)
 				return Params["ID"];
 			else
 				return base.GetParam(fieldType);

@@ -180,11 +180,10 @@ exec Messages.spMessageAttachment_p @ID, @ObjectTypeID, @MessageID, @ObjectID, @
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		protected internal override BizObjectListParam GetParam(PropertyRole fieldType)
 		{
-			// The ID parameter serves as the owner whenever it is 0 or more. With ID 0 the owner
-			// therefore comes from ID, while CanInsert and CanDelete still follow the base rule.
-			// With the default of -1 the base class picks the owner.
+			// The ID parameter serves as the owner only when it is above 0, as in single mode.
+			// With ID 0 or the default of -1 the base class picks the owner.
 			if (((fieldType == PropertyRole.OwnerID) 
-						&& (this.Params["ID"].AsLongInt > -1)))
+						&& (this.Params["ID"].AsLongInt > 0)))
 			{
 				return this.Params["ID"];
 			}

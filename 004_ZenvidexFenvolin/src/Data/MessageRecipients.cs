@@ -96,9 +96,9 @@ namespace Zenvidex.Fenvolin.Data
 
         protected internal override BizObjectListParam GetParam(PropertyRole fieldType)
         {
-            // Returns the ID parameter as the owner parameter whenever ID is not -1. This includes
-            // 0, which the query treats as list mode.
-            if (fieldType == PropertyRole.OwnerID && Params["ID"].AsLongInt > -1) return Params["ID"];
+            // Returns the ID parameter as the owner parameter only when ID is positive, which the
+            // query treats as single-row mode.
+            if (fieldType == PropertyRole.OwnerID && Params["ID"].AsLongInt > 0) return Params["ID"];
             return base.GetParam(fieldType);
         }
     }

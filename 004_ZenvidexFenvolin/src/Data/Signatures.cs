@@ -97,14 +97,14 @@ namespace Zenvidex.Fenvolin.Data
         return base.CanDelete; } }
 
     /// <summary>
-    /// For the OwnerID role, this returns the ID parameter whenever ID is 0 or above, and otherwise
-    /// falls back to the base lookup. Example: ID 42 returns Params["ID"]; ID -1 returns whatever
-    /// the base resolves for OwnerID.
+    /// For the OwnerID role, this returns the ID parameter whenever ID is above 0, and otherwise
+    /// falls back to the base lookup. Example: ID 42 returns Params["ID"]; ID 0 or -1 returns
+    /// whatever the base resolves for OwnerID.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     protected internal override BizObjectListParam GetParam(PropertyRole fieldType)
     {
-      if (fieldType == PropertyRole.OwnerID && this.Params["ID"].AsLongInt > -1)
+      if (fieldType == PropertyRole.OwnerID && this.Params["ID"].AsLongInt > 0)
       {
         return this.Params["ID"];
       }
