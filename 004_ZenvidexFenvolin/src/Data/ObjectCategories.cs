@@ -175,11 +175,11 @@ namespace Zenvidex.Fenvolin.Data
             // select query keeps just the ObjectID filter.
             QueryParameter parameter = RefreshSqlQuery.Parameters.Add("xfolder",
                 PropertyType.LongInt);
-            // The condition targets the xfolder column of the _FolderObjects view in the clone,
-            // found by alias and column name. This matches the key of the FolderID PropertyDef.
+            // The condition targets the FolderID column of the _FolderObjects view in the clone,
+            // found by alias and column name. The xfolder parameter matches the key of the FolderID PropertyDef.
             RefreshSqlQuery.FirstQuery.Where.EqualTo(
                 RefreshSqlQuery.FirstQuery.From["_FolderObjects"]
-                    .Columns["xfolder"], parameter);
+                    .Columns["FolderID"], parameter);
         }
     }
 }
