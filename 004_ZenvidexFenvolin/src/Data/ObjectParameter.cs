@@ -4,7 +4,7 @@
  * and the base classes use the attributes on each property to map it to columns. When the
  * parameter of a new row is chosen, the change handler fills a starting value that suits the row's
  * type code. Moving a row runs a stored procedure and then reloads the row. Dropdown choices come
- * from the parameter's item list, which is read once per instance.
+ * from the parameter's item list, which is read again after the parameter changes.
  */
 using System;
 using System.Collections;
@@ -157,6 +157,10 @@ namespace Zenvidex.Fenvolin.Data
 			{
 				e.BizObjectList.Params["ID"].AsLongInt = ParameterID.AsLongInt;
 			}
+
+			// A new parameter means a new item list, so the cached dropdown strings are dropped.
+			if (sender == ParameterID && e.EventType == PropertyEventType.Changed)
+				_cbItems = null;
 
 			// Only a Changed event on a new item gets past this check, so existing rows keep the
 			// value they have stored.
@@ -359,8 +363,8 @@ namespace Zenvidex.Fenvolin.Data
 
 
 		/// <summary>
-		/// Cached dropdown strings, built on the first request and kept for the life of this
-		/// instance.
+		/// Cached dropdown strings, built on the first request and kept until the parameter
+		/// changes.
 		/// </summary>
 		private ArrayList _cbItems;
 		/// <summary>
@@ -375,7 +379,7 @@ namespace Zenvidex.Fenvolin.Data
 			if (_cbItems == null)
 			{
 				// The cache is assigned before it is filled, so even an empty result is kept and
-				// the items are not read again.
+				// the items are not read again until the parameter changes.
 				_cbItems = new ArrayList();
 				// Reads the item list of the parameter selected when the cache is first built.
 				ParameterItems coll = Application.General.ParameterItems(ParameterID.AsLongInt);
