@@ -181,9 +181,9 @@ namespace Zenvidex.Fenvolin.Data {
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void CheckParameterList(Int64 ownerId) {
-			// The first row returned for the owner must have a null ParentID. No rows, or a
-			// non-root first row, throws.
-			KeyValueList lst = Application.SqlQuery("SELECT CASE WHEN ParentID IS NULL THEN 1 ELSE 0 END FROM ObjectParameters WHERE AO_ID_1000000001 = @AO_ID_1000000001", false, SystemBusinessClassNames.System_Name, ownerId);
+			// Rows with a null ParentID are sorted first, so the first row is a root when one
+			// exists. No rows, or no root row, throws.
+			KeyValueList lst = Application.SqlQuery("SELECT CASE WHEN ParentID IS NULL THEN 1 ELSE 0 END FROM ObjectParameters WHERE AO_ID_1000000001 = @AO_ID_1000000001 ORDER BY 1 DESC", false, SystemBusinessClassNames.System_Name, ownerId);
 			if ((lst.Count <= 0) || (Converter.ToInt32(lst[0].Value) == 0))
 				throw new ObjectTableParametersException(this, (String)(Translate)ErrorStrings.ObjectTableParameters_WrongTableParameterList);
 		}
