@@ -286,8 +286,10 @@ public class ParamFieldProperty : FieldProperty
 		switch (PropType)
 		{
 		case PropertyType.Integer:
-		case PropertyType.LongInt:
 			_value = Converter.ToInt32(value);
+			break;
+		case PropertyType.LongInt:
+			_value = Converter.ToLongInt(value);
 			break;
 		case PropertyType.Float:
 			_value = Converter.ToDouble(value);
