@@ -166,8 +166,14 @@ namespace Zenvidex.Fenvolin.Data
 					return;
 			}
 
+			string current = "(select c.SortOrder from Prm_ParameterItems c where c.ID = @ID)";
+			string neighbour = "(select " + (arg == "<" ? "max" : "min") + "(n.SortOrder) from Prm_ParameterItems n, Prm_ParameterItems c" +
+				" where c.ID = @ID and n.ParameterID = c.ParameterID and n.SortOrder " + arg + " c.SortOrder)";
+
 			Application.SqlExec(
-				"update Prm_ParameterItems set SortOrder = SortOrder " + arg + " SortOrder where ID = @ID",
+				"update Prm_ParameterItems set SortOrder = case when ID = @ID then " + neighbour + " else " + current + " end" +
+				" where ParameterID = (select c.ParameterID from Prm_ParameterItems c where c.ID = @ID)" +
+				" and (ID = @ID or SortOrder = " + neighbour + ")",
 				true,
 				"@ID", ID.AsLongInt);
 			// The update goes to the database directly, so the owning list is refreshed to reread
