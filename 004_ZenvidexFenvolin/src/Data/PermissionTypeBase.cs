@@ -4,8 +4,8 @@
  * rewritten as the single matching bit. A newly created item starts on the lowest bit number its
  * siblings in the owning list don't already use. Reordering runs an SQL call keyed on ID and then
  * reloads the owning list, so the in-memory order always comes from the database. A true IsSystem
- * flag blocks editing and deletion, and through AllowEdit it also stops the item moving and stops
- * the item below it moving up.
+ * flag blocks editing and deletion, and through AllowEdit it also stops the item moving, stops
+ * the item below it moving up and the item above it moving down.
  */
 using System;
 using System.Runtime.CompilerServices;
@@ -357,8 +357,8 @@ namespace Zenvidex.Fenvolin.Data
                     return (!IsNewItem && this.AllowEdit && !IsFirstItem && PreviousItem.AllowEdit);
 
                 case MoveDirection.Down:
-                    // Moving down checks only this item and that it is not last.
-                    return (!IsNewItem && this.AllowEdit && !IsLastItem);
+                    // Moving down checks this item, that it is not last, and that the item below is editable.
+                    return (!IsNewItem && this.AllowEdit && !IsLastItem && ((PermissionTypeBase)Owner[Index + 1]).AllowEdit);
 
                 default:
                     return false;
@@ -384,7 +384,7 @@ namespace Zenvidex.Fenvolin.Data
                 // Bit number n maps to the mask 2^(n-1). For example, 33 gives 4294967296 (2^32)
                 // and 40 gives 549755813888 (2^39), so each permission takes a single bit in the
                 // upper half of the 64-bit mask.
-                Mask.DirectValue = (long)Math.Pow(2, (value - 1));
+                Mask.DirectValue = 1L << (value - 1);
             }
         }
 
