@@ -45,9 +45,9 @@ namespace Zenvidex.Fenvolin.Data
 			this.UpdateSQL = @"update Documents.PlannedSteps
 set TaskID = @TaskID, BaseTaskID = @BaseTaskID, StatusID = @StatusID, Text = @Text, SortOrder = @SortOrder, Notation = @Notation, AuthorID = isnull(@AuthorID, @EmployeeID), ResponsibleID = case when @ResponsibleID is null then null when @ResponsibleID = @EmployeeID then @EmployeeID else @ResponsibleID end
 where ID = @OldID and ChangeTrackingVersion = @OldChangeTrackingVersion
-select ChangeTrackingVersion = @ChangeTrackingVersion + 1
--- messages
 declare @trackRowCount int = @@rowcount
+select ChangeTrackingVersion = @ChangeTrackingVersion + 1 where @trackRowCount = 1
+-- messages
 if @trackRowCount = 1
 begin
   if @PlannedTypeID = object_id('WorkCalendars.PlannedTasks') begin
