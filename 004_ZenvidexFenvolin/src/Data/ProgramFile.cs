@@ -195,7 +195,10 @@ namespace Zenvidex.Fenvolin.Data
                 {
                     var applicationFolder = new FileInfo(entryAssembly.Location).Directory;
                     if (applicationFolder != null && fileInfo.Directory.FullName.StartsWith(applicationFolder.FullName,
-                        StringComparison.CurrentCultureIgnoreCase))
+                        StringComparison.CurrentCultureIgnoreCase)
+                        && (fileInfo.Directory.FullName.Length == applicationFolder.FullName.Length
+                            || fileInfo.Directory.FullName[applicationFolder.FullName.Length] == Path.DirectorySeparatorChar
+                            || applicationFolder.FullName.EndsWith(Path.DirectorySeparatorChar.ToString())))
                     {
                         // Example: with the application in C:\App and the file in
                         // C:\App\Plugins\Ru, the remainder is \Plugins\Ru and trimming gives
