@@ -507,6 +507,8 @@ namespace Zenvidex.Fenvolin.Data
 			this._sourcePropertyName = SourcePropertyNameAttribute.DefaultValue;
 			this._sourceParameterUid = SourceParameterUIDAttribute.DefaultValue;
 			this._allowFiltering = AllowFilteringAttribute.DefaultValue;
+			this._items = null;
+			this._keyValueItems = null;
 		}
 
 		/// <summary>
