@@ -538,7 +538,7 @@ namespace Zenvidex.Fenvolin.Data
 		}
 
 		/// <summary>
-		/// Variant columns become string fields. Types not listed, such as SmallInt or Table, throw
+		/// Variant columns become string fields. Types not listed, such as Table, throw
 		/// InvalidPropertyDefException, although Binary is supported here and not in GetParamType.
 		/// </summary>
 		private Type GetTypeOfProperty(Zenvidex.Fenvolin.Data.PropertyType type)
@@ -549,6 +549,8 @@ namespace Zenvidex.Fenvolin.Data
 					return typeof(StringFieldProperty);
 				case Zenvidex.Fenvolin.Data.PropertyType.Text:
 					return typeof(StringFieldProperty);
+				case Zenvidex.Fenvolin.Data.PropertyType.SmallInt:
+					return typeof(SmallIntFieldProperty);
 				case Zenvidex.Fenvolin.Data.PropertyType.Integer:
 					return typeof(IntFieldProperty);
 				case Zenvidex.Fenvolin.Data.PropertyType.LongInt:

@@ -3,7 +3,7 @@
  * The constructor stores a clone of the query and registers every query parameter. BuildQuery puts
  * that clone back as the select query and, on the first build only, creates one dynamic field per
  * column from its name, type and role. Two switches map query property types to parameter types
- * and to CLR field types, and throw on any type they do not list.
+ * and to field property classes, and throw on any type they do not list.
  */
 using System;
 using System.Runtime.CompilerServices;
@@ -79,7 +79,7 @@ namespace Zenvidex.Fenvolin.Data
             {
                 // Fields are created only while PropertyDefs is empty, so a later build keeps the
                 // first build's fields rather than creating them again. A column type that
-                // GetTypeOfProperty does not list, such as SmallInt, throws at this point.
+                // GetTypeOfProperty does not list, such as Unknown, throws at this point.
                 foreach (SqlQueryColumn column in this.SelectSqlQuery.Columns)
                 {
                     CreateDynamicField(column.Name, column.PropType, column.PropertyRole);
@@ -153,37 +153,39 @@ namespace Zenvidex.Fenvolin.Data
         [MethodImpl(MethodImplOptions.NoInlining)]
         private Type GetTypeOfProperty(PropertyType type)
         {
-            // Dynamic fields read Variant as string, Identifier as long, Currency as decimal, and
-            // Date, Time and DateTime all as DateTime. SmallInt, Unknown and any other unlisted
-            // type reach the InvalidPropertyDefException.
+            // Dynamic fields are made of the field property class of each type, as QueryData does;
+            // Variant becomes a string field. Unknown and any other unlisted type reach the
+            // InvalidPropertyDefException.
             switch (type)
             {
                 case PropertyType.Variant:
-                    return typeof(string);
+                    return typeof(StringFieldProperty);
                 case PropertyType.Text:
-                    return typeof(string);
+                    return typeof(StringFieldProperty);
+                case PropertyType.SmallInt:
+                    return typeof(SmallIntFieldProperty);
                 case PropertyType.Integer:
-                    return typeof(int);
+                    return typeof(IntFieldProperty);
                 case PropertyType.LongInt:
-                    return typeof(long);
+                    return typeof(LongFieldProperty);
                 case PropertyType.Float:
-                    return typeof(double);
+                    return typeof(FloatFieldProperty);
                 case PropertyType.Currency:
-                    return typeof(decimal);
+                    return typeof(CurrencyFieldProperty);
                 case PropertyType.Boolean:
-                    return typeof(bool);
+                    return typeof(BoolFieldProperty);
                 case PropertyType.DateTime:
-                    return typeof(DateTime);
+                    return typeof(DateTimeFieldProperty);
                 case PropertyType.Date:
-                    return typeof(DateTime);
+                    return typeof(DateFieldProperty);
                 case PropertyType.Time:
-                    return typeof(DateTime);
+                    return typeof(TimeFieldProperty);
                 case PropertyType.GUID:
-                    return typeof(Guid);
+                    return typeof(GUIDFieldProperty);
                 case PropertyType.Binary:
-                    return typeof(byte[]);
+                    return typeof(BlobFieldProperty);
                 case PropertyType.Identifier:
-                    return typeof(long);
+                    return typeof(IdFieldProperty);
             }
             throw new InvalidPropertyDefException(this, string.Format((string)(Translate)"Неизвестный тип: {0}", type));
         }
