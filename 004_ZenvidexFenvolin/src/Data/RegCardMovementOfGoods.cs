@@ -1,8 +1,8 @@
 /*
  * Loads the goods movements of one registration card from the RegCardMovementOfGoods view and
  * exposes the list's definition for each row field. The class-level Param declares RegCardID as a
- * long integer with -1. BuildQuery binds that name into both the selection query and a separate
- * refresh query.
+ * long integer with -1. BuildQuery binds that name into the selection query, and the row's AccDocID
+ * into a separate refresh query.
  */
 using System.Runtime.InteropServices;
 
@@ -22,11 +22,11 @@ namespace Zenvidex.Fenvolin.Data
 			QB.Schema.Views.RegCardMovementOfGoods regCardMovementOfGoods = selectQuery.From.AddView<QB.Schema.Views.RegCardMovementOfGoods>("t");
 			selectQuery.Columns.AddAllColumns(regCardMovementOfGoods);
 			// The refresh query is cloned before the selection's own filter is added, then gets
-			// its own RegCardID filter typed Identifier. The clone's view is reached again through
+			// its own AccDocID filter typed Identifier. The clone's view is reached again through
 			// the alias t, so the alias passed to AddView must stay the same.
 			QB.SqlQuery sqlQuery = SelectSqlQuery.Clone();
-			QB.QueryParameter parameter = sqlQuery.Parameters.Add("RegCardID", PropertyType.Identifier);
-			sqlQuery.FirstQuery.Where.EqualTo(sqlQuery.FirstQuery.From["t"].Columns["RegCardID"], parameter);
+			QB.QueryParameter parameter = sqlQuery.Parameters.Add("AccDocID", PropertyType.Identifier);
+			sqlQuery.FirstQuery.Where.EqualTo(sqlQuery.FirstQuery.From["t"].Columns["AccDocID"], parameter);
 			RefreshSqlQuery = sqlQuery;
 			// The selection filter uses LongInt, matching the class-level Param, and it is added
 			// last, after the clone.
