@@ -45,11 +45,11 @@ namespace Zenvidex.Fenvolin.Data
       // reads their bytes.
       query.Columns.Remove(query.Columns[ReportTemplateProperties.Data]);
       query.Columns.Add(Null.CastAs(PropertyType.Binary), ReportTemplateProperties.Data);
-      // DataIsNull is always false for rows read by this list.
-      query.Columns.Add(0.CastAs(PropertyType.Boolean), ReportTemplateProperties.DataIsNull);
-      // DataModified is true when the stored Data is NULL and false otherwise. For example, a
+      // DataIsNull is true when the stored Data is NULL and false otherwise. For example, a
       // template with stored bytes gets 0, cast to false.
-      query.Columns.Add(tables.Data.IsNull().When().Then(1).Else(0).End().CastAs(PropertyType.Boolean), ReportTemplateProperties.DataModified);
+      query.Columns.Add(tables.Data.IsNull().When().Then(1).Else(0).End().CastAs(PropertyType.Boolean), ReportTemplateProperties.DataIsNull);
+      // DataModified is always false for rows read by this list.
+      query.Columns.Add(0.CastAs(PropertyType.Boolean), ReportTemplateProperties.DataModified);
 
       // Example: with FormNotation "" only form-less templates are returned, and with a form code
       // only that form's templates are returned, never both groups.
