@@ -276,11 +276,19 @@ namespace Zenvidex.Fenvolin.Data
             // Only the two fixed literals chosen above are joined into the text. The entry's ID is
             // passed as a parameter and is used to find its tab group and so the sibling entries.
             Application.SqlExec(@"
-DELETE FROM Fenvolin_TasktoobarConfigurations WHERE ID IN(
-SELECT ID FROM SLib_RibbonCommandConfigurations dt1
+WITH Siblings AS (
+SELECT dt1.ID, dt1.SortOrder,
+ROW_NUMBER() OVER (ORDER BY dt1.SortOrder " + order + @", dt1.ID) AS RowNo
+FROM SLib_RibbonCommandConfigurations dt1
 WHERE dt1.RibbonTabGroupConfigurationID = (
-SELECT RibbonTabGroupConfigurationID FROM SLib_RibbonCommandConfigurations WHERE ID = @ID)
-ORDER BY dt1.SortOrder " + order + @", dt1.ID)
+SELECT RibbonTabGroupConfigurationID FROM SLib_RibbonCommandConfigurations WHERE ID = @ID)),
+Pair AS (
+SELECT s.ID, s.SortOrder FROM Siblings s
+WHERE s.RowNo IN (SELECT c.RowNo FROM Siblings c WHERE c.ID = @ID)
+OR s.RowNo IN (SELECT c.RowNo + 1 FROM Siblings c WHERE c.ID = @ID))
+UPDATE dt SET SortOrder = (SELECT p.SortOrder FROM Pair p WHERE p.ID <> dt.ID)
+FROM SLib_RibbonCommandConfigurations dt
+WHERE dt.ID IN (SELECT ID FROM Pair) AND (SELECT COUNT(*) FROM Pair) = 2
 ", true, "ID", ID.AsLongInt);
 
             // Reloads the owning list so that SortOrder, IsFirstItem and IsLastItem show what the
