@@ -180,16 +180,17 @@ namespace Zenvidex.Fenvolin.Data
     			return;
     	}
 
-    	// One statement updates every row of this tab's configuration. The derived table joins the
-    	// row @id1 to all rows sharing its ConfigurationID, and the outer where matches each
-    	// derived row to its table row by ID. The selected prev or next value then becomes that
-    	// row's SortOrder. The column name is concatenated from the two literals above, never from
+    	// One statement swaps this tab with its neighbour. The derived table computes, over the rows
+    	// of this tab's configuration ordered by SortOrder, each row's neighbouring SortOrder and ID.
+    	// The outer where keeps the derived row for @id1 and matches it to this row and the
+    	// neighbour by ID. This row takes the neighbour's SortOrder and the neighbour takes this
+    	// row's. The column name is concatenated from the two literals above, never from
     	// caller input.
-    	this.Application.SqlExec("update RibbonTabConfigurations set SortOrder = tmp." + next + " from " + 
-    		"(select R3.ID, R2.SortOrder, LAG(R3.SortOrder) over (order by R1.SortOrder) prev, LEAD(R3.SortOrder) over (order by R1.SortOrder) next from RibbonTabConfigurations R1 " +
-    		"inner join RibbonTabConfigurations R2 on R1.ID = @id1 and R1.ConfigurationID = R2.ConfigurationID " + 
-    		"inner join RibbonTabConfigurations R3 on R1.ConfigurationID = R3.ConfigurationID) tmp " +
-    		"where tmp.ID = RibbonTabConfigurations.ID", 
+    	this.Application.SqlExec("update RibbonTabConfigurations set SortOrder = case when RibbonTabConfigurations.ID = @id1 then tmp." + next + " else tmp.SortOrder end from " + 
+    		"(select R2.ID, R2.SortOrder, LAG(R2.SortOrder) over (order by R2.SortOrder, R2.ID) prev, LEAD(R2.SortOrder) over (order by R2.SortOrder, R2.ID) next, " +
+    		"LAG(R2.ID) over (order by R2.SortOrder, R2.ID) prevID, LEAD(R2.ID) over (order by R2.SortOrder, R2.ID) nextID from RibbonTabConfigurations R1 " +
+    		"inner join RibbonTabConfigurations R2 on R1.ID = @id1 and R1.ConfigurationID = R2.ConfigurationID) tmp " +
+    		"where tmp.ID = @id1 and RibbonTabConfigurations.ID in (tmp.ID, tmp." + next + "ID)", 
     		true, "@id1", this.ID.AsLongInt);
 
     	// The update bypassed the in-memory rows, so the owner list is reloaded to pick up the new
@@ -675,24 +676,24 @@ namespace Zenvidex.Fenvolin.Data
       base.Created();
       {
         // The category column is always written as the constant 1 rather than taken from the row.
-        // The statement then selects the inserted row from Views.RibbonCommands by @ID.
+        // The statement then selects the inserted row from Views.RibbonCommands by its new identity.
         this.InsertSQL = 
         		"insert into #ownerschema#.RibbonCommands(UID, FormClassName, QueryID, CustomObjectID, BeginGroup, ShowAsDialog, RibbonCommandCategoryID, UseInSystemConfiguration) " + 
         		"values(@UID, @FormClassName, @QueryID, @CustomObjectID, @BeginGroup, @ShowAsDialog, 1 /* cat_system */, @UseInSystemConfiguration); " +
-                "select * from Views.RibbonCommands where ID = @ID";
+                "select * from Views.RibbonCommands where ID = scope_identity()";
 
         // The update runs only when the not-exists subquery finds no RibbonTabCommands link for
         // this command. That subquery joins through tab configurations in configurations 1000 to
         // 2000 and in configuration 1200. If such a link exists, no row is changed.
         this.UpdateSQL = 
         		"update #ownerschema#.RibbonCommands with(updlock) set UID=@UID, FormClassName=@FormClassName, QueryID=@QueryID, CustomObjectID=@CustomObjectID, BeginGroup=@BeginGroup, ShowAsDialog=@ShowAsDialog, UseInSystemConfiguration = @UseInSystemConfiguration " +
-        		" output deleted.ID, inserted.ID, updlock " +
+        		" output deleted.ID, inserted.ID " +
         		" where ID = @ID and not exists( " +
         		" select * from RibbonTabCommands RTC " +
         		" inner join RibbonTabConfigurations RTC1 on RTC.RibbonTabID = RTC1.RibbonTabID and RTC.ConfigurationID between 1000 and 2000 " + 
         		" inner join RibbonTabConfigurations RTC2 on RTC2.ConfigurationID = 1200 and RTC2.RibbonTabID = RTC1.ID " +
         		" inner join RibbonTabConfigurations RTC3 on RTC3.ConfigurationID = 1200 and RTC3.RibbonTabID = RTC.RibbonTabID " +
-        		" where RTC.RibbonCommandID = updlock.ID)";
+        		" where RTC.RibbonCommandID = @ID)";
 
         // The MERGE step first deletes the RibbonTabConfigurations rows matched through this
         // command's RibbonTabCommands links. The command row itself is deleted only when
