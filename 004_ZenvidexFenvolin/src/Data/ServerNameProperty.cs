@@ -7,7 +7,7 @@ namespace Zenvidex.Fenvolin.Data
     /// <summary>
     /// Позволяет задать имя SQL сервера
     /// </summary>
-    [PropertyDataType(PropertyType.Boolean)]
+    [PropertyDataType(PropertyType.Text)]
     public sealed class ServerNameProperty : StringOptionProperty
     {
         #region .ctor
