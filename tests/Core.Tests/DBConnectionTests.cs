@@ -160,5 +160,16 @@ INSERT INTO Views.ProgramFiles (ID, Name, Data) VALUES (1, N'program-file-check.
 			Assert.Equal(208, missing.Number);
 			Assert.Equal(3, Count(connection));
 		}
+
+		[Fact]
+		public void RaisedErrorWithTaggedDetails_GivesThoseDetails()
+		{
+			using var connection = Connect(new Application());
+
+			var error = Assert.ThrowsAny<SqlServerException>(() => connection.SqlQueryTable("RAISERROR('Stock is short[!!1@23@errnumber@@50123@23@1!!][!!1@23@proc@@Stock_Take@23@1!!]', 16, 1)", false));
+
+			Assert.Equal(50123, error.Number);
+			Assert.Equal("Stock_Take", error.Procedure);
+		}
 	}
 }

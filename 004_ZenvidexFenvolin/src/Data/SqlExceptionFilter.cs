@@ -126,7 +126,7 @@ namespace Zenvidex.Fenvolin.Data {
 			Int32 index = source.IndexOf("[!!1@23@" + paramName + "@@", StringComparison.OrdinalIgnoreCase);
 			if (index <= -1)
 				return defaultValue;
-			String str = source.Substring(index + paramName.Length + 2);
+			String str = source.Substring(index + "[!!1@23@".Length + paramName.Length + 2);
 			index = str.IndexOf("@23@1!!]", StringComparison.InvariantCultureIgnoreCase);
 			return str.Substring(0, index);
 		}
