@@ -89,7 +89,7 @@ namespace Zenvidex.Fenvolin.Data
 			// example, with Database "Shop" and a message containing Table 'Shop.dbo.Orders',
 			// SchemaName becomes "dbo" and TableName "Orders". Without a match, both groups yield
 			// empty strings rather than null.
-			Regex reg = new Regex(@"Table\s+'" + Database + @"\.(?<schema>\w+)\.(?<table>\w+)'");
+			Regex reg = new Regex(@"Table\s+'" + Regex.Escape(Database ?? string.Empty) + @"\.(?<schema>\w+)\.(?<table>\w+)'");
 			GroupCollection groups = reg.Match(errMsg).Groups;
 			SchemaName = groups["schema"].ToString();
 			TableName = groups["table"].ToString();
