@@ -3,7 +3,7 @@
  * Worker field. Created sets named insert, update, delete and refresh statements. BuildQuery then
  * selects every column of the Staff view and filters on one of two parameters. The ID parameter
  * drives the whole class: when it is positive, the list is filtered by ID and refuses inserts and
- * deletes. Requests for the owner parameter are also redirected to ID whenever ID is 0 or more.
+ * deletes. Requests for the owner parameter are also redirected to ID whenever ID is positive.
  */
 using Zenvidex.Fenvolin;
 using Zenvidex.Fenvolin.QB;
@@ -136,9 +136,9 @@ namespace Zenvidex.Fenvolin.Data
 		protected internal override BizObjectListParam GetParam(PropertyRole fieldType)
 		{
 			// With ID 5, a request for the OwnerID role returns the ID parameter; with the default
-			// -1 the base lookup is used. ID 0 also takes this redirect, even though BuildQuery
-			// filters that case by OwnerID.
-			if(fieldType == PropertyRole.OwnerID && Params["ID"].AsLongInt > -1)
+			// -1 the base lookup is used. ID 0 also uses the base lookup, matching BuildQuery,
+			// which filters that case by OwnerID.
+			if(fieldType == PropertyRole.OwnerID && Params["ID"].AsLongInt > 0)
 				return Params["ID"];
 			return base.GetParam(fieldType);
 		}
