@@ -74,6 +74,8 @@ namespace Zenvidex.Fenvolin.Data
 				return null;
 
 			KeyValueList kvItems = this.KeyValueItems;
+			if (kvItems == null)
+				return value;
 			for(int i = 0; i < kvItems.Count; i++)
 			{
 				if (String.Compare(kvItems[i].Value.ToString(), 
