@@ -95,7 +95,7 @@ namespace Zenvidex.Fenvolin.Data
         weakReference.Target = bizObjectList;
       }
 
-      return (BizObjectList)weakReference.Target;
+      return bizObjectList;
     }
 
     /// <summary>
