@@ -60,10 +60,10 @@ namespace Zenvidex.Fenvolin.Data
         {
             base.Post();
             string defaultValue = Converter.ToString(DefaultValue);
-            // Writes the value when no setting is stored yet or when the value differs from the
+            // Writes the value when it differs from the
             // default. Example: with a default of X\Temp\ and an edited value of D\Tmp\, the
             // edited value is stored.
-            if (string.IsNullOrEmpty(Application.Settings.Temp) || AsString != defaultValue)
+            if (AsString != defaultValue)
             {
                 Application.Settings.Temp = AsString;
             }
