@@ -1,7 +1,7 @@
 /*
  * A date-only field. It is masked with the short date specifier, and PostValue formats the base
  * value with a resource format string under the invariant culture, so the result does not depend
- * on the user's locale.
+ * on the user's locale. A null value is posted as null.
  */
 using System.Globalization;
 using System.Runtime.InteropServices;
@@ -22,7 +22,14 @@ namespace Zenvidex.Fenvolin.Data
 
 		protected override object PostValue
 		{
-			get { return string.Format(CultureInfo.InvariantCulture.DateTimeFormat,Res.GetString(124526),base.PostValue); }
+			get
+			{
+				// A null base value is posted as it is.
+				object value = base.PostValue;
+				if (value == null || value is System.DBNull)
+					return value;
+				return string.Format(CultureInfo.InvariantCulture.DateTimeFormat,Res.GetString(124526),value);
+			}
 		}
 	}
 }

@@ -1,6 +1,6 @@
 /*
  * Writes a time-only field back to storage as the fixed prefix 00000101 followed by the base post
- * value formatted as HHmmss.
+ * value formatted as HHmmss; a null value is posted as null.
  */
 using System;
 using System.Runtime.InteropServices;
@@ -31,10 +31,13 @@ namespace Zenvidex.Fenvolin.Data
 		{
 			get
 			{
-				// For example, 14:05:09 posts as "00000101140509". A null base value formats as
-				// empty, which leaves only the prefix.
+				// For example, 14:05:09 posts as "00000101140509". A null base value is
+				// posted as it is.
+				object value = base.PostValue;
+				if (value == null || value is DBNull)
+					return value;
 				return String.Format(CultureInfo.CurrentCulture.DateTimeFormat,
-					"00000101{0:HHmmss}", base.PostValue);
+					"00000101{0:HHmmss}", value);
 			}
 		}
 		#endregion
