@@ -21,7 +21,7 @@ namespace Zenvidex.Fenvolin.Data {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected internal TreeObjectList(){
-            _rootNodes = new TreeNodes(null);
+            _rootNodes = new TreeNodes(null) { _owner = this };
         }
 
         private TreeNodes _rootNodes;
@@ -57,7 +57,7 @@ namespace Zenvidex.Fenvolin.Data {
             base.OpenInternal();
             Dictionary<object, TreeObject> hashedItems = new Dictionary<object, TreeObject>();
             UpdateFieldTypes();
-            _rootNodes = new TreeNodes(null);
+            _rootNodes = new TreeNodes(null) { _owner = this };
             try {
                 // Parents must come before their children in row order: a child is linked only if
                 // its parent's ID is already in hashedItems, otherwise it becomes a root. For rows
@@ -224,6 +224,7 @@ namespace Zenvidex.Fenvolin.Data {
 
         private ArrayList _items;
         private readonly TreeObject _parent;
+        internal TreeObjectList _owner;
 
         public TreeObject Parent {
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -273,6 +274,8 @@ namespace Zenvidex.Fenvolin.Data {
         }
 
         /// <summary>
+        /// On the root collection, which has no Parent, the new item is added to the owning list and
+        /// among the roots, without presets.
         /// If Parent lacks an ID or ParentID property, the item is only added to the owning list,
         /// without presets and without being linked here. Otherwise the new item gets ParentID set
         /// to the parent's ID, a level one above the parent's (level 2 gives 3), and an order
@@ -281,6 +284,11 @@ namespace Zenvidex.Fenvolin.Data {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public TreeObject AddNew() {
+            if (Parent == null) {
+                TreeObject rootItem = (TreeObject)_owner.AddNew();
+                Add(rootItem);
+                return rootItem;
+            }
             Property idProperty = Parent[PropertyRole.ID];
             Property parentIdProperty = Parent[PropertyRole.ParentID];
             if (idProperty == null || parentIdProperty == null) {
