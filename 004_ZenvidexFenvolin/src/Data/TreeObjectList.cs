@@ -181,7 +181,7 @@ namespace Zenvidex.Fenvolin.Data
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		void System.Collections.Generic.ICollection<T>.Add(T item)
 		{
-			((System.Collections.IList)this).Insert(Count - 1, item);
+			((System.Collections.IList)this).Insert(Count, item);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -223,6 +223,8 @@ namespace Zenvidex.Fenvolin.Data
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		bool System.Collections.Generic.ICollection<T>.Remove(T item)
 		{
+			if(!((System.Collections.IList)this).Contains(item))
+				return false;
 			((System.Collections.IList)this).Remove(item);
 			return true;
 		}
