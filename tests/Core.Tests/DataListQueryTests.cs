@@ -1,0 +1,18 @@
+using Xunit;
+using Zenvidex.Fenvolin.Data;
+
+namespace Core.Tests
+{
+	/// <summary>Data lists build their select and refresh queries when they are prepared, before any SQL is sent.</summary>
+	public class DataListQueryTests
+	{
+		[Fact]
+		public void FormsList_BuildsItsQueriesAndGoesOnToTheConnection()
+		{
+			var forms = new UIForms(new Application(), null);
+
+			// Past the build, the SQL text needs a connection, which is not here.
+			Assert.Throws<NotConnectedException>(() => forms.Prepare());
+		}
+	}
+}
