@@ -328,7 +328,7 @@ namespace Zenvidex.Fenvolin.Data
             // The base statement reads dbo.ActualObjectPermissions with @CompanyID and @ObjectID
             // and adds a constant TypeID column of 0. The text built in the loop is substituted at
             // the {0} placeholder.
-            this.SelectSQL = string.Format("SELECT *, 0 as TypeID FROM dbo.ActualObjectPermissions(@CompanyID, @ObjectID) as AllPermissions\r\n{0}", sqlAllPermissions.ToString());
+            this.SelectSQL = string.Format("SELECT *,\r\n{0}   0 as TypeID FROM dbo.ActualObjectPermissions(@CompanyID, @ObjectID) as AllPermissions", sqlAllPermissions.ToString());
         }
     }
 
@@ -668,7 +668,7 @@ namespace Zenvidex.Fenvolin.Data
         public ObjectTypeDetails(Application app, object owner)
         {
             this.SetCreateParams(app, owner);
-            this.InsertSQL = "exec dbo.gc_NewObjectTypeDetails @ObjectTypeID, @DetailTypeID, @DetailObjectTypeId, @DetailObjectTypeName, @Notation, @Comment, @InternalName\r\nset @ID = SCOPE_IDENTITY()";
+            this.InsertSQL = "exec dbo.gc_NewObjectTypeDetails @ObjectTypeID, @DetailTypeID, @DetailObjectTypeId, @DetailObjectTypeName, @Notation, @Comment, @InternalName\r\nset @ID = @@IDENTITY";
             this.DeleteSQL = "dbo.gc_DeleteObjectTypeDetails_ID @ID";
         }
 
