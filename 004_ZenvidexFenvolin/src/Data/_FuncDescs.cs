@@ -225,6 +225,7 @@ namespace Zenvidex.Fenvolin.Data
         [RefreshSQL("select Notation, Name from Views.Measures where ID = @ID")]
         [FieldMappingAttribute("ResourceMeasureID", "ID")]
         [FieldMappingAttribute("ResourceMeasureNotation", "Notation")]
+        [FieldMappingAttribute("ResourceMeasureName", "Name")]
         [PropertyAccessAttribute(PropertyAccess.InsertEdit)]
         [BizObjectListType(typeof(Measures))]
         [ObjectTypeAttribute(SystemObjectTypes.Measures)]
@@ -233,7 +234,7 @@ namespace Zenvidex.Fenvolin.Data
         public LookupFieldProperty ResourceMeasureID
         {
             // Lookup over the Measures list. On a change the refresh query reads the unit's
-            // Notation and Name, and the mappings copy ID and Notation, so ResourceMeasureNotation
+            // Notation and Name, and the mappings copy ID, Notation and Name; ResourceMeasureNotation
             // is the value shown for this property.
             [MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
