@@ -115,6 +115,7 @@ namespace Zenvidex.Fenvolin.Platform
                             // to the caller of Stop.
                             if (!(e is TaskCanceledException))
                             {
+                                ctsToCancel.Dispose();
                                 throw;
                             }
                         }
