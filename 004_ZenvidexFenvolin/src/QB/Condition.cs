@@ -6,7 +6,7 @@
  * runs of the same unnegated logical operator. The tree renders to SQL through ToString or to
  * filter text through ToFilterString, and visitors walk it through Accept. Pruning by source,
  * column or parameter runs a validation visitor that marks leaves Invalid, then DeleteInvalid
- * removes them bottom-up and collapses logical nodes left with one child. Cloning rebinds the tree
+ * removes them bottom-up and collapses unnegated logical nodes left with one child. Cloning rebinds the tree
  * and its owning join to another query, and the XML members save and load the tree.
  */
 using System;
@@ -984,7 +984,7 @@ namespace Zenvidex.Fenvolin.QB
             /// <summary>
             /// Walks children backwards so RemoveAt does not shift indexes still to be visited,
             /// replacing each child with its own pruned result. No survivors returns null so the
-            /// parent drops this node too, a single survivor replaces this node outright, and
+            /// parent drops this node too, a single survivor replaces an unnegated node outright, and
             /// otherwise the aggregate flag is recomputed from the survivors. Example: AND[a, OR[b,
             /// c]] with b and c invalid returns a.
             /// </summary>
@@ -1006,7 +1006,7 @@ namespace Zenvidex.Fenvolin.QB
                 {
                     return null;
                 }
-                if (_childNodes.Count == 1)
+                if (_childNodes.Count == 1 && !_negate)
                 {
                     return _childNodes[0];
                 }
