@@ -734,8 +734,8 @@ namespace Zenvidex.Fenvolin.QB {
 
             [MethodImpl (MethodImplOptions.NoInlining)]
             public ExpressionNode ConvertNode (ArithmeticNode node) {
-                // Works on a copy of the children. The new ArithmeticNode flattens any converted
-                // child that uses the same operator and checks the types again.
+                // Works on a copy of the children. The new ArithmeticNode flattens converted
+                // children as its constructor allows and checks the types again.
                 List<ExpressionNode> list = new List<ExpressionNode>(node.ChildNodes);
                 for (int i = 0; i < list.Count; i++) {
                     ExpressionNode source_node = list[i];
@@ -1270,11 +1270,10 @@ namespace Zenvidex.Fenvolin.QB {
 				switch (PropType) {
 					case PropertyType.Text:
 						builder.Append ("CONVERT(VARCHAR(");
-						builder.Append (argumentSql).Append (",");
 						// Lengths above 8000, or not positive, become MAX. For example, 8001 gives
 						// MAX and 255 stays 255.
 						builder.Append (_lengthOrPrecision > 8000 || _lengthOrPrecision <= 0 ? "MAX" : _lengthOrPrecision.ToString ());
-						builder.Append ("))");
+						builder.Append ("), ").Append (argumentSql).Append (")");
 						break;
 					case PropertyType.Integer:
 						builder.Append ("CONVERT(INT, ").Append (argumentSql).Append (")");
@@ -1283,10 +1282,10 @@ namespace Zenvidex.Fenvolin.QB {
 						builder.Append ("CONVERT(BIGINT, ").Append (argumentSql).Append (")");
 						break;
 					case PropertyType.Float:
-						builder.Append ("CONVERT(DECIMAL (").Append (argumentSql).Append (",");
+						builder.Append ("CONVERT(DECIMAL (");
 						// Precision and scale are written as stored, with no range checks.
 						builder.Append (_lengthOrPrecision.ToString ()).Append (",").Append (_scale.ToString ());
-						builder.Append ("))");
+						builder.Append ("), ").Append (argumentSql).Append (")");
 						break;
 					case PropertyType.DateTime:
 						// The date kinds pass SQL Server style 101 as the third CONVERT argument.
@@ -1318,7 +1317,7 @@ namespace Zenvidex.Fenvolin.QB {
 				// SqlTypeAsString and a style of 1 instead of the per-type switch in
 				// GetConvertSql.
 				if (_lengthOrPrecision == -1 && _scale == -1) {
-					return string.Format("CONVERT ({0},{1},1)", _argument.ToSql(), SqlTypeAsString);
+					return string.Format("CONVERT ({0},{1},1)", SqlTypeAsString, _argument.ToSql());
 				}
 				return GetConvertSql (_argument.ToSql ());
 			}
@@ -1400,8 +1399,8 @@ namespace Zenvidex.Fenvolin.QB {
 						if( arg.IsAggregate ) { _isAggregate = true; }
 					}
 				}
-				// The type is set after the arguments are collected, because IsNull, Left and
-				// Right read the first argument.
+				// The type is set after the arguments are collected, because IsNull, Left,
+				// Right, Abs and Round read the first argument.
 				SetType ();
 			}
 
@@ -1422,11 +1421,12 @@ namespace Zenvidex.Fenvolin.QB {
 
 			[MethodImpl (MethodImplOptions.NoInlining)]
 			private void SetType() {
-				// IsNull, Left and Right take the first argument's type; for example, LEFT over a
-				// Text column is Text. Every other function takes its type from _funcTypes.
+				// IsNull, Left, Right, Abs and Round take the first argument's type; for example,
+				// LEFT over a Text column is Text. Every other function takes its type from _funcTypes.
 				switch (_function) {
 					case SqlFunction.IsNull:
 					case SqlFunction.Left: case SqlFunction.Right:
+					case SqlFunction.Abs: case SqlFunction.Round:
 						PropType = _arguments[0].PropType; break;
 				default: PropType = _funcTypes[_function]; break;
 				}
@@ -1519,7 +1519,7 @@ namespace Zenvidex.Fenvolin.QB {
 			private readonly ArithmeticOp _operator;
 			/// <summary>
 			/// The flattened operand list. A child that uses the same operator contributes its own
-			/// children instead of itself.
+			/// children instead of itself, unless that would change the grouping under Minus or Divide.
 			/// </summary>
 			private readonly List<ExpressionNode> _children;
 
@@ -1533,13 +1533,16 @@ namespace Zenvidex.Fenvolin.QB {
 
 				_operator = @operator;
 				_children = new List<ExpressionNode> ();
+				int position = 0;
 				foreach (ExpressionNode child in args) {
 					// Any aggregate operand marks the whole node as aggregate.
 					if (child.IsAggregate) { _isAggregate = true; }
                     ArithmeticNode node = child as ArithmeticNode;
+					bool leading = position++ == 0 && args.Length > 1;
 					// For example, (a + b) + c arrives as Plus with children [a + b, c] and is
 					// stored as [a, b, c], while (a * b) + c keeps a * b as one child.
-					if ( node != null && node._operator == _operator ) { _children.AddRange (node._children); }
+					// Minus and Divide flatten only a binary first operand.
+					if ( node != null && node._operator == _operator && ((leading && node._children.Count > 1) || (_operator != ArithmeticOp.Minus && _operator != ArithmeticOp.Divide)) ) { _children.AddRange (node._children); }
 					else { _children.Add (child); }
 				}
 				if (_children.Count < 1) { throw new InvalidOperationException(Local.ArithmeticOperatorHasNoOperands); }
@@ -1623,7 +1626,7 @@ namespace Zenvidex.Fenvolin.QB {
 
 			/// <summary>
 			/// Used only to compare a child's operator with this node's. Equal values mean no
-			/// parentheses.
+			/// parentheses, except around an operand that follows a Minus or Divide operator.
 			/// </summary>
 			public int OperatorPriority {
 				[MethodImpl (MethodImplOptions.NoInlining)]
@@ -1656,7 +1659,7 @@ namespace Zenvidex.Fenvolin.QB {
 
 			[MethodImpl (MethodImplOptions.NoInlining)]
 			public string EncloseInParentheses (ExpressionNode expr) {
-                // Only arithmetic children with a different priority get parentheses. For example,
+                // Arithmetic children with a different priority get parentheses. For example,
                 // (a + b) * c wraps the sum, and a * b + c also wraps the product, because any
                 // difference in priority counts.
                 if (expr is ArithmeticNode node) {
@@ -1665,19 +1668,29 @@ namespace Zenvidex.Fenvolin.QB {
                 return expr.ToSql ();
 			}
 
+			[MethodImpl (MethodImplOptions.NoInlining)]
+			private string EncloseRightOperand (ExpressionNode expr) {
+				// Minus and Divide do not regroup, so an operand after them with the same
+				// priority keeps its parentheses, as in a - (b + c).
+				if ((_operator == ArithmeticOp.Minus || _operator == ArithmeticOp.Divide) && expr is ArithmeticNode node && node.OperatorPriority == OperatorPriority) {
+					return "(" + expr.ToSql () + ")";
+				}
+				return EncloseInParentheses (expr);
+			}
+
 			public IList<ExpressionNode> ChildNodes { get { return _children.AsReadOnly (); } }
 
 			[MethodImpl (MethodImplOptions.NoInlining)]
 			public override string ToSql() {
 				// Unary minus renders as a minus sign before the operand, with parentheses when
-				// the operand is arithmetic of another priority, as in -(a * b).
-				if (_children.Count == 1 && _operator == ArithmeticOp.Minus) { return "-" + EncloseInParentheses (_children [0]); }
+				// the operand is arithmetic, as in -(a * b).
+				if (_children.Count == 1 && _operator == ArithmeticOp.Minus) { return "-" + EncloseRightOperand (_children [0]); }
 				StringBuilder builder = new StringBuilder(EncloseInParentheses (_children [0]));
 				for (int i = 1; i < _children.Count; i++) {
 					// Every operand after the first is preceded by the operator with one space on
 					// each side, as in a + b + c.
 					builder.Append (" ").Append (OperatorAsString).Append (" ");
-					builder.Append(EncloseInParentheses(_children[i]));
+					builder.Append(EncloseRightOperand(_children[i]));
 				}
 				return builder.ToString();
 			}
