@@ -96,6 +96,7 @@ namespace Zenvidex.Fenvolin.QB
             {
                 _innerSources = new Dictionary<SourceBase, bool>();
             }
+            _innerSources.Clear();
 
             SourceVisitor visitor = new SourceVisitor((s) =>
             {
@@ -182,6 +183,7 @@ namespace Zenvidex.Fenvolin.QB
                     dict.Add(src, false);
                 }
             }
+            _sources.Clear();
             _sources.AddRange(dict.Keys);
         }
         #endregion
