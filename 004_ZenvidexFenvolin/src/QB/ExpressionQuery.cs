@@ -25,13 +25,13 @@ namespace Zenvidex.Fenvolin.QB
             get
             {
                 // Starts from the parent's ParentSources and adds the parent's From sources by
-                // name, so names from every enclosing level are visible; Dictionary.Add throws if
-                // a name has already been collected from further out.
+                // name, so names from every enclosing level are visible; a nearer source replaces
+                // one of the same name collected from further out.
                 var parent = Parent;
                 var parentSources = parent.ParentSources;
                 foreach (var source in parent.From)
                 {
-                    parentSources.Add(source.SourceName, source);
+                    parentSources[source.SourceName] = source;
                 }
                 return parentSources;
             }

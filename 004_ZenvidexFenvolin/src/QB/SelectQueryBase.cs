@@ -370,10 +370,9 @@ namespace Zenvidex.Fenvolin.QB {
 		internal Dictionary<string, SourceBase> AllSources {
 			get {
 				Dictionary<string, SourceBase> list = ParentSources;
-				// Dictionary.Add throws ArgumentException if an own source has the same name as a
-				// parent source or as another own source.
+				// An own source replaces a parent source of the same name, as the nearer one.
 				foreach (SourceBase source in _sources)
-					list.Add(source.SourceName, source);
+					list[source.SourceName] = source;
 				return list;
 			}
 		}
