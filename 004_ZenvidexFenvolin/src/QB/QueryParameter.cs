@@ -95,7 +95,8 @@ namespace Zenvidex.Fenvolin.QB
     protected virtual void SetValue(object newValue)
     {
       _value = newValue;
-      Owner.OnParameterChange(this);
+      if (Owner != null)
+        Owner.OnParameterChange(this);
     }
 
     public string Name
@@ -298,7 +299,7 @@ namespace Zenvidex.Fenvolin.QB
     {
       // The rows are copied into a new array, so replacing an element in one parameter's array
       // does not affect the clone.
-      TTableRow[] newRows = new System.Collections.Generic.List<TTableRow>(((TTableRow[])Value)).ToArray();
+      TTableRow[] newRows = Value == null ? null : new System.Collections.Generic.List<TTableRow>(((TTableRow[])Value)).ToArray();
       var newParam = new TableQueryParameter<TTable, TTableRow>(Name, PropType, newOwner, newRows);
       return newParam;
     }
