@@ -167,6 +167,9 @@ namespace Zenvidex.Fenvolin.QB {
                     oldTypes = Tools.ToArray(qCols, delegate(QueryColumn c) { return c.PropType; });
                 }
                 else {
+                    if(qCols.Count < oldTypes.Length) {
+                        throw new InvalidOperationException(Translate.Message(0xbd54));
+                    }
                     for(int i = 0; i < oldTypes.Length; i++) {
                         if(!Tools.ImplicitlyConvertible(oldTypes[i], qCols[i].PropType)) {
                             throw new InvalidOperationException(Translate.Message(0xbd54));
