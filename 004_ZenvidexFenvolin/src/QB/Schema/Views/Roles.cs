@@ -34,7 +34,7 @@ namespace Zenvidex.Fenvolin.QB.Schema.Views {
       commentColumn = AddColumn(StringDecryptor.Decrypt(31842), PropertyType.Text);
       // This is the only Boolean column in the view, so conditions on it take true or false.
       isSystemColumn = AddColumn(StringDecryptor.Decrypt(36876), PropertyType.Boolean);
-      uidColumn = AddColumn(StringDecryptor.Decrypt(34800), PropertyType.Text);
+      uidColumn = AddColumn(StringDecryptor.Decrypt(34800), PropertyType.GUID);
     }
 
     /// <summary>
