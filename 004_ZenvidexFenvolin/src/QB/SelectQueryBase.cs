@@ -264,6 +264,7 @@ namespace Zenvidex.Fenvolin.QB {
 			if (topExpression == null) {
 				_topExpression = null;
 				_topPercent = false;
+				SetModified();
 				return;
 			}
 			// Both checks run before any field is assigned, so a rejected expression leaves the
@@ -713,11 +714,15 @@ namespace Zenvidex.Fenvolin.QB {
 
 			// When the original condition is empty, the fresh condition created by Initialize is
 			// kept.
-			if (original._where.HasExpression)
+			if (original._where.HasExpression) {
 				_where = original._where.Clone(this);
+				_where.AddingConditions += Where_AddingConditions;
+			}
 
-			if (original._having.HasExpression)
+			if (original._having.HasExpression) {
 				_having = original._having.Clone(this);
+				_having.AddingConditions += Having_AddingConditions;
+			}
 		}
 
 		/// <summary>
