@@ -44,6 +44,7 @@ namespace Zenvidex.Fenvolin.QB
 			{
 				foreach (CteQueryDef s in cte.QueryIterator)
 				{
+					action(s);
 				}
 			}
 			foreach (SelectQuery query in QueryIterator)
