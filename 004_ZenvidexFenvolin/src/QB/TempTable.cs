@@ -162,6 +162,7 @@ namespace Zenvidex.Fenvolin.QB
             }
 
             _notNullColumns = columns.Select(c => c.Name).ToArray();
+            ModifiedInternal = true;
         }
 
         public UnionColumnCollection Columns
@@ -181,8 +182,9 @@ namespace Zenvidex.Fenvolin.QB
 
         /// <summary>
         /// Runs after a union change that RaiseRootUpdating has allowed. A refresh of the column
-        /// set clears every index, and a removal drops each index that lists the removed column's
-        /// name; other actions leave the indexes as they are, and an unknown action throws.
+        /// set clears every index and the primary key, a removal drops each index or key that lists
+        /// the removed column's name, and a clear drops the key; other actions leave them as they
+        /// are, and an unknown action throws.
         /// </summary>
         protected override void RaiseRootUpdated(UnionRootChangeEventArgs args)
         {
@@ -198,9 +200,12 @@ namespace Zenvidex.Fenvolin.QB
                         case CollectionChangeAction.Refresh:
                             if (_indexes != null && _indexes.Count > 0)
                                 _indexes.Clear();
+                            _primaryKey = null;
                             break;
 
                         case CollectionChangeAction.Remove:
+                            if (_primaryKey != null && _primaryKey.Columns.Contains(ee.Element.Name))
+                                _primaryKey = null;
                             if (_indexes != null)
                             {
                                 // Walks backwards so RemoveAt does not shift entries not yet
@@ -222,6 +227,7 @@ namespace Zenvidex.Fenvolin.QB
                     break;
 
                 case UnionChangeAction.Clear:
+                    _primaryKey = null;
                     break;
 
                 default:
