@@ -158,8 +158,10 @@ namespace Zenvidex.Fenvolin.QB
         {
             // 下面逻辑保证当刚进行添加时，参数union的parent为null的情况下，也能返回false。
             IUnitable parent = this as IUnitable;
-            // Walks up the parent links from this union and returns true only when union is found
-            // among them; a detached union stops the loop at once.
+            if (object.ReferenceEquals(union, this))
+                return true;
+            // Walks up the parent links from this union and returns true when union is this union
+            // or is found among them; a detached union stops the loop at once.
             while(parent != null && parent.UnionInfo != null)
             {
                 Union parentUnion = parent.UnionInfo.Union;
@@ -224,15 +226,15 @@ namespace Zenvidex.Fenvolin.QB
                 thisIndex = 0;
             else
             {
-                IUnitable relateUnit = this[index - 1];// 从自己的查询列表中进行查找。
-                // For a middle index, counts TQuery items in depth-first order up to and including
-                // the item just before the insert position.
+                IUnitable relateUnit = this[index];// 从自己的查询列表中进行查找。
+                // For a middle index, counts TQuery items in depth-first order that come before
+                // the item at the given position, including queries inside earlier nested unions.
                 foreach (IUnitable unit in DepthFirstIterator)
                 {
-                    if(unit is TQuery)
-                        thisIndex++;
                     if (unit == relateUnit)
                         break;
+                    if(unit is TQuery)
+                        thisIndex++;
                 }
             }
             // 如果这二级在整体的位置，则返回。
