@@ -29,5 +29,24 @@ namespace Core.Tests
 
             Assert.Equal(1, sql.OrderBy.Count);
         }
+
+        [Fact]
+        public void UnionSource_ClosesEveryFilledNestedLevel()
+        {
+            SqlQuery sql = new SqlQuery();
+            sql.Add(NewQuery(sql, "q1"));
+            SelectQueryNestedUnion outer = sql.AddUnion(UnionType.Union);
+            outer.Add(NewQuery(sql, "q2"));
+            SelectQueryNestedUnion inner = outer.AddUnion(UnionType.Union);
+            inner.Add(NewQuery(sql, "q3"));
+            inner.Add(NewQuery(sql, "q4"));
+            sql.Add(NewQuery(sql, "q5"));
+
+            SelectQuery owner = SqlQuery.CreateSelectQuery();
+            UnionSource source = UnionSource.FromSqlQuery(owner, sql, "u");
+
+            Assert.Equal(3, source.Union.Count);
+            Assert.Equal(2, ((SourceQueryNestedUnion)source.Union[1]).Count);
+        }
     }
 }

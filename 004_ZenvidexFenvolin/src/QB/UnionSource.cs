@@ -179,7 +179,7 @@ namespace Zenvidex.Fenvolin.QB
                         // A level is closed once the rebuilt union has as many children as the
                         // original nested union. The parent is taken only if it is itself nested,
                         // and otherwise it becomes null.
-                        if (curOwner.Count >= curNestedUnion.Count)
+                        while (curNestedUnion != null && 0 < owners.Count && curOwner.Count >= curNestedUnion.Count)
                         {
                             curNestedUnion = ((IUnitable)curNestedUnion).UnionInfo.Union as SelectQueryNestedUnion;
                             curOwner = owners.Pop();
