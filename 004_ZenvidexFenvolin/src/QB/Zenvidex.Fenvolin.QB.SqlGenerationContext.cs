@@ -47,9 +47,9 @@ namespace Zenvidex.Fenvolin.QB
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static IDisposable Create(string databaseLocation)
         {
+            Monitor.Enter(_lockObject);
             lock (_readLockObject)
             {
-                Monitor.Enter(_lockObject);
                 _contextInstance = new SqlGenerationContext(databaseLocation);
                 return _contextInstance;
             }
@@ -62,7 +62,7 @@ namespace Zenvidex.Fenvolin.QB
             {
                 // IsEntered checks the calling thread, so only the thread that created the context
                 // sees its location; any other thread gets null.
-                if (!Monitor.IsEntered(_lockObject))
+                if (!Monitor.IsEntered(_lockObject) || _contextInstance == null)
                 {
                     return null;
                 }
