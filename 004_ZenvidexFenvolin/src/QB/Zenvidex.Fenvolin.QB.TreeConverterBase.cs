@@ -24,7 +24,7 @@ namespace Zenvidex.Fenvolin.QB
 	public abstract class TreeConverterBase<T> 
 	{
         /// <summary>
-        /// The last method and node dispatched; every call on this instance shares them.
+        /// The method and node whose Convert call is in progress; every call on this instance shares them.
         /// </summary>
         MethodInfo _lastmethod;
         object _lastNode;
@@ -56,14 +56,24 @@ namespace Zenvidex.Fenvolin.QB
 				}
                 if (method != null)
                 {
-                    // If the same node would go to the same method twice in a row, as when a
+                    // If the same node would go to the same method while that call is in progress, as when a
                     // Convert overload passes its own node back to ConvertNode, the call goes to
                     // DefaultConvertNode instead of recursing without end.
                     if (method != _lastmethod || node != _lastNode)
                     {
+                        MethodInfo prevMethod = _lastmethod;
+                        object prevNode = _lastNode;
                         _lastmethod = method;
                         _lastNode = node;
-                        return (T)method.Invoke(this, new object[] { node });
+                        try
+                        {
+                            return (T)method.Invoke(this, new object[] { node });
+                        }
+                        finally
+                        {
+                            _lastmethod = prevMethod;
+                            _lastNode = prevNode;
+                        }
                     }
                 }
                 return DefaultConvertNode(node);
