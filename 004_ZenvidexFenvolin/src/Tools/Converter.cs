@@ -123,7 +123,7 @@ namespace Zenvidex.Fenvolin.Tools
         /// classes in the assembly, not by any method here.
         /// </summary>
         internal static readonly Dictionary<SqlDbType, string> SqlTypes = new Dictionary<SqlDbType, string> {
-                {SqlDbType.Binary, "bigint"},
+                {SqlDbType.Binary, "binary"},
                 {SqlDbType.Bit, "bit"},
                 {SqlDbType.Char, "char"},
                 {SqlDbType.BigInt, "bigint"},
@@ -625,10 +625,9 @@ namespace Zenvidex.Fenvolin.Tools
             // sign, exponent and group separators.
             if (Double.TryParse(value, out res))
                 return res;
-            // The invariant fallback accepts digits with an optional '.' only, so a sign or
-            // exponent can succeed only through the first attempt; on failure FormatException is
-            // thrown.
-            return Double.Parse(value, NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture);
+            // The invariant fallback accepts a sign, a '.' decimal point and an exponent; on
+            // failure FormatException is thrown.
+            return Double.Parse(value, NumberStyles.Float, CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -640,9 +639,9 @@ namespace Zenvidex.Fenvolin.Tools
             // The first attempt uses current-culture number rules.
             if (Decimal.TryParse(value, out res))
                 return res;
-            // The fallback allows only digits and a '.' decimal point under the invariant culture;
-            // anything else throws.
-            return Decimal.Parse(value, NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture);
+            // The fallback uses invariant-culture number rules, allowing a sign and a '.' decimal
+            // point; anything else throws.
+            return Decimal.Parse(value, NumberStyles.Number, CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -739,8 +738,9 @@ namespace Zenvidex.Fenvolin.Tools
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string ToString(SystemObjectTypes objectType) {
             // Builds the caption cache once on first use. Later calls only read the cache.
-            if (_objectTypeCaptions == null) {
-                _objectTypeCaptions = new Dictionary<SystemObjectTypes, string>();
+            Dictionary<SystemObjectTypes, string> captions = _objectTypeCaptions;
+            if (captions == null) {
+                captions = new Dictionary<SystemObjectTypes, string>();
                 // Reflection over the enum's fields gives one field per member.
                 FieldInfo[] infos = typeof(SystemObjectTypes).GetFields();
                 foreach (FieldInfo fi in infos) {
@@ -749,13 +749,14 @@ namespace Zenvidex.Fenvolin.Tools
                     // only captioned members enter the cache. Two members with the same value
                     // would make Add throw ArgumentException.
                     if (attrs.Length > 0)
-                        _objectTypeCaptions.Add((SystemObjectTypes)fi.GetValue(null), ((CaptionAttribute)attrs[0]).Caption);
+                        captions.Add((SystemObjectTypes)fi.GetValue(null), ((CaptionAttribute)attrs[0]).Caption);
                 }
+                _objectTypeCaptions = captions;
             }
 
             // Members without a caption and undefined values both return null.
-            if (_objectTypeCaptions.ContainsKey(objectType))
-                return _objectTypeCaptions[objectType];
+            if (captions.ContainsKey(objectType))
+                return captions[objectType];
             return null;
         }
 
@@ -910,7 +911,7 @@ namespace Zenvidex.Fenvolin.Tools
 
             // Double text uses the invariant culture, so the decimal separator is '.'.
             if (t == typeof(Double))
-                return Convert.ToString((double)obj, CultureInfo.InvariantCulture);
+                return Convert.ToString(Convert.ToDouble(obj), CultureInfo.InvariantCulture);
 
             // Text is quoted with doubled single quotes but, unlike ToSQL, without the N prefix.
             if (t == typeof(String) || t == typeof(Object)) {
@@ -934,6 +935,9 @@ namespace Zenvidex.Fenvolin.Tools
                 else
                     return "0";
             }
+
+            if (t == typeof(Decimal))
+                return Convert.ToString((decimal)obj, CultureInfo.InvariantCulture);
 
             // Types not matched above produce null.
             return null;
@@ -1254,8 +1258,8 @@ namespace Zenvidex.Fenvolin.Tools
                     sb.Append(Translate.Text._1_day_);
                 else {
                     // For counts above one, the last digit picks one of three localized forms: 21
-                    // (and also 11) take the first, 23 the second and 25 the third.
-                    switch (timeSpan.Days % 10)
+                    // takes the first, 23 the second and 25 (and 11 to 14) the third.
+                    switch (timeSpan.Days % 100 >= 11 && timeSpan.Days % 100 <= 14 ? 0 : timeSpan.Days % 10)
                     {
                         case 1:
                             sb.Append(String.Format(Translate.Text._0_day_utc_day__utc_day_utc_1u, timeSpan.Days));
