@@ -32,7 +32,7 @@ namespace Zenvidex.Fenvolin.Tools
 
             byte[] saltValueBytes = new byte[encryptionInfo.KeySize / 8];
             _random.GetBytes(saltValueBytes);
-            byte[] dataValueBytes = Encoding.ASCII.GetBytes(
+            byte[] dataValueBytes = Encoding.UTF8.GetBytes(
                                         ((string)Converter.ToHexString(saltValueBytes))
                                         + (string)data
                                         );
