@@ -25,15 +25,25 @@ namespace Zenvidex.Fenvolin.Tools
             string sPackageLink = "https://go.microsoft.com/fwlink/?linkid=2085155";
             if (!Directory.Exists(sTemp))
                 Directory.CreateDirectory(sTemp);
-            using (waitCursor.Enter())
-                new WebClient().DownloadFile(sPackageLink, sPackageFileName);
-
-            Process p = Process.Start(new ProcessStartInfo(sPackageFileName)
+            try
             {
-                Arguments = "/q /norestart /ChainingPackage \"VM Security Client\""
-            });
+                using (waitCursor.Enter())
+                using (var client = new WebClient())
+                    client.DownloadFile(sPackageLink, sPackageFileName);
 
-            p.WaitForExit();
+                using (Process p = Process.Start(new ProcessStartInfo(sPackageFileName)
+                {
+                    Arguments = "/q /norestart /ChainingPackage \"VM Security Client\""
+                }))
+                {
+                    p.WaitForExit();
+                }
+            }
+            finally
+            {
+                if (Directory.Exists(sTemp))
+                    Directory.Delete(sTemp, true);
+            }
         }
     }
 }
