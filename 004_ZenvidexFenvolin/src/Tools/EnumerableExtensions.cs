@@ -36,12 +36,12 @@ namespace Zenvidex.Fenvolin.Tools
 
         private static bool In<T>(this T checkedValue, T targetValue1, Func<T, T, bool> comparer, params T[] targetValues)
         {
-            if (checkedValue.Equals(targetValue1))
+            if (comparer(checkedValue, targetValue1))
                 return true;
 
             foreach (T targetValue in targetValues)
             {
-                if (checkedValue.Equals(targetValue))
+                if (comparer(checkedValue, targetValue))
                     return true;
             }
 
