@@ -21,10 +21,13 @@ namespace Zenvidex.Fenvolin.Tools
             {
                 var constructInfo = t.GetConstructor(Type.EmptyTypes);
 
+                if (constructInfo == null && t.IsValueType)
+                    return Expression.Lambda<Func<object>>(Expression.Convert(Expression.New(t), typeof(object))).Compile();
+
                 if (constructInfo == null)
                     throw new MissingMethodException("Default constructor not found for type " + t.FullName);
 
-                return Expression.Lambda<Func<object>>(Expression.New(constructInfo)).Compile();
+                return Expression.Lambda<Func<object>>(Expression.Convert(Expression.New(constructInfo), typeof(object))).Compile();
             }).Invoke();
         }
 
