@@ -162,6 +162,7 @@ namespace Zenvidex.Fenvolin.Tools
 			if (keyClasses == null)
 				return;
 			var appClass = Converter.ToString(keyClasses.GetValue(""));
+			keyClasses.Close();
 			if (string.IsNullOrEmpty(appClass))
 				return;
 			_appClass = appClass;
@@ -204,6 +205,7 @@ namespace Zenvidex.Fenvolin.Tools
 			}
 			// Open verbs key.
 			var keyVerbs = keyAppClass.OpenSubKey("shell");
+			keyAppClass.Close();
 			// A class without a "shell" subkey ends up with no verbs.
 			if (keyVerbs == null)
 				return;
@@ -244,11 +246,14 @@ namespace Zenvidex.Fenvolin.Tools
 					if (commandSubKey != null)
 					{
 						command = Converter.ToString(commandSubKey.GetValue(""));
+						commandSubKey.Close();
 					}
+					keyVerb.Close();
 				}
 				// Verbs are added in the order GetSubKeyNames returned them.
 				_verbs.Add(verbItem, caption, command, isDefault, isExtended);
 			}
+			keyVerbs.Close();
 		}
 
 		/// <summary>
