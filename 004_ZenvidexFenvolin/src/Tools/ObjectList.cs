@@ -289,11 +289,10 @@ namespace Zenvidex.Fenvolin.Tools
     public void Remove(string name)
     {
       string key = null;
-      // The name is lowercased under the current culture before lookup, and the map also ignores
-      // case.
+      // The name is looked up as given, and the map ignores case.
       if (name != null)
-        key = name.ToLower(CultureInfo.CurrentCulture);
-      int index = IndexOf(key);
+        key = name;
+      int index = IndexOfKey(key);
       if (index == -1)
         throw new UnknownObjectListItemException(this, string.Format((string)(Data.Translate)"UnknownObjectListItem", name));
       Remove(index);
