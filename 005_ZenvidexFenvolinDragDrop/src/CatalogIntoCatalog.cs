@@ -109,10 +109,11 @@ namespace Zenvidex.Fenvolin.DragDrop
                         {
                             target.CancelAll();
                             System.Windows.Forms.Application.OnThreadException(e);
+                            continue;
                         }
 
-                        // This removal still runs when the save above failed, because the catch
-                        // does not skip past it.
+                        // This removal runs only when the save above succeeded, because the catch
+                        // skips past it.
                         if (dragObject.Info.Action == DragAction.Cut && dragObject.DataSource.PropertyDefs.Contains("ciID"))
                         {
                             if (((IArrangedObjects)dragContext.DataSource).FolderRootId != dragContext.DataApplication.General.GetCategoryID(sourceObject["ciID"].AsLongInt))
