@@ -1,8 +1,8 @@
 /*
  * Adds work steps dropped onto a BasePlannedSteps list as new planned step rows. Only non-Cut
  * drops of Step objects onto an insertable list of exactly that type pass Accept. Execute creates
- * one row per dragged step, links it to the step through its opID, and saves each row as soon as
- * it is filled.
+ * one row per dragged step, links it to the step through its opID, and saves all rows together
+ * with SaveAll after the loop.
  */
 using System;
 using Zenvidex.Fenvolin.Data;
@@ -63,17 +63,17 @@ namespace Zenvidex.Fenvolin.DragDrop
 			target.QuickMode = true;
 			try
 			{
-				// Unlike the labour and material handlers, each row is saved inside the loop, so
-				// rows before a failure are already written when CancelAll runs. The first
-				// exception stops the loop, is reported, and returns false.
+				// Like the labour and material handlers, the rows are saved together by SaveAll
+				// after the loop. The first exception stops the loop, is reported, and returns
+				// false.
 				foreach (BizObject sourceObject in dragObject.DataSource)
 				{
                     BizObject targetObject = target.AddNew();
                     // The link comes from the step's opID field rather than its ID role, and it is
                     // stored in pstActID.
                     targetObject["PlannedStepID"].AsLongInt = sourceObject["ID"].AsLongInt;
-					targetObject.Save();
 				}
+				target.SaveAll();
 				return true;
 			}
 			catch (Exception e)

@@ -2,7 +2,7 @@
  * Turns dropped FinishedSteps objects into rows of an insertable FinishedStepsStatement list.
  * Accept filters by the target list's exact type and the dropped class name. Execute adds a row
  * per dropped object, copies that object's TecnologicalParameter.ParameterItems value into the
- * row's TecParameterID, and saves each row straight away.
+ * row's TecParameterID, and saves all rows together with SaveAll after the loop.
  */
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Data;
@@ -62,10 +62,10 @@ namespace Zenvidex.Fenvolin.DragDrop
           // The source value is read from the ParameterItems property of the dropped object, not
           // from its ID.
           obj3[FinishedStepsStatement.TecParameterID].AsLongInt = obj2[TecnologicalParameter.ParameterItems].AsLongInt;
-          // Each row is saved inside the loop, unlike the other handlers here, which call SaveAll
-          // once after adding every row.
-          obj3.Save();
+          // Rows are saved together by SaveAll once after adding every row, like the other
+          // handlers here.
         }
+        list.SaveAll();
         return true;
       }
       catch (Exception exception)
