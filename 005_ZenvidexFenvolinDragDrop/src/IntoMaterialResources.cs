@@ -113,6 +113,7 @@ using Application = System.Windows.Forms.Application;
         foreach (BizObject obj2 in (IEnumerable) dragObject.DataSource)
         {
           BizObject obj3 = list.AddNew();
+          flag = !propertyDefs.Contains(DemandResources.MaterialID);
           if (!flag)
           {
             obj3[DemandResources.MaterialID].AsLongInt = obj2[DemandResources.MaterialID].AsLongInt;
