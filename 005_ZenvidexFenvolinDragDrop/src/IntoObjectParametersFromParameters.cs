@@ -20,13 +20,13 @@ namespace Zenvidex.Fenvolin.DragDrop
 
 		/// <summary>
 		/// This is true only when the target allows inserts, its runtime type is exactly
-		/// ObjectParameters (a subclass fails), and the dropped class name is ObjectParameter.
+		/// ObjectParameters (a subclass fails), and the dropped class name is Parameters.
 		/// </summary>
 		private static bool CompareClassName(BizObjectList dataSource, string className)
 		{
 			return (dataSource.CanInsert &&
 				(dataSource.GetType() == typeof(Zenvidex.Fenvolin.Data.ObjectParameters) &&
-				(className == typeof(Zenvidex.Fenvolin.Data.ObjectParameter).ToString())));
+				(className == typeof(Zenvidex.Fenvolin.Data.Parameters).ToString())));
 		}
 		
 		public override bool Accept(IDragContext  dragContext, IDragObject dragObject)
