@@ -80,13 +80,14 @@ namespace Zenvidex.Fenvolin.DragDrop
                     catch (Exception E)
                     {
                         // A failed row cancels pending changes on the whole list and reports
-                        // through Application.OnThreadException without rethrowing, then the loop
-                        // continues.
+                        // through Application.OnThreadException without rethrowing, then the
+                        // method stops and returns false.
                         bsources.CancelAll(); // вложения нивелируем полностью
                         Application.OnThreadException(E);
+                        return false;
                     }
                 }
-                // Returns true once the loop ends, even if some rows failed.
+                // Returns true once every row has been saved.
                 return true;
             }
             finally
