@@ -176,6 +176,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 					// to the thread exception handler.
 					ds.CancelAll();
 					Application.OnThreadException(exc);
+					return false;
 				}
 				
 				return true;
