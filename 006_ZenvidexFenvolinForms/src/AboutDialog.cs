@@ -52,7 +52,7 @@ namespace Zenvidex.Fenvolin.Forms
             this.InitializeComponent();
         }
 
-        internal AboutDialog(IMainFormInternals mainForm) : this()
+        internal AboutDialog(IMainFormInternals mainForm)
         {
             _mainForm = mainForm;
 
