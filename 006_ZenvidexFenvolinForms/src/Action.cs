@@ -24,7 +24,7 @@ namespace Zenvidex.Fenvolin.Forms
     /// <summary>
     /// Hidden from the toolbox and from the designer's component tray.
     /// </summary>
-    [DefaultEvent("OnExecute")]
+    [DefaultEvent("ActionExecute")]
     [DefaultProperty("Text")]
     [DesignTimeVisible(false)]
     [ToolboxItem(false)]
