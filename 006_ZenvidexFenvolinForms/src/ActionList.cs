@@ -294,18 +294,20 @@ namespace Zenvidex.Fenvolin.Forms
             {
                 if (this._parent.Visible)
                 {
-                    // The try encloses the whole loop, so an exception from one action skips the
-                    // actions after it in this pass and is then discarded.
-                    try
+                    // The try sits inside the loop, so an exception from one action is discarded
+                    // and the actions after it are still updated in this pass.
+                    // ToArray takes a snapshot, so an action that adds or removes actions
+                    // during its Update cannot break this enumeration.
+                    foreach (Action action1 in this.Items.ToArray())
                     {
-                        // ToArray takes a snapshot, so an action that adds or removes actions
-                        // during its Update cannot break this enumeration.
-                        foreach (Action action1 in this.Items.ToArray())
+                        try
+                        {
                             action1.Update();
-                    }
-                    catch (System.Exception)
-                    {
-                        // ignore possible exceptions
+                        }
+                        catch (System.Exception)
+                        {
+                            // ignore possible exceptions
+                        }
                     }
                 }
                 else
