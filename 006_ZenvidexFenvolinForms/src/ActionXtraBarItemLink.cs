@@ -7,6 +7,7 @@
 namespace Zenvidex.Fenvolin.Forms
 {
     using System;
+    using System.Collections.Generic;
     using DevExpress.XtraBars;
 
     internal sealed class ActionXtraBarItemLink : ActionComponentLink
@@ -17,6 +18,7 @@ namespace Zenvidex.Fenvolin.Forms
         /// </summary>
         private BarShortcut _cachedShortcut;
         private System.Windows.Forms.Shortcut _cachedShortcutSource;
+        private readonly List<KeyValuePair<BarItem, ItemClickEventHandler>> _clickHandlers = new List<KeyValuePair<BarItem, ItemClickEventHandler>>();
 
         public override void SetShortCut(System.ComponentModel.Component component, System.Windows.Forms.Shortcut shortcut)
         {
@@ -104,7 +106,9 @@ namespace Zenvidex.Fenvolin.Forms
             {
                 // Wraps the action's handler so that a bar click reaches it with the clicked item
                 // as sender.
-                item.ItemClick += new ItemClickEventHandler(new ItemHandler(eh).EventClick);
+                ItemClickEventHandler handler = new ItemClickEventHandler(new ItemHandler(eh).EventClick);
+                item.ItemClick += handler;
+                _clickHandlers.Add(new KeyValuePair<BarItem, ItemClickEventHandler>(item, handler));
             }
         }
 
@@ -113,8 +117,17 @@ namespace Zenvidex.Fenvolin.Forms
             BarItem item = component as BarItem;
             if (item != null)
             {
-                // Builds a fresh wrapper around eh in the same way as AddClickEventHandler.
-                item.ItemClick -= new ItemClickEventHandler(new ItemHandler(eh).EventClick);
+                // Finds the wrapper that AddClickEventHandler subscribed for eh on this item.
+                ItemHandler wrapper = new ItemHandler(eh);
+                for (int i = _clickHandlers.Count - 1; i >= 0; i--)
+                {
+                    if (ReferenceEquals(_clickHandlers[i].Key, item) && wrapper.Equals(_clickHandlers[i].Value.Target))
+                    {
+                        item.ItemClick -= _clickHandlers[i].Value;
+                        _clickHandlers.RemoveAt(i);
+                        break;
+                    }
+                }
             }
         }
 

@@ -1,0 +1,34 @@
+using DevExpress.XtraBars;
+using Xunit;
+using Zenvidex.Fenvolin.Forms;
+using FormsAction = Zenvidex.Fenvolin.Forms.Action;
+
+namespace Forms.Tests
+{
+	// Toolbar items that an action drives.
+	public partial class ShellTests
+	{
+		sealed class ClickedItem : BarButtonItem
+		{
+			public void Click() => OnClick(null);
+		}
+
+		// A toolbar item unbound from its action no longer runs the action when clicked.
+		[Fact]
+		public void BarItemUnboundFromItsActionNoLongerRunsIt()
+		{
+			using var list = new ActionList();
+			var action = new FormsAction { ActionList = list };
+			int runs = 0;
+			action.ActionExecute += (s, e) => runs++;
+			var item = new ClickedItem();
+			action.AddControl(item);
+			item.Click();
+			Assert.Equal(1, runs);
+
+			action.RemoveControl(item);
+			item.Click();
+			Assert.Equal(1, runs);
+		}
+	}
+}
