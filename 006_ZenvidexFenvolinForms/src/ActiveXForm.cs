@@ -77,6 +77,8 @@ namespace Zenvidex.Fenvolin.Forms
                 }
                 catch
                 {
+                    _axHost.Dispose();
+                    _axHost = null;
                 }
             }
             _creating = false;
