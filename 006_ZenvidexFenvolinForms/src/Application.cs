@@ -642,7 +642,7 @@ namespace Zenvidex.Fenvolin.Forms
 			}
 			finally
 			{
-				_connecting = false;
+				_connecting = recursive;
 			}
 		}
 
@@ -652,14 +652,13 @@ namespace Zenvidex.Fenvolin.Forms
 			if (!IsActive && !PlugInMgr.IsActive)
 				return;
 
-			// If CloseAllForms returns false, closing stops before anything is disconnected; the
-			// outer finally block still runs on that return.
+			// If CloseAllForms returns false, closing stops before anything is disconnected.
+			//Close all forms and apply any unsaved changes.
+			if (!MainForm.CloseAllForms(null))
+				return;
+
 			try
 			{
-				//Close all forms and apply any unsaved changes.
-				if (!MainForm.CloseAllForms(null))
-					return;
-
 				//Set the cursor to an hour glass.
 				SetWaitCursor(true);
 
@@ -686,8 +685,8 @@ namespace Zenvidex.Fenvolin.Forms
 				//Reset the cursor
 				SetWaitCursor(false);
 
-				// Runs on every exit from the try block, including the early return, so the form
-				// and status bar show the disconnected state.
+				// Runs on every exit from the try block, so the form and status bar show the
+				// disconnected state.
 				if (MainForm is not null)
 				{
 					MainForm.Disconnected();
