@@ -38,7 +38,7 @@ internal static class ApplicationExceptionHandler {
 
 	private static bool IsHiddenException(Exception ex) {
 		var ex1 = ex as System.ComponentModel.Win32Exception;
-		return ex1 != null && (ex1.ErrorCode == -2147467259 || ex1.ErrorCode == -1073740791);
+		return ex1 != null && (ex1.NativeErrorCode == -2147467259 || ex1.NativeErrorCode == -1073740791);
 	}
 
 	internal static void ShowException(Exception ex, string skinName = null) {
