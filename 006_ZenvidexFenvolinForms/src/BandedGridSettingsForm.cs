@@ -382,7 +382,7 @@ namespace Zenvidex.Fenvolin.Forms
             this.cbxFindPanelBehavior.MinimumSize = new System.Drawing.Size(0, 22);
             this.cbxFindPanelBehavior.Name = "cbxFindPanelBehavior";
             this.cbxFindPanelBehavior.Padding = new System.Windows.Forms.Padding(0, 2, 0, 0);
-            this.cbxFindPanelBehavior.ReadOnly = true;
+            this.cbxFindPanelBehavior.ReadOnly = false;
             this.cbxFindPanelBehavior.Size = new System.Drawing.Size(292, 22);
             this.cbxFindPanelBehavior.TabIndex = 9;
             this.cbxFindPanelBehavior.Value = null;
