@@ -58,7 +58,10 @@ namespace Zenvidex.Fenvolin.Forms
             if (barItem.Caption != caption)
             {
                 barItem.Caption = caption;
-                barItem.SetSuperTip(barItem.GetSuperTip());
+                var htmlText = barItem.GetSuperTip();
+                if (htmlText != null)
+                    barItem.SuperTip = null;
+                barItem.SetSuperTip(htmlText);
                 return true;
             }
             return false;

@@ -5,7 +5,7 @@ using FormsAction = Zenvidex.Fenvolin.Forms.Action;
 
 namespace Forms.Tests
 {
-	// Toolbar items that an action drives.
+	// Toolbar items that an action drives: its click and its caption.
 	public partial class ShellTests
 	{
 		sealed class ClickedItem : BarButtonItem
@@ -29,6 +29,17 @@ namespace Forms.Tests
 			action.RemoveControl(item);
 			item.Click();
 			Assert.Equal(1, runs);
+		}
+
+		// A new caption becomes the title of the item's tooltip, whose body stays.
+		[Fact]
+		public void BarItemCaptionChangeRetitlesItsTooltip()
+		{
+			var item = new BarButtonItem { Caption = "Open" };
+			item.SetSuperTip("Opens a file");
+			item.SetCaption("Open file");
+			Assert.Equal("Open file", ((DevExpress.Utils.ToolTipItem)item.SuperTip.Items[0]).Text);
+			Assert.Equal("Opens a file", item.GetSuperTip());
 		}
 	}
 }
