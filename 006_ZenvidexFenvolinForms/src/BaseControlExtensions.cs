@@ -1,6 +1,6 @@
 /*
  * Tooltip helpers for DevExpress editors. SetSuperTip builds an HTML tooltip with one body item
- * and no title. GetSuperTip returns the text of the second entry only.
+ * and no title. GetSuperTip returns the text of the first entry only.
  */
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
@@ -31,9 +31,9 @@ namespace Zenvidex.Fenvolin.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetSuperTip(this BaseControl control)
         {
-            // Yields null unless the tooltip has at least two entries and the second is a
+            // Yields null unless the tooltip has at least one entry and the first is a
             // ToolTipItem.
-            return (control?.SuperTip?.Items.Count >= 2 && control.SuperTip.Items[1] is ToolTipItem toolTipItem) ? toolTipItem.Text : null;
+            return (control?.SuperTip?.Items.Count >= 1 && control.SuperTip.Items[0] is ToolTipItem toolTipItem) ? toolTipItem.Text : null;
         }
     }
 }
