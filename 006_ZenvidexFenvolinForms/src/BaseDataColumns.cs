@@ -2,8 +2,8 @@
  * Keeps the ordered columns of one data control, looked up by property name, and leaves creating
  * each concrete column to the overridable GetNewDataColumn. Adding a property that already has a
  * column returns the existing one, so each name appears at most once. InsertAt builds on Add and
- * then moves the column. Every removal path calls RemoveFromControl on the column before dropping
- * it from the list, keeping the control and the collection in step.
+ * then moves the column. Every removal path calls RemoveFromControl on a column that supports it
+ * before dropping it from the list, keeping the control and the collection in step.
  */
 using System;
 using System.Collections.Generic;
@@ -39,8 +39,8 @@ namespace Zenvidex.Fenvolin.Forms
                 throw new ApplicationException(Translate.TranslateText("越界了"));
             var result = Add(propDef);
             int pos = this._columns.IndexOf(result);
-            if (pos != position)
-                this._columns.MoveTo(pos, position);
+            if (pos != position - 1)
+                this._columns.MoveTo(pos, position - 1);
             return result;
         }
 
@@ -103,18 +103,17 @@ namespace Zenvidex.Fenvolin.Forms
         }
 
         /// <summary>
-        /// Always takes the first entry, detaching it from the control before removing it, until
-        /// the list is empty.
+        /// Always takes the first entry, detaching it from the control where it supports that
+        /// before removing it, until the list is empty.
         /// </summary>
         public void Clear()
         {
             while (this._columns.Count > 0)
             {
-                if (this._columns[0] is IInternalColumnOperation column)
-                {
+                var first = this._columns[0];
+                if (first is IInternalColumnOperation column)
                     column.RemoveFromControl();
-                    this._columns.Remove((IDataColumn)column);
-                }
+                this._columns.Remove(first);
             }
         }
 
