@@ -84,10 +84,10 @@ namespace Zenvidex.Fenvolin.Forms
 			}
 			if (barItemLink == null)
 			{
-				this.ControlManager.StatusBar.RealRibbonStatusBar.ItemLinks.Add(barItem);
+				this.ControlManager.StatusBar.RealRibbonStatusBar.ItemLinks.Add(barItem).BeginGroup = beginGroup;
 				return;
 			}
-			this.ControlManager.StatusBar.RealRibbonStatusBar.ItemLinks.Insert(barItemLink, barItem);
+			this.ControlManager.StatusBar.RealRibbonStatusBar.ItemLinks.Insert(barItemLink, barItem).BeginGroup = beginGroup;
 		}
 
 		public int Width
