@@ -101,13 +101,13 @@ namespace Zenvidex.Fenvolin.Forms
 			get
 			{
 				// Unknown names read as null, and writes to them are ignored.
-				if (!_hashtable.ContainsKey(name)) 
+				if (_hashtable == null || !_hashtable.ContainsKey(name)) 
 					return null;
 				return _hashtable[name].Value;
 			}
 			set
 			{
-				if (_hashtable.ContainsKey(name))
+				if (_hashtable != null && _hashtable.ContainsKey(name))
 					_hashtable[name].Value = value;
 			}
 		}
