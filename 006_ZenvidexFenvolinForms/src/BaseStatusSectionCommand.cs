@@ -94,7 +94,11 @@ namespace Zenvidex.Fenvolin.Forms
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void Hide()
 		{
-			StatusBar[SectionId].Visible = false;
+			IStatusSection section = StatusBar[SectionId];
+			if (section != null)
+			{
+				section.Visible = false;
+			}
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
