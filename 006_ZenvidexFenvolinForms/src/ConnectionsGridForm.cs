@@ -37,8 +37,8 @@ namespace Zenvidex.Fenvolin.Forms
             // Base setup runs first; the three columns below are then added in the order shown.
             base.InitializeColumns(bizObjectList);
             this.DataControl.Columns.Add(bizObjectList.PropertyDefs["Name"]);
-            this.DataControl.Columns.Add(bizObjectList.PropertyDefs["ESql"]);
-            this.DataControl.Columns.Add(bizObjectList.PropertyDefs["Comment"]);
+            this.DataControl.Columns.Add(bizObjectList.PropertyDefs["Server"]);
+            this.DataControl.Columns.Add(bizObjectList.PropertyDefs["Database"]);
         }
         /// <summary>
         /// 获取数据源

@@ -35,7 +35,17 @@ namespace Forms.Tests
 			try
 			{
 				picker.OpenForm(login);
-				Assert.Equal(new[] { "Name" }, ShownColumns(picker));
+				Assert.Equal(new[] { "Name", "Server", "Database" }, ShownColumns(picker));
+
+				// InsertAt takes a one-based position, from 1 to the count plus one.
+				var columns = ((DataViewForm)picker).DataControl.Columns;
+				var version = ((DataViewForm)picker).DataSource.PropertyDefs["Version"];
+				string[] Names() => Enumerable.Range(0, columns.Count).Select(i => columns[i].Name).ToArray();
+				columns.InsertAt(version, 1);
+				Assert.Equal(new[] { "Version", "Name", "Server", "Database" }, Names());
+				columns.Remove(version);
+				columns.InsertAt(version, 4);
+				Assert.Equal(new[] { "Name", "Server", "Database", "Version" }, Names());
 			}
 			finally { picker.HideForm(); }
 
