@@ -21,7 +21,8 @@ namespace Zenvidex.Fenvolin.Forms.Controls
 			{
 				// At 144 DPI this gives 1.5; any exception, such as user32 lacking the function,
 				// falls back to 1.
-				return GetDpiForWindow(windowHandle) / 96F;
+				var dpi = GetDpiForWindow(windowHandle);
+				return dpi > 0 ? dpi / 96F : 1F;
 			}
 			catch (Exception)
 			{
