@@ -1606,6 +1606,9 @@ internal abstract class CustomGridViewControl : BaseDataControl, IGridControl, I
             case DataControlEventType.CustomColumnSort:
                 GridViewCtrl.CustomColumnSort -= GridViewCtrl_CustomColumnSort;
                 break;
+            case DataControlEventType.LeaveFocus:
+                GridCtrl.Leave -= GridCtrl_LeaveFocus;
+                break;
             case DataControlEventType.CustomRowFilter:
                 GridViewCtrl.CustomRowFilter -= GridViewCtrl_CustomRowFilter;
                 break;

@@ -66,7 +66,7 @@ namespace Zenvidex.Fenvolin.Forms {
 
     public override bool Bof => _pivotGridCtrl.Cells.FocusedCell.X == 0;
 
-    public override bool Eof => _pivotGridCtrl.Cells.FocusedCell.X == _pivotGridCtrl.Cells.RowCount - 1;
+    public override bool Eof => _pivotGridCtrl.Cells.FocusedCell.X == _pivotGridCtrl.Cells.ColumnCount - 1;
 
     /// <summary>
     /// Getter yields null before the grid exists or when the bound object is not a BizObjectList;
@@ -239,7 +239,7 @@ namespace Zenvidex.Fenvolin.Forms {
     public override bool MoveLast() {
       if (Eof)
         return false;
-      _pivotGridCtrl.Cells.FocusedCell = new Point(_pivotGridCtrl.Cells.RowCount - 1, _pivotGridCtrl.Cells.FocusedCell.Y);
+      _pivotGridCtrl.Cells.FocusedCell = new Point(_pivotGridCtrl.Cells.ColumnCount - 1, _pivotGridCtrl.Cells.FocusedCell.Y);
       return true;
     }
 
@@ -330,6 +330,9 @@ namespace Zenvidex.Fenvolin.Forms {
           break;
         case DataControlEventType.GetCellParams:
           _pivotGridCtrl.CustomDrawCell -= PivotGridCtrl_CustomDrawCell;
+          break;
+        case DataControlEventType.LeaveFocus:
+          _pivotGridCtrl.Leave -= PivotGridCtrl_LeaveFocus;
           break;
         default:
           break;
