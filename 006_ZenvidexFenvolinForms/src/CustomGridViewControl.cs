@@ -1783,10 +1783,10 @@ internal abstract class CustomGridViewControl : BaseDataControl, IGridControl, I
     internal override void CheckLastColumnFocused()
     {
         // Moves focus one column to the right. From the last column it wraps to the first column
-        // of the next row, and from the last row back to row 0. Example: with 5 columns and 10
-        // rows, focus at visible index 4 in row 9 moves to row 0, column 0. The next column is
-        // taken from Columns at VisibleIndex + 1.
-        if (GridViewCtrl.FocusedColumn.VisibleIndex + 1 == GridViewCtrl.Columns.Count)
+        // of the next row, and from the last row back to row 0. Example: with 5 visible columns
+        // and 10 rows, focus at visible index 4 in row 9 moves to row 0, column 0. The next column
+        // is taken from VisibleColumns at VisibleIndex + 1.
+        if (GridViewCtrl.FocusedColumn.VisibleIndex + 1 == GridViewCtrl.VisibleColumns.Count)
         {
             if (GridViewCtrl.FocusedRowHandle + 1 == GridViewCtrl.RowCount)
             {
@@ -1797,11 +1797,11 @@ internal abstract class CustomGridViewControl : BaseDataControl, IGridControl, I
                 GridViewCtrl.FocusedRowHandle = GridViewCtrl.FocusedRowHandle + 1;
             }
 
-            GridViewCtrl.FocusedColumn = GridViewCtrl.Columns[0];
+            GridViewCtrl.FocusedColumn = GridViewCtrl.VisibleColumns[0];
         }
         else
         {
-            GridViewCtrl.FocusedColumn = GridViewCtrl.Columns[_gridView.FocusedColumn.VisibleIndex + 1];
+            GridViewCtrl.FocusedColumn = GridViewCtrl.VisibleColumns[_gridView.FocusedColumn.VisibleIndex + 1];
         }
     }
 

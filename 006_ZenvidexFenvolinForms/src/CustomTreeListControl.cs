@@ -805,29 +805,27 @@ namespace Zenvidex.Fenvolin.Forms
         }
 
         /// <summary>
-        /// Default state-image handler attached at creation. It passes CurrentItem, the focused
-        /// row's record, as the tree object to the overridable GetStateImage.
+        /// Default state-image handler attached at creation. It passes the node's own record as
+        /// the tree object to the overridable GetStateImage.
         /// </summary>
         private void TreeCtrl_GetStateImage(object sender, GetStateImageEventArgs e)
         {
-            var item = CurrentItem as TreeObject;
+            var item = _treeListCtrl.GetDataRecordByNode(e.Node) as TreeObject;
             var nodeImg = e.NodeImageIndex;
             GetStateImage(e.Node, item, ref nodeImg);
             e.NodeImageIndex = nodeImg;
         }
 
         /// <summary>
-        /// Select-image handler attached at creation; with no subscribers, the tree's proposed
-        /// index is kept.
+        /// Select-image handler attached at creation; it passes the node's own record as the tree
+        /// object to the overridable GetSelectImage.
         /// </summary>
         private void TreeCtrl_GetSelectImage(object sender, GetSelectImageEventArgs e)
         {
-            var args = new DataControlGetSelectImageIndexEventArgs(
-                (BizObject)_treeListCtrl.GetDataRecordByNode(e.Node),
-                e.NodeImageIndex, e.FocusedNode,
-                e.Node.Expanded);
-            GetSelectImageEvent?.Invoke(this, args);
-            e.NodeImageIndex = args.ImageIndex;
+            var item = _treeListCtrl.GetDataRecordByNode(e.Node) as TreeObject;
+            var nodeImg = e.NodeImageIndex;
+            GetSelectImage(e.Node, e.FocusedNode, item, ref nodeImg);
+            e.NodeImageIndex = nodeImg;
         }
 
         /// <summary>
@@ -1072,9 +1070,9 @@ namespace Zenvidex.Fenvolin.Forms
                 }
             }
             // Focuses the node whose key field matches the record's key value, read as a long;
-            // null is ignored and focus stays put when no node matches. Afterwards, whenever there
-            // is a current item, a focused-row change is sent with the previously focused node and
-            // the node that was found.
+            // null is ignored and focus stays put when no node matches. Afterwards, when the node
+            // found was already focused, a focused-row change is sent for it; a move to another
+            // node is reported by TreeCtrl_FocusedNodeChanged.
             set
             {
                 if (value == null)
@@ -1097,7 +1095,7 @@ namespace Zenvidex.Fenvolin.Forms
                     _treeListCtrl.FocusedNode = node;
                 }
 
-                if (CurrentItem != null)
+                if (node != null && node == oldNode && CurrentItem != null)
                 {
                     this.SendCurrentItemChanged(oldNode, node);
                 }
@@ -1683,6 +1681,7 @@ namespace Zenvidex.Fenvolin.Forms
                 // DevExpress raises LayoutUpgrade when a restored layout's version differs from
                 // LayoutVersion. The handler then resets to the default layout, so a layout saved
                 // for a different column set is not applied.
+                _treeListCtrl.LayoutUpgrade -= TreeCtrl_LayoutUpgrade;
                 _treeListCtrl.LayoutUpgrade += TreeCtrl_LayoutUpgrade;
 
                 if (_defaultTreeLayout == null)
@@ -1778,19 +1777,25 @@ namespace Zenvidex.Fenvolin.Forms
         /// <summary>
         /// Moves focus one cell to the right. From the last column it wraps to the first column of
         /// the next sibling node, or of the first sibling when the focused node is the last one.
-        /// With four columns and VisibleIndex 3, 3 + 1 equals 4, so focus moves to the next node.
+        /// With four visible columns and VisibleIndex 3, 3 + 1 equals 4, so focus moves to the next
+        /// node.
         /// </summary>
         internal override void CheckLastColumnFocused()
         {
-            if (_treeListCtrl.FocusedColumn.VisibleIndex + 1 == _treeListCtrl.Columns.Count)
+            if (_treeListCtrl.FocusedColumn == null || _treeListCtrl.FocusedNode == null)
+            {
+                return;
+            }
+
+            if (_treeListCtrl.FocusedColumn.VisibleIndex + 1 == _treeListCtrl.VisibleColumns.Count)
             {
                 var treeListNodes = _treeListCtrl.FocusedNode.ParentNode != null ? _treeListCtrl.FocusedNode.ParentNode.Nodes : _treeListCtrl.Nodes;
                 _treeListCtrl.FocusedNode = _treeListCtrl.FocusedNode.NextNode ?? treeListNodes.FirstNode;
-                _treeListCtrl.FocusedColumn = _treeListCtrl.Columns[0];
+                _treeListCtrl.FocusedColumn = _treeListCtrl.GetColumnByVisibleIndex(0);
             }
             else
             {
-                _treeListCtrl.FocusedColumn = _treeListCtrl.Columns[_treeListCtrl.FocusedColumn.VisibleIndex + 1];
+                _treeListCtrl.FocusedColumn = _treeListCtrl.GetColumnByVisibleIndex(_treeListCtrl.FocusedColumn.VisibleIndex + 1);
             }
         }
 
@@ -2202,6 +2207,10 @@ namespace Zenvidex.Fenvolin.Forms
 
                 case DataControlEventType.CustomColumnSort:
                     _treeListCtrl.CustomColumnSort -= TreeListCtrl_CustomColumnSort;
+                    break;
+
+                case DataControlEventType.LeaveFocus:
+                    _treeListCtrl.Leave -= TreeListCtrl_LeaveFocus;
                     break;
             }
         }
