@@ -172,7 +172,7 @@ namespace Zenvidex.Fenvolin.Forms {
             Message message = new Message();
             message.HWnd = base.Handle;
             message.Msg = 12;
-            fixed (char* pstr = HotKeyEditBox.ShortCutToString(this.Shortcut).ToCharArray()) {
+            fixed (char* pstr = (HotKeyEditBox.ShortCutToString(this.Shortcut) + "\0").ToCharArray()) {
                 message.LParam = new IntPtr((void*)pstr);
                 WndProc(ref message);
             }
