@@ -58,15 +58,34 @@ namespace Zenvidex.Fenvolin.Forms
         public int Index
         {
             get { return this.RealGridBand.Index; }
-            // Index and VisibleIndex setters make the same MoveTo call on the view's band
-            // collection.
+            // Index is a position in the view's band collection; the VisibleIndex setter first
+            // turns its visible position into such an index.
             set { this.RealGridBand.View.Bands.MoveTo(value, this.RealGridBand); }
         }
 
         public int VisibleIndex
         {
             get { return this.RealGridBand.VisibleIndex; }
-            set { this.RealGridBand.View.Bands.MoveTo(value, this.RealGridBand); }
+            set { this.RealGridBand.View.Bands.MoveTo(this.VisibleToAbsoluteIndex(value), this.RealGridBand); }
+        }
+
+        private int VisibleToAbsoluteIndex(int visibleIndex)
+        {
+            var bands = this.RealGridBand.View.Bands;
+            int visible = 0;
+            for (int i = 0; i < bands.Count; i++)
+            {
+                if (bands[i] == this.RealGridBand || !bands[i].Visible)
+                {
+                    continue;
+                }
+                if (visible == visibleIndex)
+                {
+                    return i;
+                }
+                visible++;
+            }
+            return bands.Count;
         }
 
         public bool Visible
@@ -133,6 +152,11 @@ namespace Zenvidex.Fenvolin.Forms
 
         internal void RemoveFromControl()
         {
+            if (this.RealGridBand.ParentBand != null)
+            {
+                this.RealGridBand.ParentBand.Children.Remove(this.RealGridBand);
+                return;
+            }
             ((GridViews.InternalAdvBandedGridView)(object)Owner.GridCtrl.GridViewCtrl).Bands.Remove(this.RealGridBand);
         }
     }
