@@ -282,9 +282,10 @@ namespace Zenvidex.Fenvolin.Forms
 			set
 			{
 				// The value must be a DataGridBand, since its underlying grid band is assigned
-				// directly. On a non-banded owner the setter throws.
+				// directly, or null, which takes the column out of its band. On a non-banded owner
+				// the setter throws.
 				if(Columns.Owner is BandedGridViewControl) {
-					((BandedGridColumn)RealColumn).OwnerBand = ((DataGridBand)value).RealGridBand;
+					((BandedGridColumn)RealColumn).OwnerBand = value == null ? null : ((DataGridBand)value).RealGridBand;
 				}
 				else {
 					throw new NotSupportedException();

@@ -223,10 +223,10 @@ namespace Zenvidex.Fenvolin.Forms
             set
             {
                 // Only banded controls accept a band, and the value must be a DataGridBand, whose
-                // grid band is assigned to the column. Any other control throws
-                // NotSupportedException.
+                // grid band is assigned to the column, or null, which takes the column out of its
+                // band. Any other control throws NotSupportedException.
                 if (_owner.Owner is BandedGridViewControl)
-                    ((BandedGridColumn)RealColumn).OwnerBand = ((DataGridBand)value).RealGridBand;
+                    ((BandedGridColumn)RealColumn).OwnerBand = value == null ? null : ((DataGridBand)value).RealGridBand;
                 else
                     throw new NotSupportedException();
             }
