@@ -44,9 +44,9 @@ public static class DataSourceEnumerator
         // lambdas are built.
         var threads = new Collection<Thread>
         {
-            new(() => dataSources.AddRange(EnumerateSqlServersBySqlClient())),
-            new(() => dataSources.AddRange(GetLocalSqlServerInstances())),
-            new(() => dataSources.AddRange(GetMssqlLocalDbInstances()))
+            new(() => { try { dataSources.AddRange(EnumerateSqlServersBySqlClient()); } catch (Exception) { } }),
+            new(() => { try { dataSources.AddRange(GetLocalSqlServerInstances()); } catch (Exception) { } }),
+            new(() => { try { dataSources.AddRange(GetMssqlLocalDbInstances()); } catch (Exception) { } })
         };
         // All threads start before any join, so the slow network browse overlaps with the local
         // lookups and the total wait is roughly the slowest source.
@@ -301,7 +301,7 @@ public static class DataSourceEnumerator
     {
         var programFilesX86 = Environment.GetFolderPath(
             Environment.SpecialFolder.ProgramFiles).Replace(" (x86)", string.Empty);
-        var programFilesSystemDataSqlLocalDbApi = Path.Combine(programFilesX86, "Microsoft SQL Server\\150\\Tools\\Binn\\");
+        var programFilesSystemDataSqlLocalDbApi = Path.Combine(programFilesX86, "Microsoft SQL Server\\");
         if(!Directory.Exists(programFilesSystemDataSqlLocalDbApi))
         {
             yield break;
