@@ -53,7 +53,7 @@ namespace Zenvidex.Fenvolin.Forms
                         || ColumnEditor is RepositoryItemImageComboBox
                         || ColumnEditor is RepositoryItemRadioGroup)
                     {
-                        return DevExpress.Data.Filtering.Helpers.FilterColumnClauseClass.DateTime;
+                        return DevExpress.Data.Filtering.Helpers.FilterColumnClauseClass.Lookup;
                     }
                     if (ColumnEditor is RepositoryItemPictureEdit || ColumnEditor is RepositoryItemImageEdit)
                     {
