@@ -483,8 +483,8 @@ namespace Zenvidex.Fenvolin.Forms
                 {
                     Shortcut = Shortcut.CtrlShiftF
                 };
-            action.ActionExecute += (sender, args) => DataControl.ShowAndFocusFindPanel();
-            action.ActionUpdate += (sender, args) => args.Action.Enabled = DataControl.Options.SupportsFindPanel;
+            action.ActionExecute += (sender, args) => DataControl?.ShowAndFocusFindPanel();
+            action.ActionUpdate += (sender, args) => args.Action.Enabled = DataControl != null && DataControl.Options.SupportsFindPanel;
             // expendExpenStrings does its work from ActionUpdate rather than ActionExecute: each
             // time the action list updates, a CustomTreeListControl expands the rows matching the
             // find text; other controls are ignored by the null-conditional call.
@@ -995,6 +995,8 @@ namespace Zenvidex.Fenvolin.Forms
             base.SaveFormSettings(formNode);
             SaveDataControlStyle(formNode);
             var dataControlSettings = DataControlSettings;
+            if (dataControlSettings == null)
+                return;
             dataControlSettings.GetFromControl();
             // Example: user had auto row height off, viewers forced it on; the control reports
             // true, _autoRowHeight is false and viewers are visible, so false is written before
@@ -1061,7 +1063,7 @@ namespace Zenvidex.Fenvolin.Forms
                 _dataControl.ResetControl();
             }
 
-            DataControlSettings.Reset();
+            DataControlSettings?.Reset();
             OverrideControlSettings();
         }
 
@@ -2741,11 +2743,11 @@ namespace Zenvidex.Fenvolin.Forms
                 {
                     IDataColumn col = DataControl.Columns[i];
                     string columnName = col.Name;
-                    var regex = new System.Text.RegularExpressions.Regex(@"(^|[^.\w])" + columnName + @"($|[^.\w])");
+                    var regex = new System.Text.RegularExpressions.Regex(@"(^|[^.\w])(" + columnName + @")($|[^.\w])");
                     System.Text.RegularExpressions.Match match = regex.Match(ex.Message);
                     if (match.Success)
                     {
-                        for (int j = 0; j < match.Length; j++)
+                        for (int j = 0; j < match.Groups.Count; j++)
                         {
                             if (match.Groups[j].Value == columnName)
                             {

@@ -1,0 +1,38 @@
+using Xunit;
+using Zenvidex.Fenvolin.Base;
+using Zenvidex.Fenvolin.Data;
+using Zenvidex.Fenvolin.Forms;
+using Zenvidex.Fenvolin.QB;
+using Zenvidex.Fenvolin.Tools;
+using Application = Zenvidex.Fenvolin.Forms.Application;
+
+namespace Forms.Tests
+{
+	public partial class ShellTests
+	{
+		static DataViewForm DataList(AllowedDataControlStyle styles)
+		{
+			var query = (SqlQuery)SqlQuery.CreateSelectQuery();
+			var rows = new FormJoinTypeObjects(Application.CurrentInstance, new TreeNode<FormQueryData>(null, new FormQueryData("Master", query, null, null)));
+			rows.Open();
+			var list = (DataViewForm)((IExtensibleForms)PlugIns[0]).GetNewForm(typeof(DataViewForm).ToString());
+			((IPlugInForm)list).OpenForm(null);
+			list.DataSource = rows;
+			list.AllowedStyle = styles;
+			return list;
+		}
+
+		// A data list switched to the card view has no data control; its settings are saved and reset all the same.
+		[Fact]
+		public void CardViewListSavesAndResetsItsSettings()
+		{
+			var list = DataList(AllowedDataControlStyle.GridView | AllowedDataControlStyle.CardView);
+			list.DataControlStyle = DataControlStyle.CardView;
+			Assert.Null(list.DataControl);
+			IExtensibleFormSettings settings = list;
+			settings.Save(PlugIns.CommonSettings.GetSettings(typeof(DataViewForm).FullName));
+			settings.Reset();
+			((IPlugInForm)list).CloseForm();
+		}
+	}
+}
