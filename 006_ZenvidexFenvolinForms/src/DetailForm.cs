@@ -225,8 +225,12 @@ namespace Zenvidex.Fenvolin.Forms
 		{
 			if (_dockPanel == null)
 				return;
-			((IPlugInFormEvents)_plugInForm).EventHandler -= FormNotifyHandler;
-			((IPlugInFormEvents)_owner.MultiForm.MasterForm).EventHandler -= ((IPlugInFormEvents)_plugInForm).NotifyPlugInForm;
+			IPlugInFormEvents formEvents = _plugInForm as IPlugInFormEvents;
+			if (formEvents != null)
+			{
+				formEvents.EventHandler -= FormNotifyHandler;
+				((IPlugInFormEvents)_owner.MultiForm.MasterForm).EventHandler -= formEvents.NotifyPlugInForm;
+			}
 			_dockPanel = null;
 			_plugInForm = null;
 		}
@@ -243,7 +247,9 @@ namespace Zenvidex.Fenvolin.Forms
 					IPlugInFormEvents ownerEvents = createParams.OwnerForm as IPlugInFormEvents;
 					if (ownerEvents != null)
 					{
-						ownerEvents.EventHandler -= ((IPlugInFormEvents)_plugInForm).NotifyPlugInForm;
+						IPlugInFormEvents plugInEvents = _plugInForm as IPlugInFormEvents;
+						if (plugInEvents != null)
+							ownerEvents.EventHandler -= plugInEvents.NotifyPlugInForm;
 						// The owner is unsubscribed before the destroy notice, so the plug-in does
 						// not receive that notice.
 						PlugInFormEventArgsCode eventArgs = new PlugInFormEventArgsCode(PlugInFormEventType.On_InternalFormDestroy);
@@ -314,13 +320,16 @@ namespace Zenvidex.Fenvolin.Forms
 			}
 			set
 			{
-				// Nothing happens when the value is unchanged; hiding closes the dock panel.
+				// Nothing happens when the value is unchanged; hiding closes the dock panel, or only
+				// clears the flag while no panel has been built yet.
 				if (value != _visible)
 				{
 					if (value)
 						ShowForm();
-					else
+					else if (_dockPanel != null)
 						_dockPanel.Close();
+					else
+						_visible = false;
 				}
 			}
 		}
