@@ -131,13 +131,15 @@ namespace Zenvidex.Fenvolin.Forms
             // Captures the whole screen that holds the main form, not just this dialog, and puts
             // the image on the clipboard as a bitmap.
             var bounds = Screen.FromControl(Application.MainForm).Bounds;
-            var screenshot = new Bitmap(bounds.Width, bounds.Height);
-            using (var memoryGraphics = Graphics.FromImage(screenshot))
+            using (var screenshot = new Bitmap(bounds.Width, bounds.Height))
             {
-                memoryGraphics.CopyFromScreen(bounds.Location, Point.Empty, bounds.Size);
-            }
+                using (var memoryGraphics = Graphics.FromImage(screenshot))
+                {
+                    memoryGraphics.CopyFromScreen(bounds.Location, Point.Empty, bounds.Size);
+                }
 
-            Clipboard.SetData(DataFormats.Bitmap, screenshot);
+                Clipboard.SetData(DataFormats.Bitmap, screenshot);
+            }
 
             MessageBox.Show((string)(Translate)"Screenshot file has been copied to clipboard",
                 MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -456,12 +458,12 @@ namespace Zenvidex.Fenvolin.Forms
                     return;
                 }
 
-                // Centers the dialog in the given screen's working area and clamps it to 0. With a
-                // width of 1920 and a dialog of 600 this gives 660, and a dialog wider than the
-                // area gets 0. The offsets are taken from the origin at 0,0, not from the working
-                // area's location.
-                ed.Left = Math.Max(0, (owner.WorkingArea.Width - ed.Width) / 2);
-                ed.Top = Math.Max(0, (owner.WorkingArea.Height - ed.Height) / 2);
+                // Centers the dialog in the given screen's working area and clamps it to the area's
+                // edge. With a width of 1920 at origin 0 and a dialog of 600 this gives 660, and a
+                // dialog wider than the area gets the area's left edge. The offsets are taken from
+                // the working area's location.
+                ed.Left = Math.Max(owner.WorkingArea.Left, owner.WorkingArea.Left + (owner.WorkingArea.Width - ed.Width) / 2);
+                ed.Top = Math.Max(owner.WorkingArea.Top, owner.WorkingArea.Top + (owner.WorkingArea.Height - ed.Height) / 2);
                 ed.StartPosition = FormStartPosition.Manual;
             });
         }
