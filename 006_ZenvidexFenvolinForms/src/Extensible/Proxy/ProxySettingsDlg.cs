@@ -168,6 +168,10 @@ namespace Zenvidex.Fenvolin.Forms.Extensible.Proxy
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                _timer?.Dispose();
+            }
             base.Dispose(disposing);
         }
 
