@@ -106,9 +106,10 @@ namespace Zenvidex.Fenvolin.Forms.Extensible.Proxy
 		{
 			// A blank or whitespace address becomes a null Uri; any other text is parsed by new
 			// Uri, which throws UriFormatException if it is not a valid absolute URI.
-			return ProxySettings.Create(Mode,
-				!string.IsNullOrWhiteSpace(ProxyAddress) ? new Uri(ProxyAddress) : null,
-				UseAuthentication, Login, Password);
+			lock (_lockObject)
+				return ProxySettings.Create(_mode,
+					!string.IsNullOrWhiteSpace(_proxyAddress) ? new Uri(_proxyAddress) : null,
+					_useAuthentication, _login, _password);
 		}
 	}
 }
