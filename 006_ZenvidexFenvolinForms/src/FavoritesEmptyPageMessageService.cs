@@ -73,7 +73,7 @@ internal sealed class FavoritesEmptyPageMessageService : IFavoritesEmptyPageMess
       return;
     }
 
-    _favoritesPage.Groups[EmptyPageMessageGroupId].RemoveCommand(EmptyPageMessageGroupId);
+    _favoritesPage.Groups[EmptyPageMessageGroupId].RemoveCommand(EmptyPageMessageTextCommandId);
     _favoritesPage.Groups.RemovePageGroup(EmptyPageMessageGroupId);
     _controlManager.RibbonCommands.RemoveCommand(EmptyPageMessageTextCommandId);
   }
