@@ -155,7 +155,7 @@ internal sealed class FavoritesPageGroupCaptionInputDialog : BaseDialog
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   public static bool TryGetPageGroupCaption(MainForm mainForm, IEnumerable<string> existingGroups, string pageGroupCaption, out string newCaption)
   {
-    FavoritesPageGroupCaptionInputDialog dialog = new()
+    using FavoritesPageGroupCaptionInputDialog dialog = new()
     {
       NewCaption = pageGroupCaption,
       Text = (string)(Translate)"String_Page"
