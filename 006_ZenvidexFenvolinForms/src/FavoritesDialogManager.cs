@@ -37,14 +37,15 @@ internal sealed class FavoritesDialogManager : IFavoritesDialogManager
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   public bool TryGetPageGroupCaption(string sourceCaption, out string caption)
   {
-    // The group being renamed is in this set too, so the dialog accepts only a caption that
-    // differs from every current one, including its own original.
+    // The group being renamed is left out of this set, so the dialog accepts its own caption
+    // kept or changed only in letter case, and refuses the caption of every other group.
     HashSet<string> existingGroups = new(StringComparer.CurrentCultureIgnoreCase);
     for (int i = 0; i < _favoritesPage.Groups.Count; i++)
     {
       _ = existingGroups.Add(_favoritesPage.Groups[i].Caption);
     }
 
+    _ = existingGroups.Remove(sourceCaption);
     return FavoritesPageGroupCaptionInputDialog.TryGetPageGroupCaption(Application.MainForm, existingGroups, sourceCaption, out caption);
   }
 }

@@ -300,7 +300,10 @@ namespace Zenvidex.Fenvolin.Forms
             {
                 return;
             }
-            CheckPageGroupExists(newCaption);
+            if (!String.Equals(pageGroup.Caption, newCaption, StringComparison.OrdinalIgnoreCase))
+            {
+                CheckPageGroupExists(newCaption);
+            }
             // The caption changes only after the duplicate check passes, and the new caption is
             // then saved under the same group id.
             pageGroup.Caption = newCaption;
