@@ -6,6 +6,7 @@
  * the command's Guid.
  */
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using Zenvidex.Fenvolin.Base;
@@ -23,6 +24,8 @@ namespace Zenvidex.Fenvolin.Forms
 
         private readonly PopupMenu _popupMenu;
 
+        private readonly List<BarItem> _menuItems = new List<BarItem>();
+
         public FavoritesPopupMenuService(RibbonControlManager ribbonControlManager,
                                          IFavoritesPageService pageService,
                                          PopupMenu popupMenu)
@@ -39,6 +42,7 @@ namespace Zenvidex.Fenvolin.Forms
         private void AddMenuItem(string caption, System.Action action, bool beginGroup = false, Image image = null)
         {
             var barItem = new BarButtonItem(_ribbonControlManager.RibbonControl.Manager, caption);
+            _menuItems.Add(barItem);
             barItem.ItemClick += (sender, args) => action();
             if (image != null)
             {
@@ -84,6 +88,12 @@ namespace Zenvidex.Fenvolin.Forms
             // The shared menu still holds the previous call's items, so it is cleared before being
             // filled again.
             _popupMenu.ClearLinks();
+            foreach (var menuItem in _menuItems)
+            {
+                _ribbonControlManager.RibbonControl.Manager.Items.Remove(menuItem);
+                menuItem.Dispose();
+            }
+            _menuItems.Clear();
             string commandInPageId = _ribbonControlManager.RibbonControl.SelectedPage.Name;
             // The selected page's Name must be a Guid string, or the Guid constructor throws
             // FormatException.
