@@ -22,8 +22,8 @@ namespace Zenvidex.Fenvolin.Forms
         private readonly DataViewForm _form;
         private CriteriaOperator _filter;
         /// <summary>
-        /// Gates the check box handler. It starts false, so the constructor's direct check does not
-        /// write CustomFilterApplied, and every Checked assignment leaves it true.
+        /// Gates the check box handler. It starts false, the constructor's check goes through
+        /// Checked so it does not write CustomFilterApplied, and every Checked assignment leaves it true.
         /// </summary>
         private bool _raiseCheckedEvent;
 
@@ -36,7 +36,7 @@ namespace Zenvidex.Fenvolin.Forms
             :this()
         {
             _form = form;
-            _checkFilterEnabled.Checked = true;
+            Checked = true;
 
             _filter = _form.CustomFilter;
 
