@@ -49,6 +49,10 @@ namespace Zenvidex.Fenvolin.Forms
             {
                 // The field name must match the key under which the control registered the column,
                 // and the stored column must implement IGridColumn for the cast to succeed.
+                if (_gridHitInfo.Column == null)
+                {
+                    return null;
+                }
                 return (IGridColumn)_gridViewControl.Columns[_gridHitInfo.Column.FieldName];
             }
         }
