@@ -84,6 +84,10 @@ namespace Zenvidex.Fenvolin.Forms {
 		/// </summary>
 		private bool _autoRowHeight;
 		/// <summary>
+		/// True while _autoRowHeight holds a value captured when viewer columns were shown.
+		/// </summary>
+		private bool _autoRowHeightStored;
+		/// <summary>
 		/// Toggled by the ShowViewerInGrid command; decides whether RefreshColumnsInternal adds
 		/// viewer columns and forces auto row height.
 		/// </summary>
@@ -662,7 +666,7 @@ namespace Zenvidex.Fenvolin.Forms {
 			if (!string.IsNullOrEmpty(bandName) && bandedColumn != null) {
 				var band = FindBandByName((GridView as BandedGridView).Bands, bandName);
 				if (band != null) {
-					if (band.Columns.Count > 0) {
+					if (band.Columns.Count == 0) {
 						band.Width = column.Width;
 					} else {
 						band.Width += column.Width;
@@ -1186,7 +1190,10 @@ namespace Zenvidex.Fenvolin.Forms {
 					}
 				}
 				ResetColumnViewers();
-				Settings["AutoRowHeight"].AsBoolean = _autoRowHeight;
+				if (_autoRowHeightStored) {
+					Settings["AutoRowHeight"].AsBoolean = _autoRowHeight;
+					_autoRowHeightStored = false;
+				}
 				Settings.ApplyToGrid();
 			}
 			base.RefreshColumnsInternal(value);
@@ -1208,6 +1215,7 @@ namespace Zenvidex.Fenvolin.Forms {
 					}
 				}
 				_autoRowHeight = Settings["AutoRowHeight"].AsBoolean;
+				_autoRowHeightStored = true;
 				Settings["AutoRowHeight"].AsBoolean = true;
 				Settings.ApplyToGrid();
 			}
