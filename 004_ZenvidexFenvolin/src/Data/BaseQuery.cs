@@ -543,6 +543,17 @@ namespace Zenvidex.Fenvolin.Data
 		/// </summary>
 		private Type GetTypeOfProperty(Zenvidex.Fenvolin.Data.PropertyType type)
 		{
+			Type t = FieldPropertyClassOf(type);
+			if (t == null)
+				throw new InvalidPropertyDefException(this, String.Format((string)(Translate)"Fenvolin_Queries_QueryData_UnknownPropertyDefType", type));
+			return t;
+		}
+
+		/// <summary>
+		/// The field property class of each listed property type, also for QueryTreeData; null for any other.
+		/// </summary>
+		internal static Type FieldPropertyClassOf(Zenvidex.Fenvolin.Data.PropertyType type)
+		{
 			switch (type)
 			{
 				case Zenvidex.Fenvolin.Data.PropertyType.Variant:
@@ -574,7 +585,7 @@ namespace Zenvidex.Fenvolin.Data
 				case Zenvidex.Fenvolin.Data.PropertyType.Identifier:
 					return typeof(IdFieldProperty);
 				default:
-					throw new InvalidPropertyDefException(this, String.Format((string)(Translate)"Fenvolin_Queries_QueryData_UnknownPropertyDefType", type));
+					return null;
 			}
 		}
 

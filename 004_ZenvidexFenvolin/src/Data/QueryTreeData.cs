@@ -153,40 +153,11 @@ namespace Zenvidex.Fenvolin.Data
         [MethodImpl(MethodImplOptions.NoInlining)]
         private Type GetTypeOfProperty(PropertyType type)
         {
-            // Dynamic fields are made of the field property class of each type, as QueryData does;
-            // Variant becomes a string field. Unknown and any other unlisted type reach the
-            // InvalidPropertyDefException.
-            switch (type)
-            {
-                case PropertyType.Variant:
-                    return typeof(StringFieldProperty);
-                case PropertyType.Text:
-                    return typeof(StringFieldProperty);
-                case PropertyType.SmallInt:
-                    return typeof(SmallIntFieldProperty);
-                case PropertyType.Integer:
-                    return typeof(IntFieldProperty);
-                case PropertyType.LongInt:
-                    return typeof(LongFieldProperty);
-                case PropertyType.Float:
-                    return typeof(FloatFieldProperty);
-                case PropertyType.Currency:
-                    return typeof(CurrencyFieldProperty);
-                case PropertyType.Boolean:
-                    return typeof(BoolFieldProperty);
-                case PropertyType.DateTime:
-                    return typeof(DateTimeFieldProperty);
-                case PropertyType.Date:
-                    return typeof(DateFieldProperty);
-                case PropertyType.Time:
-                    return typeof(TimeFieldProperty);
-                case PropertyType.GUID:
-                    return typeof(GUIDFieldProperty);
-                case PropertyType.Binary:
-                    return typeof(BlobFieldProperty);
-                case PropertyType.Identifier:
-                    return typeof(IdFieldProperty);
-            }
+            // Dynamic fields are made of the field property class of each type, as QueryData makes
+            // them. Unknown and any other unlisted type reach the InvalidPropertyDefException.
+            Type propType = QueryData.FieldPropertyClassOf(type);
+            if (propType != null)
+                return propType;
             throw new InvalidPropertyDefException(this, string.Format((string)(Translate)"Неизвестный тип: {0}", type));
         }
 
