@@ -1791,11 +1791,11 @@ namespace Zenvidex.Fenvolin.Forms
             {
                 var treeListNodes = _treeListCtrl.FocusedNode.ParentNode != null ? _treeListCtrl.FocusedNode.ParentNode.Nodes : _treeListCtrl.Nodes;
                 _treeListCtrl.FocusedNode = _treeListCtrl.FocusedNode.NextNode ?? treeListNodes.FirstNode;
-                _treeListCtrl.FocusedColumn = _treeListCtrl.GetColumnByVisibleIndex(0);
+                _treeListCtrl.FocusedColumn = _treeListCtrl.VisibleColumns[0];
             }
             else
             {
-                _treeListCtrl.FocusedColumn = _treeListCtrl.GetColumnByVisibleIndex(_treeListCtrl.FocusedColumn.VisibleIndex + 1);
+                _treeListCtrl.FocusedColumn = _treeListCtrl.VisibleColumns[_treeListCtrl.FocusedColumn.VisibleIndex + 1];
             }
         }
 

@@ -658,8 +658,6 @@ namespace DevExpress.XtraTreeList
 
         public List<TreeListColumn> VisibleColumns => Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
 
-        public TreeListColumn GetColumnByVisibleIndex(int visibleIndex) => VisibleColumns.FirstOrDefault(c => c.VisibleIndex == visibleIndex);
-
         public int RowHeight => Math.Max(18, Font.Height + 6);
         int HeaderHeight => OptionsView.ShowColumns ? Font.Height + 8 : 0;
         int IndicatorWidth => OptionsView.ShowIndicator ? 14 : 0;
