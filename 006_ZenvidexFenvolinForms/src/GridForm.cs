@@ -67,7 +67,7 @@ namespace Zenvidex.Fenvolin.Forms
             Bind(() => _parent.GridView.OptionsView, "ColumnAutoWidth").ToProperty("ColumnAutoWidth", "自动调整表头宽度", PropertyType.Boolean, false);
             Bind(() => _parent.GridView.OptionsView, "AllowMove").ToProperty("AllowMove", "允许表格行列移动（建议禁用）", PropertyType.Boolean, false);
             Bind(() => _parent.GridView.OptionsNavigation, "EnterMoveNextColumn").ToProperty("EnterMoveNextColumn", "按回车，跳转到下一列(回车时不可编辑)", PropertyType.Boolean, false);
-            Bind(() => _parent.GridView.OptionsView, "AllowSort").ToProperty("AllowSort", "允许表格排序（建议禁用）", PropertyType.Boolean, false);
+            Bind(() => _parent.GridView.OptionsCustomization, "AllowSort").ToProperty("AllowSort", "允许表格排序（建议禁用）", PropertyType.Boolean, false);
             // The AllowGroup setting binds to GridForm's own GridLevel member rather than to a
             // view option.
             Bind(() => _parent, "GridLevel").ToProperty("AllowGroup", "允许表格分组（建议禁用）", PropertyType.Boolean, false);
