@@ -99,6 +99,10 @@ namespace Zenvidex.Fenvolin.Forms
                 pe.Parent = picEdit.Parent;
                 pe.Location = picEdit.Location;
                 pe.Size = picEdit.Size;
+                pe.Dock = picEdit.Dock;
+                pe.Properties.AllowZoom = picEdit.Properties.AllowZoom;
+                pe.Properties.ZoomPercent = picEdit.Properties.ZoomPercent;
+                pe.Properties.ReadOnly = picEdit.Properties.ReadOnly;
                 pe.Image = img;
                 pe.BringToFront();
                 try
