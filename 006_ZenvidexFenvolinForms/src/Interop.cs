@@ -139,7 +139,7 @@ namespace Zenvidex.Fenvolin.Forms
             if (string.IsNullOrEmpty(name))
                 return null;
 
-            names.Add(classId, name);
+            names[classId] = name;
             SaveInteropConfig(names);
 
             return GetActiveXControl(progId, classId);
@@ -193,6 +193,7 @@ namespace Zenvidex.Fenvolin.Forms
             RegistryKey hKeyClsid = hKey.OpenSubKey(@"CLSID");
 
             RegistryKey hKeyComponent = hKeyClsid.OpenSubKey(classId);
+            hKeyClsid.Close();
             if (hKeyComponent == null)
                 return "";
 
@@ -201,10 +202,17 @@ namespace Zenvidex.Fenvolin.Forms
 
             RegistryKey hKeyTypeLib = hKeyComponent.OpenSubKey("TypeLib");
             if (hKeyTypeLib != null)
+            {
                 typeLibId = (string)hKeyTypeLib.GetValue("");
+                hKeyTypeLib.Close();
+            }
             RegistryKey hKeyVersion = hKeyComponent.OpenSubKey("Version");
             if (hKeyVersion != null)
+            {
                 version = (string)hKeyVersion.GetValue("");
+                hKeyVersion.Close();
+            }
+            hKeyComponent.Close();
 
             string sTypeLibFile = GetTypeLibFile(typeLibId, version);
             if (string.IsNullOrEmpty(sTypeLibFile))
@@ -247,6 +255,9 @@ namespace Zenvidex.Fenvolin.Forms
             RegistryKey hKey = Registry.ClassesRoot;
             RegistryKey hKeyTypeLib = hKey.OpenSubKey("TypeLib");
             RegistryKey hKeyTypeLibId = hKeyTypeLib.OpenSubKey(typeLibId);
+            hKeyTypeLib.Close();
+            if (hKeyTypeLibId == null)
+                return null;
 
             RegistryKey hKeyVersion = null;
             if (string.IsNullOrEmpty(version))
@@ -275,12 +286,20 @@ namespace Zenvidex.Fenvolin.Forms
                 }
             }
 
+            hKeyTypeLibId.Close();
             if (hKeyVersion == null)
                 throw new ApplicationException("Unable to get TypeLib version! HKCR\\TypeLib\\{" + typeLibId + "}");
 
             RegistryKey hKeyWin32 = hKeyVersion.OpenSubKey("0");
+            hKeyVersion.Close();
+            if (hKeyWin32 == null)
+                return "";
             RegistryKey hKeyPlatform = hKeyWin32.OpenSubKey("win32");
+            hKeyWin32.Close();
+            if (hKeyPlatform == null)
+                return "";
             string file = (string)hKeyPlatform.GetValue("");
+            hKeyPlatform.Close();
 
             return file;
         }
