@@ -32,7 +32,6 @@ namespace Zenvidex.Fenvolin.Forms
 		{
 			// 该调用是 Windows.Forms 窗体设计器所必需的。
 			InitializeComponent();
-			popupCtrl = null;
 			((RepositoryItemButtonEdit)this.popupEdit.Properties).Buttons[1].Image = (System.Drawing.Image)CommonResources.Resources["Calendar_16x16.png"];
 			// Stretches the editor from its left edge to the control's right edge.
 			this.popupEdit.Width = this.Width - this.popupEdit.Left;            
