@@ -101,8 +101,8 @@ namespace Zenvidex.Fenvolin.Forms
                 qy.Columns.AddAllColumns(v);
                 qy.Where.EqualTo(ID.AsLongInt, v.ID);
                 var array = this.Application.ExecuteQuery(qy);
-                // Only an exact single match updates the fields; zero or several rows leave name
-                // and notation as they were and skip Save.
+                // Only an exact single match copies the fields; zero or several rows clear name
+                // and notation.
                 if (array.Count == 1)
                 {
                     var obj = array[0];
@@ -118,6 +118,12 @@ namespace Zenvidex.Fenvolin.Forms
                     {
                         Notation.AsString = prop.AsString;
                     }
+                    Save();
+                }
+                else
+                {
+                    Name.SetNull();
+                    Notation.SetNull();
                     Save();
                 }
             }
