@@ -260,7 +260,7 @@ namespace Zenvidex.Fenvolin.Forms
                 MacroEvent macroEvent = this.CurrentItem as MacroEvent;
                 int eventType = macroEvent.EventType;
                 BizObject[] bizObjects = this.DataSource.QuickSearch(new string[] { "EventType" },
-                      new object[] { eventType }, 1);
+                      new object[] { eventType });
                 allowEdit = false;
                 foreach (BizObject item in bizObjects)
                 {
