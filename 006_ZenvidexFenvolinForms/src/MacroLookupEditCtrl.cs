@@ -46,7 +46,7 @@ namespace Zenvidex.Fenvolin.Forms
 			
 			while (type.BaseType != typeof(object))
 			{
-                if (!type.IsGenericType)
+                if (!type.BaseType.IsGenericType)
                 {
                     this._availableTypes.Add(type.BaseType.FullName);
                 }
