@@ -122,14 +122,14 @@ namespace Zenvidex.Fenvolin.Forms
         }
 
         /// <summary>
-        /// The bounds check uses Count, which counts all items on the ribbon control. The item
+        /// The bounds check uses the number of entries in the registry list. The item
         /// itself is read from the registry list by position and resolved again by its ItemId.
         /// </summary>
         public IPlugInRibbonCommand this[int index]
         {
             get
             {
-                if (index >= 0 && index < Count)
+                if (index >= 0 && index < _itemList.Count)
                     return this[_itemList[index].ItemId];
                 return null;
             }

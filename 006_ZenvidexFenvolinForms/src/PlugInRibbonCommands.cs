@@ -231,9 +231,9 @@ namespace Zenvidex.Fenvolin.Forms
             {
                 // The index addresses the host command collection that Count also reads. For
                 // example, index 2 takes the third host command's ItemId and resolves it through
-                // the Guid indexer. A negative index, or one at or beyond Count, returns null
-                // instead of throwing.
-                var command = index >= 0 && index < Count ? this[_ribbonControlManager.RibbonCommands[index].ItemId] : null;
+                // the Guid indexer. A negative index, one at or beyond Count, or one past the host's
+                // registered commands returns null instead of throwing.
+                var command = index >= 0 && index < Count && _ribbonControlManager.RibbonCommands[index] != null ? this[_ribbonControlManager.RibbonCommands[index].ItemId] : null;
                 return command;
             }
         }

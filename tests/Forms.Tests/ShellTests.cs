@@ -185,6 +185,18 @@ namespace Forms.Tests
 			again.CloseForm();
 		}
 
+		// The ribbon holds more items than the command registry; a read by position past the registered commands gives
+		// null, in the shell's view and in a plug-in's.
+		[Fact]
+		public void RibbonCommandsReadByPositionPastTheRegisteredOnesGiveNull()
+		{
+			var commands = Main.RibbonControlManager.RibbonCommands;
+			IExtensibleRibbonManager plugIn = PlugIns[0];
+			var past = Enumerable.Range(0, commands.Count).Where(i => commands[i] == null).ToList();
+			Assert.NotEmpty(past);
+			Assert.All(past, i => Assert.Null(plugIn.Commands[i]));
+		}
+
 		// The lists that the shell's dialogs build in memory, with no database: their own code fills the rows
 		// that the user may only partly edit.
 		[Fact]
