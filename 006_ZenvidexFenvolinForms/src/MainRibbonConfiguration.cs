@@ -54,14 +54,15 @@ namespace Zenvidex.Fenvolin.Forms
 
         /// <summary>
         /// Returns the id of the third ribbon page, or Guid.Empty when there are two pages or
-        /// fewer. For example, with pages at indexes 0, 1, 2 and 3, the id at index 2 is returned.
+        /// fewer or the third is not a registered page. For example, with pages at indexes 0, 1, 2
+        /// and 3, the id at index 2 is returned.
         /// LoadRibbonConfigurationPages passes this id to AddPage as the position for configured
         /// pages.
         /// </summary>
         private Guid GetBeforePageId()
         {
             var ribbonControlManager = _ribbonControlManagerProvider.GetManager();
-            return ribbonControlManager.RibbonPages.Count > 2 ? ribbonControlManager.RibbonPages[2].ItemId : Guid.Empty;
+            return ribbonControlManager.RibbonPages.Count > 2 ? ribbonControlManager.RibbonPages[2]?.ItemId ?? Guid.Empty : Guid.Empty;
         }
 
         /// <summary>

@@ -157,7 +157,7 @@ namespace Zenvidex.Fenvolin.Forms
             {
                 // Out-of-range indexes return null. Otherwise the entry at that position in the
                 // plug-in list is looked up again through the GUID indexer by its ItemId.
-                return (index < 0 || index >= Count) ? null : this[_itemList[index].ItemId];
+                return (index < 0 || index >= _itemList.Count) ? null : this[_itemList[index].ItemId];
             }
         }
 

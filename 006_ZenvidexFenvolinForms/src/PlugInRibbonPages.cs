@@ -131,7 +131,7 @@ namespace Zenvidex.Fenvolin.Forms
         {
             get
             {
-                if ((index >= 0) && (index < Count))
+                if ((index >= 0) && (index < Count) && (_mainRibbonPages[index] != null))
                 {
                     return this[_mainRibbonPages[index].ItemId];
                 }
