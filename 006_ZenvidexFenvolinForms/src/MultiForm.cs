@@ -464,6 +464,7 @@ namespace Zenvidex.Fenvolin.Forms
             browserDockPanel.TabsPosition = TabsPosition.Top;
             browserDockPanel.ClosedPanel += BrowserDockPanel_ClosedPanel;
             browserDockPanel.VisibilityChanged += treeDockPanel_VisibilityChanged;
+            ResetBrowserForm();
             DockPanel parentDockPanel = FindParentDockPanel(DockingStyle.Left);
             if (parentDockPanel != null)
                 browserDockPanel.DockAsTab(parentDockPanel);
@@ -471,7 +472,6 @@ namespace Zenvidex.Fenvolin.Forms
                 browserDockPanel.Dock = DockingStyle.Left;
             // The defaults are set first and the saved layout is applied after them, so saved
             // dock, bounds and visibility override the defaults.
-            ResetBrowserForm();
             RestoreBrowserPanel(ExtensibleFormSettingsNode);
             browserDockPanel.Show();
         }
@@ -557,6 +557,8 @@ namespace Zenvidex.Fenvolin.Forms
             if (foldersToolBarCategory == null)
                 return;
             IBarManager masterForm = (IBarManager)MasterForm;            
+            if (masterForm.BarCommands[btnShowBrowserPanelName] != null)
+                return;
             // The button is created with an empty caption, and its tooltip is set from whatever
             // caption the command then reports.
             IBarCommand barCommand = masterForm.BarCommands.AddButtonCommand(btnShowBrowserPanelName, foldersToolBarCategory, "", false);
@@ -583,13 +585,11 @@ namespace Zenvidex.Fenvolin.Forms
                 form.ShowForm(browserDockPanel);
                 _browserForm = form;
                 browserDockPanel.Text = _browserForm.Caption;
-                // Clearing the image collection makes the browser icon the image at index 0, and
-                // the panel's ImageIndex refers to that index.
-                leftPanelImages.Clear();
+                // The browser icon is appended to the image collection, and the panel's
+                // ImageIndex refers to the index it was given.
                 if (_browserForm.Icon != null)
                 {
-                    leftPanelImages.AddImage(_browserForm.Icon.Bitmap);
-                    browserDockPanel.ImageIndex = 0;
+                    browserDockPanel.ImageIndex = leftPanelImages.Images.Add(_browserForm.Icon.Bitmap);
                 }
                 SetFormNotify();
                 CreateBtn_ShowLeftPanel();
@@ -755,11 +755,11 @@ namespace Zenvidex.Fenvolin.Forms
             switch (e.Event)
             {
                 case PlugInFormEventType.ShowForm:
-                    if (_detailForms.ActivateDetailForm(e.PlugInForm))
+                    if (_detailForms != null && _detailForms.ActivateDetailForm(e.PlugInForm))
                         return;
                     break;
                 case PlugInFormEventType.UnBindForm:
-                    if (_detailForms.UnBindDetailForm(e.PlugInForm))
+                    if (_detailForms != null && _detailForms.UnBindDetailForm(e.PlugInForm))
                         return;
                     break;
                 case PlugInFormEventType.GetMasterPlugInForm:
@@ -866,7 +866,7 @@ namespace Zenvidex.Fenvolin.Forms
                 if (barCommand != null)
                     barManager1.BarCommands.RemoveCommand(barCommand.ItemId);
                 if (barCategory != null)
-                    barManager1.BarCommands.RemoveCommand(barCategory.CategoryId);                
+                    barManager1.BarCategories.Remove(CategoryConst.DetailFormsCatID);
             }
             IPlugInForm detailFormsOwner = GetDetailFormsOwner();
             if (detailFormsOwner == null)
@@ -1239,7 +1239,7 @@ namespace Zenvidex.Fenvolin.Forms
             {
                 dockPanel = frmDockManager.AddPanel(new Point(-10000, -10000));
                 dockPanel.DockAsTab(parentPanel);
-                dockPanel.FloatLocation = parentPanel.PointToScreen(new Point(parentPanel.Left, parentPanel.Top));
+                dockPanel.FloatLocation = parentPanel.PointToScreen(Point.Empty);
             }
             else
             {
