@@ -30,7 +30,7 @@ namespace Zenvidex.Fenvolin.Forms
 
                 form.OpenForm(p);
                 // Runs after OpenForm, which has already received the requested type through p.
-                form.MasterForm.FormParams["ObjectType"].AsLongInt = 0;
+                form.MasterForm.FormParams["ObjectType"].AsLongInt = (long)objectType;
 
                 if (form.ShowDialog() != PlugInFormShowResult.Cancel)
                 {
