@@ -26,6 +26,7 @@ namespace Zenvidex.Fenvolin.Forms
         internal OptionDialog(Application app, Collection<IPlugInSettingsCollection> col)
             : base(col)
         {
+            InitializeComponent();
             StartPosition = FormStartPosition.CenterScreen;
             Icon = Converter.ToIcon((Bitmap)CommonResources.Resources[1231.ToString()]);
         }
