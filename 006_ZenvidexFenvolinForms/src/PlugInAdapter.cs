@@ -677,10 +677,10 @@ namespace Zenvidex.Fenvolin.Forms {
             }
             finally {
                 _plugIn = null;
-                if (_globalFormList != null) {
-                    // Clears the shared main-form repository, which every adapter binds, not just
-                    // this adapter's forms.
-                    _globalFormList.ClearForms();
+                if (_localFormList != null) {
+                    // Removes only the forms handed out or found through this adapter, leaving
+                    // the other plug-ins' forms in the shared repository.
+                    ((IExtensibleForms)this).ClearForms();
                 }
                 _plugInRibbonPages = null;
                 _plugInRibbonCommands = null;

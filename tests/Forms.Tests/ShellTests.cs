@@ -102,6 +102,23 @@ namespace Forms.Tests
 			finally { Application.Style = ApplicationStyle.Tabbed; }
 		}
 
+		// Disconnecting one plug-in closes only the forms handed out through it; a form another plug-in opened stays.
+		[Fact]
+		public void DisconnectingOnePlugInLeavesTheFormsOfAnother()
+		{
+			ITabPageManager tabs = Main;
+			var form = Open();
+			var open = tabs.GetTabPageCount();
+			var other = PlugIns[1];
+			other.Disconnect();
+			try
+			{
+				Assert.Equal(PlugInFormState.Root, form.FormState);
+				Assert.Equal(open, tabs.GetTabPageCount());
+			}
+			finally { PlugIns.ConnectPlugIn(other); }
+		}
+
 		// The options dialog edits the application and client groups and OK writes them to the per-user XML.
 		// Reading the whole file back fails here: the proxy group's keys are hidden strings (ids), not XML names.
 		[Fact]
