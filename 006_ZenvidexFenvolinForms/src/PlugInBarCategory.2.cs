@@ -93,10 +93,15 @@ namespace Zenvidex.Fenvolin.Forms
         {
             string key = itemID.ToString();
             // Ids this object has not recorded are ignored. For a recorded id, the shared category
-            // is removed whether it was added here or only looked up.
+            // is removed only if it was added here; a looked-up one is just forgotten.
             if (!_thisCategories.Contains(key))
                 return;
-            _plugInBarManager.CategoryList.RemoveSection(itemID);
+            bool owned = false;
+            for (int i = 0; i < _thisCategories.Count; i++)
+                if (_thisCategories[i].CategoryId == itemID && _thisCategories[i].ThisCategory)
+                    owned = true;
+            if (owned)
+                _plugInBarManager.CategoryList.RemoveSection(itemID);
             _thisCategories.Remove(key);
         }
         public void ClearPlugInCategories()
