@@ -61,12 +61,14 @@ public abstract class BasePlugInRibbonCommand : IPlugInRibbonCommand, IObjectLis
 
     public void SetCaption(string caption, bool translate)
     {
+        if (!_thisPlugIn) return;
         _baseRibbonCommand.SetCaption(caption, translate);
     }
 
 
     public void SetToolTip(string tooltip, bool translate)
     {
+        if (!_thisPlugIn) return;
         _baseRibbonCommand.SetToolTip(tooltip, translate);
     }
 

@@ -90,12 +90,18 @@ namespace Zenvidex.Fenvolin.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetCaption(string caption, bool translate)
         {
-            _trueItem.SetCaption(caption, translate);
+            if (_thisPlugIn)
+            {
+                _trueItem.SetCaption(caption, translate);
+            }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetToolTip(string tooltip, bool translate)
         {
-            _trueItem.SetToolTip(tooltip, translate);
+            if (_thisPlugIn)
+            {
+                _trueItem.SetToolTip(tooltip, translate);
+            }
         }
 
         public System.Drawing.Image IconGlyph
