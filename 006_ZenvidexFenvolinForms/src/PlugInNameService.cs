@@ -36,7 +36,7 @@ namespace Zenvidex.Fenvolin.Forms
                 "AuditorX.dll",
                 "FilemanX.dll",
                 "SoapX.dll",
-                ".ConfiguratorX.dll",
+                "ConfiguratorX.dll",
                 "AnalyticsProvider.dll",
                 "COMX.dll"
             };
