@@ -195,6 +195,7 @@ namespace Zenvidex.Fenvolin.Forms
                 var plugInRibbonPage = _itemList[0];
                 if (plugInRibbonPage.ThisPlugIn)
                 {
+                    ((PlugInRibbonPageGroups)plugInRibbonPage.Groups).ClearGroups();
                     _mainRibbonPages.RemovePage(plugInRibbonPage.ItemId);
                 }
                 else
