@@ -168,8 +168,8 @@ namespace Zenvidex.Fenvolin.Forms
 
         /// <summary>
         /// First deletes owned sections from the main bar and drops all wrappers. Then it detaches
-        /// every recorded handler through the Update remove accessor, which also takes the handler
-        /// out of the list, so the second loop ends when the list is empty.
+        /// every recorded handler from the main bar once per entry and takes that entry out of the
+        /// list, so the second loop ends when the list is empty.
         /// </summary>
         public void ClearSections()
         {
@@ -185,7 +185,7 @@ namespace Zenvidex.Fenvolin.Forms
             while (_timerNotify.Count > 0)
             {
                 var eventHandler = (EventHandler)_timerNotify[0];
-                Update -= eventHandler;
+                _mainRibbonStatusBar.Update -= eventHandler;
                 _timerNotify.Remove(eventHandler);
             }
         }
