@@ -146,8 +146,10 @@ namespace Zenvidex.Fenvolin.Forms
 						LoadSettings(this._settingsCollection[i], nodeSet);
 				}
 			}
-			catch(Exception)
-			{}
+			catch(Exception ex)
+			{
+				Zenvidex.Fenvolin.Tools.Logger.WriteError(ex);
+			}
 		}				
 		/// <summary>
 		/// Static, so the flag is shared by every instance and every plug-in.
