@@ -62,7 +62,7 @@ namespace Zenvidex.Fenvolin.Forms
             while (_timerNotify.Count > 0)
             {
                 var ev = (EventHandler) _timerNotify[0];
-                Update -= ev;
+                _statusBar.Update -= ev;
                 _timerNotify.Remove(ev);
             }
         }
@@ -153,7 +153,7 @@ namespace Zenvidex.Fenvolin.Forms
         }
     }
 
-    public class PlugInStatusSection : IObjectListItem
+    public class PlugInStatusSection : IObjectListItem, IStatusSection
     {
         private readonly StatusSection _statusSection;
         /// <summary>
@@ -169,6 +169,7 @@ namespace Zenvidex.Fenvolin.Forms
             _thisPlugIn = thisPlugIn;
             // This subscription lasts for the wrapper's lifetime; no code here detaches it.
             _statusSection.ItemClick += _statusSection_ItemClick;
+            _statusSection.ItemDoubleClick += _statusSection_ItemDoubleClick;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -181,6 +182,14 @@ namespace Zenvidex.Fenvolin.Forms
         }
 
         public event EventHandler ItemClick;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void _statusSection_ItemDoubleClick(object sender, EventArgs e)
+        {
+            ItemDoubleClick?.Invoke(this, e);
+        }
+
+        public event EventHandler ItemDoubleClick;
 
         internal StatusSection StatusSection
         {
@@ -440,6 +449,102 @@ namespace Zenvidex.Fenvolin.Forms
                 if (_thisPlugIn || _statusSection.Shared)
                 {
                     _statusSection.ShowPercent = value;
+                }
+                else
+                    throw new ToolBarAccessDeniedException(this);
+            }
+        }
+
+        public Alignment Alignment
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return _statusSection.Alignment; }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                if (_thisPlugIn || _statusSection.Shared)
+                {
+                    _statusSection.Alignment = value;
+                }
+                else
+                    throw new ToolBarAccessDeniedException(this);
+            }
+        }
+
+        public bool BeginGroup
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return _statusSection.BeginGroup; }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                if (_thisPlugIn || _statusSection.Shared)
+                {
+                    _statusSection.BeginGroup = value;
+                }
+                else
+                    throw new ToolBarAccessDeniedException(this);
+            }
+        }
+
+        public bool Visible
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return _statusSection.Visible; }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                if (_thisPlugIn || _statusSection.Shared)
+                {
+                    _statusSection.Visible = value;
+                }
+                else
+                    throw new ToolBarAccessDeniedException(this);
+            }
+        }
+
+        public string Tooltip
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return _statusSection.Tooltip; }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                if (_thisPlugIn || _statusSection.Shared)
+                {
+                    _statusSection.Tooltip = value;
+                }
+                else
+                    throw new ToolBarAccessDeniedException(this);
+            }
+        }
+
+        public Color BackColor
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return _statusSection.BackColor; }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                if (_thisPlugIn || _statusSection.Shared)
+                {
+                    _statusSection.BackColor = value;
+                }
+                else
+                    throw new ToolBarAccessDeniedException(this);
+            }
+        }
+
+        public Color TextColor
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return _statusSection.TextColor; }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                if (_thisPlugIn || _statusSection.Shared)
+                {
+                    _statusSection.TextColor = value;
                 }
                 else
                     throw new ToolBarAccessDeniedException(this);
