@@ -47,8 +47,8 @@ namespace Zenvidex.Fenvolin.Forms
 
             if (_storage.ContainsKey(viewer.Id))
             {
+                _indexed.Remove(_storage[viewer.Id]);
                 _storage.Remove(viewer.Id);
-                _indexed.Remove(viewer);
             }
         }
 
