@@ -121,10 +121,7 @@ public class ProgressForm : DevExpress.XtraEditors.XtraForm
             // Called from another thread, the setter reruns SetTheme on the form's thread and
             // blocks until it finishes.
             if (InvokeRequired)
-                lock (this)
-                {
-                    Invoke(new SetThemeDelegate(SetTheme), value);
-                }
+                Invoke(new SetThemeDelegate(SetTheme), value);
             else
                 SetTheme(value);
         }
