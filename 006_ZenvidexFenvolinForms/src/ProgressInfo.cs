@@ -68,17 +68,18 @@ public class ProgressInfo
         {
             if (_closed)
                 return;
-            // The first value is only stored. prgForm_Load displays it once the form exists, while
-            // later values go straight to the form.
-            if (_text == null)
+            var form = _prgForm;
+            // A first value set before the form exists is only stored. prgForm_Load displays it once
+            // the form exists, while later values go straight to the form.
+            if (_text == null && form == null)
             {
                 _text = value;
                 return;
             }
 
             _text = value;
-            if (_prgForm != null)
-                _prgForm.DisplayText(_text, LogMessageIcon.None);
+            if (form != null)
+                form.DisplayText(_text, LogMessageIcon.None);
         }
     }
 
@@ -90,21 +91,23 @@ public class ProgressInfo
         set
         {
             _theme = value;
-            if (_prgForm != null)
-                _prgForm.Theme = _theme;
+            var form = _prgForm;
+            if (form != null)
+                form.Theme = _theme;
         }
     }
 
     public void ReportProgress(string message, int progressPercentage, LogMessageIcon icon)
     {
-        if (_closed || _prgForm == null)
+        var form = _prgForm;
+        if (_closed || form == null)
             return;
         if (message != null)
-            _prgForm.DisplayText(message, icon);
+            form.DisplayText(message, icon);
         // Checked again because the form can close while DisplayText waits on the form's thread.
         if (_closed || _prgForm == null)
             return;
-        _prgForm.ReportProgress(progressPercentage);
+        form.ReportProgress(progressPercentage);
     }
 
     public void Close()
@@ -125,8 +128,9 @@ public class ProgressInfo
 
         try
         {
-            if (_prgForm != null)
-                _prgForm.CloseForm();
+            var form = _prgForm;
+            if (form != null)
+                form.CloseForm();
             // Waits up to 10 seconds for FormClosed. The finally block drops the form reference
             // even on timeout.
             if (!_formClosedEvent.WaitOne(10000, false))
@@ -170,16 +174,18 @@ public class ProgressInfo
 
         // ShowDialog runs this thread's message loop until the form closes. The state reset below
         // happens only after that.
+        var form = _prgForm;
         if (_wndParent == null)
-            _prgForm.ShowDialog();
+            form.ShowDialog();
         else
-            _prgForm.ShowDialog(_wndParent);
+            form.ShowDialog(_wndParent);
         lock (this)
         {
             _closed = true;
             _prgForm = null;
             _text = null;
         }
+        form.Dispose();
     }
 
     private void prgForm_FormClosed(object sender, FormClosedEventArgs e)

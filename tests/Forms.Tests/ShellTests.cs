@@ -182,6 +182,19 @@ namespace Forms.Tests
 			Assert.Equal("Failure|it broke", shown);
 		}
 
+		// A progress window shows a message set once it is open, as the first one, and is disposed when it closes.
+		[Fact]
+		public void ProgressWindowShowsItsTextAndIsDisposedOnClose()
+		{
+			var progress = new ProgressInfo("Working", ProgressFormOptions.Log);
+			progress.Open();
+			var form = System.Windows.Forms.Application.OpenForms.OfType<ProgressForm>().Single();
+			progress.Text = "Step one";
+			Assert.Equal("Step one", (string)form.Invoke(new Func<string>(() => form.Controls.Find("lblState", true).Single().Text)));
+			progress.Close();
+			Assert.True(System.Threading.SpinWait.SpinUntil(() => form.IsDisposed, 5000));
+		}
+
 		// A toolbar shortcut changed in the form's customisation is stored when the hot-key settings are
 		// saved (as the customisation page's Apply saves them) and comes back on the next form of the kind.
 		[Fact]
