@@ -43,9 +43,8 @@ namespace Zenvidex.Fenvolin.Forms
 
 			foreach (PropertyDef propDef in module.PropertyDefs)
 			{
-        // The name is compared with its quote marks included, so only a def named exactly that is
-        // skipped.
-        if (propDef.Name == "'RealIndexField'")
+        // The real index field is skipped, so it is not shown as a column.
+        if (propDef.Name == "RealIndexField")
           continue;
 
         DataControl.Columns.Add(propDef);
