@@ -47,6 +47,10 @@ namespace Zenvidex.Fenvolin.Forms
 			{
 				section.TextColor = System.Drawing.Color.Red;
 			}
+			else
+			{
+				section.TextColor = System.Drawing.Color.Empty;
+			}
 		}
 		#endregion
 	}
