@@ -242,6 +242,7 @@ namespace Zenvidex.Fenvolin.Forms.Reporting
 					// Tag is updated with the new path so that a later Save writes to the new
 					// file.
 					_panel.Report.Tag = dialog.FileName;
+					_panel.ReportState = ReportState.Saved;
 				}
 
 				if (!_changeState)
