@@ -261,7 +261,7 @@ namespace Zenvidex.Fenvolin.Forms
                     formParams[dataSourceList.Params[i].Name].Value = dataSourceList.Params[i].Value;
 
                 var lookupId = LookupProperty;
-                if (lookupId.IsNull) return;
+                if (lookupId == null || lookupId.IsNull) return;
 
                 formParams["EnableSearchLookup"].AsString = EntityManager.PropertyName_ID;
                 formParams["LookupId"].AsLongInt = lookupId.AsLongInt;
@@ -281,8 +281,9 @@ namespace Zenvidex.Fenvolin.Forms
             // The child form is expected to be a multi-form, and the selection is read from its
             // master form.
             var selectedItems = ((IPlugInDataForm)multiForm.MasterForm).SelectedItems;
-            // With several items selected, only the first one's key is used.
-            if (selectedItems.Length == 0) return;
+            // With several items selected, only the first one's key is used. With no current item
+            // there is no record to take it.
+            if (selectedItems.Length == 0 || _owner.CurrentItem == null) return;
 
             // 从用户窗体分离出需要的属性
             var lookupId = selectedItems[0][PropertyRole.ID].Value;
