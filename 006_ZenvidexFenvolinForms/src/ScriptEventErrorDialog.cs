@@ -30,7 +30,10 @@ namespace Zenvidex.Fenvolin.Forms
         /// </summary>
         public static DialogResult ShowScriptError(Exception ex)
         {
-            return new ScriptEventErrorDialog(ex).ShowDialog();
+            using (ScriptEventErrorDialog dialog = new ScriptEventErrorDialog(ex))
+            {
+                return dialog.ShowDialog();
+            }
         }
 
         protected override void Dispose(bool disposing)
