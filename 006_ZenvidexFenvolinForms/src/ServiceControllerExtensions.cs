@@ -1,7 +1,8 @@
 /*
  * Extension methods that sort a ServiceController's status into started, stopped, starting or
  * stopping, and start a service within one overall time limit. Start first waits for any pending
- * transition to settle. It sends a start request only if the service then sits stopped or paused,
+ * transition to settle. It sends a start request only if the service then sits stopped, or a
+ * continue request if it sits paused,
  * and waits again with whatever time is left. Only the polling loop calls Refresh, so the other
  * checks read the status cached by the last refresh.
  */
@@ -24,7 +25,7 @@ namespace Zenvidex.Fenvolin.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsStopped(this ServiceController service)
         {
-            // Paused counts as stopped here, so Start will send a start request to a paused
+            // Paused counts as stopped here, so Start will send a continue request to a paused
             // service.
             return service.Status == ServiceControllerStatus.Stopped || service.Status == ServiceControllerStatus.Paused;
         }
@@ -73,11 +74,14 @@ namespace Zenvidex.Fenvolin.Forms
                 return false;
             if (service.IsStopped())
             {
-                service.Start();
+                if (service.Status == ServiceControllerStatus.Paused)
+                    service.Continue();
+                else
+                    service.Start();
                 // The second wait gets the time left after the first; for example, a 10 s limit
                 // with 3 s spent settling leaves 7 s, and an overrun clamps to 0, which returns
                 // false.
-                return service.WaitForStartedOrStopped(TimeSpan.FromMilliseconds(Math.Max(0, timeout.TotalMilliseconds - sw.ElapsedMilliseconds)));
+                return service.WaitForStartedOrStopped(TimeSpan.FromMilliseconds(Math.Max(0, timeout.TotalMilliseconds - sw.ElapsedMilliseconds))) && service.IsStarted();
             }
             // The first wait returned true and the status is not stopped, so it can only be
             // Running here.
