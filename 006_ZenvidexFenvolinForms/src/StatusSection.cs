@@ -349,7 +349,7 @@ namespace Zenvidex.Fenvolin.Forms
 		{
 			get
 			{
-				return this._barEditItem.Appearance.BackColor;
+				return this.IsSeparator ? Color.Empty : this._barEditItem.Appearance.BackColor;
 			}
 			set
 			{
@@ -415,7 +415,7 @@ namespace Zenvidex.Fenvolin.Forms
 		{
 			get
 			{
-				return this._barEditItem.Appearance.ForeColor;
+				return this.IsSeparator ? Color.Empty : this._barEditItem.Appearance.ForeColor;
 			}
 			set
 			{
