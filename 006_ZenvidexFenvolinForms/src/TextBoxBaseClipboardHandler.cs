@@ -36,9 +36,8 @@ namespace Zenvidex.Fenvolin.Forms
 
 		protected override void DoDelete( TextBoxBase control )
 		{
-			// TextBoxBase.Clear empties all the text, so delete removes the whole content, not
-			// only the selection.
-			control.Clear();
+			// Replacing the selected text with an empty string removes only the selection.
+			control.SelectedText = string.Empty;
 		}
 
 		protected override void DoSelectAll( TextBoxBase control )

@@ -61,8 +61,8 @@ namespace Zenvidex.Fenvolin.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void DoDelete(TextBoxMaskBox control)
         {
-            // Delete is mapped to the control's own Clear call.
-            control.Clear();
+            // Replacing the selected text with an empty string removes only the selection.
+            control.MaskBoxSelectedText = string.Empty;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -58,8 +58,8 @@ namespace Zenvidex.Fenvolin.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void DoDelete(TextEdit control)
         {
-            // Delete maps to ResetSelection on the editor, while the mask-box handler calls Clear
-            // instead.
+            // Delete maps to ResetSelection on the editor, while the mask-box handler empties the
+            // selected text instead.
             control.ResetSelection();
         }
 
