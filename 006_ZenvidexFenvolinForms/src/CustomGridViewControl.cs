@@ -1685,8 +1685,11 @@ internal abstract class CustomGridViewControl : BaseDataControl, IGridControl, I
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal override void ResetControl()
     {
-        // Rewinds the default layout captured in RestoreControl and applies it again.
+        // Rewinds the default layout captured in RestoreControl and applies it again; before any
+        // capture only the base reset runs.
         base.ResetControl();
+        if (_defaultGridLayout == null)
+            return;
         _defaultGridLayout.Position = 0;
         _gridView.RestoreLayoutFromStream(_defaultGridLayout);
     }

@@ -604,11 +604,13 @@ namespace Zenvidex.Fenvolin.Forms {
     }
 
     /// <summary>
-    /// Relies on RestoreControl having captured _defaultPivotGridLayout; the stream is rewound
-    /// because an earlier restore left it at its end.
+    /// Replays the _defaultPivotGridLayout that RestoreControl captured, if any; the stream is
+    /// rewound because an earlier restore left it at its end.
     /// </summary>
     internal override void ResetControl() {
       base.ResetControl();
+      if (_defaultPivotGridLayout == null)
+        return;
       _defaultPivotGridLayout.Position = 0;
       RealPivotGridControl.RestoreLayoutFromStream(_defaultPivotGridLayout);
     }

@@ -1637,13 +1637,18 @@ namespace Zenvidex.Fenvolin.Forms
         private MemoryStream _defaultTreeLayout;
 
         /// <summary>
-        /// Returns the tree to the layout captured in _defaultTreeLayout, which RestoreControl must
-        /// have saved first. Columns are cleared and rebuilt from the data source before the stored
-        /// layout is applied.
+        /// Returns the tree to the layout captured in _defaultTreeLayout; before RestoreControl
+        /// has saved it, only the base reset runs. Columns are cleared and rebuilt from the data
+        /// source before the stored layout is applied.
         /// </summary>
         internal override void ResetControl()
         {
             base.ResetControl();
+
+            if (_defaultTreeLayout == null)
+            {
+                return;
+            }
 
             _defaultTreeLayout.Position = 0;
             _treeListCtrl.Columns.Clear();

@@ -580,7 +580,7 @@ namespace Zenvidex.Fenvolin.Forms
 					return;
 				}
 				MacroCustomizeFormsItem parentmenuItem = (MacroCustomizeFormsItem)parentItem;
-				if (!parentmenuItem.ParentID.IsNull && !parentmenuItem.IsMenu)
+				if (parentmenuItem != null && !parentmenuItem.ParentID.IsNull && !parentmenuItem.IsMenu)
 				{
 					return;
 				}

@@ -1061,7 +1061,7 @@ namespace Zenvidex.Fenvolin.Forms
 
         private void treeCtrl_GetStateImage(object sender, GetStateImageEventArgs e)
         {
-            TreeObject treeObject = CurrentItem as TreeObject;
+            TreeObject treeObject = treeCtrl.GetDataRecordByNode(e.Node) as TreeObject;
             int nodeImageIndex = e.NodeImageIndex;
             GetStateImage(e.Node, treeObject, ref nodeImageIndex);
             e.NodeImageIndex = nodeImageIndex;
@@ -1286,7 +1286,7 @@ namespace Zenvidex.Fenvolin.Forms
         public override void ResetFormSettings()
         {
             base.ResetFormSettings();
-            if (!SimpleMode)
+            if (!SimpleMode && _defaultTreeLayout != null)
             {
                 // The default snapshot is rewound and loaded onto cleared columns, so the designer
                 // layout replaces any saved one.
@@ -1330,6 +1330,7 @@ namespace Zenvidex.Fenvolin.Forms
                 // When a restored layout's version differs from this value, DevExpress raises
                 // LayoutUpgrade, and the handler resets the form settings.
                 treeCtrl.OptionsLayout.LayoutVersion = GetTreeControlLayoutVersion();
+                treeCtrl.LayoutUpgrade -= treeCtrl_LayoutUpgrade;
                 treeCtrl.LayoutUpgrade += treeCtrl_LayoutUpgrade;
                 designSaveTree.Apply();
                 // The default snapshot is taken only once, after the designer layout and before
@@ -1417,11 +1418,17 @@ namespace Zenvidex.Fenvolin.Forms
         }
 
         /// <summary>
-        /// Attaches the item to its new parent by copying the parent's ID into the item's ParentID.
+        /// Attaches the item to its new parent by copying the parent's ID into the item's ParentID;
+        /// with no parent (a drop on the empty area) ParentID is cleared, so the item becomes a root.
         /// Subclasses also receive the target's child count.
         /// </summary>
         protected virtual void ChangeParentNode(BizObject item, BizObject parentItem, long nodesCount)
         {
+            if (parentItem == null)
+            {
+                item[PropertyRole.ParentID].SetNull();
+                return;
+            }
             item[PropertyRole.ParentID].AsLongInt = parentItem[PropertyRole.ID].AsLongInt;
         }
 
@@ -1441,7 +1448,7 @@ namespace Zenvidex.Fenvolin.Forms
                     BizObject hitItem = (BizObject)treeCtrl.GetDataRecordByNode(hitNode);
                     // The dragged record is given the hit node's record as its new parent, then
                     // saved.
-                    ChangeParentNode(dragItem, hitItem, hitNode.Nodes.Count);
+                    ChangeParentNode(dragItem, hitItem, hitNode != null ? hitNode.Nodes.Count : 0);
 
                     try
                     {
@@ -1600,7 +1607,7 @@ namespace Zenvidex.Fenvolin.Forms
 
             Settings["ViewerColumnsAutoWidth"].AsBoolean = treeCtrl.OptionsView.AutoWidth;
             Settings["AutoMoveRowFocus"].AsBoolean = treeCtrl.OptionsNavigation.AutoMoveRowFocus;
-            Settings["AutoRowHeight"].AsBoolean = treeCtrl.OptionsBehavior.AutoNodeHeight;
+            Settings["AutoRowHeight"].AsBoolean = _viewersShowed ? _autoRowHeight : treeCtrl.OptionsBehavior.AutoNodeHeight;
             Settings["TreeViewEditable"].AsBoolean = Editable;
             Settings.Save();
         }

@@ -34,5 +34,22 @@ namespace Forms.Tests
 			settings.Reset();
 			((IPlugInForm)list).CloseForm();
 		}
+
+		// A grid list and a tree list reset before any stored layout was read (a list opened as a dialog opens it,
+		// without its settings) keep their columns.
+		[Fact]
+		public void ListsResetBeforeAnyLayoutWasReadKeepTheirColumns()
+		{
+			foreach (var style in new[] { DataControlStyle.GridView, DataControlStyle.TreeView })
+			{
+				var list = DataList(AllowedDataControlStyle.GridView | AllowedDataControlStyle.TreeView);
+				list.DataControlStyle = style;
+				list.DataControl.Columns.Add(list.DataSource.PropertyDefs["Name"]);
+				((IExtensibleFormSettings)list).Reset();
+				Assert.Equal(1, list.DataControl.Columns.Count);
+				Assert.Equal("Name", list.DataControl.Columns[0].Name);
+				((IPlugInForm)list).CloseForm();
+			}
+		}
 	}
 }
