@@ -32,11 +32,17 @@ namespace Zenvidex.Fenvolin.Forms.Updater
 		private static bool IsVersionCompatible(AppInfo appInfo, WebUpdaterDataSet.VersionsRow version) {
 			foreach (WebUpdaterDataSet.CompatibilityRow compatibility in version.GetCompatibilityRows()) {
 				Version target = new Version(compatibility.VogbitVersion);
-				if (compatibility.VogbitVersion == appInfo.Version.ToString()) {
+				if (AreVersionsEqual(target, new Version(appInfo.Version.ToString()))) {
 					return true;
 				}
 			}
 			return false;
+		}
+
+		private static bool AreVersionsEqual(Version a, Version b) {
+			return a.Major == b.Major && a.Minor == b.Minor
+				&& Math.Max(a.Build, 0) == Math.Max(b.Build, 0)
+				&& Math.Max(a.Revision, 0) == Math.Max(b.Revision, 0);
 		}
 
 		private static ModuleVersion GetActualModuleVersion(AppInfo appInfo, WebUpdaterDataSet.ModulesRow module) {
