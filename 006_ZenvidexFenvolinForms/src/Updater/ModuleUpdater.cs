@@ -10,7 +10,10 @@ namespace Zenvidex.Fenvolin.Forms.Updater {
 		public static WebUpdaterDataSet GetUpdaterIndex(IDownloader downloader)
 		{
 			var updaterDataSet = new WebUpdaterDataSet();
-			updaterDataSet.ReadXml(downloader.DownloadFile("WebUpdater/Updater.xml"), System.Data.XmlReadMode.IgnoreSchema);
+			using (var stream = downloader.DownloadFile("WebUpdater/Updater.xml"))
+			{
+				updaterDataSet.ReadXml(stream, System.Data.XmlReadMode.IgnoreSchema);
+			}
 			return updaterDataSet;
 		}
 
