@@ -93,7 +93,11 @@ namespace Zenvidex.Fenvolin.Forms
 							continue;
 						}
 						if (!viewerForm.CanViewFile(filename))
+						{
+							if (viewerForm is System.IDisposable)
+								(viewerForm as System.IDisposable).Dispose();
 							viewerForm = null;
+						}
 						else
 						{
 							SetViewer(pi, viewerForm);
