@@ -79,6 +79,7 @@ namespace Zenvidex.Fenvolin.Forms
             // same method matches the one subscribed there, so both handlers are removed.
             View.CustomUnboundColumnData -= new CustomColumnDataEventHandler(gridView_CustomUnboundColumnData);
             View.DataSourceChanged -= new EventHandler(gridView_DataSourceChanged);
+            ((ViewerRepositoryItem)ColumnEdit).FreeHandlers();
 		}
 
 		internal ViewerBandedGridColumn(IExtensibleApplication app, BandedGridView gridView, IViewerSource viewerSource)

@@ -98,6 +98,7 @@ namespace Zenvidex.Fenvolin.Forms
 		{
 			View.CustomUnboundColumnData -= new CustomColumnDataEventHandler(gridView_CustomUnboundColumnData);
 			View.DataSourceChanged -= new EventHandler(gridView_DataSourceChanged);
+			((ViewerRepositoryItem)ColumnEdit).FreeHandlers();
 		}
 
 		private void gridView_DataSourceChanged(object sender, EventArgs e)

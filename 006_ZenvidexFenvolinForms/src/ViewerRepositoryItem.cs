@@ -116,6 +116,17 @@ namespace Zenvidex.Fenvolin.Forms
                 ((Control)sender).Invalidate(new Rectangle(0, 0, 4096, 4096));
         }
 
+        /// <summary>
+        /// The viewer columns call this from their own FreeHandlers, while the column still
+        /// belongs to its control.
+        /// </summary>
+        internal void FreeHandlers()
+        {
+            Control parent = ControlParent;
+            if (parent != null)
+                parent.Invalidated -= new InvalidateEventHandler(Control_Invalidated);
+        }
+
         public override void Assign(RepositoryItem item)
         {
             base.Assign(item);

@@ -1,8 +1,8 @@
 /*
  * Tree-list counterpart of the banded-grid viewer column: it adds an unbound, read-only,
  * unsortable column that uses a ViewerRepositoryItem editor. The constructor subscribes to no
- * tree-list events, so FreeHandlers has nothing to detach. Cached viewers are cleared only through
- * Reset or a ViewerSource change.
+ * tree-list events, so FreeHandlers detaches only the editor's handler. Cached viewers are
+ * cleared only through Reset or a ViewerSource change.
  */
 namespace Zenvidex.Fenvolin.Forms
 {
@@ -76,6 +76,7 @@ namespace Zenvidex.Fenvolin.Forms
 		#region Events
 		public void FreeHandlers()
 		{
+			((ViewerRepositoryItem)ColumnEdit).FreeHandlers();
 		}
 
 		private void gridView_DataSourceChanged(object sender, EventArgs e)
