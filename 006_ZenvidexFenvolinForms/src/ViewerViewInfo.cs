@@ -124,9 +124,10 @@ namespace Zenvidex.Fenvolin.Forms
         protected override void OnEditValueChanged()
         {
             // Cleared first so that a plain string value never carries over a record from an
-            // earlier value. _filename, by contrast, keeps its previous value when EditValue is
+            // earlier value. _filename is likewise cleared, so it stays null when EditValue is
             // null or of another type.
             _current = null;
+            _filename = null;
             if (this.EditValue == null) return ;
             if (EditValue is string)
             {
