@@ -1,7 +1,8 @@
 /*
  * Adds a "Close All Other Tabs" button, with small and large icons, and adds it to the main popup
- * menu as well. Clicking it reads the selected tab page, takes the plug-in form stored in its Tag
- * and passes it to CloseAllForms. It uses the same enable rule as the close-all command.
+ * menu as well. Clicking it takes the active child plug-in form (the selected tab page's form, or
+ * the active MDI child's) and passes it to CloseAllForms. It uses the same enable rule as the
+ * close-all command.
  */
 using Zenvidex.Fenvolin.Base;
 using System;
@@ -22,9 +23,12 @@ namespace Zenvidex.Fenvolin.Forms
 #pragma warning restore CS0618 // Type or member is obsolete
             command.ToolTip = "Close All Other Tabs";
             command.ActionExecute += (sender, args) => {
-                    // The Tag of the selected tab page must hold an IPlugInForm; any other value
-                    // makes the cast throw InvalidCastException.
-                    mainForm.CloseAllForms((IPlugInForm)mainForm.GetSelectedTabPage().Tag);
+                    // With no active child plug-in form (no page selected, no active MDI child)
+                    // nothing is closed.
+                    IPlugInForm plugInForm = mainForm.ActiveChildPlugInForm;
+                    if (plugInForm == null)
+                        return;
+                    mainForm.CloseAllForms(plugInForm);
                 };
             command.ActionUpdate += (sender, args) => {
                 // The button is enabled with at least one tab page in tabbed mode or at least one

@@ -96,6 +96,10 @@ namespace Forms.Tests
 			{
 				var child = Open();
 				Assert.Same(child, Assert.Single(Main.MdiChildren).Tag);
+				// Close-all-but-this, enabled by the children, finds no active one here and closes none.
+				Open();
+				Run(CaptionCommandId.CloseAllTabsButThis);
+				Assert.Equal(2, Main.MdiChildren.Length);
 				Run(CaptionCommandId.CloseAllTabs);
 				Assert.Empty(Main.MdiChildren);
 			}
