@@ -13,7 +13,7 @@ namespace Zenvidex.Fenvolin.Forms
     /// <summary>
     /// WindowMenu 类定义.
     /// </summary>
-    internal static class WindowMenu
+    internal static partial class WindowMenu
     {
         public static IPlugInRibbonCommand Create(IPlugInRibbonControlManager ribbonControlManager, IMainFormInternals mainForm, Guid beforeItemId)
         {
