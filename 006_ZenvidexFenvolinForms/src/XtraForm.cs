@@ -665,6 +665,13 @@ public class XtraForm : BaseForm, IBarManager, IPlugInFormTranslateSupport
 					buttonBarCommand2.Tag = barCommand3.Tag;
 					buttonBarCommand2.ActionUpdate += MacroCommand_ActionUpdate;
 					buttonBarCommand2.ActionExecute += MacroCommand_ActionExecute;
+					BarItem copyBarItem = ((BarButtonCommand)buttonBarCommand2).BarItem;
+					copyBarItem.SuperTip = new SuperToolTip();
+					copyBarItem.SuperTip.Items.AddTitle(barCommand3.Caption);
+					if (!string.IsNullOrEmpty(barCommand3.ToolTip))
+					{
+						copyBarItem.SuperTip.Items.Add(new ToolTipItem { Text = barCommand3.ToolTip });
+					}
 					barCommand3.AddCommand(buttonBarCommand2.ItemId, Guid.Empty, false);
 				}
 				buttonBarCommand.ButtonStyle = ButtonCommandStyle.DropDown;
@@ -674,7 +681,7 @@ public class XtraForm : BaseForm, IBarManager, IPlugInFormTranslateSupport
 			{
 				barCommand2.PaintStyle = BarCommandPaintStyle.CaptionInMenu;
 			}
-			barCommand3.AddCommand(guid, (Guid)item2.BeforeItem, beginGroup || (bool)item2.BeginGroup);
+			barCommand3.AddCommand(guid, (Guid)item2.BeforeItem, (bool)item2.BeginGroup);
 		}
 	}
 
@@ -778,6 +785,10 @@ public class XtraForm : BaseForm, IBarManager, IPlugInFormTranslateSupport
 				errorText = string.Format((string)(Translate)"3ttCikA5lUui2yKq1oYr7g=4", methodName);
 			}
 			AddErrorFromTooltip(barCommand, errorText);
+		}
+		else
+		{
+			RemoveErrorFromTooltip(barCommand);
 		}
 	}
 
@@ -1060,6 +1071,7 @@ public class XtraForm : BaseForm, IBarManager, IPlugInFormTranslateSupport
 			finally
 			{
 				baseSettingsDialog.Close();
+				baseSettingsDialog.Dispose();
 			}
 		}
 	}
