@@ -224,14 +224,15 @@ namespace Zenvidex.Fenvolin.Forms
     public static Zenvidex.Fenvolin.Data.Query GetHierarchicalQuery(Zenvidex.Fenvolin.Base.IPlugInForm currentForm, bool showJoinTypesDielog, out bool cancelled)
     {
       cancelled = false;
-      // A new Query record is added up front; it is cancelled again only on the dialog-cancel
-      // path.
+      // A new Query record is added up front; it is cancelled again on every path that does not
+      // return it.
       Zenvidex.Fenvolin.Data.Query query = ((Zenvidex.Fenvolin.Data.DataObjectList<Zenvidex.Fenvolin.Data.Query>)currentForm.ExtensibleApplication.Application.General.Queries((long)-1, Zenvidex.Fenvolin.Data.CatalogOptions.Recursive)).AddNew();
       Zenvidex.Fenvolin.Tools.TreeNode<Zenvidex.Fenvolin.QB.FormQueryData> tree = Zenvidex.Fenvolin.Forms.QueryExtractor.GetDataSourceTree(currentForm);
       // A null tree means the starting form (or its owning multi-form) gave no usable data source,
       // for example one that is not a DataObjectList.
       if (tree == null)
       {
+        ((Zenvidex.Fenvolin.Data.BizObject)query).Cancel();
         throw new System.InvalidOperationException((string)(Zenvidex.Fenvolin.Data.Translate)j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(64348));
       }
       string[] disabledColumns = null;
@@ -245,6 +246,7 @@ namespace Zenvidex.Fenvolin.Forms
       }
       if (tree.Data.Query == null)
       {
+        ((Zenvidex.Fenvolin.Data.BizObject)query).Cancel();
         return null;
       }
       // Prunes child nodes for which FormQueryData.IsQueryInvalid holds, such as detail forms
