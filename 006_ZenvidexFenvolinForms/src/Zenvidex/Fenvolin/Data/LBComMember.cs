@@ -69,7 +69,10 @@ namespace Zenvidex.Fenvolin.Data {
             set {
                 ThrowIfDisposed();
 
-                _type.InvokeMember(propertyName, BindingFlags.SetProperty, null, _obj, new Object[] {value});
+                Object[] setArgs = new Object[(args == null ? 0 : args.Length) + 1];
+                if (args != null) { args.CopyTo(setArgs, 0); }
+                setArgs[setArgs.Length - 1] = value;
+                _type.InvokeMember(propertyName, BindingFlags.SetProperty, null, _obj, setArgs);
             }
         }
 
