@@ -64,7 +64,7 @@ namespace Forms
         }
 
         /// <summary>
-        /// Lays out the editable name box above the join type combo, which is set read-only here.
+        /// Lays out the editable name box above the join type combo.
         /// </summary>
         private void InitializeComponent()
         {
@@ -105,7 +105,7 @@ namespace Forms
             this.comboBoxJoinType.Location = new System.Drawing.Point(6, 80);
             this.comboBoxJoinType.MinimumSize = new System.Drawing.Size(0, 22);
             this.comboBoxJoinType.Name = "comboBoxJoinType";
-            this.comboBoxJoinType.ReadOnly = true;
+            this.comboBoxJoinType.ReadOnly = false;
             this.comboBoxJoinType.Size = new System.Drawing.Size(432, 31);
             this.comboBoxJoinType.TabIndex = 4;
             this.comboBoxJoinType.Value = null;
@@ -196,6 +196,15 @@ namespace Forms
 
         public JoinTypesGridForm()
         {
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         public JoinTypesGridForm(IExtensibleApplication app)
