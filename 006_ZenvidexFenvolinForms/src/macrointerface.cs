@@ -213,9 +213,9 @@ namespace Zenvidex.Fenvolin.Forms
 
 		public string DisplayText {
 			get {
-				// Value must cast to T. A value with no entry falls back to AsString. For example,
+				// A value that is not a T, or has no entry, falls back to AsString. For example,
 				// 2 gives "High", and 3 gives AsString.
-				if (_values.TryGetValue((T)this.Value, out var value))
+				if (this.Value is T typedValue && _values.TryGetValue(typedValue, out var value))
 					return value;
 				else
 					return AsString;
