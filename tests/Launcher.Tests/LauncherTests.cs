@@ -95,9 +95,23 @@ namespace Launcher.Tests
         class MessageBoxes : IMessageBoxService
         {
             public string Error;
+            public string Question;
+            public DialogResult Answer = DialogResult.OK;
             public DialogResult ShowError(string message) { Error = message; return DialogResult.OK; }
             public DialogResult ShowMessage(string message, MessageBoxButtons buttons, MessageBoxDefaultButton defaultButton,
-                                            MessageBoxOptions options, MessageBoxIcon icon) => DialogResult.OK;
+                                            MessageBoxOptions options, MessageBoxIcon icon) { Question = message; return Answer; }
+        }
+
+        [Fact]
+        public void DotNetCheck_WithoutAFrameworkInTheRegistry_OffersTheInstall()
+        {
+            // This registry holds no .NET 4.x release, so the framework counts as missing: the user
+            // is asked to install it, and declining ends the check without an install.
+            var messages = new MessageBoxes { Answer = DialogResult.Cancel };
+            var check = new DotNetFramework(new DotNetVersionProvider(new RegistryReader()), null, messages, null);
+
+            Assert.False(check.CheckVersion(DotNetVersion.V48, e => { }));
+            Assert.NotNull(messages.Question);
         }
 
         [Fact]

@@ -96,7 +96,7 @@ namespace Zenvidex.Fenvolin.Platform
                 return release > _minimalReleases[version];
             }
 
-            throw new NotSupportedException(TranslateCore.VersionProvider_IsInstalled_DotNetVersionsNotInstalled);
+            return false;
         }
 
         public bool IsSupportedByOperatingSystem(DotNetVersion version)
