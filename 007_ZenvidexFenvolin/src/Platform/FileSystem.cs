@@ -23,7 +23,7 @@ namespace Zenvidex.Fenvolin.Platform
 
         public string GetNewTempDirectoryName()
         {
-            return Path.GetTempFileName() + "." + Guid.NewGuid().ToString("D");
+            return Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + "." + Guid.NewGuid().ToString("D"));
         }
 
         public string Combine(params string[] paths)
