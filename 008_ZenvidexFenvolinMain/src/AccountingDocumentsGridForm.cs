@@ -23,7 +23,7 @@ namespace Zenvidex.Fenvolin.Main
 				return null;
 			}
 			// The catalog options are also read from FormParams.
-			return base.DataApplication.Inventory.AccountingDocuments(base.FormParams["RefObjectType"].AsLongInt, ObjectDataViewForm.GetCatalogOptions(base.FormParams));
+			return base.DataApplication.Inventory.AccountingDocuments(base.FormParams["RefObjectID"].AsLongInt, ObjectDataViewForm.GetCatalogOptions(base.FormParams));
 		}
 	}
 }

@@ -192,6 +192,23 @@ namespace Main.Tests
             Assert.True(failed.Count == 0, string.Join(Environment.NewLine, failed));
         }
 
+        // The accounting documents grid opened for a referenced object, with the object's type and ID: its list is built
+        // for that object's ID. The open ends at the licence check of the list's fill.
+        [Fact]
+        public void AccountingDocumentsGrid_OpenedForAReferencedObject_ListsThatObjectsDocuments()
+        {
+            var form = PlugIn().GetNewForm(typeof(AccountingDocumentsGridForm).FullName);
+            InSession(() =>
+            {
+                var formParams = new PlugInFormParams();
+                formParams["RefObjectType"].AsLongInt = 7;
+                formParams["RefObjectID"].AsLongInt = 100041;
+                Exception end = Assert.ThrowsAny<Exception>(() => form.OpenForm(formParams)).GetBaseException();
+                Assert.True(end is LicensingException && end.StackTrace.Contains("DataAdapter.FillDataTable"), end.ToString());
+                Assert.Equal(100041L, ((IPlugInDataForm)form).DataSource.Params["FolderId"].AsLongInt);
+            });
+        }
+
         // Drag and drop with a session, through the engine as ConnectPlugIns builds it once the plug-ins are connected.
         // A catalogue list is built with its folder and recursion parameters, but it cannot be the source here: the
         // drag object reads the list's rows, and opening a catalogue ends at a hidden parameter name, any other database
