@@ -34,6 +34,7 @@ namespace Zenvidex.Fenvolin.Main
 			if(reg != null)
 			{
 				_version = (string)reg.GetValue("");
+				reg.Close();
 			}
 		}
 	
@@ -136,23 +137,31 @@ namespace Zenvidex.Fenvolin.Main
 		internal ActiveXList(Application app)
 		{
 			SetCreateParams(app, null);
-			Microsoft.Win32.RegistryKey ctlKey = Microsoft.Win32.Registry.ClassesRoot
-				.OpenSubKey("CLSID");
+			using(Microsoft.Win32.RegistryKey ctlKey = Microsoft.Win32.Registry.ClassesRoot
+				.OpenSubKey("CLSID"))
+			{
 			string[] clsids = ctlKey.GetSubKeyNames();
 			_controls = new System.Collections.ObjectModel.Collection<ActiveXInfo>();
 			foreach(string clsid in clsids)
 			{
-				Microsoft.Win32.RegistryKey item = ctlKey.OpenSubKey(clsid);
+				using(Microsoft.Win32.RegistryKey item = ctlKey.OpenSubKey(clsid))
+				{
 				// A class counts only if it has both a Control subkey and a ProgID subkey; if
 				// either is missing, the class is skipped.
-				if(item.OpenSubKey("Control") == null)
+				Microsoft.Win32.RegistryKey controlKey = item.OpenSubKey("Control");
+				if(controlKey == null)
 					continue;
-				Microsoft.Win32.RegistryKey nameKey = item.OpenSubKey("ProgID");
+				controlKey.Close();
+				using(Microsoft.Win32.RegistryKey nameKey = item.OpenSubKey("ProgID"))
+				{
 				if(nameKey == null)
 					continue;
 				ActiveXInfo ax = new ActiveXInfo(clsid, nameKey, item);
 				_controls.Add(ax);
+				}
+				}
 		   }
+			}
 		}
 		
 		protected override BizObject CreateBizObject(int index)
