@@ -60,9 +60,10 @@ namespace Zenvidex.Fenvolin.Main.Archive
             ObjectFiles ds = q.From.AddView<ObjectFiles>("[OBJECT]");
             q.Joins.Add(entries.LeftJoin(ds, new Condition().EqualTo(entries.Columns["Name"], ds.Name)));
 
-            // The output aliases differ from their sources: ModifiedTime comes out as Folder and
+            // The output aliases differ from their sources: Name comes out as Folder and
             // Size as Length.
-            q.Columns.Add(entries.Columns["ModifiedTime"], "Folder");
+            q.Columns.Add(entries.Columns["Name"], "Folder");
+            q.Columns.Add(entries.Columns["ModifiedTime"], "ModifiedTime");
             q.Columns.Add(entries.Columns["Size"], "Length");
             q.Columns.Add(ds.Name);
 
