@@ -101,7 +101,7 @@ namespace Zenvidex.Fenvolin.Main
 				col.Band = lv_band1;
 			
 			col = (IGridColumn)this.DataControl.Columns.Add(module.PropertyDefs["PlanChKindName"]);
-			col.Caption = (string)(Translate)"CN_Name";
+			col.Caption = (string)(Translate)"PlanChKindName";
 			if(lv_band2 != null)
 				col.Band = lv_band2;
 			
