@@ -125,6 +125,8 @@ namespace Zenvidex.Fenvolin.Main
                     if (file == null)
                     {
                         file = files.AddNew();
+                        file.Folder.AsString = "APP";
+                        file.Name.AsString = info2.Name;
                     }
                     // The record's data is replaced by the file's current contents and saved, so
                     // uploading again overwrites the stored copy.
