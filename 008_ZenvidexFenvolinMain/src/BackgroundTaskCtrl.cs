@@ -43,8 +43,8 @@ namespace Zenvidex.Fenvolin.Main
             Dock = DockStyle.Fill;
             var clientSize = this.GetClientSizeWithScale();
             captionLabel.SetBoundsWithScale(16, 14, clientSize.Width - 32, 13);
-            progressBar.SetBounds(16, 96, clientSize.Width - 32, 19);
-            progressLabel.SetBounds(16, 121, clientSize.Width - 32, 13);
+            progressBar.SetBoundsWithScale(16, 96, clientSize.Width - 32, 19);
+            progressLabel.SetBoundsWithScale(16, 121, clientSize.Width - 32, 13);
         }
 
         public void UpdateView()
@@ -78,13 +78,16 @@ namespace Zenvidex.Fenvolin.Main
         }
 
         /// <summary>
-        /// Only stores the values; nothing is redrawn until UpdateView is called.
+        /// Stores the values and sets the caption and description texts; the rest of the view is not
+        /// updated until UpdateView is called.
         /// </summary>
         public void SetTaskParams(TaskParams taskParams)
         {
             _app = taskParams.Application;
             _taskId = taskParams.TaskId;
             _startFunc = taskParams.StartFunc;
+            captionLabel.Text = taskParams.CaptionText;
+            descriptionLabel.Text = taskParams.DescriptionText;
         }
 
         private void startStopBtn_Click(object sender, EventArgs e)
