@@ -482,7 +482,14 @@ public abstract class BaseObjectParametersDataViewForm : DataViewForm
         {
             var objectParameter = ((TreeObjectList<ObjectParameter>)objectParameters).AddNew();
             ((Property)objectParameter.ParameterID).AsLongInt = parameterId;
-            ((Property)objectParameter.ParentID).AsLongInt = parentId;
+            if (parentId == -1)
+            {
+                ((Property)objectParameter.ParentID).SetNull();
+            }
+            else
+            {
+                ((Property)objectParameter.ParentID).AsLongInt = parentId;
+            }
             ((Property)objectParameter.ParameterValue).AsString = ((Property)parameterValues[j].ParameterValue).AsString;
             parentList.Add(objectParameter);
         }
