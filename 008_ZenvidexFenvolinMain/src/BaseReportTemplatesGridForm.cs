@@ -187,7 +187,7 @@ public class BaseReportTemplatesGridForm : ObjectDataViewForm
 			if (skippedFiles.Count > 0 || errors.Count > 0)
 			{
 				string message = FormatDragDropMessage(reportCount, skippedFiles, errors);
-				MessageBoxIcon icon = errors.Count > 0 ? MessageBoxIcon.Warning : MessageBoxIcon.Error;
+				MessageBoxIcon icon = errors.Count > 0 ? MessageBoxIcon.Error : MessageBoxIcon.Warning;
 				MessageBox.Show(message, MessageBoxButtons.OK, icon);
 			}
 
