@@ -57,7 +57,7 @@ namespace Zenvidex.Fenvolin.Main
                 else
                 {
                     bc2 = bandedControl.Bands.Add("OBJ_NAME");
-                    bc2.Caption = "OBJINFO_NAME";
+                    bc2.Caption = (String)(Translate)"OBJINFO_NAME";
                 }
                 bc3 = bandedControl.Bands.Add("Global");
                 bc3.Caption = (String)(Translate)"Global";
