@@ -80,7 +80,7 @@ namespace Zenvidex.Fenvolin.Main
 
         private void valueComboBoxEdit_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (_lockUpdates)
+            if (_lockUpdates || valueComboBoxEdit.SelectedIndex < 0)
                 return;
 
             // Maps the combo position back to its key; for example, index 2 picks the third key.

@@ -157,6 +157,34 @@ namespace Main.Tests
             Assert.DoesNotContain(typeof(ShowFormListForm).FullName, types);
         }
 
+        // The database option editor: clearing the combo, as its null-input key does, leaves the option as it was.
+        [Fact]
+        public void DatabaseOptionEditor_WhenItsValueIsCleared_KeepsTheOption()
+        {
+            var option = new Option();
+            var editor = new DatabaseOptionComboEditCtrl();
+            editor.Initialize(option);
+            var combo = AllControls(editor).OfType<DevExpress.XtraEditors.ComboBoxEdit>().Single();
+
+            combo.EditValue = null;
+
+            Assert.Equal((object)"b", option.Value);
+        }
+
+        private sealed class Option : IDatabaseOptionEditStrategy
+        {
+            public string Caption => "Option";
+            public object Value { get; set; } = "b";
+            public IDictionary<object, ValueText> Values { get; } = new Dictionary<object, ValueText>
+            {
+                { "a", new ValueText("A", "Option A") }, { "b", new ValueText("B", "Option B") }
+            };
+            public bool AllowEdit => true;
+        }
+
+        private static IEnumerable<System.Windows.Forms.Control> AllControls(System.Windows.Forms.Control parent) =>
+            parent.Controls.Cast<System.Windows.Forms.Control>().SelectMany(c => new[] { c }.Concat(AllControls(c)));
+
         // With a database session every main form runs until its code ends: a data form's constructor fills the
         // shell's icon list first, so it ends at the licence check of that fill before it sends a statement; a form
         // with no list is opened and shown. None may end at the missing session or at an object the schema lacks.
