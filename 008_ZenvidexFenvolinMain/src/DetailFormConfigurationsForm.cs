@@ -20,7 +20,7 @@ namespace Zenvidex.Fenvolin.Main
             {
                 // OK is enabled only while the master grid holds at least one row, so an empty
                 // list keeps it disabled.
-                return ((IPlugInDataForm)base.MasterForm).DataSource.Count > 0;
+                return ((IPlugInDataForm)base.MasterForm).DataSource?.Count > 0;
             }
         }
 
