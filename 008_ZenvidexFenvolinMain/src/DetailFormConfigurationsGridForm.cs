@@ -117,6 +117,15 @@ namespace Zenvidex.Fenvolin.Main
                         break;
                     }
                 }
+                catch
+                {
+                    if (detailFormConfiguration != null)
+                    {
+                        // Drops the unsaved row so that it does not remain in the list.
+                        detailFormConfiguration.Cancel();
+                    }
+                    throw;
+                }
             }
         }
     }
