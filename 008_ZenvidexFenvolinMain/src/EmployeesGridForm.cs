@@ -208,7 +208,6 @@ namespace Zenvidex.Fenvolin.Main
             if (showActiveOnly == null)
             {
                 ((IButtonBarCommand)BarCommands[_showActiveOnlyId]).Checked = false;
-                MainToolBar.AddCommand(_showActiveOnlyId, "Make employee active", true);
             }
             else
             {

@@ -185,6 +185,19 @@ namespace Main.Tests
         private static IEnumerable<System.Windows.Forms.Control> AllControls(System.Windows.Forms.Control parent) =>
             parent.Controls.Cast<System.Windows.Forms.Control>().SelectMany(c => new[] { c }.Concat(AllControls(c)));
 
+        // The employees list built with no stored active-only setting, as on its first open (building it restores its
+        // settings): the toggle is off and once on the main toolbar, where the toolbar set-up put it.
+        [Fact]
+        public void EmployeesGrid_WithNoStoredActiveOnlySetting_HasTheActiveOnlyToggleOnceOnItsToolbar()
+        {
+            var form = PlugIn().GetNewForm(typeof(EmployeesGridForm).FullName);
+            var activeOnly = new Guid("{53A11C8C-6027-4911-8043-9C20BB127BC2}");
+            IToolBar toolBar = ((IBarManager)form).MainToolBar;
+
+            Assert.Equal(1, Enumerable.Range(0, toolBar.Count).Count(i => toolBar[i]?.ItemId == activeOnly));
+            Assert.False(((IButtonBarCommand)((IBarManager)form).BarCommands[activeOnly]).Checked);
+        }
+
         // With a database session every main form runs until its code ends: a data form's constructor fills the
         // shell's icon list first, so it ends at the licence check of that fill before it sends a statement; a form
         // with no list is opened and shown. None may end at the missing session or at an object the schema lacks.
