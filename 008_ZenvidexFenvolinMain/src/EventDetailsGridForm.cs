@@ -23,6 +23,21 @@ namespace Zenvidex.Fenvolin.Main
             : base(app)
         { }
 
+        private Font fontBase;
+        private Font fontBold;
+        private Font fontRegular;
+
+        private Font GetStyledFont(Font baseFont, FontStyle style)
+        {
+            if (fontBase == null || !fontBase.Equals(baseFont))
+            {
+                fontBase = (Font)baseFont.Clone();
+                fontBold = new Font(baseFont, FontStyle.Bold);
+                fontRegular = new Font(baseFont, FontStyle.Regular);
+            }
+            return style == FontStyle.Bold ? fontBold : fontRegular;
+        }
+
         protected override void InitializeToolBar()
         {
             base.InitializeToolBar();
@@ -69,7 +84,7 @@ namespace Zenvidex.Fenvolin.Main
                 // 3 and 3 give regular.
                 Boolean changedRev = !e.Property.Owner["CurrentRevision"].CompareValue(e.Property.Owner[Constants.Revision]);
                 // set the font
-                e.Font = new Font(e.Font, changedRev ? FontStyle.Bold : FontStyle.Regular);
+                e.Font = GetStyledFont(e.Font, changedRev ? FontStyle.Bold : FontStyle.Regular);
                 // Marking the event handled makes the font chosen here the one used for the cell.
                 e.Handled = true;
             }
