@@ -251,7 +251,8 @@ namespace Zenvidex.Fenvolin.Main.Explosion
       startInfo.UseShellExecute = true;
       startInfo.WorkingDirectory = WorkingFolder;
 
-      Process.Start(startInfo);
+      using (Process.Start(startInfo))
+      { }
     }
 
 
