@@ -45,13 +45,13 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 			cteQuery1.Where.EqualTo(comp1.ID, pOwnerID);
 			with.Add(cteQuery1);
 
-			// Recursive member: joins Components to rows already in comp on equal ID and adds 1 to
-			// Lvl, so an anchor row at Lvl 0 yields one at Lvl 1. The alias comp1 is reused, but
+			// Recursive member: joins Components to rows already in comp whose SourceComponentID equals
+			// the component's ID and adds 1 to Lvl, so an anchor row at Lvl 0 yields one at Lvl 1. The alias comp1 is reused, but
 			// only inside this query def.
 			CteQueryDef cteQuery2 = with.CreateQueryDef();
 			QB.Schema.Views.Components comp2 = cteQuery2.From.AddView<QB.Schema.Views.Components>("comp1");
 			CteSource comp = cteQuery2.From.AddCte(with, "comp");
-			cteQuery2.Joins.Add(comp2.InnerJoin(comp, new Condition().EqualTo(comp.Columns["ID"], comp2.ID)));
+			cteQuery2.Joins.Add(comp2.InnerJoin(comp, new Condition().EqualTo(comp.Columns["SourceComponentID"], comp2.ID)));
 			cteQuery2.Columns.Add(comp2.ID);
 			cteQuery2.Columns.Add(comp2.SourceComponentID);
 			cteQuery2.Columns.Add(comp.Columns["Lvl"] + 1);
