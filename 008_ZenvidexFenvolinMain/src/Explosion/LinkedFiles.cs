@@ -127,7 +127,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 			// Verb is honoured only through the shell, so UseShellExecute must be true.
 			info.UseShellExecute = true;
 			info.WorkingDirectory = WorkingFolder;
-			Process.Start(info);
+			Process.Start(info)?.Dispose();
 		}
 		public void SaveToDisk()
 		{
@@ -232,7 +232,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 			queryDef.Joins.Add(
 				components.InnerJoin(
 					LevelCores,
-					new QB.Condition().EqualTo(LevelCores.Columns["ID"],components.ID)
+					new QB.Condition().EqualTo(LevelCores.Columns["SourceComponentID"],components.ID)
 				)
 			);
 			queryDef.Columns.Add(components.ID);
