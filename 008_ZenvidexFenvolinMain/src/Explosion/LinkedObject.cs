@@ -34,6 +34,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
         private readonly LinkTypeLookupProperty _linkTypeId;
         private readonly StringFieldProperty _linkTypeNotation;
         private readonly StringFieldProperty _linkTypeUid;
+        private readonly StringFieldProperty _name;
         private readonly NomenclatureLookupProperty _nomenclatureId;
         private readonly StringFieldProperty _nomenclatureName;
         private readonly StringFieldProperty _nomenclatureNotation;
@@ -62,6 +63,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
             _ownerId = new IdFieldProperty(this);
             _objectId = new ObjectLookupProperty(this);
             _notation = new StringFieldProperty(this);
+            _name = new StringFieldProperty(this);
             _comment = new StringFieldProperty(this);
             _objectTypeId = new ObjectTypeLookupProperty(this);
             _objectTypeName = new StringFieldProperty(this);
@@ -134,16 +136,15 @@ namespace Zenvidex.Fenvolin.Main.Explosion
         public StringFieldProperty Notation { [MethodImpl(MethodImplOptions.NoInlining)] get => _notation; }
 
         /// <summary>
-        /// Name returns the same backing object as Comment further down. Any value read or written
-        /// through one is seen through the other, even though they map to different field names,
-        /// Name and Comment.
+        /// Name has its own backing object, separate from Comment further down, and maps to the
+        /// Name field.
         /// </summary>
         [FieldName("Name"), IsRequired,
         PropertyRole(PropertyRole.Notation),
         Description("Vogbit_LinkedObjects_LinkedObjectNameDescription"),
         Caption("Vogbit_LinkedObjects_ObjectName")]
 
-        public StringFieldProperty Name { [MethodImpl(MethodImplOptions.NoInlining)] get => _comment; }
+        public StringFieldProperty Name { [MethodImpl(MethodImplOptions.NoInlining)] get => _name; }
 
         /// <summary>
         /// ObjectTypeID is read-only. Its text counterpart is ObjectTypeName, which is a separate
@@ -244,8 +245,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
         public StringFieldProperty FullPath => _fullPath;
 
         /// <summary>
-        /// Comment is read-only, yet it shares its backing object with Name, which has no
-        /// PropertyAccess attribute.
+        /// Comment is read-only, whereas Name has no PropertyAccess attribute.
         /// </summary>
         [Description("Vogbit_LinkedObjects_CommentDescription"),
         FieldName("Comment"),
