@@ -52,7 +52,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
       QB.Schema.Views.Components c21 = rcq2.From.AddView<QB.Schema.Views.Components>("Следующий_компонент");
       // The CTE refers to itself here, which makes this second query def the recursive member.
       CteSource rc2 = rcq2.From.AddCte(rcq, "Предыдущий_компонент");
-      rcq2.Joins.Add(c21.InnerJoin(rc2, new Condition().EqualTo(rc2.Columns["ID"], c21.ID)));
+      rcq2.Joins.Add(c21.InnerJoin(rc2, new Condition().EqualTo(rc2.Columns["SourceComponentID"], c21.ID)));
       rcq2.Columns.Add(c21.ID);
       rcq2.Columns.Add(c21.SourceComponentID);
       rcq2.Columns.Add(rc2.Columns["Уровень"] + 1);
