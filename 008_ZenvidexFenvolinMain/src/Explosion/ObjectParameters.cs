@@ -46,7 +46,7 @@ namespace Zenvidex.Fenvolin.Main.Explosion
 			var cViewsPar = qrCteRec.From.AddView<QB.Schema.Views.Components>(GlobalNames.ViewObjectParameters);
 			var srcCPIDs = qrCteRec.From.AddCte(cte, cte.Name);
 			qrCteRec.Joins.Add(cViewsPar.InnerJoin(srcCPIDs)
-				.On(srcCPIDs.Columns[GlobalNames.FldCompID].EqualTo(cViewsPar.ID)));
+				.On(srcCPIDs.Columns["SourceComponentID"].EqualTo(cViewsPar.ID)));
 			qrCteRec.Columns.Add(cViewsPar.ID);
 			qrCteRec.Columns.Add(cViewsPar.SourceComponentID);
 			// Each recursive pass joins the view to rows already in the expression and adds one to
