@@ -1,8 +1,9 @@
 /*
  * Forms for browsing a component's product structure: an inheritance grid with its detail wrapper,
  * and tree and grid views of the objects and component collections linked to an owner. Each view
- * loads its list from ExplosionSystem using the OwnerID form parameter and has no data while that
- * parameter is unset. The two linked views add a check button to the toolbar. Pressing it flips
+ * loads its list from ExplosionSystem using its owner form parameter (ComponentID for the inheritance
+ * grid, OwnerID for the others) and has no data while that parameter is unset. The two linked views
+ * add a check button to the toolbar. Pressing it flips
  * the button, reloads the list with the checked state passed to ExplosionSystem, and then adds or
  * removes the configuration columns, so the button state, the data source and the column set
  * change together.
@@ -57,13 +58,13 @@ namespace Zenvidex.Fenvolin.Main
 
 		protected override Zenvidex.Fenvolin.Data.BizObjectList GetDataSource()
 		{
-			// With no OwnerID there is nothing to query, and returning null leaves the grid
+			// With no ComponentID there is nothing to query, and returning null leaves the grid
 			// without a data source.
-			if(FormParams.NotAssigned("OwnerID"))
+			if(FormParams.NotAssigned("ComponentID"))
 			{
 				return null;
 			}
-			return ExplosionSystem.GetComponentInheritance(this.DataApplication, this.FormParams["OwnerID"].AsLongInt);
+			return ExplosionSystem.GetComponentInheritance(this.DataApplication, this.FormParams["ComponentID"].AsLongInt);
 		}
 
 		protected override string OwnerCaption

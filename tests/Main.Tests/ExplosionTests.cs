@@ -1,6 +1,8 @@
 using System;
 using Xunit;
+using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Data;
+using Zenvidex.Fenvolin.Forms;
 using Zenvidex.Fenvolin.Main;
 using Application = Zenvidex.Fenvolin.Forms.Application;
 
@@ -20,5 +22,17 @@ namespace Main.Tests
             Assert.Equal(("Bolt M6", "spare part"), (row["Name"].AsString, row["Comment"].AsString));
         }
 
+        // The inheritance grid is the master of the component inheritance form, whose one parameter is ComponentID: opened
+        // with it, the grid fetches that component's inheritance list, which needs the database.
+        [Fact]
+        public void ComponentInheritanceGrid_FetchesTheInheritanceOfItsDetailFormsComponent()
+        {
+            IExtensibleForms main = PlugIn();
+            IPlugInForm grid = main.GetNewForm(typeof(ComponentInheritanceGridForm).FullName);
+            var formParams = new PlugInFormParams();
+            formParams["ComponentID"].AsLongInt = 100081L;
+            Exception end = Record.Exception(() => grid.OpenForm(formParams))?.GetBaseException();
+            Assert.IsType<NotConnectedException>(end);
+        }
     }
 }
