@@ -151,7 +151,7 @@ namespace Zenvidex.Fenvolin.Main
         {
             base.InitializeToolBar();
             this.BarCommands.RemoveCommand(@"COMMAND_DELETE_ITEM");
-            this.BarCommands.RemoveCommand(@"COMMMAND_EDIT_ITEM");
+            this.BarCommands.RemoveCommand(@"COMMAND_EDIT_ITEM");
         }
     }
 }
