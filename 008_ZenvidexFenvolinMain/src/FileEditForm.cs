@@ -109,7 +109,8 @@ namespace Zenvidex.Fenvolin.Main
 			{
 				return;
 			}
-			OpenFileDialog openFileDialog = new OpenFileDialog();
+			using (OpenFileDialog openFileDialog = new OpenFileDialog())
+			{
 			// Cancelling the dialog leaves both the record and the editors unchanged.
 			if (openFileDialog.ShowDialog() == DialogResult.OK)
 			{
@@ -122,6 +123,7 @@ namespace Zenvidex.Fenvolin.Main
         this.txtFileSize.ReadValue();
         this.txtFileType.ReadValue();
       }
+			}
 		}
 
 		private void actionLoadFromFile_ActionUpdate(object sender, ActionUpdateEventArgs e)
@@ -137,14 +139,16 @@ namespace Zenvidex.Fenvolin.Main
 				return;
 			}
 			// The dialog opens with the record's Name as the suggested file name.
-			SaveFileDialog saveFileDialog = new SaveFileDialog
+			using (SaveFileDialog saveFileDialog = new SaveFileDialog
 			{
         FileName = file.Name.AsString
-			};
+			})
+			{
 			if (saveFileDialog.ShowDialog() == DialogResult.OK)
 			{
         file.FileData.SaveToFile(saveFileDialog.FileName);
       }
+			}
 		}
 
 		private void actionSaveToFile_ActionUpdate(object sender, ActionUpdateEventArgs e)
