@@ -287,23 +287,25 @@ namespace Zenvidex.Fenvolin.Main
 			if (CurrentItem == null || SelectedItemsCount > 1)
 				return;
 			var file = (IFile)CurrentItem;
-			var saveDialog = new SaveFileDialog();
+			using (var saveDialog = new SaveFileDialog())
+			{
+				saveDialog.OverwritePrompt = true;
+				// The dialog is seeded with the file's stored name. With OverwritePrompt set, an
+				// existing target is confirmed before StoreAsExternalFile receives the chosen path.
+				saveDialog.FileName = file.Name.AsString;
 
-			saveDialog.OverwritePrompt = true;
-			// The dialog is seeded with the file's stored name. With OverwritePrompt set, an
-			// existing target is confirmed before StoreAsExternalFile receives the chosen path.
-			saveDialog.FileName = file.Name.AsString;
-
-			if (saveDialog.ShowDialog() == DialogResult.OK)
-				file.StoreAsExternalFile(saveDialog.FileName);
+				if (saveDialog.ShowDialog() == DialogResult.OK)
+					file.StoreAsExternalFile(saveDialog.FileName);
+			}
 		}
 
 
 		private void btnStoreAsExternalFileOnActionUpdate(object sender, ActionUpdateEventArgs e)
 		{
-			// Same as the store-in-database condition, except that FilePath must also be empty.
+			// Enabled only for one saved, unmodified file whose FileData is set and whose FilePath
+			// is empty.
 			e.Action.Enabled = CurrentItem != null && SelectedItemsCount == 1 && !CurrentItem.IsNewItem && !CurrentItem.Modified
-			                   && CurrentItem[FilesFields.FileData].IsNull && CurrentItem[FilesFields.FilePath].IsNull;
+			                   && !CurrentItem[FilesFields.FileData].IsNull && CurrentItem[FilesFields.FilePath].IsNull;
 		}
 
 		private void ActivateCommand_Update(object sender, ActionUpdateEventArgs e)
