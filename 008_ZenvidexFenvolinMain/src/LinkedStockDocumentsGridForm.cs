@@ -36,8 +36,8 @@ namespace Zenvidex.Fenvolin.Main
       IGridBand BalanceAfterOperationBand = this.AddGridBand("BalanceAfterOperation", "Vogbit_Main_LinkedStockDocumentsGridForm_BalanceAfterOperation");
       // Columns - LinkToIDDocument band
       AddColumn(bizObjectList.PropertyDefs["LinkToIDDocument"],"Vogbit_Main_DependentAccDocForm_DocType", LinkToIDDocumentBand);
+      AddColumn(bizObjectList.PropertyDefs["LinkToIDDocumentshortpresentation"],"Vogbit_Main_DependentAccDocForm_Number", LinkToIDDocumentBand);
       // Columns - LinkFromIDDocument band
-      AddColumn(bizObjectList.PropertyDefs["LinkToIDDocumentshortpresentation"],"Vogbit_Main_DependentAccDocForm_Number", LinkFromIDDocumentBand);
       AddColumn(bizObjectList.PropertyDefs["LinkFromIDDocument"],"Vogbit_Main_DependentAccDocForm_DocType", LinkFromIDDocumentBand);
       AddColumn(bizObjectList.PropertyDefs["LinkFromIDDocumentshortpresentation"],"Vogbit_Main_DependentAccDocForm_Number", LinkFromIDDocumentBand);
       // Columns - BalanceAfterOperation band
