@@ -144,7 +144,7 @@ namespace Zenvidex.Fenvolin.Main
             if (message == null)
                 throw new NotSupportedException();
 
-            if (message.Modified)
+            if (message.Modified || DataSource.IsNewItem)
             {
                 // Answering anything but Yes cancels the whole action, so the recipients form
                 // never opens over unsaved edits.
