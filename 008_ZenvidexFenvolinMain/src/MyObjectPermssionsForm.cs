@@ -62,6 +62,8 @@ namespace Zenvidex.Fenvolin.Main
     [DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
     public class MyObjectPermissionsGridForm : DataViewForm
     {
+        private Font _boldFont;
+
         public MyObjectPermissionsGridForm()
         {
         }
@@ -132,8 +134,12 @@ namespace Zenvidex.Fenvolin.Main
             // LOW_LEVEL_CODE is 255 gets bold text on top of any back color.
             if (e.Property.Owner["LOW_LEVEL_CODE"].AsLongInt == 255)
             {
-                // The new font is built from the current cell font, so only the style changes.
-                e.Font = new Font(e.Font, FontStyle.Bold);
+                // The bold font is built from the current cell font, so only the style changes, and
+                // is reused while the cell font's family, size and unit stay the same.
+                if (_boldFont == null || _boldFont.FontFamily.Name != e.Font.FontFamily.Name
+                    || _boldFont.Size != e.Font.Size || _boldFont.Unit != e.Font.Unit)
+                    _boldFont = new Font(e.Font, FontStyle.Bold);
+                e.Font = _boldFont;
                 e.Handled = true;
             }
         }
