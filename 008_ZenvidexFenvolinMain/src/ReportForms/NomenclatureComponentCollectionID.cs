@@ -89,7 +89,7 @@ namespace Zenvidex.Fenvolin.Main.ReportForms
             base.RegisterControls();
 
             this.RegisterControl(NomenclatureComponentCollectionIDReport.PARAM_COLLECTION_ID, this.lookupCollection);
-            this.RegisterControl(NomenclatureComponentCollectionIDReport.PARAM_NOMENCLATURE_ID, this.lookupCollection);
+            this.RegisterControl(NomenclatureComponentCollectionIDReport.PARAM_NOMENCLATURE_ID, this.lookupNomenclature);
         }
 
         private void SetPriteriaID(long collectionId)
