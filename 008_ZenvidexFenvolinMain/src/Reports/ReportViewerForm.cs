@@ -50,7 +50,9 @@ namespace Zenvidex.Fenvolin.Main.Reports
 
         public void RefreshInfo()
         {
-            ReportPrintTool printTool = new ReportPrintTool(CreateReport(), false);
+            using (XtraReport report = CreateReport())
+            using (ReportPrintTool printTool = new ReportPrintTool(report, false))
+            {
             // Visibility is set before the dialog opens, so the ribbon never shows the DOCX
             // buttons; each call makes a new report and tool, so nothing carries over between
             // calls.
@@ -65,6 +67,7 @@ namespace Zenvidex.Fenvolin.Main.Reports
 
             // Modal call that returns only after the user closes the preview window.
             printTool.ShowRibbonPreviewDialog(DevExpress.LookAndFeel.UserLookAndFeel.Default);
+            }
         }
 
         /// <summary>
