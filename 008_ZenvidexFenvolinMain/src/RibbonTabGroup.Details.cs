@@ -44,6 +44,7 @@ namespace Zenvidex.Fenvolin.Main
             this.buttonEdit.Properties.Buttons[0].Enabled = true;
             this.buttonEdit.Properties.Buttons[1].Enabled = true;
             this.buttonEdit.ButtonClick += new ButtonPressedEventHandler(ButtonEdit_ButtonClick);
+            this.buttonEdit.EditValueChanged -= new EventHandler(ButtonEdit_EditValueChanged);
             this.buttonEdit.EditValueChanged += new EventHandler(ButtonEdit_EditValueChanged);
         }
 
@@ -141,9 +142,8 @@ namespace Zenvidex.Fenvolin.Main
                 base.ReadOnly = value;
                 this.buttonEdit.Properties.ReadOnly = value;
                 this.buttonEdit.Properties.Buttons[0].Enabled = !value;
-                // Every ReadOnly change disables the close button, whichever way it goes. Only
-                // Bind enables it again.
-                this.buttonEdit.Properties.Buttons[1].Enabled = false;
+                // The close button follows ReadOnly, like the ellipsis button.
+                this.buttonEdit.Properties.Buttons[1].Enabled = !value;
             }
         }
 
