@@ -49,8 +49,11 @@ namespace Zenvidex.Fenvolin.Main
             base.InitializeColumns(module);
             SerialNumbers sNumbers = DataSource as SerialNumbers;
 
-            DataControl.Columns.Add(sNumbers.Number);
-            DataControl.Columns.Add(sNumbers.Comment);
+            if (sNumbers != null)
+            {
+                DataControl.Columns.Add(sNumbers.Number);
+                DataControl.Columns.Add(sNumbers.Comment);
+            }
 
             EditFormType = typeof(SerialNumberEditForm);
         }
