@@ -130,7 +130,7 @@ namespace Zenvidex.Fenvolin.Main
       resources.ApplyResources(this.lookupRole, "lookupRole");
       this.lookupRole.MinimumSize = new System.Drawing.Size(0, 23);
       this.lookupRole.Name = "lookupRole";
-      this.lookupRole.ReadOnly = true;
+      this.lookupRole.ReadOnly = false;
       // 
       // lcRole
       // 
