@@ -17,8 +17,8 @@ namespace Zenvidex.Fenvolin.QueryDesigner
 
         protected void SetCaption(string caption, QdTreeItem item)
         {
-            if (_item.DisplayName.AsString != caption)
-                _item.DisplayName.AsString = caption;
+            if (item.DisplayName.AsString != caption)
+                item.DisplayName.AsString = caption;
         }
 
         protected void SetCaption(string caption)
