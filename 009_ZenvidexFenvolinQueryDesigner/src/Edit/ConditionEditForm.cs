@@ -140,7 +140,7 @@ namespace Zenvidex.Fenvolin.QueryDesigner.Edit
         {
             try
             {
-                // A null filter leaves _condition untouched and still counts as applied.
+                // A null filter clears _condition and still counts as applied.
                 if(Filter != null)
                 {
                     bool lre;
@@ -151,6 +151,10 @@ namespace Zenvidex.Fenvolin.QueryDesigner.Edit
                     // content instead of adding to it.
                     _condition.Clear();
                     _condition.And(cond);
+                }
+                else if(_condition != null)
+                {
+                    _condition.Clear();
                 }
             }
             catch(InvalidOperationException exc)
