@@ -78,13 +78,13 @@ namespace Zenvidex.Fenvolin.Reporter.Excel {
         ) {
             // The eleven arguments follow the order of Excel's Names.Add, because late binding
             // matches them by position. Only refersToR1C1 is unwrapped, through Obj.Instance, so
-            // Excel receives the raw range. A null refersToR1C1 therefore throws
-            // NullReferenceException before Excel is called.
+            // Excel receives the raw range. A null refersToR1C1 is passed to Excel
+            // as Type.Missing.
             return new NameObj( Obj.Invoke( "Add",
                 name, refersTo, visible,
                 macroType, shortcutKey, category,
                 nameLocal, refersToLocal, categoryLocal,
-                refersToR1C1.Obj.Instance, refersToR1C1Local
+                refersToR1C1 == null ? System.Type.Missing : refersToR1C1.Obj.Instance, refersToR1C1Local
             ) );
 
         }
