@@ -6,6 +6,7 @@
  */
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Runtime.InteropServices;
 
 using DocumentFormat.OpenXml.Spreadsheet;
@@ -84,15 +85,16 @@ namespace Zenvidex.Fenvolin.Reporter.OpenXml {
 				}
 				else {
 					double buffVal;
-					// Parsing uses the current culture; commas are then replaced with dots, so a
-					// value such as "1,5" is written to the file as 1.5.
+					// Parsing uses the current culture; the parsed number is written in invariant
+					// form, so a value such as "1,5" is written to the file as 1.5.
 					if (Double.TryParse(value, out buffVal) ) {
-						((DocumentFormat.OpenXml.Spreadsheet.CellType)_cell).CellValue.Text = value.Replace( ",", ".");
+						((DocumentFormat.OpenXml.Spreadsheet.CellType)_cell).CellValue.Text = buffVal.ToString( "R", CultureInfo.InvariantCulture );
 						((DocumentFormat.OpenXml.Spreadsheet.CellType)_cell).DataType = new DocumentFormat.OpenXml.EnumValue<CellValues>( CellValues.Number ) ;
 					}
 					else {
 						DateTime dateValue;
 						if( DateTime.TryParse( value, out dateValue ) ) {
+							((DocumentFormat.OpenXml.Spreadsheet.CellType)_cell).CellValue.Text = dateValue.ToOADate().ToString( "R", CultureInfo.InvariantCulture );
 							((DocumentFormat.OpenXml.Spreadsheet.CellType)_cell).DataType = new DocumentFormat.OpenXml.EnumValue<CellValues>( CellValues.Number ) ;
 						}
 						else {
