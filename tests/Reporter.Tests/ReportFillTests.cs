@@ -3,7 +3,9 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Validation;
 using DocumentFormat.OpenXml.Spreadsheet;
 using Xunit;
 using Zenvidex.Fenvolin.Base;
@@ -54,7 +56,7 @@ namespace Reporter.Tests
         static Cell TextCell(string reference, string text) =>
             new Cell { CellReference = reference, DataType = CellValues.String, CellValue = new CellValue(text) };
 
-        static void WriteTemplate(string file)
+        static void WriteTemplate(string file, params OpenXmlElement[] printSettings)
         {
             using (var doc = SpreadsheetDocument.Create(file, DocumentFormat.OpenXml.SpreadsheetDocumentType.Workbook))
             {
@@ -68,6 +70,7 @@ namespace Reporter.Tests
                         new Row(TextCell("A3", ""), TextCell("B3", "")) { RowIndex = 3 },
                         new Row(TextCell("A5", ""), TextCell("B5", "")) { RowIndex = 5 },
                         new Row(TextCell("A7", "'" + Definition())) { RowIndex = 7 }));
+                sheet.Worksheet.Append(printSettings);
                 book.Workbook = new Workbook(
                     new Sheets(new Sheet { Name = "Blank", SheetId = 1, Id = book.GetIdOfPart(sheet) }),
                     new DefinedNames(
@@ -106,6 +109,50 @@ namespace Reporter.Tests
                 Assert.Equal("2", cells["B1"]);
                 Assert.Equal(new[] { "alpha", "5", "beta", "7" }, new[] { cells["A2"], cells["B2"], cells["A3"], cells["B3"] });
             }
+        }
+
+        /// <summary>Runs the report on its own thread, as the test above does, and reads back the result sheet's cells.</summary>
+        static System.Collections.Generic.Dictionary<string, string> Fill(Zenvidex.Fenvolin.Reporter.Reporter reporter, string file, DataTable rows)
+        {
+            bool done = false;
+            var run = new Thread(() => done = reporter.ExecuteReport(new HostApp(), file, rows)) { IsBackground = true };
+            run.SetApartmentState(ApartmentState.STA);
+            run.Start();
+            Assert.True(run.Join(TimeSpan.FromMinutes(2)), "the report did not finish");
+            Assert.True(done);
+            using (var doc = SpreadsheetDocument.Open(file, false))
+            {
+                Assert.Empty(new OpenXmlValidator().Validate(doc));
+                var book = doc.WorkbookPart;
+                var result = book.Workbook.Descendants<Sheet>().Single(s => s.Name == "rep");
+                return ((WorksheetPart)book.GetPartById(result.Id)).Worksheet.Descendants<Cell>()
+                    .ToDictionary(c => c.CellReference.Value, c => c.CellValue?.Text);
+            }
+        }
+
+        static DataTable Rows(Type qtyType, params object[] nameAndQty)
+        {
+            var rows = new DataTable();
+            rows.Columns.Add("Name", typeof(string));
+            rows.Columns.Add("Qty", qtyType);
+            for (int i = 0; i < nameAndQty.Length; i += 2)
+                rows.Rows.Add(nameAndQty[i], nameAndQty[i + 1]);
+            return rows;
+        }
+
+        [Fact]
+        public void Report_on_a_template_with_print_settings_writes_numbers_and_dates_as_numbers()
+        {
+            // Margins and a page setup without orientation, as a spreadsheet program saves them.
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
+            WriteTemplate(file,
+                new PageMargins { Left = 0.7, Right = 0.7, Top = 0.75, Bottom = 0.75, Header = 0.3, Footer = 0.3 },
+                new PageSetup { PaperSize = 9U });
+
+            var cells = Fill(new Zenvidex.Fenvolin.Reporter.Reporter(), file, Rows(typeof(DateTime), "1,234", new DateTime(2024, 1, 2), "5", new DateTime(2024, 1, 3)));
+
+            // 2 January 2024 is day 45293 of the spreadsheet calendar.
+            Assert.Equal(new[] { "1234", "45293" }, new[] { cells["A2"], cells["B2"] });
         }
     }
 }

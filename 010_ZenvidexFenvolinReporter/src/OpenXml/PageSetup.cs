@@ -1,10 +1,11 @@
 /*
  * Wraps a worksheet's print settings in properties that read and write three child elements of the
  * worksheet: print options, page margins and page setup. The constructor looks up each element
- * and, when one is missing, appends a new one with defaults. Every property therefore works on an
- * element that is already in the tree. Each setter except Orientation ignores null, so passing
- * null leaves the stored value unchanged rather than clearing it. Getters return the attribute as
- * stored, which can be null for attributes that were never set.
+ * and, when one is missing, adds a new one with defaults in the schema's order (print options,
+ * then margins, then page setup). Every property therefore works on an element that is already in
+ * the tree. Each setter except Orientation ignores null, so passing null leaves the stored value
+ * unchanged rather than clearing it. Getters return the attribute as stored, which can be null for
+ * attributes that were never set; Orientation reads an unset attribute as Default.
  */
 using System.Runtime.InteropServices;
 using DocumentFormat.OpenXml;
@@ -34,7 +35,16 @@ namespace Zenvidex.Fenvolin.Reporter.OpenXml
             if (_printOptions == null)
             {
                 _printOptions = new PrintOptions();
-                _worksheet.Append(_printOptions);
+                OpenXmlElement next = (OpenXmlElement)_worksheet.GetFirstChild<PageMargins>()
+                    ?? _worksheet.GetFirstChild<DocumentFormat.OpenXml.Spreadsheet.PageSetup>();
+                if (next != null)
+                {
+                    _worksheet.InsertBefore(_printOptions, next);
+                }
+                else
+                {
+                    _worksheet.Append(_printOptions);
+                }
             }
 
             _pageMargins = _worksheet.GetFirstChild<PageMargins>();
@@ -43,7 +53,7 @@ namespace Zenvidex.Fenvolin.Reporter.OpenXml
                 // Fresh margins get all six values set to zero; margins already present keep their
                 // values and are not reset.
                 _pageMargins = new PageMargins();
-                _worksheet.Append(_pageMargins);
+                _printOptions.InsertAfterSelf(_pageMargins);
                 _pageMargins.Left = 0D;
                 _pageMargins.Right = 0D;
                 _pageMargins.Top = 0D;
@@ -58,7 +68,7 @@ namespace Zenvidex.Fenvolin.Reporter.OpenXml
                 // A new page setup starts as portrait with paper size code 9. An existing one is
                 // left untouched, so its orientation and paper size may be unset.
                 _pageSetup = new DocumentFormat.OpenXml.Spreadsheet.PageSetup();
-                _worksheet.Append(_pageSetup);
+                _pageMargins.InsertAfterSelf(_pageSetup);
                 _pageSetup.Orientation = OrientationValues.Portrait;
                 _pageSetup.PaperSize = 9U;
             }
@@ -141,7 +151,7 @@ namespace Zenvidex.Fenvolin.Reporter.OpenXml
 
         public OrientationValues Orientation
         {
-            get { return _pageSetup.Orientation; }
+            get { return _pageSetup.Orientation != null && _pageSetup.Orientation.HasValue ? _pageSetup.Orientation.Value : OrientationValues.Default; }
             // Unlike the other setters this one has no null check, because the value arrives as a
             // plain enumeration.
             set { _pageSetup.Orientation = value; }
