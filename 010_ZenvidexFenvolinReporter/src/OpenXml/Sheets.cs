@@ -122,9 +122,9 @@ namespace Zenvidex.Fenvolin.Reporter.OpenXml
             uint sheetId = 1;
             if (sheets.Elements<Sheet>().Count() > 0)
             {
-                // The id is the number of children plus one: with three sheets present, the new
-                // sheet gets 4.
-                sheetId = (uint)sheets.ChildElements.Count + 1;
+                // The id is the highest existing sheet id plus one: with sheet ids 2, 3 and 5
+                // present, the new sheet gets 6.
+                sheetId = sheets.Elements<Sheet>().Max(s => s.SheetId.Value) + 1;
             }
 
             Sheet sheet = new Sheet
