@@ -42,9 +42,9 @@ namespace Zenvidex.Fenvolin.Reporter.OpenXml
         private Sheets _sheets;
 
         /// <summary>
-        /// Counter shared between CopySheet and FixupTableParts. CopySheet resets it to the
-        /// source's table count, then each cloned table takes the next value, e.g. with 2 tables
-        /// the clone's tables get ids 3 and 4 and names CustomTable3 and CustomTable4.
+        /// Counter shared between CopySheet and FixupTableParts. CopySheet sets it to the highest
+        /// table id in the workbook, then each cloned table takes the next value, e.g. with highest
+        /// id 2 the clone's tables get ids 3 and 4 and names CustomTable3 and CustomTable4.
         /// </summary>
         private int tableId;
 
@@ -172,9 +172,8 @@ namespace Zenvidex.Fenvolin.Reporter.OpenXml
             WorksheetPart clonedPart = bookPart.AddPart(clonedSheet);
 
             int numTableDefParts = sourceSheetPart.GetPartsCountOfType<TableDefinitionPart>();
-            // The clone has as many tables as the source, so the counter starts after the source's
-            // count.
-            tableId = numTableDefParts;
+            // The counter starts after the highest table id already in the workbook.
+            tableId = bookPart.WorksheetParts.SelectMany(w => w.TableDefinitionParts).Select(t => (int)t.Table.Id.Value).DefaultIfEmpty(0).Max();
 
             // Fix up table ID and names (since we are using this sheet twice, it is invalid for it to have duplicate IDs or table names.
             if (numTableDefParts != 0)
@@ -187,9 +186,9 @@ namespace Zenvidex.Fenvolin.Reporter.OpenXml
             copiedSheet.Name = clonedSheetName;
             copiedSheet.Id = bookPart.GetIdOfPart(clonedPart);
 
-            // The new SheetId is the number of existing Sheet entries plus one, e.g. with sheets
+            // The new SheetId is the highest existing SheetId plus one, e.g. with sheets
             // numbered 1 to 3 the copy gets 4.
-            copiedSheet.SheetId = (UInt32Value)((UInt32)sheets.ChildElements.Count + 1);
+            copiedSheet.SheetId = (UInt32Value)(sheets.Elements<Sheet>().Select(s => s.SheetId.Value).DefaultIfEmpty(0u).Max() + 1);
             // Appending puts the copy after all existing tabs.
             sheets.Append(copiedSheet);
 
@@ -335,12 +334,11 @@ namespace Zenvidex.Fenvolin.Reporter.OpenXml
                     uint toRowIndex1 = Tools.RowFromReference(lastReference);
                     int toColumnIndex1 = Tools.GetColumnIndex(Tools.ColumnFromReference(lastReference));
 
-                    // A merge matches when its top or bottom row lies in the target rows and its
-                    // left or right column lies in the target columns, or when a target edge row
-                    // lies inside the merge rows and a target edge column lies inside the merge
-                    // columns. Example: with target F10:H12, merge G11:J11 matches because row 11
+                    // A merge matches when its rows overlap the target rows and its columns overlap
+                    // the target columns. Example: with target F10:H12, merge G11:J11 matches because row 11
                     // is in 10..12 and column G is in F..H.
-                    if (
+                    if ((fromRowIndex1 <= toWorksheetLastRowIndex && currentRowIndex <= toRowIndex1 &&
+                         fromColumnIndex1 <= toWorksheetLastColumnIndex && cellRefColumnIndex <= toColumnIndex1) ||
                         (currentRowIndex <= fromRowIndex1 && fromRowIndex1 <= toWorksheetLastRowIndex &&
                             ((cellRefColumnIndex <= fromColumnIndex1 && fromColumnIndex1 <= toWorksheetLastColumnIndex) ||
                             (cellRefColumnIndex <= toColumnIndex1 && toColumnIndex1 <= toWorksheetLastColumnIndex))) ||
