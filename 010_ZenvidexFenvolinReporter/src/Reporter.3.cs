@@ -212,7 +212,7 @@ namespace Zenvidex.Fenvolin.Reporter
                                 if (groupNumber <= 0 || groupNumber > blank.Groups.Count)
                                 {
                                     throw new Exception(string.Format((string)(Translate)"Не найден диапазон {0} в шаблоне", blank.ExcelSheet.Name)
-                                    + ".\n" + string.Format((string)(Translate)"Exception. При заполнении условия ряда {0} правило определено неверно: {1}", ".\n")
+                                    + ".\n" + string.Format((string)(Translate)"Exception. При заполнении условия ряда {0} правило определено неверно: {1}", blank.RowTemplates_StartRow + i, blank.Rows[i].Condition.Expression)
                                     + ".\n" + "Exception. Отмеченный путь определен неправильно или устарел" + ".\n"
                                     + blank.Rows[i].Condition.Expression);
                                 }
@@ -224,7 +224,7 @@ namespace Zenvidex.Fenvolin.Reporter
                         else
                         {
                             throw new Exception(string.Format((string)(Translate)"Не найден диапазон {0} в шаблоне", blank.ExcelSheet.Name)
-                            + ".\n" + string.Format((string)(Translate)"Exception. При заполнении условия ряда {0} правило определено неверно: {1}", ".\n")
+                            + ".\n" + string.Format((string)(Translate)"Exception. При заполнении условия ряда {0} правило определено неверно: {1}", blank.RowTemplates_StartRow + i, blank.Rows[i].Condition.Expression)
                             + ".\n" + "Exception. Отмеченный путь определен неправильно или устарел" + ".\n"
                             + blank.Rows[i].Condition.Expression);
                         }
@@ -361,7 +361,7 @@ namespace Zenvidex.Fenvolin.Reporter
                         else
                         {
                             throw new Exception(string.Format((string)(Translate)"Не найден диапазон {0} в шаблоне", blank.ExcelSheet.Name)
-                            + ".\n" + string.Format((string)(Translate)"Exception. При заполнении условия ряда {0} правило определено неверно: {1}", ".\n")
+                            + ".\n" + string.Format((string)(Translate)"Exception. При заполнении условия ряда {0} правило определено неверно: {1}", blank.RowTemplates_StartRow + i, blank.Rows[i].AuxCondition.Expression)
                             + ".\n" + "Exception. Отмеченный путь определен неправильно или устарел" + ".\n"
                             + blank.Rows[i].AuxCondition.Expression);
                         }
@@ -431,7 +431,7 @@ namespace Zenvidex.Fenvolin.Reporter
                         else
                         {
                             throw new Exception(string.Format((string)(Translate)"Не найден диапазон {0} в шаблоне", blank.ExcelSheet.Name)
-                            + ".\n" + string.Format((string)(Translate)"Exception. При заполнении условия ряда {0} правило определено неверно: {1}", ".\n")
+                            + ".\n" + string.Format((string)(Translate)"Exception. При заполнении условия ряда {0} правило определено неверно: {1}", blank.RowTemplates_StartRow + i, blank.Rows[i].Valueless_Expr)
                             + ".\n" + "Exception. Правило было определено иначе: допустимы либо FALSE, либо TRUE" + ".\n"
                             + blank.Rows[i].Valueless_Expr);
                         }
@@ -469,7 +469,7 @@ namespace Zenvidex.Fenvolin.Reporter
                         else
                         {
                             throw new Exception(string.Format((string)(Translate)"Не найден диапазон {0} в шаблоне", blank.ExcelSheet.Name)
-                            + ".\n" + string.Format((string)(Translate)"Exception. При заполнении условия ряда {0} правило определено неверно: {1}", ".\n")
+                            + ".\n" + string.Format((string)(Translate)"Exception. При заполнении условия ряда {0} правило определено неверно: {1}", blank.RowTemplates_StartRow + i, blank.Rows[i].MaxRowF1_Expr)
                             + ".\n" + "Exception. Правило принимает только положительное значение не менее 2 и не более того, сколько отмечено м в шаблоне!" + ".\n"
                             + blank.Rows[i].MaxRowF1_Expr);
                         }
@@ -483,7 +483,7 @@ namespace Zenvidex.Fenvolin.Reporter
                     else
                     {
                         throw new Exception(string.Format((string)(Translate)"Не найден диапазон {0} в шаблоне", blank.ExcelSheet.Name)
-                        + ".\n" + string.Format((string)(Translate)"Exception. При заполнении условия ряда {0} правило определено неверно: {1}", ".\n")
+                        + ".\n" + string.Format((string)(Translate)"Exception. При заполнении условия ряда {0} правило определено неверно: {1}", blank.RowTemplates_StartRow + i, blank.Rows[i].MaxRowF1_Expr)
                         + ".\n" + "Exception. Правило принимает только положительное значение не менее 2 и не более того, сколько отмечено м в шаблоне!" + ".\n"
                             + blank.Rows[i].MaxRowF1_Expr);
                     }
@@ -515,7 +515,7 @@ namespace Zenvidex.Fenvolin.Reporter
                             else
                             {
                                 throw new Exception(string.Format((string)(Translate)"Не найден диапазон {0} в шаблоне", blank.ExcelSheet.Name)
-                                + ".\n" + string.Format((string)(Translate)"Exception. При заполнении условия ряда {0} правило определено неверно: {1}", ".\n")
+                                + ".\n" + string.Format((string)(Translate)"Exception. При заполнении условия ряда {0} правило определено неверно: {1}", blank.RowTemplates_StartRow + i, blank.Rows[i].MaxRowF2_Expr)
                       + ".\n" + "Exception. Правило принимает только положительное значение не менее 2 и не более того, сколько отмечено м в шаблоне!" + ".\n"
                       + blank.Rows[i].MaxRowF2_Expr);
                             }
@@ -527,7 +527,7 @@ namespace Zenvidex.Fenvolin.Reporter
                         else
                         {
                             throw new Exception(string.Format((string)(Translate)"Не найден диапазон {0} в шаблоне", blank.ExcelSheet.Name)
-                            + ".\n" + string.Format((string)(Translate)"Exception. При заполнении условия ряда {0} правило определено неверно: {1}", ".\n")
+                            + ".\n" + string.Format((string)(Translate)"Exception. При заполнении условия ряда {0} правило определено неверно: {1}", blank.RowTemplates_StartRow + i, blank.Rows[i].MaxRowF2_Expr)
                             + ".\n" + "Exception. Правило принимает только положительное значение не менее 2 и не более того, сколько отмечено м в шаблоне!" + ".\n"
                            + blank.Rows[i].MaxRowF2_Expr);
                         }
@@ -561,7 +561,7 @@ namespace Zenvidex.Fenvolin.Reporter
                         else
                         {
                             throw new Exception(string.Format((string)(Translate)"Не найден диапазон {0} в шаблоне", blank.ExcelSheet.Name)
-                            + ".\n" + string.Format((string)(Translate)"Exception. При заполнении условия ряда {0} правило определено неверно: {1}", ".\n")
+                            + ".\n" + string.Format((string)(Translate)"Exception. При заполнении условия ряда {0} правило определено неверно: {1}", blank.RowTemplates_StartRow + i, blank.Rows[i].KeepRowsTogether_Expr)
                                 + ".\n" + "Exception. Было использовано неверное значение. Правило принимает YES и NO" + ".\n"
                                 + blank.Rows[i].KeepRowsTogether_Expr);
                         }
