@@ -176,6 +176,7 @@ namespace Zenvidex.Fenvolin.Reporter
 				// Per-run state is reset here so that a second report from the same instance
 				// starts with fresh page-total cells and a fresh counter.
 				_counter = 0;
+				_blanks.Clear();
 				_cellsForBlankPagesTotal = new Zenvidex.Fenvolin.Reporter.OpenXml.CellList();
 				_progressBar = new Zenvidex.Fenvolin.Forms.ProgressInfo("Reporter", Zenvidex.Fenvolin.Forms.ProgressFormOptions.CancelButton);
 				try
@@ -192,6 +193,10 @@ namespace Zenvidex.Fenvolin.Reporter
 				}
 				finally
 				{
+					for (int i = 0; i < _adoConnection.Count; i++)
+					{
+						_adoConnection[i].Connection.Close();
+					}
 					// This reads the field rather than a saved reference, because
 					// GetQueryParametersFromForm can replace _progressBar during the run, and the
 					// window that is open at the end is the one that must be closed.
@@ -405,6 +410,7 @@ namespace Zenvidex.Fenvolin.Reporter
 					{
 						if (_adoConnection[k].ConnectionString == connectionString)
 						{
+							if (_adoConnection[k].Connection.State == ConnectionState.Closed) { _adoConnection[k].Connection.Open(); }
 							blank.Connections[i].Connect = _adoConnection[k];
 							existConnection = false;
 							break;

@@ -141,6 +141,21 @@ namespace Reporter.Tests
         }
 
         [Fact]
+        public void Report_run_again_by_the_same_reporter_fills_only_the_new_template()
+        {
+            var reporter = new Zenvidex.Fenvolin.Reporter.Reporter();
+            string first = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
+            string second = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
+            WriteTemplate(first);
+            WriteTemplate(second);
+
+            Fill(reporter, first, Rows(typeof(int), "alpha", 5, "beta", 7));
+            var cells = Fill(reporter, second, Rows(typeof(int), "gamma", 3, "delta", 4));
+
+            Assert.Equal(new[] { "2", "gamma", "3", "delta", "4" }, new[] { cells["B1"], cells["A2"], cells["B2"], cells["A3"], cells["B3"] });
+        }
+
+        [Fact]
         public void Report_on_a_template_with_print_settings_writes_numbers_and_dates_as_numbers()
         {
             // Margins and a page setup without orientation, as a spreadsheet program saves them.
