@@ -347,7 +347,7 @@ namespace Zenvidex.Fenvolin.Reporter
                         else
                         {
                             if (_groupBlank[i].JumpOrder_Rule == Rule.AfterGroup)
-                                blank.RecordForNewGroups = 0;
+                                _groupBlank[i].RecordForNewGroups = 0;
                         }
                     }
                     blank = mainBlank;
