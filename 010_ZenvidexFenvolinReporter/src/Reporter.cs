@@ -174,6 +174,10 @@ namespace  Zenvidex.Fenvolin.Reporter
 				Zenvidex.Fenvolin.Forms.MessageBox.Show(ex3.Message, ex3.Source, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return false;
 			}
+			finally
+			{
+				this._excelAppl.DisplayAlerts = true;
+			}
 			return true;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -246,6 +250,7 @@ namespace  Zenvidex.Fenvolin.Reporter
 				finally
 				{
 					this._progressBar.Close();
+					this._excelAppl.DisplayAlerts = true;
 				}
 			}
 			catch (Exception ex2)
