@@ -346,6 +346,16 @@ namespace Zenvidex.Fenvolin.Spy.Explorer
 
         private void CloseForms()
         {
+            foreach (var oldForm in _listForms)
+            {
+                ((IExtensibleForms) PlugInForm.ExtensibleApplication).RemoveForm(oldForm);
+                var control = oldForm as Control;
+                if (control != null)
+                {
+                    viewPanel.Controls.Remove(control);
+                    control.Dispose();
+                }
+            }
             _listForms.Clear();
         }
 
