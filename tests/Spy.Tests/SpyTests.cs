@@ -95,5 +95,27 @@ namespace Spy.Tests
             }
         }
 
+        [Fact]
+        public void FormExplorer_TextTypedIntoTheStyleBox_KeepsTheFormsStyle()
+        {
+            var form = OpenFieldsForm(out var app);
+            try
+            {
+                var style = ((IPlugInDataViewForm)form).DataControlStyle;
+                using (var dialog = new FormExplorerDialog(app))
+                {
+                    dialog.PlugInForm = (IPlugInForm)form;
+                    var styles = (ComboBoxEdit)dialog.Controls.Find("comboBoxEdit1", true).First();
+
+                    styles.EditValue = "no such style";
+
+                    Assert.Equal(style, ((IPlugInDataViewForm)form).DataControlStyle);
+                }
+            }
+            finally
+            {
+                DisconnectPlugIns();
+            }
+        }
     }
 }

@@ -106,7 +106,7 @@ namespace Zenvidex.Fenvolin.Spy.Explorer
                 int index = comboBoxEdit1.SelectedIndex;
                 // Reverses the logarithm: index 1 ("Grid") becomes 1 << 1 = 2.
                 DataControlStyle style = (DataControlStyle)(1 << index); 
-                if (_plugInDataViewForm.DataControlStyle != style)
+                if (index >= 0 && _plugInDataViewForm.DataControlStyle != style)
                 {
                     _plugInDataViewForm.DataControlStyle = style;
                 }
