@@ -83,7 +83,7 @@ namespace Zenvidex.Fenvolin.Update.Services
 				service.Continue();
 				// The remaining budget is clamped at zero: with a 30 s timeout and 4 s spent
 				// settling, this wait gets 26 s.
-				return service.WaitForStartedOrStopped(TimeSpan.FromMilliseconds(Math.Max(0.0, timeout.TotalMilliseconds - stopwatch.ElapsedMilliseconds)));
+				return service.WaitForStartedOrStopped(TimeSpan.FromMilliseconds(Math.Max(0.0, timeout.TotalMilliseconds - stopwatch.ElapsedMilliseconds))) && service.IsStarted();
 			}
 
 			if (service.IsStopped())
@@ -91,7 +91,7 @@ namespace Zenvidex.Fenvolin.Update.Services
 				// This calls the parameterless instance Start, not this extension, and that call
 				// sends the start request.
 				service.Start();
-				return service.WaitForStartedOrStopped(TimeSpan.FromMilliseconds(Math.Max(0.0, timeout.TotalMilliseconds - stopwatch.ElapsedMilliseconds)));
+				return service.WaitForStartedOrStopped(TimeSpan.FromMilliseconds(Math.Max(0.0, timeout.TotalMilliseconds - stopwatch.ElapsedMilliseconds))) && service.IsStarted();
 			}
 
 			return service.IsStarted();
