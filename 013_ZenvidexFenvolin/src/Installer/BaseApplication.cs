@@ -188,7 +188,10 @@ namespace Zenvidex.Fenvolin.Installer
         {
             using (DataSet dataSet = new DataSet())
             {
-                dataSet.ReadXml(GetFileData("files.xml"));
+                using (Stream fileData = GetFileData("files.xml"))
+                {
+                    dataSet.ReadXml(fileData);
+                }
                 IFilesEditor editor = (IFilesEditor)Files;
                 // Only the first table is read, and an empty resource adds no files. Every row
                 // must carry all nine columns, and Tag, FileSize and FileDate must convert, or the
