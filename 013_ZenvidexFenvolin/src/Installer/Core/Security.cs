@@ -158,7 +158,8 @@ namespace Zenvidex.Fenvolin.Installer.Core
 			string text = "user unknown";
 			// Requiring more than one byte skips an empty name, which still holds its terminating
 			// null.
-			if (WTSQuerySessionInformation(IntPtr.Zero, sessionId, WtsInfoClass.WTSUserName, out ppBuffer, out pBytesReturned) && pBytesReturned > 1)
+			bool queried = WTSQuerySessionInformation(IntPtr.Zero, sessionId, WtsInfoClass.WTSUserName, out ppBuffer, out pBytesReturned);
+			if (queried && pBytesReturned > 1)
 			{
 				// The import has no CharSet, so the ANSI entry point is bound and the text is read
 				// as ANSI; the native buffer is freed right after it is copied.
@@ -166,11 +167,18 @@ namespace Zenvidex.Fenvolin.Installer.Core
 				WTSFreeMemory(ppBuffer);
 				// The domain query runs only after the user name was found; if it fails, the bare
 				// user name is returned.
-				if (prependDomain && WTSQuerySessionInformation(IntPtr.Zero, sessionId, WtsInfoClass.WTSDomainName, out ppBuffer, out pBytesReturned) && pBytesReturned > 1)
+				if (prependDomain && WTSQuerySessionInformation(IntPtr.Zero, sessionId, WtsInfoClass.WTSDomainName, out ppBuffer, out pBytesReturned))
 				{
-					text = Marshal.PtrToStringAnsi(ppBuffer) + "\\" + text;
+					if (pBytesReturned > 1)
+					{
+						text = Marshal.PtrToStringAnsi(ppBuffer) + "\\" + text;
+					}
 					WTSFreeMemory(ppBuffer);
 				}
+			}
+			else if (queried)
+			{
+				WTSFreeMemory(ppBuffer);
 			}
 			return text;
 		}
