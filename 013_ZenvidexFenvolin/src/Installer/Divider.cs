@@ -18,13 +18,14 @@ namespace Zenvidex.Fenvolin.Installer
         {
             base.OnPaint(e);
 
-            Pen darkPen = new Pen(SystemColors.ControlDark);
-            Pen brightPen = new Pen(SystemColors.Window);
-
-            e.Graphics.DrawLine(darkPen, new Point(0, 0),
-                new Point(Width, 0));
-            e.Graphics.DrawLine(brightPen, new Point(0, 1),
-                new Point(Width, 1));
+            using (Pen darkPen = new Pen(SystemColors.ControlDark))
+            using (Pen brightPen = new Pen(SystemColors.Window))
+            {
+                e.Graphics.DrawLine(darkPen, new Point(0, 0),
+                    new Point(Width, 0));
+                e.Graphics.DrawLine(brightPen, new Point(0, 1),
+                    new Point(Width, 1));
+            }
         }
     }
 }
