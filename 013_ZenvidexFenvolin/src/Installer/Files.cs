@@ -135,7 +135,10 @@ namespace Zenvidex.Fenvolin.Installer
                 throw new NotSupportedException();
             }
 
-            IFile file = new File(this, id, name, size);
+            DateTime dateModified;
+            DateTime.TryParse(dateTime, out dateModified);
+            IFile file = new File(this, id, name, null, size, folder, dateModified,
+                version, null, null);
             _files.Add(file);
             _fileIndex.Add(resId, file);
             return file;
