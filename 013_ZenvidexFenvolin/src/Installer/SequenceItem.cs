@@ -75,8 +75,9 @@ namespace Zenvidex.Fenvolin.Installer {
                 backItem = (this._owner.IndexOf(this) == 0) ? this._owner.StartItem : this._owner[this._owner.IndexOf(this) - 1];
             }
             // A silent target with no handler passes Back straight on, so going back skips silent
-            // steps until one shows a dialog or changes the result.
-            backItem.Execute(ExecuteResult.Back);
+            // steps until one shows a dialog or changes the result. A step that is its own back
+            // target is entered again with its default result.
+            backItem.Execute((backItem == this) ? this.DefaultExecute : ExecuteResult.Back);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
