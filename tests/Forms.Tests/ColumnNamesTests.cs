@@ -11,7 +11,7 @@ using Modal = global::Tests.Shared.Modal;
 
 namespace Forms.Tests
 {
-	// Forms find their columns and fields under the names their rows have (issue 34).
+	// Forms find their columns and fields under the names their rows have.
 	public partial class ShellTests
 	{
 		static string[] ShownColumns(IPlugInForm form)

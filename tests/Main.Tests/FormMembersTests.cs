@@ -12,13 +12,13 @@ namespace Main.Tests
 {
     public partial class MainTests
     {
-        // Issue 43: forms whose own code uses a member of their list's rows. The forms are built as the plug-in builds them,
+        // Forms whose own code uses a member of their list's rows. The forms are built as the plug-in builds them,
         // before the session (in it their constructors end at the licence check of the icon list fill), and get their list in
         // the session as its Open leaves it (the fill begins with the licence check), with the rows' values. The components
-        // tree reads the quantity and the source component under the names the component has (rule 1); the linked files grid
-        // shows the link's external state, which the object held with no property definition (rule 2); the linked collections
-        // grid shows the collection's dimensions, written on the link for it (rule 3). Each used to end in a
-        // NullReferenceException, the files grid already in its constructor (its toolbar's ids were set after the base ran it).
+        // tree reads the quantity and the source component under the names the component has; the linked files grid
+        // shows the link's external state, which the object holds with no property definition; the linked collections
+        // grid shows the collection's dimensions, written on the link for it. None ends in a NullReferenceException, the
+        // files grid not even in its constructor (its toolbar's ids are set where declared, before the base builds the toolbar).
         [Fact]
         public void FormsOpenOnTheirListsWithTheMembersTheirCodeUses()
         {
