@@ -17,17 +17,17 @@ namespace Main.Tests
         static object Call(Type type, object target, string method, params object[] args) =>
             type.GetMethod(method, Members).Invoke(target, args);
 
-        // Resources.Data: the client's SQL texts (004 Data/Resources/Data.cs).
+        // Resources.Data: the client's SQL texts (Zenvidex.Fenvolin's src/Data/Resources/Data.cs).
         static string Text(string key) => (string)Data.Assembly.GetType("Zenvidex.Fenvolin.Data.Resources+Data")
             .GetProperty(key, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
 
         public static void Begin(string server, string database, string user, string password)
         {
             Application app = Application.CurrentInstance;
-            // Forms.Application.Login (006 Application.cs:606): LoggingOn, then the base login.
+            // Forms.Application.Login (Zenvidex.Fenvolin.Forms' src/Application.cs): LoggingOn, then the base login.
             Call(Data, app, "CheckDisconnected");
             Call(typeof(Application), null, "LoggingOn");
-            // Data.Application.Login (004 Data/Application.cs:822) up to the licence line.
+            // Data.Application.Login (Zenvidex.Fenvolin's src/Data/Application.cs) up to the licence line.
             Call(Data, app, "OpenConnection", server, database, user, password);
             object connection = Call(Data, app, "GetConnection");
             PropertyInfo skipCheckAlive = connection.GetType().GetProperty("SkipCheckAlive");
