@@ -72,8 +72,7 @@ namespace Zenvidex.Fenvolin.Launcher
                 // A false result means the copy failed and the old files were put back, and it
                 // ends Main here without running batches or restarting; true means there was
                 // nothing to copy or the copy succeeded.
-                bool hasAsAdminBatErrors = ProcessClientFiles(appDir, logger);
-                if (!hasAsAdminBatErrors)
+                if (!ProcessClientFiles(appDir, logger))
                 {
                     return;
                 }
