@@ -376,9 +376,9 @@ namespace Zenvidex.Fenvolin.Launcher
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void CreateFolder(string execDir2)
+        private static void CreateFolder(string folderName)
         {
-            Directory.CreateDirectory(execDir2);
+            Directory.CreateDirectory(folderName);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
