@@ -76,7 +76,7 @@ namespace Zenvidex.Fenvolin.Platform
             if (_installerUrls.TryGetValue(version, out var installerUrl))
                 return installerUrl;
 
-            throw new NotSupportedException(TranslateCore.DotNetVersionInstaller_GetInstallerDownloadUrl2 + _versionProvider.GetVersionName(version));
+            throw new NotSupportedException(TranslateCore.DotNetVersionInstaller_GetInstallerUrl + _versionProvider.GetVersionName(version));
         }
     }
 }

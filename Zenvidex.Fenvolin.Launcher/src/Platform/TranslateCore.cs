@@ -7,6 +7,6 @@ namespace Zenvidex.Fenvolin.Platform {
         public static string VersionProvider_IsInstalled_DotNetVersionsNotInstalled => (Translate) "CouldNotReadDotNetVersionFromRegistry";
         public static string VersionProvider_GetDownloadUrl_DotNetVersion => (Translate) "Download URL is not known for .Net Framework ";
         public static string VersionProvider_GetDownloadUrl_DotNetVersionOrUpper => (Translate) " or upper";
-        public static string DotNetVersionInstaller_GetInstallerDownloadUrl2 => (Translate) "Installer URL is not known for .Net Framework ";
+        public static string DotNetVersionInstaller_GetInstallerUrl => (Translate) "Installer URL is not known for .Net Framework ";
     }
 }
