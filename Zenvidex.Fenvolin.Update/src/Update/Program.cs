@@ -44,29 +44,29 @@ namespace Zenvidex.Fenvolin.Update
 				{
 					string directoryName = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
 					FileSystemRights fileSystemRights = FileSystemRights.FullControl;
-					string text = Environment.UserDomainName + StringResources.StringTable.GetString(58) + Environment.UserName;
-					int num = 1;
+					string account = Environment.UserDomainName + StringResources.StringTable.GetString(58) + Environment.UserName;
+					int inherit = 1;
 					// Set replaces this account's existing Allow rules, and with no inheritance
 					// flags the rule covers only the folder itself.
-					FileSystemAccessRule fileSystemAccessRule = new FileSystemAccessRule(text, fileSystemRights, InheritanceFlags.None, PropagationFlags.NoPropagateInherit, AccessControlType.Allow);
+					FileSystemAccessRule accessRule = new FileSystemAccessRule(account, fileSystemRights, InheritanceFlags.None, PropagationFlags.NoPropagateInherit, AccessControlType.Allow);
 					DirectoryInfo directoryInfo = new DirectoryInfo(directoryName);
 					DirectorySecurity accessControl = directoryInfo.GetAccessControl(AccessControlSections.Access);
-					bool flag;
-					accessControl.ModifyAccessRule(AccessControlModification.Set, fileSystemAccessRule, out flag);
-					if (!flag)
+					bool modified;
+					accessControl.ModifyAccessRule(AccessControlModification.Set, accessRule, out modified);
+					if (!modified)
 					{
-						throw new InvalidOperationException(StringResources.StringTable.GetString(64) + text + StringResources.StringTable.GetString(152) + directoryName);
+						throw new InvalidOperationException(StringResources.StringTable.GetString(64) + account + StringResources.StringTable.GetString(152) + directoryName);
 					}
-					if (num != 0)
+					if (inherit != 0)
 					{
 						// InheritOnly with object and container inheritance reaches files and
-						// subfolders but not the folder; num is 1, so this rule is always added.
-						FileSystemAccessRule fileSystemAccessRule2 = new FileSystemAccessRule(text, fileSystemRights, InheritanceFlags.ObjectInherit | InheritanceFlags.ContainerInherit, PropagationFlags.InheritOnly, AccessControlType.Allow);
-						bool flag2;
-						accessControl.ModifyAccessRule(AccessControlModification.Add, fileSystemAccessRule2, out flag2);
-						if (!flag2)
+						// subfolders but not the folder; inherit is 1, so this rule is always added.
+						FileSystemAccessRule inheritRule = new FileSystemAccessRule(account, fileSystemRights, InheritanceFlags.ObjectInherit | InheritanceFlags.ContainerInherit, PropagationFlags.InheritOnly, AccessControlType.Allow);
+						bool inheritModified;
+						accessControl.ModifyAccessRule(AccessControlModification.Add, inheritRule, out inheritModified);
+						if (!inheritModified)
 						{
-							throw new InvalidOperationException(StringResources.StringTable.GetString(176) + text + StringResources.StringTable.GetString(152) + directoryName);
+							throw new InvalidOperationException(StringResources.StringTable.GetString(176) + account + StringResources.StringTable.GetString(152) + directoryName);
 						}
 					}
 					// Nothing is written before this call, so an earlier throw leaves the
