@@ -17,12 +17,11 @@ internal sealed class Context : Zenvidex.Fenvolin.Installer.CommonContext, IUnin
 	public override void Initialize(string[] args)
 	{
 		base.Initialize(args);
-		string[] array = args;
-		foreach (string text in array)
+		foreach (string arg in args)
 		{
-			if (text.ToUpper().StartsWith("/UN="))
+			if (arg.ToUpper().StartsWith("/UN="))
 			{
-				_uninstallName = text.Substring("/UN=".Length);
+				_uninstallName = arg.Substring("/UN=".Length);
 				break;
 			}
 		}
