@@ -35,7 +35,7 @@ internal class Application : BaseApplication<Context>
 	/// Tag of the latest progress event, kept so that an error can show which item was being
 	/// processed.
 	/// </summary>
-	private string _text;
+	private string _progressTag;
 
 	/// <summary>
 	/// Set even when initialization throws, so a failed initialization is not run again.
@@ -104,7 +104,7 @@ internal class Application : BaseApplication<Context>
 		setupProgressInfo.Description = e.ItemText;
 		setupProgressInfo.Position = e.Position;
 		setupProgressInfo.Maximum = e.Maximum;
-		_text = (string)e.Tag;
+		_progressTag = (string)e.Tag;
 		// Passing the cancel flag back lets removal stop when the user cancels, and DoEvents keeps
 		// the window responsive while removal runs synchronously.
 		e.Cancel = setupProgressInfo.Cancel;
@@ -159,7 +159,7 @@ internal class Application : BaseApplication<Context>
 			{
 				// Twenty waits of 100 ms, about two seconds in all, keep the finished progress
 				// screen visible while window messages are still handled.
-				for (int num = 0; num < 2000; num += 100)
+				for (int waited = 0; waited < 2000; waited += 100)
 				{
 					global::System.Windows.Forms.Application.DoEvents();
 					global::System.Threading.Thread.Sleep(100);
@@ -170,7 +170,7 @@ internal class Application : BaseApplication<Context>
 		{
 			IErrorInfo errorInfo = Context;
 			errorInfo.Exception = exception;
-			errorInfo.Comment = _text;
+			errorInfo.Comment = _progressTag;
 			e.ExecuteResult = ExecuteResult.Error;
 		}
 		finally
@@ -206,7 +206,7 @@ internal class Application : BaseApplication<Context>
 			{
 				IErrorInfo errorInfo = Context;
 				errorInfo.Exception = exception;
-				errorInfo.Comment = _text;
+				errorInfo.Comment = _progressTag;
 				e.ExecuteResult = ExecuteResult.Error;
 			}
 			finally

@@ -34,10 +34,10 @@ internal class Program
 				Thread.Sleep(1000);
 				global::System.IO.Directory.Delete(path, recursive: true);
 			}
-			catch (global::System.Exception value)
+			catch (global::System.Exception exception)
 			{
 				// A bad id, a missing process or a failed delete is only printed.
-				global::System.Console.WriteLine(value);
+				global::System.Console.WriteLine(exception);
 			}
 		}
 		else
