@@ -118,7 +118,7 @@ internal class Application : BaseApplication<Context>
 		switch (e.ExecuteResult)
 		{
 		case ExecuteResult.Cancel:
-			((ISetupProgressInfo)Context).Cancel = true;
+			Context.Cancel = true;
 			return;
 		case ExecuteResult.Next:
 			break;
@@ -140,7 +140,7 @@ internal class Application : BaseApplication<Context>
 		}
 		try
 		{
-			((ISetupProgressInfo)(Context)).Cancel = false;
+			Context.Cancel = false;
 			for (int i = 0; i < Features.Count; i++)
 			{
 				IFeature feature = Features[i];
@@ -155,7 +155,7 @@ internal class Application : BaseApplication<Context>
 					}
 				}
 			}
-			if (!((ISetupProgressInfo)(Context)).Cancel)
+			if (!Context.Cancel)
 			{
 				// Twenty waits of 100 ms, about two seconds in all, keep the finished progress
 				// screen visible while window messages are still handled.
