@@ -144,7 +144,7 @@ internal class Application : BaseApplication<Context>
 			for (int i = 0; i < Features.Count; i++)
 			{
 				IFeature feature = Features[i];
-				if (feature.Action != 0)
+				if (feature.Action != FeatureAction.None)
 				{
 					e.ExecuteResult = feature.Execute();
 					// Cancel or Error skips the remaining features, and the last result becomes the
