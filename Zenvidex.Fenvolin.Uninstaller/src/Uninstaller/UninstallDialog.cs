@@ -37,7 +37,7 @@ public class UninstallDialog : TitleDialog
 		base.UpdateView();
 		// This runs on every view update and overrides the Next flag set in Initialize; Cancel
 		// always stays enabled.
-		base.EnabledButtons = DialogButtons.Cancel | (AcceptRadioButton.Checked ? DialogButtons.Next : 0);
+		base.EnabledButtons = DialogButtons.Cancel | (AcceptRadioButton.Checked ? DialogButtons.Next : DialogButtons.None);
 	}
 
 	protected override void Dispose(bool disposing)
