@@ -446,7 +446,7 @@ public class UninstallInfo
 
             // Spreads progress evenly over the rows. With 3 rows the step is 33.33, so the reports
             // show 0, 33 and 66, then 100 after the loop.
-            double step = 100.0 / (double)ds.Rows.Count;
+            double step = 100.0 / ds.Rows.Count;
             double currentStep = 0.0;
             foreach (DataRow row in ds.Rows)
             {
@@ -519,7 +519,7 @@ public class UninstallInfo
                 return true;
             }
 
-            double step = 100.0 / (double)ds.Rows.Count;
+            double step = 100.0 / ds.Rows.Count;
             double currentStep = 0.0;
             foreach (DataRow row in ds.Rows)
             {
@@ -607,11 +607,10 @@ public class UninstallInfo
                 return true;
             }
 
-            double step = 100.0 / (double)ds.Rows.Count;
+            double step = 100.0 / ds.Rows.Count;
             double currentStep = 0.0;
-            foreach (object item in ds.Rows)
+            foreach (DataRow row in ds.Rows)
             {
-                DataRow row = (DataRow)item;
                 string path = Convert.ToString(row["FileName"])!;
                 RaiseProgressEvent(EventHandler, Translate.Text("正在删除目录..."), path, (int)currentStep, 100, "");
                 currentStep += step;
