@@ -318,12 +318,12 @@ public class UninstallInfo
     /// means continue.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static bool RaiseProgressEvent(EventHandler<ProgressEventArgs>? handler, string text, string description, int position, int maximum, string sql)
+    internal static bool RaiseProgressEvent(EventHandler<ProgressEventArgs>? handler, string text, string description, int position, int maximum, string tag)
     {
-        EventLog.WriteLineEvent($"progressEvent {text}, {position}/{maximum}: {description}, {sql}");
+        EventLog.WriteLineEvent($"progressEvent {text}, {position}/{maximum}: {description}, {tag}");
         if (handler != null)
         {
-            var e = new ProgressEventArgs(text, description, position, maximum, sql);
+            var e = new ProgressEventArgs(text, description, position, maximum, tag);
             handler(null, e);
             if (e.Cancel)
             {
