@@ -48,10 +48,10 @@ namespace Zenvidex.Fenvolin.Installer.Core
 				// apply to subfolders and files but not to the folder, so the two rules together
 				// cover the whole tree.
 				FileSystemAccessRule inheritRule = new FileSystemAccessRule(account, rights, InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit, PropagationFlags.InheritOnly, AccessControlType.Allow);
-				bool modified2;
+				bool inheritModified;
 				// Add keeps the folder-only rule written just above, where Set would remove it.
-				directorySecurity.ModifyAccessRule(AccessControlModification.Add, inheritRule, out modified2);
-				if (!modified2)
+				directorySecurity.ModifyAccessRule(AccessControlModification.Add, inheritRule, out inheritModified);
+				if (!inheritModified)
 				{
 					throw new InvalidOperationException("Failed to modify ACL inherit access rule on '" + account + "' to directory folder '" + folderPath);
 				}
@@ -113,20 +113,20 @@ namespace Zenvidex.Fenvolin.Installer.Core
 		{
 			string accountName = domainUserName;
 			nint sidBuffer = IntPtr.Zero;
-			int sid = 0;
+			int sidLength = 0;
 			StringBuilder stringBuilder = new StringBuilder();
 			int domainLength = 0;
 			int use = 0;
-			// This first call passes no buffers and only learns sizes: it fails but sets sid to
+			// This first call passes no buffers and only learns sizes: it fails but sets sidLength to
 			// the SID byte count and domainLength to the domain name length. An empty system name
 			// means the local computer.
-			LookupAccountName(string.Empty, accountName, sidBuffer, ref sid, stringBuilder, ref domainLength, ref use);
+			LookupAccountName(string.Empty, accountName, sidBuffer, ref sidLength, stringBuilder, ref domainLength, ref use);
 			stringBuilder = new StringBuilder(domainLength);
 			// The finally block frees this buffer whether the conversion succeeds or throws.
-			sidBuffer = Marshal.AllocHGlobal(sid);
+			sidBuffer = Marshal.AllocHGlobal(sidLength);
 			try
 			{
-				if (!LookupAccountName(string.Empty, accountName, sidBuffer, ref sid, stringBuilder, ref domainLength, ref use))
+				if (!LookupAccountName(string.Empty, accountName, sidBuffer, ref sidLength, stringBuilder, ref domainLength, ref use))
 				{
 					int lastWin32Error = Marshal.GetLastWin32Error();
 					Console.WriteLine(string.Format("LookupAccountName failed [{0}]", lastWin32Error));
@@ -155,7 +155,7 @@ namespace Zenvidex.Fenvolin.Installer.Core
 			int pBytesReturned;
 			// This placeholder is returned when the user name query fails, and
 			// GetSidByDomainUserName will then try to look it up.
-			string text = "user unknown";
+			string userName = "user unknown";
 			// Requiring more than one byte skips an empty name, which still holds its terminating
 			// null.
 			bool queried = WTSQuerySessionInformation(IntPtr.Zero, sessionId, WtsInfoClass.WTSUserName, out ppBuffer, out pBytesReturned);
@@ -163,7 +163,7 @@ namespace Zenvidex.Fenvolin.Installer.Core
 			{
 				// The import has no CharSet, so the ANSI entry point is bound and the text is read
 				// as ANSI; the native buffer is freed right after it is copied.
-				text = Marshal.PtrToStringAnsi(ppBuffer);
+				userName = Marshal.PtrToStringAnsi(ppBuffer);
 				WTSFreeMemory(ppBuffer);
 				// The domain query runs only after the user name was found; if it fails, the bare
 				// user name is returned.
@@ -171,7 +171,7 @@ namespace Zenvidex.Fenvolin.Installer.Core
 				{
 					if (pBytesReturned > 1)
 					{
-						text = Marshal.PtrToStringAnsi(ppBuffer) + "\\" + text;
+						userName = Marshal.PtrToStringAnsi(ppBuffer) + "\\" + userName;
 					}
 					WTSFreeMemory(ppBuffer);
 				}
@@ -180,7 +180,7 @@ namespace Zenvidex.Fenvolin.Installer.Core
 			{
 				WTSFreeMemory(ppBuffer);
 			}
-			return text;
+			return userName;
 		}
 
 		[DllImport("advapi32.dll", CharSet = CharSet.Auto, SetLastError = true)]
