@@ -31,26 +31,26 @@ namespace Zenvidex.Fenvolin.Installer {
         {
             // Null machine and database names target the local computer's default service
             // database.
-            IntPtr zero = OpenSCManager(null, null, 0xf003f);
+            IntPtr managerHandle = OpenSCManager(null, null, 0xf003f);
             try
             {
-                if (zero == IntPtr.Zero)
+                if (managerHandle == IntPtr.Zero)
                 {
                     throw new Win32Exception();
                 }
                 // The service is opened through the manager handle, so it must stay open until
                 // this inner block has finished.
-                IntPtr handle = OpenService(zero, serviceName, 0xf01ff);
+                IntPtr serviceHandle = OpenService(managerHandle, serviceName, 0xf01ff);
                 try
                 {
-                    if (handle == IntPtr.Zero)
+                    if (serviceHandle == IntPtr.Zero)
                     {
                         throw new Win32Exception();
                     }
                     // Passing -1 for service type and error control, and null for every string and
                     // for the tag pointer, tells the API to leave those settings as they are. Only
                     // the start type changes.
-                    if (ChangeServiceConfig(handle, -1, ToWin32Const(startMode), -1, null, null, IntPtr.Zero, null, null, null, null) == 0)
+                    if (ChangeServiceConfig(serviceHandle, -1, ToWin32Const(startMode), -1, null, null, IntPtr.Zero, null, null, null, null) == 0)
                     {
                         throw new Win32Exception();
                     }
@@ -58,18 +58,18 @@ namespace Zenvidex.Fenvolin.Installer {
                 finally
                 {
                     // Checked because this finally also runs when OpenService failed and the
-                    // handle is still zero.
-                    if (handle != IntPtr.Zero)
+                    // service handle is still zero.
+                    if (serviceHandle != IntPtr.Zero)
                     {
-                        CloseServiceHandle(handle);
+                        CloseServiceHandle(serviceHandle);
                     }
                 }
             }
             finally
             {
-                if (zero != IntPtr.Zero)
+                if (managerHandle != IntPtr.Zero)
                 {
-                    CloseServiceHandle(zero);
+                    CloseServiceHandle(managerHandle);
                 }
             }
         }
