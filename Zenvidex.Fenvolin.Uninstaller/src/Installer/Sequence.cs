@@ -17,19 +17,19 @@ namespace Zenvidex.Fenvolin.Installer {
         private ISequenceItem _completeItem;
         private ISequenceItem _errorItem;
         /// <summary>
-        /// _items finds steps by id. _items2 keeps insertion order, which IndexOf, Count and the
-        /// int indexer expose.
+        /// _itemsById finds steps by id. _itemsInOrder keeps insertion order, which IndexOf, Count
+        /// and the int indexer expose.
         /// </summary>
-        private readonly Dictionary<string, ISequenceItem> _items;
-        private readonly List<ISequenceItem> _items2;
+        private readonly Dictionary<string, ISequenceItem> _itemsById;
+        private readonly List<ISequenceItem> _itemsInOrder;
         private ISequenceItem _startItem;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal Sequence(IApplication app)
         {
             this._app = app;
-            this._items = new Dictionary<string, ISequenceItem>();
-            this._items2 = new List<ISequenceItem>();
+            this._itemsById = new Dictionary<string, ISequenceItem>();
+            this._itemsInOrder = new List<ISequenceItem>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -38,8 +38,8 @@ namespace Zenvidex.Fenvolin.Installer {
             ISequenceItem item = new SequenceItem(this, id);
             // The dictionary is filled first, so a duplicate id throws ArgumentException before
             // the list changes, and both collections stay in step.
-            this._items.Add(id, item);
-            this._items2.Add(item);
+            this._itemsById.Add(id, item);
+            this._itemsInOrder.Add(item);
             return item;
         }
 
@@ -47,8 +47,8 @@ namespace Zenvidex.Fenvolin.Installer {
         public void Remove(ISequenceItem item)
         {
             this.CheckItemOwner(item);
-            this._items.Remove(item.ID);
-            this._items2.Remove(item);
+            this._itemsById.Remove(item.ID);
+            this._itemsInOrder.Remove(item);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -56,7 +56,7 @@ namespace Zenvidex.Fenvolin.Installer {
         {
             // Matches by reference. Add never stores null, so setting any special step to null
             // also throws here.
-            if (this._items2.IndexOf(item) == -1)
+            if (this._itemsInOrder.IndexOf(item) == -1)
             {
                 throw new NotSupportedException();
             }
@@ -79,7 +79,7 @@ namespace Zenvidex.Fenvolin.Installer {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int IndexOf(ISequenceItem item) => 
-            this._items2.IndexOf(item);
+            this._itemsInOrder.IndexOf(item);
 
         public IApplication Application =>
             this._app;
@@ -98,7 +98,7 @@ namespace Zenvidex.Fenvolin.Installer {
         }
 
         public int Count =>
-            this._items2.Count;
+            this._itemsInOrder.Count;
 
         public ISequenceItem ErrorItem
         {
@@ -133,7 +133,7 @@ namespace Zenvidex.Fenvolin.Installer {
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get => 
-                this._items2[i];
+                this._itemsInOrder[i];
         }
 
         /// <summary>
@@ -143,7 +143,7 @@ namespace Zenvidex.Fenvolin.Installer {
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get => 
-                this._items[id];
+                this._itemsById[id];
         }
 
         public ISequenceItem StartItem
