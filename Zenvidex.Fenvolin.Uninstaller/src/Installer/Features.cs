@@ -241,11 +241,11 @@ namespace Zenvidex.Fenvolin.Installer
             // earlier one for the same key. Example: an install switch followed by "A,B" sets A
             // and B to Install, and through the Action setter their ancestors too, provided both
             // IDs are here.
-            foreach (string feature in args)
+            foreach (string argument in args)
             {
-                if (feature.ToUpper().StartsWith(CommonInstallData.InstallSwitch))
+                if (argument.ToUpper().StartsWith(CommonInstallData.InstallSwitch))
                 {
-                    string[] installFeatureKeys = feature.Substring(CommonInstallData.InstallSwitch.Length).Split(new Char[] { ',' });
+                    string[] installFeatureKeys = argument.Substring(CommonInstallData.InstallSwitch.Length).Split(new Char[] { ',' });
 
                     foreach (string featureKey in installFeatureKeys)
                     {
@@ -255,9 +255,9 @@ namespace Zenvidex.Fenvolin.Installer
                         }
                     }
                 }
-                else if (feature.ToUpper().StartsWith(CommonInstallData.RemoveSwitch))
+                else if (argument.ToUpper().StartsWith(CommonInstallData.RemoveSwitch))
                 {
-                    string[] uninstallFeatureKeys = feature.Substring(CommonInstallData.RemoveSwitch.Length).Split(new Char[] { ',' });
+                    string[] uninstallFeatureKeys = argument.Substring(CommonInstallData.RemoveSwitch.Length).Split(new Char[] { ',' });
 
                     foreach (string featureKey in uninstallFeatureKeys)
                     {
