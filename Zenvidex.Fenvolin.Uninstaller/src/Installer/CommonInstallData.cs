@@ -12,6 +12,6 @@ namespace Zenvidex.Fenvolin.Installer
         public const string FenvolinAppX64Key = "FenvolinAppX64";
         public const string FenvolinServiceX64Key = "FenvolinServiceX64";
         public const string ComponentsKey = "Components";
-        public const string TranslationsPerLanguage = "\r\n\r\n";
+        public const string FeatureInfoSeparator = "\r\n\r\n";
     }
 }

@@ -291,7 +291,7 @@ namespace Zenvidex.Fenvolin.Installer
             {
                 if (!string.IsNullOrEmpty(result))
                 {
-                    result += CommonInstallData.TranslationsPerLanguage;
+                    result += CommonInstallData.FeatureInfoSeparator;
                 }
 
                 result += featureInfo;
@@ -302,7 +302,7 @@ namespace Zenvidex.Fenvolin.Installer
             {
                 if (!string.IsNullOrEmpty(result))
                 {
-                    result += CommonInstallData.TranslationsPerLanguage;
+                    result += CommonInstallData.FeatureInfoSeparator;
                 }
 
                 result += featureInfo;
@@ -316,7 +316,7 @@ namespace Zenvidex.Fenvolin.Installer
                 {
                     if (!string.IsNullOrEmpty(result))
                     {
-                        result += CommonInstallData.TranslationsPerLanguage;
+                        result += CommonInstallData.FeatureInfoSeparator;
                     }
 
                     result += featureInfo;
