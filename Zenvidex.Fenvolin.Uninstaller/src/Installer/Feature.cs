@@ -91,7 +91,7 @@ namespace Zenvidex.Fenvolin.Installer
                     return;
                 }
                 // Install travels upward, because the parent's setter runs the same check before
-                // setting its own field. Example: leaf, parent and root all start as Nothing;
+                // setting its own field. Example: leaf, parent and root all start as None;
                 // setting the leaf to Install sets the root first, then the parent, then the leaf.
                 // Remove and other actions are not passed on to parents or children. The parent
                 // must be a Feature, or the cast throws.
@@ -162,7 +162,7 @@ namespace Zenvidex.Fenvolin.Installer
         #region Configuration
 
         /// <summary>
-        /// Ready is true only when the feature is enabled and its action is not Nothing.
+        /// Ready is true only when the feature is enabled and its action is not None.
         /// </summary>
         public virtual bool Ready
         {
