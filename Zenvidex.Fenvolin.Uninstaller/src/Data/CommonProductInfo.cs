@@ -34,7 +34,7 @@ namespace Zenvidex.Fenvolin.Data
 		{
 			// The version and FixName are joined with no separator, giving "VOGBIT
 			// 1.1.64003.2601.8".
-			ProgramName = string.Format("{0} {1}{2}", "VOGBIT", "1.1.64003.2601", ".8");
+			ProgramName = string.Format("{0} {1}{2}", Name, Version, FixName);
 		}
 	}
 }
