@@ -421,11 +421,9 @@ namespace Zenvidex.Fenvolin.QB
         internal void ToXml(XmlInfo info)
         {
             IUnitableEx[] array = new IUnitableEx[_items.Count];
-            List<IUnitable> list = _items;
-            IUnitable[] array1 = array;
             // Copies into an IUnitableEx array through array covariance, so every item must
             // implement IUnitableEx or CopyTo throws.
-            list.CopyTo(array1);
+            _items.CopyTo(array);
             info.AddArray(array, "I2");
         }
         
