@@ -216,11 +216,11 @@ public class NamedObjectCollection<T, TOwner> : CollectionBase<T, TOwner>, IList
         T value = _nameDictionary[oldName];
         // The item keeps its list position and only its key changes; OnRename and OnRenameComplete
         // bracket that change and receive the position.
-        int num = base.IndexOf(value);
-        OnRename(num, oldName, newName);
+        int index = base.IndexOf(value);
+        OnRename(index, oldName, newName);
         _nameDictionary.Remove(oldName);
         _nameDictionary.Add(newName, value);
-        OnRenameComplete(num, oldName, newName);
+        OnRenameComplete(index, oldName, newName);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
