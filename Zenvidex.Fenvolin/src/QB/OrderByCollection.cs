@@ -31,7 +31,7 @@ public class OrderByCollection : CollectionBase<OrderByItem, ISortable>
         {
             throw new ArgumentNullException("column", (string)(Translate)"Can not insert null column item.");
         }
-        int num;
+        int columnIndex;
         // A query column is accepted only when its query belongs to a union that is this
         // collection's owner and that union holds exactly one query; its position is then taken
         // from that query's column list.
@@ -43,19 +43,19 @@ public class OrderByCollection : CollectionBase<OrderByItem, ISortable>
             {
                 throw new ArgumentException((string)(Translate)"This column can not be used in the OrderBy collection.Usually you can not use columns from SELECT query part of UNION or columns from DELETE/UPDATE/INSERT queries at all.", "column");
             }
-            num = owner.Columns.IndexOf(queryColumn);
+            columnIndex = owner.Columns.IndexOf(queryColumn);
         }
         else
         {
             // Other columns are looked up directly in the owner's column list; a column that is
             // not found gives -1 and is rejected below.
-            num = Owner.Columns.IndexOf(column);
+            columnIndex = Owner.Columns.IndexOf(column);
         }
-        if (num < 0)
+        if (columnIndex < 0)
         {
             throw new ArgumentException((string)(Translate)"This column is not a part of the SELECT query and can not be used in an ORDER BY clause.", "column");
         }
-        return Add(num, order);
+        return Add(columnIndex, order);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
