@@ -33,13 +33,13 @@ namespace Zenvidex.Fenvolin.Tools
             byte[] saltValueBytes = new byte[encryptionInfo.KeySize / 8];
             _random.GetBytes(saltValueBytes);
             byte[] dataValueBytes = Encoding.UTF8.GetBytes(
-                                        ((string)Converter.ToHexString(saltValueBytes))
-                                        + (string)data
+                                        Converter.ToHexString(saltValueBytes)
+                                        + data
                                         );
 
             byte[] encryptedData;
 
-            using (T symmetricKey = (T)new T())
+            using (T symmetricKey = new T())
             {
                 byte[] keyBytes = new PasswordDeriveBytes(
                         encryptionInfo.Password,
@@ -82,7 +82,7 @@ namespace Zenvidex.Fenvolin.Tools
             byte[] dataValueBytes;
             int decryptedByteCount = 0;
 
-            using (T symmetricKey = (T)new T())
+            using (T symmetricKey = new T())
             {
                 byte[] keyBytes = new PasswordDeriveBytes(
                         encryptionInfo.Password,
