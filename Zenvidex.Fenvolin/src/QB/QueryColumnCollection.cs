@@ -170,7 +170,7 @@ public class QueryColumnCollection : NamedObjectCollection<Zenvidex.Fenvolin.QB.
             // Refuses arrays with a non-zero lower bound, a negative start index and too little
             // room. With array length 5, arrayIndex 3 and three columns, 5 - 3 = 2 is less than 3,
             // so it throws before anything is copied.
-            if ((int) array.GetLowerBound(0) != 0)
+            if (array.GetLowerBound(0) != 0)
                 throw new ArgumentException((string)(Zenvidex.Fenvolin.Data.Translate)j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(6382), j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(6238));
             if (arrayIndex < 0)
                 throw new ArgumentOutOfRangeException(j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(6498), (string)(Zenvidex.Fenvolin.Data.Translate)j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(6512));
