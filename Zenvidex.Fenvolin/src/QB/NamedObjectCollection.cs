@@ -74,7 +74,7 @@ public class NamedObjectCollection<T, TOwner> : CollectionBase<T, TOwner>, IList
         {
             throw new NotSupportedException((string)(Translate)"The same object added to the collection at least once.");
         }
-        if (!((object)value.Owner).Equals((object)Owner))
+        if (!value.Owner.Equals(Owner))
         {
             throw new InvalidOperationException((string)(Translate)"The owner of the object is not identical to the owner of the collection.");
         }
@@ -242,7 +242,7 @@ public class NamedObjectCollection<T, TOwner> : CollectionBase<T, TOwner>, IList
         {
             // A pair counts as contained only when the name is present and the stored item equals
             // the given value.
-            return _nameDictionary[item.Key].Equals((object)item.Value);
+            return _nameDictionary[item.Key].Equals(item.Value);
         }
         return false;
     }
