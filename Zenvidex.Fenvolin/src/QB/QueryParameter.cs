@@ -39,8 +39,7 @@ namespace Zenvidex.Fenvolin.QB
     {
       // The value is assigned through the field and not through SetValue, so no owner is notified
       // during cloning, and a reference-type value ends up shared by both parameters.
-      var newParam = new QueryParameter(Name, PropType, newOwner) {_value = _value};
-      return newParam;
+      return new QueryParameter(Name, PropType, newOwner) {_value = _value};
     }
 
     /// <exclude/>
@@ -300,8 +299,7 @@ namespace Zenvidex.Fenvolin.QB
       // The rows are copied into a new array, so replacing an element in one parameter's array
       // does not affect the clone.
       TTableRow[] newRows = Value == null ? null : new System.Collections.Generic.List<TTableRow>(((TTableRow[])Value)).ToArray();
-      var newParam = new TableQueryParameter<TTable, TTableRow>(Name, PropType, newOwner, newRows);
-      return newParam;
+      return new TableQueryParameter<TTable, TTableRow>(Name, PropType, newOwner, newRows);
     }
   }
 }
