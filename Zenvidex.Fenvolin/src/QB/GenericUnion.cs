@@ -340,8 +340,8 @@ namespace Zenvidex.Fenvolin.QB
                 if(queryList.Count > 0)
                         rootUnion.RootOnRemove(flatQueryListIndex, queryList, out oldTypes);
             }
-            bool r = _items.Remove(item);
-            if (r)
+            bool removed = _items.Remove(item);
+            if (removed)
             {
                 ((IUnitableEx)item).UnionInfo = null;
                 if (flatQueryListIndex >= 0 )
@@ -350,7 +350,7 @@ namespace Zenvidex.Fenvolin.QB
                         rootUnion.RootOnRemoveComplete(flatQueryListIndex, queryList, oldTypes);
                 }
             }
-            return r;
+            return removed;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
