@@ -31,7 +31,7 @@ public class SourceCollection : NamedObjectCollection<Zenvidex.Fenvolin.QB.Sourc
     public Zenvidex.Fenvolin.QB.TableBase AddView(Zenvidex.Fenvolin.QB.Views view)
     {
       // Passes a null alias to the view's constructor.
-      return this.AddViewCore(view, (string) null);
+      return this.AddViewCore(view, null);
     }
 
     /// <summary>
@@ -67,12 +67,12 @@ public class SourceCollection : NamedObjectCollection<Zenvidex.Fenvolin.QB.Sourc
       // Looks for an instance constructor, public or not, taking exactly (SelectQueryBase,
       // string). A type without one cannot be added and raises InvalidOperationException naming
       // the type.
-      ConstructorInfo constructor = viewType.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, (Binder) null, new System.Type[2]
+      ConstructorInfo constructor = viewType.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new System.Type[2]
       {
         typeof (Zenvidex.Fenvolin.QB.SelectQueryBase),
         typeof (string)
-      }, (ParameterModifier[]) null);
-      if (constructor == (ConstructorInfo) null)
+      }, null);
+      if (constructor == null)
                 throw new InvalidOperationException(string.Format((string)(Zenvidex.Fenvolin.Data.Translate)j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(10124), (object)viewType.FullName));
             try
       {
@@ -80,8 +80,8 @@ public class SourceCollection : NamedObjectCollection<Zenvidex.Fenvolin.QB.Sourc
         // searched above.
         Zenvidex.Fenvolin.QB.ViewBase view = (Zenvidex.Fenvolin.QB.ViewBase) constructor.Invoke(new object[2]
         {
-          (object) this.Owner,
-          (object) alias
+          this.Owner,
+          alias
         });
         // Goes through the overridden Add, so alias checks and renaming apply to views as well.
         this.Add(view);
@@ -149,7 +149,7 @@ public class SourceCollection : NamedObjectCollection<Zenvidex.Fenvolin.QB.Sourc
             // Activator.CreateInstance needs a public constructor matching (owner, alias). Unlike
             // AddViewCore, a constructor failure is not rewrapped and reaches the caller as
             // TargetInvocationException.
-            Zenvidex.Fenvolin.QB.TableBase source = (Zenvidex.Fenvolin.QB.TableBase) Activator.CreateInstance(sourceType, (object) this.Owner, (object) alias);
+            Zenvidex.Fenvolin.QB.TableBase source = (Zenvidex.Fenvolin.QB.TableBase) Activator.CreateInstance(sourceType, this.Owner, alias);
       this.Add(source);
       return source;
     }
@@ -199,9 +199,9 @@ public class SourceCollection : NamedObjectCollection<Zenvidex.Fenvolin.QB.Sourc
     /// <param name="alias">The name of the view alias within the query.</param>
     public T AddView<T>(string alias = null) where T : Zenvidex.Fenvolin.QB.ViewBase
     {
-      // The double cast through object returns the ViewBase result as T; it is a T because it was
-      // built from typeof(T)'s constructor.
-      return (T) (object) this.AddViewCore(typeof (T), alias);
+      // The cast returns the ViewBase result as T; it is a T because it was built from
+      // typeof(T)'s constructor.
+      return (T) this.AddViewCore(typeof (T), alias);
     }
 
     protected override void OnValidate(Zenvidex.Fenvolin.QB.SourceBase value)
