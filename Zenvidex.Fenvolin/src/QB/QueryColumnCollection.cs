@@ -31,14 +31,14 @@ public class QueryColumnCollection : NamedObjectCollection<Zenvidex.Fenvolin.QB.
     {
       // A null alias lets the main overload choose one: a lone source column keeps its own name
       // unless that name is taken, and anything else gets a generated alias.
-      return this.Add(expression, (string) null);
+      return this.Add(expression, null);
     }
 
     public Zenvidex.Fenvolin.QB.QueryColumn Add<T>(Zenvidex.Fenvolin.QB.Expression expression) where T : Zenvidex.Fenvolin.Data.FieldProperty
     {
       // Forwards with a null alias, so the alias is chosen the same way as in Add(expression,
       // alias).
-      return this.Add<T>(expression, (string) null);
+      return this.Add<T>(expression, null);
     }
 
     public Zenvidex.Fenvolin.QB.QueryColumn Add<T>(Zenvidex.Fenvolin.QB.Expression expression, string alias) where T : Zenvidex.Fenvolin.Data.FieldProperty
@@ -82,7 +82,7 @@ public class QueryColumnCollection : NamedObjectCollection<Zenvidex.Fenvolin.QB.
             alias = this.GenerateQueryColumnAlias(name);
         }
         else
-          alias = this.GenerateQueryColumnAlias((string) null);
+          alias = this.GenerateQueryColumnAlias(null);
       }
       // The alias is fully settled before the QueryColumn is built, and the owner query is given
       // to it at construction.
