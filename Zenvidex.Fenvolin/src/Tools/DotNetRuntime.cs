@@ -15,8 +15,8 @@ namespace Zenvidex.Fenvolin.Tools
         public static string FrameworkDescription { get => "Microsoft .Net " + FrameworkVersion?.ToString(); }
         public static bool IsRuntime48()
         {
-            var o = FrameworkVersion;
-            return o.Major == 4 && o.Minor >= 8;
+            var version = FrameworkVersion;
+            return version.Major == 4 && version.Minor >= 8;
         }
         public static void DownloadAndInstall48Runtime(IWaitCursor waitCursor)
         {
