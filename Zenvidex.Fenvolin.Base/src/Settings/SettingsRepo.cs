@@ -45,8 +45,8 @@ namespace Zenvidex.Fenvolin.Base.Settings
                     MaxStringContentLength = int.MaxValue
                 }))
                 {
-                    var settings = new DataContractSerializer(typeof(SettingsRepo), KnownTypes);
-                    return (SettingsRepo)settings.ReadObject(reader, true);
+                    var serializer = new DataContractSerializer(typeof(SettingsRepo), KnownTypes);
+                    return (SettingsRepo)serializer.ReadObject(reader, true);
                 }
                 
             }
@@ -58,10 +58,10 @@ namespace Zenvidex.Fenvolin.Base.Settings
 
         public void Save(string fileName)
         {
-            var settings = new DataContractSerializer(typeof(SettingsRepo), KnownTypes);
+            var serializer = new DataContractSerializer(typeof(SettingsRepo), KnownTypes);
             using (var fs = new FileStream(fileName, FileMode.Create))
             {
-                settings.WriteObject(fs, this);
+                serializer.WriteObject(fs, this);
             }
         }
     }
