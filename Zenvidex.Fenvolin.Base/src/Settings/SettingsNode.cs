@@ -57,14 +57,14 @@ namespace Zenvidex.Fenvolin.Base.Settings
                 throw new SettingsException("设置项已经存在,创建失败!");
             }
 
-            var cn = new SettingsNode
+            var childNode = new SettingsNode
             {
                 Name = name
             };
 
-            ChildNodeDictionary.Add(name, cn);
+            ChildNodeDictionary.Add(name, childNode);
 
-            return cn;
+            return childNode;
         }
 
         public bool ContainsNode(string name)

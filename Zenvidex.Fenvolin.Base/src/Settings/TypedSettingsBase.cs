@@ -24,9 +24,9 @@ namespace Zenvidex.Fenvolin.Base.Settings
                 {
                     // CreateNode throws if the child already exists, so saving twice into the same
                     // node fails. The property must also hold an instance, not null.
-                    var cnode = node.CreateNode(property.Name);
+                    var childNode = node.CreateNode(property.Name);
 
-                    ((TypedSettingsBase) property.GetValue(this, new object[0])).Save(cnode);
+                    ((TypedSettingsBase) property.GetValue(this, new object[0])).Save(childNode);
                 }
                 else
                 {
@@ -46,13 +46,13 @@ namespace Zenvidex.Fenvolin.Base.Settings
             {
                 if (typeof (TypedSettingsBase).IsAssignableFrom(property.PropertyType))
                 {
-                    SettingsNode cnode;
+                    SettingsNode childNode;
                     // A missing entry leaves the property at its current value. A nested object is
                     // filled in place, so it must already exist.
-                    if (node.TryGetNode(property.Name, out cnode))
+                    if (node.TryGetNode(property.Name, out childNode))
                     {
                         var typeSetting = (TypedSettingsBase) property.GetValue(this, new object[0]);
-                        typeSetting.Load(cnode);
+                        typeSetting.Load(childNode);
                     }
                 }
                 else
