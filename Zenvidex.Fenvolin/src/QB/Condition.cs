@@ -1645,9 +1645,9 @@ namespace Zenvidex.Fenvolin.QB
         /// </summary>
         private static bool Compatible(ExpressionNode node1, ExpressionNode node2)
         {
-            var expr2 = node1.Expression;
-            var expr1 = node2.Expression;
-            return Tools.ImplicitlyConvertible(expr2.PropType, expr1.PropType);
+            var expr1 = node1.Expression;
+            var expr2 = node2.Expression;
+            return Tools.ImplicitlyConvertible(expr1.PropType, expr2.PropType);
         }
         #endregion
 
