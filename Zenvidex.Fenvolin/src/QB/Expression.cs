@@ -623,18 +623,18 @@ namespace Zenvidex.Fenvolin.QB {
 
 			// Each WHEN and result expression contributes only its root. SimpleCaseNode checks the
 			// counts and computes the result type.
-			ExpressionNode tn = test._root;
-			ExpressionNode[] wn = Array.ConvertAll (whenExpressions, GetRoot);
-			ExpressionNode[] rn = Array.ConvertAll (results, GetRoot);
+			ExpressionNode testNode = test._root;
+			ExpressionNode[] whenNodes = Array.ConvertAll (whenExpressions, GetRoot);
+			ExpressionNode[] resultNodes = Array.ConvertAll (results, GetRoot);
 
-			return new Expression(new SimpleCaseNode (tn, wn, rn));
+			return new Expression(new SimpleCaseNode (testNode, whenNodes, resultNodes));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static Expression SearchedCase(Condition[] conditions, Expression[] results) {
 			// Conditions are stored as they are, while the results are reduced to their roots.
-			ExpressionNode[] rn = Array.ConvertAll (results, GetRoot);
-			return new Expression(new SearchedCaseNode (conditions, rn));
+			ExpressionNode[] resultNodes = Array.ConvertAll (results, GetRoot);
+			return new Expression(new SearchedCaseNode (conditions, resultNodes));
 		}
 		#endregion
 
