@@ -178,16 +178,16 @@ namespace Zenvidex.Fenvolin.QB {
 		private Expression (SqlFunction function, params Expression[] arguments) {
 			// Only the operand roots are taken. FunctionNode then drops any null argument, which
 			// is how an optional argument is left out.
-			ExpressionNode[] a = Array.ConvertAll (arguments, e => e._root);
-			_root = new FunctionNode (function, a);
+			ExpressionNode[] argumentNodes = Array.ConvertAll (arguments, e => e._root);
+			_root = new FunctionNode (function, argumentNodes);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private Expression (SqlFunction function, DatePart datePart, params Expression[] arguments) {
 			// Same as the plain function constructor, but it records the date part, which
 			// FunctionNode renders before the arguments.
-			ExpressionNode[] a = Array.ConvertAll (arguments, e => e._root);
-			_root = new FunctionNode (function, datePart, a);
+			ExpressionNode[] argumentNodes = Array.ConvertAll (arguments, e => e._root);
+			_root = new FunctionNode (function, datePart, argumentNodes);
 		}
 
 		/// <summary>
@@ -758,8 +758,8 @@ namespace Zenvidex.Fenvolin.QB {
             public ExpressionNode ConvertNode (FunctionNode node) {
                 // The date part is always passed on. It keeps its meaning for DATEADD, DATEDIFF
                 // and DATEPART, and ToSql ignores it for the other functions.
-                ExpressionNode[] arr = Array.ConvertAll (node.GetChildNodes (), child => ConvertNode (child));
-                return new FunctionNode (node.Function, node.DatePart, arr);
+                ExpressionNode[] childNodes = Array.ConvertAll (node.GetChildNodes (), child => ConvertNode (child));
+                return new FunctionNode (node.Function, node.DatePart, childNodes);
             }
 
             [MethodImpl (MethodImplOptions.NoInlining)]
