@@ -63,41 +63,41 @@ using Application = System.Windows.Forms.Application;
         return false;
       }
       PropertyDefList propertyDefs = dragObject.DataSource.PropertyDefs;
-      // flag is true while the material reference still has to be found through an assembly-type
-      // ID property, and false when MaterialID can be copied directly.
-      bool flag = true;
+      // materialFromIdProperty is true while the material reference still has to be found through
+      // an assembly-type ID property, and false when MaterialID can be copied directly.
+      bool materialFromIdProperty = true;
       if (propertyDefs.Contains(DemandResources.MaterialID))
       {
-        flag = false;
+        materialFromIdProperty = false;
       }
-      long num = 0L;
-      bool flag2 = false;
+      long linkType = 0L;
+      bool copyLinkType = false;
       if (propertyDefs.Contains(MaterialResources.TaskProspect))
       {
-        flag2 = true;
+        copyLinkType = true;
       }
       else
       {
         // A result of -1 means the user cancelled the choice, so Execute returns false before
         // touching the list. The measure prompt below is handled the same way.
-        num = Tools.ChooseLinkType(dragContext.ExtApplication);
-        if (num == -1L)
+        linkType = Tools.ChooseLinkType(dragContext.ExtApplication);
+        if (linkType == -1L)
         {
           return false;
         }
       }
-      long num2 = 0L;
-      bool flag3 = false;
+      long measure = 0L;
+      bool copyMeasure = false;
       if (propertyDefs.Contains(MaterialResources.WorkMeasure))
       {
-        flag3 = true;
+        copyMeasure = true;
       }
       else
       {
         // The link type prompt comes first, then the measure prompt, and cancelling either ends
         // the drop with nothing added.
-        num2 = Tools.ChooseMeasure(dragContext.ExtApplication, true);
-        if (num2 == -1L)
+        measure = Tools.ChooseMeasure(dragContext.ExtApplication, true);
+        if (measure == -1L)
         {
           return false;
         }
@@ -110,46 +110,46 @@ using Application = System.Windows.Forms.Application;
       list.QuickMode = true;
       try
       {
-        foreach (BizObject obj2 in (IEnumerable) dragObject.DataSource)
+        foreach (BizObject droppedItem in (IEnumerable) dragObject.DataSource)
         {
-          BizObject obj3 = list.AddNew();
-          flag = !propertyDefs.Contains(DemandResources.MaterialID);
-          if (!flag)
+          BizObject newItem = list.AddNew();
+          materialFromIdProperty = !propertyDefs.Contains(DemandResources.MaterialID);
+          if (!materialFromIdProperty)
           {
-            obj3[DemandResources.MaterialID].AsLongInt = obj2[DemandResources.MaterialID].AsLongInt;
+            newItem[DemandResources.MaterialID].AsLongInt = droppedItem[DemandResources.MaterialID].AsLongInt;
           }
-          if (flag2)
+          if (copyLinkType)
           {
-            obj3[MaterialResources.TaskProspect].AsLongInt = obj2[MaterialResources.TaskProspect].AsLongInt;
-          }
-          else
-          {
-            obj3[MaterialResources.TaskProspect].AsLongInt = num;
-          }
-          if (flag3)
-          {
-            obj3[MaterialResources.WorkMeasure].AsLongInt = obj2[MaterialResources.WorkMeasure].AsLongInt;
+            newItem[MaterialResources.TaskProspect].AsLongInt = droppedItem[MaterialResources.TaskProspect].AsLongInt;
           }
           else
           {
-            obj3[MaterialResources.WorkMeasure].AsLongInt = num2;
+            newItem[MaterialResources.TaskProspect].AsLongInt = linkType;
+          }
+          if (copyMeasure)
+          {
+            newItem[MaterialResources.WorkMeasure].AsLongInt = droppedItem[MaterialResources.WorkMeasure].AsLongInt;
+          }
+          else
+          {
+            newItem[MaterialResources.WorkMeasure].AsLongInt = measure;
           }
           // Document defaults to 0 and is replaced only when the dropped object has a Document
           // property with a non-null value.
-          obj3[DocumentDefinition.Document].Value = 0;
+          newItem[DocumentDefinition.Document].Value = 0;
           for (int i = 0; i < propertyDefs.Count; i++)
           {
             PropertyDef def = propertyDefs[i];
-            if (((def is IIdPropertyDef) && (def.PropertyRole != PropertyRole.ID)) && (flag && ((def as IIdPropertyDef).ObjectType == SystemObjectTypes.Nomenclature)))
+            if (((def is IIdPropertyDef) && (def.PropertyRole != PropertyRole.ID)) && (materialFromIdProperty && ((def as IIdPropertyDef).ObjectType == SystemObjectTypes.Nomenclature)))
             {
-              obj3[DemandResources.MaterialID].AsLongInt = obj2[def.Name].AsLongInt;
-              // Clearing flag stops later assembly-type properties from overwriting the material
-              // reference that was just set.
-              flag = false;
+              newItem[DemandResources.MaterialID].AsLongInt = droppedItem[def.Name].AsLongInt;
+              // Clearing materialFromIdProperty stops later assembly-type properties from overwriting
+              // the material reference that was just set.
+              materialFromIdProperty = false;
             }
-            if ((def.Name == DocumentDefinition.Document) && !obj2[DocumentDefinition.Document].IsNull)
+            if ((def.Name == DocumentDefinition.Document) && !droppedItem[DocumentDefinition.Document].IsNull)
             {
-              obj3[DocumentDefinition.Document].Value = obj2[DocumentDefinition.Document].Value;
+              newItem[DocumentDefinition.Document].Value = droppedItem[DocumentDefinition.Document].Value;
             }
           }
         }
