@@ -84,14 +84,14 @@ using Application = System.Windows.Forms.Application;
       {
         TryGetEmployeeIdPropertyName(propertyDefs, out propertyName);
       }
-      long num = 0L;
-      bool flag = propertyDefs.Contains(ActualLabourResources.TaskProspect);
-      if (!flag)
+      long linkType = 0L;
+      bool copyLinkType = propertyDefs.Contains(ActualLabourResources.TaskProspect);
+      if (!copyLinkType)
       {
         // A result of -1 from Tools.ChooseLinkType is treated as the user cancelling, so Execute
         // stops before changing the list or the cursor.
-        num = Tools.ChooseLinkType(dragContext.ExtApplication);
-        if (num == -1L)
+        linkType = Tools.ChooseLinkType(dragContext.ExtApplication);
+        if (linkType == -1L)
         {
           return false;
         }
@@ -104,13 +104,13 @@ using Application = System.Windows.Forms.Application;
       list.QuickMode = true;
       try
       {
-        foreach (BizObject obj2 in (IEnumerable) dragObject.DataSource)
+        foreach (BizObject droppedItem in (IEnumerable) dragObject.DataSource)
         {
-          BizObject obj3 = list.AddNew();
+          BizObject newItem = list.AddNew();
           // New rows start with a quantity of zero.
-          obj3[ActualLabourResources.Quantity].AsLongInt = 0L;
-          obj3[ActualLabourResources.TaskProspect].AsLongInt = flag ? obj2[ActualLabourResources.TaskProspect].AsLongInt : num;
-          obj3[StaffWorkers.Staff].AsLongInt = obj2[propertyName].AsLongInt;
+          newItem[ActualLabourResources.Quantity].AsLongInt = 0L;
+          newItem[ActualLabourResources.TaskProspect].AsLongInt = copyLinkType ? droppedItem[ActualLabourResources.TaskProspect].AsLongInt : linkType;
+          newItem[StaffWorkers.Staff].AsLongInt = droppedItem[propertyName].AsLongInt;
         }
         list.SaveAll();
         return true;
