@@ -60,9 +60,9 @@ using Application = System.Windows.Forms.Application;
       list.QuickMode = true;
       try
       {
-        foreach (BizObject obj2 in (IEnumerable) dragObject.DataSource)
+        foreach (BizObject droppedItem in (IEnumerable) dragObject.DataSource)
         {
-          list.AddNew()[ChargedBillBase.MeshID].AsLongInt = obj2[PropertyRole.ID].AsLongInt;
+          list.AddNew()[ChargedBillBase.MeshID].AsLongInt = droppedItem[PropertyRole.ID].AsLongInt;
         }
         // Rows are saved together after the loop. If any assignment or the save throws, CancelAll
         // is called, the error goes to the Windows Forms thread-exception handler, and Execute
