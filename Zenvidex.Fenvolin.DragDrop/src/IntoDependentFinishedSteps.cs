@@ -56,12 +56,12 @@ namespace Zenvidex.Fenvolin.DragDrop
       list.QuickMode = true;
       try
       {
-        foreach (BizObject obj2 in (IEnumerable) dragObject.DataSource)
+        foreach (BizObject droppedItem in (IEnumerable) dragObject.DataSource)
         {
-          BizObject obj3 = list.AddNew();
+          BizObject newItem = list.AddNew();
           // The source value is read from the ParameterItems property of the dropped object, not
           // from its ID.
-          obj3[FinishedStepsStatement.TecParameterID].AsLongInt = obj2[TecnologicalParameter.ParameterItems].AsLongInt;
+          newItem[FinishedStepsStatement.TecParameterID].AsLongInt = droppedItem[TecnologicalParameter.ParameterItems].AsLongInt;
           // Rows are saved together by SaveAll once after adding every row, like the other
           // handlers here.
         }
