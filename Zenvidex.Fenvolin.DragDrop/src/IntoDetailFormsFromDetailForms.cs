@@ -78,12 +78,12 @@ using Application = System.Windows.Forms.Application;
       list.QuickMode = true;
       try
       {
-        foreach (BizObject obj2 in dragObject.DataSource)
+        foreach (BizObject droppedItem in dragObject.DataSource)
         {
-          BizObject obj3 = list.AddNew();
+          BizObject newItem = list.AddNew();
           foreach (string name in new string[] { "FormClassName", "Caption", "Visible", "DocStyle", "IconID", "BeginGroup" })
           {
-            obj3[name].Value = obj2[name].Value;
+            newItem[name].Value = droppedItem[name].Value;
           }
         }
         list.SaveAll();
