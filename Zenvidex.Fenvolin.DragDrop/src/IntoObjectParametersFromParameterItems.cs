@@ -57,7 +57,7 @@ namespace Zenvidex.Fenvolin.DragDrop
       list.QuickMode = true;
       try
       {
-        foreach (BizObject obj2 in (IEnumerable) dragObject.DataSource)
+        foreach (BizObject droppedItem in (IEnumerable) dragObject.DataSource)
         {
           // The new row is cast to ObjectParameter to reach its ParameterID and ParameterValue
           // properties.
@@ -72,8 +72,8 @@ namespace Zenvidex.Fenvolin.DragDrop
           {
             parameter[PropertyRole.ParentID].SetNull();
           }
-          parameter.ParameterID.AsLongInt = obj2[PropertyRole.ID].AsLongInt;
-          parameter.ParameterValue.Value = obj2["ItemValue"].Value;
+          parameter.ParameterID.AsLongInt = droppedItem[PropertyRole.ID].AsLongInt;
+          parameter.ParameterValue.Value = droppedItem["ItemValue"].Value;
         }
         list.SaveAll();
         return true;
