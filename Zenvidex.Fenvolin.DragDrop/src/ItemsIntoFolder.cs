@@ -70,13 +70,13 @@ namespace Zenvidex.Fenvolin.DragDrop
 				}
 				if (dragObject.DataSource.Count > 0)
 				{
-					BizObject obj2 = dragObject.DataSource[0];
-					if (obj2[PropertyRole.ID] != null)
+					BizObject firstItem = dragObject.DataSource[0];
+					if (firstItem[PropertyRole.ID] != null)
 					{
 						// Only the first dropped object is checked. For example, if the folder
 						// holds object type 5 and the dragged ID is of type 7, the drop is
 						// rejected.
-						if ((obj2[PropertyRole.ID].PropertyDef is IIdPropertyDef) && (((int)(obj2[PropertyRole.ID].PropertyDef as IIdPropertyDef).ObjectType) != folderID))
+						if ((firstItem[PropertyRole.ID].PropertyDef is IIdPropertyDef) && (((int)(firstItem[PropertyRole.ID].PropertyDef as IIdPropertyDef).ObjectType) != folderID))
 						{
 							return false;
 						}
@@ -89,10 +89,10 @@ namespace Zenvidex.Fenvolin.DragDrop
 						long id = dragContext.CurrentItem[PropertyRole.ID].AsLongInt;
 						if (dragObject.DataSource.Count > 0)
 						{
-							BizObject obj3 = dragObject.DataSource[0];
+							BizObject firstItem = dragObject.DataSource[0];
 							// Dropping an object onto the folder it already belongs to (its
 							// MasterID) is rejected.
-							if ((obj3[PropertyRole.FolderID] != null) && (id == obj3[PropertyRole.FolderID].AsLongInt))
+							if ((firstItem[PropertyRole.FolderID] != null) && (id == firstItem[PropertyRole.FolderID].AsLongInt))
 							{
 								return false;
 							}
@@ -134,38 +134,38 @@ namespace Zenvidex.Fenvolin.DragDrop
 					// The target folder's ID comes from the current item, which Accept requires to
 					// be set.
 					long id = dragContext.CurrentItem[PropertyRole.ID].AsLongInt;
-					foreach (BizObject obj2 in dragObject.DataSource)
+					foreach (BizObject droppedItem in dragObject.DataSource)
 					{
-						BizObjectList objects = GetSingleObjectById(dragContext, dragObject, obj2[PropertyRole.ID].AsLongInt);
+						BizObjectList objects = GetSingleObjectById(dragContext, dragObject, droppedItem[PropertyRole.ID].AsLongInt);
 						// The object's list is cloned and reopened with Id set to the target
 						// folder and Function set to -1; this reopened clone is the list that
 						// receives the new reference.
-						BizObjectList list2 = objects.Clone();
-						list2.Params[Params.Id].AsLongInt = id;
-						list2.Params[Params.Function].AsLongInt = -1L;
-						list2.Open();
+						BizObjectList folderList = objects.Clone();
+						folderList.Params[Params.Id].AsLongInt = id;
+						folderList.Params[Params.Function].AsLongInt = -1L;
+						folderList.Open();
 						// If the lookup finds no object, that dropped item is skipped silently.
 						if (objects.Count > 0)
 						{
-							BizObject obj3 = objects[0];
+							BizObject foundItem = objects[0];
 							// When the dropped row has a MasterID, the object is removed from that
 							// folder directly. Otherwise its current folder is found through the
 							// target's category, and the removal is skipped when that category is
 							// -1.
-							if (obj2[PropertyRole.FolderID] != null)
+							if (droppedItem[PropertyRole.FolderID] != null)
 							{
-								dragContext.DataApplication.General.RemoveFromCategory(obj3[PropertyRole.ID].AsLongInt, obj2[PropertyRole.FolderID].AsLongInt);
+								dragContext.DataApplication.General.RemoveFromCategory(foundItem[PropertyRole.ID].AsLongInt, droppedItem[PropertyRole.FolderID].AsLongInt);
 							}
 							else
 							{
 								long categoryID = dragContext.DataApplication.General.GetCategoryID(id);
 								if (categoryID != -1)
 								{
-									long objectFolder = dragContext.DataApplication.General.GetObjectFolder(obj3[PropertyRole.ID].AsLongInt, categoryID);
-									dragContext.DataApplication.General.RemoveFromCategory(obj3[PropertyRole.ID].AsLongInt, objectFolder);
+									long objectFolder = dragContext.DataApplication.General.GetObjectFolder(foundItem[PropertyRole.ID].AsLongInt, categoryID);
+									dragContext.DataApplication.General.RemoveFromCategory(foundItem[PropertyRole.ID].AsLongInt, objectFolder);
 								}
 							}
-							(list2 as IArrangedObjects).AddReference(obj3[PropertyRole.ID].AsLongInt).Save();
+							(folderList as IArrangedObjects).AddReference(foundItem[PropertyRole.ID].AsLongInt).Save();
 						}
 					}
 					return true;
