@@ -181,7 +181,7 @@ namespace Zenvidex.Fenvolin.Charts
                 return;
             // The tag is set by BuildGanttChart or FillPointsFromObjectTaskTreeNodes, so it holds
             // the task row that the bar was made from.
-            BizObject obj = (BizObject)_hitInfo.SeriesPoint.Tag;
+            BizObject task = (BizObject)_hitInfo.SeriesPoint.Tag;
             var toolTipSuperTipOptions = new ToolTipControllerShowEventArgs
             {
                 ToolTipType = ToolTipType.SuperTip,
@@ -191,7 +191,7 @@ namespace Zenvidex.Fenvolin.Charts
             var toolTipItem = new ToolTipItem
             {
                 Image = (Image)CommonResources.Resources["Detail"],
-                Text = "Schedule" + obj["Notation"].AsString
+                Text = "Schedule" + task["Notation"].AsString
             };
             // Only the header line is bold. The rows after the separator are plain "caption:value"
             // pairs.
@@ -200,38 +200,38 @@ namespace Zenvidex.Fenvolin.Charts
             toolTipSuperTipOptions.SuperTip.Items.Add(new ToolTipSeparatorItem());
             toolTipItem = new ToolTipItem
             {
-                Text = obj["Name"].Caption + ":" + obj["Name"].AsString
+                Text = task["Name"].Caption + ":" + task["Name"].AsString
             };
             toolTipSuperTipOptions.SuperTip.Items.Add(toolTipItem);
             toolTipItem = new ToolTipItem
             {
-                Text = obj["Description"].Caption + ":" + obj["Description"].AsString
+                Text = task["Description"].Caption + ":" + task["Description"].AsString
             };
             toolTipSuperTipOptions.SuperTip.Items.Add(toolTipItem);
             toolTipItem = new ToolTipItem
             {
-                Text = obj["Category"].Caption + ":" + obj["Category"].AsString +
-                    ":" + obj["Principal"].AsString
+                Text = task["Category"].Caption + ":" + task["Category"].AsString +
+                    ":" + task["Principal"].AsString
             };
             toolTipSuperTipOptions.SuperTip.Items.Add(toolTipItem);
             toolTipItem = new ToolTipItem
             {
-                Text = obj["StartDate"].Caption + ":" + obj["StartDate"].AsDateTime.ToShortDateString()
+                Text = task["StartDate"].Caption + ":" + task["StartDate"].AsDateTime.ToShortDateString()
             };
             toolTipSuperTipOptions.SuperTip.Items.Add(toolTipItem);
             toolTipItem = new ToolTipItem
             {
-                Text = obj["FinishDate"].Caption + ":" + obj["FinishDate"].AsDateTime.ToShortDateString()
+                Text = task["FinishDate"].Caption + ":" + task["FinishDate"].AsDateTime.ToShortDateString()
             };
             toolTipSuperTipOptions.SuperTip.Items.Add(toolTipItem);
             toolTipItem = new ToolTipItem
             {
-                Text = obj["Duration"].Caption + ":" + obj["Duration"].AsString
+                Text = task["Duration"].Caption + ":" + task["Duration"].AsString
             };
             toolTipSuperTipOptions.SuperTip.Items.Add(toolTipItem);
             toolTipItem = new ToolTipItem
             {
-                Text = obj["LevelNumber"].Caption + ":" + obj["LevelNumber"].AsString
+                Text = task["LevelNumber"].Caption + ":" + task["LevelNumber"].AsString
             };
             toolTipSuperTipOptions.SuperTip.Items.Add(toolTipItem);
             // The hit point is in chart coordinates and is converted to screen coordinates for the
@@ -574,11 +574,11 @@ namespace Zenvidex.Fenvolin.Charts
             ChartHitInfo hitInfo = GanttChartControl.CalcHitInfo(new Point(e.X, e.Y), true);
             if (hitInfo == null || !hitInfo.InSeries || hitInfo.InLegend)
                 return;
-            if (!(hitInfo.SeriesPoint.Tag is BizObject obj))
+            if (!(hitInfo.SeriesPoint.Tag is BizObject task))
                 return;
-            if (obj.Disposed)
+            if (task.Disposed)
                 return;
-            EditFormType = Converter.ToType(obj["EditFormType"]?.AsString);
+            EditFormType = Converter.ToType(task["EditFormType"]?.AsString);
             if (EditFormType == null)
                 return;
             ShowItemEditDlg(hitInfo.SeriesPoint.Tag as BizObject);
