@@ -41,10 +41,10 @@ namespace Zenvidex.Fenvolin.Main
 			DependentAccountingDocuments dependentAccountingDocuments = accDoc as DependentAccountingDocuments;
 			// True only when both hold. For example, a linked list that is not
 			// DependentAccountingDocuments gets LinkedBandID but no DueDateBandID.
-			bool flag = module is ILinkedAccountingDocuments && dependentAccountingDocuments != null;
+			bool showDueDateBand = module is ILinkedAccountingDocuments && dependentAccountingDocuments != null;
 			bool isLinkedAccDoc = module is ILinkedAccountingDocuments;
 			((IBandedGridControl)base.DataControl)
-				.AddBandConditional(flag, "DueDateBandID", "BaseAccDocGridForm_FB_Element/DueDateBandID")
+				.AddBandConditional(showDueDateBand, "DueDateBandID", "BaseAccDocGridForm_FB_Element/DueDateBandID")
 				.AddColumn(dependentAccountingDocuments?.SortOrder, "BaseAccDocGridForm_FB_Element/SortOrder")
 				.AddBandConditional(isLinkedAccDoc, "LinkedBandID", "BaseAccDocGridForm_FB_Element/LinkTypeNotation")
 				.AddColumn(accDoc.LinkTypeNotation, "BaseAccDocGridForm_FB_Element/Name")
@@ -73,22 +73,22 @@ namespace Zenvidex.Fenvolin.Main
 			base.InitializeToolBar();
 			// Both new buttons are registered in the Edit category.
 			IBarCategory category = BarCategories[CategoryConst.Edit];
-			ResourceManager obj = XtraForm.GetResourceManager();
-			IButtonBarCommand button = BarCommands.AddButtonCommand("AcceptDocument", category, "AcceptDocumentCaption", false);
-			button.ToolTip = "AcceptDocumentToolTip";
+			ResourceManager resources = XtraForm.GetResourceManager();
+			IButtonBarCommand acceptButton = BarCommands.AddButtonCommand("AcceptDocument", category, "AcceptDocumentCaption", false);
+			acceptButton.ToolTip = "AcceptDocumentToolTip";
 			// The icon is loaded by resource name and cast to Image.
-			button.IconGlyph = (Image)obj.GetObject("AccDoc_Accept32");
-			button.ActionExecute += barAcceptBtn_ItemClick;
-			button.ActionUpdate += barAcceptBtn_ItemUpdate;
+			acceptButton.IconGlyph = (Image)resources.GetObject("AccDoc_Accept32");
+			acceptButton.ActionExecute += barAcceptBtn_ItemClick;
+			acceptButton.ActionUpdate += barAcceptBtn_ItemUpdate;
 			// Accept and UnAccept are added with different third arguments, true here and false
 			// below.
-			MainToolBar.AddCommand(button.ItemId, "FormButtonsElement/EditBarBottomFormButtonsCategory", true);
-			IButtonBarCommand button2 = BarCommands.AddButtonCommand("UnAcceptDocument", category, "UnAcceptDocumentCaption", false);
-			button2.ToolTip = "UnAcceptDocumentToolTip";
-			button2.IconGlyph = (Image)obj.GetObject("AccDoc_UnAccept32");
-			button2.ActionExecute += barDeAcceptBtn_ItemClick;
-			button2.ActionUpdate += barDeAcceptBtn_ItemUpdate;
-			MainToolBar.AddCommand(button2.ItemId, "FormButtonsElement/EditBarBottomFormButtonsCategory", false);
+			MainToolBar.AddCommand(acceptButton.ItemId, "FormButtonsElement/EditBarBottomFormButtonsCategory", true);
+			IButtonBarCommand unacceptButton = BarCommands.AddButtonCommand("UnAcceptDocument", category, "UnAcceptDocumentCaption", false);
+			unacceptButton.ToolTip = "UnAcceptDocumentToolTip";
+			unacceptButton.IconGlyph = (Image)resources.GetObject("AccDoc_UnAccept32");
+			unacceptButton.ActionExecute += barDeAcceptBtn_ItemClick;
+			unacceptButton.ActionUpdate += barDeAcceptBtn_ItemUpdate;
+			MainToolBar.AddCommand(unacceptButton.ItemId, "FormButtonsElement/EditBarBottomFormButtonsCategory", false);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
