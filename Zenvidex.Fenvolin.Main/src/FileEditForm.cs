@@ -166,12 +166,12 @@ namespace Zenvidex.Fenvolin.Main
 			// 26 is the button row height in the designer layout, scaled for the current DPI. A
 			// max width of 0 leaves the width free, while the min, max and current heights are all
 			// pinned to the scaled value.
-			int num = Display.ScaleToDpi(26);
-			this.lcLoadFromFile.MaxSize = new Size(0, num);
-			this.lcLoadFromFile.MinSize = new Size(this.lcLoadFromFile.MinSize.Width, num);
-			this.lcLoadFromFile.Size = new Size(this.lcLoadFromFile.Size.Width, num);
-			this.lcSaveToFile.MaxSize = new Size(0, num);
-			this.lcSaveToFile.MinSize = new Size(this.lcSaveToFile.MinSize.Width, num);
+			int buttonRowHeight = Display.ScaleToDpi(26);
+			this.lcLoadFromFile.MaxSize = new Size(0, buttonRowHeight);
+			this.lcLoadFromFile.MinSize = new Size(this.lcLoadFromFile.MinSize.Width, buttonRowHeight);
+			this.lcLoadFromFile.Size = new Size(this.lcLoadFromFile.Size.Width, buttonRowHeight);
+			this.lcSaveToFile.MaxSize = new Size(0, buttonRowHeight);
+			this.lcSaveToFile.MinSize = new Size(this.lcSaveToFile.MinSize.Width, buttonRowHeight);
 			// The save item copies the load item's whole size, width included, so both buttons end
 			// up the same size.
 			this.lcSaveToFile.Size = this.lcLoadFromFile.Size;
