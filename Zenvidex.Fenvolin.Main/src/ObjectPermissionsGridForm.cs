@@ -29,32 +29,31 @@ namespace Zenvidex.Fenvolin.Main
     /// <summary>
     /// Pairs each AsAllowed column with its AsDenied partner by swapping that fragment in the name
     /// and looking the result up on the same owner, so both cells of a pair get the same colour.
-    /// Here asDenied ends up holding the AsAllowed property and obj holds the AsDenied one.
     /// </summary>
     protected override void DataControl_GetCellParams(object sender, DataControlGetCellParamsEventArgs e)
     {
       base.DataControl_GetCellParams(sender, e);
+      Property asAllowed = null;
       Property asDenied = null;
-      Property obj = null;
       if (e.Property.Name.Contains("AsAllowed"))
       {
-        asDenied = e.Property;
-        obj = e.Property.Owner[e.Property.Name.Replace("AsAllowed", "AsDenied")];
+        asAllowed = e.Property;
+        asDenied = e.Property.Owner[e.Property.Name.Replace("AsAllowed", "AsDenied")];
       }
       else if (e.Property.Name.Contains("AsDenied"))
       {
-        obj = e.Property;
-        asDenied = e.Property.Owner[e.Property.Name.Replace("AsDenied", "AsAllowed")];
+        asDenied = e.Property;
+        asAllowed = e.Property.Owner[e.Property.Name.Replace("AsDenied", "AsAllowed")];
       }
-      if ((asDenied != null) && (obj != null))
+      if ((asAllowed != null) && (asDenied != null))
       {
         // Allowed takes precedence: green when the allowed flag is set, coral when only the denied
         // flag is set, and no colour change when neither is set.
-        if (asDenied.AsBoolean)
+        if (asAllowed.AsBoolean)
         {
           e.BackColor = Color.LightGreen;
         }
-        else if (obj.AsBoolean)
+        else if (asDenied.AsBoolean)
         {
           e.BackColor = Color.LightCoral;
         }
@@ -151,10 +150,10 @@ namespace Zenvidex.Fenvolin.Main
         try
         {
           base.ExtensibleApplication.SetWaitCursor(true);
-          foreach (BizObject obj2 in ((IPlugInDataForm)form).SelectedItems)
+          foreach (BizObject role in ((IPlugInDataForm)form).SelectedItems)
           {
             Permission permission = (Permission)dataSource.AddNew();
-            permission.PrincipalID.AsLongInt = obj2[PropertyRole.ID].AsLongInt;
+            permission.PrincipalID.AsLongInt = role[PropertyRole.ID].AsLongInt;
           }
           dataSource.SaveAll();
         }
