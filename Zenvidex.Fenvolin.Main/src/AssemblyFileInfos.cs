@@ -52,10 +52,10 @@ namespace Zenvidex.Fenvolin.Main
                 using (FileStream stream = new FileStream(fileName, FileMode.Open, FileAccess.Read))
                 {
                     SoapFormatter formatter = new SoapFormatter();
-                    object obj2 = formatter.Deserialize(stream);
-                    if (obj2 != null)
+                    object deserialized = formatter.Deserialize(stream);
+                    if (deserialized != null)
                     {
-                        this._files = (StringCollection)obj2;
+                        this._files = (StringCollection)deserialized;
                     }
                 }
             }
@@ -65,17 +65,17 @@ namespace Zenvidex.Fenvolin.Main
         {
             base.NotifySaved(item);
             int index = item.Index;
-            string asString = item["FileName"].AsString;
+            string path = item["FileName"].AsString;
             // A row at index -1, or one past the end, is new and is appended; any other index
             // replaces its path in place. For example, with three paths, saving index 3 adds a
             // fourth and saving index 1 changes the second.
             if ((index == this._files.Count) || (index == -1))
             {
-                this._files.Add(asString);
+                this._files.Add(path);
             }
             else
             {
-                this._files[index] = asString;
+                this._files[index] = path;
             }
             this.Save();
         }
