@@ -104,21 +104,21 @@ namespace Zenvidex.Fenvolin.Main
             ProgramFiles files = this.DataApplication.Administration.ProgramFiles();
             foreach (AssemblyFileInfo info in this.DataSource)
             {
-                string asString = info.FileName.AsString;
-                FileInfo info2 = new FileInfo(asString);
+                string path = info.FileName.AsString;
+                FileInfo fileInfo = new FileInfo(path);
                 // Paths that no longer exist on disk are skipped without a message.
-                if (info2.Exists)
+                if (fileInfo.Exists)
                 {                    
                     ProgramFile file = null;
                     // A record matches when its folder is APP and its name equals the file's name,
                     // both compared ignoring case. For example, C:\Tools\Report.DLL matches an APP
                     // record named report.dll. With no match, a new record is added.
-                    foreach (ProgramFile file2 in files)
+                    foreach (ProgramFile candidate in files)
                     {
-                        if ((string.Compare(file2.Folder.AsString, "APP", true) == 0)
-                            && (string.Compare(file2.Name.AsString, info2.Name, true) == 0))
+                        if ((string.Compare(candidate.Folder.AsString, "APP", true) == 0)
+                            && (string.Compare(candidate.Name.AsString, fileInfo.Name, true) == 0))
                         {
-                            file = file2;
+                            file = candidate;
                             break;
                         }
                     }
@@ -126,11 +126,11 @@ namespace Zenvidex.Fenvolin.Main
                     {
                         file = files.AddNew();
                         file.Folder.AsString = "APP";
-                        file.Name.AsString = info2.Name;
+                        file.Name.AsString = fileInfo.Name;
                     }
                     // The record's data is replaced by the file's current contents and saved, so
                     // uploading again overwrites the stored copy.
-                    file.Data.LoadFromFile(asString);
+                    file.Data.LoadFromFile(path);
                     file.Save();
                 }
             }
