@@ -528,9 +528,9 @@ public abstract class BaseObjectParametersDataViewForm : DataViewForm
             val.Cancel();
             if (insertCount > 1)
             {
-                var flag = MessageBox.Show(ex.Message + Environment.NewLine + (string)(Translate)"Fenvolin_ApplyForRecords_QuestionContinue",
+                var answer = MessageBox.Show(ex.Message + Environment.NewLine + (string)(Translate)"Fenvolin_ApplyForRecords_QuestionContinue",
                     MessageBoxButtons.YesNo, MessageBoxIcon.Hand);
-                if (flag == DialogResult.No)
+                if (answer == DialogResult.No)
                 {
                     return 0L;
                 }
