@@ -28,13 +28,13 @@ namespace Zenvidex.Fenvolin.Main {
       ((IPlugInMultiForm)this).MasterMappings.Clear();
       ((IPlugInMultiForm)this).MasterMappings.Add("syverexVoyageRouteID", "ID"); 
 
-      IPlugInDetailForm form = AddDetailForm(typeof(Zenvidex.Fenvolin.Main.MessageRecipientsGridForm).ToString());
-      form.Mappings.Clear();
-      form.Mappings.Add("syverexVoyageRouteID", "syverexMessageID");
+      IPlugInDetailForm recipientsForm = AddDetailForm(typeof(Zenvidex.Fenvolin.Main.MessageRecipientsGridForm).ToString());
+      recipientsForm.Mappings.Clear();
+      recipientsForm.Mappings.Add("syverexVoyageRouteID", "syverexMessageID");
       
-      IPlugInDetailForm form2 = AddDetailForm(typeof(Zenvidex.Fenvolin.Main.MessageAttachmentsGridForm).ToString());
-      form2.Mappings.Clear();
-      form2.Mappings.Add("syverexVoyageRouteID", "ID");
+      IPlugInDetailForm attachmentsForm = AddDetailForm(typeof(Zenvidex.Fenvolin.Main.MessageAttachmentsGridForm).ToString());
+      attachmentsForm.Mappings.Clear();
+      attachmentsForm.Mappings.Add("syverexVoyageRouteID", "ID");
 
       AddDetailForm(typeof(Zenvidex.Fenvolin.Main.MessageRecipientsGridForm).ToString()).BeginGroup = true;
     }
