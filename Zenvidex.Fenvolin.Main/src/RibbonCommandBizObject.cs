@@ -215,17 +215,17 @@ namespace Zenvidex.Fenvolin.Main
 		internal void SetDetailForm(RibbonCommand ribbonCommand, string formCaption, bool load)
 		{
 			_formCaption = formCaption;
-			int num = 0;
+			int i = 0;
 			// Values are copied by index, so the row and the record must declare their properties
 			// in the same order, and the record needs at least as many properties as the row.
 			// Direct access lifts the edit checks during the copy, as in the copy-back.
 			_directAccess = true;
 			try
 			{
-				while (num < base.Count)
+				while (i < base.Count)
 				{
-					base[num].Value = ribbonCommand[num].Value;
-					num++;
+					base[i].Value = ribbonCommand[i].Value;
+					i++;
 				}
 			}
 			finally
