@@ -153,7 +153,7 @@ namespace Zenvidex.Fenvolin.Main
 			// Enabled only with a data source, a current item and IsAccepted false. Together with
 			// the handler below, exactly one of the two buttons is enabled whenever there is a
 			// current item.
-			e.Action.Enabled = base.DataSource != null && base.CurrentItem != null && !((AccountingDocumentBase)(object)base.CurrentItem).IsAccepted.AsBoolean;
+			e.Action.Enabled = base.DataSource != null && base.CurrentItem != null && !((AccountingDocumentBase)base.CurrentItem).IsAccepted.AsBoolean;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -166,7 +166,7 @@ namespace Zenvidex.Fenvolin.Main
 		private void barDeAcceptBtn_ItemUpdate(object sender, ActionUpdateEventArgs e)
 		{
 			// The mirror of the Accept rule: enabled only while the current item is accepted.
-			e.Action.Enabled = base.DataSource != null && base.CurrentItem != null && ((AccountingDocumentBase)(object)base.CurrentItem).IsAccepted.AsBoolean;
+			e.Action.Enabled = base.DataSource != null && base.CurrentItem != null && ((AccountingDocumentBase)base.CurrentItem).IsAccepted.AsBoolean;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -174,7 +174,7 @@ namespace Zenvidex.Fenvolin.Main
 		{
 			// Replaces the base rule. Delete also needs CanDelete, and it stays disabled for an
 			// accepted document.
-			e.Action.Enabled = base.CanDelete && !((AccountingDocumentBase)(object)base.CurrentItem).IsAccepted.AsBoolean;
+			e.Action.Enabled = base.CanDelete && !((AccountingDocumentBase)base.CurrentItem).IsAccepted.AsBoolean;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
