@@ -209,7 +209,7 @@ public abstract class BaseObjectParametersDataViewForm : DataViewForm
     {
         for (var i = 0; i < items.Length; i++)
         {
-            var parameter = (Parameter)(object)items[i];
+            var parameter = (Parameter)items[i];
 
             if (InsertParameter(((Property)parameter.ID).AsLongInt, parentId, null, items.Length) == 0L)
             {
@@ -239,7 +239,7 @@ public abstract class BaseObjectParametersDataViewForm : DataViewForm
         {
             return;
         }
-        ObjectParameter val = (ObjectParameter)(object)this.CurrentItem;
+        ObjectParameter val = (ObjectParameter)this.CurrentItem;
         // A parent of -1 means the root. With a current row, the new parameter becomes that row's
         // child when _newChild is set, and otherwise its sibling by sharing its ParentID. For
         // example, with a current row of ID 12 and ParentID 4, add-child uses 12 and plain add
@@ -321,7 +321,7 @@ public abstract class BaseObjectParametersDataViewForm : DataViewForm
 
     private void btnMoveUp_ItemClick(object sender, ActionExecuteEventArgs e)
     {
-        ItemMove((ObjectParameter)(object)this.CurrentItem, MoveDirection.Up);
+        ItemMove((ObjectParameter)this.CurrentItem, MoveDirection.Up);
         this.RefreshData(((DataForm)this).DataSource);
     }
 
@@ -337,7 +337,7 @@ public abstract class BaseObjectParametersDataViewForm : DataViewForm
 
     private void btnMoveDown_ItemClick(object sender, ActionExecuteEventArgs e)
     {
-        ItemMove((ObjectParameter)(object)this.CurrentItem, MoveDirection.Down);
+        ItemMove((ObjectParameter)this.CurrentItem, MoveDirection.Down);
         this.RefreshData(((DataForm)this).DataSource);
     }
 
@@ -349,7 +349,7 @@ public abstract class BaseObjectParametersDataViewForm : DataViewForm
 
     private void btnMoveLeft_ItemClick(object sender, ActionExecuteEventArgs e)
     {
-        ItemMove((ObjectParameter)(object)this.CurrentItem, MoveDirection.Left);
+        ItemMove((ObjectParameter)this.CurrentItem, MoveDirection.Left);
     }
 
     private void btnMoveLeft_ItemUpdate(object sender, ActionUpdateEventArgs e)
@@ -360,7 +360,7 @@ public abstract class BaseObjectParametersDataViewForm : DataViewForm
 
     private void btnMoveRight_ItemClick(object sender, ActionExecuteEventArgs e)
     {
-        ItemMove((ObjectParameter)(object)this.CurrentItem, MoveDirection.Right);
+        ItemMove((ObjectParameter)this.CurrentItem, MoveDirection.Right);
     }
 
     private void btnMoveRight_ItemUpdate(object sender, ActionUpdateEventArgs e)
