@@ -37,7 +37,7 @@ namespace Zenvidex.Fenvolin.Main
 			// Without an EmployeeID the form has no data source, which makes CanInsert false and
 			// makes CreateNewItem return at once.
 			if (!FormParams.NotAssigned("EmployeeID")) {
-				return base.DataApplication.Configuration.EmployeeConfigurations((long)(FormParams["EmployeeID"]).AsLongInt);
+				return base.DataApplication.Configuration.EmployeeConfigurations(FormParams["EmployeeID"].AsLongInt);
 			} else {
 				return null;
 			}
