@@ -145,7 +145,7 @@ namespace Zenvidex.Fenvolin.Main
 			this.layoutControl.Controls.Add((global::System.Windows.Forms.Control)this.memoComment);
 			this.layoutControl.Controls.Add((global::System.Windows.Forms.Control)this.textName);
 			this.layoutControl.Controls.Add((global::System.Windows.Forms.Control)this.iconLookup);
-			resources.ApplyResources((object)this.layoutControl, "layoutControl");
+			resources.ApplyResources(this.layoutControl, "layoutControl");
 			this.Root.Items.AddRange((global::DevExpress.XtraLayout.BaseLayoutItem[])new global::DevExpress.XtraLayout.BaseLayoutItem[7]
 			{
 				this.layoutControlItem1,
@@ -158,14 +158,14 @@ namespace Zenvidex.Fenvolin.Main
 			});
 			this.Root.OptionsItemText.TextToControlDistance = 0;
 			((global::DevExpress.XtraLayout.BaseLayoutItem)this.Root).Size = new global::System.Drawing.Size(448, 285);
-			resources.ApplyResources((object)this.designSaveLayout, "designSaveLayout");
+			resources.ApplyResources(this.designSaveLayout, "designSaveLayout");
 			this.textName.BackColor = global::System.Drawing.Color.Transparent;
-			resources.ApplyResources((object)this.textName, "textName");
+			resources.ApplyResources(this.textName, "textName");
 			this.textName.MinimumSize = new global::System.Drawing.Size(0, 22);
 			this.textName.Name = "textName";
 			this.textName.ReadOnly = false;
 			this.layoutControlItem1.Control = (global::System.Windows.Forms.Control)this.textName;
-			resources.ApplyResources((object)this.layoutControlItem1, "layoutControlItem1");
+			resources.ApplyResources(this.layoutControlItem1, "layoutControlItem1");
 			((global::DevExpress.XtraLayout.BaseLayoutItem)this.layoutControlItem1).Location = new global::System.Drawing.Point(0, 0);
 			((global::DevExpress.XtraLayout.BaseLayoutItem)this.layoutControlItem1).MaxSize = new global::System.Drawing.Size(0, 47);
 			((global::DevExpress.XtraLayout.BaseLayoutItem)this.layoutControlItem1).MinSize = new global::System.Drawing.Size(25, 47);
@@ -178,12 +178,12 @@ namespace Zenvidex.Fenvolin.Main
 			((global::DevExpress.XtraLayout.BaseLayoutItem)this.layoutControlItem1).TextSize = new global::System.Drawing.Size(93, 20);
 			((global::DevExpress.XtraLayout.BaseLayoutItem)this.layoutControlItem1).TextToControlDistance = 0;
 			this.memoComment.BackColor = global::System.Drawing.Color.Transparent;
-			resources.ApplyResources((object)this.memoComment, "memoComment");
+			resources.ApplyResources(this.memoComment, "memoComment");
 			this.memoComment.MinimumSize = new global::System.Drawing.Size(0, 22);
 			this.memoComment.Name = "memoComment";
 			this.memoComment.ReadOnly = false;
 			this.layoutControlItem2.Control = (global::System.Windows.Forms.Control)this.memoComment;
-			resources.ApplyResources((object)this.layoutControlItem2, "layoutControlItem2");
+			resources.ApplyResources(this.layoutControlItem2, "layoutControlItem2");
 			((global::DevExpress.XtraLayout.BaseLayoutItem)this.layoutControlItem2).Location = new global::System.Drawing.Point(0, 188);
 			((global::DevExpress.XtraLayout.BaseLayoutItem)this.layoutControlItem2).MinSize = new global::System.Drawing.Size(25, 47);
 			((global::DevExpress.XtraLayout.BaseLayoutItem)this.layoutControlItem2).Name = "layoutControlItem2";
@@ -195,12 +195,12 @@ namespace Zenvidex.Fenvolin.Main
 			((global::DevExpress.XtraLayout.BaseLayoutItem)this.layoutControlItem2).TextSize = new global::System.Drawing.Size(93, 20);
 			((global::DevExpress.XtraLayout.BaseLayoutItem)this.layoutControlItem2).TextToControlDistance = 0;
 			this.iconLookup.BackColor = global::System.Drawing.Color.Transparent;
-			resources.ApplyResources((object)this.iconLookup, "iconLookup");
+			resources.ApplyResources(this.iconLookup, "iconLookup");
 			this.iconLookup.MinimumSize = new global::System.Drawing.Size(103, 116);
 			this.iconLookup.Name = "iconLookup";
 			this.iconLookup.ReadOnly = false;
 			this.layoutControlItem4.Control = (global::System.Windows.Forms.Control)this.iconLookup;
-			resources.ApplyResources((object)this.layoutControlItem4, "layoutControlItem4");
+			resources.ApplyResources(this.layoutControlItem4, "layoutControlItem4");
 			((global::DevExpress.XtraLayout.BaseLayoutItem)this.layoutControlItem4).Location = new global::System.Drawing.Point(334, 0);
 			((global::DevExpress.XtraLayout.BaseLayoutItem)this.layoutControlItem4).MaxSize = new global::System.Drawing.Size(114, 154);
 			((global::DevExpress.XtraLayout.BaseLayoutItem)this.layoutControlItem4).MinSize = new global::System.Drawing.Size(114, 154);
@@ -213,12 +213,12 @@ namespace Zenvidex.Fenvolin.Main
 			((global::DevExpress.XtraLayout.BaseLayoutItem)this.layoutControlItem4).TextSize = new global::System.Drawing.Size(93, 20);
 			((global::DevExpress.XtraLayout.BaseLayoutItem)this.layoutControlItem4).TextToControlDistance = 0;
 			this.hotKeyEditCtrl.BackColor = global::System.Drawing.Color.Transparent;
-			resources.ApplyResources((object)this.hotKeyEditCtrl, "hotKeyEditCtrl");
+			resources.ApplyResources(this.hotKeyEditCtrl, "hotKeyEditCtrl");
 			this.hotKeyEditCtrl.MinimumSize = new global::System.Drawing.Size(0, 22);
 			this.hotKeyEditCtrl.Name = "hotKeyEditCtrl";
 			this.hotKeyEditCtrl.ReadOnly = false;
 			this.layoutControlItem3.Control = (global::System.Windows.Forms.Control)this.hotKeyEditCtrl;
-			resources.ApplyResources((object)this.layoutControlItem3, "layoutControlItem3");
+			resources.ApplyResources(this.layoutControlItem3, "layoutControlItem3");
 			((global::DevExpress.XtraLayout.BaseLayoutItem)this.layoutControlItem3).Location = new global::System.Drawing.Point(0, 47);
 			((global::DevExpress.XtraLayout.BaseLayoutItem)this.layoutControlItem3).MaxSize = new global::System.Drawing.Size(0, 47);
 			((global::DevExpress.XtraLayout.BaseLayoutItem)this.layoutControlItem3).MinSize = new global::System.Drawing.Size(25, 47);
@@ -231,12 +231,12 @@ namespace Zenvidex.Fenvolin.Main
 			((global::DevExpress.XtraLayout.BaseLayoutItem)this.layoutControlItem3).TextSize = new global::System.Drawing.Size(93, 20);
 			((global::DevExpress.XtraLayout.BaseLayoutItem)this.layoutControlItem3).TextToControlDistance = 0;
 			this.UidEditCtrl.BackColor = global::System.Drawing.Color.Transparent;
-			resources.ApplyResources((object)this.UidEditCtrl, "UidEditCtrl");
+			resources.ApplyResources(this.UidEditCtrl, "UidEditCtrl");
 			this.UidEditCtrl.MinimumSize = new global::System.Drawing.Size(0, 22);
 			this.UidEditCtrl.Name = "UidEditCtrl";
 			this.UidEditCtrl.ReadOnly = false;
 			this.layoutControlItem6.Control = (global::System.Windows.Forms.Control)this.UidEditCtrl;
-			resources.ApplyResources((object)this.layoutControlItem6, "layoutControlItem6");
+			resources.ApplyResources(this.layoutControlItem6, "layoutControlItem6");
 			((global::DevExpress.XtraLayout.BaseLayoutItem)this.layoutControlItem6).Location = new global::System.Drawing.Point(0, 94);
 			((global::DevExpress.XtraLayout.BaseLayoutItem)this.layoutControlItem6).MaxSize = new global::System.Drawing.Size(0, 47);
 			((global::DevExpress.XtraLayout.BaseLayoutItem)this.layoutControlItem6).MinSize = new global::System.Drawing.Size(25, 47);
@@ -248,7 +248,7 @@ namespace Zenvidex.Fenvolin.Main
 			((global::DevExpress.XtraLayout.BaseLayoutItem)this.layoutControlItem6).TextLocation = global::DevExpress.Utils.Locations.Left;
 			((global::DevExpress.XtraLayout.BaseLayoutItem)this.layoutControlItem6).TextSize = new global::System.Drawing.Size(93, 20);
 			((global::DevExpress.XtraLayout.BaseLayoutItem)this.layoutControlItem6).TextToControlDistance = 0;
-			resources.ApplyResources((object)this.emptySpaceItem2, "emptySpaceItem2");
+			resources.ApplyResources(this.emptySpaceItem2, "emptySpaceItem2");
 			((global::DevExpress.XtraLayout.BaseLayoutItem)this.emptySpaceItem2).Location = new global::System.Drawing.Point(334, 154);
 			((global::DevExpress.XtraLayout.BaseLayoutItem)this.emptySpaceItem2).Name = "emptySpaceItem2";
 			((global::DevExpress.XtraLayout.BaseLayoutItem)this.emptySpaceItem2).Padding = new global::DevExpress.XtraLayout.Utils.Padding(5, 5, 5, 5);
@@ -256,12 +256,12 @@ namespace Zenvidex.Fenvolin.Main
 			((global::DevExpress.XtraLayout.BaseLayoutItem)this.emptySpaceItem2).Spacing = new global::DevExpress.XtraLayout.Utils.Padding(0, 0, 0, 0);
 			((global::DevExpress.XtraLayout.BaseLayoutItem)this.emptySpaceItem2).TextSize = new global::System.Drawing.Size(0, 0);
 			this.macroProceduresLookupCtrl1.BackColor = global::System.Drawing.Color.Transparent;
-			resources.ApplyResources((object)this.macroProceduresLookupCtrl1, "macroProceduresLookupCtrl1");
+			resources.ApplyResources(this.macroProceduresLookupCtrl1, "macroProceduresLookupCtrl1");
 			this.macroProceduresLookupCtrl1.MinimumSize = new global::System.Drawing.Size(0, 22);
 			this.macroProceduresLookupCtrl1.Name = "macroProceduresLookupCtrl1";
 			this.macroProceduresLookupCtrl1.ReadOnly = false;
 			this.layoutControlItem5.Control = (global::System.Windows.Forms.Control)this.macroProceduresLookupCtrl1;
-			resources.ApplyResources((object)this.layoutControlItem5, "layoutControlItem5");
+			resources.ApplyResources(this.layoutControlItem5, "layoutControlItem5");
 			((global::DevExpress.XtraLayout.BaseLayoutItem)this.layoutControlItem5).Location = new global::System.Drawing.Point(0, 141);
 			((global::DevExpress.XtraLayout.BaseLayoutItem)this.layoutControlItem5).MaxSize = new global::System.Drawing.Size(0, 47);
 			((global::DevExpress.XtraLayout.BaseLayoutItem)this.layoutControlItem5).MinSize = new global::System.Drawing.Size(25, 47);
@@ -275,7 +275,7 @@ namespace Zenvidex.Fenvolin.Main
 			((global::DevExpress.XtraLayout.BaseLayoutItem)this.layoutControlItem5).TextToControlDistance = 0;
 			this.Appearance.BackColor = global::System.Drawing.Color.Transparent;
 			this.Appearance.Options.UseBackColor = true;
-			resources.ApplyResources((object)this, "$this");
+			resources.ApplyResources(this, "$this");
 			this.Name = "MacroItemEditForm";
 			((global::System.ComponentModel.ISupportInitialize)this.layoutControl).EndInit();
 			this.layoutControl.ResumeLayout(false);
