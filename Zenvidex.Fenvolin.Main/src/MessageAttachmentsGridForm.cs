@@ -73,7 +73,7 @@ namespace Zenvidex.Fenvolin.Main
 		{
 			// New is enabled whenever a data source is loaded, even though running it only shows
 			// the notice.
-			e.Action.Enabled = (object)DataSource != null;
+			e.Action.Enabled = DataSource != null;
 		}
 
 		private void barBtnAddFiles_ItemClick(Object sender, ActionExecuteEventArgs e)
@@ -96,7 +96,7 @@ namespace Zenvidex.Fenvolin.Main
 		{
 			// File drops over a loaded grid show a copy cursor. Every other drag is left to the
 			// base handling.
-			if (e.Data.GetDataPresent(DataFormats.FileDrop) && ((object)DataSource != null))
+			if (e.Data.GetDataPresent(DataFormats.FileDrop) && (DataSource != null))
 			{
 				e.Effect = DragDropEffects.Copy;
 			}
@@ -108,7 +108,7 @@ namespace Zenvidex.Fenvolin.Main
 
 		protected override void DataControl_DragOver(Object sender, DragEventArgs e)
 		{
-			if (e.Data.GetDataPresent(DataFormats.FileDrop) && ((object)DataSource != null))
+			if (e.Data.GetDataPresent(DataFormats.FileDrop) && (DataSource != null))
 			{
 				e.Effect = DragDropEffects.Copy;
 			}
@@ -122,10 +122,10 @@ namespace Zenvidex.Fenvolin.Main
 		{
 			// A drop also needs an insertable data source. Otherwise the base handler receives the
 			// drop.
-			if (e.Data.GetDataPresent(DataFormats.FileDrop) && ((object)DataSource != null) && 
+			if (e.Data.GetDataPresent(DataFormats.FileDrop) && (DataSource != null) && 
 					DataSource.CanInsert)
 			{
-				if ((object)DataSource == null)
+				if (DataSource == null)
 				{
 					return;
 				}
