@@ -88,7 +88,7 @@ namespace Zenvidex.Fenvolin.Main
         {
           string bandName = (string)def.Params["BandName"].Value;
           string bandCaption = (string)def.Params["BandCaption"].Value;
-          dataControl.GetOrAddBand(bandName, bandCaption).AddColumn(def, (string)def.Caption);
+          dataControl.GetOrAddBand(bandName, bandCaption).AddColumn(def, def.Caption);
         }
       }
     }
