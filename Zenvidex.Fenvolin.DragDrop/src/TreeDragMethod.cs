@@ -98,7 +98,7 @@ namespace Zenvidex.Fenvolin.DragDrop
                             if (reportForm.Closed) break;
                             // Reports the share done before the current record: with 50 records,
                             // record index 25 reports 50.
-                            reportForm.ReportProgress("", (int)(j * 100) / dragObject.DataSource.Count, LogMessageIcon.None);
+                            reportForm.ReportProgress("", (j * 100) / dragObject.DataSource.Count, LogMessageIcon.None);
                         }
                         // The source ID is later read through the name of the new object's ID
                         // property. This relies on source and target sharing property names, which
