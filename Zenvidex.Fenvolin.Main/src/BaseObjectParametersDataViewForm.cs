@@ -63,10 +63,10 @@ public abstract class BaseObjectParametersDataViewForm : DataViewForm
         base.InitializeDataControl();
         // The select-image handler is attached only when the control implements ITreeDataControl,
         // so a grid control gets no select image.
-        ITreeDataControl val = base.DataControl as ITreeDataControl;
-        if (val != null)
+        ITreeDataControl treeControl = base.DataControl as ITreeDataControl;
+        if (treeControl != null)
         {
-            val.GetSelectImage += new EventHandler<DataControlGetSelectImageIndexEventArgs>(ObjectParametersTreeForm_TreeDataControlGetSelectImage);
+            treeControl.GetSelectImage += new EventHandler<DataControlGetSelectImageIndexEventArgs>(ObjectParametersTreeForm_TreeDataControlGetSelectImage);
         }
         base.DataControl.Events.GetCustomColumnEditor += new EventHandler<DataControlGetCustomEditorEventArgs>(Events_GetCustomColumnEdit);
         base.DataControl.Options.AllowMultiSelect = true;
@@ -160,15 +160,15 @@ public abstract class BaseObjectParametersDataViewForm : DataViewForm
     {
         base.InitializeColumns(module);
         base.EditFormType = typeof(ParameterForm);
-        ObjectParameters val = (ObjectParameters)module;
-        base.DataControl.Columns.Add(val.ParameterNotation);
-        base.DataControl.Columns.Add(val.ParameterName);
-        base.DataControl.Columns.Add(val.ParameterTypeName);
-        base.DataControl.Columns.Add(val.ParameterValue);
-        base.DataControl.Columns.Add(val.MinParameterValue);
-        base.DataControl.Columns.Add(val.MaxParameterValue);
-        base.DataControl.Columns.Add(val.ParameterUID);
-        base.DataControl.Columns.Add(val.Comment);
+        ObjectParameters objectParameters = (ObjectParameters)module;
+        base.DataControl.Columns.Add(objectParameters.ParameterNotation);
+        base.DataControl.Columns.Add(objectParameters.ParameterName);
+        base.DataControl.Columns.Add(objectParameters.ParameterTypeName);
+        base.DataControl.Columns.Add(objectParameters.ParameterValue);
+        base.DataControl.Columns.Add(objectParameters.MinParameterValue);
+        base.DataControl.Columns.Add(objectParameters.MaxParameterValue);
+        base.DataControl.Columns.Add(objectParameters.ParameterUID);
+        base.DataControl.Columns.Add(objectParameters.Comment);
     }
 
     protected long CurrentObjectId
@@ -239,16 +239,16 @@ public abstract class BaseObjectParametersDataViewForm : DataViewForm
         {
             return;
         }
-        ObjectParameter val = (ObjectParameter)this.CurrentItem;
+        ObjectParameter currentParameter = (ObjectParameter)this.CurrentItem;
         // A parent of -1 means the root. With a current row, the new parameter becomes that row's
         // child when _newChild is set, and otherwise its sibling by sharing its ParentID. For
         // example, with a current row of ID 12 and ParentID 4, add-child uses 12 and plain add
         // uses 4.
         long parentId = -1L;
-        if (val != null)
+        if (currentParameter != null)
         {
-            parentId = (_newChild ? ((Property)val.ID).AsLongInt 
-                : ((Property)val.ParentID).AsLongInt);
+            parentId = (_newChild ? ((Property)currentParameter.ID).AsLongInt 
+                : ((Property)currentParameter.ParentID).AsLongInt);
         }
         // Several picks go through AddListParameters. A single pick is inserted from the catalogue
         // form's current item with an insert count of 1, so any failure is reported in an OK-only
@@ -267,10 +267,10 @@ public abstract class BaseObjectParametersDataViewForm : DataViewForm
     /// </summary>
     private void ShowAsMergeTable_ItemClick(object sender, ActionExecuteEventArgs e)
     {
-        PlugInFormParams val = new PlugInFormParams();
-        val["ObjectID"].AsLongInt = ((DataForm)this).DataSource.Params["OwnerID"].AsLongInt;
+        PlugInFormParams formParams = new PlugInFormParams();
+        formParams["ObjectID"].AsLongInt = ((DataForm)this).DataSource.Params["OwnerID"].AsLongInt;
         IPlugInForm form = base.ExtensibleForms.GetForm(typeof(ObjectParametersTableForm).ToString(), true);
-        form.OpenForm((IPlugInFormParams)val);
+        form.OpenForm((IPlugInFormParams)formParams);
         form.ShowDialog();
     }
 
@@ -387,10 +387,10 @@ public abstract class BaseObjectParametersDataViewForm : DataViewForm
     /// </summary>
     private void AddFromWizardBtn_ItemClick(object sender, ActionExecuteEventArgs e)
     {
-        PlugInFormParams val = new PlugInFormParams();
+        PlugInFormParams formParams = new PlugInFormParams();
         IPlugInForm form = base.ExtensibleForms.GetForm(typeof(WizardParametersForm).ToString(), true);
-        val["WizardParameters"].Value = new WizardParameters(base.ExtensibleApplication.Application);
-        form.OpenForm((IPlugInFormParams)val);
+        formParams["WizardParameters"].Value = new WizardParameters(base.ExtensibleApplication.Application);
+        form.OpenForm((IPlugInFormParams)formParams);
         if (form.ShowDialog() == PlugInFormShowResult.Ok)
         {
             BuildTableFromWizard((WizardParameters)(object)((IPlugInDataForm)form).DataSource);
@@ -414,11 +414,11 @@ public abstract class BaseObjectParametersDataViewForm : DataViewForm
     /// </summary>
     private void BuildTableFromWizard(WizardParameters wizardParameters)
     {
-        ObjectParameters val = ((DataForm)this).DataApplication.General.ObjectParameters(_objectId);
-        if (val != null)
+        ObjectParameters objectParameters = ((DataForm)this).DataApplication.General.ObjectParameters(_objectId);
+        if (objectParameters != null)
         {
             // QuickMode stays on for the whole batch, and finally turns it off even on failure.
-            val.QuickMode = true;
+            objectParameters.QuickMode = true;
             try
             {
                 var tempRecords = new List<ObjectParameter>();
@@ -433,7 +433,7 @@ public abstract class BaseObjectParametersDataViewForm : DataViewForm
                         {
                             // создаем объекты
                             BuildTreeLevelParameters(-1, ((Property)wizardParameters[i].ID).AsLongInt,
-                                parameterValues, val, tempRecords);
+                                parameterValues, objectParameters, tempRecords);
                             // The first level has no earlier rows to attach to, so the
                             // child-building step is skipped.
                             continue;
@@ -446,7 +446,7 @@ public abstract class BaseObjectParametersDataViewForm : DataViewForm
                         {
                             BuildTreeLevelParameters(((Property)tempRecords[j].ID).AsLongInt,
                                 ((Property)wizardParameters[i].ID).AsLongInt,
-                                parameterValues, val, temp);
+                                parameterValues, objectParameters, temp);
                         }
 
                         tempRecords = temp;
@@ -454,17 +454,17 @@ public abstract class BaseObjectParametersDataViewForm : DataViewForm
 
                     // All new rows are saved together. On any exception CancelAll discards the
                     // whole batch and the exception is rethrown.
-                    val.SaveAll();
+                    objectParameters.SaveAll();
                 }
                 catch
                 {
-                    val.CancelAll();
+                    objectParameters.CancelAll();
                     throw;
                 }
             }
             finally
             {
-                val.QuickMode = false;
+                objectParameters.QuickMode = false;
             }
         }
 
@@ -502,30 +502,30 @@ public abstract class BaseObjectParametersDataViewForm : DataViewForm
     /// </summary>
     private long InsertParameter(long parameterID, long parentID, object value, int insertCount)
     {
-        ObjectParameter val = (ObjectParameter)(object)((DataForm)this).DataSource.AddNew();
+        ObjectParameter newParameter = (ObjectParameter)(object)((DataForm)this).DataSource.AddNew();
         try
         {
-            ((Property)val.ParameterID).AsLongInt = parameterID;
+            ((Property)newParameter.ParameterID).AsLongInt = parameterID;
             // -1 means no parent, stored as null so the row sits at the root.
             if (parentID == -1)
             {
-                ((Property)val.ParentID).SetNull();
+                ((Property)newParameter.ParentID).SetNull();
             }
             else
             {
-                ((Property)val.ParentID).AsLongInt = parentID;
+                ((Property)newParameter.ParentID).AsLongInt = parentID;
             }
             // A null value leaves ParameterValue as AddNew set it.
             if (value != null)
             {
-                ((Property)val.ParameterValue).Value = value;
+                ((Property)newParameter.ParameterValue).Value = value;
             }
-            val.Save();
-            return ((Property)val.ID).AsLongInt;
+            newParameter.Save();
+            return ((Property)newParameter.ID).AsLongInt;
         }
         catch (Exception ex)
         {
-            val.Cancel();
+            newParameter.Cancel();
             if (insertCount > 1)
             {
                 var answer = MessageBox.Show(ex.Message + Environment.NewLine + (string)(Translate)"Fenvolin_ApplyForRecords_QuestionContinue",
