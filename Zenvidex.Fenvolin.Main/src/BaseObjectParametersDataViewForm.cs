@@ -224,7 +224,7 @@ public abstract class BaseObjectParametersDataViewForm : DataViewForm
     /// </summary>
     protected override void CreateNewItem()
     {
-        if (((DataForm)this).DataSource == null)
+        if (this.DataSource == null)
         {
             return;
         }
@@ -268,7 +268,7 @@ public abstract class BaseObjectParametersDataViewForm : DataViewForm
     private void ShowAsMergeTable_ItemClick(object sender, ActionExecuteEventArgs e)
     {
         PlugInFormParams formParams = new PlugInFormParams();
-        formParams["ObjectID"].AsLongInt = ((DataForm)this).DataSource.Params["OwnerID"].AsLongInt;
+        formParams["ObjectID"].AsLongInt = this.DataSource.Params["OwnerID"].AsLongInt;
         IPlugInForm form = base.ExtensibleForms.GetForm(typeof(ObjectParametersTableForm).ToString(), true);
         form.OpenForm((IPlugInFormParams)formParams);
         form.ShowDialog();
@@ -280,7 +280,7 @@ public abstract class BaseObjectParametersDataViewForm : DataViewForm
     /// </summary>
     private void ShowAsMergeTable_ItemUpdate(object sender, ActionUpdateEventArgs e)
     {
-        e.Action.Enabled = ((DataForm)this).DataSource != null && ((DataForm)this).DataSource.Count > 0 && base.DataControl is ITreeDataControl;
+        e.Action.Enabled = this.DataSource != null && this.DataSource.Count > 0 && base.DataControl is ITreeDataControl;
         e.Action.Visible = base.DataControl is ITreeDataControl;
     }
 
@@ -316,13 +316,13 @@ public abstract class BaseObjectParametersDataViewForm : DataViewForm
     private void ItemMove(ISupportOrdering objectParameter, MoveDirection direction)
     {
         objectParameter.Move(direction);
-        this.RefreshData(((DataForm)this).DataSource);
+        this.RefreshData(this.DataSource);
     }
 
     private void btnMoveUp_ItemClick(object sender, ActionExecuteEventArgs e)
     {
         ItemMove((ObjectParameter)this.CurrentItem, MoveDirection.Up);
-        this.RefreshData(((DataForm)this).DataSource);
+        this.RefreshData(this.DataSource);
     }
 
     /// <summary>
@@ -338,7 +338,7 @@ public abstract class BaseObjectParametersDataViewForm : DataViewForm
     private void btnMoveDown_ItemClick(object sender, ActionExecuteEventArgs e)
     {
         ItemMove((ObjectParameter)this.CurrentItem, MoveDirection.Down);
-        this.RefreshData(((DataForm)this).DataSource);
+        this.RefreshData(this.DataSource);
     }
 
     private void btnMoveDown_ItemUpdate(object sender, ActionUpdateEventArgs e)
@@ -414,7 +414,7 @@ public abstract class BaseObjectParametersDataViewForm : DataViewForm
     /// </summary>
     private void BuildTableFromWizard(WizardParameters wizardParameters)
     {
-        ObjectParameters objectParameters = ((DataForm)this).DataApplication.General.ObjectParameters(_objectId);
+        ObjectParameters objectParameters = this.DataApplication.General.ObjectParameters(_objectId);
         if (objectParameters != null)
         {
             // QuickMode stays on for the whole batch, and finally turns it off even on failure.
@@ -468,7 +468,7 @@ public abstract class BaseObjectParametersDataViewForm : DataViewForm
             }
         }
 
-        this.RefreshData(((DataForm)this).DataSource);
+        this.RefreshData(this.DataSource);
     }
 
     /// <summary>
@@ -502,7 +502,7 @@ public abstract class BaseObjectParametersDataViewForm : DataViewForm
     /// </summary>
     private long InsertParameter(long parameterID, long parentID, object value, int insertCount)
     {
-        ObjectParameter newParameter = (ObjectParameter)(object)((DataForm)this).DataSource.AddNew();
+        ObjectParameter newParameter = (ObjectParameter)this.DataSource.AddNew();
         try
         {
             ((Property)newParameter.ParameterID).AsLongInt = parameterID;
