@@ -31,8 +31,8 @@ namespace Zenvidex.Fenvolin.Main
 			// The cast throws InvalidCastException if the list does not implement
 			// ICalculatedDocumentsBase; dependObj is null for any list that is not a
 			// DependentCalculatedDocuments.
-			ICalculatedDocumentsBase obj = (ICalculatedDocumentsBase) module;
-			DependentCalculatedDocuments dependObj = obj as DependentCalculatedDocuments;
+			ICalculatedDocumentsBase calcDocs = (ICalculatedDocumentsBase) module;
+			DependentCalculatedDocuments dependObj = calcDocs as DependentCalculatedDocuments;
 			// band is true only when both checks pass, so the linked-docs band and its link-order
 			// column depend on the list being dependent as well as linked; isBase alone drives the
 			// based-docs band. Example: an IBaseLinkedCalcDocs list that is not a
@@ -42,26 +42,26 @@ namespace Zenvidex.Fenvolin.Main
 
 			// The counteragent type's key-value items are turned into their value strings, which
 			// become the fixed choices of the counteragent type combo column below.
-			String[] counteragentTypes = ((IValueListProperty)obj.CounteragentType).KeyValueItems.Values.Select(k => k.ToString()).ToArray();
+			String[] counteragentTypes = ((IValueListProperty)calcDocs.CounteragentType).KeyValueItems.Values.Select(k => k.ToString()).ToArray();
 			
 			((IBandedGridControl)DataControl)
 				.AddBandConditional(band, "LinkedDocs", Strings.BaseCalculatedDocuments_LinkedDocs)
 				.AddColumn(dependObj?.SortOrder, Strings.BaseCalculatedDocuments_LinkOrder)
 				.AddBandConditional(isBase, "BasedDocs", Strings.BaseCalculatedDocuments_BasedDocs)
-				.AddColumn(obj.LinkTypeNotation, Strings.BaseCalculatedDocuments_LinkType)
+				.AddColumn(calcDocs.LinkTypeNotation, Strings.BaseCalculatedDocuments_LinkType)
 				.AddBand("HelpInfo", Strings.BaseCalculatedDocuments_HelpInfo)
-				.AddColumn(obj.Number, Strings.BaseCalculatedDocuments_Number)
-				.AddColumn(obj.Date, Strings.BaseCalculatedDocuments_Date)
-				.AddColumnConditional(obj is CalculatedDocuments, obj.LinkTypeNotation)
-				.AddColumn(obj.StatusNotation, Strings.BaseCalculatedDocuments_StatusNotation)
-				.AddColumn(obj.IsAccepted, Strings.BaseCalculatedDocuments_IsAccepted)
-				.AddColumn(obj.Comment, Strings.Comment)
+				.AddColumn(calcDocs.Number, Strings.BaseCalculatedDocuments_Number)
+				.AddColumn(calcDocs.Date, Strings.BaseCalculatedDocuments_Date)
+				.AddColumnConditional(calcDocs is CalculatedDocuments, calcDocs.LinkTypeNotation)
+				.AddColumn(calcDocs.StatusNotation, Strings.BaseCalculatedDocuments_StatusNotation)
+				.AddColumn(calcDocs.IsAccepted, Strings.BaseCalculatedDocuments_IsAccepted)
+				.AddColumn(calcDocs.Comment, Strings.Comment)
 				.AddBand("ContrPartyInfo", Strings.BaseCalculatedDocuments_CounteragentInfo)
-				.AddComboColumn(obj.CounteragentType, Strings.BaseCalculatedDocuments_CounteragentType, counteragentTypes)
-				.AddColumn(obj.CounteragentNotation, Strings.BaseCalculatedDocuments_CounteragentNotation)
-				.AddColumn(obj.CounteragentName, Strings.BaseCalculatedDocuments_CounteragentName)
+				.AddComboColumn(calcDocs.CounteragentType, Strings.BaseCalculatedDocuments_CounteragentType, counteragentTypes)
+				.AddColumn(calcDocs.CounteragentNotation, Strings.BaseCalculatedDocuments_CounteragentNotation)
+				.AddColumn(calcDocs.CounteragentName, Strings.BaseCalculatedDocuments_CounteragentName)
 				.AddBand("Summ", Strings.BaseCalculatedDocuments_Summ)
-				.AddColumn(obj.Sum, Strings.BaseCalculatedDocuments_Sum);
+				.AddColumn(calcDocs.Sum, Strings.BaseCalculatedDocuments_Sum);
 		}
 		
 		/// <summary>
