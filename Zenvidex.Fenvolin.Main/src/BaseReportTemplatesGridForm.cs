@@ -56,13 +56,13 @@ public class BaseReportTemplatesGridForm : ObjectDataViewForm
 
 		// The cast assumes the data source is a ReportTemplates list; any other BizObjectList
 		// throws InvalidCastException here.
-		ReportTemplates obj = (ReportTemplates)bizObjectList;
+		ReportTemplates templates = (ReportTemplates)bizObjectList;
 
 		// Columns appear in the order they are added: name, comment, UID, parameter form type.
-		DataControl.Columns.Add(obj.Name);
-		DataControl.Columns.Add(obj.Comment);
-		DataControl.Columns.Add(obj.UID);
-		DataControl.Columns.Add(obj.ParameterFormType);
+		DataControl.Columns.Add(templates.Name);
+		DataControl.Columns.Add(templates.Comment);
+		DataControl.Columns.Add(templates.UID);
+		DataControl.Columns.Add(templates.ParameterFormType);
 
 		BarCommands.RemoveCommand("cmEdit");
 		BarCommands.RemoveCommand("cmDelete");
