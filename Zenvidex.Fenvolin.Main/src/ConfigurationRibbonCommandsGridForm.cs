@@ -132,10 +132,10 @@ namespace Zenvidex.Fenvolin.Main
 			item.Move(direction);
 			// Searches for at most one row with that key; if none is found, the current row is
 			// left unchanged.
-			BizObject[] array = DataSource.QuickSearch(proplist, valueList, 1);
-			if (array.Length != 0)
+			BizObject[] matches = DataSource.QuickSearch(proplist, valueList, 1);
+			if (matches.Length != 0)
 			{
-				CurrentItem = array[0];
+				CurrentItem = matches[0];
 			}
 		}
 
