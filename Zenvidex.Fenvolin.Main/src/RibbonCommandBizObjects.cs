@@ -79,10 +79,10 @@ namespace Zenvidex.Fenvolin.Main
 		{
 			// Looks up forms whose FormType equals the given name; only the first match
 			// is used, and null is returned when nothing matches.
-			BizObject[] array = _formList.QuickSearch(new string[1] { "FormType" }, new object[1] { formClassName });
-			if (array.Length != 0)
+			BizObject[] matches = _formList.QuickSearch(new string[1] { "FormType" }, new object[1] { formClassName });
+			if (matches.Length != 0)
 			{
-				return ((ProjectFormItem)array[0]).FormCaption.AsString;
+				return ((ProjectFormItem)matches[0]).FormCaption.AsString;
 			}
 			return null;
 		}
