@@ -50,7 +50,7 @@ namespace Zenvidex.Fenvolin.Main
         protected override void InitColumns(BizObjectList module)
         {
             this.pivotGridControl.Fields.Clear();
-            var module0 = (ObjectTableParameters)module;
+            var tableParameters = (ObjectTableParameters)module;
 
             PivotGridField field = this.pivotGridControl.Fields.Add();
             field.FieldName = "IdentValue";
@@ -59,8 +59,8 @@ namespace Zenvidex.Fenvolin.Main
             field.FieldName = "Notation";
             field.Name = field.FieldName + "Field";
 
-            var notationNames = module0.NotationFieldNames;
-            var valuesFields = module0.ValuesFiedNames;
+            var notationNames = tableParameters.NotationFieldNames;
+            var valuesFields = tableParameters.ValuesFiedNames;
 
             // Bounded by the value names, so the notation-name array must hold at least as many
             // entries.
