@@ -72,16 +72,16 @@ namespace Zenvidex.Fenvolin.Main
         void InitColumns(BizObjectList module)
         {
             DataControl.Columns.Clear();
-            var module0 = (ObjectTableParameters)module;
+            var tableParameters = (ObjectTableParameters)module;
 
-            var notationNames = module0.NotationFieldNames;
-            var valuesFields = module0.ValuesFiedNames;
-            DataControl.Columns.Add(module0.PropertyDefs["Notation"]);
-            DataControl.Columns.Add(module0.PropertyDefs["Value"]);
+            var notationNames = tableParameters.NotationFieldNames;
+            var valuesFields = tableParameters.ValuesFiedNames;
+            DataControl.Columns.Add(tableParameters.PropertyDefs["Notation"]);
+            DataControl.Columns.Add(tableParameters.PropertyDefs["Value"]);
             for (int i = 0; i < notationNames.Length; i++)
             {
-                DataControl.Columns.Add(module0.PropertyDefs[notationNames[i]]);
-                DataControl.Columns.Add(module0.PropertyDefs[valuesFields[i]]);
+                DataControl.Columns.Add(tableParameters.PropertyDefs[notationNames[i]]);
+                DataControl.Columns.Add(tableParameters.PropertyDefs[valuesFields[i]]);
             }
         }
 
