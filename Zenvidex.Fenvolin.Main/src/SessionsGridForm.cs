@@ -66,28 +66,28 @@ namespace Zenvidex.Fenvolin.Main
       command.Visible = true;
       command.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(this.barCommand1_ActionUpdate);
       form.MainToolBar.AddCommand(command.ItemId, "LogLevelPosition", true);
-      IButtonBarCommand command3 = form.BarCommands.AddButtonCommand("Fenvolin_Main_FormSessionsForm_LogLevelNone", dataCategory, "StopOutline", false);
-      command3.ButtonStyle = ButtonCommandStyle.Default;
-      command3.ActionExecute += new EventHandler<ActionExecuteEventArgs>(this.barCommand3_ActionExecute);
-      command3.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(this.barCommand3_ActionUpdate);
-      command.AddCommand(command3.ItemId, Guid.Empty, false);
-      IButtonBarCommand command4 = form.BarCommands.AddButtonCommand("Fenvolin_Main_FormSessionsForm_LogLevelErrors", dataCategory, "Feedback", false);
-      command4.ButtonStyle = ButtonCommandStyle.Default;
-      command4.ActionExecute += new EventHandler<ActionExecuteEventArgs>(this.barCommand4_ActionExecute);
-      command4.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(this.barCommand4_ActionUpdate);
-      command.AddCommand(command4.ItemId, Guid.Empty, false);
-      IButtonBarCommand command5 = form.BarCommands.AddButtonCommand("Fenvolin_Main_FormSessionsForm_LogLevelFull", dataCategory, "Debug", false);
-      command5.ButtonStyle = ButtonCommandStyle.Default;
-      command5.ActionExecute += new EventHandler<ActionExecuteEventArgs>(this.barCommand5_ActionExecute);
-      command5.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(this.barCommand5_ActionUpdate);
-      command.AddCommand(command5.ItemId, Guid.Empty, false);
+      IButtonBarCommand logLevelNoneCommand = form.BarCommands.AddButtonCommand("Fenvolin_Main_FormSessionsForm_LogLevelNone", dataCategory, "StopOutline", false);
+      logLevelNoneCommand.ButtonStyle = ButtonCommandStyle.Default;
+      logLevelNoneCommand.ActionExecute += new EventHandler<ActionExecuteEventArgs>(this.barCommand3_ActionExecute);
+      logLevelNoneCommand.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(this.barCommand3_ActionUpdate);
+      command.AddCommand(logLevelNoneCommand.ItemId, Guid.Empty, false);
+      IButtonBarCommand logLevelErrorsCommand = form.BarCommands.AddButtonCommand("Fenvolin_Main_FormSessionsForm_LogLevelErrors", dataCategory, "Feedback", false);
+      logLevelErrorsCommand.ButtonStyle = ButtonCommandStyle.Default;
+      logLevelErrorsCommand.ActionExecute += new EventHandler<ActionExecuteEventArgs>(this.barCommand4_ActionExecute);
+      logLevelErrorsCommand.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(this.barCommand4_ActionUpdate);
+      command.AddCommand(logLevelErrorsCommand.ItemId, Guid.Empty, false);
+      IButtonBarCommand logLevelFullCommand = form.BarCommands.AddButtonCommand("Fenvolin_Main_FormSessionsForm_LogLevelFull", dataCategory, "Debug", false);
+      logLevelFullCommand.ButtonStyle = ButtonCommandStyle.Default;
+      logLevelFullCommand.ActionExecute += new EventHandler<ActionExecuteEventArgs>(this.barCommand5_ActionExecute);
+      logLevelFullCommand.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(this.barCommand5_ActionUpdate);
+      command.AddCommand(logLevelFullCommand.ItemId, Guid.Empty, false);
       // Close orphaned sessions goes into the popup menu, placed next to the Export item rather
       // than in the toolbar.
-      IBarCommand command6 = base.BarCommands.AddButtonCommand("Fenvolin_Main_FormSessionsForm_CloseOrphanedSessions", dataCategory, "Alert", false);
-      command6.ToolTip = command6.Caption;
-      command6.ActionExecute += new EventHandler<ActionExecuteEventArgs>(this.barCommand6_ActionExecute);
-      command6.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(this.barCommand6_ActionUpdate);
-      base.BarPopupMenu.AddCommand(command6.ItemId, "Export", true);
+      IBarCommand closeOrphanedSessionsCommand = base.BarCommands.AddButtonCommand("Fenvolin_Main_FormSessionsForm_CloseOrphanedSessions", dataCategory, "Alert", false);
+      closeOrphanedSessionsCommand.ToolTip = closeOrphanedSessionsCommand.Caption;
+      closeOrphanedSessionsCommand.ActionExecute += new EventHandler<ActionExecuteEventArgs>(this.barCommand6_ActionExecute);
+      closeOrphanedSessionsCommand.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(this.barCommand6_ActionUpdate);
+      base.BarPopupMenu.AddCommand(closeOrphanedSessionsCommand.ItemId, "Export", true);
     }
 
     protected override void RefreshData(BizObjectList bizObjectList)
