@@ -28,11 +28,11 @@ namespace Zenvidex.Fenvolin.Main
             // Clearing first leaves only the pair added next to link master and detail.
             plugInDetailForm.Mappings.Clear();
             plugInDetailForm.Mappings.Add("ID", "ObjectID");
-            IPlugInDetailForm plugInDetailForm3 = base.AddDetailForm(typeof(EventSessionsForm).ToString());
-            plugInDetailForm3.Mappings.Clear();
+            IPlugInDetailForm sessionsDetailForm = base.AddDetailForm(typeof(EventSessionsForm).ToString());
+            sessionsDetailForm.Mappings.Clear();
             // Sessions pair the event's SessionID with ID, and EventSessionsForm loads its data from
             // its ID parameter.
-            plugInDetailForm3.Mappings.Add("SessionID", "ID");
+            sessionsDetailForm.Mappings.Add("SessionID", "ID");
         }
     }
 }
