@@ -24,15 +24,15 @@ namespace Zenvidex.Fenvolin.Main
         internal void Setup(AxHost axHostCtrl, BoxType type, string value)
         {
             this.Items.Clear();
-            Type type2 = axHostCtrl.GetType();
-            MethodInfo[] methods = type2.GetMethods();
+            Type hostType = axHostCtrl.GetType();
+            MethodInfo[] methods = hostType.GetMethods();
             Collection<MethodInfo> mis = new Collection<MethodInfo>();
 
             foreach (MethodInfo methodInfo in methods)
             {
                 // Inherited members are skipped by this check, so only what the host's own type
                 // declares is listed.
-                if (methodInfo.DeclaringType == type2)
+                if (methodInfo.DeclaringType == hostType)
                 {
                     ParameterInfo[] parameters = methodInfo.GetParameters();
                     // Property accessors are methods too: a public string setter takes one string
@@ -74,10 +74,10 @@ namespace Zenvidex.Fenvolin.Main
             // its own name and as its set_ accessor.
             if (type == BoxType.Open)
             {
-                PropertyInfo[] props = type2.GetProperties();
+                PropertyInfo[] props = hostType.GetProperties();
                 foreach (PropertyInfo propertyInfo in props)
                 {
-                    if (propertyInfo.DeclaringType == type2 && propertyInfo.PropertyType == typeof(string))
+                    if (propertyInfo.DeclaringType == hostType && propertyInfo.PropertyType == typeof(string))
                     {
                         pis.Add(propertyInfo);
                     }
