@@ -218,9 +218,9 @@ namespace Zenvidex.Fenvolin.Main
                     if (messageRecipient.RecipientID.AsLongInt != current.SenderID.AsLongInt &&
                         messageRecipient.RecipientID.AsLongInt != DataApplication.CurrentUserId)
                     {
-                        MessageRecipient messageRecipient1 = messageRecipients.AddNew();
-                        messageRecipient1.RecipientID.AsLongInt = messageRecipient.RecipientID.AsLongInt;
-                        messageRecipient1.BCC.AsBoolean = messageRecipient.BCC.AsBoolean;
+                        MessageRecipient newRecipient = messageRecipients.AddNew();
+                        newRecipient.RecipientID.AsLongInt = messageRecipient.RecipientID.AsLongInt;
+                        newRecipient.BCC.AsBoolean = messageRecipient.BCC.AsBoolean;
                     }
                 }
             }
