@@ -72,19 +72,19 @@ namespace Zenvidex.Fenvolin.Main
 			// These actions carry the execute and update handlers. Their text is copied from the
 			// buttons, which receive it from resources in InitializeComponent, so this must run
 			// after that call.
-			Action action = new Action();
-			action.Text = this.btnLoadFromFile.Text;
-			action.LinkedControls.Add(this.btnLoadFromFile);
-			action.ActionExecute += new EventHandler<ActionExecuteEventArgs>(this.actionLoadFromFile_ActionExecute);
-			action.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(this.actionLoadFromFile_ActionUpdate);
-			this.actionList.Items.Add(action);
+			Action loadAction = new Action();
+			loadAction.Text = this.btnLoadFromFile.Text;
+			loadAction.LinkedControls.Add(this.btnLoadFromFile);
+			loadAction.ActionExecute += new EventHandler<ActionExecuteEventArgs>(this.actionLoadFromFile_ActionExecute);
+			loadAction.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(this.actionLoadFromFile_ActionUpdate);
+			this.actionList.Items.Add(loadAction);
 
-			Action action2 = new Action();
-			action2.Text = this.btnSaveToFile.Text;
-			action2.LinkedControls.Add(this.btnSaveToFile);
-			action2.ActionExecute += new EventHandler<ActionExecuteEventArgs>(this.actionSaveToFile_ActionExecute);
-			action2.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(this.actionSaveToFile_ActionUpdate);
-			this.actionList.Items.Add(action2);
+			Action saveAction = new Action();
+			saveAction.Text = this.btnSaveToFile.Text;
+			saveAction.LinkedControls.Add(this.btnSaveToFile);
+			saveAction.ActionExecute += new EventHandler<ActionExecuteEventArgs>(this.actionSaveToFile_ActionExecute);
+			saveAction.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(this.actionSaveToFile_ActionUpdate);
+			this.actionList.Items.Add(saveAction);
 		}
 
     protected override void BindControls()
