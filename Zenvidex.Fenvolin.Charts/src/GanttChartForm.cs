@@ -520,26 +520,26 @@ namespace Zenvidex.Fenvolin.Charts
         private static void FillPointsFromObjectTaskTreeNodes(BizObjectList objectTaskTreeNodes, Series series)
         {
             Dictionary<long, SeriesPoint> points = new Dictionary<long, SeriesPoint>();
-            foreach (BizObject objectThree in objectTaskTreeNodes)
+            foreach (BizObject taskNode in objectTaskTreeNodes)
             {
                 SeriesPoint point;
                 // A repeated ObjectId reuses the existing bar, so extra rows for the same task can
                 // add more predecessors without adding more bars.
-                if (points.ContainsKey(objectThree["ObjectId"].AsLongInt))
+                if (points.ContainsKey(taskNode["ObjectId"].AsLongInt))
                 {
-                    point = points[objectThree["ObjectId"].AsLongInt];
+                    point = points[taskNode["ObjectId"].AsLongInt];
                 }
                 else
                 {
-                    point = new SeriesPoint(objectThree["Notation"].AsString,
-                        new[] { objectThree["StartDate"].AsDateTime, objectThree["FinishDate"].AsDateTime })
-                    { Tag = objectThree };
+                    point = new SeriesPoint(taskNode["Notation"].AsString,
+                        new[] { taskNode["StartDate"].AsDateTime, taskNode["FinishDate"].AsDateTime })
+                    { Tag = taskNode };
                     series.Points.Add(point);
-                    points.Add(objectThree["ObjectId"].AsLongInt, point);
+                    points.Add(taskNode["ObjectId"].AsLongInt, point);
                 }
-                if (objectThree["PredecessorId"].AsLongInt != -1 && points.ContainsKey(objectThree["PredecessorId"].AsLongInt))
+                if (taskNode["PredecessorId"].AsLongInt != -1 && points.ContainsKey(taskNode["PredecessorId"].AsLongInt))
                 {
-                    SeriesPoint predecessor = points[objectThree["PredecessorId"].AsLongInt];
+                    SeriesPoint predecessor = points[taskNode["PredecessorId"].AsLongInt];
                     // This check avoids linking the same pair twice. Any relation the chart
                     // rejects with an ArgumentException is simply skipped.
                     if (!predecessor.Relations.Contains(point))
