@@ -1,7 +1,7 @@
 /*
  * Displays a task list as a Gantt chart with predecessor links, a marker for the current time,
  * hover details, a label toggle, refresh and Excel export. BuildGanttChart creates a fresh
- * ChartControl through GreateGanttChartControl and fills it with one point per task. The result is
+ * ChartControl through CreateGanttChartControl and fills it with one point per task. The result is
  * assigned through the GanttChartControl property, and the chart is rebuilt whenever the selected
  * list changes, is refreshed, or gets an insert or delete. Mouse movement records the hovered
  * point in _hitInfo and starts a short timer, whose tick builds and shows the tooltip for that
@@ -83,7 +83,7 @@ namespace Zenvidex.Fenvolin.Charts
         /// </summary>
         private ChartHitInfo _hitInfo;
         /// <summary>
-        /// Survives chart rebuilds because GreateGanttChartControl reads it when setting up the new
+        /// Survives chart rebuilds because CreateGanttChartControl reads it when setting up the new
         /// series.
         /// </summary>
         private bool _labelVisible;
@@ -97,7 +97,7 @@ namespace Zenvidex.Fenvolin.Charts
         /// the previous one briefly share the panel until BuildGanttChart removes the old one. The
         /// timer and tooltip controller are replaced on every call, and the old ones are disposed.
         /// </summary>
-        private ChartControl GreateGanttChartControl()
+        private ChartControl CreateGanttChartControl()
         {
             var chartControl = new ChartControl();
             panelFill.Controls.Add(chartControl);
@@ -284,7 +284,7 @@ namespace Zenvidex.Fenvolin.Charts
 
         /// <summary>
         /// Flips the shared flag and applies it to the live series. Rebuilt charts pick up the flag
-        /// from GreateGanttChartControl.
+        /// from CreateGanttChartControl.
         /// </summary>
         private void ShowLabelCommand_Execute(object sender, ActionExecuteEventArgs e)
         {
@@ -476,7 +476,7 @@ namespace Zenvidex.Fenvolin.Charts
         /// </summary>
         private ChartControl BuildGanttChart(BizObjectList taskList)
         {
-            ChartControl chartControl = GreateGanttChartControl();
+            ChartControl chartControl = CreateGanttChartControl();
             GanttDiagram diagram = (GanttDiagram)chartControl.Diagram;
             Series series = chartControl.Series[0];
             if ((taskList != null) && taskList.Count > 0)
