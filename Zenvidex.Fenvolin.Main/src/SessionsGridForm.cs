@@ -57,26 +57,25 @@ namespace Zenvidex.Fenvolin.Main
       // Filled before the commands are created, so their first update already sees the level and
       // the administrator flag.
       this.RefreshLoggingLevel();
-      SessionsGridForm form = this;
-      IBarCategory dataCategory = form.BarCategories[CategoryConst.Data];
+      IBarCategory dataCategory = this.BarCategories[CategoryConst.Data];
       // The logging level menu sits in the main toolbar at LogLevelPosition and holds the three
       // level buttons added below; each button sets a level and then reads it back.
-      IMenuBarCommand command = form.BarCommands.AddMenuCommand("Fenvolin_Main_FormSessionsForm_LogLevel", dataCategory, "Run", false);
+      IMenuBarCommand command = this.BarCommands.AddMenuCommand("Fenvolin_Main_FormSessionsForm_LogLevel", dataCategory, "Run", false);
       command.PaintStyle = BarCommandPaintStyle.CaptionInMenu;
       command.Visible = true;
       command.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(this.barCommand1_ActionUpdate);
-      form.MainToolBar.AddCommand(command.ItemId, "LogLevelPosition", true);
-      IButtonBarCommand logLevelNoneCommand = form.BarCommands.AddButtonCommand("Fenvolin_Main_FormSessionsForm_LogLevelNone", dataCategory, "StopOutline", false);
+      this.MainToolBar.AddCommand(command.ItemId, "LogLevelPosition", true);
+      IButtonBarCommand logLevelNoneCommand = this.BarCommands.AddButtonCommand("Fenvolin_Main_FormSessionsForm_LogLevelNone", dataCategory, "StopOutline", false);
       logLevelNoneCommand.ButtonStyle = ButtonCommandStyle.Default;
       logLevelNoneCommand.ActionExecute += new EventHandler<ActionExecuteEventArgs>(this.barCommand3_ActionExecute);
       logLevelNoneCommand.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(this.barCommand3_ActionUpdate);
       command.AddCommand(logLevelNoneCommand.ItemId, Guid.Empty, false);
-      IButtonBarCommand logLevelErrorsCommand = form.BarCommands.AddButtonCommand("Fenvolin_Main_FormSessionsForm_LogLevelErrors", dataCategory, "Feedback", false);
+      IButtonBarCommand logLevelErrorsCommand = this.BarCommands.AddButtonCommand("Fenvolin_Main_FormSessionsForm_LogLevelErrors", dataCategory, "Feedback", false);
       logLevelErrorsCommand.ButtonStyle = ButtonCommandStyle.Default;
       logLevelErrorsCommand.ActionExecute += new EventHandler<ActionExecuteEventArgs>(this.barCommand4_ActionExecute);
       logLevelErrorsCommand.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(this.barCommand4_ActionUpdate);
       command.AddCommand(logLevelErrorsCommand.ItemId, Guid.Empty, false);
-      IButtonBarCommand logLevelFullCommand = form.BarCommands.AddButtonCommand("Fenvolin_Main_FormSessionsForm_LogLevelFull", dataCategory, "Debug", false);
+      IButtonBarCommand logLevelFullCommand = this.BarCommands.AddButtonCommand("Fenvolin_Main_FormSessionsForm_LogLevelFull", dataCategory, "Debug", false);
       logLevelFullCommand.ButtonStyle = ButtonCommandStyle.Default;
       logLevelFullCommand.ActionExecute += new EventHandler<ActionExecuteEventArgs>(this.barCommand5_ActionExecute);
       logLevelFullCommand.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(this.barCommand5_ActionUpdate);
