@@ -167,25 +167,24 @@ namespace Zenvidex.Fenvolin.Main
         {
             base.InitializeToolBar();
 
-            CalculatedSpecificationGridForm form = this;
-            IBarCategory category = form.BarCategories[CategoryConst.Data];
+            IBarCategory category = this.BarCategories[CategoryConst.Data];
             IBarCommand cmd;
 
-            cmd = form.BarCommands.AddButtonCommand("btnMoveUp", category, (string)(Translate)"Fenvolin_Main_MovementOfGoodsForm_MoveUp", false);
+            cmd = this.BarCommands.AddButtonCommand("btnMoveUp", category, (string)(Translate)"Fenvolin_Main_MovementOfGoodsForm_MoveUp", false);
             cmd.SetToolTip(cmd.Caption, false);
             cmd.IconGlyph = (System.Drawing.Image)CommonResources.Resources["MoveItemUp"];
             // The update handlers enable each button only when the current item can move in that
             // direction.
             cmd.ActionExecute += new System.EventHandler<ActionExecuteEventArgs>(this.btnMoveUp_ItemClick);
             cmd.ActionUpdate += new System.EventHandler<ActionUpdateEventArgs>(this.btnMoveUp_ItemUpdate);
-            form.MainToolBar.AddCommand(cmd.ItemId, CategoryConst.Data, true);
+            this.MainToolBar.AddCommand(cmd.ItemId, CategoryConst.Data, true);
 
-            cmd = form.BarCommands.AddButtonCommand("btnMoveDown", category, (string)(Translate)"Fenvolin_Main_MovementOfGoodsForm_MoveDown", false);
+            cmd = this.BarCommands.AddButtonCommand("btnMoveDown", category, (string)(Translate)"Fenvolin_Main_MovementOfGoodsForm_MoveDown", false);
             cmd.SetToolTip(cmd.Caption, false);
             cmd.IconGlyph = (System.Drawing.Image)CommonResources.Resources["MoveItemDown"];
             cmd.ActionExecute += new EventHandler<ActionExecuteEventArgs>(this.btnMoveDown_ItemClick);
             cmd.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(this.btnMoveDown_ItemUpdate);
-            form.MainToolBar.AddCommand(cmd.ItemId, CategoryConst.Data, false);
+            this.MainToolBar.AddCommand(cmd.ItemId, CategoryConst.Data, false);
         }
 
         /// <summary>
