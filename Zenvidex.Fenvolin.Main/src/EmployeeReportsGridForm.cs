@@ -171,13 +171,12 @@ namespace Zenvidex.Fenvolin.Main
 			XtraForm.GetResourceManager();
 
 			// для удобства присвоим переменную ссылающуюся на текущую форму.
-			EmployeeReportsGridForm form = this;
 
 			// берем категорию данных, в которую добавим кнопки.
-			IBarCategory category = ((IBarManager)form).BarCategories[CategoryConst.Data];
+			IBarCategory category = ((IBarManager)this).BarCategories[CategoryConst.Data];
 
 			// создаем кнопку "Переместить вверх" с идентификатором "DDB2E41D-1B4F-4b01-88AC-D2CD41DD443A".
-			IBarCommand moveUpButton = ((IBarManager)form).BarCommands.AddButtonCommand(
+			IBarCommand moveUpButton = ((IBarManager)this).BarCommands.AddButtonCommand(
 				"DDB2E41D-1B4F-4b01-88AC-D2CD41DD443A", category, "ButtonMoveUp", false);
 
 			// ставим кнопке всплывающую подсказку.
@@ -193,10 +192,10 @@ namespace Zenvidex.Fenvolin.Main
 			moveUpButton.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(ButtonMoveUp_ItemUpdate);
 
 			// добавим новую кнопку в зону MainToolBar.
-			((IBarManager)form).MainToolBar.AddCommand(moveUpButton.ItemId, "ActionsPlacementGroup", true);
+			((IBarManager)this).MainToolBar.AddCommand(moveUpButton.ItemId, "ActionsPlacementGroup", true);
 
 			// Таким же образом поступим и со второй кнопкой, но положим ее под первую.
-			IBarCommand moveDownButton = ((IBarManager)form).BarCommands.AddButtonCommand(
+			IBarCommand moveDownButton = ((IBarManager)this).BarCommands.AddButtonCommand(
 				"E92FAC3F-86EC-4e16-8464-C3B4CCE3AA5B", category, "ButtonMoveDown", false);
 			// The up and down buttons share the same pattern, and their update handlers enable
 			// them only when AllowMove permits the move.
@@ -204,7 +203,7 @@ namespace Zenvidex.Fenvolin.Main
 			moveDownButton.IconGlyph = CommonResources.Resources["BUTTONMOVEDOWN"] as Image;
 			moveDownButton.ActionExecute += new EventHandler<ActionExecuteEventArgs>(ButtonMoveDown_ItemClick);
 			moveDownButton.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(ButtonMoveDown_ItemUpdate);
-			((IBarManager)form).MainToolBar.AddCommand(moveDownButton.ItemId, "ActionsPlacementGroup", false);
+			((IBarManager)this).MainToolBar.AddCommand(moveDownButton.ItemId, "ActionsPlacementGroup", false);
 
 			// удалим стандартные команды "Создать", "Редактировать" и "Просмотреть"
 			// из toolbar-а, т.к. они нам не нужны.
