@@ -170,8 +170,6 @@ namespace Zenvidex.Fenvolin.Main
 			// была возможность подгрузить картинку кнопки.
 			XtraForm.GetResourceManager();
 
-			// для удобства присвоим переменную ссылающуюся на текущую форму.
-
 			// берем категорию данных, в которую добавим кнопки.
 			IBarCategory category = ((IBarManager)this).BarCategories[CategoryConst.Data];
 
