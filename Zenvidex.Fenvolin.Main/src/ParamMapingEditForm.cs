@@ -272,11 +272,11 @@ namespace Zenvidex.Fenvolin.Main
 
             // Set here so that editing a grid row opens ParamMapingEditForm.
             EditFormType = typeof(ParamMapingEditForm);
-			var value = (FormMappings)bizObjectList;
+			var mappings = (FormMappings)bizObjectList;
 
-			AddColumn(value.DetailParamName);
-			AddColumn(value.ParamType);
-			AddColumn(value.MasterParamName);
+			AddColumn(mappings.DetailParamName);
+			AddColumn(mappings.ParamType);
+			AddColumn(mappings.MasterParamName);
 		}
 
 		protected override BizObjectList GetDataSource()
@@ -287,15 +287,15 @@ namespace Zenvidex.Fenvolin.Main
 				return null;
 			}
 
-			FormMappings value = DataApplication.Configuration.FormMappings(FormParams["ID"].AsLongInt);
+			FormMappings mappings = DataApplication.Configuration.FormMappings(FormParams["ID"].AsLongInt);
             // The master fields are optional. When they are passed, they are attached to the
             // freshly loaded list before it is returned.
             if (!FormParams.NotAssigned("masterFields"))
             {
-                value.SetMasterFields((FieldList)FormParams["masterFields"].Value);
+                mappings.SetMasterFields((FieldList)FormParams["masterFields"].Value);
             }
 
-            return value;
+            return mappings;
 		}
 
 		protected override void ProcessNotifyScroll(PlugInFormEventArgs e)
