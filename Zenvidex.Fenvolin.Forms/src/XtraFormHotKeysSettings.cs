@@ -1,343 +1,161 @@
 /*
- * Lists the commands of the form passed in as "DataFormType" so their keyboard shortcuts can be
- * edited in a grid, and lets the user restore the default shortcuts for all of them. GetDataSource
- * wraps each command in an ItemShortCut, which writes straight into the live command, and keeps a
- * snapshot of the original shortcuts in _cancelData. DataSource_Saving refuses a shortcut already
- * used by another row. Apply saves every row and clears the snapshot, while Cancel either discards
- * unsaved edits or writes the snapshot back. MakeEdited flips a flag on the host BizObject so the
- * host registers a change.
+ * Persists a form's customized toolbar shortcuts in the custom settings node "Shortcuts", keyed by
+ * each command's ItemId as text. Restore applies stored shortcuts. The first time it touches a
+ * command, it records that command's prior shortcut as the default in a dictionary shared by all
+ * instances. Save2 runs after every save that is not a restore: it removes entries equal to that
+ * default and stores the rest as ints, so only overrides stay in storage. The edit dialog reads
+ * the same dictionary to reset a shortcut.
  */
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Zenvidex.Fenvolin.Base;
-using Zenvidex.Fenvolin.Data;
-using Zenvidex.Fenvolin.Forms.Properties;
-using Zenvidex.Fenvolin.Tools;
 
 namespace Zenvidex.Fenvolin.Forms
 {
-	[DataControlStyle(DataControlStyle.GridView, AllowedDataControlStyle.GridView)]
-	[DisableCustomizeMacro]
-	[DisableCustomizeShortcuts]
-	public class XtraFormCustomizeDataForm : DataViewForm, IPlugInEditForm
+    internal sealed class XtraFormHotKeysSettings : FormSettings
     {
-        private Type _dlgFormType;
+        private static Guid _id;
+        private readonly XtraForm _xtraForm;
+        /// <summary>
+        /// Keyed by command ItemId. It is static, so recorded defaults are shared by all instances
+        /// and forms for the life of the process.
+        /// </summary>
+        private static readonly Dictionary<Guid, Shortcut> _defaults;
 
-        private readonly Guid _resetAllGuid = new Guid(Resources.ResetAll);
-
-		/// <summary>
-		/// Maps each command's ItemId to its shortcut as it was when the list was loaded; it is
-		/// emptied after Apply.
-		/// </summary>
-		private Dictionary<Guid, System.Windows.Forms.Shortcut> _cancelData;
-
-		private BizObject m_DataSource;
-
-		private System.ComponentModel.IContainer components;
-
-        #region Конструкторы
-		public XtraFormCustomizeDataForm()
-		{
-			InitializeComponent();
-		}
-
-		public XtraFormCustomizeDataForm(IExtensibleApplication app)
-			: base(app)
-		{
-			InitializeComponent();
-			// Single rows are edited in XtraFormCustomizeEditForm.
-			EditFormType = typeof(XtraFormCustomizeEditForm);
-		}
-        #endregion
-
-        protected override void InitializeColumns(BizObjectList bizObjectList)
+        internal XtraFormHotKeysSettings(XtraForm xtraForm, Zenvidex.Fenvolin.Base.IExtensibleApplication app)
+          : base(app)
         {
-			base.InitializeColumns(bizObjectList);
-			DataControl.Columns.Add(DataSource.PropertyDefs["Caption"]);
-			DataControl.Columns.Add(DataSource.PropertyDefs["ToolTip"]);
-			DataControl.Columns.Add(DataSource.PropertyDefs["Id"]);
-			DataControl.Columns.Add(DataSource.PropertyDefs["shortcut"]);
-		}
-
-		protected override void InitializeToolBar()
-		{
-			base.InitializeToolBar();
-			IBarCategory settingsCategory = BarCategories[CategoryConst.Data];
-			IButtonBarCommand cmdResetAll = BarCommands.AddButtonCommand(_resetAllGuid, settingsCategory, Resources.ResetAllAccelerators, false);
-			cmdResetAll.ToolTip = Resources.hintHotKey_ResetAll;
-			cmdResetAll.IconGlyph = (System.Drawing.Image)CommonResources.Resources["hotKeyResetAll.bmp"];
-			cmdResetAll.ActionExecute += ResetAll_ActionExecute;
-			cmdResetAll.ActionUpdate += ResetAll_ActionUpdate;
-			MainToolBar.AddCommand(cmdResetAll.ItemId, Guid.Empty, true);
-		}
-
-		/// <summary>
-		/// The list always holds exactly the target form's commands, so creating and deleting rows
-		/// are hidden and disabled.
-		/// </summary>
-		protected override void CreateNewCommand_Update(object sender, ActionUpdateEventArgs e)
-		{
-            e.Action.Visible = false;
-            e.Action.Enabled = false;
+            this._xtraForm = xtraForm;
         }
 
-		protected override void DeleteCommand_Update(object sender, ActionUpdateEventArgs e)
-		{
-            e.Action.Visible = false;
-            e.Action.Enabled = false;
+        protected override void BindProperties()
+        {
+            this.AddProperty("Shortcut", "", Zenvidex.Fenvolin.Data.PropertyType.Integer, (object)false);
         }
 
-		private void ResetAll_ActionUpdate(object sender, ActionUpdateEventArgs e)
-		{
-		    e.Action.Enabled = true;
-            e.Action.Visible = true;
-		}
+        public static Guid StaticId
+        {
+            get
+            {
+                return XtraFormHotKeysSettings._id;
+            }
+        }
 
-		private void ResetAll_ActionExecute(object sender, ActionExecuteEventArgs e)
-		{
-			ResetAll();
-		}
+        public override Guid Id
+        {
+            get
+            {
+                return XtraFormHotKeysSettings._id;
+            }
+        }
 
-		/// <summary>
-		/// Assigns each row its default shortcut by command id. The values reach the commands only
-		/// when the rows are saved, and MakeEdited marks the host as changed.
-		/// </summary>
-		private void ResetAll()
-		{
-			foreach (BizObject command in DataSource)
-			{
-				System.Windows.Forms.Shortcut shortcut = XtraFormHotKeysSettings.GetDefaultShortCut(command[PropertyRole.ID].AsGuid);
-				command["shortcut"].Value = shortcut;
-			}
-			MakeEdited();
-		}
+        public override string Name
+        {
+            get
+            {
+                return "HotKeys";
+            }
+        }
 
-		protected override Zenvidex.Fenvolin.Data.BizObjectList GetDataSource()
-		{
-			var form = (XtraForm)FormParams["DataFormType"].Value;
-			var data = new List<ItemShortCut>(form.BarCommands.Count);
-			_cancelData = new Dictionary<Guid, System.Windows.Forms.Shortcut>();
-			// Folder, macro-customization and detail-form commands are skipped, so they never
-			// appear in the grid or in the snapshot.
-			for (int i = 0; i < form.BarCommands.Count; i++)
-			{
-				IBarCommand command = form.BarCommands[i];
-				if (command.CategoryId == CategoryConst.Folders
-					|| command.CategoryId == CategoryConst.MacroCustomize
-					|| command.CategoryId == CategoryConst.DetailFormsCatID)
-					continue;
+        public override string EditFormTypeName
+        {
+            get
+            {
+                return typeof(XtraFormCustomizeDataForm).FullName;
+            }
+        }
 
-				data.Add(new ItemShortCut(command));
-				// Dictionary.Add throws if two listed commands share an ItemId, so the ids must be
-				// unique.
-				_cancelData.Add(command.ItemId, command.Shortcut);
-			}
-			return new CommonCollectionBizObjectList(DataApplication, data);
-		}
+        /// <summary>
+        /// Creates the shortcuts page by its type name. It passes this settings' form as DataFormType
+        /// when opening the page, then returns it.
+        /// </summary>
+        public override Zenvidex.Fenvolin.Base.IPlugInEditForm CreateNewSettingsForm
+        {
+            get
+            {
+                Zenvidex.Fenvolin.Base.IPlugInForm newForm = (this.ExtensibleApplication as Zenvidex.Fenvolin.Base.IExtensibleForms).GetNewForm(this.EditFormTypeName);
+                PlugInFormParams plugInFormParams = new PlugInFormParams();
+                plugInFormParams["DataFormType"].Value = (object)this._xtraForm;
+                newForm.OpenForm((Zenvidex.Fenvolin.Base.IPlugInFormParams)plugInFormParams);
+                return (Zenvidex.Fenvolin.Base.IPlugInEditForm)newForm;
+            }
+        }
 
-		protected override void DataSource_Saving(BizObject item)
-		{
-			// Zero means no shortcut, so any number of rows may have none. Any other value is
-			// compared with every other row. For example, if item and "Save" share the same value,
-			// saving item throws an error that names "Save".
-			if (item["shortcut"].AsInteger != 0)
-			{
-				for(int i=0; i < DataSource.Count; i++)
-				{
-					BizObject command = DataSource[i];
-					if (item != command && command["shortcut"].AsInteger == item["shortcut"].AsInteger)
-						throw new ApplicationException(String.Format((string)(Translate)"Shortcut_Only_Once", command["Caption"].AsString));
-				}
-			}
-			base.DataSource_Saving(item);
-		}
+        protected override void AfterSave()
+        {
+            // Skipped while restoring, so loading the settings does not write the shortcuts
+            // straight back to storage.
+            if (this.Restoring)
+                return;
+            this.Save2();
+        }
 
-		protected override void DataSource_Saved(BizObject item)
-		{
-			base.DataSource_Saved(item);
-			MakeEdited();
-		}
-        #region IPlugInEditForm Members
-		private void MakeEdited()
-		{
-			if (m_DataSource != null)
-			{
-				// The host only needs to see a change, so the flag is inverted rather than set.
-				m_DataSource["useEditor"].AsBoolean = !m_DataSource["useEditor"].AsBoolean;//добавляет форму в измененные в случае кэширования форм
-			}
-		}
+        private Zenvidex.Fenvolin.Base.IExtensibleCustomSettings CustomSettings
+        {
+            get
+            {
+                return this.ExtensibleApplication as Zenvidex.Fenvolin.Base.IExtensibleCustomSettings;
+            }
+        }
 
-		BizObject IPlugInEditForm.DataSource
-		{
-			get { return m_DataSource; }
-			set
-			{
-				m_DataSource = value;
-				// A new host item opens the form unlocked. Any other host item, or none,
-				// leaves it locked.
-				UpdateEditMode(m_DataSource != null && m_DataSource.IsNewItem ? EditMode.UnLocked : GetDefaultEditMode());
-			}
-		}
+        internal void Restore()
+        {
+            Zenvidex.Fenvolin.Base.IExtensibleSettingsNode node = this.CustomSettings.GetNode("Shortcuts");
+            for (int index = 0; index < this._xtraForm.BarCommands.Count; ++index)
+            {
+                Zenvidex.Fenvolin.Base.IBarCommand barCommand = this._xtraForm.BarCommands[index];
+                object obj = node.RestoreValue(barCommand.ItemId.ToString());
+                if (obj != null)
+                {
+                    Shortcut shortcut = (Shortcut)obj;
+                    // Only the first restore records a default. A later call would see the already
+                    // overridden shortcut, which must not replace the original.
+                    if (!XtraFormHotKeysSettings._defaults.ContainsKey(barCommand.ItemId))
+                        XtraFormHotKeysSettings._defaults.Add(barCommand.ItemId, barCommand.Shortcut);
+                    barCommand.Shortcut = shortcut;
+                }
+            }
+        }
 
-		private EditMode _editMode;
-		public EditMode EditMode
-		{
-			get { return _editMode; }
-			private set { _editMode = value; }
-		}
+        internal void Save2()
+        {
+            Zenvidex.Fenvolin.Base.IExtensibleSettingsNode node = this.CustomSettings.GetNode("Shortcuts");
+            for (int index = 0; index < this._xtraForm.BarCommands.Count; ++index)
+            {
+                Zenvidex.Fenvolin.Base.IBarCommand barCommand = this._xtraForm.BarCommands[index];
+                // Example: if the recorded default is Ctrl+S and the current shortcut is Ctrl+S,
+                // the entry is removed; if the current shortcut is Ctrl+D, its int value is
+                // stored. A command with no recorded default never counts as default, so its
+                // shortcut is stored even when unchanged.
+                if (this.IsShortCutDefault(barCommand))
+                    node.RemoveValue(barCommand.ItemId.ToString());
+                else
+                    node.StoreValue(barCommand.ItemId.ToString(), (object)(int)barCommand.Shortcut);
+            }
+        }
 
+        private bool IsShortCutDefault(Zenvidex.Fenvolin.Base.IBarCommand command)
+        {
+            if (XtraFormHotKeysSettings._defaults.ContainsKey(command.ItemId))
+                return XtraFormHotKeysSettings._defaults[command.ItemId] == command.Shortcut;
+            return false;
+        }
 
-		private EditMode GetDefaultEditMode()
-		{
-			return EditMode.Locked;
-		}
+        /// <summary>
+        /// Only Restore records defaults, so this returns Shortcut.None for any command whose
+        /// shortcut was never restored from storage.
+        /// </summary>
+        internal static Shortcut GetDefaultShortCut(Guid id)
+        {
+            if (XtraFormHotKeysSettings._defaults.ContainsKey(id))
+                return XtraFormHotKeysSettings._defaults[id];
+            return Shortcut.None;
+        }
 
-		private void UpdateEditMode(EditMode editMode)
-		{
-			EditMode = editMode;
-			// ReadOnly is true only when locked.
-			ReadOnly = editMode == EditMode.Locked;
-		}
-
-		bool IPlugInEditForm.Apply()
-		{
-            DataSource.SaveAll();
-			// After Apply, the saved shortcuts become the state to return to, so a later Cancel
-			// with no pending edits writes nothing.
-			_cancelData.Clear();
-			if (m_DataSource != null)
-				m_DataSource.Save();
-			return true;
-		}
-
-		void IPlugInEditForm.Cancel()
-		{
-			// Unsaved edits are simply discarded. Edits that were already saved have reached the
-			// commands through ItemShortCut, so each row is set back to its snapshot value and
-			// saved again.
-			if (DataSource.Modified)
-				DataSource.CancelAll();
-			else if (_cancelData.Count > 0)
-			{
-				BizObjectList data = DataSource;
-				foreach (BizObject item in data)
-				{
-					Guid currentCommand = item[PropertyRole.ID].AsGuid;
-					item["shortcut"].Value = _cancelData[currentCommand];
-				}
-				data.SaveAll();
-			}
-		}
-        #endregion
-
-        public Type DialogFormType
-		{
-			get { return _dlgFormType; }
-			set
-			{
-				if (value == null)
-				{
-					throw new NotSupportedException();
-				}
-				// Only EditDialog or a type derived from it is accepted. Null or any other type
-				// throws NotSupportedException.
-				if (value != typeof(EditDialog) && !value.IsSubclassOf(typeof(EditDialog)))
-				{
-					throw new NotSupportedException();
-				}
-				_dlgFormType = value;
-			}
-		}
-
-		private IPlugInDataForm _dataForm;
-		public IPlugInDataForm DataForm
-		{
-			get { return _dataForm; }
-			set { _dataForm = value; }
-		}
-
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing && (components != null))
-			{
-				components.Dispose();
-			}
-			base.Dispose(disposing);
-		}
-
-		private void InitializeComponent()
-		{
-			this.components = new System.ComponentModel.Container();
-		}
-	}
-
-    #region Обертка
-	/// <summary>
-	/// Exposes one IBarCommand as a grid row. Only Shortcut can be written, and the new value goes
-	/// directly to the command.
-	/// </summary>
-	internal class ItemShortCut
-	{
-		private readonly IBarCommand _command;
-
-		internal ItemShortCut(IBarCommand command)
-		{
-			this._command = command;
-		}
-		#region Свойства
-		[CustomFormat("shortcut", "Zenvidex.Fenvolin.Forms.ShortCutProvider")]
-		[Caption("Fenvolin_Macros_Shortcut")]
-		[PropertyDataType(PropertyType.Integer)]
-		[Description("Fenvolin_Macros_ShortcutDescription")]
-		[PropertyRole(PropertyRole.Default)]
-		[DefaultValue(0)]
-		public int Shortcut
-		{
-			// The enum is stored as an int, with 0 meaning no shortcut, as DataSource_Saving
-			// assumes.
-			get { return (int)_command.Shortcut; }
-			set { _command.Shortcut = (System.Windows.Forms.Shortcut)value; }
-		}
-
-		[Caption("Fenvolin_Name")]
-		public String Caption
-		{
-			get { return _command.Caption; }
-		}
-
-		[Caption("Fenvolin_Forms_XtraFormCustomizeDataForm_ToolTip")]
-		public string ToolTip
-		{
-			get { return _command.ToolTip; }
-		}
-
-		[PropertyRole(PropertyRole.ID)]
-		[Caption("Fenvolin_IDSTRING")]
-		public Guid Id
-		{
-			get { return _command.ItemId; }
-		}
-
-		[Description("Fenvolin_ObjectTypes_ImageIndexDescription")]
-		[Caption("Fenvolin_Icons_Icon")]
-		public System.Drawing.Image Image
-		{
-			get
-			{
-				// A command without a glyph shows the Empty resource image, so the image column
-				// never gets null.
-				if (this._command.IconGlyph != null)
-				{
-					return this._command.IconGlyph;
-				}
-				else
-				{
-					return Zenvidex.Fenvolin.Forms.Properties.Resources.Empty;
-				}
-			}
-		}
-		#endregion
-	}
-    #endregion
+        static XtraFormHotKeysSettings()
+        {
+            XtraFormHotKeysSettings._id = new Guid("{F41242E9-C066-45f4-A239-301F1EC094A1}");
+            XtraFormHotKeysSettings._defaults = new Dictionary<Guid, Shortcut>();
+        }
+    }
 }
