@@ -30,7 +30,7 @@ namespace Zenvidex.Fenvolin.Forms
 
         protected override void BindProperties()
         {
-            this.AddProperty("Shortcut", "", Zenvidex.Fenvolin.Data.PropertyType.Integer, (object)false);
+            this.AddProperty("Shortcut", "", Zenvidex.Fenvolin.Data.PropertyType.Integer, false);
         }
 
         public static Guid StaticId
@@ -75,8 +75,8 @@ namespace Zenvidex.Fenvolin.Forms
             {
                 Zenvidex.Fenvolin.Base.IPlugInForm newForm = (this.ExtensibleApplication as Zenvidex.Fenvolin.Base.IExtensibleForms).GetNewForm(this.EditFormTypeName);
                 PlugInFormParams plugInFormParams = new PlugInFormParams();
-                plugInFormParams["DataFormType"].Value = (object)this._xtraForm;
-                newForm.OpenForm((Zenvidex.Fenvolin.Base.IPlugInFormParams)plugInFormParams);
+                plugInFormParams["DataFormType"].Value = this._xtraForm;
+                newForm.OpenForm(plugInFormParams);
                 return (Zenvidex.Fenvolin.Base.IPlugInEditForm)newForm;
             }
         }
@@ -130,7 +130,7 @@ namespace Zenvidex.Fenvolin.Forms
                 if (this.IsShortCutDefault(barCommand))
                     node.RemoveValue(barCommand.ItemId.ToString());
                 else
-                    node.StoreValue(barCommand.ItemId.ToString(), (object)(int)barCommand.Shortcut);
+                    node.StoreValue(barCommand.ItemId.ToString(), (int)barCommand.Shortcut);
             }
         }
 
