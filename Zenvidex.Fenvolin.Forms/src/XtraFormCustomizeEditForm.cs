@@ -56,7 +56,7 @@ namespace Zenvidex.Fenvolin.Forms
             Shortcut defaultShortCut = XtraFormHotKeysSettings.GetDefaultShortCut(this.DataSource["Id"].AsGuid);
             // The value is stored as an int to match the integer Shortcut property. WriteValue
             // then pushes the new data source value into the shortcut editor.
-            this.DataSource["Shortcut"].Value = (object)(int)defaultShortCut;
+            this.DataSource["Shortcut"].Value = (int)defaultShortCut;
             this.hotKeyEditCtrl1.WriteValue();
         }
 
@@ -90,30 +90,30 @@ namespace Zenvidex.Fenvolin.Forms
             ((System.ComponentModel.ISupportInitialize)this.emptySpaceItem1).BeginInit();
             ((System.ComponentModel.ISupportInitialize)this.layoutControlItem4).BeginInit();
             this.SuspendLayout();
-            this.layoutControl.Controls.Add((Control)this.textEditCtrl2);
-            this.layoutControl.Controls.Add((Control)this.simpleButton1);
-            this.layoutControl.Controls.Add((Control)this.hotKeyEditCtrl1);
-            this.layoutControl.Controls.Add((Control)this.textEditCtrl1);
-            componentResourceManager.ApplyResources((object)this.layoutControl, "layoutControl");
+            this.layoutControl.Controls.Add(this.textEditCtrl2);
+            this.layoutControl.Controls.Add(this.simpleButton1);
+            this.layoutControl.Controls.Add(this.hotKeyEditCtrl1);
+            this.layoutControl.Controls.Add(this.textEditCtrl1);
+            componentResourceManager.ApplyResources(this.layoutControl, "layoutControl");
             this.Root.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[6]
             {
-        (DevExpress.XtraLayout.BaseLayoutItem) this.layoutControlItem1,
-        (DevExpress.XtraLayout.BaseLayoutItem) this.layoutControlItem2,
-        (DevExpress.XtraLayout.BaseLayoutItem) this.layoutControlItem3,
-        (DevExpress.XtraLayout.BaseLayoutItem) this.emptySpaceItem1,
-        (DevExpress.XtraLayout.BaseLayoutItem) this.emptySpaceItem2,
-        (DevExpress.XtraLayout.BaseLayoutItem) this.layoutControlItem4
+        this.layoutControlItem1,
+        this.layoutControlItem2,
+        this.layoutControlItem3,
+        this.emptySpaceItem1,
+        this.emptySpaceItem2,
+        this.layoutControlItem4
             });
             this.Root.OptionsItemText.TextToControlDistance = 0;
             this.Root.Size = new Size(429, 163);
-            componentResourceManager.ApplyResources((object)this.designSaveLayout, "designSaveLayout");
+            componentResourceManager.ApplyResources(this.designSaveLayout, "designSaveLayout");
             this.textEditCtrl1.BackColor = Color.Transparent;
-            componentResourceManager.ApplyResources((object)this.textEditCtrl1, "textEditCtrl1");
+            componentResourceManager.ApplyResources(this.textEditCtrl1, "textEditCtrl1");
             this.textEditCtrl1.MinimumSize = new Size(0, 22);
             this.textEditCtrl1.Name = "textEditCtrl1";
             this.textEditCtrl1.ReadOnly = false;
-            this.layoutControlItem1.Control = (Control)this.textEditCtrl1;
-            componentResourceManager.ApplyResources((object)this.layoutControlItem1, "layoutControlItem1");
+            this.layoutControlItem1.Control = this.textEditCtrl1;
+            componentResourceManager.ApplyResources(this.layoutControlItem1, "layoutControlItem1");
             this.layoutControlItem1.Location = new Point(0, 0);
             this.layoutControlItem1.MaxSize = new Size(0, 53);
             this.layoutControlItem1.MinSize = new Size(25, 53);
@@ -125,12 +125,12 @@ namespace Zenvidex.Fenvolin.Forms
             this.layoutControlItem1.TextSize = new Size(93, 20);
             this.layoutControlItem1.TextToControlDistance = 0;
             this.hotKeyEditCtrl1.BackColor = Color.Transparent;
-            componentResourceManager.ApplyResources((object)this.hotKeyEditCtrl1, "hotKeyEditCtrl1");
+            componentResourceManager.ApplyResources(this.hotKeyEditCtrl1, "hotKeyEditCtrl1");
             this.hotKeyEditCtrl1.MinimumSize = new Size(0, 22);
             this.hotKeyEditCtrl1.Name = "hotKeyEditCtrl1";
             this.hotKeyEditCtrl1.ReadOnly = false;
-            this.layoutControlItem2.Control = (Control)this.hotKeyEditCtrl1;
-            componentResourceManager.ApplyResources((object)this.layoutControlItem2, "layoutControlItem2");
+            this.layoutControlItem2.Control = this.hotKeyEditCtrl1;
+            componentResourceManager.ApplyResources(this.layoutControlItem2, "layoutControlItem2");
             this.layoutControlItem2.Location = new Point(0, 100);
             this.layoutControlItem2.MaxSize = new Size(0, 47);
             this.layoutControlItem2.MinSize = new Size(25, 47);
@@ -141,12 +141,12 @@ namespace Zenvidex.Fenvolin.Forms
             this.layoutControlItem2.TextLocation = DevExpress.Utils.Locations.Top;
             this.layoutControlItem2.TextSize = new Size(93, 20);
             this.layoutControlItem2.TextToControlDistance = 0;
-            componentResourceManager.ApplyResources((object)this.simpleButton1, "simpleButton1");
+            componentResourceManager.ApplyResources(this.simpleButton1, "simpleButton1");
             this.simpleButton1.Name = "simpleButton1";
             this.simpleButton1.StyleController = (DevExpress.XtraEditors.IStyleController)this.layoutControl;
             this.simpleButton1.Click += new System.EventHandler(this.simpleButton1_Click);
-            this.layoutControlItem3.Control = (Control)this.simpleButton1;
-            componentResourceManager.ApplyResources((object)this.layoutControlItem3, "layoutControlItem3");
+            this.layoutControlItem3.Control = this.simpleButton1;
+            componentResourceManager.ApplyResources(this.layoutControlItem3, "layoutControlItem3");
             this.layoutControlItem3.Location = new Point(261, 120);
             this.layoutControlItem3.Name = "layoutControlItem3";
             this.layoutControlItem3.Padding = new DevExpress.XtraLayout.Utils.Padding(2, 2, 2, 2);
@@ -155,23 +155,23 @@ namespace Zenvidex.Fenvolin.Forms
             this.layoutControlItem3.TextSize = new Size(0, 0);
             this.layoutControlItem3.TextToControlDistance = 0;
             this.layoutControlItem3.TextVisible = false;
-            componentResourceManager.ApplyResources((object)this.emptySpaceItem2, "emptySpaceItem2");
+            componentResourceManager.ApplyResources(this.emptySpaceItem2, "emptySpaceItem2");
             this.emptySpaceItem2.Location = new Point(261, 100);
             this.emptySpaceItem2.Name = "emptySpaceItem2";
             this.emptySpaceItem2.Size = new Size(168, 20);
             this.emptySpaceItem2.TextSize = new Size(0, 0);
-            componentResourceManager.ApplyResources((object)this.emptySpaceItem1, "emptySpaceItem1");
+            componentResourceManager.ApplyResources(this.emptySpaceItem1, "emptySpaceItem1");
             this.emptySpaceItem1.Location = new Point(0, 147);
             this.emptySpaceItem1.Name = "emptySpaceItem1";
             this.emptySpaceItem1.Size = new Size(429, 16);
             this.emptySpaceItem1.TextSize = new Size(0, 0);
             this.textEditCtrl2.BackColor = Color.Transparent;
-            componentResourceManager.ApplyResources((object)this.textEditCtrl2, "textEditCtrl2");
+            componentResourceManager.ApplyResources(this.textEditCtrl2, "textEditCtrl2");
             this.textEditCtrl2.MinimumSize = new Size(0, 22);
             this.textEditCtrl2.Name = "textEditCtrl2";
             this.textEditCtrl2.ReadOnly = false;
-            this.layoutControlItem4.Control = (Control)this.textEditCtrl2;
-            componentResourceManager.ApplyResources((object)this.layoutControlItem4, "layoutControlItem4");
+            this.layoutControlItem4.Control = this.textEditCtrl2;
+            componentResourceManager.ApplyResources(this.layoutControlItem4, "layoutControlItem4");
             this.layoutControlItem4.Location = new Point(0, 53);
             this.layoutControlItem4.MaxSize = new Size(0, 47);
             this.layoutControlItem4.MinSize = new Size(25, 47);
@@ -184,7 +184,7 @@ namespace Zenvidex.Fenvolin.Forms
             this.layoutControlItem4.TextToControlDistance = 0;
             this.Appearance.BackColor = Color.Transparent;
             this.Appearance.Options.UseBackColor = true;
-            componentResourceManager.ApplyResources((object)this, "$this");
+            componentResourceManager.ApplyResources(this, "$this");
             this.Name = "XtraFormCustomizeEditForm";
             ((System.ComponentModel.ISupportInitialize)this.layoutControl).EndInit();
             this.layoutControl.ResumeLayout(false);
