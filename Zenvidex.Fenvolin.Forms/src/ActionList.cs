@@ -878,7 +878,7 @@ namespace Zenvidex.Fenvolin.Forms
             {
                 // Always throws, using ArgumentOutOfRangeException from Zenvidex.Fenvolin.Data with
                 // the collection and the bad index.
-                throw new Data.ArgumentOutOfRangeException((object)this, index);
+                throw new Data.ArgumentOutOfRangeException(this, index);
             }
 
             /// <summary>
