@@ -452,7 +452,7 @@ namespace Zenvidex.Fenvolin.Forms
             {
                 // Failures from WriteValue or Save are not rethrown; they are reported through the
                 // error event with operation Save and the item that failed.
-                this.InternalDataControlEvents.RaiseErrorOccuredEvent((BaseDataControl)this, new DataControlErrorEventArgs(DataControlOperation.SavingItem, bizObject, ex, (object)null, (string)null));
+                this.InternalDataControlEvents.RaiseErrorOccuredEvent(this, new DataControlErrorEventArgs(DataControlOperation.SavingItem, bizObject, ex, null, null));
             }
         }
 
