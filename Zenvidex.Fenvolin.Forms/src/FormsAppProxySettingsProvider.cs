@@ -51,8 +51,8 @@ namespace Zenvidex.Fenvolin.Forms
 					// IsLoading stays true through every write and the save, and the finally
 					// resets it even when one of them throws.
 					PlugInSettingsSaveRestore.IsLoading = true;
-					mProxySettings["ProxySettings"].Value = (object) proxySettings.Mode.ToString();
-					mProxySettings["ProxyAddress"].Value = (object) (proxySettings.ProxyAddress != null ? proxySettings.ProxyAddress.ToString() : string.Empty);
+					mProxySettings["ProxySettings"].Value = proxySettings.Mode.ToString();
+					mProxySettings["ProxyAddress"].Value = proxySettings.ProxyAddress != null ? proxySettings.ProxyAddress.ToString() : string.Empty;
 					mProxySettings["UseAuthentication"].AsBoolean = proxySettings.UseAuthentication;
 					// The stored login is the combined domain-and-login form built by
 					// ProxyPrincipal, not the bare login.
