@@ -1686,8 +1686,8 @@ namespace Zenvidex.Fenvolin.Forms {
 			// calc-edit column ends up with a text or memo editor.
 			for (int i = 0; i < this._gridView.Columns.Count; i++) {
 				GridColumn column = this._gridView.Columns[i];
-				if (((object)column.ColumnEdit).GetType() == (typeof(RepositoryItemCalcEdit))
-					|| ((object)column.ColumnEdit).GetType() == (typeof(RepositoryItemTextEdit))) {
+				if (column.ColumnEdit.GetType() == (typeof(RepositoryItemCalcEdit))
+					|| column.ColumnEdit.GetType() == (typeof(RepositoryItemTextEdit))) {
 					if (!(column.ColumnEdit is RepositoryItemImageComboBox)) {
 						if (this._gridView.OptionsView.RowAutoHeight) {
 							var repo = new RepositoryItemMemoEdit {
