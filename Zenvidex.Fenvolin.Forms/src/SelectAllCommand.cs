@@ -28,7 +28,7 @@ static class SelectAllCommand
     // The handlers below use this same name string to look up child commands, so all three
     // occurrences must stay equal.
     var command = ribbonControlManager.RibbonCommands.AddButtonCommand("SelectAllCommandName", "String_Select_All", false);
-    command.IconGlyph = (global::System.Drawing.Image)(object)global::Zenvidex.Fenvolin.Forms.CommonResources.Resources["SelectAll.ico"];
+    command.IconGlyph = (global::System.Drawing.Image)global::Zenvidex.Fenvolin.Forms.CommonResources.Resources["SelectAll.ico"];
     command.Shortcut = global::Zenvidex.Fenvolin.Forms.HotKeyEditBox.CreateShortCut(global::System.Windows.Forms.Keys.A, alt: false, ctrl: true, shift: false);
     command.ToolTip = "String_Select_All";
     command.ActionExecute += handler.OnActionExecute;
