@@ -363,13 +363,13 @@ public class XtraForm : BaseForm, IBarManager, IPlugInFormTranslateSupport
 	/// </summary>
 	protected override void DisposeResources()
 	{
-		for (int num = BarCommands.Count - 1; num >= 0; num--)
+		for (int commandIndex = BarCommands.Count - 1; commandIndex >= 0; commandIndex--)
 		{
-			BarCommands.RemoveCommand(BarCommands[num].ItemId);
+			BarCommands.RemoveCommand(BarCommands[commandIndex].ItemId);
 		}
-		for (int num2 = BarCategories.Count - 1; num2 >= 0; num2--)
+		for (int categoryIndex = BarCategories.Count - 1; categoryIndex >= 0; categoryIndex--)
 		{
-			BarCategories.Remove(BarCategories[num2].CategoryId);
+			BarCategories.Remove(BarCategories[categoryIndex].CategoryId);
 		}
 		if (actionList.Items != null)
 		{
@@ -507,28 +507,28 @@ public class XtraForm : BaseForm, IBarManager, IPlugInFormTranslateSupport
 	private void DisableCommandsByAttributes()
 	{
 		_disabledCommands = new Dictionary<string, object>();
-		List<string> list = new List<string>();
+		List<string> enabledIds = new List<string>();
 		for (Type type = GetType(); type != typeof(XtraForm); type = type.BaseType)
 		{
-			object[] customAttributes = type.GetCustomAttributes(typeof(EnableCommandAttribute), inherit: false);
-			foreach (object obj in customAttributes)
+			object[] enableAttributes = type.GetCustomAttributes(typeof(EnableCommandAttribute), inherit: false);
+			foreach (object enableAttribute in enableAttributes)
 			{
-				foreach (string id in ((EnableCommandAttribute)obj).Ids)
+				foreach (string id in ((EnableCommandAttribute)enableAttribute).Ids)
 				{
 					if (!_disabledCommands.ContainsKey(id))
 					{
-						list.Add(id);
+						enabledIds.Add(id);
 					}
 				}
 			}
-			object[] customAttributes2 = type.GetCustomAttributes(typeof(DisableCommandAttribute), inherit: false);
-			foreach (object obj2 in customAttributes2)
+			object[] disableAttributes = type.GetCustomAttributes(typeof(DisableCommandAttribute), inherit: false);
+			foreach (object disableAttribute in disableAttributes)
 			{
-				foreach (string id2 in ((DisableCommandAttribute)obj2).Ids)
+				foreach (string disabledId in ((DisableCommandAttribute)disableAttribute).Ids)
 				{
-					if (!list.Contains(id2) && !_disabledCommands.ContainsKey(id2))
+					if (!enabledIds.Contains(disabledId) && !_disabledCommands.ContainsKey(disabledId))
 					{
-						_disabledCommands.Add(id2, null);
+						_disabledCommands.Add(disabledId, null);
 					}
 				}
 			}
@@ -702,8 +702,8 @@ public class XtraForm : BaseForm, IBarManager, IPlugInFormTranslateSupport
 		}
 		else
 		{
-			string text2 = (string)item.MacroName + " " + text + " 13cV70mN9Uq9M6ceEtoPog=4";
-			barItem.SuperTip.Items.AddTitle(text2);
+			string title = (string)item.MacroName + " " + text + " 13cV70mN9Uq9M6ceEtoPog=4";
+			barItem.SuperTip.Items.AddTitle(title);
 		}
 		if (!string.IsNullOrEmpty((string)item.Comment))
 		{
@@ -724,8 +724,8 @@ public class XtraForm : BaseForm, IBarManager, IPlugInFormTranslateSupport
 		BarButtonCommand barButtonCommand = (BarButtonCommand)command;
 		BarItem barItem = barButtonCommand.BarItem;
 		ToolTipItem toolTipItem = (ToolTipItem)barItem.SuperTip.Items[barItem.SuperTip.Items.Count - 1];
-		int num = 1 + Convert.ToInt32(!string.IsNullOrEmpty(barButtonCommand.ToolTip));
-		if (barItem.SuperTip.Items.Count == num)
+		int baseItemCount = 1 + Convert.ToInt32(!string.IsNullOrEmpty(barButtonCommand.ToolTip));
+		if (barItem.SuperTip.Items.Count == baseItemCount)
 		{
 			toolTipItem = new ToolTipItem();
 			barItem.SuperTip.Items.Add(toolTipItem);
@@ -742,8 +742,8 @@ public class XtraForm : BaseForm, IBarManager, IPlugInFormTranslateSupport
 	{
 		BarButtonCommand barButtonCommand = (BarButtonCommand)command;
 		BarItem barItem = barButtonCommand.BarItem;
-		int num = 1 + Convert.ToInt32(!string.IsNullOrEmpty(barButtonCommand.ToolTip));
-		if (barItem.SuperTip.Items.Count > num)
+		int baseItemCount = 1 + Convert.ToInt32(!string.IsNullOrEmpty(barButtonCommand.ToolTip));
+		if (barItem.SuperTip.Items.Count > baseItemCount)
 		{
 			barItem.SuperTip.Items.RemoveAt(barItem.SuperTip.Items.Count - 1);
 		}
@@ -804,10 +804,10 @@ public class XtraForm : BaseForm, IBarManager, IPlugInFormTranslateSupport
 	/// </summary>
 	internal static Guid IdToGuid(ulong id, byte mod)
 	{
-		uint num = (uint)(id & 0xFFFFFFFFu);
-		ushort num2 = (ushort)((id & 0xFFFF00000000L) >> 32);
-		ushort num3 = (ushort)((id & 0xFFFF000000000000uL) >> 48);
-		return new Guid(num, num2, num3, 0, 0, 0, 0, 0, 0, 0, mod);
+		uint low = (uint)(id & 0xFFFFFFFFu);
+		ushort middle = (ushort)((id & 0xFFFF00000000L) >> 32);
+		ushort high = (ushort)((id & 0xFFFF000000000000uL) >> 48);
+		return new Guid(low, middle, high, 0, 0, 0, 0, 0, 0, 0, mod);
 	}
 
 	/// <summary>
@@ -985,10 +985,10 @@ public class XtraForm : BaseForm, IBarManager, IPlugInFormTranslateSupport
 	{
 		base.RestoreFormSettings(formNode);
 		designSaveBars.Apply(_plugInCommandManager.BarManager);
-		object obj = formNode.RestoreValue("fIqJojiTaEaHgvzVIv9h8g=4");
-		if (obj != null)
+		object storedLayout = formNode.RestoreValue("fIqJojiTaEaHgvzVIv9h8g=4");
+		if (storedLayout != null)
 		{
-			Stream stream = (Stream)obj;
+			Stream stream = (Stream)storedLayout;
 			stream.Position = 0L;
 			_plugInCommandManager.BarManager.BeforeLoadLayout += BarManager_BeforeLoadLayout;
 			_plugInCommandManager.BarManager.RestoreFromStream(stream);
@@ -998,8 +998,8 @@ public class XtraForm : BaseForm, IBarManager, IPlugInFormTranslateSupport
 		{
 			SaveDefaultBarLayout(saveAnyWay: false);
 		}
-		object obj2 = formNode.RestoreValue("hGbGcIEKb0+PFcobOJOr/g=4");
-		if (obj2 is DateTime value)
+		object storedShowToolbarChanged = formNode.RestoreValue("hGbGcIEKb0+PFcobOJOr/g=4");
+		if (storedShowToolbarChanged is DateTime value)
 		{
 			_showToolbarChanged = value;
 		}
