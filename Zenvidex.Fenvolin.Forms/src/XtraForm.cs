@@ -773,7 +773,7 @@ public class XtraForm : BaseForm, IBarManager, IPlugInFormTranslateSupport
 		e.Action.Visible = true;
 		MacroStatus macroStatus = ExtensibleApplication.Application.MacroSystem.MacrosManager.GetMacroStatus(methodName);
 		e.Action.Enabled = macroStatus == MacroStatus.Executable;
-		if (macroStatus != 0)
+		if (macroStatus != MacroStatus.Executable)
 		{
 			string errorText = "";
 			if (macroStatus == MacroStatus.CompileError)
