@@ -547,8 +547,8 @@ namespace Zenvidex.Fenvolin.Forms
 					default:
 						throw new NotSupportedException(string.Format((string)(Translate)"inconv_OperatorIsNotSupported", theOperand.AggregateType));
 				}
-				Expression val2= new Expression(func, val);
-				_stack.Push(val2);
+				Expression aggregate= new Expression(func, val);
+				_stack.Push(aggregate);
 				return null;
 			}
 
@@ -564,21 +564,21 @@ namespace Zenvidex.Fenvolin.Forms
 				{
 					case FunctionOperatorType.Contains:
 					{
-						Expression val= ConvertToExpression(theOperator.Operands[0]);
-						string value3=ConvertToString(theOperator.Operands[1]);
-						return new Condition().ContainsString(val,value3);
+						Expression tested= ConvertToExpression(theOperator.Operands[0]);
+						string literal=ConvertToString(theOperator.Operands[1]);
+						return new Condition().ContainsString(tested,literal);
 					}
 					case FunctionOperatorType.EndsWith:
 					{
-						Expression val2 = ConvertToExpression(theOperator.Operands[0]);
-						string value2 = ConvertToString(theOperator.Operands[1]);
-						return new Condition().EndsWithString(val2,value2);
+						Expression tested = ConvertToExpression(theOperator.Operands[0]);
+						string literal = ConvertToString(theOperator.Operands[1]);
+						return new Condition().EndsWithString(tested,literal);
 					}
 					case FunctionOperatorType.StartsWith:
 					{
-						Expression val3 = ConvertToExpression(theOperator.Operands[0]);
-						string value1 = ConvertToString(theOperator.Operands[1]);
-						return new Condition().StartsWithString(val3,value1);
+						Expression tested = ConvertToExpression(theOperator.Operands[0]);
+						string literal = ConvertToString(theOperator.Operands[1]);
+						return new Condition().StartsWithString(tested,literal);
 					}
 				}
 				throw new NotSupportedException((string)(Translate)"inconv_OperatorIsNotSupported");
@@ -599,33 +599,33 @@ namespace Zenvidex.Fenvolin.Forms
 					return null;
 				}
 				Type type = val.GetType();
-				Expression val2;
+				Expression expression;
 				if ( type == typeof(string) )
 				{
 					if ( DateTime.TryParseExact(val.ToString(), "yyyy-MM-dd HH:mm:ss.fff",null, System.Globalization.DateTimeStyles.None,out DateTime dt) )
 					{
-						val2 = new Expression(dt);
+						expression = new Expression(dt);
 					}
 					else
 					{
-						val2 = new Expression((string)val);
+						expression = new Expression((string)val);
 					}
 				}
 				else if ( type == typeof(int) )
 				{
-					val2 = new Expression((int)val);
+					expression = new Expression((int)val);
 				}
 				else if ( type == typeof(long) )
 				{
-					val2 = new Expression((long)val);
+					expression = new Expression((long)val);
 				}
 				else if ( type == typeof(decimal) || type == typeof(float) )
 				{
-					val2 = new Expression(Convert.ToDouble(val));
+					expression = new Expression(Convert.ToDouble(val));
 				}
 				else if ( type == typeof(bool) )
 				{
-					val2 = new Expression((bool)val);
+					expression = new Expression((bool)val);
 				}
 				else
 				{
@@ -633,9 +633,9 @@ namespace Zenvidex.Fenvolin.Forms
 					{
 						throw new NotSupportedException(string.Format((string)(Translate)"inconv_InternalError", type));
 					}
-					val2 = new Expression((DateTime)val);
+					expression = new Expression((DateTime)val);
 				}
-				_stack.Push(val2);
+				_stack.Push(expression);
 				return null;
 			}
 
@@ -663,19 +663,19 @@ namespace Zenvidex.Fenvolin.Forms
 			public Condition ConvertNode(GroupOperator theOperator)
 			{
 				int count = theOperator.Operands.Count;
-				Condition[] array = new Condition[count];
+				Condition[] conditions = new Condition[count];
 				Condition condition = new Condition();
 				for ( int i = 0; i < count; i++ )
 				{
-					array[i] = ConvertNode(theOperator.Operands[i]);
+					conditions[i] = ConvertNode(theOperator.Operands[i]);
 				}
 				switch ( theOperator.OperatorType )
 				{
 					case GroupOperatorType.And:
-						condition.And(array);
+						condition.And(conditions);
 						break;
 					case GroupOperatorType.Or:
-						condition.Or(array);
+						condition.Or(conditions);
 						break;
 					default:
 						throw new NotSupportedException(string.Format((string)(Translate)"inconv_InternalError", theOperator.OperatorType));
@@ -692,27 +692,27 @@ namespace Zenvidex.Fenvolin.Forms
 			{
 				Condition condition = new Condition();
 				int count = theOperator.Operands.Count;
-				Expression[] array = new Expression[count];
+				Expression[] items = new Expression[count];
 				Expression expression = ConvertToExpression(theOperator.LeftOperand);
 				if ( expression == null )
 				{
 					return null;
 				}
 				// Stays true until one list item resolves.
-				bool flag = true;
+				bool noneResolved = true;
 				for ( int i = 0; i < count; i++ )
 				{
-					array[i] = ConvertToExpression(theOperator.Operands[i]);
-					if ( flag && array[i] != null )
+					items[i] = ConvertToExpression(theOperator.Operands[i]);
+					if ( noneResolved && items[i] != null )
 					{
-						flag = false;
+						noneResolved = false;
 					}
 				}
-				if ( flag )
+				if ( noneResolved )
 				{
 					return null;
 				}
-				return condition.In(expression, array);
+				return condition.In(expression, items);
 			}
 
 			/// <summary>
@@ -727,12 +727,12 @@ namespace Zenvidex.Fenvolin.Forms
 				{
 					case UnaryOperatorType.IsNull:
 					{
-						Expression val2 = ConvertToExpression(theOperator.Operand);
-						if ( val2 == null )
+						Expression val = ConvertToExpression(theOperator.Operand);
+						if ( val == null )
 						{
 							return null;
 						}
-						return new Condition().IsNull(val2);
+						return new Condition().IsNull(val);
 					}
 					case UnaryOperatorType.Minus:
 					{
