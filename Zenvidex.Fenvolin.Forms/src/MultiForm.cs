@@ -419,10 +419,10 @@ namespace Zenvidex.Fenvolin.Forms
                 }
                 // IndexOf returns -1 when the panel is not a root panel, and the removal from
                 // RootPanels is skipped in that case.
-                int num = frmDockManager.RootPanels.IndexOf(browserDockPanel);
-                if (num >= 0)
+                int rootPanelIndex = frmDockManager.RootPanels.IndexOf(browserDockPanel);
+                if (rootPanelIndex >= 0)
                 {
-                    frmDockManager.RootPanels.RemoveAt(num);
+                    frmDockManager.RootPanels.RemoveAt(rootPanelIndex);
                 }
                 frmDockManager.RemovePanel(browserDockPanel);
                 browserDockPanel.Controls.Clear();
@@ -1162,31 +1162,31 @@ namespace Zenvidex.Fenvolin.Forms
         private void RestoreSettingsMultiForm(IExtensibleSettingsNode formNode)
         {
             RestoreBrowserPanel(formNode);
-            object obj = formNode.RestoreValue("DetailFormPanelBounds");
-            if (obj != null)
+            object storedValue = formNode.RestoreValue("DetailFormPanelBounds");
+            if (storedValue != null)
             {
-                _storedDetailFormPanelBounds = (Rectangle)obj;
-                obj = formNode.RestoreValue("DetailFormPanelVisibility");
-                if (obj != null)
-                    _storedDetailFormPanelVisibility = (DockVisibility)obj;
-                obj = formNode.RestoreValue("DetailFormPanelDock");
-                if (obj != null)
-                    _storedDetailFormPanelDock = (DockingStyle)obj;
+                _storedDetailFormPanelBounds = (Rectangle)storedValue;
+                storedValue = formNode.RestoreValue("DetailFormPanelVisibility");
+                if (storedValue != null)
+                    _storedDetailFormPanelVisibility = (DockVisibility)storedValue;
+                storedValue = formNode.RestoreValue("DetailFormPanelDock");
+                if (storedValue != null)
+                    _storedDetailFormPanelDock = (DockingStyle)storedValue;
                 _storeDetailFormPanel = true;
             }
-            var registersNode1 = formNode["BrowserForm"];
-            if (registersNode1 != null)
+            var browserFormNode = formNode["BrowserForm"];
+            if (browserFormNode != null)
             {
                 var browserForm = BrowserForm as IExtensibleFormSettings;
                 if (browserForm != null)
-                    browserForm.Restore(registersNode1);
+                    browserForm.Restore(browserFormNode);
             }
-            var registersNode2 = formNode["MasterForm"];
-            if (registersNode2 != null)
+            var masterFormNode = formNode["MasterForm"];
+            if (masterFormNode != null)
             {
                 var masterForm = MasterForm as IExtensibleFormSettings;
                 if (masterForm != null)
-                    masterForm.Restore(registersNode2);
+                    masterForm.Restore(masterFormNode);
             }
             // Hosted forms restore first, then the detail menu is rebuilt, so it reflects the
             // restored state.
@@ -1202,22 +1202,20 @@ namespace Zenvidex.Fenvolin.Forms
         {
             if (formNode == null)
                 return;
-            object obj = formNode.RestoreValue("BrowserDockPanelDock");
+            object storedValue = formNode.RestoreValue("BrowserDockPanelDock");
             if (browserDockPanel == null)
                 return;
-            if (obj != null)
+            if (storedValue != null)
             {
-                var local =
-                    (DockingStyle)obj;
-                browserDockPanel.Dock = local;
+                browserDockPanel.Dock = (DockingStyle)storedValue;
             }
-            obj = formNode.RestoreValue("BrowserDockPanelBounds");
-            if (obj != null)
-                browserDockPanel.Bounds = (Rectangle)obj;
-            obj = formNode.RestoreValue("BrowserDockPanelVisibility");
-            if (obj == null)
+            storedValue = formNode.RestoreValue("BrowserDockPanelBounds");
+            if (storedValue != null)
+                browserDockPanel.Bounds = (Rectangle)storedValue;
+            storedValue = formNode.RestoreValue("BrowserDockPanelVisibility");
+            if (storedValue == null)
                 return;
-            browserDockPanel.Visibility = (DockVisibility)obj;
+            browserDockPanel.Visibility = (DockVisibility)storedValue;
             // The mirror is taken from the panel after assignment, so the next save writes the
             // visibility the panel actually took.
             _storedDocVisibility = browserDockPanel.Visibility;
@@ -1258,13 +1256,13 @@ namespace Zenvidex.Fenvolin.Forms
                 // The ratios come from the panel's bounds after assignment. Example: on a 1000 by
                 // 800 form, a panel 900 by 300 gives 0.9 and 0.375, so the stored width becomes
                 // 500 while the height stays 300.
-                double num1 = dockPanel.Bounds.Width / (float)Width;
-                double num2 = dockPanel.Bounds.Height / (float)Height;
+                double widthRatio = dockPanel.Bounds.Width / (float)Width;
+                double heightRatio = dockPanel.Bounds.Height / (float)Height;
                 if (_storedDetailFormPanelDock != DockingStyle.Float)
                 {
-                    if (num1 > 0.8)
+                    if (widthRatio > 0.8)
                         _storedDetailFormPanelBounds.Width = Width / 2;
-                    if (num2 > 0.8)
+                    if (heightRatio > 0.8)
                         _storedDetailFormPanelBounds.Height = Height / 2;
                     // After halving, the stored size is clamped to the form's size and applied
                     // again. Floating panels keep their stored bounds unchanged.
