@@ -139,21 +139,21 @@ namespace Zenvidex.Fenvolin.Forms
 		{
 			get
 			{
-				bool flag;
+				bool shown;
 				try
 				{
                     // Lines count as shown only when both directions are on; for example,
                     // horizontal on and vertical off reads false.
-                    flag = _customPivotGridControl.RealPivotGridControl.OptionsView.ShowHorzLines
+                    shown = _customPivotGridControl.RealPivotGridControl.OptionsView.ShowHorzLines
                         && _customPivotGridControl.RealPivotGridControl.OptionsView.ShowVertLines;
 				}
 				catch (NullReferenceException)
 				{
 					// Falls back to true when the inner grid or its view options cannot be
 					// reached.
-					flag = true;
+					shown = true;
 				}
-				return flag;
+				return shown;
 			}
 			set
 			{
@@ -266,18 +266,18 @@ namespace Zenvidex.Fenvolin.Forms
 		{
 			get
 			{
-				bool flag;
+				bool shown;
 				try
 				{
                     // Same pattern as ShowGridLines: reads true if the grid cannot be reached, and
                     // a write in that state is dropped silently.
-                    flag = this._customPivotGridControl.RealPivotGridControl.OptionsView.ShowRowTotals;
+                    shown = this._customPivotGridControl.RealPivotGridControl.OptionsView.ShowRowTotals;
 				}
 				catch (NullReferenceException)
 				{
-					flag = true;
+					shown = true;
 				}
-				return flag;
+				return shown;
 			}
 			set
 			{
@@ -295,16 +295,16 @@ namespace Zenvidex.Fenvolin.Forms
 		{
 			get
 			{
-				bool flag;
+				bool shown;
 				try
 				{
-                    flag = this._customPivotGridControl.RealPivotGridControl.OptionsView.ShowRowGrandTotals;
+                    shown = this._customPivotGridControl.RealPivotGridControl.OptionsView.ShowRowGrandTotals;
 				}
 				catch (NullReferenceException)
 				{
-					flag = true;
+					shown = true;
 				}
-				return flag;
+				return shown;
 			}
 			set
 			{
@@ -322,16 +322,16 @@ namespace Zenvidex.Fenvolin.Forms
 		{
 			get
 			{
-				bool flag;
+				bool shown;
 				try
 				{
-                    flag = this._customPivotGridControl.RealPivotGridControl.OptionsView.ShowColumnTotals;
+                    shown = this._customPivotGridControl.RealPivotGridControl.OptionsView.ShowColumnTotals;
 				}
 				catch (NullReferenceException)
 				{
-					flag = true;
+					shown = true;
 				}
-				return flag;
+				return shown;
 			}
 			set
 			{
@@ -349,16 +349,16 @@ namespace Zenvidex.Fenvolin.Forms
 		{
 			get
 			{
-				bool flag;
+				bool shown;
 				try
 				{
-                    flag = this._customPivotGridControl.RealPivotGridControl.OptionsView.ShowColumnGrandTotals;
+                    shown = this._customPivotGridControl.RealPivotGridControl.OptionsView.ShowColumnGrandTotals;
 				}
 				catch (NullReferenceException)
 				{
-					flag = true;
+					shown = true;
 				}
-				return flag;
+				return shown;
 			}
 			set
 			{
