@@ -640,21 +640,21 @@ namespace Zenvidex.Fenvolin.Forms
 				this.layoutControl.SetDefaultLayout();
 				this._defaultLayoutSaved = true;
 			}
-			object obj = formNode.RestoreValue(Translate.DesignEditFormLayoutKey);
-			object obj2 = formNode.RestoreValue(Translate.DesignEditFormLayoutVersionKey);
-			if (obj != null)
+			object storedLayout = formNode.RestoreValue(Translate.DesignEditFormLayoutKey);
+			object storedVersion = formNode.RestoreValue(Translate.DesignEditFormLayoutVersionKey);
+			if (storedLayout != null)
 			{
-				int num = this.designSaveLayout.StreamVersion;
+				int storedStreamVersion = this.designSaveLayout.StreamVersion;
 				// A stored layout without a version is treated as the current version.
-				if (obj2 != null)
+				if (storedVersion != null)
 				{
-					num = (int)obj2;
+					storedStreamVersion = (int)storedVersion;
 				}
 				// A layout saved under another stream version is ignored and the design layout
 				// stays.
-				if (num == this.designSaveLayout.StreamVersion)
+				if (storedStreamVersion == this.designSaveLayout.StreamVersion)
 				{
-					Stream stream = (Stream)obj;
+					Stream stream = (Stream)storedLayout;
 					stream.Position = 0L;
 					this.layoutControl.RestoreLayoutFromStream(stream);
 				}
@@ -770,12 +770,12 @@ namespace Zenvidex.Fenvolin.Forms
 				// The item keeps its extra space around the control: with control height 40,
 				// FixedHeight 20 and item height 64, the control becomes 20 high and the item's
 				// min, max and size heights all become 44.
-				int num = item.Control.Height - fixedHeight;
+				int shrink = item.Control.Height - fixedHeight;
 				item.Control.Height = fixedHeight;
-				int num2 = item.Height - num;
-				item.MinSize = new Size(item.MinSize.Width, num2);
-				item.MaxSize = new Size(item.MaxSize.Width, num2);
-				item.Size = new Size(item.Size.Width, num2);
+				int itemHeight = item.Height - shrink;
+				item.MinSize = new Size(item.MinSize.Width, itemHeight);
+				item.MaxSize = new Size(item.MaxSize.Width, itemHeight);
+				item.Size = new Size(item.Size.Width, itemHeight);
 				// Custom constraints with equal min and max heights pin the item so the layout
 				// cannot stretch it.
 				item.SizeConstraintsType = SizeConstraintsType.Custom;
