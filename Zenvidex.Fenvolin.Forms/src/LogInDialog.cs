@@ -197,14 +197,13 @@ namespace Zenvidex.Fenvolin.Forms {
         IEnumerable<string> result = DataSourceEnumerator.GetSqlServers();
         // A null result becomes an empty array, so the old list is always cleared rather than left
         // in place.
-        object[] array = (result != null) ? result.Cast<object>().ToArray<object>() : null;
-        if (array == null)
+        object[] serverNames = (result != null) ? result.Cast<object>().ToArray<object>() : null;
+        if (serverNames == null)
         {
-          array = new object[0];
+          serverNames = new object[0];
         }
-        object[] array2 = array;
         cbServerName.Properties.Items.Clear();
-        cbServerName.Properties.Items.AddRange(array2);
+        cbServerName.Properties.Items.AddRange(serverNames);
       }
     }
 
@@ -224,13 +223,12 @@ namespace Zenvidex.Fenvolin.Forms {
           // The results are materialized before AddRange, so a SqlException adds nothing to the
           // list.
           IEnumerable<string> result = DataSourceEnumerator.GetDatabases(Server, UserName, Password);
-          object[] array = (result != null) ? result.Cast<object>().ToArray<object>() : null;
-          if (array == null)
+          object[] databaseNames = (result != null) ? result.Cast<object>().ToArray<object>() : null;
+          if (databaseNames == null)
           {
-            array = new object[0];
+            databaseNames = new object[0];
           }
-          object[] array2 = array;
-          cbDatabaseName.Properties.Items.AddRange(array2);
+          cbDatabaseName.Properties.Items.AddRange(databaseNames);
         }
         catch (SqlException)
         {
