@@ -589,13 +589,13 @@ namespace Zenvidex.Fenvolin.Forms
                 return null;
             }
 
-            BizObject[] array = new BizObject[selection.Count];
+            BizObject[] selectedItems = new BizObject[selection.Count];
             for (int i = 0; i < selection.Count; i++)
             {
-                array[i] = DataSource[selection[i].Id];
+                selectedItems[i] = DataSource[selection[i].Id];
             }
 
-            return array;
+            return selectedItems;
         }
 
         /// <summary>
