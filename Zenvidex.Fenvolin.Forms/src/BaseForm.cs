@@ -1639,9 +1639,9 @@ namespace Zenvidex.Fenvolin.Forms
                 if (!node.IsDifferentVersion("Settings",
                     System.Reflection.Assembly.GetExecutingAssembly()))
                 {
-                    object obj = node.RestoreValue("Settings");
-                    if (obj != null)
-                        formSettings.SerializableObject = obj;
+                    object storedSettings = node.RestoreValue("Settings");
+                    if (storedSettings != null)
+                        formSettings.SerializableObject = storedSettings;
                 }
             }
 
