@@ -197,11 +197,11 @@ namespace Zenvidex.Fenvolin.Forms
 
     private void RestoreSettings()
     {
-      object obj = SettingsNode.RestoreValue("size");
+      object storedSize = SettingsNode.RestoreValue("size");
       // Null means no size has been stored yet, so the current size stays.
-      if (obj == null)
+      if (storedSize == null)
         return;
-      Size = (Size)obj;
+      Size = (Size)storedSize;
     }
 
     protected override void Dispose(bool disposing)
