@@ -237,13 +237,13 @@ namespace Zenvidex.Fenvolin.Forms
 						string name = Path.GetFileName(_templateName);
 						if (string.IsNullOrEmpty(name)) return null;
 						_unloadedFileName = _temp + name;
-						int num = 0;
+						int counter = 0;
 						// Finds a free name by adding a counter in front: if a.doc exists, the
 						// next tries are 0a.doc, then 1a.doc, and so on.
 						while (File.Exists(_unloadedFileName))
 						{
-							_unloadedFileName = _temp + num.ToString() + name;
-							num++;
+							_unloadedFileName = _temp + counter.ToString() + name;
+							counter++;
 						}
 						// Written only once; later reads return the stored path without touching
 						// the blob.
