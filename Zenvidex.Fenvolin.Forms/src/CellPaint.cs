@@ -54,8 +54,8 @@ namespace Zenvidex.Fenvolin.Forms
             if ((ind != int.MinValue) && (ind < _dataControl.DataSource.Count))
             {
                 string txt;
-                Zenvidex.Fenvolin.Data.BizObject obj = _dataControl.DataSource[ind];
-                Zenvidex.Fenvolin.Data.Property prop = obj?[e.Column.FieldName];
+                Zenvidex.Fenvolin.Data.BizObject bizObject = _dataControl.DataSource[ind];
+                Zenvidex.Fenvolin.Data.Property prop = bizObject?[e.Column.FieldName];
                 if (prop == null)
                     return;
 
@@ -65,7 +65,7 @@ namespace Zenvidex.Fenvolin.Forms
                     // The icon index is read from another property of the same object. An index
                     // past the image list raises MissedImageIndex, but drawing goes on and the
                     // later bounds check skips the icon.
-                    imageIndex = obj[prop.ImageIndexProperty].AsInteger;
+                    imageIndex = bizObject[prop.ImageIndexProperty].AsInteger;
                     if (imageIndex >= _dataControl.ImageList.Images.Count)
                         _dataControl.RaiseMissedImageIndex(new DataControlMissedImageIndexEventArgs(null, imageIndex));
                 }
@@ -89,7 +89,7 @@ namespace Zenvidex.Fenvolin.Forms
                         return;
                     }
 
-                DataControlGetCustomEditorEventArgs getCustomEditorArgs = new DataControlGetCustomEditorEventArgs(obj, dataColumn);
+                DataControlGetCustomEditorEventArgs getCustomEditorArgs = new DataControlGetCustomEditorEventArgs(bizObject, dataColumn);
                 getCustomEditorArgs.ColumnEditorStyle = dataColumn.EditorStyle;
                 _dataControl.RaiseGetCustomColumnEditorEvent(getCustomEditorArgs);
                 // Cells whose editor resolves to the icon style are left to the grid.
