@@ -40,16 +40,16 @@ namespace Zenvidex.Fenvolin.Forms
 			{
 				if (DesignMode)
 				{
-					int num = StreamVersion;
-					num++;
+					int version = StreamVersion;
+					version++;
 					// The version wraps within one byte: a stored 4 gives 5, and a stored 255
 					// gives 256, which becomes 0; with no stream the version is 0, which gives 1.
-					if (num > 255)
+					if (version > 255)
 					{
-						num = 0;
+						version = 0;
 					}
 					MemoryStream memoryStream = new MemoryStream();
-					memoryStream.WriteByte((byte)num);
+					memoryStream.WriteByte((byte)version);
 					// Replaces the stored stream, so any earlier layout is dropped; WriteByte
 					// leaves the position at 1, ready for layout data.
 					StreamValue = memoryStream;
