@@ -17,13 +17,13 @@ namespace Zenvidex.Fenvolin.Forms
                 files = null;
                 return false;
             }
-            object obj = dataObject.GetData(DataFormats.FileDrop);
-            if (obj.GetType() != typeof (string[]))
+            object data = dataObject.GetData(DataFormats.FileDrop);
+            if (data.GetType() != typeof (string[]))
             {
                 files = null;
                 return false;
             }
-            files = (string[]) obj;
+            files = (string[]) data;
             return true;
         }
     }
