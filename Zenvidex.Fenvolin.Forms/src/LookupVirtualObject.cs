@@ -100,20 +100,20 @@ namespace Zenvidex.Fenvolin.Forms
                 var v = qy.From.AddView<QB.Schema.Views.Objects>(EncryptedStrings.Get(11206));
                 qy.Columns.AddAllColumns(v);
                 qy.Where.EqualTo(ID.AsLongInt, v.ID);
-                var array = this.Application.ExecuteQuery(qy);
+                var rows = this.Application.ExecuteQuery(qy);
                 // Only an exact single match copies the fields; zero or several rows clear name
                 // and notation.
-                if (array.Count == 1)
+                if (rows.Count == 1)
                 {
-                    var obj = array[0];
-                    var prop = obj[v.Name.Name];
+                    var row = rows[0];
+                    var prop = row[v.Name.Name];
                     // A column absent from the result leaves the matching string unchanged instead
                     // of clearing it.
                     if (prop != null)
                     {
                         Name.AsString = prop.AsString;
                     }
-                    prop = obj[v.Notation.Name];
+                    prop = row[v.Notation.Name];
                     if (prop != null)
                     {
                         Notation.AsString = prop.AsString;
