@@ -55,9 +55,9 @@ namespace Zenvidex.Fenvolin.Forms
         /// </summary>
         public IPlugInRibbonCommand AddButtonCommand(Guid itemId, String name, Boolean global)
         {
-            var obj = new MainRibbonButton(itemId, _plugInRibbonManager, name, global);
-            _itemList.Add(obj);
-            return obj;
+            var button = new MainRibbonButton(itemId, _plugInRibbonManager, name, global);
+            _itemList.Add(button);
+            return button;
         }
 
         public IPlugInRibbonCommand AddButtonCommand(String itemId, String name, Boolean global)
