@@ -438,9 +438,9 @@ namespace Zenvidex.Fenvolin.Forms
             {
                 // The old default must be computed before _icon is overwritten, otherwise the
                 // comparison would use the new icon.
-                bool flag = string.IsNullOrEmpty(_caption) || _caption == GetDefaultCaption(_icon);
+                bool captionWasDefault = string.IsNullOrEmpty(_caption) || _caption == GetDefaultCaption(_icon);
                 _icon = value;
-                if (flag)
+                if (captionWasDefault)
                 {
                     _caption = GetDefaultCaption(_icon);
                 }
