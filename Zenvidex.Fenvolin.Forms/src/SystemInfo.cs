@@ -68,8 +68,7 @@ namespace Zenvidex.Fenvolin.Forms {
             // An empty plug-in list yields an empty string.
             string[] plugIns = Application.PlugInMgr.PlugInsShortInfo();
             StringBuilder builder = new StringBuilder();
-            string[] array = plugIns;
-            foreach (string plugIn in array) {
+            foreach (string plugIn in plugIns) {
                 builder.AppendLine(plugIn);
             }
             return builder.ToString().Trim();
