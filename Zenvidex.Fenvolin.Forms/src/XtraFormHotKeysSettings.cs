@@ -104,10 +104,10 @@ namespace Zenvidex.Fenvolin.Forms
             for (int index = 0; index < this._xtraForm.BarCommands.Count; ++index)
             {
                 Zenvidex.Fenvolin.Base.IBarCommand barCommand = this._xtraForm.BarCommands[index];
-                object obj = node.RestoreValue(barCommand.ItemId.ToString());
-                if (obj != null)
+                object storedShortcut = node.RestoreValue(barCommand.ItemId.ToString());
+                if (storedShortcut != null)
                 {
-                    Shortcut shortcut = (Shortcut)obj;
+                    Shortcut shortcut = (Shortcut)storedShortcut;
                     // Only the first restore records a default. A later call would see the already
                     // overridden shortcut, which must not replace the original.
                     if (!XtraFormHotKeysSettings._defaults.ContainsKey(barCommand.ItemId))
