@@ -40,8 +40,7 @@ namespace Zenvidex.Fenvolin.Forms
             IFileSystem iFileSystem = FileSystem.Instance;
             ILogger iLogger = FileLogger.Instance;
             var serializer = new SettingsSerializer(iFileSystem);
-            var result = new SettingsFileLoader(iLogger, iFileSystem, serializer);
-            return result;
+            return new SettingsFileLoader(iLogger, iFileSystem, serializer);
         }
 
         private static string VersionString()

@@ -1094,8 +1094,7 @@ namespace Zenvidex.Fenvolin.Forms
         [DebuggerNonUserCode]
         private static Control GetActiveControl(Control ctrl)
         {
-            var isFocused = ctrl.Focused;
-            if (isFocused)
+            if (ctrl.Focused)
                 return ctrl;
             foreach (Control control in ctrl.Controls)
             {
