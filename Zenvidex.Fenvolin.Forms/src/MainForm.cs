@@ -2201,8 +2201,8 @@ namespace Zenvidex.Fenvolin.Forms
 
             // True when the client plug-in had no instance yet, in which case it is initialized
             // and connected here.
-            var isInitialized = clientPlugIn.PlugIn == null;
-            if (isInitialized)
+            var initializedHere = clientPlugIn.PlugIn == null;
+            if (initializedHere)
             {
                 clientPlugIn.Initialize();
                 clientPlugIn.Connect();
@@ -2213,7 +2213,7 @@ namespace Zenvidex.Fenvolin.Forms
             var settings = ((IPlugInSettingsCollection) PlugInMgr.ClientPlugIn.PlugIn)[new Guid(CaptionCommandId.Settings)];
             if (settings[PlugInThemeMgr.ExitWithoutConfirmationPropertyId].AsBoolean)
             {
-                if (isInitialized)
+                if (initializedHere)
                     PlugInMgr.ClientPlugIn.Disconnect();
 
                 Application.SetStatusText(string.Empty);
@@ -2254,7 +2254,7 @@ namespace Zenvidex.Fenvolin.Forms
                     settings[PlugInThemeMgr.ExitWithoutConfirmationPropertyId].AsBoolean = true;
                     _app.SaveSettings();
 
-                    if (isInitialized)
+                    if (initializedHere)
                         PlugInMgr.ClientPlugIn.Disconnect();
 
                     Application.SetStatusText(string.Empty);
