@@ -298,11 +298,11 @@ namespace Zenvidex.Fenvolin.Forms
                     // and the actions after it are still updated in this pass.
                     // ToArray takes a snapshot, so an action that adds or removes actions
                     // during its Update cannot break this enumeration.
-                    foreach (Action action1 in this.Items.ToArray())
+                    foreach (Action action in this.Items.ToArray())
                     {
                         try
                         {
-                            action1.Update();
+                            action.Update();
                         }
                         catch (System.Exception)
                         {
@@ -316,8 +316,8 @@ namespace Zenvidex.Fenvolin.Forms
                     {
                         // A hidden parent limits the pass to global actions, so those stay current
                         // even while the form is not shown.
-                        foreach (Action action2 in this._globalActions)
-                            action2.Update();
+                        foreach (Action globalAction in this._globalActions)
+                            globalAction.Update();
                     }
                     catch (System.Exception)
                     {
