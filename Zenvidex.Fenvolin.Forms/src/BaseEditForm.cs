@@ -55,16 +55,16 @@ namespace Zenvidex.Fenvolin.Forms
 		{
 			InitializeComponent();
 			((IPlugInForm)this).Buttons = PlugInFormButtons.Application | PlugInFormButtons.CustomizationButton | PlugInFormButtons.Print | PlugInFormButtons.PrintPreview | PlugInFormButtons.Previous | PlugInFormButtons.Next | PlugInFormButtons.NewItem | PlugInFormButtons.Edit;
-			Action action = new Action(actionList);
-			action.ActionExecute += new EventHandler<ActionExecuteEventArgs>(barBtnLayoutSaveToResources_ItemClick);
-			action.Shortcut = Shortcut.F8;
+			Action saveLayoutAction = new Action(actionList);
+			saveLayoutAction.ActionExecute += new EventHandler<ActionExecuteEventArgs>(barBtnLayoutSaveToResources_ItemClick);
+			saveLayoutAction.Shortcut = Shortcut.F8;
 			_startEditAction = new Action(actionList);
 			_startEditAction.ActionExecute += new EventHandler<ActionExecuteEventArgs>(StartEditAction_ActionExecute);
 			_startEditAction.ActionUpdate += new EventHandler<ActionUpdateEventArgs>(StartEditAction_ActionUpdate);
 			_startEditAction.Shortcut = Shortcut.CtrlShiftE;
-			Action action2 = new Action(actionList);
-			action2.ActionExecute += new EventHandler<ActionExecuteEventArgs>(ResetLayoutAction_ActionExecute);
-			action2.Shortcut = Shortcut.CtrlShiftF8;
+			Action resetLayoutAction = new Action(actionList);
+			resetLayoutAction.ActionExecute += new EventHandler<ActionExecuteEventArgs>(ResetLayoutAction_ActionExecute);
+			resetLayoutAction.Shortcut = Shortcut.CtrlShiftF8;
 			// The info panel fills the form and sits on top of the layout until a record is
 			// assigned; the DataSource setter hides it when the record is non-null.
 			_infoPanel = new InfoPanel();
