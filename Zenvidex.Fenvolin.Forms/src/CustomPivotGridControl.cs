@@ -357,9 +357,9 @@ namespace Zenvidex.Fenvolin.Forms {
     /// processes Enter itself.
     /// </summary>
     void PivotGridCtrl_KeyDown(object sender, KeyEventArgs e) {
-      var e2 = new KeyEventArgs(e.KeyData);
-      InternalDataControlEvents.RaiseKeyDownEvent(this, e2);
-      e.Handled = e2.Handled;
+      var keyArgs = new KeyEventArgs(e.KeyData);
+      InternalDataControlEvents.RaiseKeyDownEvent(this, keyArgs);
+      e.Handled = keyArgs.Handled;
       if (e.Handled)
         return;
       if (e.KeyCode == Keys.Return)
