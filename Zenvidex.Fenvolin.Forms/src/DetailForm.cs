@@ -178,9 +178,9 @@ namespace Zenvidex.Fenvolin.Forms
 					IconResourceAttribute winIconAttrib = (IconResourceAttribute)attribs[0];
 					// The resource is looked up by the plug-in id and resource name taken from the
 					// attribute, and the result is null when there is no attribute or no resource.
-					object obj = _owner.ExtensibleResources[winIconAttrib.PlugInId, winIconAttrib.ResourceName];
-					if (obj != null)
-						return new PlugInFormIcon(obj);
+					object iconResource = _owner.ExtensibleResources[winIconAttrib.PlugInId, winIconAttrib.ResourceName];
+					if (iconResource != null)
+						return new PlugInFormIcon(iconResource);
 				}
 				return null;
 			}
