@@ -21,9 +21,9 @@ namespace Zenvidex.Fenvolin.Forms
         {
             this._owner = owner;
             this._name = name;
-            // The band joins the view as soon as the wrapper is created. The cast through object
-            // reinterprets the control's view as the banded view type.
-            this._gridBand = ((GridViews.InternalAdvBandedGridView)(object)owner.GridCtrl.GridViewCtrl).Bands.Add();
+            // The band joins the view as soon as the wrapper is created. The cast takes the
+            // control's view as the banded view type.
+            this._gridBand = ((GridViews.InternalAdvBandedGridView)owner.GridCtrl.GridViewCtrl).Bands.Add();
             this._gridBand.Name = name;
         }
 
@@ -157,7 +157,7 @@ namespace Zenvidex.Fenvolin.Forms
                 this.RealGridBand.ParentBand.Children.Remove(this.RealGridBand);
                 return;
             }
-            ((GridViews.InternalAdvBandedGridView)(object)Owner.GridCtrl.GridViewCtrl).Bands.Remove(this.RealGridBand);
+            ((GridViews.InternalAdvBandedGridView)Owner.GridCtrl.GridViewCtrl).Bands.Remove(this.RealGridBand);
         }
     }
 }
