@@ -37,8 +37,8 @@ internal static class ApplicationExceptionHandler {
 	}
 
 	private static bool IsHiddenException(Exception ex) {
-		var ex1 = ex as System.ComponentModel.Win32Exception;
-		return ex1 != null && (ex1.NativeErrorCode == -2147467259 || ex1.NativeErrorCode == -1073740791);
+		var win32Exception = ex as System.ComponentModel.Win32Exception;
+		return win32Exception != null && (win32Exception.NativeErrorCode == -2147467259 || win32Exception.NativeErrorCode == -1073740791);
 	}
 
 	internal static void ShowException(Exception ex, string skinName = null) {
