@@ -60,8 +60,7 @@ namespace Zenvidex.Fenvolin.Forms
     {
       int selectedTabPageIndex = pageCtrl.SelectedTabPageIndex;
       // With page index 0 of 3 pages, the translated "Step {0} of {1}" is filled with 1 and 3.
-      string str = string.Format(TranslateHelper.GetValue("Step {0} of {1}"), selectedTabPageIndex + 1, pageCtrl.TabPages.Count);
-      stepLabel.Text = str;
+      stepLabel.Text = string.Format(TranslateHelper.GetValue("Step {0} of {1}"), selectedTabPageIndex + 1, pageCtrl.TabPages.Count);
       pageCaptionLabel.Text = pageCtrl.SelectedTabPage.Text;
     }
 
