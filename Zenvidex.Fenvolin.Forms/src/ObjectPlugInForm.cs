@@ -955,8 +955,8 @@ namespace Zenvidex.Fenvolin.Forms
                     if (ex.Code == ErrorCode.KeyViolation)
                     {
                         MessageBoxButtons useButton;
-                        StringBuilder str = new StringBuilder();
-                        str.AppendLine((string)(Translate)"101010");
+                        StringBuilder message = new StringBuilder();
+                        message.AppendLine((string)(Translate)"101010");
                         // Before the last item a Yes/No box is shown, and No stops the remaining
                         // additions; for the last item only OK is offered. Example: with three
                         // items, a duplicate at the first or second asks Yes/No, and a duplicate
@@ -964,11 +964,11 @@ namespace Zenvidex.Fenvolin.Forms
                         if (i < selectedItems.Length - 1)
                         {
                             useButton = MessageBoxButtons.YesNo;
-                            str.Append((string)(Translate)"400015" + "\r\n");
+                            message.Append((string)(Translate)"400015" + "\r\n");
                         }
                         else
                             useButton = MessageBoxButtons.OK;
-                        if (MessageBox.Show(str.ToString(), useButton, MessageBoxIcon.Error) == DialogResult.No)
+                        if (MessageBox.Show(message.ToString(), useButton, MessageBoxIcon.Error) == DialogResult.No)
                             break;
                     }
                     else throw;
