@@ -119,42 +119,42 @@ namespace  Zenvidex.Fenvolin.Reporter
 							{
 								blankItem.ExcelSheet.Worksheet.Rows[blankItem.ExcelSheet.Range("VOGBIT_KPQ_XMLDataPointer").Row, Type.Missing].Delete(XlDeleteShiftDirection.xlShiftUp);
 							}
-							catch (Exception ex2)
+							catch (Exception ex)
 							{
 							}
 							blankItem.ExcelSheet.DeleteRangeName("VOGBIT_KPQ_XMLDataPointer");
 						}
 						this.BlankSettings(blankItem);
-						string text = blankItem.SaveToXml();
+						string xml = blankItem.SaveToXml();
 						// The data row sits two rows below the last used cell, leaving one empty
 						// row between the template and the data; for example, a last cell on row
 						// 40 puts the data on row 42.
-						int num = 2 + blankItem.ExcelSheet.Worksheet.Cells.SpecialCells(XlCellType.xlCellTypeLastCell, Type.Missing).Row;
+						int dataRow = 2 + blankItem.ExcelSheet.Worksheet.Cells.SpecialCells(XlCellType.xlCellTypeLastCell, Type.Missing).Row;
 						if (!blankItem.ExcelSheet.ExistRange("VOGBIT_KPQ_XMLDataPointer"))
 						{
 							// The quoted sheet-name prefix makes the pointer name local to this
 							// sheet, so every template sheet can carry its own
 							// VOGBIT_KPQ_XMLDataPointer pointing at its own data row.
-							this._excelAppl.ActiveWorkbook.Names.Add("'" + blankItem.ExcelSheet.Worksheet.Name + "'!VOGBIT_KPQ_XMLDataPointer", Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, blankItem.ExcelSheet.Worksheet.Rows[num, Type.Missing], Type.Missing);
+							this._excelAppl.ActiveWorkbook.Names.Add("'" + blankItem.ExcelSheet.Worksheet.Name + "'!VOGBIT_KPQ_XMLDataPointer", Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, blankItem.ExcelSheet.Worksheet.Rows[dataRow, Type.Missing], Type.Missing);
 						}
-						int num2 = 1;
-						int length = text.Length;
+						int column = 1;
+						int length = xml.Length;
 						// The text is split into slices of at most 5000 characters, one per column
 						// starting at column 1; for example, 12000 characters fill columns 1 to 3
 						// with 5000, 5000 and 2000 characters. Empty text writes no cells.
-						int num3 = 5000;
-						int num4 = 0;
-						while (num4 < length)
+						int sliceLength = 5000;
+						int offset = 0;
+						while (offset < length)
 						{
-							if (length - num4 < num3)
+							if (length - offset < sliceLength)
 							{
-								num3 = length - num4;
+								sliceLength = length - offset;
 							}
 							// Every slice carries the KPQ_SVD prefix, so a stored cell is never
 							// empty even when its slice is short.
-							blankItem.ExcelSheet.Cells(num, num2).Value2 = "KPQ_SVD" + Tools.Mid(text, num4, num3);
-							num2++;
-							num4 += num3;
+							blankItem.ExcelSheet.Cells(dataRow, column).Value2 = "KPQ_SVD" + Tools.Mid(xml, offset, sliceLength);
+							column++;
+							offset += sliceLength;
 						}
 					}
 				}
@@ -166,12 +166,12 @@ namespace  Zenvidex.Fenvolin.Reporter
 				this._rptWorkSheet.Worksheet.Delete();
 				this._activeWorkbook.Save();
 			}
-			catch (Exception ex3)
+			catch (Exception ex)
 			{
 				// Any failure in reading the settings or writing the cells stops the whole pass,
 				// is shown to the user, and is reported as false; sheets written before the
 				// failure keep their new data.
-				Zenvidex.Fenvolin.Forms.MessageBox.Show(ex3.Message, ex3.Source, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				Zenvidex.Fenvolin.Forms.MessageBox.Show(ex.Message, ex.Source, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return false;
 			}
 			finally
@@ -219,25 +219,25 @@ namespace  Zenvidex.Fenvolin.Reporter
 							if (!this.ExistXMLData(blankItem))
 							{
 								this.BlankSettings(blankItem);
-								string text = blankItem.SaveToXml();
-								int num = 2 + blankItem.ExcelSheet.Worksheet.Cells.SpecialCells(XlCellType.xlCellTypeLastCell, Type.Missing).Row;
+								string xml = blankItem.SaveToXml();
+								int dataRow = 2 + blankItem.ExcelSheet.Worksheet.Cells.SpecialCells(XlCellType.xlCellTypeLastCell, Type.Missing).Row;
 								if (!blankItem.ExcelSheet.ExistRange("VOGBIT_KPQ_XMLDataPointer"))
 								{
-									this._excelAppl.ActiveWorkbook.Names.Add("'" + blankItem.ExcelSheet.Worksheet.Name + "'!VOGBIT_KPQ_XMLDataPointer", Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, blankItem.ExcelSheet.Worksheet.Rows[num, Type.Missing], Type.Missing);
+									this._excelAppl.ActiveWorkbook.Names.Add("'" + blankItem.ExcelSheet.Worksheet.Name + "'!VOGBIT_KPQ_XMLDataPointer", Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, blankItem.ExcelSheet.Worksheet.Rows[dataRow, Type.Missing], Type.Missing);
 								}
-								int num2 = 1;
-								int length = text.Length;
-								int num3 = 5000;
-								int num4 = 0;
-								while (num4 < length)
+								int column = 1;
+								int length = xml.Length;
+								int sliceLength = 5000;
+								int offset = 0;
+								while (offset < length)
 								{
-									if (length - num4 < num3)
+									if (length - offset < sliceLength)
 									{
-										num3 = length - num4;
+										sliceLength = length - offset;
 									}
-									blankItem.ExcelSheet.Cells(num, num2).Value2 = "KPQ_SVD" + Tools.Mid(text, num4, num3);
-									num2++;
-									num4 += num3;
+									blankItem.ExcelSheet.Cells(dataRow, column).Value2 = "KPQ_SVD" + Tools.Mid(xml, offset, sliceLength);
+									column++;
+									offset += sliceLength;
 								}
 							}
 						}
@@ -253,10 +253,10 @@ namespace  Zenvidex.Fenvolin.Reporter
 					this._excelAppl.DisplayAlerts = true;
 				}
 			}
-			catch (Exception ex2)
+			catch (Exception ex)
 			{
 				// Errors are only shown to the user; unlike SaveToXml, the caller gets no result.
-				Zenvidex.Fenvolin.Forms.MessageBox.Show(ex2.Message, ex2.Source, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				Zenvidex.Fenvolin.Forms.MessageBox.Show(ex.Message, ex.Source, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 		/// <summary>
@@ -273,18 +273,18 @@ namespace  Zenvidex.Fenvolin.Reporter
 				return false;
 			}
 			int row = blank.ExcelSheet.Range("VOGBIT_KPQ_XMLDataPointer").Row;
-			int num = 1;
-			int num2 = 0;
+			int column = 1;
+			int filledCount = 0;
 			for(;;)
 			{
-				if (Reporter.GetCellValue(blank.ExcelSheet.Cells(row, num)).Length == 0)
+				if (Reporter.GetCellValue(blank.ExcelSheet.Cells(row, column)).Length == 0)
 				{
 					break;
 				}
-				num++;
-				num2++;
+				column++;
+				filledCount++;
 			}
-			if (num2 == 0)
+			if (filledCount == 0)
 			{
 				try
 				{
@@ -367,11 +367,11 @@ namespace  Zenvidex.Fenvolin.Reporter
 		{
 			for (int i = 0; i < blank.ExcelSheet.Range("VOGBIT_KPQ_TemplateArea").Rows.Count; i++)
 			{
-				int num = 1;
-				while (num <= blank.ExcelSheet.Range("VOGBIT_KPQ_TemplateArea").Columns.Count + 1)
+				int column = 1;
+				while (column <= blank.ExcelSheet.Range("VOGBIT_KPQ_TemplateArea").Columns.Count + 1)
 				{
 					Range range;
-					if (num == blank.ExcelSheet.Range("VOGBIT_KPQ_TemplateArea").Columns.Count + 1)
+					if (column == blank.ExcelSheet.Range("VOGBIT_KPQ_TemplateArea").Columns.Count + 1)
 					{
 						range = blank.ExcelSheet.Cells(blank.ExcelSheet.Range("VOGBIT_KPQ_TemplateArea").Row + i, blank.ExcelSheet.Range("VOGBIT_KPQ_TemplateArea").Column + blank.ExcelSheet.Range("VOGBIT_KPQ_TemplateArea").Columns.Count);
 						if (range.MergeArea.Row < blank.ExcelSheet.Range("VOGBIT_KPQ_TemplateArea").Row || range.MergeArea.Row + range.MergeArea.Rows.Count > blank.ExcelSheet.Range("VOGBIT_KPQ_TemplateArea").Row + blank.ExcelSheet.Range("VOGBIT_KPQ_TemplateArea").Rows.Count)
@@ -381,7 +381,7 @@ namespace  Zenvidex.Fenvolin.Reporter
 					}
 					else
 					{
-						range = blank.ExcelSheet.Range("VOGBIT_KPQ_TemplateArea")[i + 1, num];
+						range = blank.ExcelSheet.Range("VOGBIT_KPQ_TemplateArea")[i + 1, column];
 						if (range.MergeArea.Row < blank.ExcelSheet.Range("VOGBIT_KPQ_TemplateArea").Row || range.MergeArea.Row + range.MergeArea.Rows.Count > blank.ExcelSheet.Range("VOGBIT_KPQ_TemplateArea").Row + blank.ExcelSheet.Range("VOGBIT_KPQ_TemplateArea").Rows.Count || range.MergeArea.Column < blank.ExcelSheet.Range("VOGBIT_KPQ_TemplateArea").Column || range.MergeArea.Column + range.MergeArea.Columns.Count > blank.ExcelSheet.Range("VOGBIT_KPQ_TemplateArea").Column + blank.ExcelSheet.Range("VOGBIT_KPQ_TemplateArea").Columns.Count)
 						{
 							throw new Exception(string.Format((string)(Translate)"Key_0310", blank.ExcelSheet.Name) + "\r\n" + (string)(Translate)"Key_0291");
@@ -408,7 +408,7 @@ namespace  Zenvidex.Fenvolin.Reporter
 							}
 						}
 					}
-					num += range.MergeArea.Columns.Count;
+					column += range.MergeArea.Columns.Count;
 				}
 			}
 		}
@@ -423,10 +423,10 @@ namespace  Zenvidex.Fenvolin.Reporter
 			{
 				for (int i = 0; i < blank.ExcelSheet.Range("VOGBIT_KPQ_FORM2").Rows.Count; i++)
 				{
-					int num = 1;
-					while (num <= blank.ExcelSheet.Range("VOGBIT_KPQ_FORM2").Columns.Count)
+					int column = 1;
+					while (column <= blank.ExcelSheet.Range("VOGBIT_KPQ_FORM2").Columns.Count)
 					{
-						Range range = blank.ExcelSheet.Range("VOGBIT_KPQ_FORM2")[i + 1, num];
+						Range range = blank.ExcelSheet.Range("VOGBIT_KPQ_FORM2")[i + 1, column];
 						// Cells below the top of a vertical merge and cells holding formulas are
 						// skipped; only plain text whose rule falls between 1 and 299 becomes a
 						// heading.
@@ -450,7 +450,7 @@ namespace  Zenvidex.Fenvolin.Reporter
 								headingItem.OnlyText = (range.NumberFormat.ToString() == "@");
 							}
 						}
-						num += range.MergeArea.Columns.Count;
+						column += range.MergeArea.Columns.Count;
 					}
 				}
 			}
@@ -465,10 +465,10 @@ namespace  Zenvidex.Fenvolin.Reporter
 		{
 			for (int i = 0; i < blank.ExcelSheet.Range("VOGBIT_KPQ_FORM1").Rows.Count; i++)
 			{
-				int num = 1;
-				while (num <= blank.ExcelSheet.Range("VOGBIT_KPQ_FORM1").Columns.Count)
+				int column = 1;
+				while (column <= blank.ExcelSheet.Range("VOGBIT_KPQ_FORM1").Columns.Count)
 				{
-					Range range = blank.ExcelSheet.Range("VOGBIT_KPQ_FORM1")[i + 1, num];
+					Range range = blank.ExcelSheet.Range("VOGBIT_KPQ_FORM1")[i + 1, column];
 					if (range.MergeArea.Row == range.Row && !(bool)range.HasFormula)
 					{
 						Rule rule = GetRule(Reporter.GetCellValue(range));
@@ -484,7 +484,7 @@ namespace  Zenvidex.Fenvolin.Reporter
 							headingItem.OnlyText = (range.NumberFormat.ToString() == "@");
 						}
 					}
-					num += range.MergeArea.Columns.Count;
+					column += range.MergeArea.Columns.Count;
 				}
 			}
 		}
@@ -500,12 +500,12 @@ namespace  Zenvidex.Fenvolin.Reporter
 			if (blank.ExcelSheet.ExistRange("VOGBIT_KPQ_ReturnFormNumber"))
 			{
 				string cellValue = Reporter.GetCellValue(blank.ExcelSheet.Range("VOGBIT_KPQ_ReturnFormNumber"));
-				int num;
-				if (int.TryParse(cellValue, out num))
+				int formNumber;
+				if (int.TryParse(cellValue, out formNumber))
 				{
-					if (num == 1 || (num == 2 && blank.ExistForm2))
+					if (formNumber == 1 || (formNumber == 2 && blank.ExistForm2))
 					{
-						blank.ReturnFormNumber = num;
+						blank.ReturnFormNumber = formNumber;
 						return;
 					}
 					throw new Exception(string.Format((string)(Translate)"Key_0310", blank.ExcelSheet.Name) + "\r\n" + string.Format((string)(Translate)"Key_0387", "\r\n") + "VOGBIT_KPQ_ReturnFormNumber\r\n" + cellValue);
