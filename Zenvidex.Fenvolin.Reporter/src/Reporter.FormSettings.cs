@@ -212,7 +212,7 @@ namespace Zenvidex.Fenvolin.Reporter
         {
             for (int i = 0; i < blank.ExcelSheet.Names.Count; i++)
             {
-                string sName = blank.ExcelSheet.RangeName((int)(i + 1));
+                string sName = blank.ExcelSheet.RangeName(i + 1);
                 int iNo;
                 if (Tools.Left(sName, (StringTable.Get(2530)).Length).ToUpper() == StringTable.Get(2530).ToUpper()
                     && sName.Length > (StringTable.Get(2530)).Length && int.TryParse(Tools.Mid(sName, (StringTable.Get(2530)).Length), out iNo) && iNo > 0)
@@ -246,7 +246,7 @@ namespace Zenvidex.Fenvolin.Reporter
         {
             for (int i = 0; i < blank.ExcelSheet.Names.Count; i++)
             {
-                string sName = blank.ExcelSheet.RangeName((int)(i + 1));
+                string sName = blank.ExcelSheet.RangeName(i + 1);
                 int iNo;
                 if (Tools.Left(sName, (StringTable.Get(2574)).Length).ToUpper() == StringTable.Get(2574).ToUpper()
                     && sName.Length > (StringTable.Get(2574)).Length && int.TryParse(Tools.Mid(sName, (StringTable.Get(2574)).Length), out iNo) && iNo > 0)
@@ -304,7 +304,7 @@ namespace Zenvidex.Fenvolin.Reporter
         {
             for (int i = 0; i < blank.ExcelSheet.Names.Count; i++)
             {
-                string sName = blank.ExcelSheet.RangeName((int)(i + 1));
+                string sName = blank.ExcelSheet.RangeName(i + 1);
                 int iNo;
                 if (Tools.Left(sName, (StringTable.Get(2616)).Length).ToUpper() == StringTable.Get(2616).ToUpper()
                     && sName.Length > (StringTable.Get(2616)).Length && int.TryParse(Tools.Mid(sName, (StringTable.Get(2616)).Length), out iNo) && iNo > 0)
