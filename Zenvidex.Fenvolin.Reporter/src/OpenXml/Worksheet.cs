@@ -353,7 +353,7 @@ namespace Zenvidex.Fenvolin.Reporter.OpenXml
             {
                 // The new row carries only its index; cells are added to it later by FindCell.
                 row = new Row();
-                row.RowIndex = (UInt32)rowIndex;
+                row.RowIndex = rowIndex;
                 int count = 0;
                 // Walks the rows in document order and inserts the new row before the first one
                 // with a larger index, which keeps the rows ascending as long as they already
@@ -930,11 +930,11 @@ namespace Zenvidex.Fenvolin.Reporter.OpenXml
             // cell, and the default end, ids lastRow and lastColumn with offset 0, is the top-left
             // corner of the cell just past the block, so by default the picture fills the block
             // exactly.
-            uint fromMarkerRowId = (uint)row - 1;
+            uint fromMarkerRowId = row - 1;
             uint fromMarkerRowOffset = 0;
             uint toMarkerRowId = lastRow;
             uint toMarkerRowOffset = 0;
-            int fromMarkerColumnId = (int)column - 1;
+            int fromMarkerColumnId = column - 1;
             int fromMarkerColumnOffset = 0;
             int toMarkerColumnId = lastColumn;
             int toMarkerColumnOffset = 0;
@@ -951,7 +951,7 @@ namespace Zenvidex.Fenvolin.Reporter.OpenXml
                 // centred in the rows.
                 if (newPictureHeight <= rHeight)
                 {
-                    fromMarkerColumnId = (int)column - 1;
+                    fromMarkerColumnId = column - 1;
                     fromMarkerColumnOffset = 0;
                     toMarkerColumnId = lastColumn;
                     toMarkerColumnOffset = 0;
@@ -964,11 +964,11 @@ namespace Zenvidex.Fenvolin.Reporter.OpenXml
                     // 561975 is too tall, so the width becomes 1085850 and 19050 is left on each
                     // side.
                     var newPictureWidth = (int)Math.Floor(rHeight * pointWR);
-                    fromMarkerRowId = (uint)row - 1;
+                    fromMarkerRowId = row - 1;
                     fromMarkerRowOffset = 0;
                     toMarkerRowId = lastRow;
                     toMarkerRowOffset = 0;
-                    SetMarkerColumn(newPictureWidth, cWidth, (int)column, lastColumn, out fromMarkerColumnId, out fromMarkerColumnOffset, out toMarkerColumnId, out toMarkerColumnOffset);
+                    SetMarkerColumn(newPictureWidth, cWidth, column, lastColumn, out fromMarkerColumnId, out fromMarkerColumnOffset, out toMarkerColumnId, out toMarkerColumnOffset);
                 }
             }
             else
@@ -983,7 +983,7 @@ namespace Zenvidex.Fenvolin.Reporter.OpenXml
                     // A taller picture keeps its top edge at the block start and extends into the
                     // rows below lastRow, one row per pass, until the summed height reaches the
                     // picture height; GetRowHeight creates those rows when they are missing.
-                    fromMarkerRowId = (uint)row - 1;
+                    fromMarkerRowId = row - 1;
                     fromMarkerRowOffset = 0;
                     while (rHeight < pictureHeight)
                     {
@@ -1010,7 +1010,7 @@ namespace Zenvidex.Fenvolin.Reporter.OpenXml
                 else
                 {
                     // Equal height: the block rows are used exactly as they are.
-                    fromMarkerRowId = (uint)row - 1;
+                    fromMarkerRowId = row - 1;
                     fromMarkerRowOffset = 0;
                     toMarkerRowId = lastRow;
                     toMarkerRowOffset = 0;
