@@ -1118,33 +1118,33 @@ namespace Zenvidex.Fenvolin.Reporter.OpenXml
         /// <param name="toMarkerRowOffset">Desplazamiento dentro de la fila final</param>
         private void SetMarkerRow(int pictureHeight, Int32 rowsHeight, UInt32 startRow, UInt32 endRow, out uint fromMarkerRowId, out uint fromMarkerRowOffset, out uint toMarkerRowId, out uint toMarkerRowOffset)
         {
-            // The free space rowsHeight minus pictureHeight is split into a top gap diff and a
-            // bottom gap diff2, with any odd unit going to the bottom: 180975 free gives 90487 on
+            // The free space rowsHeight minus pictureHeight is split into topGap and
+            // bottomGap, with any odd unit going to the bottom: 180975 free gives 90487 on
             // top and 90488 below.
-            uint diff = (uint)(Math.Floor((rowsHeight - pictureHeight) / 2.0));
-            uint diff2 = (uint)(rowsHeight - pictureHeight - diff);
+            uint topGap = (uint)(Math.Floor((rowsHeight - pictureHeight) / 2.0));
+            uint bottomGap = (uint)(rowsHeight - pictureHeight - topGap);
             // When the free space is 0 or 1, both gaps are set to 1.
-            if (diff + diff2 < 2)
+            if (topGap + bottomGap < 2)
             {
-                diff = 1;
-                diff2 = 1;
+                topGap = 1;
+                bottomGap = 1;
             }
             // The start marker begins at the first block row, as a zero-based id.
             fromMarkerRowId = startRow - 1;
             fromMarkerRowOffset = 0;
             // Walks down the rows with the same height formula as InsertPicture, subtracting each
             // full row the top gap covers; the first row taller than what remains takes the start
-            // marker, with the remainder as offset. With 180975-high rows and diff 90487, the
+            // marker, with the remainder as offset. With 180975-high rows and topGap 90487, the
             // start is id startRow - 1 at offset 90487.
             for (uint c = startRow; c <= endRow; c++)
             {
-                var syz = (uint)(Math.Floor(GetRowHeight(c) * 1.33333333333) * 9525);
-                if (diff < syz)
+                var rowHeight = (uint)(Math.Floor(GetRowHeight(c) * 1.33333333333) * 9525);
+                if (topGap < rowHeight)
                 {
-                    fromMarkerRowOffset = diff;
+                    fromMarkerRowOffset = topGap;
                     break;
                 }
-                diff -= syz;
+                topGap -= rowHeight;
                 fromMarkerRowId++;
             }
 
@@ -1155,16 +1155,16 @@ namespace Zenvidex.Fenvolin.Reporter.OpenXml
             toMarkerRowOffset = 0;
             for (uint c = endRow; c >= startRow; c--)
             {
-                var syz = (uint)(Math.Floor(GetRowHeight(c) * 1.33333333333) * 9525);
+                var rowHeight = (uint)(Math.Floor(GetRowHeight(c) * 1.33333333333) * 9525);
                 toMarkerRowId--;
-                if (diff2 < syz)
+                if (bottomGap < rowHeight)
                 {
-                    // With a 180975-high last row and diff2 90488, the marker lands on id endRow -
+                    // With a 180975-high last row and bottomGap 90488, the marker lands on id endRow -
                     // 1 at offset 180975 - 90488 = 90487, matching the top gap.
-                    toMarkerRowOffset = syz - diff2;
+                    toMarkerRowOffset = rowHeight - bottomGap;
                     break;
                 }
-                diff2 -= syz;
+                bottomGap -= rowHeight;
             }
         }
 
@@ -1184,13 +1184,13 @@ namespace Zenvidex.Fenvolin.Reporter.OpenXml
             // Same centring as SetMarkerRow, applied to columns with the column-width formula;
             // startColumn and endColumn are 1-based and the ids produced are zero-based. With
             // 38100 of free width, each side gets 19050.
-            int diff = (int)(Math.Floor((columnsWidth - pictureWidth) / 2.0));
-            int diff2 = columnsWidth - pictureWidth - diff;
+            int leftGap = (int)(Math.Floor((columnsWidth - pictureWidth) / 2.0));
+            int rightGap = columnsWidth - pictureWidth - leftGap;
             // A free width of 0 or 1 sets both gaps to 1.
-            if (diff + diff2 < 2)
+            if (leftGap + rightGap < 2)
             {
-                diff = 1;
-                diff2 = 1;
+                leftGap = 1;
+                rightGap = 1;
             }
             fromMarkerColumnId = startColumn - 1;
             fromMarkerColumnOffset = 0;
@@ -1199,13 +1199,13 @@ namespace Zenvidex.Fenvolin.Reporter.OpenXml
             // offset 19050.
             for (int c = startColumn; c <= endColumn; c++)
             {
-                var syz = (int)(Math.Floor((1.0 * 256 * GetColumnWidth((uint)c) + Math.Floor(18.285714285714285)) / 256 * 7) * 9525);
-                if (diff < syz)
+                var columnWidth = (int)(Math.Floor((1.0 * 256 * GetColumnWidth((uint)c) + Math.Floor(18.285714285714285)) / 256 * 7) * 9525);
+                if (leftGap < columnWidth)
                 {
-                    fromMarkerColumnOffset = diff;
+                    fromMarkerColumnOffset = leftGap;
                     break;
                 }
-                diff -= syz;
+                leftGap -= columnWidth;
                 fromMarkerColumnId++;
             }
 
@@ -1216,14 +1216,14 @@ namespace Zenvidex.Fenvolin.Reporter.OpenXml
             // for an 8.43-wide column.
             for (int c = endColumn; c >= startColumn; c--)
             {
-                var syz = (int)(Math.Floor((1.0 * 256 * GetColumnWidth((uint)c) + Math.Floor(18.285714285714285)) / 256 * 7) * 9525);
+                var columnWidth = (int)(Math.Floor((1.0 * 256 * GetColumnWidth((uint)c) + Math.Floor(18.285714285714285)) / 256 * 7) * 9525);
                 toMarkerColumnId--;
-                if (diff2 < syz)
+                if (rightGap < columnWidth)
                 {
-                    toMarkerColumnOffset = syz - diff2;
+                    toMarkerColumnOffset = columnWidth - rightGap;
                     break;
                 }
-                diff2 -= syz;
+                rightGap -= columnWidth;
             }
         }
 
