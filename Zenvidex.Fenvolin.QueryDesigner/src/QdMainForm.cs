@@ -142,10 +142,10 @@ namespace Zenvidex.Fenvolin.QueryDesigner {
 				// An item inserted without a part is handled as a copy: its source item's ID and
 				// its parent's ID go to the copier.
 				if(ti.Object == null) {
-					long step = ti.SourceID.AsLongInt;
+					long sourceId = ti.SourceID.AsLongInt;
 					long id = ti.ParentId.AsLongInt;
 
-					_objectCopy.CopyObject(step, id);
+					_objectCopy.CopyObject(sourceId, id);
 				}
 			}
 			if(e.EventType == BizObjectListEventType.SendChange) {
@@ -170,11 +170,11 @@ namespace Zenvidex.Fenvolin.QueryDesigner {
 				if(cis == null) {
 					return false;
 				}
-				bool b = true;
+				bool canRemove = true;
 				foreach(QdTreeItem ti in cis) {
-					b &= _objectRemover.CanRemoveObject(ti.Object);
+					canRemove &= _objectRemover.CanRemoveObject(ti.Object);
 				}
-				return b;
+				return canRemove;
 			}
 		}
 
@@ -300,16 +300,16 @@ namespace Zenvidex.Fenvolin.QueryDesigner {
 				// copyable onto the current item. Items without an ID are ignored, and drags from
 				// other sources pass when the base allows them.
 				if(dragObject.Info.DataSourceHashCode == DataSource.GetHashCode()) {
-					bool b = true;
+					bool canCopy = true;
 					foreach(BizObject item in dragObject.DataSource) {
 						Property p = item[PropertyRole.ID];
 						if(p != null) {
-							long step = p.AsLongInt;
+							long sourceId = p.AsLongInt;
 							long id = currentItem[PropertyRole.ID].AsLongInt;
-							b &= _objectCopy.CanCopy(step, id);
+							canCopy &= _objectCopy.CanCopy(sourceId, id);
 						}
 					}
-					return b;
+					return canCopy;
 				}
 				return true;
 			}
