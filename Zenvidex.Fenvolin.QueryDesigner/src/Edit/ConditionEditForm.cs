@@ -78,8 +78,7 @@ namespace Zenvidex.Fenvolin.QueryDesigner.Edit
             CommonCollectionBizObjectList cond = (CommonCollectionBizObjectList)col.Owner;
             // Only the first list item is used. Index 0 must exist, and the cast to Condition
             // throws if that item is of another type.
-            object obj = cond.List[0];
-            _condition = (Condition)obj;
+            _condition = (Condition)cond.List[0];
 
             // The current condition becomes the starting criteria shown in the editor.
             CriteriaOperator filter = ConditionConverter.ToCriteriaOperator(_condition);
