@@ -174,12 +174,12 @@ namespace Zenvidex.Fenvolin.Spy.Explorer
                 #region DataObjectList
                 // Only a DataObjectList has a query; for other lists the SQL box keeps its earlier
                 // text.
-                var dataSource2 = dataSource as DataObjectList;
-                if (dataSource2 != null)
+                var dataObjectList = dataSource as DataObjectList;
+                if (dataObjectList != null)
                 {
                     try
                     {
-                        var qry = dataSource2.PublicSqlQuery;
+                        var qry = dataObjectList.PublicSqlQuery;
                         if (qry != null)
                         {
                             this.textBox1.Text = qry.ToSql(DataApplication.DatabaseCollation);
