@@ -115,33 +115,33 @@ namespace Zenvidex.Fenvolin.Reporter
         }
 
         /// <summary>
-        /// Возвращает значение параметра strokaPoiska (после "strokaPoiska:") до конца строки
+        /// Возвращает значение параметра key (после "key:") до конца строки
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        static string GetSI(string strokaPoiska, string str)
+        static string GetSI(string key, string settings)
         {
             // The key match ignores case and finds only the first occurrence of the key followed
             // by a colon. With no match the empty string is returned, which every caller treats as
             // the setting being absent.
-            int rtr = str.ToUpper().IndexOf(strokaPoiska.ToUpper() + ":");
-            if (rtr <= (-1))
+            int index = settings.ToUpper().IndexOf(key.ToUpper() + ":");
+            if (index <= (-1))
             {
                 return "";
             }
             // The start position handed to Tools.Mid is built from the match index, the key length
             // and two, so the text taken begins after the key.
-            string sbstr = Tools.Mid(str, rtr + strokaPoiska.Length + 2);
+            string value = Tools.Mid(settings, index + key.Length + 2);
             // The value ends at the first line feed (character 10), so each key needs its own line
             // in the cell. For example, "First: GroupStart:1", then a line feed, then "DS: ..."
             // gives "GroupStart:1" for key First.
-            rtr = sbstr.IndexOf(System.Convert.ToChar(10));
-            if (rtr > (-1))
+            index = value.IndexOf(System.Convert.ToChar(10));
+            if (index > (-1))
             {
-                sbstr = Tools.Left(sbstr, rtr);
+                value = Tools.Left(value, index);
             }
             // Trim also strips a carriage return left before the line feed, so cells with Windows
             // line ends still compare equal to TRUE, YES and the other literal values.
-            return sbstr.Trim();
+            return value.Trim();
         }
         /// <summary>
         /// Copies each first row's settings text from the cell directly right of row_templates, on
@@ -181,32 +181,32 @@ namespace Zenvidex.Fenvolin.Reporter
                         // GetRule maps to None is stored as None rather than rejected.
                         // GeneralUserQuery, which the sheet data source accepts, is not accepted
                         // here.
-                        Rule Radr = GetRule(blank.Rows[i].Condition.Expression);
-                        if (Radr == Rule.None || Radr == Rule.FieldDS || Radr == Rule.Query || Radr == Rule.UserQuery || Radr == Rule.GroupChange ||
-                            Radr == Rule.GroupStart || Radr == Rule.GroupEnd || Radr == Rule.EmptyRow || Radr == Rule.EndOfDoc || Radr == Rule.PageTotal)
+                        Rule rule = GetRule(blank.Rows[i].Condition.Expression);
+                        if (rule == Rule.None || rule == Rule.FieldDS || rule == Rule.Query || rule == Rule.UserQuery || rule == Rule.GroupChange ||
+                            rule == Rule.GroupStart || rule == Rule.GroupEnd || rule == Rule.EmptyRow || rule == Rule.EndOfDoc || rule == Rule.PageTotal)
                         {
-                            blank.Rows[i].Condition.Rule = Radr;
-                            if (Radr == Rule.GroupChange || Radr == Rule.GroupStart || Radr == Rule.GroupEnd)
+                            blank.Rows[i].Condition.Rule = rule;
+                            if (rule == Rule.GroupChange || rule == Rule.GroupStart || rule == Rule.GroupEnd)
                             {
                                 // The prefix text is used only for its length, which tells
                                 // Tools.Mid where the group number starts.
-                                string radrR = "";
+                                string prefix = "";
                                 switch (blank.Rows[i].Condition.Rule)
                                 {
                                     case Rule.GroupChange:
-                                        radrR = "GroupChange:";
+                                        prefix = "GroupChange:";
                                         break;
                                     case Rule.GroupStart:
-                                        radrR = "GroupStart:";
+                                        prefix = "GroupStart:";
                                         break;
                                     case Rule.GroupEnd:
-                                        radrR = "GroupEnd:";
+                                        prefix = "GroupEnd:";
                                         break;
                                 }
                                 // The remainder must be a plain integer; otherwise int.Parse
                                 // throws FormatException, which carries its own message rather
                                 // than the template message below.
-                                int groupNumber = int.Parse(Tools.Mid(blank.Rows[i].Condition.Expression, radrR.Length));
+                                int groupNumber = int.Parse(Tools.Mid(blank.Rows[i].Condition.Expression, prefix.Length));
                                 // Group numbers in the template are one-based and may not exceed
                                 // Groups.Count, so zero, negative and larger values are rejected.
                                 if (groupNumber <= 0 || groupNumber > blank.Groups.Count)
@@ -353,10 +353,10 @@ namespace Zenvidex.Fenvolin.Reporter
                     blank.Rows[i].AuxCondition.Expression = GetSI("Second", blank.Rows[i].Expression);
                     if (blank.Rows[i].AuxCondition.Expression.Length > 0)
                     {
-                        Rule Radr = GetRule(blank.Rows[i].AuxCondition.Expression);
-                        if (Radr == Rule.FieldDS || Radr == Rule.Query || Radr == Rule.UserQuery)
+                        Rule rule = GetRule(blank.Rows[i].AuxCondition.Expression);
+                        if (rule == Rule.FieldDS || rule == Rule.Query || rule == Rule.UserQuery)
                         {
-                            blank.Rows[i].AuxCondition.Rule = Radr;
+                            blank.Rows[i].AuxCondition.Rule = rule;
                         }
                         else
                         {
@@ -387,10 +387,10 @@ namespace Zenvidex.Fenvolin.Reporter
                     blank.Rows[i].DataConsource.Expression = GetSI("DS", blank.Rows[i].Expression);
                     if (blank.Rows[i].DataConsource.Expression.Length > 0)
                     {
-                        Rule Radr = GetRule(blank.Rows[i].DataConsource.Expression);
-                        if (Radr == Rule.Query || Radr == Rule.UserQuery)
+                        Rule rule = GetRule(blank.Rows[i].DataConsource.Expression);
+                        if (rule == Rule.Query || rule == Rule.UserQuery)
                         {
-                            blank.Rows[i].DataConsource.Rule = Radr;
+                            blank.Rows[i].DataConsource.Rule = rule;
                         }
                         else
                         {
@@ -457,14 +457,14 @@ namespace Zenvidex.Fenvolin.Reporter
                 if (i == blank.Rows[i].NumberFirstRow)
                 {
                     blank.Rows[i].MaxRowF1_Expr = GetSI("MaxRowF1", blank.Rows[i].Expression);
-                    int ia;
+                    int maxRow;
                     // TryParse also fails on empty text, which is why the empty case is handled by
                     // the else-if branch rather than treated as a parse error.
-                    if (int.TryParse(blank.Rows[i].MaxRowF1_Expr, out ia))
+                    if (int.TryParse(blank.Rows[i].MaxRowF1_Expr, out maxRow))
                     {
-                        if (ia > 1 && ia <= blank.RowsCount_MultiRowArea1)
+                        if (maxRow > 1 && maxRow <= blank.RowsCount_MultiRowArea1)
                         {
-                            blank.Rows[i].MaxRowF1 = ia;
+                            blank.Rows[i].MaxRowF1 = maxRow;
                         }
                         else
                         {
@@ -505,12 +505,12 @@ namespace Zenvidex.Fenvolin.Reporter
                     if (i == blank.Rows[i].NumberFirstRow)
                     {
                         blank.Rows[i].MaxRowF2_Expr = GetSI("MaxRowF2", blank.Rows[i].Expression);
-                        int ib;
-                        if (int.TryParse(blank.Rows[i].MaxRowF2_Expr, out ib))
+                        int maxRow;
+                        if (int.TryParse(blank.Rows[i].MaxRowF2_Expr, out maxRow))
                         {
-                            if (ib > 1 && ib <= blank.RowsCount_MultiRowArea2)
+                            if (maxRow > 1 && maxRow <= blank.RowsCount_MultiRowArea2)
                             {
-                                blank.Rows[i].MaxRowF2 = ib;
+                                blank.Rows[i].MaxRowF2 = maxRow;
                             }
                             else
                             {
