@@ -86,20 +86,20 @@ namespace Zenvidex.Fenvolin.Reporter
       /// </summary>
       public bool ExistRange(string nm)
       {
-         bool ex = false;
-         string nmo = "";
+         bool exists = false;
+         string foundName = "";
          Excel.Name objname = null;
          try
          {
             objname = _sheet.Names.Item(nm, System.Type.Missing, System.Type.Missing);
-            nmo = objname.Name.ToString();
-            ex = true;
+            foundName = objname.Name.ToString();
+            exists = true;
          }
          catch
          {
-            ex = false;
+            exists = false;
          }
-         if (ex)
+         if (exists)
          {
             // check if it points to a valid range
             try
@@ -108,10 +108,10 @@ namespace Zenvidex.Fenvolin.Reporter
             }
             catch
             {
-               throw new System.Exception(string.Format((string)(Translate)"NameArea {0} contains an error - the area cannot be found!", nmo));
+               throw new System.Exception(string.Format((string)(Translate)"NameArea {0} contains an error - the area cannot be found!", foundName));
             }
          }
-         return ex;
+         return exists;
       }
 
       public void DeleteRangeName(string nm)

@@ -255,14 +255,14 @@ namespace Zenvidex.Fenvolin.Reporter {
 		#endregion
 		public static string FirstReferenceFromRange(string range) {
 			// Takes the text between the sheet separator '!' and the colon, or up to the end when
-			// there is no colon: "Sheet1!A1:B5" gives "A1". Without '!' n1 is -1, so the substring
+			// there is no colon: "Sheet1!A1:B5" gives "A1". Without '!' sheetEnd is -1, so the substring
 			// starts at 0 and "A1" alone gives "A1".
-			int n1 = range.IndexOf( '!' ) ;
-			int n2 = range.IndexOf( ':' ) ;
-			if(n2 == -1) {
-				n2 = range.Length ;
+			int sheetEnd = range.IndexOf( '!' ) ;
+			int firstEnd = range.IndexOf( ':' ) ;
+			if(firstEnd == -1) {
+				firstEnd = range.Length ;
 			}
-			return range.Substring(n1+1, n2-n1-1) ;
+			return range.Substring(sheetEnd+1, firstEnd-sheetEnd-1) ;
 		}
 
 		/// <summary>
@@ -347,13 +347,13 @@ namespace Zenvidex.Fenvolin.Reporter {
 			// Splits at every occurrence, keeping empty pieces and always adding the remainder
 			// last: "a;;b;" with ";" gives "a", "", "b", "". Mid(str, n + 1) drops one character
 			// after each piece, which matches a one-character separator.
-			ArrayList al = new ArrayList() ;
+			ArrayList parts = new ArrayList() ;
 			for (int n = str.IndexOf( separChar ) ; n > -1 ; n = str.IndexOf( separChar ) ) {
-				al.Add( Left(str, n)) ;
+				parts.Add( Left(str, n)) ;
 				str = Mid( str, n + 1 ) ;
 			}
-			al.Add(str) ;
-			return al ;
+			parts.Add(str) ;
+			return parts ;
 		}
 		#endregion
 
@@ -557,9 +557,9 @@ namespace Zenvidex.Fenvolin.Reporter {
 			// With no such character after the first position, the cut falls at ln. Text no longer
 			// than ln returns lenStr whole.
 			if( lenStr > 0 ) {
-				int wrt = str.IndexOf( Convert.ToChar(10) ) ;
-				if( wrt > -1 ) {
-					if ( wrt >= ln ) {
+				int lineFeed = str.IndexOf( Convert.ToChar(10) ) ;
+				if( lineFeed > -1 ) {
+					if ( lineFeed >= ln ) {
 						string tmpStr1 = Left(str, ln) ;
 						for( int n = ln ; n >= 2 ; n-- ) {
 							string ch = Mid( tmpStr1, n-1, 1 ) ;
@@ -569,7 +569,7 @@ namespace Zenvidex.Fenvolin.Reporter {
 						}
 						return ln ;
 					}
-					return wrt + 1 ;
+					return lineFeed + 1 ;
 				}
 			}
 			if( lenStr <= ln ) {
