@@ -328,34 +328,34 @@ namespace Zenvidex.Fenvolin.Reporter.OpenXml
                 {
                     firstReference = Tools.FirstReferenceFromRange(mergeCell.Reference.Value);
                     lastReference = Tools.LastReferenceFromRange(mergeCell.Reference.Value);
-                    uint fromRowIndex1 = Tools.RowFromReference(firstReference);
-                    int fromColumnIndex1 = Tools.GetColumnIndex(Tools.ColumnFromReference(firstReference));
+                    uint mergeFirstRowIndex = Tools.RowFromReference(firstReference);
+                    int mergeFirstColumnIndex = Tools.GetColumnIndex(Tools.ColumnFromReference(firstReference));
 
-                    uint toRowIndex1 = Tools.RowFromReference(lastReference);
-                    int toColumnIndex1 = Tools.GetColumnIndex(Tools.ColumnFromReference(lastReference));
+                    uint mergeLastRowIndex = Tools.RowFromReference(lastReference);
+                    int mergeLastColumnIndex = Tools.GetColumnIndex(Tools.ColumnFromReference(lastReference));
 
                     // A merge matches when its rows overlap the target rows and its columns overlap
                     // the target columns. Example: with target F10:H12, merge G11:J11 matches because row 11
                     // is in 10..12 and column G is in F..H.
-                    if ((fromRowIndex1 <= toWorksheetLastRowIndex && currentRowIndex <= toRowIndex1 &&
-                         fromColumnIndex1 <= toWorksheetLastColumnIndex && cellRefColumnIndex <= toColumnIndex1) ||
-                        (currentRowIndex <= fromRowIndex1 && fromRowIndex1 <= toWorksheetLastRowIndex &&
-                            ((cellRefColumnIndex <= fromColumnIndex1 && fromColumnIndex1 <= toWorksheetLastColumnIndex) ||
-                            (cellRefColumnIndex <= toColumnIndex1 && toColumnIndex1 <= toWorksheetLastColumnIndex))) ||
-                         (currentRowIndex <= toRowIndex1 && toRowIndex1 <= toWorksheetLastRowIndex &&
-                            ((cellRefColumnIndex <= fromColumnIndex1 && fromColumnIndex1 <= toWorksheetLastColumnIndex) ||
-                            (cellRefColumnIndex <= toColumnIndex1 && toColumnIndex1 <= toWorksheetLastColumnIndex))) ||
+                    if ((mergeFirstRowIndex <= toWorksheetLastRowIndex && currentRowIndex <= mergeLastRowIndex &&
+                         mergeFirstColumnIndex <= toWorksheetLastColumnIndex && cellRefColumnIndex <= mergeLastColumnIndex) ||
+                        (currentRowIndex <= mergeFirstRowIndex && mergeFirstRowIndex <= toWorksheetLastRowIndex &&
+                            ((cellRefColumnIndex <= mergeFirstColumnIndex && mergeFirstColumnIndex <= toWorksheetLastColumnIndex) ||
+                            (cellRefColumnIndex <= mergeLastColumnIndex && mergeLastColumnIndex <= toWorksheetLastColumnIndex))) ||
+                         (currentRowIndex <= mergeLastRowIndex && mergeLastRowIndex <= toWorksheetLastRowIndex &&
+                            ((cellRefColumnIndex <= mergeFirstColumnIndex && mergeFirstColumnIndex <= toWorksheetLastColumnIndex) ||
+                            (cellRefColumnIndex <= mergeLastColumnIndex && mergeLastColumnIndex <= toWorksheetLastColumnIndex))) ||
 
-                         (fromRowIndex1 <= currentRowIndex && currentRowIndex <= toRowIndex1 &&
+                         (mergeFirstRowIndex <= currentRowIndex && currentRowIndex <= mergeLastRowIndex &&
                          (
-                          (fromColumnIndex1 <= cellRefColumnIndex && cellRefColumnIndex <= toColumnIndex1) ||
-                          (fromColumnIndex1 <= toWorksheetLastColumnIndex && toWorksheetLastColumnIndex <= toColumnIndex1))
+                          (mergeFirstColumnIndex <= cellRefColumnIndex && cellRefColumnIndex <= mergeLastColumnIndex) ||
+                          (mergeFirstColumnIndex <= toWorksheetLastColumnIndex && toWorksheetLastColumnIndex <= mergeLastColumnIndex))
                          )
                          ||
-                         (fromRowIndex1 <= toWorksheetLastRowIndex && toWorksheetLastRowIndex <= toRowIndex1 &&
+                         (mergeFirstRowIndex <= toWorksheetLastRowIndex && toWorksheetLastRowIndex <= mergeLastRowIndex &&
                          (
-                          (fromColumnIndex1 <= cellRefColumnIndex && cellRefColumnIndex <= toColumnIndex1) ||
-                          (fromColumnIndex1 <= toWorksheetLastColumnIndex && toWorksheetLastColumnIndex <= toColumnIndex1))
+                          (mergeFirstColumnIndex <= cellRefColumnIndex && cellRefColumnIndex <= mergeLastColumnIndex) ||
+                          (mergeFirstColumnIndex <= toWorksheetLastColumnIndex && toWorksheetLastColumnIndex <= mergeLastColumnIndex))
                          )
                         )
                     {
@@ -405,25 +405,25 @@ namespace Zenvidex.Fenvolin.Reporter.OpenXml
                         string toColumnName = Tools.GetColumnName(currentColumnName, c - fromWorksheetFirstColumnIndex);
                         uint toRowIndex = currentRowIndex + r - fromWorksheetFirstRowIndex;
 
-                        string firstRef2 = fromColumnName + r.ToString();
+                        string cellRef = fromColumnName + r.ToString();
                         // Compares the text before the colon with this cell's reference, so only
                         // regions that start exactly at this cell match; every merge reference
                         // must contain a colon.
-                        IEnumerable<MergeCell> mergeCells = fromMergeCells.Elements<MergeCell>().Where(x => x.Reference.Value.Substring(0, x.Reference.Value.IndexOf(':')) == firstRef2);
+                        IEnumerable<MergeCell> mergeCells = fromMergeCells.Elements<MergeCell>().Where(x => x.Reference.Value.Substring(0, x.Reference.Value.IndexOf(':')) == cellRef);
                         if (mergeCells.Count() > 0)
                         {
-                            string mergcellref = mergeCells.First().Reference;
-                            firstReference = Tools.FirstReferenceFromRange(mergcellref);
-                            lastReference = Tools.LastReferenceFromRange(mergcellref);
-                            uint fromRowIndex1 = Tools.RowFromReference(firstReference);
-                            int fromColumnIndex1 = Tools.GetColumnIndex(Tools.ColumnFromReference(firstReference));
-                            uint toRowIndex1 = Tools.RowFromReference(lastReference);
-                            int toColumnIndex1 = Tools.GetColumnIndex(Tools.ColumnFromReference(lastReference));
+                            string mergeCellRef = mergeCells.First().Reference;
+                            firstReference = Tools.FirstReferenceFromRange(mergeCellRef);
+                            lastReference = Tools.LastReferenceFromRange(mergeCellRef);
+                            uint mergeFirstRowIndex = Tools.RowFromReference(firstReference);
+                            int mergeFirstColumnIndex = Tools.GetColumnIndex(Tools.ColumnFromReference(firstReference));
+                            uint mergeLastRowIndex = Tools.RowFromReference(lastReference);
+                            int mergeLastColumnIndex = Tools.GetColumnIndex(Tools.ColumnFromReference(lastReference));
 
                             string firstColumnName = toColumnName;
                             string firstRowIndex = toRowIndex.ToString();
-                            string lastColumnName = Tools.GetColumnName(toColumnName, toColumnIndex1 - fromColumnIndex1);
-                            string lastRowIndex = (toRowIndex + toRowIndex1 - fromRowIndex1).ToString();
+                            string lastColumnName = Tools.GetColumnName(toColumnName, mergeLastColumnIndex - mergeFirstColumnIndex);
+                            string lastRowIndex = (toRowIndex + mergeLastRowIndex - mergeFirstRowIndex).ToString();
                             string newMergeCellRef = string.Format("{0}{1}:{2}{3}", firstColumnName, firstRowIndex, lastColumnName, lastRowIndex).ToUpper();
 
                             MergeCell copiedMergeCell = new MergeCell();
