@@ -710,17 +710,17 @@ namespace Zenvidex.Fenvolin.Reporter
           str = "";
         }
 
-        string tmp;
+        string remainder;
         if (str.Length > 0)
         {
-          tmp = str;
+          remainder = str;
           flgPer = true;
         }
         else
-          tmp = "";
+          remainder = "";
         str = currentString;
 
-        return tmp;
+        return remainder;
       }
       else
         return "";
@@ -738,9 +738,9 @@ namespace Zenvidex.Fenvolin.Reporter
       Single sngTotalWidth = 0.0F;
       Single sngWidth;
       char[] chars = str.ToCharArray();
-      for (int cctr = 0; cctr < chars.Length; cctr++)
+      for (int charIndex = 0; charIndex < chars.Length; charIndex++)
       {
-        if (expr.CharDictionary.Charset.ContainsKey(chars[cctr])) sngWidth = expr.CharDictionary.Charset[chars[cctr]];
+        if (expr.CharDictionary.Charset.ContainsKey(chars[charIndex])) sngWidth = expr.CharDictionary.Charset[chars[charIndex]];
         else sngWidth = expr.CharDictionary.Charset['w'];
         if (sngTotalWidth + sngWidth >= expr.ColumnWidth) break;
         sngTotalWidth += sngWidth;
