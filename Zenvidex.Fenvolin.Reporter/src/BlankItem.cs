@@ -523,14 +523,14 @@ namespace Zenvidex.Fenvolin.Reporter
 
                 // The value is read once and used both as the cell text and as the picture
                 // argument.
-                string hval = heading.Value;
+                string headingValue = heading.Value;
                 dstCell.OnlyText = heading.OnlyText;
-                dstCell.Value = hval;
+                dstCell.Value = headingValue;
 
                 // Picture rules still write the value into the cell first, then pass the cell and
                 // the value to the report's InsertPicture.
                 if (heading.Rule == Rule.Picture || heading.Rule == Rule.PictureFile)
-                    Reporter.InsertPicture(heading, dstCell, hval);
+                    Reporter.InsertPicture(heading, dstCell, headingValue);
                 // PagesTotal cells go to the report-wide list and BlankPagesTotal cells to this
                 // blank's own list. This method only collects those cells; it computes no totals.
                 if (heading.Rule == Rule.PagesTotal)

@@ -353,8 +353,8 @@ namespace Zenvidex.Fenvolin.Reporter {
 		/// number above the count throws the translated error.
 		/// </summary>
 		private void PrepareRule_CalculatedValue() {
-			int num=int.Parse(Tools.Mid(_expression, "#Calculation".Length));
-			if(num<=_blank.CalculatedValues.Count) _calculatedValue=_blank.CalculatedValues[num-1];
+			int position=int.Parse(Tools.Mid(_expression, "#Calculation".Length));
+			if(position<=_blank.CalculatedValues.Count) _calculatedValue=_blank.CalculatedValues[position-1];
 			else throw new Exception(String.Format(Translate.Key(869), _blank.Sheet==null ? _blank.ExcelSheet.Name : _blank.Sheet.Name)+Tools.NewRowCode+Translate.Key(1520)+Tools.NewRowCode+_expression);
 		}
 		/// <summary>
