@@ -18,7 +18,6 @@ using System.Windows.Forms;
 using Zenvidex.Fenvolin.Forms;
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Reporter.OpenXml;
-using Excel = Zenvidex.Fenvolin.Reporter.OpenXml;
 
 namespace Zenvidex.Fenvolin.Reporter
 {
