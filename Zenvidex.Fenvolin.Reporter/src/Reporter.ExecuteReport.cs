@@ -237,7 +237,7 @@ namespace Zenvidex.Fenvolin.Reporter
 					StringBuilder xmlContent = new StringBuilder("");					
 
 					uint row = Tools.RowFromReference(
-						Tools.FirstReferenceFromRange(((DocumentFormat.OpenXml.OpenXmlElement)xmlSheet.GetDefinedName("xml.DATA")).InnerText));						
+						Tools.FirstReferenceFromRange(xmlSheet.GetDefinedName("xml.DATA").InnerText));						
 				
 					// The definition is spread across the cells of one row, starting at column 1.
 					// Reading stops at the first empty cell, so any text after a gap is ignored.
