@@ -65,40 +65,40 @@ namespace Zenvidex.Fenvolin.Reporter.OpenXml {
 		public string Value	{
 			get {
 				string value = "";
-				if( ((DocumentFormat.OpenXml.Spreadsheet.CellType)_cell).CellValue != null) {
-					value = ((DocumentFormat.OpenXml.Spreadsheet.CellType)_cell).CellValue.InnerText;
+				if( _cell.CellValue != null) {
+					value = _cell.CellValue.InnerText;
 				}
 
 				// For a shared string cell the stored text is an index into the workbook's shared
 				// string table, such as "3", and the real text is looked up there.
-				if ( ((DocumentFormat.OpenXml.Spreadsheet.CellType)_cell).DataType != null && ((DocumentFormat.OpenXml.Spreadsheet.CellType)_cell).DataType == DocumentFormat.OpenXml.Spreadsheet.CellValues.SharedString) { 
+				if ( _cell.DataType != null && _cell.DataType == DocumentFormat.OpenXml.Spreadsheet.CellValues.SharedString) { 
 					value = _worksheet.Workbook.GetSharedStringItem( Convert.ToInt32(value) ) ;
 				}
 				return value;
 			}
 			set {
-				((DocumentFormat.OpenXml.Spreadsheet.CellType)_cell).CellValue = new DocumentFormat.OpenXml.Spreadsheet.CellValue( value ) ;
+				_cell.CellValue = new DocumentFormat.OpenXml.Spreadsheet.CellValue( value ) ;
 				// With OnlyText the text is stored as an inline string and no number or date
 				// parsing is tried.
 				if (_onlyText) {
-					((DocumentFormat.OpenXml.Spreadsheet.CellType)_cell).DataType = new DocumentFormat.OpenXml.EnumValue<CellValues>(CellValues.String);
+					_cell.DataType = new DocumentFormat.OpenXml.EnumValue<CellValues>(CellValues.String);
 				}
 				else {
 					double buffVal;
 					// Parsing uses the current culture; the parsed number is written in invariant
 					// form, so a value such as "1,5" is written to the file as 1.5.
 					if (Double.TryParse(value, out buffVal) ) {
-						((DocumentFormat.OpenXml.Spreadsheet.CellType)_cell).CellValue.Text = buffVal.ToString( "R", CultureInfo.InvariantCulture );
-						((DocumentFormat.OpenXml.Spreadsheet.CellType)_cell).DataType = new DocumentFormat.OpenXml.EnumValue<CellValues>( CellValues.Number ) ;
+						_cell.CellValue.Text = buffVal.ToString( "R", CultureInfo.InvariantCulture );
+						_cell.DataType = new DocumentFormat.OpenXml.EnumValue<CellValues>( CellValues.Number ) ;
 					}
 					else {
 						DateTime dateValue;
 						if( DateTime.TryParse( value, out dateValue ) ) {
-							((DocumentFormat.OpenXml.Spreadsheet.CellType)_cell).CellValue.Text = dateValue.ToOADate().ToString( "R", CultureInfo.InvariantCulture );
-							((DocumentFormat.OpenXml.Spreadsheet.CellType)_cell).DataType = new DocumentFormat.OpenXml.EnumValue<CellValues>( CellValues.Number ) ;
+							_cell.CellValue.Text = dateValue.ToOADate().ToString( "R", CultureInfo.InvariantCulture );
+							_cell.DataType = new DocumentFormat.OpenXml.EnumValue<CellValues>( CellValues.Number ) ;
 						}
 						else {
-							((DocumentFormat.OpenXml.Spreadsheet.CellType)_cell).DataType = new DocumentFormat.OpenXml.EnumValue<CellValues>( CellValues.String ) ;
+							_cell.DataType = new DocumentFormat.OpenXml.EnumValue<CellValues>( CellValues.String ) ;
 						}
 					}
 				}
@@ -110,7 +110,7 @@ namespace Zenvidex.Fenvolin.Reporter.OpenXml {
 		/// </summary>
 		public string CellReference {
 			// Returns the cell's address attribute as stored in the file, such as "B7".
-			get { return ((DocumentFormat.OpenXml.Spreadsheet.CellType)_cell).CellReference.Value; }
+			get { return _cell.CellReference.Value; }
 		}
 	}
 }
