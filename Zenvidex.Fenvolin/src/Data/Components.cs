@@ -44,7 +44,7 @@ namespace Zenvidex.Fenvolin.Data
       Zenvidex.Fenvolin.QB.Schema.Views.ComponentCollections componentCollections2 = selectQuery.From.AddView<Zenvidex.Fenvolin.QB.Schema.Views.ComponentCollections>(VFS.New(89100));
       // The inner join drops components whose OwnerID matches no collection, while the left joins
       // keep components that have no source and leave every source column null.
-      selectQuery.Joins.Add(components1.InnerJoin((IJoinable) componentCollections1).On(components1.OwnerID.EqualTo((Expression) componentCollections1.ID)).LeftJoin((IJoinable) components2).On(components1.SourceComponentID.EqualTo((Expression) components2.ID)).LeftJoin((IJoinable) componentCollections2).On(components2.OwnerID.EqualTo((Expression) componentCollections2.ID)));
+      selectQuery.Joins.Add(components1.InnerJoin(componentCollections1).On(components1.OwnerID.EqualTo((Expression) componentCollections1.ID)).LeftJoin(components2).On(components1.SourceComponentID.EqualTo((Expression) components2.ID)).LeftJoin(componentCollections2).On(components2.OwnerID.EqualTo((Expression) componentCollections2.ID)));
       selectQuery.Columns.AddAllColumns(components1);
       // These aliases match the PropertyDef keys in BaseComponents; for example, 89256 is both the
       // alias of components2.NomenclatureID and the key of SourceNomenclatureID.
@@ -94,12 +94,12 @@ namespace Zenvidex.Fenvolin.Data
       // An empty result returns -1 without caching it, so the next call runs the query again.
       if (this._nomenclatureId == -1L)
       {
-        KeyValueList keyValueList = this.Application.SqlQuery(VFS.New(87350), false, (object) VFS.New(49608), (object) this.GetComponentCollectionID());
+        KeyValueList keyValueList = this.Application.SqlQuery(VFS.New(87350), false, VFS.New(49608), this.GetComponentCollectionID());
         if (keyValueList.Count == 0)
           return -1;
         // After this, the value is kept for the object's lifetime, even if the collection
         // parameter later changes.
-        this._nomenclatureId = Converter.ToLongInt((object) keyValueList[VFS.New(32472)].Value);
+        this._nomenclatureId = Converter.ToLongInt(keyValueList[VFS.New(32472)].Value);
       }
       return this._nomenclatureId;
     }
@@ -133,25 +133,25 @@ namespace Zenvidex.Fenvolin.Data
       // id.
       if (this._sourceComponentId <= -1L)
         return;
-      Component component = (Component) (object) item;
+      Component component = (Component) item;
       // Quick mode only records the link and runs no query, so nomenclature and link type stay as
       // the base initialization left them.
       if (this.QuickMode)
       {
-        component.SourceComponentID.DirectValue = (object) this._sourceComponentId;
+        component.SourceComponentID.DirectValue = this._sourceComponentId;
       }
       else
       {
-        KeyValueList keyValueList = this.Application.SqlQuery(VFS.New(106348), false, (object) VFS.New(49608), (object) this._sourceComponentId);
+        KeyValueList keyValueList = this.Application.SqlQuery(VFS.New(106348), false, VFS.New(49608), this._sourceComponentId);
         // A source id with no matching row aborts the add, and AddNew(long) still resets the
         // field.
         if (keyValueList.Count == 0)
           throw new NotSupportedException();
-        component.NomenclatureID.DirectValue = (object) Converter.ToLongInt((object) keyValueList[VFS.New(32472)].Value);
-        component.LinkTypeID.DirectValue = (object) Converter.ToLongInt((object) keyValueList[VFS.New(31896)].Value);
+        component.NomenclatureID.DirectValue = Converter.ToLongInt(keyValueList[VFS.New(32472)].Value);
+        component.LinkTypeID.DirectValue = Converter.ToLongInt(keyValueList[VFS.New(31896)].Value);
         // The id read back from the row is stored here, not the requested id, using the same key
         // as BaseComponents.ID.
-        component.SourceComponentID.DirectValue = (object) Converter.ToLongInt((object) keyValueList[VFS.New(31818)].Value);
+        component.SourceComponentID.DirectValue = Converter.ToLongInt(keyValueList[VFS.New(31818)].Value);
       }
     }
 
