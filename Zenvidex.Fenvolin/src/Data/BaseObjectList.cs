@@ -40,7 +40,7 @@ namespace Zenvidex.Fenvolin.Data
             object[] customAttributes = this.GetType().GetCustomAttributes(typeof(DataSourceAttribute), true);
             if (customAttributes.Length > 0)
                 return ((DataSourceAttribute) customAttributes[0]).DataSourceView;
-            throw (Exception) new UnknownDataSourceException((object) this);
+            throw new UnknownDataSourceException(this);
         }
 
         /// <summary>对象的标识属性。</summary>
