@@ -304,17 +304,17 @@ namespace Zenvidex.Fenvolin.Data
     /// Each attribute pairs an integer key with a caption string. The attributes are not listed in
     /// key order, so lookups go by key, not by position.
     /// </summary>
-    [Zenvidex.Fenvolin.Data.KeyValueItems((object)(3), "Vogbit_EventType_Opening")]
-    [Zenvidex.Fenvolin.Data.KeyValueItems((object)(4), "Vogbit_EventType_Open")]
-    [Zenvidex.Fenvolin.Data.KeyValueItems((object)(9), "Vogbit_EventType_Deleting")]
-    [Zenvidex.Fenvolin.Data.KeyValueItems((object)(8), "Vogbit_EventType_Saved")]
-    [Zenvidex.Fenvolin.Data.KeyValueItems((object)(1), "Vogbit_EventType_Preparing")]
-    [Zenvidex.Fenvolin.Data.KeyValueItems((object)(2), "Vogbit_EventTypel_Prepared")]
-    [Zenvidex.Fenvolin.Data.KeyValueItems((object)(6), "Vogbit_EventType_Closed")]
-    [Zenvidex.Fenvolin.Data.KeyValueItems((object)(80), "Vogbit_EventType_AddViewerSource")]
-    [Zenvidex.Fenvolin.Data.KeyValueItems((object)(7), "Vogbit_EventType_Saving")]
-    [Zenvidex.Fenvolin.Data.KeyValueItems((object)(10), "Vogbit_EventType_Deleted")]
-    [Zenvidex.Fenvolin.Data.KeyValueItems((object)(5), "Vogbit_EventType_Closing")]
+    [Zenvidex.Fenvolin.Data.KeyValueItems(3, "Vogbit_EventType_Opening")]
+    [Zenvidex.Fenvolin.Data.KeyValueItems(4, "Vogbit_EventType_Open")]
+    [Zenvidex.Fenvolin.Data.KeyValueItems(9, "Vogbit_EventType_Deleting")]
+    [Zenvidex.Fenvolin.Data.KeyValueItems(8, "Vogbit_EventType_Saved")]
+    [Zenvidex.Fenvolin.Data.KeyValueItems(1, "Vogbit_EventType_Preparing")]
+    [Zenvidex.Fenvolin.Data.KeyValueItems(2, "Vogbit_EventTypel_Prepared")]
+    [Zenvidex.Fenvolin.Data.KeyValueItems(6, "Vogbit_EventType_Closed")]
+    [Zenvidex.Fenvolin.Data.KeyValueItems(80, "Vogbit_EventType_AddViewerSource")]
+    [Zenvidex.Fenvolin.Data.KeyValueItems(7, "Vogbit_EventType_Saving")]
+    [Zenvidex.Fenvolin.Data.KeyValueItems(10, "Vogbit_EventType_Deleted")]
+    [Zenvidex.Fenvolin.Data.KeyValueItems(5, "Vogbit_EventType_Closing")]
     public sealed class MacroEventTypeProperty : IntFieldProperty {
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
