@@ -256,7 +256,7 @@ namespace Zenvidex.Fenvolin.Data
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private bool ObjectTypeValid(long objectId, long objectTypeId)
         {
-            KeyValueList referenced = Application.SqlQuery("SELECT ObjectTypeID FROM SysObjects WHERE ID = @ObjectID", false, ((object) "ObjectID"), ((object) objectId));
+            KeyValueList referenced = Application.SqlQuery("SELECT ObjectTypeID FROM SysObjects WHERE ID = @ObjectID", false, "ObjectID", objectId);
             return referenced.Count > 0 && Converter.ToLongInt(referenced["ObjectTypeID"].Value) == objectTypeId;
         }
 
@@ -302,7 +302,7 @@ namespace Zenvidex.Fenvolin.Data
             string sp = MovingProcName(direction);
             // The procedure receives this item's ID as the parameter ObjectID, and its returned
             // row is read for a Result column.
-            KeyValueList cmd = Application.ProcQuery(sp, true, (object)"ObjectID", (object)ID.AsLongInt);
+            KeyValueList cmd = Application.ProcQuery(sp, true, "ObjectID", ID.AsLongInt);
             // The owning list is refreshed only when a row comes back and its Result converts to
             // true. An empty result or false leaves the list as it is and raises no error.
             if (cmd.Count > 0 && Converter.ToBoolean(cmd["Result"].Value))
