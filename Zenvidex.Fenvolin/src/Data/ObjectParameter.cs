@@ -169,7 +169,7 @@ namespace Zenvidex.Fenvolin.Data
 			{
 				// The switch reads ParamType as it stands after the change; any code not listed
 				// throws NotSupportedException.
-				switch ((string)ParamType.AsString)
+				switch (ParamType.AsString)
 				{
 					case "M": 
 					// "M" and "S" both get the translated text for the "Vogbit_EmptyString" key.
