@@ -19,10 +19,10 @@ namespace Zenvidex.Fenvolin.Data
 	[ObjectType(SystemObjectTypes.RegistrationCards)]
 	[Caption("Fenvolin_RegistrationCards_RegistrationCards")]
 	[DataSource(Zenvidex.Fenvolin.QB.Views.RegCards)]
-	[Param("NomenclatureID", ParamType.LongInt, (object)(-1), PropertyRole.OwnerID)]
-	[Param("NomenclatureBatchID", ParamType.LongInt, (object)(-1), PropertyRole.OwnerID)]
-	[Param("SerialNumberID", ParamType.LongInt, (object)(-1), PropertyRole.OwnerID)]
-	[Param("WarehouseID", ParamType.LongInt, (object)(-1), PropertyRole.OwnerID)]
+	[Param("NomenclatureID", ParamType.LongInt, -1, PropertyRole.OwnerID)]
+	[Param("NomenclatureBatchID", ParamType.LongInt, -1, PropertyRole.OwnerID)]
+	[Param("SerialNumberID", ParamType.LongInt, -1, PropertyRole.OwnerID)]
+	[Param("WarehouseID", ParamType.LongInt, -1, PropertyRole.OwnerID)]
 	[System.Runtime.InteropServices.ComVisible(false)]
 	public sealed class RegistrationCards : BaseRegistrationCards, IRegistrationCards
 	{
