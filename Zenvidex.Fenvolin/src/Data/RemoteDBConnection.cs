@@ -382,7 +382,7 @@ namespace Zenvidex.Fenvolin.Data
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal void GetConnectionParameters(IConnectionParameters parameters)
 		{
-            DBConnection dbConnection = (DBConnection)(object)_dbConnection;
+            DBConnection dbConnection = (DBConnection)_dbConnection;
             dbConnection.GetConnectionParameters(parameters);
 		}
 
