@@ -46,7 +46,7 @@ namespace Zenvidex.Fenvolin.Data
 			get
 			{
 				// The format slots are {0} server, {1} database and {2} user.
-				return string.Format((string)(Translate)"Access denied for user '{2}' to database '{1}' on server '{0}'.", (object)ServerName, (object)Database, (object)UserName);
+				return string.Format((string)(Translate)"Access denied for user '{2}' to database '{1}' on server '{0}'.", ServerName, Database, UserName);
 			}
 		}
 	}
@@ -237,7 +237,7 @@ namespace Zenvidex.Fenvolin.Data
 			
 			get
 			{
-				return string.Format((string)(Translate)"Database '{0}' is inaccessible.", (object)Database);
+				return string.Format((string)(Translate)"Database '{0}' is inaccessible.", Database);
 			}
 		}
 	}
@@ -259,7 +259,7 @@ namespace Zenvidex.Fenvolin.Data
 			get
 			{
 				// Only UserName goes into the text; server and database are left out.
-				return string.Format((string)(Translate)"The password of user '{0}' has expired.", (object)UserName);
+				return string.Format((string)(Translate)"The password of user '{0}' has expired.", UserName);
 			}
 		}
 	}
@@ -293,7 +293,7 @@ namespace Zenvidex.Fenvolin.Data
 				// client.
 				if (_connectedClientApps == null || !_connectedClientApps.Any())
 					return base.Message;
-				return new StringBuilder().AppendLine(base.Message).AppendLine().AppendLine((string)(Translate)"Connected client applications:").AppendLines(_connectedClientApps.Select(app => string.Format((string)(Translate)"{0} on {1} ({2})", (object)app.UserName, (object)app.HostName, (object)app.AppName))).ToString();
+				return new StringBuilder().AppendLine(base.Message).AppendLine().AppendLine((string)(Translate)"Connected client applications:").AppendLines(_connectedClientApps.Select(app => string.Format((string)(Translate)"{0} on {1} ({2})", app.UserName, app.HostName, app.AppName))).ToString();
 			}
 		}
 	}
@@ -541,7 +541,7 @@ namespace Zenvidex.Fenvolin.Data
 			{
 				// Only ServerName is available to the message, since a stopped server reports
 				// nothing about databases or users.
-				return string.Format((string)(Translate)"SQL Server '{0}' is not running.", (object)ServerName);
+				return string.Format((string)(Translate)"SQL Server '{0}' is not running.", ServerName);
 			}
 		}
 	}
