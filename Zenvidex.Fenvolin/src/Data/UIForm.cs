@@ -126,7 +126,7 @@ namespace Zenvidex.Fenvolin.Data
 			// The filter uses the ID column of the clone's first FROM source and adds an
 			// Identifier parameter named ID, so a refresh reloads the one form whose key is bound
 			// to @ID.
-			squery.Where.EqualTo(((Zenvidex.Fenvolin.QB.Schema.Views.Forms)(object)squery.From[0]).ID, squery.Parameters.Add("ID", PropertyType.Identifier));
+			squery.Where.EqualTo(((Zenvidex.Fenvolin.QB.Schema.Views.Forms)squery.From[0]).ID, squery.Parameters.Add("ID", PropertyType.Identifier));
 		}
 	}
 
