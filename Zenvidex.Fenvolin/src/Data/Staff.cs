@@ -14,8 +14,8 @@ using System;
 namespace Zenvidex.Fenvolin.Data
 {
 	[Caption("Vogbit_Security_Staff")]
-	[Param("ID", ParamType.LongInt, (Object)(-1))]
-	[Param("OwnerID", ParamType.LongInt, (Object)(-1), PropertyRole.OwnerID)]
+	[Param("ID", ParamType.LongInt, -1)]
+	[Param("OwnerID", ParamType.LongInt, -1, PropertyRole.OwnerID)]
 	[System.Runtime.InteropServices.ComVisible(false)]
 	public sealed class Staff : DataObjectList<Worker>, IStaff, ICreateSingleObject
 	{
