@@ -9,7 +9,7 @@ namespace Zenvidex.Fenvolin.Data
     /// ObjectID defaults to -1 and carries the OwnerID role, so the parameter holds -1 until an
     /// owner is supplied.
     /// </summary>
-    [Param("ObjectID", ParamType.LongInt, (object)-1, PropertyRole.OwnerID)]
+    [Param("ObjectID", ParamType.LongInt, -1, PropertyRole.OwnerID)]
     public abstract class BaseLabourResources<T> : BaseObjectList<T>, IBaseLabourResources where T : BaseLabourResource, new()
     {
         protected override void Created()
