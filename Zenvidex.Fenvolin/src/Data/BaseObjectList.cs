@@ -15,7 +15,7 @@ using System.Security.Cryptography;
 
 namespace Zenvidex.Fenvolin.Data
 {
-    [Param("ID", ParamType.LongInt, (object) -1)]
+    [Param("ID", ParamType.LongInt, -1)]
     [ComVisible(false)]
     public abstract class BaseObjectList<T> : DataObjectList<T>, IBaseObjectList, ICreateSingleObject where T : BaseObject, new()
     {
