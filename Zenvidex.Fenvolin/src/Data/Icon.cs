@@ -127,7 +127,7 @@ namespace Zenvidex.Fenvolin.Data
     }
     [Caption("Fenvolin_Icons_Icons")]
     [ComVisible(false)]
-    [Param("ID", ParamType.LongInt, (object) -1)]
+    [Param("ID", ParamType.LongInt, -1)]
     public sealed partial class Icons : DataObjectList<Icon>, ICreateSingleObject
     {
         /// <summary>
