@@ -182,22 +182,22 @@ namespace Zenvidex.Fenvolin.Data
             // The buffer is sized from stream.Length, so the stream must support Length, and the
             // read starts at the stream's current position. Only the bytes returned by this one
             // Read call are kept. Zero bytes give an empty array, a full read reuses the buffer,
-            // and a shorter count copies the first num bytes, for example 100 bytes of a 400-byte
+            // and a shorter count copies the first bytesRead bytes, for example 100 bytes of a 400-byte
             // buffer.
             byte[] buffer = new byte[stream.Length];
-            int num = stream.Read(buffer, 0, buffer.Length);
+            int bytesRead = stream.Read(buffer, 0, buffer.Length);
             byte[] directValue;
-            if (num == 0)
+            if (bytesRead == 0)
             {
                 directValue = new byte[0];
             }
-            else if (num == buffer.Length)
+            else if (bytesRead == buffer.Length)
             {
                 directValue = buffer;
             }
             else
             {
-                directValue = new ArraySegment<byte>(buffer, 0, num).ToArray();
+                directValue = new ArraySegment<byte>(buffer, 0, bytesRead).ToArray();
             }
 
             // The result replaces the content through DirectValue.
