@@ -143,10 +143,10 @@ namespace Zenvidex.Fenvolin.Data
         internal PropertyDef GetPropertyDef(Property prop)
         {
             this.CheckLive();
-            int num = this._props.IndexOf(prop);
-            if (num > -1)
+            int index = this._props.IndexOf(prop);
+            if (index > -1)
             {
-                return this.Owner.PropertyDefs[num];
+                return this.Owner.PropertyDefs[index];
             }
             return null;
         }
@@ -702,14 +702,14 @@ namespace Zenvidex.Fenvolin.Data
         {
             if (!this.Disposed && (this.Modified || this.IsNewItem))
             {
-                bool flag = !this.IsNewItem;
+                bool wasSaved = !this.IsNewItem;
                 try
                 {
                     this.CancelInternal();
                 }
                 finally
                 {
-                    if (flag)
+                    if (wasSaved)
                     {
                         this._modified = this.InternalGetModified();
                     }
