@@ -39,8 +39,8 @@ namespace Zenvidex.Fenvolin.Data
             }
 
             // Example: a value at 14:30 on some day is stored as midnight of that same day.
-            DateTime value2 = Converter.ToDateTime(value);
-            base.InternalSetValue(value2.Date);
+            DateTime date = Converter.ToDateTime(value);
+            base.InternalSetValue(date.Date);
         }
 
         protected internal override object BindingValue
