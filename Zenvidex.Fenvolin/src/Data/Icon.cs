@@ -118,9 +118,9 @@ namespace Zenvidex.Fenvolin.Data
             // The owner and the last-item test are read before the base delete runs. The list is
             // refreshed afterwards only when this icon was not the last item.
             BizObjectList owner = this.Owner;
-            bool flag = !this.IsLastItem;
+            bool refreshOwner = !this.IsLastItem;
             base.DeleteInternal();
-            if (!flag)
+            if (!refreshOwner)
                 return;
             owner.Refresh();
         }
