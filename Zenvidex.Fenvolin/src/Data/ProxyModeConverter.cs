@@ -22,18 +22,18 @@ public static class ProxyModeConverter
             proxyMode = ProxyMode.NoProxy;
             return false;
         }
-        string text2 = text.ToLowerInvariant();
-        if (text2 == ProxyMode.NoProxy.ToString().ToLowerInvariant())
+        string lowerText = text.ToLowerInvariant();
+        if (lowerText == ProxyMode.NoProxy.ToString().ToLowerInvariant())
         {
             proxyMode = ProxyMode.NoProxy;
             return true;
         }
-        if (text2 == ProxyMode.Automatic.ToString().ToLowerInvariant())
+        if (lowerText == ProxyMode.Automatic.ToString().ToLowerInvariant())
         {
             proxyMode = ProxyMode.Automatic;
             return true;
         }
-        if (text2 == ProxyMode.Manual.ToString().ToLowerInvariant())
+        if (lowerText == ProxyMode.Manual.ToString().ToLowerInvariant())
         {
             proxyMode = ProxyMode.Manual;
             return true;
