@@ -162,9 +162,9 @@ namespace Zenvidex.Fenvolin.Data {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void MakeItemList() {
-            int num = 0;
+            int position = 0;
             for (int i = 0; i < _rootNodes.Count; i++) {
-                EnumerateNode(_rootNodes[i], ref num, ItemList);
+                EnumerateNode(_rootNodes[i], ref position, ItemList);
             }
         }
 
@@ -197,14 +197,14 @@ namespace Zenvidex.Fenvolin.Data {
 
         /// <summary>
         /// Writes into items by index instead of appending, so items must already hold a slot for
-        /// every node; num carries the next free position through the recursion.
+        /// every node; position carries the next free position through the recursion.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void EnumerateNode(TreeObject treeObject, ref int num, IList<BizObjectWeakReference> items) {
-            items[num] = treeObject;
-            num++;
+        private static void EnumerateNode(TreeObject treeObject, ref int position, IList<BizObjectWeakReference> items) {
+            items[position] = treeObject;
+            position++;
             for (int i = 0; i < treeObject.Children.Count; i++) {
-                EnumerateNode(treeObject.Children[i], ref num, items);
+                EnumerateNode(treeObject.Children[i], ref position, items);
             }
         }
 
