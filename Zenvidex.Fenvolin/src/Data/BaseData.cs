@@ -45,20 +45,20 @@ namespace Zenvidex.Fenvolin.Data
 			base.BuildQuery();
 			// Resets the select query so that this method builds its own one below.
 			SelectSqlQuery = null;
-			SelectQuery selectQuery4 = SelectSqlQuery.CreateQuery();
-			SelectSqlQuery.Add(selectQuery4);
-			Zenvidex.Fenvolin.QB.Schema.Views.RibbonCommandConfigurations ribbonCommandConfigurations = selectQuery4.From.AddView<Zenvidex.Fenvolin.QB.Schema.Views.RibbonCommandConfigurations>("Z290Z");
-			selectQuery4.Columns.AddAllColumns(ribbonCommandConfigurations);
+			SelectQuery selectQuery = SelectSqlQuery.CreateQuery();
+			SelectSqlQuery.Add(selectQuery);
+			Zenvidex.Fenvolin.QB.Schema.Views.RibbonCommandConfigurations ribbonCommandConfigurations = selectQuery.From.AddView<Zenvidex.Fenvolin.QB.Schema.Views.RibbonCommandConfigurations>("Z290Z");
+			selectQuery.Columns.AddAllColumns(ribbonCommandConfigurations);
 			// Cloned before the parent filter and sorting are added, so the refresh query finds a
 			// single row by ID alone, whatever its parent.
 			RefreshSqlQuery = SelectSqlQuery.Clone();
-			QueryParameter parameter_IDParameter = RefreshSqlQuery.Parameters.Add("Query_IDParameter", PropertyType.Identifier);
-			RefreshSqlQuery.FirstQuery.Where.EqualTo(RefreshSqlQuery.FirstQuery.From["Z290Z"].Columns["ID"], parameter_IDParameter);
+			QueryParameter idParameter = RefreshSqlQuery.Parameters.Add("Query_IDParameter", PropertyType.Identifier);
+			RefreshSqlQuery.FirstQuery.Where.EqualTo(RefreshSqlQuery.FirstQuery.From["Z290Z"].Columns["ID"], idParameter);
 			// The select lists only commands of the tab group named by the parameter, sorted by
 			// SortOrder.
-			QueryParameter parameter_RibbonTabGroupConfigurationIDParameter_1731_Index = SelectSqlQuery.Parameters.Add("RibbonTabGroupConfigurationID", PropertyType.Identifier);
-			selectQuery4.Where.EqualTo(ribbonCommandConfigurations.RibbonTabGroupConfigurationID, parameter_RibbonTabGroupConfigurationIDParameter_1731_Index);
-			selectQuery4.OrderBy.Add(ribbonCommandConfigurations.SortOrder);
+			QueryParameter tabGroupIdParameter = SelectSqlQuery.Parameters.Add("RibbonTabGroupConfigurationID", PropertyType.Identifier);
+			selectQuery.Where.EqualTo(ribbonCommandConfigurations.RibbonTabGroupConfigurationID, tabGroupIdParameter);
+			selectQuery.OrderBy.Add(ribbonCommandConfigurations.SortOrder);
 		}
 
 		/// <summary>
@@ -483,23 +483,23 @@ namespace Zenvidex.Fenvolin.Data
 		{
 			base.BuildQuery();
 			SelectSqlQuery = null;
-			SelectQuery selectQuery5 = SelectSqlQuery.CreateQuery();
-			SelectSqlQuery.Add(selectQuery5);
-			Zenvidex.Fenvolin.QB.Schema.Views.RibbonTabGroupConfigurations ribbonTabGroupConfigurations = selectQuery5.From.AddView<Zenvidex.Fenvolin.QB.Schema.Views.RibbonTabGroupConfigurations>("Z290X");
-			selectQuery5.Columns.AddAllColumns(ribbonTabGroupConfigurations);
+			SelectQuery selectQuery = SelectSqlQuery.CreateQuery();
+			SelectSqlQuery.Add(selectQuery);
+			Zenvidex.Fenvolin.QB.Schema.Views.RibbonTabGroupConfigurations ribbonTabGroupConfigurations = selectQuery.From.AddView<Zenvidex.Fenvolin.QB.Schema.Views.RibbonTabGroupConfigurations>("Z290X");
+			selectQuery.Columns.AddAllColumns(ribbonTabGroupConfigurations);
 			// Cloned before the parent filter is added, so the refresh query looks up one row by
 			// ID only.
 			RefreshSqlQuery = SelectSqlQuery.Clone();
-			SelectQuery selectQuery3 = RefreshSqlQuery.FirstQuery;
+			SelectQuery refreshQuery = RefreshSqlQuery.FirstQuery;
 			// Takes the view by its alias from the cloned query, so the ID filter is applied to
 			// the refresh copy and not to the select.
-			Zenvidex.Fenvolin.QB.Schema.Views.RibbonTabGroupConfigurations ribbonTabGroupConfigurations_1 = (Zenvidex.Fenvolin.QB.Schema.Views.RibbonTabGroupConfigurations)selectQuery3.From["Z290X"];
-			QueryParameter parameter_IDParameter = RefreshSqlQuery.Parameters.Add("Query_IDParameter", PropertyType.Identifier);
-			selectQuery3.Where.EqualTo(ribbonTabGroupConfigurations_1.ID, parameter_IDParameter);
+			Zenvidex.Fenvolin.QB.Schema.Views.RibbonTabGroupConfigurations refreshConfigurations = (Zenvidex.Fenvolin.QB.Schema.Views.RibbonTabGroupConfigurations)refreshQuery.From["Z290X"];
+			QueryParameter idParameter = RefreshSqlQuery.Parameters.Add("Query_IDParameter", PropertyType.Identifier);
+			refreshQuery.Where.EqualTo(refreshConfigurations.ID, idParameter);
 			// The select lists only groups of the given tab configuration, sorted by SortOrder.
-			QueryParameter parameter_RibbonTabConfigurationIDParameter_1732_Index = SelectSqlQuery.Parameters.Add("RibbonTabConfigurationID", PropertyType.Identifier);
-			selectQuery5.Where.EqualTo(ribbonTabGroupConfigurations.RibbonTabConfigurationID, parameter_RibbonTabConfigurationIDParameter_1732_Index);
-			selectQuery5.OrderBy.Add(ribbonTabGroupConfigurations.SortOrder);
+			QueryParameter tabIdParameter = SelectSqlQuery.Parameters.Add("RibbonTabConfigurationID", PropertyType.Identifier);
+			selectQuery.Where.EqualTo(ribbonTabGroupConfigurations.RibbonTabConfigurationID, tabIdParameter);
+			selectQuery.OrderBy.Add(ribbonTabGroupConfigurations.SortOrder);
 		}
 
 		/// <summary>
