@@ -129,22 +129,22 @@ namespace Zenvidex.Fenvolin.Data
             // The list is closed and its old select query cleared before a new one is assembled.
             this.Close();
             this.SelectSqlQuery = (SqlQuery) null;
-            SelectQuery selectQuery1 = SqlQuery.CreateSelectQuery();
+            SelectQuery selectQuery = SqlQuery.CreateSelectQuery();
             TableBase view;
             // A DataSource that contains the view prefix is added by its enum value. Any other
             // value is resolved as a type whose name is the tables namespace text joined with a dot
             // to DataSource.
             if (this.DataSource.Contains("Zenvidex.Fenvolin.QB.Schema.Views.Views."))
             {
-                view = selectQuery1.From.AddView(this.DataSourceEnum, this.DataSourceAlias());
+                view = selectQuery.From.AddView(this.DataSourceEnum, this.DataSourceAlias());
             }
             else
             {
                 string typeName = "Zenvidex.Fenvolin.QB.Schema.Tables." + DataSource;
-                view = selectQuery1.From.Add(Type.GetType(typeName), this.DataSourceAlias());
+                view = selectQuery.From.Add(Type.GetType(typeName), this.DataSourceAlias());
             }
-            selectQuery1.Columns.AddAllColumns(view);
-            this.SelectSqlQuery = selectQuery1.Owner.MainQuery;
+            selectQuery.Columns.AddAllColumns(view);
+            this.SelectSqlQuery = selectQuery.Owner.MainQuery;
             // The refresh query is a copy of the select query filtered by ID = @ID, and it reloads
             // a single record.
             this.RefreshSqlQuery = this.SelectSqlQuery.Clone();
