@@ -183,17 +183,17 @@ namespace Zenvidex.Fenvolin.Data
         protected override void BuildQuery()
         {
             base.BuildQuery();
-            SelectQuery selectQuery1 = SqlQuery.CreateSelectQuery();
+            SelectQuery selectQuery = SqlQuery.CreateSelectQuery();
             // The view is added without an alias.
-            Zenvidex.Fenvolin.QB.Schema.Views.Icons icons = selectQuery1.From.AddView<Zenvidex.Fenvolin.QB.Schema.Views.Icons>((string) null);
-            selectQuery1.Columns.AddAllColumns(icons);
+            Zenvidex.Fenvolin.QB.Schema.Views.Icons icons = selectQuery.From.AddView<Zenvidex.Fenvolin.QB.Schema.Views.Icons>((string) null);
+            selectQuery.Columns.AddAllColumns(icons);
             // With an ID parameter of 12 the query returns only icon 12. With the default -1 it
             // returns every icon, sorted by Number.
             if (this.Params["ID"].AsLongInt > 0L)
-                selectQuery1.Where.EqualTo(icons.ID, selectQuery1.Parameters.Add("ID", PropertyType.LongInt));
+                selectQuery.Where.EqualTo(icons.ID, selectQuery.Parameters.Add("ID", PropertyType.LongInt));
             else
-                selectQuery1.OrderBy.Add(icons.Number);
-            this.SelectSqlQuery = (SqlQuery)selectQuery1;
+                selectQuery.OrderBy.Add(icons.Number);
+            this.SelectSqlQuery = (SqlQuery)selectQuery;
         }
     }
 }
