@@ -36,45 +36,45 @@ namespace Zenvidex.Fenvolin.Data
       // Base setup runs first, and SelectSqlQuery is overwritten at the end of this method.
       base.BuildQuery();
       Zenvidex.Fenvolin.QB.SelectQuery selectQuery = Zenvidex.Fenvolin.QB.SqlQuery.CreateSelectQuery();
-      // components1 is the listed component and components2 is its source; componentCollections1
-      // and componentCollections2 are their owning collections.
-      Zenvidex.Fenvolin.QB.Schema.Views.Components components1 = selectQuery.From.AddView<Zenvidex.Fenvolin.QB.Schema.Views.Components>(VFS.New(89074));
-      Zenvidex.Fenvolin.QB.Schema.Views.ComponentCollections componentCollections1 = selectQuery.From.AddView<Zenvidex.Fenvolin.QB.Schema.Views.ComponentCollections>(VFS.New(89080));
-      Zenvidex.Fenvolin.QB.Schema.Views.Components components2 = selectQuery.From.AddView<Zenvidex.Fenvolin.QB.Schema.Views.Components>(VFS.New(89088));
-      Zenvidex.Fenvolin.QB.Schema.Views.ComponentCollections componentCollections2 = selectQuery.From.AddView<Zenvidex.Fenvolin.QB.Schema.Views.ComponentCollections>(VFS.New(89100));
+      // collection and sourceCollection are the collections that own component and
+      // sourceComponent.
+      Zenvidex.Fenvolin.QB.Schema.Views.Components component = selectQuery.From.AddView<Zenvidex.Fenvolin.QB.Schema.Views.Components>(VFS.New(89074));
+      Zenvidex.Fenvolin.QB.Schema.Views.ComponentCollections collection = selectQuery.From.AddView<Zenvidex.Fenvolin.QB.Schema.Views.ComponentCollections>(VFS.New(89080));
+      Zenvidex.Fenvolin.QB.Schema.Views.Components sourceComponent = selectQuery.From.AddView<Zenvidex.Fenvolin.QB.Schema.Views.Components>(VFS.New(89088));
+      Zenvidex.Fenvolin.QB.Schema.Views.ComponentCollections sourceCollection = selectQuery.From.AddView<Zenvidex.Fenvolin.QB.Schema.Views.ComponentCollections>(VFS.New(89100));
       // The inner join drops components whose OwnerID matches no collection, while the left joins
       // keep components that have no source and leave every source column null.
-      selectQuery.Joins.Add(components1.InnerJoin(componentCollections1).On(components1.OwnerID.EqualTo((Expression) componentCollections1.ID)).LeftJoin(components2).On(components1.SourceComponentID.EqualTo((Expression) components2.ID)).LeftJoin(componentCollections2).On(components2.OwnerID.EqualTo((Expression) componentCollections2.ID)));
-      selectQuery.Columns.AddAllColumns(components1);
+      selectQuery.Joins.Add(component.InnerJoin(collection).On(component.OwnerID.EqualTo((Expression) collection.ID)).LeftJoin(sourceComponent).On(component.SourceComponentID.EqualTo((Expression) sourceComponent.ID)).LeftJoin(sourceCollection).On(sourceComponent.OwnerID.EqualTo((Expression) sourceCollection.ID)));
+      selectQuery.Columns.AddAllColumns(component);
       // These aliases match the PropertyDef keys in BaseComponents; for example, 89256 is both the
-      // alias of components2.NomenclatureID and the key of SourceNomenclatureID.
-      selectQuery.Columns.Add((Expression) componentCollections1.Notation, VFS.New(34182));
-      selectQuery.Columns.Add((Expression) componentCollections1.Name, VFS.New(34222));
-      selectQuery.Columns.Add((Expression) componentCollections1.NomenclatureID, VFS.New(89114));
-      selectQuery.Columns.Add((Expression) componentCollections1.NomenclatureNotation, VFS.New(89156));
-      selectQuery.Columns.Add((Expression) componentCollections1.NomenclatureName, VFS.New(89210));
-      selectQuery.Columns.Add((Expression) components2.NomenclatureID, VFS.New(89256));
-      selectQuery.Columns.Add((Expression) components2.NomenclatureNotation, VFS.New(89300));
-      selectQuery.Columns.Add((Expression) components2.NomenclatureName, VFS.New(89356));
-      selectQuery.Columns.Add((Expression) components2.Number, VFS.New(89404));
-      selectQuery.Columns.Add((Expression) componentCollections2.ID, VFS.New(89450));
-      selectQuery.Columns.Add((Expression) componentCollections2.Notation, VFS.New(89490));
-      selectQuery.Columns.Add((Expression) componentCollections2.Name, VFS.New(89542));
-      selectQuery.Columns.Add((Expression) componentCollections2.LinkTypeID, VFS.New(89586));
-      selectQuery.Columns.Add((Expression) componentCollections2.LinkTypeUID, VFS.New(89622));
-      selectQuery.Columns.Add((Expression) componentCollections2.LinkTypeNotation, VFS.New(89660));
-      selectQuery.Columns.Add((Expression) componentCollections2.LinkTypeComment, VFS.New(89708));
-      selectQuery.Columns.Add((Expression) componentCollections2.NomenclatureID, VFS.New(89754));
-      selectQuery.Columns.Add((Expression) componentCollections2.NomenclatureNotation, VFS.New(89808));
-      selectQuery.Columns.Add((Expression) componentCollections2.NomenclatureName, VFS.New(89874));
+      // alias of sourceComponent.NomenclatureID and the key of SourceNomenclatureID.
+      selectQuery.Columns.Add((Expression) collection.Notation, VFS.New(34182));
+      selectQuery.Columns.Add((Expression) collection.Name, VFS.New(34222));
+      selectQuery.Columns.Add((Expression) collection.NomenclatureID, VFS.New(89114));
+      selectQuery.Columns.Add((Expression) collection.NomenclatureNotation, VFS.New(89156));
+      selectQuery.Columns.Add((Expression) collection.NomenclatureName, VFS.New(89210));
+      selectQuery.Columns.Add((Expression) sourceComponent.NomenclatureID, VFS.New(89256));
+      selectQuery.Columns.Add((Expression) sourceComponent.NomenclatureNotation, VFS.New(89300));
+      selectQuery.Columns.Add((Expression) sourceComponent.NomenclatureName, VFS.New(89356));
+      selectQuery.Columns.Add((Expression) sourceComponent.Number, VFS.New(89404));
+      selectQuery.Columns.Add((Expression) sourceCollection.ID, VFS.New(89450));
+      selectQuery.Columns.Add((Expression) sourceCollection.Notation, VFS.New(89490));
+      selectQuery.Columns.Add((Expression) sourceCollection.Name, VFS.New(89542));
+      selectQuery.Columns.Add((Expression) sourceCollection.LinkTypeID, VFS.New(89586));
+      selectQuery.Columns.Add((Expression) sourceCollection.LinkTypeUID, VFS.New(89622));
+      selectQuery.Columns.Add((Expression) sourceCollection.LinkTypeNotation, VFS.New(89660));
+      selectQuery.Columns.Add((Expression) sourceCollection.LinkTypeComment, VFS.New(89708));
+      selectQuery.Columns.Add((Expression) sourceCollection.NomenclatureID, VFS.New(89754));
+      selectQuery.Columns.Add((Expression) sourceCollection.NomenclatureNotation, VFS.New(89808));
+      selectQuery.Columns.Add((Expression) sourceCollection.NomenclatureName, VFS.New(89874));
       // Only rows owned by the collection in the parameter are returned, and the parameter uses
       // the same key that GetComponentCollectionID reads from Params.
-      selectQuery.Where.EqualTo((Expression) components1.OwnerID, (Expression) selectQuery.Parameters.Add(VFS.New(34154), PropertyType.LongInt));
+      selectQuery.Where.EqualTo((Expression) component.OwnerID, (Expression) selectQuery.Parameters.Add(VFS.New(34154), PropertyType.LongInt));
       // Ordering by level first puts all rows of one depth before the next depth, then groups
       // siblings by parent and orders them by SortOrder.
-      selectQuery.OrderBy.Add((Expression) components1.TreeLevel);
-      selectQuery.OrderBy.Add((Expression) components1.ParentID);
-      selectQuery.OrderBy.Add((Expression) components1.SortOrder);
+      selectQuery.OrderBy.Add((Expression) component.TreeLevel);
+      selectQuery.OrderBy.Add((Expression) component.ParentID);
+      selectQuery.OrderBy.Add((Expression) component.SortOrder);
       this.SelectSqlQuery = selectQuery.Owner.MainQuery;
     }
 
