@@ -128,7 +128,7 @@ namespace Zenvidex.Fenvolin.Data
             base.BuildQuery();
             // The list is closed and its old select query cleared before a new one is assembled.
             this.Close();
-            this.SelectSqlQuery = (SqlQuery) null;
+            this.SelectSqlQuery = null;
             SelectQuery selectQuery = SqlQuery.CreateSelectQuery();
             TableBase view;
             // A DataSource that contains the view prefix is added by its enum value. Any other
