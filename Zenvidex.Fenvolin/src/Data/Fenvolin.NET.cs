@@ -297,53 +297,53 @@ namespace Zenvidex.Fenvolin.Data
         public event System.EventHandler BeforeExecute {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             add {
-                System.EventHandler eh, eh2;
-                eh = this._beforeExecute;
+                System.EventHandler current, snapshot;
+                current = this._beforeExecute;
                 // Builds the combined delegate from a snapshot of the field and stores it only if
                 // the field still holds that snapshot. If another thread changed the field in
                 // between, CompareExchange returns the new value and the loop retries with it.
                 do {
-                    eh2 = eh;
-                    System.EventHandler eh3 = (System.EventHandler)(System.Delegate.Combine(eh2, value));
-                    eh = System.Threading.Interlocked.CompareExchange(ref this._beforeExecute, eh3, eh2);
+                    snapshot = current;
+                    System.EventHandler updated = (System.EventHandler)(System.Delegate.Combine(snapshot, value));
+                    current = System.Threading.Interlocked.CompareExchange(ref this._beforeExecute, updated, snapshot);
                 }
-                while ((eh != eh2));
+                while ((current != snapshot));
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             remove {
-                System.EventHandler eh, eh2;
-                eh = this._beforeExecute;
+                System.EventHandler current, snapshot;
+                current = this._beforeExecute;
                 do {
-                    eh2 = eh;
-                    System.EventHandler eh3 = (System.EventHandler)(System.Delegate.Remove(eh2, value));
-                    eh = System.Threading.Interlocked.CompareExchange(ref this._beforeExecute, eh3, eh2);
+                    snapshot = current;
+                    System.EventHandler updated = (System.EventHandler)(System.Delegate.Remove(snapshot, value));
+                    current = System.Threading.Interlocked.CompareExchange(ref this._beforeExecute, updated, snapshot);
                 }
-                while ((eh != eh2));
+                while ((current != snapshot));
             }
         }
         
         public event System.EventHandler AfterExecute {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             add {
-                System.EventHandler eh, eh2;
-                eh = this._afterExecute;
+                System.EventHandler current, snapshot;
+                current = this._afterExecute;
                 do {
-                    eh2 = eh;
-                    System.EventHandler eh3 = (System.EventHandler)(System.Delegate.Combine(eh2, value));
-                    eh = System.Threading.Interlocked.CompareExchange(ref this._afterExecute, eh3, eh2);
+                    snapshot = current;
+                    System.EventHandler updated = (System.EventHandler)(System.Delegate.Combine(snapshot, value));
+                    current = System.Threading.Interlocked.CompareExchange(ref this._afterExecute, updated, snapshot);
                 }
-                while ((eh != eh2));
+                while ((current != snapshot));
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             remove {
-                System.EventHandler eh, eh2;
-                eh = this._afterExecute;
+                System.EventHandler current, snapshot;
+                current = this._afterExecute;
                 do {
-                    eh2 = eh;
-                    System.EventHandler eh3 = (System.EventHandler)(System.Delegate.Remove(eh2, value));
-                    eh = System.Threading.Interlocked.CompareExchange(ref this._afterExecute, eh3, eh2);
+                    snapshot = current;
+                    System.EventHandler updated = (System.EventHandler)(System.Delegate.Remove(snapshot, value));
+                    current = System.Threading.Interlocked.CompareExchange(ref this._afterExecute, updated, snapshot);
                 }
-                while ((eh != eh2));
+                while ((current != snapshot));
             }
         }
         #endregion Implementation (event)
