@@ -648,19 +648,19 @@ namespace Zenvidex.Fenvolin.Data
                             return;
                         }
 
-                        var fi1 = new FileInfo(e.FileName);
+                        var loadedFile = new FileInfo(e.FileName);
                         // The size is checked again on the loaded file, so an oversized file still
                         // throws at this stage.
-                        CheckFileSize(fi1.Length);
+                        CheckFileSize(loadedFile.Length);
                         // NoMilliseconds is applied before storing, so FileDate does not hold the
                         // file's full time resolution.
-                        FileDate.DirectValue = (fi1.LastWriteTime).NoMilliseconds();
-                        FileSize.DirectValue = (int)fi1.Length;
-                        FileAttributes.DirectValue = (int)fi1.Attributes;
+                        FileDate.DirectValue = (loadedFile.LastWriteTime).NoMilliseconds();
+                        FileSize.DirectValue = (int)loadedFile.Length;
+                        FileAttributes.DirectValue = (int)loadedFile.Attributes;
                         // Only an empty name is replaced, so a name that is already set survives a
                         // reload of the content.
                         if (string.IsNullOrEmpty(Name.AsString))
-                            Name.DirectValue = fi1.Name;
+                            Name.DirectValue = loadedFile.Name;
                         break;
 
                     // No action is needed before writing; all work happens once the file is
@@ -674,10 +674,10 @@ namespace Zenvidex.Fenvolin.Data
                         // which clears flags such as read-only.
                         if (IsExternalFile)
                         {
-                            var fi2 = new FileInfo(ExternalFileName);
-                            var fi3 = new FileInfo(e.FileName);
-                            fi3.LastWriteTime = fi2.LastWriteTime;
-                            fi3.Attributes = System.IO.FileAttributes.Normal;
+                            var sourceFile = new FileInfo(ExternalFileName);
+                            var writtenCopy = new FileInfo(e.FileName);
+                            writtenCopy.LastWriteTime = sourceFile.LastWriteTime;
+                            writtenCopy.Attributes = System.IO.FileAttributes.Normal;
                             Application.FileSystemWatcher.Enqueue(this);
                             return;
                         }
@@ -685,9 +685,9 @@ namespace Zenvidex.Fenvolin.Data
                         // For content kept in the database, the written file gets the stored
                         // FileDate as its timestamp. StoreAsExternalFile reaches this branch too,
                         // because FilePath is still null when it calls SaveToFile.
-                        var fi4 = new FileInfo(e.FileName);
-                        fi4.LastWriteTime = FileDate.AsDateTime;
-                        fi4.Attributes = System.IO.FileAttributes.Normal;
+                        var writtenFile = new FileInfo(e.FileName);
+                        writtenFile.LastWriteTime = FileDate.AsDateTime;
+                        writtenFile.Attributes = System.IO.FileAttributes.Normal;
                         break;
                 }
             }
