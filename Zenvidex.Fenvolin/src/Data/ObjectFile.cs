@@ -605,9 +605,9 @@ namespace Zenvidex.Fenvolin.Data
                         // The stored date becomes the disk file's last write time, so a later load
                         // reads back the same date. Attributes are reset to Normal whatever
                         // FileAttributes holds.
-                        System.IO.FileInfo fileInfo2 = new System.IO.FileInfo(e.FileName);
-                        fileInfo2.LastWriteTime = FileDate.AsDateTime;
-                        fileInfo2.Attributes = System.IO.FileAttributes.Normal;
+                        System.IO.FileInfo writtenFile = new System.IO.FileInfo(e.FileName);
+                        writtenFile.LastWriteTime = FileDate.AsDateTime;
+                        writtenFile.Attributes = System.IO.FileAttributes.Normal;
                         break;
                 }
             }
