@@ -210,11 +210,11 @@ namespace Zenvidex.Fenvolin.Data
             // The saving event fires before any folder or file is touched.
             this.NotifySavingToFile(fileName);
             DirectoryInfo directoryInfo = new FileInfo(fileName).Directory;
-            DirectoryInfo directoryInfo2 = new DirectoryInfo(directoryInfo.FullName);
+            DirectoryInfo targetFolder = new DirectoryInfo(directoryInfo.FullName);
             // A missing target folder is created, together with any missing parent folders.
-            if (!directoryInfo2.Exists)
+            if (!targetFolder.Exists)
             {
-                directoryInfo2.Create();
+                targetFolder.Create();
             }
             // FileMode.Create overwrites an existing file.
             using (FileStream fileStream = new FileStream(fileName, FileMode.Create, FileAccess.Write))
