@@ -584,7 +584,7 @@ namespace Zenvidex.Fenvolin.Data
             bool refresh = !IsLastItem && owner != null && !owner.DoNotRefresh;
             // The owner reference is kept in a local before deletion so the later Refresh call
             // does not depend on what Owner returns once the item is removed.
-            BizObjectList owner2 = Owner;
+            BizObjectList ownerList = Owner;
             
             // The base delete runs before any refresh, so the reloaded data no longer contains
             // this item.
@@ -594,7 +594,7 @@ namespace Zenvidex.Fenvolin.Data
             if (refresh)
             {
                 // перезагрузим данные владельца
-                owner2.Refresh();
+                ownerList.Refresh();
             }
         }
 
