@@ -148,14 +148,14 @@ namespace Zenvidex.Fenvolin.Data
             int major = int.Parse(arr[0]);
             int minor = int.Parse(arr[1]);
 
-            string[] arr2 = _version.Split('.');
-            int major2 = int.Parse(arr2[0]);
-            int minor2 = int.Parse(arr2[1]);
+            string[] documentParts = _version.Split('.');
+            int documentMajor = int.Parse(documentParts[0]);
+            int documentMinor = int.Parse(documentParts[1]);
 
-            if (major2 > major)
+            if (documentMajor > major)
                 return false;
 
-            if (major2 == major && minor2 > minor)
+            if (documentMajor == major && documentMinor > minor)
                 return false;
 
             return true;
