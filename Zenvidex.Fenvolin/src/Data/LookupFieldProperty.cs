@@ -119,10 +119,10 @@ namespace Zenvidex.Fenvolin.Data
 			// remain after the id is gone.
 			if (value == null || value == DBNull.Value)
 			{
-				FieldMappingList mapping2 = Mapping;
-				for (int j = 0; j < mapping2.Count; j++)
+				FieldMappingList mapping = Mapping;
+				for (int j = 0; j < mapping.Count; j++)
 				{
-					Property property = Owner[mapping2[j].PropertyName];
+					Property property = Owner[mapping[j].PropertyName];
 					// The mapping includes this property itself, and the owner can return null for
 					// a name it lacks; both cases are skipped.
 					if (!ReferenceEquals(property, this) && property != null)
@@ -155,8 +155,8 @@ namespace Zenvidex.Fenvolin.Data
 			{
 				return;
 			}
-			LookupPropertyDef obj = PropertyDef as LookupPropertyDef;
-			if (string.IsNullOrEmpty(obj.RefreshSQL))
+			LookupPropertyDef lookupDef = PropertyDef as LookupPropertyDef;
+			if (string.IsNullOrEmpty(lookupDef.RefreshSQL))
 			{
 				RefreshDisplayPropertyAndMappingsBizObjectList(value);
 			}
