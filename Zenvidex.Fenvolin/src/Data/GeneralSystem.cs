@@ -695,8 +695,7 @@ namespace Zenvidex.Fenvolin.Data {
             var objectTypeParam = query.Parameters.Add("OBJECTTYPEID", PropertyType.LongInt);
             query.Where.ContainsString(objects.Notation, searchText).OrContainsString(objects.Name, searchText).EqualTo(objects.ObjectTypeID, objectTypeParam);
             query.Parameters["OBJECTTYPEID"].Value = (long)objectTypeId;
-            var list = this.Application.ExecuteQuery(query);
-            return list;
+            return this.Application.ExecuteQuery(query);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
