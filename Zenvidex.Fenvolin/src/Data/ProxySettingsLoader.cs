@@ -15,8 +15,7 @@ namespace Zenvidex.Fenvolin.Data
             }
 
             string settingsFileContent = System.IO.File.ReadAllText(fileName);
-            ProxySettings settings = ProxySettingsParser.Parse(settingsFileContent);
-            return settings;
+            return ProxySettingsParser.Parse(settingsFileContent);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
