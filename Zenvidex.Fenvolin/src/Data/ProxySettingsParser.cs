@@ -88,8 +88,7 @@ namespace Zenvidex.Fenvolin.Data
                 }
             }
 
-            ProxySettings settings = ProxySettings.Create(mode, proxyAddress, useAuthentication, login, password);
-            return settings;
+            return ProxySettings.Create(mode, proxyAddress, useAuthentication, login, password);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -97,8 +96,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             if (String.IsNullOrWhiteSpace(settingsFileContent))
             {
-                ProxySettings settings = ProxySettings.Create(ProxyMode.NoProxy, null, false, null, null);
-                return settings;
+                return ProxySettings.Create(ProxyMode.NoProxy, null, false, null, null);
             }
             else
             {
