@@ -103,10 +103,10 @@ SELECT @@Identity";
                     if (Enum.IsDefined(typeof(PropertyType), paramType))
                     {
                         // A field is offered when its type's integer value equals paramType, or
-                        // when it is LongInt or Identifier and paramType is 4 or 8. For example,
-                        // an Identifier field matches paramType 8 even though the two numbers
-                        // differ.
-                        if ((int)_masterFields[i].FieldType == paramType || (_masterFields[i].FieldType == PropertyType.LongInt || _masterFields[i].FieldType == PropertyType.Identifier) && (paramType == 8 || paramType == 4))
+                        // when it is LongInt or Identifier and paramType is either of those. For
+                        // example, a LongInt field matches an Identifier paramType even though the
+                        // two numbers differ.
+                        if ((int)_masterFields[i].FieldType == paramType || (_masterFields[i].FieldType == PropertyType.LongInt || _masterFields[i].FieldType == PropertyType.Identifier) && (paramType == (int)PropertyType.Identifier || paramType == (int)PropertyType.LongInt))
                         {
                             kvl.Add(_masterFields[i].FieldName, _masterFields[i].FieldCaption);
                         } // if
