@@ -143,7 +143,7 @@ namespace Zenvidex.Fenvolin.Data
         // every SqlException is swallowed.
         if (_app.State != ApplicationState.Open)
         {
-          if (ex.Number == 233)
+          if (ex.Number == (int)SqlErrorCode.ConnectionLost)
           {
             _app.RaiseEvent(AppEventType.Connecting);
             _connect.OpenAndConfigure();
