@@ -431,9 +431,9 @@ namespace Zenvidex.Fenvolin.Data {
             // below that, a missing id fails.
             if ((type == -1) && (objectId >= 100000))
                 return true;
-            // Type 98 acts as a wildcard for any registered positive type; for example an id
+            // Objects (98) acts as a wildcard for any registered positive type; for example an id
             // registered as type 8 passes for 98 and for 8 but fails for 33.
-            if (objectTypeId == 98)
+            if (objectTypeId == (long)SystemObjectTypes.Objects)
                 return (type > 0);
             return (type == objectTypeId);
         }
