@@ -187,8 +187,8 @@ namespace Zenvidex.Fenvolin.Data
 			this.SelectSqlQuery.Add(query);
 			// The view is registered under the alias MainPageGroups, and the refresh query below
 			// looks it up by that same string.
-			var v1 = query.From.AddView<Zenvidex.Fenvolin.QB.Schema.Views.RibbonTabGroups>(@"MainPageGroups");
-			query.Columns.AddAllColumns(v1);
+			var groups = query.From.AddView<Zenvidex.Fenvolin.QB.Schema.Views.RibbonTabGroups>(@"MainPageGroups");
+			query.Columns.AddAllColumns(groups);
 			// The refresh query is cloned from the select after all view columns are added but
 			// before the tab filter is attached. It then receives only an ID condition, so a
 			// refresh reads back a single record by its key.
@@ -196,13 +196,13 @@ namespace Zenvidex.Fenvolin.Data
 			var refreshQuery = this.RefreshSqlQuery.FirstQuery;
 			// The cast has to name the same view type added above, otherwise it throws
 			// InvalidCastException.
-			var v2 = (Zenvidex.Fenvolin.QB.Schema.Views.RibbonTabGroups)refreshQuery.From["MainPageGroups"];
-			var q2 = this.RefreshSqlQuery.Parameters.Add("ID", Zenvidex.Fenvolin.Data.PropertyType.Identifier);
-			refreshQuery.Where.EqualTo(v2.ID, q2);
+			var refreshGroups = (Zenvidex.Fenvolin.QB.Schema.Views.RibbonTabGroups)refreshQuery.From["MainPageGroups"];
+			var idParameter = this.RefreshSqlQuery.Parameters.Add("ID", Zenvidex.Fenvolin.Data.PropertyType.Identifier);
+			refreshQuery.Where.EqualTo(refreshGroups.ID, idParameter);
 			// Only the select query is narrowed by tab. For example, a RibbonTabID parameter of 7
 			// loads just the groups whose RibbonTabID column is 7.
-			var p1 = this.SelectSqlQuery.Parameters.Add("RibbonTabID", Zenvidex.Fenvolin.Data.PropertyType.Identifier);
-			query.Where.EqualTo(v1.RibbonTabID, p1);
+			var tabIdParameter = this.SelectSqlQuery.Parameters.Add("RibbonTabID", Zenvidex.Fenvolin.Data.PropertyType.Identifier);
+			query.Where.EqualTo(groups.RibbonTabID, tabIdParameter);
 		}
 		
 		public Zenvidex.Fenvolin.Data.FieldPropertyDef ID
@@ -396,15 +396,15 @@ namespace Zenvidex.Fenvolin.Data
 			this.SelectSqlQuery = null;
 			var query = this.SelectSqlQuery.CreateQuery();
 			this.SelectSqlQuery.Add(query);
-			var v1 = query.From.AddView<Zenvidex.Fenvolin.QB.Schema.Views.RibbonTabs>(@"MainPages");
-			query.Columns.AddAllColumns(v1);
+			var tabs = query.From.AddView<Zenvidex.Fenvolin.QB.Schema.Views.RibbonTabs>(@"MainPages");
+			query.Columns.AddAllColumns(tabs);
 			// The refresh query is cloned from the full select and then narrowed to a single ID,
 			// so a refresh reloads one tab with the same columns.
 			this.RefreshSqlQuery = this.SelectSqlQuery.Clone();
 			var refreshQuery = this.RefreshSqlQuery.FirstQuery;
-			var v2 = (Zenvidex.Fenvolin.QB.Schema.Views.RibbonTabs)refreshQuery.From["MainPages"];
-			var q2 = this.RefreshSqlQuery.Parameters.Add("ID", Zenvidex.Fenvolin.Data.PropertyType.Identifier);
-			refreshQuery.Where.EqualTo(v2.ID, q2);
+			var refreshTabs = (Zenvidex.Fenvolin.QB.Schema.Views.RibbonTabs)refreshQuery.From["MainPages"];
+			var idParameter = this.RefreshSqlQuery.Parameters.Add("ID", Zenvidex.Fenvolin.Data.PropertyType.Identifier);
+			refreshQuery.Where.EqualTo(refreshTabs.ID, idParameter);
 		}
 		
 		public Zenvidex.Fenvolin.Data.FieldPropertyDef ID
