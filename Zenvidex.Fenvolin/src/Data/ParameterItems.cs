@@ -102,14 +102,14 @@ namespace Zenvidex.Fenvolin.Data
 			// The refresh query reads one item by ID and has the same columns filled as the list
 			// query.
 			SelectQuery refreshSelectQuery = RefreshSqlQuery.FirstQuery;
-			Zenvidex.Fenvolin.QB.Schema.Views.ParameterItems parameterItems2 = (Zenvidex.Fenvolin.QB.Schema.Views.ParameterItems)refreshSelectQuery.From["ParameterItems"];
-			FillQuery(refreshSelectQuery, parameterItems2);
-			QueryParameter param1 = RefreshSqlQuery.Parameters.Add("ID", PropertyType.LongInt);
-			refreshSelectQuery.Where.EqualTo(parameterItems2.ID, param1);
+			Zenvidex.Fenvolin.QB.Schema.Views.ParameterItems refreshParameterItems = (Zenvidex.Fenvolin.QB.Schema.Views.ParameterItems)refreshSelectQuery.From["ParameterItems"];
+			FillQuery(refreshSelectQuery, refreshParameterItems);
+			QueryParameter idParameter = RefreshSqlQuery.Parameters.Add("ID", PropertyType.LongInt);
+			refreshSelectQuery.Where.EqualTo(refreshParameterItems.ID, idParameter);
 			// The ParameterID filter and the SortOrder ordering are attached only to the list
 			// query, after the refresh query has been cloned from it.
-			QueryParameter param2 = SelectSqlQuery.Parameters.Add("ParameterID", PropertyType.LongInt);
-			selectQuery.Where.EqualTo(parameterItems.ParameterID, param2);
+			QueryParameter parameterIdParameter = SelectSqlQuery.Parameters.Add("ParameterID", PropertyType.LongInt);
+			selectQuery.Where.EqualTo(parameterItems.ParameterID, parameterIdParameter);
 			selectQuery.OrderBy.Add(parameterItems.SortOrder);
 		}
 
