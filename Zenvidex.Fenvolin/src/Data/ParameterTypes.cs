@@ -68,11 +68,11 @@ namespace Zenvidex.Fenvolin.Data
 			// создаем специальный query для обновления отдельной записи
 			RefreshSqlQuery = SelectSqlQuery.Clone();
 			SelectQuery refreshSelectQuery = RefreshSqlQuery.FirstQuery;
-			Zenvidex.Fenvolin.QB.Schema.Views.ParameterTypes parameterTypes2 = (Zenvidex.Fenvolin.QB.Schema.Views.ParameterTypes)refreshSelectQuery.From["ParameterTypes"];
+			Zenvidex.Fenvolin.QB.Schema.Views.ParameterTypes refreshParameterTypes = (Zenvidex.Fenvolin.QB.Schema.Views.ParameterTypes)refreshSelectQuery.From["ParameterTypes"];
 			// The refresh key is typed Identifier here, while ParameterItems uses LongInt for its
 			// ID.
-			QueryParameter param1 = RefreshSqlQuery.Parameters.Add("ID", PropertyType.Identifier);
-			refreshSelectQuery.Where.EqualTo(parameterTypes2.ID, param1);
+			QueryParameter idParameter = RefreshSqlQuery.Parameters.Add("ID", PropertyType.Identifier);
+			refreshSelectQuery.Where.EqualTo(refreshParameterTypes.ID, idParameter);
 	
 			// Sorting is added only to the list query, after the refresh query has been cloned.
 			selectQuery.OrderBy.Add(parameterTypes.Name);
