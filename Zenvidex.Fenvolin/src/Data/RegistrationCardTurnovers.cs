@@ -26,13 +26,13 @@ namespace Zenvidex.Fenvolin.Data
             // through alias t and cast back to the Turnover type.
             RefreshSqlQuery = SelectSqlQuery.Clone();
             QB.SelectQuery firstQuery = RefreshSqlQuery.FirstQuery;
-            QB.Schema.Views.Turnover turnover2 = (QB.Schema.Views.Turnover)firstQuery.From["t"];
-            QB.QueryParameter parameter = RefreshSqlQuery.Parameters.Add("RegCardID", PropertyType.Identifier);
-            firstQuery.Where.EqualTo(turnover2.RegCardID, parameter);
-            QB.QueryParameter parameter2 = RefreshSqlQuery.Parameters.Add("Date", PropertyType.DateTime);
-            firstQuery.Where.EqualTo(turnover2.Date, parameter2);
-            QB.QueryParameter parameter3 = SelectSqlQuery.Parameters.Add("RegCardID", PropertyType.LongInt);
-            selectQuery.Where.EqualTo(turnover.RegCardID, parameter3);
+            QB.Schema.Views.Turnover refreshTurnover = (QB.Schema.Views.Turnover)firstQuery.From["t"];
+            QB.QueryParameter regCardIdParameter = RefreshSqlQuery.Parameters.Add("RegCardID", PropertyType.Identifier);
+            firstQuery.Where.EqualTo(refreshTurnover.RegCardID, regCardIdParameter);
+            QB.QueryParameter dateParameter = RefreshSqlQuery.Parameters.Add("Date", PropertyType.DateTime);
+            firstQuery.Where.EqualTo(refreshTurnover.Date, dateParameter);
+            QB.QueryParameter regCardIdFilter = SelectSqlQuery.Parameters.Add("RegCardID", PropertyType.LongInt);
+            selectQuery.Where.EqualTo(turnover.RegCardID, regCardIdFilter);
         }
 
         public PropertyDef RegCardID => this.PropertyDefs["RegCardID"];
