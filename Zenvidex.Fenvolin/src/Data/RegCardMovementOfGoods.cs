@@ -25,13 +25,13 @@ namespace Zenvidex.Fenvolin.Data
 			// its own AccDocID filter typed Identifier. The clone's view is reached again through
 			// the alias t, so the alias passed to AddView must stay the same.
 			QB.SqlQuery sqlQuery = SelectSqlQuery.Clone();
-			QB.QueryParameter parameter = sqlQuery.Parameters.Add("AccDocID", PropertyType.Identifier);
-			sqlQuery.FirstQuery.Where.EqualTo(sqlQuery.FirstQuery.From["t"].Columns["AccDocID"], parameter);
+			QB.QueryParameter accDocIdParameter = sqlQuery.Parameters.Add("AccDocID", PropertyType.Identifier);
+			sqlQuery.FirstQuery.Where.EqualTo(sqlQuery.FirstQuery.From["t"].Columns["AccDocID"], accDocIdParameter);
 			RefreshSqlQuery = sqlQuery;
 			// The selection filter uses LongInt, matching the class-level Param, and it is added
 			// last, after the clone.
-			QB.QueryParameter parameter2 = SelectSqlQuery.Parameters.Add("RegCardID", PropertyType.LongInt);
-			selectQuery.Where.EqualTo(regCardMovementOfGoods.RegCardID, parameter2);
+			QB.QueryParameter regCardIdParameter = SelectSqlQuery.Parameters.Add("RegCardID", PropertyType.LongInt);
+			selectQuery.Where.EqualTo(regCardMovementOfGoods.RegCardID, regCardIdParameter);
 		}
 
 		/// <summary>
