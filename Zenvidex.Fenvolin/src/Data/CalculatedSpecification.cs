@@ -41,27 +41,27 @@ namespace Zenvidex.Fenvolin.Data
             // the default -1 or zero filters by client document.
             if (Params[VgParams.AccountingSpecificationID].AsLongInt > 0)
             {
-                SelectQuery q1 = SelectSqlQuery.FirstQuery;
-                CalculatedSpecificationItems cs = (CalculatedSpecificationItems)q1.From[DataSourceAlias()];
-                DependentAccDocs dad = q1.From.AddView<DependentAccDocs>();
-                AccountingSpecificationItems accs = q1.From.AddView<AccountingSpecificationItems>();
+                SelectQuery selectQuery = SelectSqlQuery.FirstQuery;
+                CalculatedSpecificationItems cs = (CalculatedSpecificationItems)selectQuery.From[DataSourceAlias()];
+                DependentAccDocs dad = selectQuery.From.AddView<DependentAccDocs>();
+                AccountingSpecificationItems accs = selectQuery.From.AddView<AccountingSpecificationItems>();
 
                 // The line's client document must be the owner in the dependency view, and the
                 // entry must share the line's product and belong to that dependent accounting
                 // document.
-                q1.Joins.Add(cs.InnerJoin(dad).On(
+                selectQuery.Joins.Add(cs.InnerJoin(dad).On(
                         cs.ClDocID.EqualTo(dad.OwnerID)).InnerJoin(accs).On(
                         cs.NomenclatureID.EqualTo(accs.NomenclatureID).And(accs.AccDocID.EqualTo(dad.AccDocID)))
                 );
                 QueryParameter accountingSpecificationID = SelectSqlQuery.Parameters.Add(VgParams.AccountingSpecificationID, PropertyType.LongInt);
-                q1.Where.EqualTo(accs.ID, accountingSpecificationID);
+                selectQuery.Where.EqualTo(accs.ID, accountingSpecificationID);
                 // The refresh query is cloned after the joins and entry filter are built, and then
                 // its filter is replaced by the line ID so that a single line can be reloaded.
                 RefreshSqlQuery = SelectSqlQuery.Clone();
-                SelectQuery q2 = RefreshSqlQuery.FirstQuery;
-                CalculatedSpecificationItems refreshDataSourceView = (CalculatedSpecificationItems)q2.From[DataSourceAlias()];
-                q2.Where.Clear();
-                q2.Where.EqualTo(refreshDataSourceView.ID, RefreshSqlQuery.Parameters.Add(VgParams.ID, PropertyType.LongInt));
+                SelectQuery refreshQuery = RefreshSqlQuery.FirstQuery;
+                CalculatedSpecificationItems refreshDataSourceView = (CalculatedSpecificationItems)refreshQuery.From[DataSourceAlias()];
+                refreshQuery.Where.Clear();
+                refreshQuery.Where.EqualTo(refreshDataSourceView.ID, RefreshSqlQuery.Parameters.Add(VgParams.ID, PropertyType.LongInt));
             }
             else
             {
