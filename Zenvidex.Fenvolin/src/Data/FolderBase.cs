@@ -480,9 +480,9 @@ namespace Zenvidex.Fenvolin.Data
             this.RefreshSqlQuery = ((Zenvidex.Fenvolin.QB.SqlQuery)select).Clone();
             Zenvidex.Fenvolin.QB.SelectQuery single = this.RefreshSqlQuery.FirstQuery;
             
-            Zenvidex.Fenvolin.QB.Schema.Views.Folders xc2 = (Zenvidex.Fenvolin.QB.Schema.Views.Folders)single.From["Folders"];
+            Zenvidex.Fenvolin.QB.Schema.Views.Folders refreshFolders = (Zenvidex.Fenvolin.QB.Schema.Views.Folders)single.From["Folders"];
 
-            single.Where.EqualTo(xc2.ID, this.RefreshSqlQuery.Parameters.Add("ID", Zenvidex.Fenvolin.Data.PropertyType.Identifier));
+            single.Where.EqualTo(refreshFolders.ID, this.RefreshSqlQuery.Parameters.Add("ID", Zenvidex.Fenvolin.Data.PropertyType.Identifier));
 
             // FolderRootID defaults to -1 through the class's Param attribute, so the list filters
             // on CategoryID = -1 unless a value is supplied.
