@@ -73,8 +73,8 @@ namespace Zenvidex.Fenvolin.Data
 			// therefore matches one row by an ID parameter, with no sort and no list restriction.
 			SqlQuery sq = ((SqlQuery)q).Clone();
 
-			SelectQuery sq2 = sq.FirstQuery;
-			sq2.Where.EqualTo(sq2.From[0].Columns[Resources.GetString(31818)], sq.Parameters.Add(Resources.GetString(31818), PropertyType.LongInt));
+			SelectQuery refreshQuery = sq.FirstQuery;
+			refreshQuery.Where.EqualTo(refreshQuery.From[0].Columns[Resources.GetString(31818)], sq.Parameters.Add(Resources.GetString(31818), PropertyType.LongInt));
 			RefreshSqlQuery = sq;    
 
 			q.OrderBy.Add(pf.Folder);
