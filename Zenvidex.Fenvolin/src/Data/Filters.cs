@@ -60,11 +60,11 @@ namespace Zenvidex.Fenvolin.Data
         {
             base.BuildQuery();
             SelectQuery sql = Zenvidex.Fenvolin.QB.SqlQuery.CreateSelectQuery();
-            Zenvidex.Fenvolin.QB.Schema.Views.FormFilters q0 = sql.From.AddView<Zenvidex.Fenvolin.QB.Schema.Views.FormFilters>();
-            sql.Columns.AddAllColumns(q0);
+            Zenvidex.Fenvolin.QB.Schema.Views.FormFilters formFilters = sql.From.AddView<Zenvidex.Fenvolin.QB.Schema.Views.FormFilters>();
+            sql.Columns.AddAllColumns(formFilters);
             // Restricts rows to one form. The @FormNotation name matches the BindParam on
             // Filter.FormNotation.
-            sql.Where.EqualTo(q0.FormNotation, sql.Parameters.Add("@FormNotation", PropertyType.Text));
+            sql.Where.EqualTo(formFilters.FormNotation, sql.Parameters.Add("@FormNotation", PropertyType.Text));
             this.SelectSqlQuery = (Zenvidex.Fenvolin.QB.SqlQuery)sql;
         }
     }
