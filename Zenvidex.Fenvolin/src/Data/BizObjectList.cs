@@ -2248,11 +2248,11 @@ namespace Zenvidex.Fenvolin.Data
                             // The range runs from midnight of the parsed day up to, but not
                             // including, the next midnight, so any time that day matches. A value
                             // parsed as 15:30 gives 00:00 that day to 00:00 the next.
-                            DateTime temp1 = dateTime.Date;
-                            DateTime temp2 = dateTime.AddDays(1).Date;
+                            DateTime dayStart = dateTime.Date;
+                            DateTime nextDayStart = dateTime.AddDays(1).Date;
                             Condition anotherCond = new Condition();
-                            anotherCond.GreaterThanOrEqualTo(col, temp1);
-                            anotherCond.LessThan(col, temp2);
+                            anotherCond.GreaterThanOrEqualTo(col, dayStart);
+                            anotherCond.LessThan(col, nextDayStart);
                             searchObject.Filter.Or(anotherCond);
                         }
                     }
