@@ -85,8 +85,8 @@ namespace Zenvidex.Fenvolin.Data {
       Zenvidex.Fenvolin.QB.Schema.Views.DependentFinishedLabourResources q = (Zenvidex.Fenvolin.QB.Schema.Views.DependentFinishedLabourResources)query.From[DataSourceAlias()];
       // Uses the same name and LongInt type as the Param attribute on the class, then filters the
       // view column by equality to it.
-      QueryParameter param1 = this.SelectSqlQuery.Parameters.Add("PlannedLabourResourceID", Zenvidex.Fenvolin.Data.PropertyType.LongInt);
-      query.Where.EqualTo(q.PlannedLabourResourceID, param1);
+      QueryParameter plannedLabourResourceId = this.SelectSqlQuery.Parameters.Add("PlannedLabourResourceID", Zenvidex.Fenvolin.Data.PropertyType.LongInt);
+      query.Where.EqualTo(q.PlannedLabourResourceID, plannedLabourResourceId);
     }
   }
 
