@@ -90,8 +90,8 @@ namespace Zenvidex.Fenvolin.Data {
       Zenvidex.Fenvolin.QB.Schema.Views.DependentFinishedMaterialResources q = (Zenvidex.Fenvolin.QB.Schema.Views.DependentFinishedMaterialResources)query.From[DataSourceAlias()];
       // Adds a LongInt parameter and compares it for equality with the view's column, so only rows
       // for one planned material resource are returned.
-      QueryParameter param1 = this.SelectSqlQuery.Parameters.Add("PlannedMaterialResourceID", Zenvidex.Fenvolin.Data.PropertyType.LongInt);
-      query.Where.EqualTo(q.PlannedMaterialResourceID, param1);
+      QueryParameter plannedMaterialResourceId = this.SelectSqlQuery.Parameters.Add("PlannedMaterialResourceID", Zenvidex.Fenvolin.Data.PropertyType.LongInt);
+      query.Where.EqualTo(q.PlannedMaterialResourceID, plannedMaterialResourceId);
     }
   }
 
