@@ -81,8 +81,8 @@ namespace Zenvidex.Fenvolin.Data
 			Zenvidex.Fenvolin.QB.Schema.Views.DependentFinishedSteps from = (Zenvidex.Fenvolin.QB.Schema.Views.DependentFinishedSteps)select.From[DataSourceAlias()];
 			// The parameter takes its name from the PlannedStepID definition, which keeps it in
 			// line with the list's PlannedStepID Param attribute.
-			QueryParameter p1 = SelectSqlQuery.Parameters.Add(((PropertyDef)PlannedStepID).Name, PropertyType.LongInt);
-			select.Where.EqualTo(from.PlannedStepID, p1);
+			QueryParameter plannedStepId = SelectSqlQuery.Parameters.Add(((PropertyDef)PlannedStepID).Name, PropertyType.LongInt);
+			select.Where.EqualTo(from.PlannedStepID, plannedStepId);
     }
     /// <summary>
     /// Initializes a new instance of the <see cref="DependentFinishedSteps"/> class.
