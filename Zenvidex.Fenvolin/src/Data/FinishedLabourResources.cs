@@ -51,10 +51,10 @@ namespace Zenvidex.Fenvolin.Data
 			SelectQuery select = SelectSqlQuery.FirstQuery;
 			// The parameter is named PropertyNames.ObjectID, so callers must supply the owning
 			// object under that name.
-			QueryParameter p1 = SelectSqlQuery.Parameters.Add(PropertyNames.ObjectID, PropertyType.LongInt);
+			QueryParameter objectId = SelectSqlQuery.Parameters.Add(PropertyNames.ObjectID, PropertyType.LongInt);
 			// Columns are fetched by name from the first source, so that source must expose
 			// ObjectID and SortOrder columns.
-			select.Where.EqualTo(select.From[0].Columns[PropertyNames.ObjectID], p1);
+			select.Where.EqualTo(select.From[0].Columns[PropertyNames.ObjectID], objectId);
 			// Ascending order means rows with sort orders 3, 1, 2 load as 1, 2, 3.
 			select.OrderBy.Add(select.From[0].Columns[PropertyNames.SortOrder], QB.SortOrder.Ascending);
     }
