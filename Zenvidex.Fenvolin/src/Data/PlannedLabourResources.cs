@@ -47,10 +47,10 @@ namespace Zenvidex.Fenvolin.Data
 		base.BuildQuery();
 			SelectQuery select = SelectSqlQuery.FirstQuery;
 			// The owner must be supplied under the PropertyNames.ObjectID parameter name.
-			QueryParameter p1 = SelectSqlQuery.Parameters.Add(PropertyNames.ObjectID, PropertyType.LongInt);
+			QueryParameter objectId = SelectSqlQuery.Parameters.Add(PropertyNames.ObjectID, PropertyType.LongInt);
 			// Columns are fetched by name from the first source, so that source must expose
 			// ObjectID and SortOrder.
-			select.Where.EqualTo(select.From[0].Columns[PropertyNames.ObjectID], p1);
+			select.Where.EqualTo(select.From[0].Columns[PropertyNames.ObjectID], objectId);
 			// Rows with sort orders 2, 1 load as 1, 2.
 			select.OrderBy.Add(select.From[0].Columns[PropertyNames.SortOrder], QB.SortOrder.Ascending);
     }
