@@ -61,8 +61,8 @@ namespace Zenvidex.Fenvolin.Data
 			RefreshSqlQuery = SelectSqlQuery.Clone();
 			SelectQuery refreshSelect = RefreshSqlQuery.FirstQuery;
 			Zenvidex.Fenvolin.QB.Schema.Views.ObjectParameters refresh_T = (Zenvidex.Fenvolin.QB.Schema.Views.ObjectParameters)refreshSelect.From["t"];
-			QueryParameter id1 = RefreshSqlQuery.Parameters.Add("ID", PropertyType.Identifier);
-			refreshSelect.Where.EqualTo(refresh_T.ID, id1);
+			QueryParameter idParameter = RefreshSqlQuery.Parameters.Add("ID", PropertyType.Identifier);
+			refreshSelect.Where.EqualTo(refresh_T.ID, idParameter);
 
 			// With the default "ID" of -1 the list is in owner mode; any positive id means a
 			// single row.
