@@ -234,8 +234,8 @@ namespace Zenvidex.Fenvolin.Data
 			// columns.
 			QB.SqlQuery sqlQuery = this.SelectSqlQuery.Clone();
 			sqlQuery.FirstQuery.Where.Clear();
-			QB.QueryParameter queryParameter2 = sqlQuery.Parameters.Add(Const.vSysDocFilesID, PropertyType.Identifier);
-			sqlQuery.FirstQuery.Where.EqualTo(queryParameter2, sqlQuery.FirstQuery.From[0].Columns[Const.vSysDocFilesID]);
+			QB.QueryParameter idParameter = sqlQuery.Parameters.Add(Const.vSysDocFilesID, PropertyType.Identifier);
+			sqlQuery.FirstQuery.Where.EqualTo(idParameter, sqlQuery.FirstQuery.From[0].Columns[Const.vSysDocFilesID]);
 			this.RefreshSqlQuery = sqlQuery;
 		}
 	}
