@@ -81,9 +81,9 @@ namespace Zenvidex.Fenvolin.Data {
 			RefreshSqlQuery = sqlC;
 
 			// The select is always limited to the lines of the document given by AccDocID.
-			var filterParam = SelectSqlQuery.Parameters.Add("AccDocID", PropertyType.LongInt);
+			var accDocFilter = SelectSqlQuery.Parameters.Add("AccDocID", PropertyType.LongInt);
 
-			q.Where.EqualTo(asi.Columns["AccDocID"], filterParam);
+			q.Where.EqualTo(asi.Columns["AccDocID"], accDocFilter);
 			
 			// With a positive ID, for example 42, two inner joins keep only the lines whose
 			// document DependentAccDocs lists under the calculated document that owns
@@ -107,9 +107,9 @@ namespace Zenvidex.Fenvolin.Data {
 				
 				// This parameter is registered only when the joins exist, so only the filtered
 				// select takes it.
-				var filterParam2 = SelectSqlQuery.Parameters.Add("CalculatedSpecificationID", PropertyType.LongInt);
+				var calculatedSpecificationFilter = SelectSqlQuery.Parameters.Add("CalculatedSpecificationID", PropertyType.LongInt);
 
-				q.Where.EqualTo(cls.ID, filterParam2);
+				q.Where.EqualTo(cls.ID, calculatedSpecificationFilter);
 
 			}
 
