@@ -556,21 +556,21 @@ namespace Zenvidex.Fenvolin.Data
         CommandType = CommandType.StoredProcedure
       };
 
-      var parIn = new SqlParameter("@genname", SqlDbType.VarChar, 80)
+      var genNameParameter = new SqlParameter("@genname", SqlDbType.VarChar, 80)
       {
         Direction = ParameterDirection.Input,
         Value = null
       };
 
-      _cacheNewIdsCommand.Parameters.Add(parIn);
+      _cacheNewIdsCommand.Parameters.Add(genNameParameter);
 
-      var parIn2 = new SqlParameter("@valuecount", SqlDbType.Int)
+      var valueCountParameter = new SqlParameter("@valuecount", SqlDbType.Int)
       {
         Direction = ParameterDirection.Input,
         Value = 1
       };
 
-      _cacheNewIdsCommand.Parameters.Add(parIn2);
+      _cacheNewIdsCommand.Parameters.Add(valueCountParameter);
 
       _cacheNewIdsCommand.Prepare();
     }
