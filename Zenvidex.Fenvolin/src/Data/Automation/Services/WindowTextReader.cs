@@ -30,9 +30,9 @@ namespace Zenvidex.Fenvolin.Data.Automation.Services
             }
 
             // Text beyond 2048 characters is cut off here.
-            var sb2 = new StringBuilder(2048);
-            AutomationNativeMethods.GetWindowText(hWnd, sb2, sb2.Capacity);
-            return sb2.ToString();
+            var windowText = new StringBuilder(2048);
+            AutomationNativeMethods.GetWindowText(hWnd, windowText, windowText.Capacity);
+            return windowText.ToString();
         }
     }
 }
