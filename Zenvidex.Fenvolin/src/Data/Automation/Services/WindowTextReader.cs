@@ -24,7 +24,7 @@ namespace Zenvidex.Fenvolin.Data.Automation.Services
                 {
                     // The extra slot leaves room for the terminating null character.
                     var sb = new StringBuilder(len + 1);
-                    AutomationNativeMethods.SendMessage(hWnd, AutomationNativeMethods.WM_GETTEXT, (int)sb.Capacity, sb);
+                    AutomationNativeMethods.SendMessage(hWnd, AutomationNativeMethods.WM_GETTEXT, sb.Capacity, sb);
                     return sb.ToString();
                 }
             }
