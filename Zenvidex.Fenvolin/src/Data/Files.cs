@@ -317,7 +317,7 @@ namespace Zenvidex.Fenvolin.Data
                         // The lock holder may have local edits, so only files whose disk copy is
                         // stale or missing are written, and all others are left as they are on
                         // disk.
-                        Data.Actuality a = ((Data.Actuality)((int)f.Actuality.AsInteger));
+                        Data.Actuality a = ((Data.Actuality)f.Actuality.AsInteger);
                         if (a == Data.Actuality.LatestVersionOnArchive || a == Data.Actuality.MissedOnDisk)
                             f.FileData.SaveToFile(fn);
                     }
