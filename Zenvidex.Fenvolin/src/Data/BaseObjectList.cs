@@ -94,8 +94,8 @@ namespace Zenvidex.Fenvolin.Data
                 // Strips the view namespace prefix from DataSource and parses the rest, ignoring
                 // case, as a view enum value. An override of DataSource with no matching name
                 // makes Enum.Parse throw.
-                string str = this.DataSource.Replace("Zenvidex.Fenvolin.QB.Schema.Views.Views.", "");
-                return (Zenvidex.Fenvolin.QB.Views) Enum.Parse(typeof (Zenvidex.Fenvolin.QB.Views), str, true);
+                string viewName = this.DataSource.Replace("Zenvidex.Fenvolin.QB.Schema.Views.Views.", "");
+                return (Zenvidex.Fenvolin.QB.Views) Enum.Parse(typeof (Zenvidex.Fenvolin.QB.Views), viewName, true);
             }
         }
 
