@@ -84,8 +84,8 @@ namespace Zenvidex.Fenvolin.Data
 			get
 			{
 				Validate();
-				object obj = Value;
-				return obj == null || obj == DBNull.Value;
+				object current = Value;
+				return current == null || current == DBNull.Value;
 			}
 		}
 		/// <summary>
@@ -215,8 +215,7 @@ namespace Zenvidex.Fenvolin.Data
 			// marker for a database NULL.
 			if (Modified)
 			{
-				object obj = PostValue;
-				DataRow[FieldName] = obj ?? DBNull.Value;
+				DataRow[FieldName] = PostValue ?? DBNull.Value;
 				return;
 			}
 			// An unmodified field that still reads as null takes the list parameter directly in
