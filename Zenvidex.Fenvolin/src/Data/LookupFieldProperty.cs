@@ -353,11 +353,11 @@ namespace Zenvidex.Fenvolin.Data
 			// lookup instead of id -1.
 			if (DataObject.IsNewItem && !string.IsNullOrEmpty(ParamName))
 			{
-				object obj = DataObject.DataObjectList.GetParamValue(ParamName);
-				Type compatibleType = Converter.GetCompatibleType(obj);
+				object paramValue = DataObject.DataObjectList.GetParamValue(ParamName);
+				Type compatibleType = Converter.GetCompatibleType(paramValue);
 				if ((compatibleType == typeof(int)) || (compatibleType == typeof(long)))
 				{
-					if (Converter.ToLongInt(obj) == -1L)
+					if (Converter.ToLongInt(paramValue) == -1L)
 					{
 						DirectValue = null;
 						return;
