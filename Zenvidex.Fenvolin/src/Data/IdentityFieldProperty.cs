@@ -82,8 +82,8 @@ namespace Zenvidex.Fenvolin.Data
 				Validate();
 				// base.InternalGetValue is used instead of Value because the overridden
 				// InternalGetValue calls CheckValue, which calls IsNull again and would recurse.
-				object obj = Modified ? base.InternalGetValue() : OldValue;
-				return obj == null || obj == DBNull.Value;
+				object current = Modified ? base.InternalGetValue() : OldValue;
+				return current == null || current == DBNull.Value;
 			}
 		}
 		/// <summary>
