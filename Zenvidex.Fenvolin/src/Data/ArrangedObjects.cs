@@ -478,7 +478,7 @@ namespace Zenvidex.Fenvolin.Data
         [MethodImpl(MethodImplOptions.NoInlining)]
         public BizObject AddReference(long objectId)
         {
-            BizObject folder = (BizObject)AddNew();
+            BizObject folder = AddNew();
             // Only the identifier column of the new record is set. It is the column the refresh
             // query filters on.
             folder[HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(31818)].DirectValue = objectId;
