@@ -23,8 +23,8 @@ namespace Zenvidex.Fenvolin.Data
         private readonly BizObjectListProperty ehe = null;
         protected BaseObject() 
         {
-            this.ehd = new IdFieldProperty((BizObject) this);
-            this.ehe = new BizObjectListProperty((BizObject) this);
+            this.ehd = new IdFieldProperty(this);
+            this.ehe = new BizObjectListProperty(this);
         }
 
         /// <summary>
