@@ -459,7 +459,7 @@ namespace Zenvidex.Fenvolin.Data
 			: base()
 		{
 			this.SetCreateParams(app, owner);
-			this._sqlQuery = (Zenvidex.Fenvolin.QB.SqlQuery)query.Clone();
+			this._sqlQuery = query.Clone();
 			base.SelectSqlQuery = query;
 			foreach (Zenvidex.Fenvolin.QB.QueryParameter param in base.SelectSqlQuery.Parameters)
 				Params.RegisterParam(param.Name, GetParamType(param.PropType), param.Value, PropertyRole.Default);
