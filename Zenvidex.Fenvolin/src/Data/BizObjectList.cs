@@ -292,7 +292,7 @@ namespace Zenvidex.Fenvolin.Data
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         System.Collections.IList IListSource.GetList()
         {
-            return this as IList;
+            return this;
         }
 
         /// <summary>
@@ -427,7 +427,7 @@ namespace Zenvidex.Fenvolin.Data
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void IList.RemoveAt(int index)
         {
-            ((IList)this).Remove((BizObject)this[index]);
+            ((IList)this).Remove(this[index]);
         }
 
         /// <summary>
@@ -2149,7 +2149,7 @@ namespace Zenvidex.Fenvolin.Data
             if (filter != null && filter.HasExpression)
             {
                 // clone the condition to avoid changings, and keep the alias.
-                Condition cond = filter.Clone((SelectQueryBase)null);
+                Condition cond = filter.Clone(null);
                 GenericVisitor<Zenvidex.Fenvolin.QB.Expression.ColumnNode> visitor = new GenericVisitor<Zenvidex.Fenvolin.QB.Expression.ColumnNode>(colNode =>
                 {
                     SourceColumn col = colNode.Column;
