@@ -81,7 +81,7 @@ namespace Zenvidex.Fenvolin.Data
 			Zenvidex.Fenvolin.QB.Schema.Views.DependentFinishedSteps from = (Zenvidex.Fenvolin.QB.Schema.Views.DependentFinishedSteps)select.From[DataSourceAlias()];
 			// The parameter takes its name from the PlannedStepID definition, which keeps it in
 			// line with the list's PlannedStepID Param attribute.
-			QueryParameter plannedStepId = SelectSqlQuery.Parameters.Add(((PropertyDef)PlannedStepID).Name, PropertyType.LongInt);
+			QueryParameter plannedStepId = SelectSqlQuery.Parameters.Add(PlannedStepID.Name, PropertyType.LongInt);
 			select.Where.EqualTo(from.PlannedStepID, plannedStepId);
     }
     /// <summary>
