@@ -87,7 +87,7 @@ namespace Zenvidex.Fenvolin.Data.Generators.General.LinkedObjects
             var linkedObject = new LinkedObjectBuilder(generator, parent, linkedObjectId, objectId, linkTypeId);
             // The cast selects the one-argument RegisterNew, which appends the result of the
             // parent's RegisterNewChild to the pending list without an owner id.
-            return ((IBulkGeneratorInternals<LinkedObjectBuilder>)generator).RegisterNew(parent.RegisterNewChild(linkedObject));
+            return generator.RegisterNew(parent.RegisterNewChild(linkedObject));
         }
 
         /// <summary>
