@@ -52,7 +52,7 @@ namespace Zenvidex.Fenvolin.Data.Generators.General.ObjectParams
             IObjectParameterGeneratorInternals generator,
             IObjectParameterValueHelper valueValidator,
             long id, long ownerId, long parameterId)
-            : base((IBulkSortedGeneratorInternals)generator, id, ownerId, false)
+            : base(generator, id, ownerId, false)
         {
             this._generator = generator;
 
@@ -69,7 +69,7 @@ namespace Zenvidex.Fenvolin.Data.Generators.General.ObjectParams
             IObjectParameterValueHelper valueValidator,
             ObjectParameterBuilder parent,
             long id, long parameterId)
-            : base((IBulkSortedGeneratorInternals)generator, parent, id, false)
+            : base(generator, parent, id, false)
         {
             this._generator = generator;
 
@@ -90,7 +90,7 @@ namespace Zenvidex.Fenvolin.Data.Generators.General.ObjectParams
             IObjectParameterValueHelper valueValidator = ((IObjectParameterGeneratorInternals)generator).GetValueValidator(parameterId);
             long id = ((IBulkGeneratorInternals<ObjectParameterBuilder>)generator).GetNewId();
             ObjectParameterBuilder builder = new ObjectParameterBuilder(
-                (IObjectParameterGeneratorInternals)generator, valueValidator, id, ownerId, parameterId);
+                generator, valueValidator, id, ownerId, parameterId);
             setValueAction(builder);
             return ((IBulkSortedGeneratorInternals)generator).RegisterNew(ownerId, builder);
         }
@@ -111,7 +111,7 @@ namespace Zenvidex.Fenvolin.Data.Generators.General.ObjectParams
             setValueAction(builder);
             // Both registrations happen only after setValueAction returns, so a child that fails
             // validation is added neither to its parent nor to the generator.
-            return ((IBulkGeneratorInternals<ObjectParameterBuilder>)generator).RegisterNew(parent.RegisterNewChild(builder));
+            return generator.RegisterNew(parent.RegisterNewChild(builder));
         }
 
         #endregion Constructors
