@@ -25,10 +25,10 @@ namespace Zenvidex.Fenvolin.Data
         private readonly BoolFieldProperty ehk = null;
         public Icon()
         {
-            this.ehh = new IdentityFieldProperty((BizObject) this);
-            this.ehi = new IntFieldProperty((BizObject) this);
-            this.ehj = new ImageFieldProperty((BizObject) this);
-            this.ehk = new BoolFieldProperty((BizObject) this);
+            this.ehh = new IdentityFieldProperty(this);
+            this.ehi = new IntFieldProperty(this);
+            this.ehj = new ImageFieldProperty(this);
+            this.ehk = new BoolFieldProperty(this);
         }
 
         /// <summary>
@@ -185,7 +185,7 @@ namespace Zenvidex.Fenvolin.Data
             base.BuildQuery();
             SelectQuery selectQuery = SqlQuery.CreateSelectQuery();
             // The view is added without an alias.
-            Zenvidex.Fenvolin.QB.Schema.Views.Icons icons = selectQuery.From.AddView<Zenvidex.Fenvolin.QB.Schema.Views.Icons>((string) null);
+            Zenvidex.Fenvolin.QB.Schema.Views.Icons icons = selectQuery.From.AddView<Zenvidex.Fenvolin.QB.Schema.Views.Icons>(null);
             selectQuery.Columns.AddAllColumns(icons);
             // With an ID parameter of 12 the query returns only icon 12. With the default -1 it
             // returns every icon, sorted by Number.
