@@ -453,7 +453,7 @@ namespace Zenvidex.Fenvolin.Data
       
       // The as operator on a freshly created RegistrationCards does not change the value. The list
       // is created and bound before the object type is known, so an unmatched type discards it.
-      var registrationCards = new RegistrationCards() as RegistrationCards;
+      var registrationCards = new RegistrationCards();
       registrationCards.SetCreateParams(this.Application, null);
       // Looks up the exact object type of the id. Unlike the other methods, no
       // IsInstanceOfObjectTypeOrNewObject test is used; the result is compared against constants
@@ -550,7 +550,7 @@ namespace Zenvidex.Fenvolin.Data
       if (!this.Application.General.IsInstanceOfObjectTypeOrNewObject(serialNumberId, (long)(SystemObjectTypes.SerialNumbers)))
         return null;
       
-      var accountingDocuments = new AccountingDocuments() as AccountingDocuments;
+      var accountingDocuments = new AccountingDocuments();
       accountingDocuments.SetCreateParams(this.Application, null);
       // Returns a plain AccountingDocuments list, the type AccountingDocuments(long,
       // CatalogOptions) also returns, but filtered by SerialNumber.Name instead of folder
@@ -574,7 +574,7 @@ namespace Zenvidex.Fenvolin.Data
       if (!this.Application.General.IsInstanceOfObjectTypeOrNewObject(nomenclatureBatchId, (long)(SystemObjectTypes.NomenclatureBatches)))
         return null;
       
-      var accountingDocuments = new AccountingDocuments() as AccountingDocuments;
+      var accountingDocuments = new AccountingDocuments();
       accountingDocuments.SetCreateParams(this.Application, null);
       // Filters the AccountingDocuments list by NomenclatureBatch.Name; no other entry is set.
       accountingDocuments.Params[NomenclatureBatch.Name].AsLongInt = nomenclatureBatchId;
@@ -596,7 +596,7 @@ namespace Zenvidex.Fenvolin.Data
       if (!this.Application.General.IsInstanceOfObjectTypeOrNewObject(calculatedSpecificationId, (long)(SystemObjectTypes.CalculatedSpecification)))
         return null;
       
-      var journal = new ConsumedResources() as ConsumedResources;
+      var journal = new ConsumedResources();
       journal.SetCreateParams(this.Application, null);
       // The calculated specification id is written under CalculatedSpecification.Name, the key
       // SupplierAccSpecByCalcSpec also adds.
@@ -622,7 +622,7 @@ namespace Zenvidex.Fenvolin.Data
       if (!this.Application.General.IsInstanceOfObjectTypeOrNewObject(calculatedSpecificationId, (long)(SystemObjectTypes.CalculatedSpecification)))
         return null;
       
-      var journal = new CalculatedResourceConsumptions() as CalculatedResourceConsumptions;
+      var journal = new CalculatedResourceConsumptions();
       journal.SetCreateParams(this.Application, null);
       // One filter entry, keyed by CalculatedSpecification.Name.
       journal.Params[CalculatedSpecification.Name].AsLongInt = calculatedSpecificationId;
@@ -649,7 +649,7 @@ namespace Zenvidex.Fenvolin.Data
           !this.Application.General.IsInstanceOfObjectTypeOrNewObject(accountingSpecificationId, (long)(SystemObjectTypes.SupplierAccountingSpecification)))
         return null;
       
-      var journal = new AccountingResourceConsumptions() as AccountingResourceConsumptions;
+      var journal = new AccountingResourceConsumptions();
       journal.SetCreateParams(this.Application, null);
       // Stored under AccountingSpecification.Name, the key CalcSpecByAccSpec uses for its
       // CalculatedSpecification list.
