@@ -485,7 +485,7 @@ namespace Zenvidex.Fenvolin.Data
 							// collection 12 belongs to item 7. Setting the item to 9 gives 7 != 9,
 							// so CollectionID becomes null, while setting it to 7 keeps the
 							// collection.
-							KeyValueList linkCollection = Application.SqlQuery( @"select m.* from COMPONENTCOLLECTIONS m where m.ID = :mTargetId", false, ((object)@"mTargetId"), lCollectionId );
+							KeyValueList linkCollection = Application.SqlQuery( @"select m.* from COMPONENTCOLLECTIONS m where m.ID = :mTargetId", false, @"mTargetId", lCollectionId );
 							if ( linkCollection.Count == 0 || Converter.ToLongInt( linkCollection[ @"NOMENCLATUREID" ].Value ) != lNewId )
 							{
 								if ( !CollectionID.IsNull )
@@ -508,7 +508,7 @@ namespace Zenvidex.Fenvolin.Data
 		{
 			if ( e.EventType == PropertyEventType.Changed && !CollectionID.IsNull )
 			{
-				KeyValueList collection = Application.SqlQuery( @"select m.* from COMPONENTCOLLECTIONS m where m.ID = :mTargetId", false, ((object)@"mTargetId"), CollectionID.AsLongInt );
+				KeyValueList collection = Application.SqlQuery( @"select m.* from COMPONENTCOLLECTIONS m where m.ID = :mTargetId", false, @"mTargetId", CollectionID.AsLongInt );
 				long lTargetId = -1;
 				if ( collection.Count > 0 )
 					lTargetId = Converter.ToLongInt( collection[ @"NOMENCLATUREID" ].Value );
@@ -553,7 +553,7 @@ namespace Zenvidex.Fenvolin.Data
 			// the target's in ascending order as RN and, through LAG in the chosen direction, finds
 			// the neighbouring row's ID as FIRSTINDEX, then writes RN as SORTORDER with the target
 			// and that neighbour exchanging their ranks.
-			Application.SqlExec( @"with r(ID, RN) as (select j.ID, ROW_NUMBER() OVER (order by j.SORTORDER asc, j.ID asc) from LINKEDCOMPONENTCOLLECTIONS j where j.COLLECTIONID = (select COLLECTIONID from LINKEDCOMPONENTCOLLECTIONS where id = :mTargetId)), m(ID, RN, FIRSTINDEX, FIRSTRN) as (select r.ID, r.RN, LAG(r.ID) OVER (order by r.RN " + sortingWay + @"), LAG(r.RN) OVER (order by r.RN " + sortingWay + @") from r) update LINKEDCOMPONENTCOLLECTIONS set SORTORDER = case when LINKEDCOMPONENTCOLLECTIONS.ID = m.FIRSTINDEX then m.RN when LINKEDCOMPONENTCOLLECTIONS.ID = m.ID then coalesce(m.FIRSTRN, m.RN) else r.RN end from r cross join m where m.ID = :mTargetId and r.ID = LINKEDCOMPONENTCOLLECTIONS.ID;", true, ((object)@"mTargetId"), ID.AsLongInt );
+			Application.SqlExec( @"with r(ID, RN) as (select j.ID, ROW_NUMBER() OVER (order by j.SORTORDER asc, j.ID asc) from LINKEDCOMPONENTCOLLECTIONS j where j.COLLECTIONID = (select COLLECTIONID from LINKEDCOMPONENTCOLLECTIONS where id = :mTargetId)), m(ID, RN, FIRSTINDEX, FIRSTRN) as (select r.ID, r.RN, LAG(r.ID) OVER (order by r.RN " + sortingWay + @"), LAG(r.RN) OVER (order by r.RN " + sortingWay + @") from r) update LINKEDCOMPONENTCOLLECTIONS set SORTORDER = case when LINKEDCOMPONENTCOLLECTIONS.ID = m.FIRSTINDEX then m.RN when LINKEDCOMPONENTCOLLECTIONS.ID = m.ID then coalesce(m.FIRSTRN, m.RN) else r.RN end from r cross join m where m.ID = :mTargetId and r.ID = LINKEDCOMPONENTCOLLECTIONS.ID;", true, @"mTargetId", ID.AsLongInt );
 			// Reloads the owning list so its entries pick up the SORTORDER values just written to
 			// the database.
 			Owner.Refresh();
