@@ -24,8 +24,8 @@ namespace Zenvidex.Fenvolin.Data
         protected NamedObject()
         {
             // Each field property is bound to this record, so every object holds its own values.
-            this.ehf = new StringFieldProperty((BizObject) this);
-            this.ehg = new StringFieldProperty((BizObject) this);
+            this.ehf = new StringFieldProperty(this);
+            this.ehg = new StringFieldProperty(this);
         }
 
         /// <summary>
