@@ -175,7 +175,7 @@ namespace Zenvidex.Fenvolin.Data
 					// "M" and "S" both get the translated text for the "Vogbit_EmptyString" key.
 					case "S": { ParameterValue.DirectValue = TranslateHelper.GetValue("Vogbit_EmptyString"); break; }
 					// The cast boxes an int, so "N" starts as integer zero.
-					case "N": { ParameterValue.DirectValue = (int)0; break; }
+					case "N": { ParameterValue.DirectValue = 0; break; }
 					// Boxed as double, so "F" starts as floating-point zero, not integer zero.
 					case "F": { ParameterValue.DirectValue = (double)0; break; }
 					// "T" and "D" both start at the current local date and time.
