@@ -29,7 +29,7 @@ namespace Zenvidex.Fenvolin.Data
 			// refresh query and never onto the main select.
 			this.RefreshSqlQuery = this.SelectSqlQuery.Clone();
 			// RefreshSqlQuery
-			select = this.RefreshSqlQuery.FirstQuery as QB.SelectQuery;
+			select = this.RefreshSqlQuery.FirstQuery;
 			select.Where.EqualTo(((QB.Schema.Views.ObjectTypeRules)select.From[Constants.ObjectTypeRules]).ID, select.Parameters.Add(Constants.ID, Zenvidex.Fenvolin.Data.PropertyType.LongInt));
 		}
 	}
