@@ -124,7 +124,7 @@ namespace Zenvidex.Fenvolin.Data
             {
                 // Returns the base key property cast to IdFieldProperty. The ObjectType attribute
                 // above ties this key to the RegistrationCards object type.
-                return (IdFieldProperty)(base.ID);
+                return base.ID;
             }
         }
         
