@@ -111,7 +111,7 @@ namespace Zenvidex.Fenvolin.Data.Reporting
             {
                 // A new query object is built on every call with a main query, so the reference
                 // check below always replaces the old one.
-                newSqlAppQuery = (SqlQuery)new CustomSqlQuery("sqlAppResult", mainQuery.ToString());
+                newSqlAppQuery = new CustomSqlQuery("sqlAppResult", mainQuery.ToString());
                 foreach (var p in mainQuery.Parameters)
                 {
                     newSqlAppQuery.Parameters.AddOrUpdate(p.ToQueryParameter());
