@@ -21,8 +21,8 @@ namespace Zenvidex.Fenvolin.Data
             GQDo1JHu0SZaSVZYoH.y9QxMPcmpsyFBxX5WF.JaGEDG2zjJyIe();
             // Both field properties are created here with this entity as owner, and their getters
             // never create a new one, so every read returns the same object.
-            _sortOrder = new IntFieldProperty((BizObject)this);
-            _uid = new StringFieldProperty((BizObject)this);
+            _sortOrder = new IntFieldProperty(this);
+            _uid = new StringFieldProperty(this);
         }
 
         /// <summary>
