@@ -87,7 +87,7 @@ namespace Zenvidex.Fenvolin.Data
             if (!Application.General.IsInstanceOfObjectTypeOrNewObject(executorId, 22L) && !Application.General.IsInstanceOfObjectTypeOrNewObject(executorId, 1L))
                 return null;
             Tasks tasks = new Tasks();
-            tasks.SetCreateParams(Application, (IDictionary<string, object>)null);
+            tasks.SetCreateParams(Application, null);
             // The executor id is written under its own parameter key, whereas the folder-based
             // overload passes its folder through SetObjectCatalogParams instead.
             tasks.Params[j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(40086)].AsLongInt = executorId;
@@ -105,9 +105,9 @@ namespace Zenvidex.Fenvolin.Data
             // default -1 both reach CreateNewObject with no creation values. For folderId 15 it
             // holds two entries under two fixed keys: the folder id boxed as a long and the
             // boolean false.
-            IDictionary<string, object> dictionary = (IDictionary<string, object>)null;
+            IDictionary<string, object> dictionary = null;
             if (folderId > 0L)
-                dictionary = (IDictionary<string, object>)new Dictionary<string, object>()
+                dictionary = new Dictionary<string, object>()
             {
                 {j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(37636), (object) folderId},
                 {j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(87316), (object) false}
@@ -131,7 +131,7 @@ namespace Zenvidex.Fenvolin.Data
             if (!Application.General.IsInstanceOfObjectTypeOrNewObject(objectId, 98L))
                 return null;
             PlannedMaterialResources materialResources = new PlannedMaterialResources();
-            materialResources.SetCreateParams(Application, (IDictionary<string, object>)null);
+            materialResources.SetCreateParams(Application, null);
             // This parameter key is shared with FinishedMaterialResources, PlannedLabourResources
             // and FinishedLabourResources, so all four catalogs receive their parent id under one
             // parameter name.
@@ -151,7 +151,7 @@ namespace Zenvidex.Fenvolin.Data
             // Same type-98 check and same parameter key as PlannedMaterialResources; only the
             // catalog class differs.
             FinishedMaterialResources materialResources = new FinishedMaterialResources();
-            materialResources.SetCreateParams(Application, (IDictionary<string, object>)null);
+            materialResources.SetCreateParams(Application, null);
             materialResources.Params[j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(33236)].AsLongInt = objectId;
             return materialResources;
         }
@@ -171,7 +171,7 @@ namespace Zenvidex.Fenvolin.Data
             if (!Application.General.IsInstanceOfObjectTypeOrNewObject(plannedMaterialResourceId, 78L))
                 return null;
             DependentFinishedMaterialResources materialResources = new DependentFinishedMaterialResources();
-            materialResources.SetCreateParams(Application, (IDictionary<string, object>)null);
+            materialResources.SetCreateParams(Application, null);
             materialResources.Params[j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(33838)].AsLongInt = plannedMaterialResourceId;
             return materialResources;
         }
@@ -187,7 +187,7 @@ namespace Zenvidex.Fenvolin.Data
             if (!Application.General.IsInstanceOfObjectTypeOrNewObject(finishedMaterialResourceId, 95L))
                 return null;
             BasePlannedMaterialResources materialResources = new BasePlannedMaterialResources();
-            materialResources.SetCreateParams(Application, (IDictionary<string, object>)null);
+            materialResources.SetCreateParams(Application, null);
             // The parameter key here differs from the one DependentFinishedMaterialResources uses,
             // so each direction of the link has its own parameter.
             materialResources.Params[j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(33892)].AsLongInt = finishedMaterialResourceId;
@@ -208,7 +208,7 @@ namespace Zenvidex.Fenvolin.Data
             if (!Application.General.IsInstanceOfObjectTypeOrNewObject(plannedLabourResourceId, 77L))
                 return null;
             DependentFinishedLabourResources labourResources = new DependentFinishedLabourResources();
-            labourResources.SetCreateParams(Application, (IDictionary<string, object>)null);
+            labourResources.SetCreateParams(Application, null);
             labourResources.Params[j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(33574)].AsLongInt = plannedLabourResourceId;
             return labourResources;
         }
@@ -224,7 +224,7 @@ namespace Zenvidex.Fenvolin.Data
             if (!Application.General.IsInstanceOfObjectTypeOrNewObject(finishedLabourResourceId, 96L))
                 return null;
             BasePlannedLabourResources labourResources = new BasePlannedLabourResources();
-            labourResources.SetCreateParams(Application, (IDictionary<string, object>)null);
+            labourResources.SetCreateParams(Application, null);
             labourResources.Params[j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(33624)].AsLongInt = finishedLabourResourceId;
             return labourResources;
         }
@@ -241,7 +241,7 @@ namespace Zenvidex.Fenvolin.Data
             if (!Application.General.IsInstanceOfObjectTypeOrNewObject(objectId, 98L))
                 return null;
             PlannedLabourResources plannedLabourResources = new PlannedLabourResources();
-            plannedLabourResources.SetCreateParams(Application, (IDictionary<string, object>)null);
+            plannedLabourResources.SetCreateParams(Application, null);
             plannedLabourResources.Params[j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(33236)].AsLongInt = objectId;
             return plannedLabourResources;
         }
@@ -255,7 +255,7 @@ namespace Zenvidex.Fenvolin.Data
             if (!Application.General.IsInstanceOfObjectTypeOrNewObject(objectId, 98L))
                 return null;
             FinishedLabourResources finishedLabourResources = new FinishedLabourResources();
-            finishedLabourResources.SetCreateParams(Application, (IDictionary<string, object>)null);
+            finishedLabourResources.SetCreateParams(Application, null);
             finishedLabourResources.Params[j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(33236)].AsLongInt = objectId;
             return finishedLabourResources;
         }
@@ -267,9 +267,9 @@ namespace Zenvidex.Fenvolin.Data
             // with; FinishedSteps uses the same check and the same parameter key, so both step
             // catalogs for one task get the same id.
             if (!Application.General.IsInstanceOfObjectTypeOrNewObject(taskId, 57L))
-                return (PlannedSteps)null;
+                return null;
             PlannedSteps plannedSteps = new PlannedSteps();
-            plannedSteps.SetCreateParams(Application, (IDictionary<string, object>)null);
+            plannedSteps.SetCreateParams(Application, null);
             plannedSteps.Params[j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(34112)].AsLongInt = taskId;
             return plannedSteps;
         }
@@ -278,9 +278,9 @@ namespace Zenvidex.Fenvolin.Data
         public FinishedSteps FinishedSteps(long taskId)
         {
             if (!Application.General.IsInstanceOfObjectTypeOrNewObject(taskId, 57L))
-                return (FinishedSteps)null;
+                return null;
             FinishedSteps finishedSteps = new FinishedSteps();
-            finishedSteps.SetCreateParams(Application, (IDictionary<string, object>)null);
+            finishedSteps.SetCreateParams(Application, null);
             finishedSteps.Params[j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(34112)].AsLongInt = taskId;
             return finishedSteps;
         }
@@ -292,9 +292,9 @@ namespace Zenvidex.Fenvolin.Data
             // type code 72, DependentFinishedSteps takes a planned step id checked against type
             // code 71, and each writes under its own parameter key.
             if (!Application.General.IsInstanceOfObjectTypeOrNewObject(finishedStepId, 72L))
-                return (BasePlannedSteps)null;
+                return null;
             BasePlannedSteps plannedSteps = new BasePlannedSteps();
-            plannedSteps.SetCreateParams(Application, (IDictionary<string, object>)null);
+            plannedSteps.SetCreateParams(Application, null);
             plannedSteps.Params[j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(34050)].AsLongInt = finishedStepId;
             return plannedSteps;
         }
@@ -303,9 +303,9 @@ namespace Zenvidex.Fenvolin.Data
         public DependentFinishedSteps DependentFinishedSteps(long plannedStepId)
         {
             if (!Application.General.IsInstanceOfObjectTypeOrNewObject(plannedStepId, 71L))
-                return (DependentFinishedSteps)null;
+                return null;
             DependentFinishedSteps dependentFinishedSteps = new DependentFinishedSteps();
-            dependentFinishedSteps.SetCreateParams(Application, (IDictionary<string, object>)null);
+            dependentFinishedSteps.SetCreateParams(Application, null);
             dependentFinishedSteps.Params[j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(34082)].AsLongInt = plannedStepId;
             return dependentFinishedSteps;
         }
@@ -316,9 +316,9 @@ namespace Zenvidex.Fenvolin.Data
             // Checks the owner against type code 98 like the resource catalogs, but writes it
             // under a different parameter key than they do.
             if (!Application.General.IsInstanceOfObjectTypeOrNewObject(ownerId, 98L))
-                return (ObjectTasks)null;
+                return null;
             ObjectTasks objectTasks = new ObjectTasks();
-            objectTasks.SetCreateParams(Application, (IDictionary<string, object>)null);
+            objectTasks.SetCreateParams(Application, null);
             objectTasks.Params[j5wkyNJoEQPLa8Rspw.HRi1oSK7k1NQfXUmwB.jaF3pdf1Vb(33268)].AsLongInt = ownerId;
             return objectTasks;
         }
@@ -332,7 +332,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             // Each call builds a new generator bound to Application and the given strategy;
             // nothing is cached, so two calls give two independent generators.
-            return (ITaskGenerator)new TaskGenerator(Application, newIdGenerationStrategy);
+            return new TaskGenerator(Application, newIdGenerationStrategy);
         }
 
         /// <summary>
@@ -343,7 +343,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             // Unlike the other generators this one takes no id generation strategy, only
             // Application.
-            return (ITaskUpdateGenerator)new TaskUpdateGenerator(Application);
+            return new TaskUpdateGenerator(Application);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -351,14 +351,14 @@ namespace Zenvidex.Fenvolin.Data
         {
             // Built like GetTaskGenerator: a new instance per call, sharing only Application and
             // the strategy passed in.
-            return (IObjectTaskGenerator)new ObjectTaskGenerator(Application, newIdGenerationStrategy);
+            return new ObjectTaskGenerator(Application, newIdGenerationStrategy);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public IPlannedStepGenerator GetPlannedStepGenerator(INewIdGenerationStrategy newIdGenerationStrategy)
         {
             // Same construction as the other generators, with a fresh instance on every call.
-            return (IPlannedStepGenerator)new PlannedStepGenerator(Application, newIdGenerationStrategy);
+            return new PlannedStepGenerator(Application, newIdGenerationStrategy);
         }
 
         #region Явная реализация подсистем
@@ -368,36 +368,36 @@ namespace Zenvidex.Fenvolin.Data
         {
             // The explicit members only forward to the public methods and cast the result, so a
             // null from a failed type check passes through as a null interface reference.
-            return (ITasks)Tasks(folderID, catalogOptions);
+            return Tasks(folderID, catalogOptions);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         ITasks IWorkflowSystem.Tasks(long executorId)
         {
-            return (ITasks)Tasks(executorId);
+            return Tasks(executorId);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         IPlannedMaterialResources IWorkflowSystem.PlannedMaterialResources(long workId)
         {
-            return (IPlannedMaterialResources)this.PlannedMaterialResources(workId);
+            return this.PlannedMaterialResources(workId);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         IPlannedLabourResources IWorkflowSystem.PlannedLabourResources(long workId)
         {
-            return (IPlannedLabourResources)this.PlannedLabourResources(workId);
+            return this.PlannedLabourResources(workId);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         IFinishedMaterialResources IWorkflowSystem.FinishedMaterialResources(long workId)
         {
-            return (IFinishedMaterialResources)this.FinishedMaterialResources(workId);
+            return this.FinishedMaterialResources(workId);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         IFinishedLabourResources IWorkflowSystem.FinishedLabourResources(long workId)
         {
-            return (IFinishedLabourResources)this.FinishedLabourResources(workId);
+            return this.FinishedLabourResources(workId);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -405,19 +405,19 @@ namespace Zenvidex.Fenvolin.Data
         {
             // Forwards the task id, so the type-57 check of the public PlannedSteps decides
             // between a catalog and null.
-            return (IPlannedSteps)this.PlannedSteps(taskId);
+            return this.PlannedSteps(taskId);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         IFinishedSteps IWorkflowSystem.FinishedSteps(long taskId)
         {
-            return (IFinishedSteps)this.FinishedSteps(taskId);
+            return this.FinishedSteps(taskId);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         IObjectTasks IWorkflowSystem.ObjectTasks(long objectId)
         {
-            return (IObjectTasks)this.ObjectTasks(objectId);
+            return this.ObjectTasks(objectId);
         }
 
         #endregion
