@@ -19,12 +19,12 @@ namespace Zenvidex.Fenvolin.Data
         /// <summary>The list parameter the object's ID is passed under.</summary>
         internal const string Name = "ObjectID";
 
-        private readonly IdFieldProperty ehd = null;
-        private readonly BizObjectListProperty ehe = null;
+        private readonly IdFieldProperty _id = null;
+        private readonly BizObjectListProperty _parameters = null;
         protected BaseObject() 
         {
-            this.ehd = new IdFieldProperty(this);
-            this.ehe = new BizObjectListProperty(this);
+            this._id = new IdFieldProperty(this);
+            this._parameters = new BizObjectListProperty(this);
         }
 
         /// <summary>
@@ -40,7 +40,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             get
             {
-                return this.ehd;
+                return this._id;
             }
         }
 
@@ -52,7 +52,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             get
             {
-                return this.ehe;
+                return this._parameters;
             }
         }
         /// <summary>
