@@ -19,16 +19,16 @@ namespace Zenvidex.Fenvolin.Data
     [Caption("Fenvolin_Icons_Icon")]
     public sealed class Icon : DataObject
     {
-        private readonly IdentityFieldProperty ehh = null;
-        private readonly IntFieldProperty ehi = null;
-        private readonly ImageFieldProperty ehj = null;
-        private readonly BoolFieldProperty ehk = null;
+        private readonly IdentityFieldProperty _id = null;
+        private readonly IntFieldProperty _number = null;
+        private readonly ImageFieldProperty _image = null;
+        private readonly BoolFieldProperty _isSystem = null;
         public Icon()
         {
-            this.ehh = new IdentityFieldProperty(this);
-            this.ehi = new IntFieldProperty(this);
-            this.ehj = new ImageFieldProperty(this);
-            this.ehk = new BoolFieldProperty(this);
+            this._id = new IdentityFieldProperty(this);
+            this._number = new IntFieldProperty(this);
+            this._image = new ImageFieldProperty(this);
+            this._isSystem = new BoolFieldProperty(this);
         }
 
         /// <summary>
@@ -46,7 +46,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             get
             {
-                return this.ehh;
+                return this._id;
             }
         }
 
@@ -57,7 +57,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             get
             {
-                return this.ehi;
+                return this._number;
             }
         }
 
@@ -71,7 +71,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             get
             {
-                return this.ehj;
+                return this._image;
             }
         }
 
@@ -89,7 +89,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             get
             {
-                return this.ehk;
+                return this._isSystem;
             }
         }
 
