@@ -16,16 +16,16 @@ namespace Zenvidex.Fenvolin.Data
         /// Backing property for Name. It is created in the constructor and always returned by the
         /// getter.
         /// </summary>
-        private readonly StringFieldProperty ehf = null;
+        private readonly StringFieldProperty _name = null;
         /// <summary>
         /// Backing property for Notation, created and returned the same way as Name.
         /// </summary>
-        private readonly StringFieldProperty ehg = null;
+        private readonly StringFieldProperty _notation = null;
         protected NamedObject()
         {
             // Each field property is bound to this record, so every object holds its own values.
-            this.ehf = new StringFieldProperty(this);
-            this.ehg = new StringFieldProperty(this);
+            this._name = new StringFieldProperty(this);
+            this._notation = new StringFieldProperty(this);
         }
 
         /// <summary>
@@ -41,7 +41,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             get
             {
-                return this.ehf;
+                return this._name;
             }
         }
         /// <summary>
@@ -57,7 +57,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             get
             {
-                return this.ehg;
+                return this._notation;
             }
         }
     }
