@@ -30,33 +30,33 @@ namespace Zenvidex.Fenvolin.Data {
       // Every field property is created here with this line as its owner. The getters below only
       // return these instances and never replace them, so they are usable as soon as construction
       // ends.
-      deq = new LongFieldProperty(this);
-      der = new NomenclatureLookupProperty(this);
-      des = new StringFieldProperty(this);
-      det = new StringFieldProperty(this);
-      deu = new FloatFieldProperty(this);
-      dev = new CurrencyFieldProperty(this);
-      dew = new StringFieldProperty(this);
-      dex = new LookupFieldProperty(this);
+      _accDocID = new LongFieldProperty(this);
+      _nomenclatureID = new NomenclatureLookupProperty(this);
+      _nomenclatureNotation = new StringFieldProperty(this);
+      _nomenclatureName = new StringFieldProperty(this);
+      _quantity = new FloatFieldProperty(this);
+      _sum = new CurrencyFieldProperty(this);
+      _comment = new StringFieldProperty(this);
+      _regCardID = new LookupFieldProperty(this);
       // This subscription is what makes RegCardEventHandler run, so every list created for the
       // RegCardID lookup gets the item and counterparty parameters filled in.
-      dex.EventHandler += new EventHandler<PropertyEventArgs>(RegCardEventHandler);
-      dey = new StringFieldProperty(this);
-      dez = new StringFieldProperty(this);
-      dfa = new CurrencyFieldProperty(this);
-      dfb = new StringFieldProperty(this);
-      dfc = new StringFieldProperty(this);
-      dfd = new StringFieldProperty(this);
-      dfe = new StringFieldProperty(this);
-      dff = new StringFieldProperty(this);
-      dfg = new StringFieldProperty(this);
-      dfi = new IdFieldProperty(this);
-      dfh = new IntFieldProperty(this);
-      dfj = new BoolFieldProperty(this);
+      _regCardID.EventHandler += new EventHandler<PropertyEventArgs>(RegCardEventHandler);
+      _regCardNumber = new StringFieldProperty(this);
+      _regCardComment = new StringFieldProperty(this);
+      _regCardCost = new CurrencyFieldProperty(this);
+      _measureNotation = new StringFieldProperty(this);
+      _measureName = new StringFieldProperty(this);
+      _batchNumber = new StringFieldProperty(this);
+      _batchComment = new StringFieldProperty(this);
+      _serialNumber = new StringFieldProperty(this);
+      _serialNumberComment = new StringFieldProperty(this);
+      _counteragentID = new IdFieldProperty(this);
+      _sortOrder = new IntFieldProperty(this);
+      _counteragentType = new BoolFieldProperty(this);
     }
 
 
-    private readonly LongFieldProperty deq;
+    private readonly LongFieldProperty _accDocID;
 
 
 
@@ -70,12 +70,12 @@ namespace Zenvidex.Fenvolin.Data {
     public LongFieldProperty AccDocID {
       [MethodImpl(MethodImplOptions.NoInlining)]
       get {
-        return deq;
+        return _accDocID;
       }
     }
 
 
-    private readonly NomenclatureLookupProperty der;
+    private readonly NomenclatureLookupProperty _nomenclatureID;
     
     
     
@@ -91,12 +91,12 @@ namespace Zenvidex.Fenvolin.Data {
     public NomenclatureLookupProperty NomenclatureID {
       [MethodImpl(MethodImplOptions.NoInlining)]
       get {
-        return der;
+        return _nomenclatureID;
       }
     }
 
 
-    private readonly StringFieldProperty des;
+    private readonly StringFieldProperty _nomenclatureNotation;
     
     
     
@@ -107,12 +107,12 @@ namespace Zenvidex.Fenvolin.Data {
     public StringFieldProperty NomenclatureNotation {
       [MethodImpl(MethodImplOptions.NoInlining)]
       get {
-        return des;
+        return _nomenclatureNotation;
       }
     }
 
 
-    private readonly StringFieldProperty det;
+    private readonly StringFieldProperty _nomenclatureName;
     
     
     
@@ -122,12 +122,12 @@ namespace Zenvidex.Fenvolin.Data {
     public StringFieldProperty NomenclatureName {
       [MethodImpl(MethodImplOptions.NoInlining)]
       get {
-        return det;
+        return _nomenclatureName;
       }
     }
 
 
-    private readonly FloatFieldProperty deu;
+    private readonly FloatFieldProperty _quantity;
     
     
     
@@ -144,12 +144,12 @@ namespace Zenvidex.Fenvolin.Data {
     public FloatFieldProperty Quantity {
       [MethodImpl(MethodImplOptions.NoInlining)]
       get {
-        return deu;
+        return _quantity;
       }
     }
 
 
-    private readonly CurrencyFieldProperty dev;
+    private readonly CurrencyFieldProperty _sum;
     
     
     
@@ -160,12 +160,12 @@ namespace Zenvidex.Fenvolin.Data {
     public CurrencyFieldProperty Sum {
       [MethodImpl(MethodImplOptions.NoInlining)]
       get {
-        return dev;
+        return _sum;
       }
     }
 
 
-    private readonly StringFieldProperty dew;
+    private readonly StringFieldProperty _comment;
     
     
     
@@ -176,12 +176,12 @@ namespace Zenvidex.Fenvolin.Data {
     public StringFieldProperty Comment {
       [MethodImpl(MethodImplOptions.NoInlining)]
       get {
-        return dew;
+        return _comment;
       }
     }
 
 
-    private readonly LookupFieldProperty dex;
+    private readonly LookupFieldProperty _regCardID;
     
     
     
@@ -212,12 +212,12 @@ namespace Zenvidex.Fenvolin.Data {
     public LookupFieldProperty RegCardID {
       [MethodImpl(MethodImplOptions.NoInlining)]
       get {
-        return dex;
+        return _regCardID;
       }
     }
 
 
-    private readonly StringFieldProperty dey;
+    private readonly StringFieldProperty _regCardNumber;
     
     
     
@@ -227,12 +227,12 @@ namespace Zenvidex.Fenvolin.Data {
     public StringFieldProperty RegCardNumber {
       [MethodImpl(MethodImplOptions.NoInlining)]
       get {
-        return dey;
+        return _regCardNumber;
       }
     }
 
 
-    private readonly StringFieldProperty dez;
+    private readonly StringFieldProperty _regCardComment;
     
     
     
@@ -242,12 +242,12 @@ namespace Zenvidex.Fenvolin.Data {
     public StringFieldProperty RegCardComment {
       [MethodImpl(MethodImplOptions.NoInlining)]
       get {
-        return dez;
+        return _regCardComment;
       }
     }
 
 
-    private readonly CurrencyFieldProperty dfa;
+    private readonly CurrencyFieldProperty _regCardCost;
     
     
     
@@ -257,12 +257,12 @@ namespace Zenvidex.Fenvolin.Data {
     public CurrencyFieldProperty RegCardCost {
       [MethodImpl(MethodImplOptions.NoInlining)]
       get {
-        return dfa;
+        return _regCardCost;
       }
     }
 
 
-    private readonly StringFieldProperty dfb;
+    private readonly StringFieldProperty _measureNotation;
     
     
     
@@ -272,12 +272,12 @@ namespace Zenvidex.Fenvolin.Data {
     public StringFieldProperty MeasureNotation {
       [MethodImpl(MethodImplOptions.NoInlining)]
       get {
-        return dfb;
+        return _measureNotation;
       }
     }
 
 
-    private readonly StringFieldProperty dfc;
+    private readonly StringFieldProperty _measureName;
     
     
     
@@ -287,12 +287,12 @@ namespace Zenvidex.Fenvolin.Data {
     public StringFieldProperty MeasureName {
       [MethodImpl(MethodImplOptions.NoInlining)]
       get {
-        return dfc;
+        return _measureName;
       }
     }
 
 
-    private readonly StringFieldProperty dfd;
+    private readonly StringFieldProperty _batchNumber;
     
     
     
@@ -302,12 +302,12 @@ namespace Zenvidex.Fenvolin.Data {
     public StringFieldProperty BatchNumber {
       [MethodImpl(MethodImplOptions.NoInlining)]
       get {
-        return dfd;
+        return _batchNumber;
       }
     }
 
 
-    private readonly StringFieldProperty dfe;
+    private readonly StringFieldProperty _batchComment;
     
     
     
@@ -317,12 +317,12 @@ namespace Zenvidex.Fenvolin.Data {
     public StringFieldProperty BatchComment {
       [MethodImpl(MethodImplOptions.NoInlining)]
       get {
-        return dfe;
+        return _batchComment;
       }
     }
 
 
-    private readonly StringFieldProperty dff;
+    private readonly StringFieldProperty _serialNumber;
     
     
     
@@ -332,12 +332,12 @@ namespace Zenvidex.Fenvolin.Data {
     public StringFieldProperty SerialNumber {
       [MethodImpl(MethodImplOptions.NoInlining)]
       get {
-        return dff;
+        return _serialNumber;
       }
     }
 
 
-    private readonly StringFieldProperty dfg;
+    private readonly StringFieldProperty _serialNumberComment;
     
     
     
@@ -347,12 +347,12 @@ namespace Zenvidex.Fenvolin.Data {
     public StringFieldProperty SerialNumberComment {
       [MethodImpl(MethodImplOptions.NoInlining)]
       get {
-        return dfg;
+        return _serialNumberComment;
       }
     }
 
 
-    private readonly IdFieldProperty dfi;
+    private readonly IdFieldProperty _counteragentID;
     
     
     
@@ -367,12 +367,12 @@ namespace Zenvidex.Fenvolin.Data {
     public IdFieldProperty CounteragentID {
       [MethodImpl(MethodImplOptions.NoInlining)]
       get {
-        return dfi;
+        return _counteragentID;
       }
     }
 
 
-    private readonly BoolFieldProperty dfj;
+    private readonly BoolFieldProperty _counteragentType;
     
     
     
@@ -386,11 +386,11 @@ namespace Zenvidex.Fenvolin.Data {
     public BoolFieldProperty CounteragentType {
       [MethodImpl(MethodImplOptions.NoInlining)]
       get {
-        return dfj;
+        return _counteragentType;
       }
     }
 
-    private readonly IntFieldProperty dfh;
+    private readonly IntFieldProperty _sortOrder;
 
     
     
@@ -405,7 +405,7 @@ namespace Zenvidex.Fenvolin.Data {
     public IntFieldProperty SortOrder {
       [MethodImpl(MethodImplOptions.NoInlining)]
       get {
-        return dfh;
+        return _sortOrder;
       }
     }
 
