@@ -260,23 +260,23 @@ namespace Zenvidex.Fenvolin.Data
 		/// Backing stores for the properties below; they are readonly, so the constructor is the
 		/// only place they are assigned.
 		/// </summary>
-		private readonly IdentityFieldProperty cwh = null;
-		private readonly LookupFieldProperty cwi = null;
-		private readonly IdFieldProperty cwj = null;
-		private readonly StringFieldProperty cwk = null;
-		private readonly GUIDFieldProperty cwl = null;
-		private readonly IntFieldProperty cwm = null;
+		private readonly IdentityFieldProperty _id = null;
+		private readonly LookupFieldProperty _ribbonTabGroupID = null;
+		private readonly IdFieldProperty _ribbonTabConfigurationID = null;
+		private readonly StringFieldProperty _name = null;
+		private readonly GUIDFieldProperty _uid = null;
+		private readonly IntFieldProperty _sortOrder = null;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public RibbonTabGroupConfiguration()
 		{
 			// Each field property is given this record as its owner.
-			cwh = new IdentityFieldProperty(this);
-			cwi = new LookupFieldProperty(this);
-			cwj = new IdFieldProperty(this);
-			cwk = new StringFieldProperty(this);
-			cwl = new GUIDFieldProperty(this);
-			cwm = new IntFieldProperty(this);
+			_id = new IdentityFieldProperty(this);
+			_ribbonTabGroupID = new LookupFieldProperty(this);
+			_ribbonTabConfigurationID = new IdFieldProperty(this);
+			_name = new StringFieldProperty(this);
+			_uid = new GUIDFieldProperty(this);
+			_sortOrder = new IntFieldProperty(this);
 		}
 
 		[Caption("Fenvolin_IDSTRING")]
@@ -290,7 +290,7 @@ namespace Zenvidex.Fenvolin.Data
 		public IdentityFieldProperty ID
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			get { return cwh; }
+			get { return _id; }
 		}
 
 		/// <summary>
@@ -311,7 +311,7 @@ namespace Zenvidex.Fenvolin.Data
 		public LookupFieldProperty RibbonTabGroupID
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			get { return cwi; }
+			get { return _ribbonTabGroupID; }
 		}
 
 		[Caption("Fenvolin_ConfigurationMainTabGroups_ConfigurationMainFormTabIdentifier")]
@@ -324,7 +324,7 @@ namespace Zenvidex.Fenvolin.Data
 		public IdFieldProperty RibbonTabConfigurationID
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			get { return cwj; }
+			get { return _ribbonTabConfigurationID; }
 		}
 
 		[Caption("Fenvolin_Name")]
@@ -334,7 +334,7 @@ namespace Zenvidex.Fenvolin.Data
 		public StringFieldProperty Name
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			get { return cwk; }
+			get { return _name; }
 		}
 
 		[Caption("Fenvolin_GUID")]
@@ -344,7 +344,7 @@ namespace Zenvidex.Fenvolin.Data
 		public GUIDFieldProperty UID
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			get { return cwl; }
+			get { return _uid; }
 		}
 
 		/// <summary>
@@ -357,7 +357,7 @@ namespace Zenvidex.Fenvolin.Data
 		public IntFieldProperty SortOrder
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			get { return cwm; }
+			get { return _sortOrder; }
 		}
 
 		/// <summary>
