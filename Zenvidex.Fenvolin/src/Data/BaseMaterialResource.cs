@@ -24,7 +24,7 @@ namespace Zenvidex.Fenvolin.Data
         /// fills it from the owner list's parameter, so a row added to an owned list starts linked
         /// to that owner.
         /// </summary>
-        private readonly IdFieldProperty din;
+        private readonly IdFieldProperty _objectID;
         /// <summary>
         /// Идентификатор версии кода разработки.
         /// </summary>
@@ -38,14 +38,14 @@ namespace Zenvidex.Fenvolin.Data
             // Returns the readonly field created in the constructor, so callers always get the
             // same property object. The property is virtual so a derived record can redeclare it
             // with its own attributes.
-            get { return din; }
+            get { return _objectID; }
         }
 
         /// <summary>
         /// Backing field for SortOrder, which carries the OrderNumber role and is the only value
         /// Move changes.
         /// </summary>
-        private readonly IntFieldProperty dio;
+        private readonly IntFieldProperty _sortOrder;
         /// <summary>
         /// Порядок сортировки.
         /// </summary>
@@ -58,14 +58,14 @@ namespace Zenvidex.Fenvolin.Data
         {
             // Move adds or subtracts one from this value and saves, so the row's position comes
             // from this number and not from where the row sits in the list.
-            get { return dio; }
+            get { return _sortOrder; }
         }
 
         /// <summary>
         /// Backing field for the link-type lookup, which is required and open to change on insert
         /// and edit.
         /// </summary>
-        private readonly LinkTypeLookupProperty dip;
+        private readonly LinkTypeLookupProperty _linkTypeID;
         /// <summary>
         /// Идентификатор типа связи.
         /// </summary>
@@ -78,10 +78,10 @@ namespace Zenvidex.Fenvolin.Data
         {
             // The notation, comment and UID fields that follow are required text fields that
             // describe this link type.
-            get { return dip; }
+            get { return _linkTypeID; }
         }
 
-        private readonly StringFieldProperty diq;
+        private readonly StringFieldProperty _linkTypeNotation;
         /// <summary>
         /// Обозначение типа связи.
         /// </summary>
@@ -91,10 +91,10 @@ namespace Zenvidex.Fenvolin.Data
         [FieldName("LinkTypeNotation")]
         public StringFieldProperty LinkTypeNotation
         {
-            get { return diq; }
+            get { return _linkTypeNotation; }
         }
 
-        private readonly StringFieldProperty dir;
+        private readonly StringFieldProperty _linkTypeComment;
         /// <summary>
         /// Название типа связи.
         /// </summary>
@@ -104,10 +104,10 @@ namespace Zenvidex.Fenvolin.Data
         [FieldName("LinkTypeComment")]
         public StringFieldProperty LinkTypeComment
         {
-            get { return dir; }
+            get { return _linkTypeComment; }
         }
 
-        private readonly StringFieldProperty dis;
+        private readonly StringFieldProperty _linkTypeUID;
         /// <summary>
         /// Уникальный идетификатор типа связи.
         /// </summary>
@@ -117,10 +117,10 @@ namespace Zenvidex.Fenvolin.Data
         [FieldName("LinkTypeUID")]
         public StringFieldProperty LinkTypeUID
         {
-            get { return dis; }
+            get { return _linkTypeUID; }
         }
 
-        private readonly LookupFieldProperty dit;
+        private readonly LookupFieldProperty _nomenclatureID;
         /// <summary>
         /// Идентификатор номенклатуры аккаунтинга.
         /// </summary>
@@ -141,14 +141,14 @@ namespace Zenvidex.Fenvolin.Data
         {
             // The constructor hooks NomenclatureID_EventHandler to this property. Every change of
             // the item therefore clears the serial number and the batch.
-            get { return dit; }
+            get { return _nomenclatureID; }
         }
 
         /// <summary>
         /// Text copied from the chosen item through the NomenclatureNotation mapping on
         /// NomenclatureID. It has no PropertyAccess attribute of its own.
         /// </summary>
-        private readonly StringFieldProperty diu;
+        private readonly StringFieldProperty _nomenclatureNotation;
         /// <summary>
         /// Обозначение номенклатуры аккаунтинга.
         /// </summary>
@@ -157,10 +157,10 @@ namespace Zenvidex.Fenvolin.Data
         [Description("Fenvolin_AccountingSpecifications_NomenclatureNotationDescription")]
         public StringFieldProperty NomenclatureNotation
         {
-            get { return diu; }
+            get { return _nomenclatureNotation; }
         }
 
-        private readonly StringFieldProperty div;
+        private readonly StringFieldProperty _nomenclatureName;
         /// <summary>
         /// Название номенклатуры аккаунтинга.
         /// </summary>
@@ -169,14 +169,14 @@ namespace Zenvidex.Fenvolin.Data
         [Description("Fenvolin_AccountingSpecifications_NomenclatureNameDescription")]
         public StringFieldProperty NomenclatureName
         {
-            get { return div; }
+            get { return _nomenclatureName; }
         }
 
         /// <summary>
         /// Quantity is a required float that defaults to 0, so a new row starts with zero until the
         /// user enters an amount.
         /// </summary>
-        private readonly FloatFieldProperty diw;
+        private readonly FloatFieldProperty _quantity;
         /// <summary>
         /// Количество.
         /// </summary>
@@ -188,14 +188,14 @@ namespace Zenvidex.Fenvolin.Data
         [DefaultValue(0)]
         public FloatFieldProperty Quantity
         {
-            get { return diw; }
+            get { return _quantity; }
         }
 
         /// <summary>
         /// Unit-of-measure lookup, a required key property that can be edited on insert and edit.
         /// MeasureNotation beside it holds the unit's notation text.
         /// </summary>
-        private readonly MeasureLookupProperty dix;
+        private readonly MeasureLookupProperty _measureID;
         /// <summary>
         /// Идентификатор способа измерения.
         /// </summary>
@@ -208,10 +208,10 @@ namespace Zenvidex.Fenvolin.Data
         [ObjectType(SystemObjectTypes.Measures)]
         public MeasureLookupProperty MeasureID
         {
-            get { return dix; }
+            get { return _measureID; }
         }
 
-        private readonly StringFieldProperty diy;
+        private readonly StringFieldProperty _measureNotation;
         /// <summary>
         /// Обозначение способа измерения.
         /// </summary>
@@ -220,7 +220,7 @@ namespace Zenvidex.Fenvolin.Data
         [Description("Fenvolin_CalculatedSpecifications_MeasureNotationDescription")]
         public StringFieldProperty MeasureNotation
         {
-            get { return diy; }
+            get { return _measureNotation; }
         }
 
         /// <summary>
@@ -228,7 +228,7 @@ namespace Zenvidex.Fenvolin.Data
         /// record, gets the item ID from SerialNumberID_EventHandler, and stays locked for editing
         /// while NomenclatureID is null.
         /// </summary>
-        private readonly LookupFieldProperty diz;
+        private readonly LookupFieldProperty _serialNumberID;
         /// <summary>
         /// Идентификатор серийного номера.
         /// </summary>
@@ -248,10 +248,10 @@ namespace Zenvidex.Fenvolin.Data
         {
             // The mappings copy the chosen serial number's Number, ID and Comment into
             // SerialNumber, SerialNumberID and SerialNumberComment.
-            get { return diz; }
+            get { return _serialNumberID; }
         }
 
-        private readonly StringFieldProperty dja;
+        private readonly StringFieldProperty _serialNumber;
         /// <summary>
         /// Серийный номер.
         /// </summary>
@@ -260,10 +260,10 @@ namespace Zenvidex.Fenvolin.Data
         [Description("Fenvolin_SerialNumbers_NomenclatureSerialNumber")]
         public StringFieldProperty SerialNumber
         {
-            get { return dja; }
+            get { return _serialNumber; }
         }
 
-        private readonly StringFieldProperty djb;
+        private readonly StringFieldProperty _serialNumberComment;
         /// <summary>
         /// Комментарий серийного номера.
         /// </summary>
@@ -272,7 +272,7 @@ namespace Zenvidex.Fenvolin.Data
         [Description("Fenvolin_MaterialResources_NomenclatureSerialNumberComment")]
         public StringFieldProperty SerialNumberComment
         {
-            get { return djb; }
+            get { return _serialNumberComment; }
         }
 
         /// <summary>
@@ -280,7 +280,7 @@ namespace Zenvidex.Fenvolin.Data
         /// depends on the current record, its list is filtered by the item in
         /// NomenclatureBatchID_EventHandler, and it is cleared whenever the item changes.
         /// </summary>
-        private readonly LookupFieldProperty djc;
+        private readonly LookupFieldProperty _nomenclatureBatchID;
         /// <summary>
         /// Идентификатор партии номенклатуры.
         /// </summary>
@@ -300,10 +300,10 @@ namespace Zenvidex.Fenvolin.Data
         {
             // The mappings copy the chosen batch's Number, ID and Comment into the three
             // NomenclatureBatch fields.
-            get { return djc; }
+            get { return _nomenclatureBatchID; }
         }
 
-        private readonly StringFieldProperty djd;
+        private readonly StringFieldProperty _nomenclatureBatchNumber;
         /// <summary>
         /// Номер партии.
         /// </summary>
@@ -312,10 +312,10 @@ namespace Zenvidex.Fenvolin.Data
         [Description("Fenvolin_NomenclatureBatchs_NumberDescription")]
         public StringFieldProperty NomenclatureBatchNumber
         {
-            get { return djd; }
+            get { return _nomenclatureBatchNumber; }
         }
 
-        private readonly StringFieldProperty dje;
+        private readonly StringFieldProperty _nomenclatureBatchComment;
         /// <summary>
         /// Комментарий партии.
         /// </summary>
@@ -324,7 +324,7 @@ namespace Zenvidex.Fenvolin.Data
         [Description("Fenvolin_LangId_NomenclatureBatchComment")]
         public StringFieldProperty NomenclatureBatchComment
         {
-            get { return dje; }
+            get { return _nomenclatureBatchComment; }
         }
 
         /// <summary>
@@ -334,33 +334,33 @@ namespace Zenvidex.Fenvolin.Data
         {
             // Every property object is created with this record as its owner. The fields are
             // readonly, so these instances last for the life of the record and are never replaced.
-            din = new IdFieldProperty(this);
-            dio = new IntFieldProperty(this);
-            dip = new LinkTypeLookupProperty(this);
-            diq = new StringFieldProperty(this);
-            dir = new StringFieldProperty(this);
-            dis = new StringFieldProperty(this);
-            dit = new LookupFieldProperty(this);
-            // The subscription must come after dit is assigned, because the NomenclatureID getter
-            // returns dit. Subscribing earlier would dereference null.
+            _objectID = new IdFieldProperty(this);
+            _sortOrder = new IntFieldProperty(this);
+            _linkTypeID = new LinkTypeLookupProperty(this);
+            _linkTypeNotation = new StringFieldProperty(this);
+            _linkTypeComment = new StringFieldProperty(this);
+            _linkTypeUID = new StringFieldProperty(this);
+            _nomenclatureID = new LookupFieldProperty(this);
+            // The subscription must come after _nomenclatureID is assigned, because the NomenclatureID getter
+            // returns _nomenclatureID. Subscribing earlier would dereference null.
             NomenclatureID.EventHandler += NomenclatureID_EventHandler;
-            diu = new StringFieldProperty(this);
-            div = new StringFieldProperty(this);
-            diw = new FloatFieldProperty(this);
-            dix = new MeasureLookupProperty(this);
-            diy = new StringFieldProperty(this);
-            diz = new LookupFieldProperty(this);
-            // Subscribed right after diz is created, for the same reason as the item handler. From
+            _nomenclatureNotation = new StringFieldProperty(this);
+            _nomenclatureName = new StringFieldProperty(this);
+            _quantity = new FloatFieldProperty(this);
+            _measureID = new MeasureLookupProperty(this);
+            _measureNotation = new StringFieldProperty(this);
+            _serialNumberID = new LookupFieldProperty(this);
+            // Subscribed right after _serialNumberID is created, for the same reason as the item handler. From
             // here on every serial-number list built for this record gets the item filter.
             SerialNumberID.EventHandler += SerialNumberID_EventHandler;
-            dja = new StringFieldProperty(this);
-            djb = new StringFieldProperty(this);
-            djc = new LookupFieldProperty(this);
-            // Subscribed right after djc is created. Batch lists built for this record are
+            _serialNumber = new StringFieldProperty(this);
+            _serialNumberComment = new StringFieldProperty(this);
+            _nomenclatureBatchID = new LookupFieldProperty(this);
+            // Subscribed right after _nomenclatureBatchID is created. Batch lists built for this record are
             // filtered by the current item in the same way as serial numbers.
             NomenclatureBatchID.EventHandler += NomenclatureBatchID_EventHandler;
-            djd = new StringFieldProperty(this);
-            dje = new StringFieldProperty(this);
+            _nomenclatureBatchNumber = new StringFieldProperty(this);
+            _nomenclatureBatchComment = new StringFieldProperty(this);
         }
         /// <summary>
         /// Производит перевод имеющихся доступных свойств объекта в незадействованное состояние.
@@ -654,7 +654,7 @@ namespace Zenvidex.Fenvolin.Data
     [ComVisible(false)]
     public class BasePlannedLabourResource : BaseLabourResource, IBasePlannedLabourResource
     {
-        private readonly IdFieldProperty djf;
+        private readonly IdFieldProperty _finishedLabourResourceID;
         /// <summary>
         /// Идентификатор.
         /// </summary>
@@ -682,7 +682,7 @@ namespace Zenvidex.Fenvolin.Data
         [FieldName("FinishedLabourResourceID")]
         public IdFieldProperty FinishedLabourResourceID
         {
-            get { return djf; }
+            get { return _finishedLabourResourceID; }
         }
 
         /// <summary>
@@ -690,7 +690,7 @@ namespace Zenvidex.Fenvolin.Data
         /// copy employee, dates, standard hours, comment, link type, sort order and owner from the
         /// chosen planned row. The mapped ID goes into PlannedLabourResourceID.
         /// </summary>
-        private readonly LookupFieldProperty djg;
+        private readonly LookupFieldProperty _plannedLabourResourceID;
         /// <summary>
         /// Идентификатор запланированной трудовой ресурса.
         /// </summary>
@@ -720,7 +720,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             // QuickMode Never is set on this lookup, and RefreshSQL reloads one planned row by
             // @ID.
-            get { return djg; }
+            get { return _plannedLabourResourceID; }
         }
         /// <summary>
         /// Идентификатор версии кода разработки.
@@ -744,8 +744,8 @@ namespace Zenvidex.Fenvolin.Data
         {
             // Creates the two backing fields owned by this record. No event handlers are attached
             // here, unlike the material record.
-            djg = new LookupFieldProperty(this);
-            djf = new IdFieldProperty(this);
+            _plannedLabourResourceID = new LookupFieldProperty(this);
+            _finishedLabourResourceID = new IdFieldProperty(this);
         }
         /// <summary>
         /// Производит перевод имеющихся доступных свойств объекта в незадействованное состояние.
