@@ -22,31 +22,31 @@ namespace Zenvidex.Fenvolin.Data
 	public sealed class CalculatedResourceConsumption : BaseObject, ICalculatedResourceConsumption
 	{
 // Properties
-		private readonly IdFieldProperty dur;
+		private readonly IdFieldProperty _clSpecificationID;
 		/// <summary>
-		/// Each readonly field backs exactly one public property, in declaration order: dur backs
-		/// ClSpecificationID, dus backs NomenclatureID, and so on through dvj for
+		/// Each readonly field backs exactly one public property, in declaration order: _clSpecificationID backs
+		/// ClSpecificationID, _nomenclatureID backs NomenclatureID, and so on through _serialNumberComment for
 		/// SerialNumberComment. Because they are readonly, a property always returns the same
 		/// object for the row's whole life.
 		/// </summary>
-		private readonly IdFieldProperty dus;
-		private readonly MeasureLookupProperty dut;
-		private readonly FloatFieldProperty duu;
-		private readonly LookupFieldProperty duv;
-		private readonly FloatFieldProperty duw;
-		private readonly LookupFieldProperty dux;
-		private readonly LookupFieldProperty duy;
-		private readonly StringFieldProperty duz;
-		private readonly StringFieldProperty dva;
-		private readonly StringFieldProperty dvb;
-		private readonly StringFieldProperty dvc;
-		private readonly StringFieldProperty dvd;
-		private readonly StringFieldProperty dve;
-		private readonly StringFieldProperty dvf;
-		private readonly StringFieldProperty dvg;
-		private readonly StringFieldProperty dvh;
-		private readonly StringFieldProperty dvi;
-		private readonly StringFieldProperty dvj;
+		private readonly IdFieldProperty _nomenclatureID;
+		private readonly MeasureLookupProperty _measureID;
+		private readonly FloatFieldProperty _quantity;
+		private readonly LookupFieldProperty _resourceMeasureID;
+		private readonly FloatFieldProperty _resourceQuantity;
+		private readonly LookupFieldProperty _nomenclatureBatchID;
+		private readonly LookupFieldProperty _serialNumberID;
+		private readonly StringFieldProperty _comment;
+		private readonly StringFieldProperty _nomenclatureNotation;
+		private readonly StringFieldProperty _nomenclatureName;
+		private readonly StringFieldProperty _measureNotation;
+		private readonly StringFieldProperty _measureName;
+		private readonly StringFieldProperty _resourceMeasureNotation;
+		private readonly StringFieldProperty _resourceMeasureName;
+		private readonly StringFieldProperty _batchNumber;
+		private readonly StringFieldProperty _batchComment;
+		private readonly StringFieldProperty _serialNumber;
+		private readonly StringFieldProperty _serialNumberComment;
 
 		/// <summary>
 		/// Creates all nineteen property objects eagerly, each bound to this row, so no getter
@@ -59,25 +59,25 @@ namespace Zenvidex.Fenvolin.Data
 			//
 			// Properties
 			//
-			this.dur = new IdFieldProperty(this);
-			this.dus = new IdFieldProperty(this);
-			this.dut = new MeasureLookupProperty(this);
-			this.duu = new FloatFieldProperty(this);
-			this.duv = new LookupFieldProperty(this);
-			this.duw = new FloatFieldProperty(this);
-			this.dux = new LookupFieldProperty(this);
-			this.duy = new LookupFieldProperty(this);
-			this.duz = new StringFieldProperty(this);
-			this.dva = new StringFieldProperty(this);
-			this.dvb = new StringFieldProperty(this);
-			this.dvc = new StringFieldProperty(this);
-			this.dvd = new StringFieldProperty(this);
-			this.dve = new StringFieldProperty(this);
-			this.dvf = new StringFieldProperty(this);
-			this.dvg = new StringFieldProperty(this);
-			this.dvh = new StringFieldProperty(this);
-			this.dvi = new StringFieldProperty(this);
-			this.dvj = new StringFieldProperty(this);
+			this._clSpecificationID = new IdFieldProperty(this);
+			this._nomenclatureID = new IdFieldProperty(this);
+			this._measureID = new MeasureLookupProperty(this);
+			this._quantity = new FloatFieldProperty(this);
+			this._resourceMeasureID = new LookupFieldProperty(this);
+			this._resourceQuantity = new FloatFieldProperty(this);
+			this._nomenclatureBatchID = new LookupFieldProperty(this);
+			this._serialNumberID = new LookupFieldProperty(this);
+			this._comment = new StringFieldProperty(this);
+			this._nomenclatureNotation = new StringFieldProperty(this);
+			this._nomenclatureName = new StringFieldProperty(this);
+			this._measureNotation = new StringFieldProperty(this);
+			this._measureName = new StringFieldProperty(this);
+			this._resourceMeasureNotation = new StringFieldProperty(this);
+			this._resourceMeasureName = new StringFieldProperty(this);
+			this._batchNumber = new StringFieldProperty(this);
+			this._batchComment = new StringFieldProperty(this);
+			this._serialNumber = new StringFieldProperty(this);
+			this._serialNumberComment = new StringFieldProperty(this);
 		}
 
 		/// <summary>
@@ -141,7 +141,7 @@ namespace Zenvidex.Fenvolin.Data
 			get
 			{
 				return 
-					this.dur;
+					this._clSpecificationID;
 			}
 		}
 		/// <summary>
@@ -169,7 +169,7 @@ namespace Zenvidex.Fenvolin.Data
 			get
 			{
 				return 
-					this.dus;
+					this._nomenclatureID;
 			}
 		}
 		/// <summary>
@@ -190,7 +190,7 @@ namespace Zenvidex.Fenvolin.Data
 			get
 			{
 				return 
-					this.dut;
+					this._measureID;
 			}
 		}
 		/// <summary>
@@ -210,7 +210,7 @@ namespace Zenvidex.Fenvolin.Data
 			get
 			{
 				return 
-					this.duu;
+					this._quantity;
 			}
 		}
 		/// <summary>
@@ -235,7 +235,7 @@ namespace Zenvidex.Fenvolin.Data
 			get
 			{
 				return 
-					this.duv;
+					this._resourceMeasureID;
 			}
 		}
 		/// <summary>
@@ -255,7 +255,7 @@ namespace Zenvidex.Fenvolin.Data
 			get
 			{
 				return 
-					this.duw;
+					this._resourceQuantity;
 			}
 		}
 		/// <summary>
@@ -281,7 +281,7 @@ namespace Zenvidex.Fenvolin.Data
 			get
 			{
 				return 
-					this.dux;
+					this._nomenclatureBatchID;
 			}
 		}
 		/// <summary>
@@ -306,7 +306,7 @@ namespace Zenvidex.Fenvolin.Data
 			get
 			{
 				return 
-					this.duy;
+					this._serialNumberID;
 			}
 		}
 		/// <summary>
@@ -322,7 +322,7 @@ namespace Zenvidex.Fenvolin.Data
 			get
 			{
 				return 
-					this.duz;
+					this._comment;
 			}
 		}
 		/// <summary>
@@ -339,7 +339,7 @@ namespace Zenvidex.Fenvolin.Data
 			get
 			{
 				return 
-					this.dva;
+					this._nomenclatureNotation;
 			}
 		}
 		[FieldName("NomenclatureName")]
@@ -352,7 +352,7 @@ namespace Zenvidex.Fenvolin.Data
 			get
 			{
 				return 
-					this.dvb;
+					this._nomenclatureName;
 			}
 		}
 		/// <summary>
@@ -369,7 +369,7 @@ namespace Zenvidex.Fenvolin.Data
 			get
 			{
 				return 
-					this.dvc;
+					this._measureNotation;
 			}
 		}
 		/// <summary>
@@ -384,7 +384,7 @@ namespace Zenvidex.Fenvolin.Data
 			get
 			{
 				return 
-					this.dvd;
+					this._measureName;
 			}
 		}
 		[FieldName("ResourceMeasureNotation")]
@@ -396,7 +396,7 @@ namespace Zenvidex.Fenvolin.Data
 			get
 			{
 				return 
-					this.dve;
+					this._resourceMeasureNotation;
 			}
 		}
 		[FieldName("ResourceMeasureName")]
@@ -408,7 +408,7 @@ namespace Zenvidex.Fenvolin.Data
 			get
 			{
 				return 
-					this.dvf;
+					this._resourceMeasureName;
 			}
 		}
 		/// <summary>
@@ -424,7 +424,7 @@ namespace Zenvidex.Fenvolin.Data
 			get
 			{
 				return 
-					this.dvg;
+					this._batchNumber;
 			}
 		}
 		/// <summary>
@@ -439,7 +439,7 @@ namespace Zenvidex.Fenvolin.Data
 			get
 			{
 				return 
-					this.dvh;
+					this._batchComment;
 			}
 		}
 		/// <summary>
@@ -455,7 +455,7 @@ namespace Zenvidex.Fenvolin.Data
 			get
 			{
 				return 
-					this.dvi;
+					this._serialNumber;
 			}
 		}
 		/// <summary>
@@ -470,7 +470,7 @@ namespace Zenvidex.Fenvolin.Data
 			get
 			{
 				return 
-					this.dvj;
+					this._serialNumberComment;
 			}
 		}
 	}
