@@ -31,27 +31,27 @@ namespace Zenvidex.Fenvolin.Data
 			// its field. The event subscriptions go through those getters, so each one has to
 			// follow the assignment of its field; moving a subscription above that assignment
 			// would dereference null.
-			ddm = new LongFieldProperty(this);
-			ddn = new LookupFieldProperty(this);
+			_clSpecificationID = new LongFieldProperty(this);
+			_nomenclatureID = new LookupFieldProperty(this);
 			// Subscribed once per instance, for the life of the object; the handler ignores every
 			// event type except Changed.
 			NomenclatureID.EventHandler += new EventHandler<PropertyEventArgs>(NomenclatureID_EventHandler);
-			ddo = new StringFieldProperty(this);
-			ddp = new StringFieldProperty(this);
-			ddq = new LookupFieldProperty(this);
+			_nomenclatureNotation = new StringFieldProperty(this);
+			_nomenclatureName = new StringFieldProperty(this);
+			_serialNumberID = new LookupFieldProperty(this);
 			// The handler reacts only to CreatedBizObjectList, so it runs whenever a serial-number
 			// lookup list is built, including after the item handler has cleared the previous
 			// list.
 			SerialNumberID.EventHandler += new EventHandler<PropertyEventArgs>(SerialNumberID_EventHandler);
-			ddr = new StringFieldProperty(this);
-			dds = new StringFieldProperty(this);
-			ddt = new LookupFieldProperty(this);
+			_serialNumber = new StringFieldProperty(this);
+			_serialNumberComment = new StringFieldProperty(this);
+			_nomenclatureBatchID = new LookupFieldProperty(this);
 			NomenclatureBatchID.EventHandler += new EventHandler<PropertyEventArgs>(NomenclatureBatchID_EventHandler);
-			ddu = new StringFieldProperty(this);
-			ddv = new StringFieldProperty(this);
-			ddw = new FloatFieldProperty(this);
-			ddx = new LookupFieldProperty(this);
-			ddy = new StringFieldProperty(this);
+			_batchNumber = new StringFieldProperty(this);
+			_batchComment = new StringFieldProperty(this);
+			_quantity = new FloatFieldProperty(this);
+			_measureID = new LookupFieldProperty(this);
+			_measureNotation = new StringFieldProperty(this);
 		}
 		#pragma warning restore 168
 				
@@ -91,7 +91,7 @@ namespace Zenvidex.Fenvolin.Data
 		/// BindParam names the parameter that the list class declares as CalculatedSpecificationID,
 		/// so a loaded entry carries the document it was loaded for.
 		/// </summary>
-		private readonly LongFieldProperty ddm;
+		private readonly LongFieldProperty _clSpecificationID;
 		/// <summary>
 		/// Идентификатор расчетного документа.
 		/// </summary>
@@ -107,7 +107,7 @@ namespace Zenvidex.Fenvolin.Data
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ddm;
+				return _clSpecificationID;
 			}
 		}
 		
@@ -122,7 +122,7 @@ namespace Zenvidex.Fenvolin.Data
 		/// notation. A change raises the Changed event, which resets the serial number and the
 		/// batch.
 		/// </summary>
-		private readonly LookupFieldProperty ddn;
+		private readonly LookupFieldProperty _nomenclatureID;
 		/// <summary>
 		/// Идентификатор номенклатуры.
 		/// </summary>
@@ -143,7 +143,7 @@ namespace Zenvidex.Fenvolin.Data
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ddn;
+				return _nomenclatureID;
 			}
 		}
 		
@@ -155,7 +155,7 @@ namespace Zenvidex.Fenvolin.Data
 		/// Filled from the item lookup's Notation through the FieldMapping on NomenclatureID, not
 		/// edited directly; it is still marked required.
 		/// </summary>
-		private readonly StringFieldProperty ddo;
+		private readonly StringFieldProperty _nomenclatureNotation;
 		/// <summary>
 		/// Код номенклатуры.
 		/// </summary>
@@ -168,7 +168,7 @@ namespace Zenvidex.Fenvolin.Data
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ddo;
+				return _nomenclatureNotation;
 			}
 		}
 		
@@ -176,7 +176,7 @@ namespace Zenvidex.Fenvolin.Data
 
 		#region NomenclatureName
 		
-		private readonly StringFieldProperty ddp;
+		private readonly StringFieldProperty _nomenclatureName;
 		/// <summary>
 		/// Наименование номенклатуры.
 		/// </summary>
@@ -189,7 +189,7 @@ namespace Zenvidex.Fenvolin.Data
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ddp;
+				return _nomenclatureName;
 			}
 		}
 		
@@ -202,7 +202,7 @@ namespace Zenvidex.Fenvolin.Data
 		/// serial record land in SerialNumber and SerialNumberComment. It cannot be edited until an
 		/// item is set, and its candidate list receives the item ID when it is created.
 		/// </summary>
-		private readonly LookupFieldProperty ddq;
+		private readonly LookupFieldProperty _serialNumberID;
 		/// <summary>
 		/// Идентификатор серийного номера.
 		/// </summary>
@@ -222,7 +222,7 @@ namespace Zenvidex.Fenvolin.Data
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ddq;
+				return _serialNumberID;
 			}
 		}
 		
@@ -234,7 +234,7 @@ namespace Zenvidex.Fenvolin.Data
 		/// Filled from the serial-number lookup's Number column; it is nulled only indirectly, when
 		/// the item changes and SerialNumberID is cleared.
 		/// </summary>
-		private readonly StringFieldProperty ddr;
+		private readonly StringFieldProperty _serialNumber;
 		/// <summary>
 		/// Серийный номер.
 		/// </summary>
@@ -246,7 +246,7 @@ namespace Zenvidex.Fenvolin.Data
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ddr;
+				return _serialNumber;
 			}
 		}
 		
@@ -254,7 +254,7 @@ namespace Zenvidex.Fenvolin.Data
 
 		#region SerialNumberComment
 		
-		private readonly StringFieldProperty dds;
+		private readonly StringFieldProperty _serialNumberComment;
 		/// <summary>
 		/// Комментарий серийного номера.
 		/// </summary>
@@ -266,7 +266,7 @@ namespace Zenvidex.Fenvolin.Data
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return dds;
+				return _serialNumberComment;
 			}
 		}
 		
@@ -279,7 +279,7 @@ namespace Zenvidex.Fenvolin.Data
 		/// no item is set, reset when the item changes, and its list gets the item ID on creation.
 		/// Number and Comment map to BatchNumber and BatchComment.
 		/// </summary>
-		private readonly LookupFieldProperty ddt;
+		private readonly LookupFieldProperty _nomenclatureBatchID;
 		/// <summary>
 		/// Идентификатор партии.
 		/// </summary>
@@ -299,7 +299,7 @@ namespace Zenvidex.Fenvolin.Data
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ddt;
+				return _nomenclatureBatchID;
 			}
 		}
 		
@@ -307,7 +307,7 @@ namespace Zenvidex.Fenvolin.Data
 
 		#region BatchNumber
 		
-		private readonly StringFieldProperty ddu;
+		private readonly StringFieldProperty _batchNumber;
 		/// <summary>
 		/// Номер партии.
 		/// </summary>
@@ -319,7 +319,7 @@ namespace Zenvidex.Fenvolin.Data
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ddu;
+				return _batchNumber;
 			}
 		}
 		
@@ -327,7 +327,7 @@ namespace Zenvidex.Fenvolin.Data
 
 		#region BatchComment
 		
-		private readonly StringFieldProperty ddv;
+		private readonly StringFieldProperty _batchComment;
 		/// <summary>
 		/// Комментарий партии.
 		/// </summary>
@@ -339,7 +339,7 @@ namespace Zenvidex.Fenvolin.Data
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ddv;
+				return _batchComment;
 			}
 		}
 		
@@ -351,7 +351,7 @@ namespace Zenvidex.Fenvolin.Data
 		/// Required, and a new entry starts at 0 through DefaultValue, so an entry saved without
 		/// editing records a zero quantity rather than a null.
 		/// </summary>
-		private readonly FloatFieldProperty ddw;
+		private readonly FloatFieldProperty _quantity;
 		/// <summary>
 		/// Количество.
 		/// </summary>
@@ -366,7 +366,7 @@ namespace Zenvidex.Fenvolin.Data
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ddw;
+				return _quantity;
 			}
 		}
 		
@@ -378,7 +378,7 @@ namespace Zenvidex.Fenvolin.Data
 		/// Marked as a key but not as required. Only the unit's Notation is mapped back, into
 		/// MeasureNotation, which is also what the lookup displays.
 		/// </summary>
-		private readonly LookupFieldProperty ddx;
+		private readonly LookupFieldProperty _measureID;
 		/// <summary>
 		/// Идентификатор единицы измерения.
 		/// </summary>
@@ -397,7 +397,7 @@ namespace Zenvidex.Fenvolin.Data
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ddx;
+				return _measureID;
 			}
 		}
 		
@@ -405,7 +405,7 @@ namespace Zenvidex.Fenvolin.Data
 
 		#region MeasureNotation
 		
-		private readonly StringFieldProperty ddy;
+		private readonly StringFieldProperty _measureNotation;
 		/// <summary>
 		/// Код единицы измерения.
 		/// </summary>
@@ -417,7 +417,7 @@ namespace Zenvidex.Fenvolin.Data
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ddy;
+				return _measureNotation;
 			}
 		}
 		
