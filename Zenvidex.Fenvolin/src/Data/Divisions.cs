@@ -14,12 +14,12 @@ namespace Zenvidex.Fenvolin.Data
     [Caption("Fenvolin_ResidenceTypeFieldProperty_Division")]
     public sealed class Division : NamedMultiArrangedObject, IDivision
     {
-        private readonly StringFieldProperty efg;
+        private readonly StringFieldProperty _comment;
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public Division() : base()
         {
-            efg = new StringFieldProperty(this);
+            _comment = new StringFieldProperty(this);
         }
 
         [FieldName("ID")]
@@ -53,7 +53,7 @@ namespace Zenvidex.Fenvolin.Data
         public StringFieldProperty Comment
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get	{ return efg; }
+            get	{ return _comment; }
         }
     }
 
