@@ -14,21 +14,21 @@ namespace Zenvidex.Fenvolin.Data {
   [Caption("Fenvolin_ExtViewers_ViewerByExtension")]
   [ComVisible(false)]
   public sealed class ExtViewer: DataObject, IExtViewer {
-    private readonly IdentityFieldProperty dsn;
-    private readonly IdFieldProperty dso;
-    private readonly StringFieldProperty dsp;
-    private readonly GUIDFieldProperty dsq;
-    private readonly IntFieldProperty dsr;
-    private readonly LongProperty dss;
+    private readonly IdentityFieldProperty _id;
+    private readonly IdFieldProperty _extensionID;
+    private readonly StringFieldProperty _description;
+    private readonly GUIDFieldProperty _viewerId;
+    private readonly IntFieldProperty _position;
+    private readonly LongProperty _number;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public ExtViewer():base() {
-      this.dsn=new IdentityFieldProperty(this);
-      this.dsp=new StringFieldProperty(this);
-      this.dso=new IdFieldProperty(this);
-      this.dsq=new GUIDFieldProperty(this);
-      this.dsr=new IntFieldProperty(this);
-      this.dss=new LongProperty(this);
+      this._id=new IdentityFieldProperty(this);
+      this._description=new StringFieldProperty(this);
+      this._extensionID=new IdFieldProperty(this);
+      this._viewerId=new GUIDFieldProperty(this);
+      this._position=new IntFieldProperty(this);
+      this._number=new LongProperty(this);
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     protected internal override void InitializeInternal() {
@@ -47,7 +47,7 @@ namespace Zenvidex.Fenvolin.Data {
     [Caption("Fenvolin_IDSTRING")]
     [Description("Fenvolin_IDSTRING")]
 
-    public IdentityFieldProperty ID  {[MethodImpl(MethodImplOptions.NoInlining)] get{ return dsn; } }
+    public IdentityFieldProperty ID  {[MethodImpl(MethodImplOptions.NoInlining)] get{ return _id; } }
 
     [PropertyAccessAttribute(PropertyAccess.InsertEdit)]
     [Description("Fenvolin_ExtViewers_ExtensionID")]
@@ -57,7 +57,7 @@ namespace Zenvidex.Fenvolin.Data {
     [PropertyRoleAttribute(PropertyRole.ID)]
     [IsRequired]
 
-    public IdFieldProperty ExtensionID  {[MethodImpl(MethodImplOptions.NoInlining)] get{ return dso; } }
+    public IdFieldProperty ExtensionID  {[MethodImpl(MethodImplOptions.NoInlining)] get{ return _extensionID; } }
 
     /// <summary>
     /// Description is read from and written to the Comment field.
@@ -69,7 +69,7 @@ namespace Zenvidex.Fenvolin.Data {
     [PropertyRoleAttribute(PropertyRole.Caption)]
     [Caption("Fenvolin_ExtViewers_Description")]
 
-    public StringFieldProperty Description  {[MethodImpl(MethodImplOptions.NoInlining)] get{ return dsp; } }
+    public StringFieldProperty Description  {[MethodImpl(MethodImplOptions.NoInlining)] get{ return _description; } }
 
     [PropertyAccessAttribute(PropertyAccess.InsertEdit)]
     [IsRequired]
@@ -77,7 +77,7 @@ namespace Zenvidex.Fenvolin.Data {
     [FieldName("ViewerId")]
     [Caption("Fenvolin_ExtViewers_ViewerId")]
 
-    public GUIDFieldProperty ViewerId  {[MethodImpl(MethodImplOptions.NoInlining)] get{ return dsq; } }
+    public GUIDFieldProperty ViewerId  {[MethodImpl(MethodImplOptions.NoInlining)] get{ return _viewerId; } }
 
     /// <summary>
     /// Position is the column the owning list sorts by.
@@ -88,12 +88,12 @@ namespace Zenvidex.Fenvolin.Data {
     [FieldName("Position")]
     [PropertyAccessAttribute(PropertyAccess.InsertEdit)]
 
-    public IntFieldProperty Position  {[MethodImpl(MethodImplOptions.NoInlining)] get{ return dsr; } }
+    public IntFieldProperty Position  {[MethodImpl(MethodImplOptions.NoInlining)] get{ return _position; } }
 
     [PropertyAccessAttribute(PropertyAccess.None)]
     [Description("Fenvolin_Number")]
     [Caption("Fenvolin_ExtViewers_Number")]
-    public LongProperty Number  {[MethodImpl(MethodImplOptions.NoInlining)] get{ return dss; } }
+    public LongProperty Number  {[MethodImpl(MethodImplOptions.NoInlining)] get{ return _number; } }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void ExecMoveProc(string procName) {
