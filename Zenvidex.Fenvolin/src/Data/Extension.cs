@@ -13,12 +13,12 @@ namespace Zenvidex.Fenvolin.Data {
 
   [ComVisible(false)]
   public abstract class ExtensionBase: BaseObject, IExtension {
-    private readonly StringFieldProperty dsk;
-    private readonly StringFieldProperty dsl;
+    private readonly StringFieldProperty _name;
+    private readonly StringFieldProperty _comment;
     [MethodImpl(MethodImplOptions.NoInlining)]
     protected  ExtensionBase() {
-      dsk=new StringFieldProperty(this);
-      dsl=new StringFieldProperty(this);
+      _name=new StringFieldProperty(this);
+      _comment=new StringFieldProperty(this);
     }
 
     [IsKeyProperty]
@@ -38,7 +38,7 @@ namespace Zenvidex.Fenvolin.Data {
     [PropertyRoleAttribute(PropertyRole.Caption)]
     [Caption("Fenvolin_Name")]
 
-    public StringFieldProperty Name  {[MethodImpl(MethodImplOptions.NoInlining)] get{ return dsk; } }
+    public StringFieldProperty Name  {[MethodImpl(MethodImplOptions.NoInlining)] get{ return _name; } }
 
     [PropertyAccessAttribute(PropertyAccess.InsertEdit)]
     [Description("Fenvolin_Comment")]
@@ -46,7 +46,7 @@ namespace Zenvidex.Fenvolin.Data {
     [Caption("Fenvolin_Comment")]
     [PropertyRoleAttribute(PropertyRole.Caption)]
 
-    public StringFieldProperty Comment  {[MethodImpl(MethodImplOptions.NoInlining)] get{ return dsl; } }
+    public StringFieldProperty Comment  {[MethodImpl(MethodImplOptions.NoInlining)] get{ return _comment; } }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     protected override void SavingInternal() {
