@@ -13,18 +13,18 @@ using System.Runtime.CompilerServices;
 namespace Zenvidex.Fenvolin.Data {
   [ComVisible(false)]
   public sealed class ExtensionByViewerId: ExtensionBase, IExtensionByViewerId {
-    private readonly GUIDFieldProperty dsm;
+    private readonly GUIDFieldProperty _viewerId;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public ExtensionByViewerId():base() {
-      this.dsm=new GUIDFieldProperty(this);
+      this._viewerId=new GUIDFieldProperty(this);
     }
     [IsRequired]
     [PropertyAccessAttribute(PropertyAccess.InsertEdit)]
     [FieldName("ViewerId")]
     [Caption("Fenvolin_ExtViewers_ViewerId")]
     [Description("Fenvolin_ExtViewers_ViewerIdDescription")]
-    public GUIDFieldProperty ViewerId  {[MethodImpl(MethodImplOptions.NoInlining)] get{ return dsm; } }
+    public GUIDFieldProperty ViewerId  {[MethodImpl(MethodImplOptions.NoInlining)] get{ return _viewerId; } }
 
   }
 
