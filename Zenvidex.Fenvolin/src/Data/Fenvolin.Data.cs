@@ -81,40 +81,40 @@ namespace Zenvidex.Fenvolin.Data
         /// in the constructor with this object as its owner, so the getters never return null and
         /// always hand out the same instance.
         /// </summary>
-        private readonly NomenclatureLookupProperty dco;
-        private readonly StringFieldProperty dcp;
-        private readonly StringFieldProperty dcq;
-        private readonly StatusLookupProperty dcr;
-        private readonly StringFieldProperty dcs;
-        private readonly StringFieldProperty dct;
-        private readonly StringFieldProperty dcu;
-        private readonly LinkTypeLookupProperty dcv;
-        private readonly StringFieldProperty dcw;
-        private readonly StringFieldProperty dcx;
-        private readonly StringFieldProperty dcy;
-        private readonly EmployeeLookupProperty dcz;
-        private readonly StringFieldProperty dda;
-        private readonly StringFieldProperty ddb;
+        private readonly NomenclatureLookupProperty _nomenclatureID;
+        private readonly StringFieldProperty _nomenclatureNotation;
+        private readonly StringFieldProperty _nomenclatureName;
+        private readonly StatusLookupProperty _statusID;
+        private readonly StringFieldProperty _statusNotation;
+        private readonly StringFieldProperty _statusName;
+        private readonly StringFieldProperty _statusUID;
+        private readonly LinkTypeLookupProperty _linkTypeID;
+        private readonly StringFieldProperty _linkTypeNotation;
+        private readonly StringFieldProperty _linkTypeComment;
+        private readonly StringFieldProperty _linkTypeUID;
+        private readonly EmployeeLookupProperty _lockerID;
+        private readonly StringFieldProperty _lockerRegCode;
+        private readonly StringFieldProperty _lockerName;
         /// <summary>
-        /// ddc backs LockDate and is a DateFieldProperty, while ddj backing CreateDate is a
+        /// _lockDate backs LockDate and is a DateFieldProperty, while _createDate backing CreateDate is a
         /// DateTimeFieldProperty, so the two timestamps use different property types.
         /// </summary>
-        private readonly DateFieldProperty ddc;
+        private readonly DateFieldProperty _lockDate;
         /// <summary>
-        /// ddd is returned by SortOrder and dde by Number; keep that pairing in mind because the
+        /// _sortOrder is returned by SortOrder and _number by Number; keep that pairing in mind because the
         /// constructor creates them in the opposite order.
         /// </summary>
-        private readonly IntFieldProperty ddd;
-        private readonly IntFieldProperty dde;
-        private readonly StringFieldProperty ddf;
-        private readonly EmployeeLookupProperty ddg;
-        private readonly StringFieldProperty ddh;
-        private readonly StringFieldProperty ddi;
-        private readonly DateTimeFieldProperty ddj;
+        private readonly IntFieldProperty _sortOrder;
+        private readonly IntFieldProperty _number;
+        private readonly StringFieldProperty _comment;
+        private readonly EmployeeLookupProperty _creatorID;
+        private readonly StringFieldProperty _creatorRegCode;
+        private readonly StringFieldProperty _creatorName;
+        private readonly DateTimeFieldProperty _createDate;
         /// <summary>
-        /// ddk backs the Components list property rather than a column value.
+        /// _components backs the Components list property rather than a column value.
         /// </summary>
-        private readonly BizObjectListProperty ddk;
+        private readonly BizObjectListProperty _components;
 
         /// <exclude/>
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -122,34 +122,34 @@ namespace Zenvidex.Fenvolin.Data
         {
             // Every property object receives this as its owner, so the field objects are tied to
             // this instance and cannot be shared with another collection object.
-            this.dco = new NomenclatureLookupProperty(this);
-            this.dcp = new StringFieldProperty(this);
-            this.dcq = new StringFieldProperty(this);
-            this.dcr = new StatusLookupProperty(this);
-            this.dcs = new StringFieldProperty(this);
-            this.dct = new StringFieldProperty(this);
-            this.dcu = new StringFieldProperty(this);
-            this.dcv = new LinkTypeLookupProperty(this);
-            this.dcw = new StringFieldProperty(this);
-            this.dcx = new StringFieldProperty(this);
-            this.dcy = new StringFieldProperty(this);
-            this.dcz = new EmployeeLookupProperty(this);
-            this.dda = new StringFieldProperty(this);
-            this.ddb = new StringFieldProperty(this);
-            this.ddc = new DateFieldProperty(this);
-            // dde, the Number property, is created before ddd, the SortOrder property, which is
+            this._nomenclatureID = new NomenclatureLookupProperty(this);
+            this._nomenclatureNotation = new StringFieldProperty(this);
+            this._nomenclatureName = new StringFieldProperty(this);
+            this._statusID = new StatusLookupProperty(this);
+            this._statusNotation = new StringFieldProperty(this);
+            this._statusName = new StringFieldProperty(this);
+            this._statusUID = new StringFieldProperty(this);
+            this._linkTypeID = new LinkTypeLookupProperty(this);
+            this._linkTypeNotation = new StringFieldProperty(this);
+            this._linkTypeComment = new StringFieldProperty(this);
+            this._linkTypeUID = new StringFieldProperty(this);
+            this._lockerID = new EmployeeLookupProperty(this);
+            this._lockerRegCode = new StringFieldProperty(this);
+            this._lockerName = new StringFieldProperty(this);
+            this._lockDate = new DateFieldProperty(this);
+            // _number, the Number property, is created before _sortOrder, the SortOrder property, which is
             // the reverse of their declaration order; reordering these lines changes the order in
             // which the property objects are built against this owner.
-            this.dde = new IntFieldProperty(this);
-            this.ddd = new IntFieldProperty(this);
-            this.ddf = new StringFieldProperty(this);
-            this.ddg = new EmployeeLookupProperty(this);
-            this.ddh = new StringFieldProperty(this);
-            this.ddi = new StringFieldProperty(this);
-            this.ddj = new DateTimeFieldProperty(this);
+            this._number = new IntFieldProperty(this);
+            this._sortOrder = new IntFieldProperty(this);
+            this._comment = new StringFieldProperty(this);
+            this._creatorID = new EmployeeLookupProperty(this);
+            this._creatorRegCode = new StringFieldProperty(this);
+            this._creatorName = new StringFieldProperty(this);
+            this._createDate = new DateTimeFieldProperty(this);
             // The list property is created like the field properties, so Components is available
             // as soon as construction ends, before any data is loaded.
-            this.ddk = new BizObjectListProperty(this);
+            this._components = new BizObjectListProperty(this);
         }
 
         /// <summary>
@@ -200,7 +200,7 @@ namespace Zenvidex.Fenvolin.Data
             // Being virtual, this is the only property here a subclass can replace; it carries
             // both the key and owner-ID roles, so a replacement should keep returning a stable
             // instance.
-            [MethodImpl(MethodImplOptions.NoInlining)] get { return this.dco; }
+            [MethodImpl(MethodImplOptions.NoInlining)] get { return this._nomenclatureID; }
         }
 
         /// <summary>
@@ -215,7 +215,7 @@ namespace Zenvidex.Fenvolin.Data
         [Description("Nomenclature Item Notation")]
         public StringFieldProperty NomenclatureNotation
         {
-            [MethodImpl(MethodImplOptions.NoInlining)] get { return this.dcp; }
+            [MethodImpl(MethodImplOptions.NoInlining)] get { return this._nomenclatureNotation; }
         }
 
         /// <summary>
@@ -230,7 +230,7 @@ namespace Zenvidex.Fenvolin.Data
         [Description("Nomenclature Item Name")]
         public StringFieldProperty NomenclatureName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)] get { return this.dcq; }
+            [MethodImpl(MethodImplOptions.NoInlining)] get { return this._nomenclatureName; }
         }
 
         /// <summary>
@@ -249,7 +249,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             // StatusID is required and is editable on insert and edit, while StatusNotation,
             // StatusName and StatusUID below carry no access attribute or required marker.
-            [MethodImpl(MethodImplOptions.NoInlining)] get { return this.dcr; }
+            [MethodImpl(MethodImplOptions.NoInlining)] get { return this._statusID; }
         }
 
         /// <summary>
@@ -264,7 +264,7 @@ namespace Zenvidex.Fenvolin.Data
         [Description("Fenvolin_ComponentCollections_StateNotationDescription")]
         public StringFieldProperty StatusNotation
         {
-            [MethodImpl(MethodImplOptions.NoInlining)] get { return this.dcs; }
+            [MethodImpl(MethodImplOptions.NoInlining)] get { return this._statusNotation; }
         }
 
         /// <summary>
@@ -279,7 +279,7 @@ namespace Zenvidex.Fenvolin.Data
         [Description("Fenvolin_ComponentCollections_StateNameDescription")]
         public StringFieldProperty StatusName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)] get { return this.dct; }
+            [MethodImpl(MethodImplOptions.NoInlining)] get { return this._statusName; }
         }
 
         /// <summary>
@@ -294,7 +294,7 @@ namespace Zenvidex.Fenvolin.Data
         [Description("Fenvolin_FenvolinStrings_StatusUniqueIdentifier")]
         public StringFieldProperty StatusUID
         {
-            [MethodImpl(MethodImplOptions.NoInlining)] get { return this.dcu; }
+            [MethodImpl(MethodImplOptions.NoInlining)] get { return this._statusUID; }
         }
 
         /// <summary>
@@ -313,7 +313,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             // Unlike the status group, the link type code and its notation, comment and UID are
             // all marked IsRequired, so all four must hold values.
-            [MethodImpl(MethodImplOptions.NoInlining)] get { return this.dcv; }
+            [MethodImpl(MethodImplOptions.NoInlining)] get { return this._linkTypeID; }
         }
 
         /// <summary>
@@ -331,7 +331,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             // LinkTypeNotation is required even though it has no PropertyAccess attribute of its
             // own.
-            [MethodImpl(MethodImplOptions.NoInlining)] get { return this.dcw; }
+            [MethodImpl(MethodImplOptions.NoInlining)] get { return this._linkTypeNotation; }
         }
 
         /// <summary>
@@ -347,7 +347,7 @@ namespace Zenvidex.Fenvolin.Data
         [Description("Fenvolin_Components_LinkTypeNameDescription")]
         public StringFieldProperty LinkTypeComment
         {
-            [MethodImpl(MethodImplOptions.NoInlining)] get { return this.dcx; }
+            [MethodImpl(MethodImplOptions.NoInlining)] get { return this._linkTypeComment; }
         }
 
         /// <summary>
@@ -365,7 +365,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             // LinkTypeUID is required like the other link type fields and is held in a
             // StringFieldProperty, not a GUID-typed property.
-            [MethodImpl(MethodImplOptions.NoInlining)] get { return this.dcy; }
+            [MethodImpl(MethodImplOptions.NoInlining)] get { return this._linkTypeUID; }
         }
 
         /// <summary>
@@ -383,7 +383,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             // The Prefix value "Locker" matches the leading part of the LockerRegCode and
             // LockerName field names declared next to it.
-            [MethodImpl(MethodImplOptions.NoInlining)] get { return this.dcz; }
+            [MethodImpl(MethodImplOptions.NoInlining)] get { return this._lockerID; }
         }
 
         /// <summary>
@@ -398,7 +398,7 @@ namespace Zenvidex.Fenvolin.Data
         [Description("Fenvolin_ComponentCollections_LockerRegCodeDescription")]
         public StringFieldProperty LockerRegCode
         {
-            [MethodImpl(MethodImplOptions.NoInlining)] get { return this.dda; }
+            [MethodImpl(MethodImplOptions.NoInlining)] get { return this._lockerRegCode; }
         }
 
         /// <summary>
@@ -413,7 +413,7 @@ namespace Zenvidex.Fenvolin.Data
         [Description("Fenvolin_ComponentCollections_LockerNameDescription")]
         public StringFieldProperty LockerName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)] get { return this.ddb; }
+            [MethodImpl(MethodImplOptions.NoInlining)] get { return this._lockerName; }
         }
 
         /// <summary>
@@ -429,7 +429,7 @@ namespace Zenvidex.Fenvolin.Data
         public DateFieldProperty LockDate
         {
             // LockDate is a date property, not a date-time one, unlike CreateDate.
-            [MethodImpl(MethodImplOptions.NoInlining)] get { return this.ddc; }
+            [MethodImpl(MethodImplOptions.NoInlining)] get { return this._lockDate; }
         }
 
         /// <summary>
@@ -452,7 +452,7 @@ namespace Zenvidex.Fenvolin.Data
             // SortOrder is the one property given PropertyRole.OrderNumber; Number has no role
             // attribute, although both are integer properties and both appear in the insert and
             // update statements.
-            [MethodImpl(MethodImplOptions.NoInlining)] get { return this.ddd; }
+            [MethodImpl(MethodImplOptions.NoInlining)] get { return this._sortOrder; }
         }
 
         /// <summary>
@@ -471,8 +471,8 @@ namespace Zenvidex.Fenvolin.Data
         [Description("Fenvolin_Number")]
         public IntFieldProperty Number
         {
-            // Number returns dde, not ddd; the two integer fields are easy to swap by mistake.
-            [MethodImpl(MethodImplOptions.NoInlining)] get { return this.dde; }
+            // Number returns _number, not _sortOrder; the two integer fields are easy to swap by mistake.
+            [MethodImpl(MethodImplOptions.NoInlining)] get { return this._number; }
         }
 
         /// <summary>
@@ -490,7 +490,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             // Comment is editable on insert and edit but is not part of the insert or update
             // statements in ArrangedComponents.
-            [MethodImpl(MethodImplOptions.NoInlining)] get { return this.ddf; }
+            [MethodImpl(MethodImplOptions.NoInlining)] get { return this._comment; }
         }
 
         /// <summary>
@@ -508,7 +508,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             // CreatorID uses the "Creator" prefix matching CreatorRegCode and CreatorName, and
             // InitializeInternal fills it for new items only.
-            [MethodImpl(MethodImplOptions.NoInlining)] get { return this.ddg; }
+            [MethodImpl(MethodImplOptions.NoInlining)] get { return this._creatorID; }
         }
 
         /// <summary>
@@ -523,7 +523,7 @@ namespace Zenvidex.Fenvolin.Data
         [Description("Fenvolin_ComponentCollections_CreatorRegistrationCodeDescription")]
         public StringFieldProperty CreatorRegCode
         {
-            [MethodImpl(MethodImplOptions.NoInlining)] get { return this.ddh; }
+            [MethodImpl(MethodImplOptions.NoInlining)] get { return this._creatorRegCode; }
         }
 
         /// <summary>
@@ -538,7 +538,7 @@ namespace Zenvidex.Fenvolin.Data
         [Description("Fenvolin_ComponentCollections_CreatorNameDescription")]
         public StringFieldProperty CreatorName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)] get { return this.ddi; }
+            [MethodImpl(MethodImplOptions.NoInlining)] get { return this._creatorName; }
         }
 
         /// <summary>
@@ -555,7 +555,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             // CreateDate is filled with local time in InitializeInternal and is written by both
             // the insert and the update statements.
-            [MethodImpl(MethodImplOptions.NoInlining)] get { return this.ddj; }
+            [MethodImpl(MethodImplOptions.NoInlining)] get { return this._createDate; }
         }
 
         /// <exclude/>
@@ -614,7 +614,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             // ParamMapping passes this object's ID as the CollectionID parameter of the Components
             // list, so the list holds only components of this collection.
-            [MethodImpl(MethodImplOptions.NoInlining)] get { return this.ddk; }
+            [MethodImpl(MethodImplOptions.NoInlining)] get { return this._components; }
         }
 
         /// <exclude/>
@@ -651,10 +651,10 @@ namespace Zenvidex.Fenvolin.Data
         /// </summary>
         private readonly int _nextRangeCount;
         /// <summary>
-        /// ddl holds the size of the first range and is exposed through InitialRangeCount; Create
+        /// _initialRangeCount holds the size of the first range and is exposed through InitialRangeCount; Create
         /// ensures it is at least 1.
         /// </summary>
-        private readonly int ddl;
+        private readonly int _initialRangeCount;
 
         /// <exclude/>
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -663,13 +663,13 @@ namespace Zenvidex.Fenvolin.Data
             // The constructor is private, so Create, with its range checks, is the only way to
             // build an instance.
             _nextRangeCount = nextRangeCount;
-            this.ddl = initialRangeCount;
+            this._initialRangeCount = initialRangeCount;
         }
         
         /// <exclude/>
         public int InitialRangeCount
         {
-            [MethodImpl(MethodImplOptions.NoInlining)] get { return this.ddl; }
+            [MethodImpl(MethodImplOptions.NoInlining)] get { return this._initialRangeCount; }
         }
 
         /// <exclude/>
