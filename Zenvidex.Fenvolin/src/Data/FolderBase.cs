@@ -29,22 +29,22 @@ namespace Zenvidex.Fenvolin.Data
         /// </summary>
         protected FolderBase() : base()
         { 
-            this.drc = new IdentityFieldProperty(this);
-            this.drd = new StringFieldProperty(this);
-            this.dre = new IdFieldProperty(this);
-            this.drf = new IntFieldProperty(this);
-            this.drh = new IntFieldProperty(this);
-            this.dri = new IntFieldProperty(this);
-            this.drj = new IntFieldProperty(this);
-            this.drg = new IdFieldProperty(this);
-            this.drk = new StringFieldProperty(this);
-            this.drl = new IntFieldProperty(this);
+            this._id = new IdentityFieldProperty(this);
+            this._name = new StringFieldProperty(this);
+            this._parentID = new IdFieldProperty(this);
+            this._level = new IntFieldProperty(this);
+            this._imageIndex = new IntFieldProperty(this);
+            this._selectedIndex = new IntFieldProperty(this);
+            this._stateIndex = new IntFieldProperty(this);
+            this._categoryID = new IdFieldProperty(this);
+            this._uid = new StringFieldProperty(this);
+            this._sortOrder = new IntFieldProperty(this);
         }
 
         #endregion
 
         #region Properties
-        private readonly IdentityFieldProperty drc;
+        private readonly IdentityFieldProperty _id;
         /// <summary>
         /// Identifier
         /// </summary>
@@ -60,12 +60,12 @@ namespace Zenvidex.Fenvolin.Data
         {
             get 
             {
-                return this.drc;
+                return this._id;
             }
         } 
 
         #region Name
-        private readonly StringFieldProperty drd;
+        private readonly StringFieldProperty _name;
         /// <summary>
         /// Name
         /// </summary>
@@ -79,7 +79,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             get 
             {
-                return this.drd;
+                return this._name;
             }
         }
 
@@ -87,7 +87,7 @@ namespace Zenvidex.Fenvolin.Data
 
         #region ParentID
 
-        private readonly IdFieldProperty dre;
+        private readonly IdFieldProperty _parentID;
         /// <summary>
         /// Parent Identifier
         /// </summary>
@@ -103,7 +103,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             get 
             {
-                return this.dre;
+                return this._parentID;
             }
         }
 
@@ -111,7 +111,7 @@ namespace Zenvidex.Fenvolin.Data
 
         #region Level
 
-        private readonly IntFieldProperty drf;
+        private readonly IntFieldProperty _level;
         /// <summary>
         /// Level
         /// </summary>
@@ -124,7 +124,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             get 
             {
-                return this.drf;
+                return this._level;
             }
         }
 
@@ -136,7 +136,7 @@ namespace Zenvidex.Fenvolin.Data
         /// This field is required, and FoldersBase filters its list query on this column, so a
         /// folder with the wrong CategoryID will not appear in its category's list.
         /// </summary>
-        private readonly IdFieldProperty drg;
+        private readonly IdFieldProperty _categoryID;
         /// <summary>
         /// CategoryID
         /// </summary>
@@ -149,7 +149,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             get 
             {
-                return this.drg;
+                return this._categoryID;
             }
         }
 
@@ -157,7 +157,7 @@ namespace Zenvidex.Fenvolin.Data
 
         #region ImageIndex
 
-        private readonly IntFieldProperty drh;
+        private readonly IntFieldProperty _imageIndex;
         /// <summary>
         /// ImageIndex
         /// </summary>
@@ -169,7 +169,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             get 
             {
-                return this.drh;
+                return this._imageIndex;
             }
         }
 
@@ -177,7 +177,7 @@ namespace Zenvidex.Fenvolin.Data
 
         #region SelectedIndex
 
-        private readonly IntFieldProperty dri;
+        private readonly IntFieldProperty _selectedIndex;
         /// <summary>
         /// SelectedIndex
         /// </summary>
@@ -189,7 +189,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             get 
             {
-                return this.dri;
+                return this._selectedIndex;
             }
         }
 
@@ -197,7 +197,7 @@ namespace Zenvidex.Fenvolin.Data
 
         #region StateIndex
 
-        private readonly IntFieldProperty drj;
+        private readonly IntFieldProperty _stateIndex;
         /// <summary>
         /// StateIndex
         /// </summary>
@@ -209,7 +209,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             get 
             {
-                return this.drj;
+                return this._stateIndex;
             }
         }
 
@@ -217,7 +217,7 @@ namespace Zenvidex.Fenvolin.Data
 
         #region UID
 
-        private readonly StringFieldProperty drk;
+        private readonly StringFieldProperty _uid;
         /// <summary>
         /// UID
         /// </summary>
@@ -229,7 +229,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             get 
             {
-                return this.drk;
+                return this._uid;
             }
         }
 
@@ -241,7 +241,7 @@ namespace Zenvidex.Fenvolin.Data
         /// The list query orders by ParentID and then by this value, so it sets a folder's position
         /// among its siblings. Move changes it on the server rather than in memory.
         /// </summary>
-        private readonly IntFieldProperty drl;
+        private readonly IntFieldProperty _sortOrder;
         /// <summary>
         /// SortOrder
         /// </summary>
@@ -253,7 +253,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             get 
             {
-                return this.drl;
+                return this._sortOrder;
             }
         }
 
