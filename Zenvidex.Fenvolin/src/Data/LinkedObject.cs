@@ -21,46 +21,46 @@ namespace Zenvidex.Fenvolin.Data
         /// All fields are created in the constructor and returned unchanged by the getters below.
         /// ID, OwnerID and ObjectID are all marked as key properties.
         /// </summary>
-        private readonly IdentityFieldProperty efh;
-        private readonly IdFieldProperty efi;
-        private readonly ObjectLookupProperty efj;
-        private readonly StringFieldProperty efk;
-        private readonly StringFieldProperty efl;
-        private readonly ObjectTypeLookupProperty efm;
-        private readonly StringFieldProperty efn;
-        private readonly IntFieldProperty efo;
-        private readonly LinkTypeLookupProperty efp;
-        private readonly StringFieldProperty efq;
-        private readonly StringFieldProperty efr;
-        private readonly IdFieldProperty efs;
-        private readonly IntFieldProperty eft;
-        private readonly IntFieldProperty efu;
-        private readonly StringFieldProperty efv;
-        private readonly StringFieldProperty efw;
+        private readonly IdentityFieldProperty _id;
+        private readonly IdFieldProperty _ownerID;
+        private readonly ObjectLookupProperty _objectID;
+        private readonly StringFieldProperty _notation;
+        private readonly StringFieldProperty _name;
+        private readonly ObjectTypeLookupProperty _objectTypeID;
+        private readonly StringFieldProperty _objectTypeName;
+        private readonly IntFieldProperty _imageIndex;
+        private readonly LinkTypeLookupProperty _linkTypeID;
+        private readonly StringFieldProperty _linkTypeNotation;
+        private readonly StringFieldProperty _linkTypeUID;
+        private readonly IdFieldProperty _parentID;
+        private readonly IntFieldProperty _treeLevel;
+        private readonly IntFieldProperty _sortOrder;
+        private readonly StringFieldProperty _fullPath;
+        private readonly StringFieldProperty _comment;
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public LinkedObject() : base()
         {
-            efh = new IdentityFieldProperty(this);
-            efi = new IdFieldProperty(this);
-            efj = new ObjectLookupProperty(this);
-            efk = new StringFieldProperty(this);
-            efl = new StringFieldProperty(this);
-            efm = new ObjectTypeLookupProperty(this);
-            efn = new StringFieldProperty(this);
-            efo = new IntFieldProperty(this);
-            // Subscribes only after efm is assigned, because ObjectTypeID returns efm and would be
+            _id = new IdentityFieldProperty(this);
+            _ownerID = new IdFieldProperty(this);
+            _objectID = new ObjectLookupProperty(this);
+            _notation = new StringFieldProperty(this);
+            _name = new StringFieldProperty(this);
+            _objectTypeID = new ObjectTypeLookupProperty(this);
+            _objectTypeName = new StringFieldProperty(this);
+            _imageIndex = new IntFieldProperty(this);
+            // Subscribes only after _objectTypeID is assigned, because ObjectTypeID returns _objectTypeID and would be
             // null before then. From here on, every event of the object-type property reaches the
             // handler.
             this.ObjectTypeID.EventHandler += ObjectType_EventHandler;
-            efp = new LinkTypeLookupProperty(this);
-            efq = new StringFieldProperty(this);
-            efr = new StringFieldProperty(this);
-            efs = new IdFieldProperty(this);
-            eft = new IntFieldProperty(this);
-            efu = new IntFieldProperty(this);
-            efv = new StringFieldProperty(this);
-            efw = new StringFieldProperty(this);
+            _linkTypeID = new LinkTypeLookupProperty(this);
+            _linkTypeNotation = new StringFieldProperty(this);
+            _linkTypeUID = new StringFieldProperty(this);
+            _parentID = new IdFieldProperty(this);
+            _treeLevel = new IntFieldProperty(this);
+            _sortOrder = new IntFieldProperty(this);
+            _fullPath = new StringFieldProperty(this);
+            _comment = new StringFieldProperty(this);
         }
 
         [FieldName("ID")]
@@ -74,7 +74,7 @@ namespace Zenvidex.Fenvolin.Data
         public IdentityFieldProperty ID
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get	{return efh;}
+            get	{return _id;}
         }
 		
 		[FieldName("OwnerID")]
@@ -88,7 +88,7 @@ namespace Zenvidex.Fenvolin.Data
 		public IdFieldProperty OwnerID
 		{
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get	{return efi;}
+            get	{return _ownerID;}
 		}
 
         /// <summary>
@@ -105,7 +105,7 @@ namespace Zenvidex.Fenvolin.Data
 		public ObjectLookupProperty ObjectID
 		{
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get	{return efj;}
+            get	{return _objectID;}
 		}
 		
 		[FieldName("Notation")]
@@ -116,7 +116,7 @@ namespace Zenvidex.Fenvolin.Data
 		public StringFieldProperty Notation
 		{
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get	{return efk;}
+            get	{return _notation;}
 		}
 		
 		[FieldName("Name")]
@@ -127,7 +127,7 @@ namespace Zenvidex.Fenvolin.Data
 		public StringFieldProperty Name
 		{
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get	{return efl;}
+            get	{return _name;}
 		}
 		
 		[FieldName("ObjectTypeID")]
@@ -138,7 +138,7 @@ namespace Zenvidex.Fenvolin.Data
 		public ObjectTypeLookupProperty ObjectTypeID
 		{
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get	{return efm;}
+            get	{return _objectTypeID;}
 		}
 
 		[FieldName("ObjectTypeName")]
@@ -148,7 +148,7 @@ namespace Zenvidex.Fenvolin.Data
 		public StringFieldProperty ObjectTypeName
 		{
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get	{return efn;}
+            get	{return _objectTypeName;}
 		}
 		
 		[FieldName("ImageIndex")]
@@ -158,7 +158,7 @@ namespace Zenvidex.Fenvolin.Data
 		public IntFieldProperty ImageIndex
 		{
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get	{return efo;}
+            get	{return _imageIndex;}
 		}
 		
 		[FieldName("LinkTypeID")]
@@ -169,7 +169,7 @@ namespace Zenvidex.Fenvolin.Data
 		public LinkTypeLookupProperty LinkTypeID
 		{
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get	{return efp;}
+            get	{return _linkTypeID;}
 		}
 		
 		[FieldName("LinkTypeNotation")]
@@ -179,7 +179,7 @@ namespace Zenvidex.Fenvolin.Data
 		public StringFieldProperty LinkTypeNotation
 		{
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get	{return efq;}
+            get	{return _linkTypeNotation;}
 		}
 		
 		[FieldName("LinkTypeUID")]
@@ -189,7 +189,7 @@ namespace Zenvidex.Fenvolin.Data
 		public StringFieldProperty LinkTypeUID
 		{
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get	{return efr;}
+            get	{return _linkTypeUID;}
 		}
 		
 		/// <summary>
@@ -207,7 +207,7 @@ namespace Zenvidex.Fenvolin.Data
 		public IdFieldProperty ParentID
 		{
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get	{return efs;}
+            get	{return _parentID;}
 		}
 		
 		[FieldName("TreeLevel")]
@@ -219,7 +219,7 @@ namespace Zenvidex.Fenvolin.Data
 		public IntFieldProperty TreeLevel
 		{
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get	{return eft;}
+            get	{return _treeLevel;}
 		}
 		
 		[FieldName("SortOrder")]
@@ -231,7 +231,7 @@ namespace Zenvidex.Fenvolin.Data
 		public IntFieldProperty SortOrder
 		{
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get	{return efu;}
+            get	{return _sortOrder;}
 		}
 
         [FieldName("FullPath")]
@@ -240,7 +240,7 @@ namespace Zenvidex.Fenvolin.Data
         public StringFieldProperty FullPath
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return efv; }
+            get { return _fullPath; }
         }
         
         [FieldName("Comment")]
@@ -250,7 +250,7 @@ namespace Zenvidex.Fenvolin.Data
 		public StringFieldProperty Comment
 		{
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get	{return efw;}
+            get	{return _comment;}
 		}
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
