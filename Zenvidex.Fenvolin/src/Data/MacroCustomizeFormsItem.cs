@@ -32,22 +32,22 @@ namespace Zenvidex.Fenvolin.Data
         public MacroCustomizeFormsItem() : 
                 base()
         {
-            this.dvm = new Zenvidex.Fenvolin.Data.StringFieldProperty(this);
-            this.dvo = new Zenvidex.Fenvolin.Data.StringFieldProperty(this);
-            this.dvp = new Zenvidex.Fenvolin.Data.IntFieldProperty(this);
-            this.dvq = new Zenvidex.Fenvolin.Data.LookupFieldProperty(this);
-            this.dvr = new Zenvidex.Fenvolin.Data.IntFieldProperty(this);
-            this.dvn = new Zenvidex.Fenvolin.Data.StringFieldProperty(this);
-            this.dvl = new Zenvidex.Fenvolin.Data.LookupFieldProperty(this);
-            this.dvs = new Zenvidex.Fenvolin.Data.IdFieldProperty(this);
-            this.dvt = new Zenvidex.Fenvolin.Data.IntFieldProperty(this);
-            this.dvu = new Zenvidex.Fenvolin.Data.IntFieldProperty(this);
-            this.dvk = new Zenvidex.Fenvolin.Data.IdentityFieldProperty(this);
-            this.dvv = new Zenvidex.Fenvolin.Data.GUIDFieldProperty(this);
-            this.dvw = new Zenvidex.Fenvolin.Data.BoolFieldProperty(this);
-            this.dvx = new Zenvidex.Fenvolin.Data.BoolFieldProperty(this);
-            this.dvz = new Zenvidex.Fenvolin.Data.StringFieldProperty(this);
-            this.dvy = new Zenvidex.Fenvolin.Data.LookupFieldProperty(this);
+            this._comment = new Zenvidex.Fenvolin.Data.StringFieldProperty(this);
+            this._methodName = new Zenvidex.Fenvolin.Data.StringFieldProperty(this);
+            this._shortcut = new Zenvidex.Fenvolin.Data.IntFieldProperty(this);
+            this._imageID = new Zenvidex.Fenvolin.Data.LookupFieldProperty(this);
+            this._imageIndex = new Zenvidex.Fenvolin.Data.IntFieldProperty(this);
+            this._macroName = new Zenvidex.Fenvolin.Data.StringFieldProperty(this);
+            this._macroID = new Zenvidex.Fenvolin.Data.LookupFieldProperty(this);
+            this._parentID = new Zenvidex.Fenvolin.Data.IdFieldProperty(this);
+            this._treeLevel = new Zenvidex.Fenvolin.Data.IntFieldProperty(this);
+            this._sortOrder = new Zenvidex.Fenvolin.Data.IntFieldProperty(this);
+            this._linkID = new Zenvidex.Fenvolin.Data.IdentityFieldProperty(this);
+            this._beforeItem = new Zenvidex.Fenvolin.Data.GUIDFieldProperty(this);
+            this._beginGroup = new Zenvidex.Fenvolin.Data.BoolFieldProperty(this);
+            this._isMenu = new Zenvidex.Fenvolin.Data.BoolFieldProperty(this);
+            this._menuCaption = new Zenvidex.Fenvolin.Data.StringFieldProperty(this);
+            this._menuImageID = new Zenvidex.Fenvolin.Data.LookupFieldProperty(this);
         }
 
         #region [ Properties ]
@@ -69,7 +69,7 @@ namespace Zenvidex.Fenvolin.Data
             [System.Diagnostics.DebuggerStepThroughAttribute()]
             get
             {
-                return this.dvk;
+                return this._linkID;
             }
         }
 
@@ -99,7 +99,7 @@ namespace Zenvidex.Fenvolin.Data
             [System.Diagnostics.DebuggerStepThroughAttribute()]
             get
             {
-                return this.dvl;
+                return this._macroID;
             }
         }
 
@@ -119,7 +119,7 @@ namespace Zenvidex.Fenvolin.Data
             [System.Diagnostics.DebuggerStepThroughAttribute()]
             get
             {
-                return this.dvm;
+                return this._comment;
             }
         }
 
@@ -139,7 +139,7 @@ namespace Zenvidex.Fenvolin.Data
             [System.Diagnostics.DebuggerStepThroughAttribute()]
             get
             {
-                return this.dvn;
+                return this._macroName;
             }
         }
 
@@ -159,7 +159,7 @@ namespace Zenvidex.Fenvolin.Data
             [System.Diagnostics.DebuggerStepThroughAttribute()]
             get
             {
-                return this.dvo;
+                return this._methodName;
             }
         }
 
@@ -180,7 +180,7 @@ namespace Zenvidex.Fenvolin.Data
             [System.Diagnostics.DebuggerStepThroughAttribute()]
             get
             {
-                return this.dvp;
+                return this._shortcut;
             }
         }
 
@@ -203,7 +203,7 @@ namespace Zenvidex.Fenvolin.Data
             [System.Diagnostics.DebuggerStepThroughAttribute()]
             get
             {
-                return this.dvq;
+                return this._imageID;
             }
         }
 
@@ -221,7 +221,7 @@ namespace Zenvidex.Fenvolin.Data
             [System.Diagnostics.DebuggerStepThroughAttribute()]
             get
             {
-                return this.dvr;
+                return this._imageIndex;
             }
         }
 
@@ -244,7 +244,7 @@ namespace Zenvidex.Fenvolin.Data
             [System.Diagnostics.DebuggerStepThroughAttribute()]
             get
             {
-                return this.dvs;
+                return this._parentID;
             }
         }
 
@@ -264,7 +264,7 @@ namespace Zenvidex.Fenvolin.Data
             [System.Diagnostics.DebuggerStepThroughAttribute()]
             get
             {
-                return this.dvt;
+                return this._treeLevel;
             }
         }
 
@@ -284,7 +284,7 @@ namespace Zenvidex.Fenvolin.Data
             [System.Diagnostics.DebuggerStepThroughAttribute()]
             get
             {
-                return this.dvu;
+                return this._sortOrder;
             }
         }
 
@@ -303,7 +303,7 @@ namespace Zenvidex.Fenvolin.Data
             [System.Diagnostics.DebuggerStepThroughAttribute()]
             get
             {
-                return this.dvv;
+                return this._beforeItem;
             }
         }
 
@@ -322,7 +322,7 @@ namespace Zenvidex.Fenvolin.Data
             [System.Diagnostics.DebuggerStepThroughAttribute()]
             get
             {
-                return this.dvw;
+                return this._beginGroup;
             }
         }
 
@@ -342,7 +342,7 @@ namespace Zenvidex.Fenvolin.Data
             [System.Diagnostics.DebuggerStepThroughAttribute()]
             get
             {
-                return this.dvx;
+                return this._isMenu;
             }
         }
 
@@ -364,7 +364,7 @@ namespace Zenvidex.Fenvolin.Data
             [System.Diagnostics.DebuggerStepThroughAttribute()]
             get
             {
-                return this.dvy;
+                return this._menuImageID;
             }
         }
 
@@ -384,7 +384,7 @@ namespace Zenvidex.Fenvolin.Data
             [System.Diagnostics.DebuggerStepThroughAttribute()]
             get
             {
-                return this.dvz;
+                return this._menuCaption;
             }
         }
 
@@ -393,43 +393,43 @@ namespace Zenvidex.Fenvolin.Data
         #region [ Property Fields ]
 
         /// <summary>
-        /// Backing stores, one per property, each returned unchanged by its getter; for example dvk
-        /// backs LinkID and dvl backs MacroID.
+        /// Backing stores, one per property, each returned unchanged by its getter; for example _linkID
+        /// backs LinkID and _macroID backs MacroID.
         /// </summary>
-        private readonly Zenvidex.Fenvolin.Data.IdFieldProperty dvk;
+        private readonly Zenvidex.Fenvolin.Data.IdFieldProperty _linkID;
 
-        private readonly Zenvidex.Fenvolin.Data.LookupFieldProperty dvl;
+        private readonly Zenvidex.Fenvolin.Data.LookupFieldProperty _macroID;
 
-        private readonly Zenvidex.Fenvolin.Data.StringFieldProperty dvm;
+        private readonly Zenvidex.Fenvolin.Data.StringFieldProperty _comment;
 
-        private readonly Zenvidex.Fenvolin.Data.StringFieldProperty dvn;
+        private readonly Zenvidex.Fenvolin.Data.StringFieldProperty _macroName;
 
-        private readonly Zenvidex.Fenvolin.Data.StringFieldProperty dvo;
+        private readonly Zenvidex.Fenvolin.Data.StringFieldProperty _methodName;
 
-        private readonly Zenvidex.Fenvolin.Data.IntFieldProperty dvp;
+        private readonly Zenvidex.Fenvolin.Data.IntFieldProperty _shortcut;
 
-        private readonly Zenvidex.Fenvolin.Data.LookupFieldProperty dvq;
+        private readonly Zenvidex.Fenvolin.Data.LookupFieldProperty _imageID;
 
-        private readonly Zenvidex.Fenvolin.Data.IntFieldProperty dvr;
+        private readonly Zenvidex.Fenvolin.Data.IntFieldProperty _imageIndex;
 
-        private readonly Zenvidex.Fenvolin.Data.IdFieldProperty dvs;
+        private readonly Zenvidex.Fenvolin.Data.IdFieldProperty _parentID;
 
-        private readonly Zenvidex.Fenvolin.Data.IntFieldProperty dvt;
+        private readonly Zenvidex.Fenvolin.Data.IntFieldProperty _treeLevel;
 
-        private readonly Zenvidex.Fenvolin.Data.IntFieldProperty dvu;
+        private readonly Zenvidex.Fenvolin.Data.IntFieldProperty _sortOrder;
 
         /// <summary>
-        /// dvv backs BeforeItem and is the only GUID field of the item.
+        /// _beforeItem backs BeforeItem and is the only GUID field of the item.
         /// </summary>
-        private readonly Zenvidex.Fenvolin.Data.GUIDFieldProperty dvv;
+        private readonly Zenvidex.Fenvolin.Data.GUIDFieldProperty _beforeItem;
 
-        private readonly Zenvidex.Fenvolin.Data.BoolFieldProperty dvw;
+        private readonly Zenvidex.Fenvolin.Data.BoolFieldProperty _beginGroup;
 
-        private readonly Zenvidex.Fenvolin.Data.BoolFieldProperty dvx;
+        private readonly Zenvidex.Fenvolin.Data.BoolFieldProperty _isMenu;
 
-        private readonly Zenvidex.Fenvolin.Data.LookupFieldProperty dvy;
+        private readonly Zenvidex.Fenvolin.Data.LookupFieldProperty _menuImageID;
 
-        private readonly Zenvidex.Fenvolin.Data.StringFieldProperty dvz;
+        private readonly Zenvidex.Fenvolin.Data.StringFieldProperty _menuCaption;
         #endregion
         /// <summary>
         /// Maps each of the four directions to a stored procedure name. Any other MoveDirection
