@@ -10,7 +10,7 @@ namespace Zenvidex.Fenvolin.Data
     [ComVisible(false)]
     public abstract class NamedMultiArrangedObject : MultiArrangedObject
     {
-        private readonly StringFieldProperty drm;
+        private readonly StringFieldProperty _name;
         [Description("Fenvolin_MultiClassifiedObjects_NameDescription")]
         [PropertyAccess(PropertyAccess.InsertEdit)]
         [FieldName("Name")]
@@ -20,11 +20,11 @@ namespace Zenvidex.Fenvolin.Data
         {
             get
             {
-                return this.drm;
+                return this._name;
             }
         }
 
-        private readonly StringFieldProperty drn;
+        private readonly StringFieldProperty _notation;
         [Caption("Fenvolin_Notation")]
         [PropertyRole(PropertyRole.Notation)]
         [FieldName("Notation")]
@@ -35,7 +35,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             get
             {
-                return this.drn;
+                return this._notation;
             }
         }
         /// <summary>
@@ -44,8 +44,8 @@ namespace Zenvidex.Fenvolin.Data
         /// </summary>
         protected NamedMultiArrangedObject()
         {
-            drm = new StringFieldProperty(this);
-            drn = new StringFieldProperty(this);
+            _name = new StringFieldProperty(this);
+            _notation = new StringFieldProperty(this);
         }
     }
 }
