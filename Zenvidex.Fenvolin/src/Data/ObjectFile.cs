@@ -20,77 +20,77 @@ namespace Zenvidex.Fenvolin.Data
     public sealed partial class ObjectFile : DataObject, IFile
     {
         /// <summary>
-        /// Each readonly field backs the public property below in the same order: crq is ID, crr is
-        /// Name, and so on through cso for FilePath. All are created once in the constructor and
+        /// Each readonly field backs the public property below in the same order: _id is ID, _name is
+        /// Name, and so on through _filePath for FilePath. All are created once in the constructor and
         /// never replaced.
         /// </summary>
-        private readonly IdFieldProperty crq;
-        private readonly StringFieldProperty crr;
-        private readonly IdFieldProperty crs;
-        private readonly StringFieldProperty crt;
-        private readonly StringFieldProperty cru;
-        private readonly IdFieldProperty crv;
-        private readonly StringFieldProperty crw;
-        private readonly IntFieldProperty crx;
-        private readonly FileTypeProperty cry;
-        private readonly FileTypeImageIndexProperty crz;
-        private readonly FileDateFieldProperty csa;
-        private readonly FileSizeFieldProperty csb;
-        private readonly IntFieldProperty csc;
-        private readonly FileDataFieldProperty csd;
-        private readonly BoolFieldProperty cse;
-        private readonly LinkTypeLookupProperty csf;
-        private readonly StringFieldProperty csg;
-        private readonly StringFieldProperty csh;
-        private readonly StringFieldProperty csi;
-        private readonly EmployeeLookupProperty csj;
-        private readonly StringFieldProperty csk;
-        private readonly DateTimeFieldProperty csl;
-        private readonly ActualityProperty csm;
-        private readonly StorageProperty csn;
-        private readonly StringFieldProperty cso;
+        private readonly IdFieldProperty _id;
+        private readonly StringFieldProperty _name;
+        private readonly IdFieldProperty _ownerID;
+        private readonly StringFieldProperty _ownerNotation;
+        private readonly StringFieldProperty _ownerName;
+        private readonly IdFieldProperty _ownerObjectTypeID;
+        private readonly StringFieldProperty _ownerObjectTypeName;
+        private readonly IntFieldProperty _ownerImageIndex;
+        private readonly FileTypeProperty _fileType;
+        private readonly FileTypeImageIndexProperty _imageIndex;
+        private readonly FileDateFieldProperty _fileDate;
+        private readonly FileSizeFieldProperty _fileSize;
+        private readonly IntFieldProperty _fileAttributes;
+        private readonly FileDataFieldProperty _fileData;
+        private readonly BoolFieldProperty _isActive;
+        private readonly LinkTypeLookupProperty _linkTypeID;
+        private readonly StringFieldProperty _linkTypeNotation;
+        private readonly StringFieldProperty _linkTypeComment;
+        private readonly StringFieldProperty _linkTypeUID;
+        private readonly EmployeeLookupProperty _lockerID;
+        private readonly StringFieldProperty _lockerName;
+        private readonly DateTimeFieldProperty _lockDate;
+        private readonly ActualityProperty _actuality;
+        private readonly StorageProperty _storage;
+        private readonly StringFieldProperty _filePath;
         /// <summary>
         /// Backing value for IFile.ExternalState. It has no property object or FieldName, unlike
         /// the fields above, and is read and written only through the explicit interface member.
         /// </summary>
-        private ExternalFileState csp;
+        private ExternalFileState _externalState;
 
         /// <summary>
         /// Every property object receives this instance as its owner. The constructor ends by
-        /// setting the external state to OK through the interface, because csp has no other setter.
+        /// setting the external state to OK through the interface, because _externalState has no other setter.
         /// </summary>
         public ObjectFile()
       : base()
         {
-            crq = new IdFieldProperty(this);
-            crr = new StringFieldProperty(this);
-            crs = new IdFieldProperty(this);
-            crt = new StringFieldProperty(this);
-            cru = new StringFieldProperty(this);
-            crv = new IdFieldProperty(this);
-            crw = new StringFieldProperty(this);
-            crx = new IntFieldProperty(this);
-            cry = new FileTypeProperty(this);
-            crz = new FileTypeImageIndexProperty(this);
-            csa = new FileDateFieldProperty(this);
-            csb = new FileSizeFieldProperty(this);
-            csc = new IntFieldProperty(this);
-            cse = new BoolFieldProperty(this);
-            csd = new FileDataFieldProperty(this);
-            // This must come after csd is assigned, because FileData returns csd and an earlier
+            _id = new IdFieldProperty(this);
+            _name = new StringFieldProperty(this);
+            _ownerID = new IdFieldProperty(this);
+            _ownerNotation = new StringFieldProperty(this);
+            _ownerName = new StringFieldProperty(this);
+            _ownerObjectTypeID = new IdFieldProperty(this);
+            _ownerObjectTypeName = new StringFieldProperty(this);
+            _ownerImageIndex = new IntFieldProperty(this);
+            _fileType = new FileTypeProperty(this);
+            _imageIndex = new FileTypeImageIndexProperty(this);
+            _fileDate = new FileDateFieldProperty(this);
+            _fileSize = new FileSizeFieldProperty(this);
+            _fileAttributes = new IntFieldProperty(this);
+            _isActive = new BoolFieldProperty(this);
+            _fileData = new FileDataFieldProperty(this);
+            // This must come after _fileData is assigned, because FileData returns _fileData and an earlier
             // subscription would dereference a null field. From here on, load and save events from
             // the content property reach PropertyEventHandler.
             FileData.EventHandler += new System.EventHandler<PropertyEventArgs>(PropertyEventHandler);
-            csf = new LinkTypeLookupProperty(this);
-            csg = new StringFieldProperty(this);
-            csh = new StringFieldProperty(this);
-            csi = new StringFieldProperty(this);
-            csj = new EmployeeLookupProperty(this);
-            csk = new StringFieldProperty(this);
-            csl = new DateTimeFieldProperty(this);
-            csm = new ActualityProperty(this);
-            csn = new StorageProperty(this);
-            cso = new StringFieldProperty(this);
+            _linkTypeID = new LinkTypeLookupProperty(this);
+            _linkTypeNotation = new StringFieldProperty(this);
+            _linkTypeComment = new StringFieldProperty(this);
+            _linkTypeUID = new StringFieldProperty(this);
+            _lockerID = new EmployeeLookupProperty(this);
+            _lockerName = new StringFieldProperty(this);
+            _lockDate = new DateTimeFieldProperty(this);
+            _actuality = new ActualityProperty(this);
+            _storage = new StorageProperty(this);
+            _filePath = new StringFieldProperty(this);
             ((IFile)this).ExternalState = ExternalFileState.OK;
         }
 
@@ -106,7 +106,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             get
             {
-                return crq;
+                return _id;
             }
         }
 
@@ -125,7 +125,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             get
             {
-                return crr;
+                return _name;
             }
         }
 
@@ -144,7 +144,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             get
             {
-                return crs;
+                return _ownerID;
             }
         }
 
@@ -153,7 +153,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             get
             {
-                return crt;
+                return _ownerNotation;
             }
         }
 
@@ -162,7 +162,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             get
             {
-                return cru;
+                return _ownerName;
             }
         }
 
@@ -171,7 +171,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             get
             {
-                return crv;
+                return _ownerObjectTypeID;
             }
         }
 
@@ -180,7 +180,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             get
             {
-                return crw;
+                return _ownerObjectTypeName;
             }
         }
 
@@ -189,7 +189,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             get
             {
-                return crx;
+                return _ownerImageIndex;
             }
         }
 
@@ -200,7 +200,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             get
             {
-                return cry;
+                return _fileType;
             }
         }
 
@@ -216,7 +216,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             get
             {
-                return crz;
+                return _imageIndex;
             }
         }
 
@@ -233,7 +233,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             get
             {
-                return csa;
+                return _fileDate;
             }
         }
 
@@ -250,7 +250,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             get
             {
-                return csb;
+                return _fileSize;
             }
         }
 
@@ -267,7 +267,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             get
             {
-                return csc;
+                return _fileAttributes;
             }
         }
 
@@ -290,7 +290,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             get
             {
-                return csd;
+                return _fileData;
             }
         }
 
@@ -308,7 +308,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             get
             {
-                return cse;
+                return _isActive;
             }
         }
 
@@ -321,7 +321,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             get
             {
-                return csf;
+                return _linkTypeID;
             }
         }
 
@@ -334,7 +334,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             get
             {
-                return csg;
+                return _linkTypeNotation;
             }
         }
 
@@ -347,7 +347,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             get
             {
-                return csh;
+                return _linkTypeComment;
             }
         }
 
@@ -360,7 +360,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             get
             {
-                return csi;
+                return _linkTypeUID;
             }
         }
 
@@ -377,7 +377,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             get
             {
-                return csj;
+                return _lockerID;
             }
         }
 
@@ -389,7 +389,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             get
             {
-                return csk;
+                return _lockerName;
             }
         }
 
@@ -401,7 +401,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             get
             {
-                return csl;
+                return _lockDate;
             }
         }
 
@@ -412,7 +412,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             get
             {
-                return csm;
+                return _actuality;
             }
         }
 
@@ -427,7 +427,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             get
             {
-                return csn;
+                return _storage;
             }
         }
 
@@ -439,7 +439,7 @@ namespace Zenvidex.Fenvolin.Data
         {
             get
             {
-                return cso;
+                return _filePath;
             }
         }
 
@@ -542,11 +542,11 @@ namespace Zenvidex.Fenvolin.Data
         {
             get
             {
-                return csp;
+                return _externalState;
             }
             set
             {
-                csp = value;
+                _externalState = value;
             }
         }
 
