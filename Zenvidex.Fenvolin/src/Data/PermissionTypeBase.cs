@@ -33,19 +33,19 @@ namespace Zenvidex.Fenvolin.Data
         /// Backing stores for the public properties below; being readonly, each keeps the single
         /// object the constructor creates with this record as its owner.
         /// </summary>
-        private readonly IdentityFieldProperty dyg;
-        private readonly ObjectTypeLookupProperty dyh;
-        private readonly StringFieldProperty dyi;
-        private readonly StringFieldProperty dyj;
-        private readonly StringFieldProperty dyk;
-        private readonly StringFieldProperty dyl;
-        private readonly BoolFieldProperty dym;
-        private readonly IntFieldProperty dyn;
-        private readonly MaskFieldProperty dyo;
-        private readonly SmallIntFieldProperty dyp;
-        private readonly DefaultPermissionValueProperty dyq;
-        private readonly BoolFieldProperty dyr;
-        private readonly BoolFieldProperty dys;
+        private readonly IdentityFieldProperty _id;
+        private readonly ObjectTypeLookupProperty _objectTypeID;
+        private readonly StringFieldProperty _objectTypeName;
+        private readonly StringFieldProperty _notation;
+        private readonly StringFieldProperty _comment;
+        private readonly StringFieldProperty _internalName;
+        private readonly BoolFieldProperty _isSystem;
+        private readonly IntFieldProperty _orderNumber;
+        private readonly MaskFieldProperty _mask;
+        private readonly SmallIntFieldProperty _bitNumber;
+        private readonly DefaultPermissionValueProperty _defaultValue;
+        private readonly BoolFieldProperty _isCalculated;
+        private readonly BoolFieldProperty _isCollective;
 
 	#endregion
 
@@ -54,23 +54,23 @@ namespace Zenvidex.Fenvolin.Data
         protected PermissionTypeBase()
             : base()
         {
-            dyg = new IdentityFieldProperty(this);
-            dyh = new ObjectTypeLookupProperty(this);
-            dyi = new StringFieldProperty(this);
-            dyj = new StringFieldProperty(this);
-            dyk = new StringFieldProperty(this);
-            dym = new BoolFieldProperty(this);
-            dyn = new IntFieldProperty(this);
-            dyl = new StringFieldProperty(this);
-            dyo = new MaskFieldProperty(this);
-            dyp = new SmallIntFieldProperty(this);
-            // The subscription must come after dyp and dyo are created, because BitNumber is the
+            _id = new IdentityFieldProperty(this);
+            _objectTypeID = new ObjectTypeLookupProperty(this);
+            _objectTypeName = new StringFieldProperty(this);
+            _notation = new StringFieldProperty(this);
+            _comment = new StringFieldProperty(this);
+            _isSystem = new BoolFieldProperty(this);
+            _orderNumber = new IntFieldProperty(this);
+            _internalName = new StringFieldProperty(this);
+            _mask = new MaskFieldProperty(this);
+            _bitNumber = new SmallIntFieldProperty(this);
+            // The subscription must come after _bitNumber and _mask are created, because BitNumber is the
             // event source and the handler writes to Mask; moved earlier, either would still be
             // null.
             BitNumber.EventHandler += new EventHandler<PropertyEventArgs>(BitNumber_EventHandler);
-            dyq = new DefaultPermissionValueProperty(this);
-            dyr = new BoolFieldProperty(this);
-            dys = new BoolFieldProperty(this);
+            _defaultValue = new DefaultPermissionValueProperty(this);
+            _isCalculated = new BoolFieldProperty(this);
+            _isCollective = new BoolFieldProperty(this);
         }
 
 	#endregion
@@ -89,7 +89,7 @@ namespace Zenvidex.Fenvolin.Data
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return dyg;
+                return _id;
             }
         }
 
@@ -98,7 +98,7 @@ namespace Zenvidex.Fenvolin.Data
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return dyh;
+                return _objectTypeID;
             }
         }
 
@@ -110,7 +110,7 @@ namespace Zenvidex.Fenvolin.Data
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return dyi;
+                return _objectTypeName;
             }
         }
 
@@ -125,7 +125,7 @@ namespace Zenvidex.Fenvolin.Data
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return dyj;
+                return _notation;
             }
         }
 
@@ -138,7 +138,7 @@ namespace Zenvidex.Fenvolin.Data
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return dyk;
+                return _comment;
             }
         }
 
@@ -152,7 +152,7 @@ namespace Zenvidex.Fenvolin.Data
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return dyl;
+                return _internalName;
             }
         }
 
@@ -165,7 +165,7 @@ namespace Zenvidex.Fenvolin.Data
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return dym;
+                return _isSystem;
             }
         }
 
@@ -178,7 +178,7 @@ namespace Zenvidex.Fenvolin.Data
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return dyn;
+                return _orderNumber;
             }
         }
 
@@ -190,7 +190,7 @@ namespace Zenvidex.Fenvolin.Data
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return dyo;
+                return _mask;
             }
         }
 
@@ -204,7 +204,7 @@ namespace Zenvidex.Fenvolin.Data
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return dyp;
+                return _bitNumber;
             }
         }
 
@@ -219,7 +219,7 @@ namespace Zenvidex.Fenvolin.Data
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return dyq;
+                return _defaultValue;
             }
         }
 
@@ -232,7 +232,7 @@ namespace Zenvidex.Fenvolin.Data
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return dyr;
+                return _isCalculated;
             }
         }
 
@@ -246,7 +246,7 @@ namespace Zenvidex.Fenvolin.Data
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return dys;
+                return _isCollective;
             }
         }
 
