@@ -21,22 +21,22 @@ namespace Zenvidex.Fenvolin.Data
         /// Each field is created once in the constructor and bound to this object, and the getters
         /// below always return that same instance.
         /// </summary>
-        private readonly IdFieldProperty efa;
-        private readonly StringFieldProperty efb;
-        private readonly LookupFieldProperty efc;
-        private readonly IntFieldProperty efd;
-        private readonly ObjectTypeLookupProperty efe;
-        private readonly StringFieldProperty eff;
+        private readonly IdFieldProperty _id;
+        private readonly StringFieldProperty _name;
+        private readonly LookupFieldProperty _imageID;
+        private readonly IntFieldProperty _imageIndex;
+        private readonly ObjectTypeLookupProperty _objectTypeID;
+        private readonly StringFieldProperty _objectTypeName;
     
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public Principal() : base()
         {
-            efa = new IdFieldProperty(this);
-            efb = new StringFieldProperty(this);
-            efc = new LookupFieldProperty(this);
-            efd = new IntFieldProperty(this);
-            efe = new ObjectTypeLookupProperty(this);
-            eff = new StringFieldProperty(this);
+            _id = new IdFieldProperty(this);
+            _name = new StringFieldProperty(this);
+            _imageID = new LookupFieldProperty(this);
+            _imageIndex = new IntFieldProperty(this);
+            _objectTypeID = new ObjectTypeLookupProperty(this);
+            _objectTypeName = new StringFieldProperty(this);
         }
 
         [FieldName("ID")]
@@ -48,7 +48,7 @@ namespace Zenvidex.Fenvolin.Data
         public IdFieldProperty ID
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get	{ return efa; }
+            get	{ return _id; }
         }
 		
 		[FieldName("Name")]
@@ -59,7 +59,7 @@ namespace Zenvidex.Fenvolin.Data
 		public StringFieldProperty Name
 		{
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get	{return efb;}
+			get	{return _name;}
 		}
 		
 		/// <summary>
@@ -78,7 +78,7 @@ namespace Zenvidex.Fenvolin.Data
 		public LookupFieldProperty ImageID
 		{
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get	{return efc;}
+			get	{return _imageID;}
 		}
 
         [FieldName("IconNumber")]
@@ -88,7 +88,7 @@ namespace Zenvidex.Fenvolin.Data
         public IntFieldProperty ImageIndex
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get	{return efd;}
+            get	{return _imageIndex;}
         }
 		
 		[FieldName("ObjectTypeID")]
@@ -97,7 +97,7 @@ namespace Zenvidex.Fenvolin.Data
 		public ObjectTypeLookupProperty ObjectTypeID
 		{
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get	{return efe;}
+			get	{return _objectTypeID;}
 		}
 
 		[FieldName("ObjectTypeName")]
@@ -106,7 +106,7 @@ namespace Zenvidex.Fenvolin.Data
         public StringFieldProperty ObjectTypeName
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get	{return eff;}
+            get	{return _objectTypeName;}
         }
     }
 
