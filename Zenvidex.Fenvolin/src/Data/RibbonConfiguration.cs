@@ -30,12 +30,12 @@ namespace Zenvidex.Fenvolin.Data
     public RibbonTabConfiguration()
     	: base()
     {
-    	this.cwn = new IdentityFieldProperty(this);
-    	this.cwo = new LookupFieldProperty(this);
-    	this.cwp = new IntFieldProperty(this);
-    	this.cwq = new IdFieldProperty(this);
-    	this.cwr = new StringFieldProperty(this);
-    	this.cws = new GUIDFieldProperty(this);
+    	this._id = new IdentityFieldProperty(this);
+    	this._ribbonTabID = new LookupFieldProperty(this);
+    	this._sortOrder = new IntFieldProperty(this);
+    	this._configurationID = new IdFieldProperty(this);
+    	this._name = new StringFieldProperty(this);
+    	this._uid = new GUIDFieldProperty(this);
     }
     
     #pragma warning restore 1591
@@ -44,17 +44,17 @@ namespace Zenvidex.Fenvolin.Data
     
     #region Fields
     
-    private readonly IdentityFieldProperty cwn;
+    private readonly IdentityFieldProperty _id;
 
-    private readonly LookupFieldProperty cwo;
+    private readonly LookupFieldProperty _ribbonTabID;
 
-    private readonly IntFieldProperty cwp;
+    private readonly IntFieldProperty _sortOrder;
 
-    private readonly IdFieldProperty cwq;
+    private readonly IdFieldProperty _configurationID;
 
-    private readonly StringFieldProperty cwr;
+    private readonly StringFieldProperty _name;
 
-    private readonly GUIDFieldProperty cws;
+    private readonly GUIDFieldProperty _uid;
     #endregion
     
     #region Properties
@@ -71,7 +71,7 @@ namespace Zenvidex.Fenvolin.Data
     {
       get
       {
-        return this.cwn;
+        return this._id;
       }
     }
     
@@ -90,7 +90,7 @@ namespace Zenvidex.Fenvolin.Data
     {
       get
       {
-        return this.cwo;
+        return this._ribbonTabID;
       }
     }
     
@@ -106,7 +106,7 @@ namespace Zenvidex.Fenvolin.Data
     {
       get
       {
-        return this.cwp;
+        return this._sortOrder;
       }
     }
     
@@ -121,7 +121,7 @@ namespace Zenvidex.Fenvolin.Data
     {
       get
       {
-        return this.cwq;
+        return this._configurationID;
       }
     }
     
@@ -133,7 +133,7 @@ namespace Zenvidex.Fenvolin.Data
     {
       get
       {
-        return this.cwr;
+        return this._name;
       }
     }
     
@@ -145,7 +145,7 @@ namespace Zenvidex.Fenvolin.Data
     {
       get
       {
-        return this.cws;
+        return this._uid;
       }
     }
 
@@ -444,14 +444,14 @@ namespace Zenvidex.Fenvolin.Data
     	: base()
     {
     	this.cwt = new IdentityFieldProperty(this);
-    	this.cwu = new LookupFieldProperty(this);
-    	this.cww = new LookupFieldProperty(this);
-    	this.cwy = new StringFieldProperty(this);
+    	this._queryID = new LookupFieldProperty(this);
+    	this._customObjectID = new LookupFieldProperty(this);
+    	this._formClassName = new StringFieldProperty(this);
     	this.cwz = new GUIDFieldProperty(this);
-    	this.cxa = new BoolFieldProperty(this);
-    	this.cwx = new StringFieldProperty(this);
-    	this.cwv = new StringFieldProperty(this);
-    	this.cxb = new BoolFieldProperty(this);
+    	this._showAsDialog = new BoolFieldProperty(this);
+    	this._customObjectTypeName = new StringFieldProperty(this);
+    	this._queryNotation = new StringFieldProperty(this);
+    	this._useInSystemConfiguration = new BoolFieldProperty(this);
     }
     
     #pragma warning restore 1591
@@ -462,21 +462,21 @@ namespace Zenvidex.Fenvolin.Data
     
     private readonly IdentityFieldProperty cwt;
 
-    private readonly LookupFieldProperty cwu;
+    private readonly LookupFieldProperty _queryID;
 
-    private readonly StringFieldProperty cwv;
+    private readonly StringFieldProperty _queryNotation;
 
-    private readonly LookupFieldProperty cww;
+    private readonly LookupFieldProperty _customObjectID;
 
-    private readonly StringFieldProperty cwx;
+    private readonly StringFieldProperty _customObjectTypeName;
 
-    private readonly StringFieldProperty cwy;
+    private readonly StringFieldProperty _formClassName;
 
     private readonly GUIDFieldProperty cwz;
 
-    private readonly BoolFieldProperty cxa;
+    private readonly BoolFieldProperty _showAsDialog;
 
-    private readonly BoolFieldProperty cxb;
+    private readonly BoolFieldProperty _useInSystemConfiguration;
     #endregion
     
     #region Properties
@@ -510,7 +510,7 @@ namespace Zenvidex.Fenvolin.Data
     {
       get
       {
-        return this.cwu;
+        return this._queryID;
       }
     }
     
@@ -521,7 +521,7 @@ namespace Zenvidex.Fenvolin.Data
     {
       get
       {
-        return this.cwv;
+        return this._queryNotation;
       }
     }
     
@@ -538,7 +538,7 @@ namespace Zenvidex.Fenvolin.Data
     {
       get
       {
-        return this.cww;
+        return this._customObjectID;
       }
     }
     
@@ -549,7 +549,7 @@ namespace Zenvidex.Fenvolin.Data
     {
       get
       {
-        return this.cwx;
+        return this._customObjectTypeName;
       }
     }
     
@@ -566,7 +566,7 @@ namespace Zenvidex.Fenvolin.Data
     {
       get
       {
-        return this.cwy;
+        return this._formClassName;
       }
     }
     
@@ -592,7 +592,7 @@ namespace Zenvidex.Fenvolin.Data
     {
       get
       {
-        return this.cxa;
+        return this._showAsDialog;
       }
     }
     
@@ -604,7 +604,7 @@ namespace Zenvidex.Fenvolin.Data
     {
       get
       {
-        return this.cxb;
+        return this._useInSystemConfiguration;
       }
     }
     
