@@ -38,9 +38,9 @@ namespace Zenvidex.Fenvolin.Data
         {
 
             // Each backing property is created once here, with the role as its owner.
-            dyt = new StringFieldProperty(this);
-            dyu = new BoolFieldProperty(this);
-            dyv = new StringFieldProperty(this);
+            _comment = new StringFieldProperty(this);
+            _isSystem = new BoolFieldProperty(this);
+            _uid = new StringFieldProperty(this);
 
         }
 
@@ -52,9 +52,9 @@ namespace Zenvidex.Fenvolin.Data
 		/// Being readonly, each field keeps the object made in the constructor for as long as the
 		/// role exists.
 		/// </summary>
-		private readonly StringFieldProperty dyt;
-		private readonly BoolFieldProperty dyu;
-		private readonly StringFieldProperty dyv;
+		private readonly StringFieldProperty _comment;
+		private readonly BoolFieldProperty _isSystem;
+		private readonly StringFieldProperty _uid;
 
 		/// <summary>
 		/// These overrides exist only to carry attributes; the value still comes from the base
@@ -86,7 +86,7 @@ namespace Zenvidex.Fenvolin.Data
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return dyt;
+				return _comment;
 			}
 		}
 
@@ -99,7 +99,7 @@ namespace Zenvidex.Fenvolin.Data
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return dyu;
+				return _isSystem;
 			}
 		}
 
@@ -116,7 +116,7 @@ namespace Zenvidex.Fenvolin.Data
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return dyv;
+				return _uid;
 			}
 		}
 	#endregion
