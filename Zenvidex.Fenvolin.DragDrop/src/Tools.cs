@@ -122,7 +122,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 
         /// <summary>
         /// Looks in three places in turn. First come forms in TopForms whose runtime type name
-        /// matches LinkTypeFormShell, then a form found by FindForm, and last a new form from
+        /// matches LinkTypeForm, then a form found by FindForm, and last a new form from
         /// GetForm shown as a dialog. A matching top form with no current item ends the first
         /// search at once, without checking the remaining top forms.
         /// </summary>
@@ -185,7 +185,7 @@ namespace Zenvidex.Fenvolin.DragDrop
                 IExtensibleForms parentForms = (IExtensibleForms)ExtApplication;
                 IPlugInForm formOut;
 
-                // Same lookup order as ChooseLinkType, but matching EdunitChoiceFormShell.
+                // Same lookup order as ChooseLinkType, but matching MeasuresForm.
                 foreach (IPlugInForm openedForm in parentForms.TopForms)
                 {
                     if (openedForm.GetType().ToString() == typeof(Zenvidex.Fenvolin.Main.MeasuresForm).ToString())
