@@ -173,9 +173,9 @@ namespace Zenvidex.Fenvolin.Platform
             if (state != WorkerStatus.Stopped)
             {
                 Console.WriteLine(string.Format("无法启动:.{0}", state));
-                var hex = new InvalidOperationException(string.Format("处理线程 {0} 启动异常，当前状态为 {1}", _workerName, state));
-                Logger.Error(string.Format("处理线程 {0} 启动异常，当前状态为 {1}", _workerName, state), hex);
-                throw hex;
+                var exception = new InvalidOperationException(string.Format("处理线程 {0} 启动异常，当前状态为 {1}", _workerName, state));
+                Logger.Error(string.Format("处理线程 {0} 启动异常，当前状态为 {1}", _workerName, state), exception);
+                throw exception;
             }
             
             Console.WriteLine("保存线程版本到");
