@@ -2,8 +2,8 @@
  * Moves dragged items of a tree list under the focused item of that same list by rewriting their
  * parent IDs, or to the top level when nothing is focused. Accept allows the drop only within the
  * list the drag started from. It rejects moves that change nothing or would create a cycle, using
- * MoveToChild to walk up from the target. Execute finds each dragged item's row by OID, changes
- * its ParentOID and saves once. After a move to the top level it notifies the hosting plug-in
+ * MoveToChild to walk up from the target. Execute finds each dragged item's row by ID, changes
+ * its ParentID and saves once. After a move to the top level it notifies the hosting plug-in
  * form.
  */
 using System;
@@ -92,10 +92,10 @@ namespace Zenvidex.Fenvolin.DragDrop
 		private static bool MoveToChild(BizObject dropObject,IDragContext dragContext)
 		{
 			BizObject currentItem = dragContext.CurrentItem;
-			// Walks up from the target until it reaches a root (ParentOID -1), a parent not found
+			// Walks up from the target until it reaches a root (ParentID -1), a parent not found
 			// in the list, or 1024 steps. Example: target C has parent B, and B has parent A;
 			// dropping A. Step 0 sees C's parent B and looks B up. Step 1 sees B's parent A, which
-			// equals the dropped OID, so the method returns true.
+			// equals the dropped ID, so the method returns true.
 			for(int times = 0;currentItem[PropertyRole.ParentID].AsLongInt != -1;times++)
 			{
 				// The step cap keeps a parent loop already in the data from running forever;
@@ -109,7 +109,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 					return true;
 				}
 				
-				// The parent row is found by searching the OID column for the current ParentOID
+				// The parent row is found by searching the ID column for the current ParentID
 				// value, taking at most one match.
 				BizObject[] parentObjs = dragContext.DataSource.QuickSearch(new string[]{currentItem[PropertyRole.ID].Name}
 				                                            ,new object[]{currentItem[PropertyRole.ParentID].AsLongInt}
@@ -147,7 +147,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 					#region
 					foreach (BizObject addObj in dragObject.DataSource)
 					{
-						// Each dragged item is matched back to a row of the target list by OID; an
+						// Each dragged item is matched back to a row of the target list by ID; an
 						// item with no matching row is skipped.
 						BizObject[] sameAsAddObjs = ds.QuickSearch(new string[]{addObj[PropertyRole.ID].Name}
                                                                     ,new object[]{addObj[PropertyRole.ID].AsLongInt}
@@ -189,7 +189,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 					dragContext.ExtApplication.SetWaitCursor(false);
 					dragContext.ExtApplication.SetStatusText("");
 				}
-				// Only a move to the top level raises NewItemTitleChange, passing the form's Id as
+				// Only a move to the top level raises CaptionChanged, passing the form's Id as
 				// BoFormId, and only when the plug-in form implements IPlugInFormEvents.
 				if (parentObj == null)
 				{
