@@ -88,7 +88,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 				                    ,MessageBoxButtons.YesNoCancel
 				                    ,MessageBoxIcon.Question))
 				{
-					// Yes links under the focused item's OID, No keeps a top-level link, and
+					// Yes links under the focused item's ID, No keeps a top-level link, and
 					// Cancel aborts before any row is touched.
 					case DialogResult.Yes:
 						parent = dragContext.CurrentItem[PropertyRole.ID].AsLongInt;
@@ -133,7 +133,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 					}
 					
 					newObj["LinkTypeID"].AsLongInt = theLinkType;
-					// The dragged object's own OID becomes the nomenclature this link row points
+					// The dragged object's own ID becomes the nomenclature this link row points
 					// to.
 					newObj["ObjectID"].AsLongInt = obj[PropertyRole.ID].AsLongInt;
 					
