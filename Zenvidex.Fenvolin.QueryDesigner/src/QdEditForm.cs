@@ -152,19 +152,19 @@ namespace Zenvidex.Fenvolin.QueryDesigner {
 				_dataSource = value;
 				
 				if(_dataSource != null) {
-					QdTreeItem tmi = value as QdTreeItem;
-					if(tmi != null) {
+					QdTreeItem treeItem = value as QdTreeItem;
+					if(treeItem != null) {
 						// Edits left in the previous embedded editor are applied before it is
 						// removed, so switching tree items keeps them.
 						ClearEditControls();
 
-						_object = tmi.Object;
+						_object = treeItem.Object;
 						Type t = _object.GetType();
 
 						// Only an exact type match counts: an unlisted type, even a subclass of a
 						// listed one, falls back to the property grid.
 						if(_dictionary.ContainsKey(t)) {
-							ApplyEditType(tmi, t);
+							ApplyEditType(treeItem, t);
 						}
 						else {
 							propertyGrid1.SelectedObject = _object;
@@ -184,10 +184,10 @@ namespace Zenvidex.Fenvolin.QueryDesigner {
 			// The editor is created by full type name through the host's form factory and bound to
 			// the same tree item. It is docked to fill the form while the grid and layout are
 			// hidden.
-			Type d = _dictionary[t].EditFormType;
+			Type editFormType = _dictionary[t].EditFormType;
 
-			IPlugInForm f = ExtensibleForms.GetNewForm(d.FullName);
-			_editForm = f as BaseEditForm;
+			IPlugInForm form = ExtensibleForms.GetNewForm(editFormType.FullName);
+			_editForm = form as BaseEditForm;
 
 			((IPlugInEditForm)_editForm).DataSource = treeItem;
 			Controls.Add(_editForm);
