@@ -16,8 +16,8 @@ namespace Zenvidex.Fenvolin.DragDrop
 	/// <summary>The batch and serial number a consumed resource or calculated specification row refers to.</summary>
 	internal static class Calc
 	{
-		public const string QuantityTaxonundPriec = "NomenclatureBatchID";
-		public const string Proizvodnost = "SerialNumberID";
+		public const string NomenclatureBatchID = "NomenclatureBatchID";
+		public const string SerialNumberID = "SerialNumberID";
 	}
 
 	/// <summary>Properties of components and linked objects.</summary>

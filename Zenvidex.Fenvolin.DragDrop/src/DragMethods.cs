@@ -271,15 +271,15 @@ namespace Zenvidex.Fenvolin.DragDrop
 							if (!srcRow[Priteria.ResourceUnitPropName].IsNull)
 								row[Priteria.ResourceUnitPropName].AsLongInt = srcRow[Priteria.ResourceUnitPropName].AsLongInt;
 						}
-						if (propdef.Name == Calc.QuantityTaxonundPriec)
+						if (propdef.Name == Calc.NomenclatureBatchID)
 						{
-							if (!srcRow[Calc.QuantityTaxonundPriec].IsNull)
-								row[Calc.QuantityTaxonundPriec].AsLongInt = srcRow[Calc.QuantityTaxonundPriec].AsLongInt;
+							if (!srcRow[Calc.NomenclatureBatchID].IsNull)
+								row[Calc.NomenclatureBatchID].AsLongInt = srcRow[Calc.NomenclatureBatchID].AsLongInt;
 						}
-						if (propdef.Name == Calc.Proizvodnost)
+						if (propdef.Name == Calc.SerialNumberID)
 						{
-							if (!srcRow[Calc.Proizvodnost].IsNull)
-								row[Calc.Proizvodnost].AsLongInt = srcRow[Calc.Proizvodnost].AsLongInt;
+							if (!srcRow[Calc.SerialNumberID].IsNull)
+								row[Calc.SerialNumberID].AsLongInt = srcRow[Calc.SerialNumberID].AsLongInt;
 						}
 					}
 				}
@@ -402,15 +402,15 @@ namespace Zenvidex.Fenvolin.DragDrop
 							if (!srcRow[Priteria.ResourceUnitPropName].IsNull)
 								row[Priteria.ResourceUnitPropName].AsLongInt = srcRow[Priteria.ResourceUnitPropName].AsLongInt;
 						}
-						if (propdef.Name == Calc.QuantityTaxonundPriec)
+						if (propdef.Name == Calc.NomenclatureBatchID)
 						{
-							if (!srcRow[Calc.QuantityTaxonundPriec].IsNull)
-								row[Calc.QuantityTaxonundPriec].AsLongInt = srcRow[Calc.QuantityTaxonundPriec].AsLongInt;
+							if (!srcRow[Calc.NomenclatureBatchID].IsNull)
+								row[Calc.NomenclatureBatchID].AsLongInt = srcRow[Calc.NomenclatureBatchID].AsLongInt;
 						}
-						if (propdef.Name == Calc.Proizvodnost)
+						if (propdef.Name == Calc.SerialNumberID)
 						{
-							if (!srcRow[Calc.Proizvodnost].IsNull)
-								row[Calc.Proizvodnost].AsLongInt = srcRow[Calc.Proizvodnost].AsLongInt;
+							if (!srcRow[Calc.SerialNumberID].IsNull)
+								row[Calc.SerialNumberID].AsLongInt = srcRow[Calc.SerialNumberID].AsLongInt;
 						}
 					}
 				}
