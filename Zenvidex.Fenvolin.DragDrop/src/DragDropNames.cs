@@ -39,7 +39,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 
 	internal static class ActualLabourResources
 	{
-		public const string TaskProspect = "LinkTypeID";
+		public const string LinkTypeID = "LinkTypeID";
 		public const string Quantity = "StandardHours";
 	}
 
@@ -51,7 +51,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 
 	internal static class MaterialResources
 	{
-		public const string TaskProspect = "LinkTypeID";
+		public const string LinkTypeID = "LinkTypeID";
 		public const string WorkMeasure = "MeasureID";
 	}
 
@@ -63,12 +63,12 @@ namespace Zenvidex.Fenvolin.DragDrop
 	/// <summary>The finished resource or step a dependent finished list links to its planned one.</summary>
 	internal static class ChargedBillBase
 	{
-		public const string MeshID = "FinishedMaterialResourceID";
+		public const string FinishedMaterialResourceID = "FinishedMaterialResourceID";
 	}
 
 	internal static class FinishedStepsStatement
 	{
-		public const string TecParameterID = "FinishedStepID";
+		public const string FinishedStepID = "FinishedStepID";
 	}
 
 	internal static class TecnologicalParameter
@@ -79,9 +79,9 @@ namespace Zenvidex.Fenvolin.DragDrop
 	/// <summary>Properties of planned and finished steps.</summary>
 	internal static class Order
 	{
-		public const string NomenclatureSpecification = "ComponentID";
-		public const string ParentOrderID = "SerialNumberID";
-		public const string NomenclatureSet = "NomenclatureBatchID";
+		public const string ComponentID = "ComponentID";
+		public const string SerialNumberID = "SerialNumberID";
+		public const string NomenclatureBatchID = "NomenclatureBatchID";
 		public const string Quantity = "StepQuantity";
 		public const string MeasureUnit = "StepMeasureID";
 		public const string ExecutionDate = "FinishDate";

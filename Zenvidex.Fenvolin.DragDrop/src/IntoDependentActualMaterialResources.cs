@@ -1,7 +1,7 @@
 /*
  * Links dropped material resource records to an actual material resources list. Accept admits only
  * plain drops of MaterialResources onto an insertable ActualMaterialResources list. Execute adds
- * one row per dropped object, stores that object's ID as the row's MeshID, and saves all rows in
+ * one row per dropped object, stores that object's ID as the row's FinishedMaterialResourceID, and saves all rows in
  * one batch.
  */
 using Zenvidex.Fenvolin.Base;
@@ -62,7 +62,7 @@ using Application = System.Windows.Forms.Application;
       {
         foreach (BizObject droppedItem in (IEnumerable) dragObject.DataSource)
         {
-          list.AddNew()[ChargedBillBase.MeshID].AsLongInt = droppedItem[PropertyRole.ID].AsLongInt;
+          list.AddNew()[ChargedBillBase.FinishedMaterialResourceID].AsLongInt = droppedItem[PropertyRole.ID].AsLongInt;
         }
         // Rows are saved together after the loop. If any assignment or the save throws, CancelAll
         // is called, the error goes to the Windows Forms thread-exception handler, and Execute

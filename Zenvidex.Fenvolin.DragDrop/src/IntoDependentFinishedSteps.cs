@@ -2,7 +2,7 @@
  * Turns dropped FinishedSteps objects into rows of an insertable FinishedStepsStatement list.
  * Accept filters by the target list's exact type and the dropped class name. Execute adds a row
  * per dropped object, copies that object's TecnologicalParameter.ParameterItems value into the
- * row's TecParameterID, and saves all rows together with SaveAll after the loop.
+ * row's FinishedStepID, and saves all rows together with SaveAll after the loop.
  */
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Data;
@@ -61,7 +61,7 @@ namespace Zenvidex.Fenvolin.DragDrop
           BizObject newItem = list.AddNew();
           // The source value is read from the ParameterItems property of the dropped object, not
           // from its ID.
-          newItem[FinishedStepsStatement.TecParameterID].AsLongInt = droppedItem[TecnologicalParameter.ParameterItems].AsLongInt;
+          newItem[FinishedStepsStatement.FinishedStepID].AsLongInt = droppedItem[TecnologicalParameter.ParameterItems].AsLongInt;
           // Rows are saved together by SaveAll once after adding every row, like the other
           // handlers here.
         }

@@ -2,7 +2,7 @@
  * Adds dropped employees as rows of an insertable LabourResources or ActualLabourResources list.
  * Accept needs the dropped data to have a Staff property or, failing that, a non-key ID property
  * that refers to an employee. Execute picks the same property to read the employee ID from. The
- * link type comes from the dropped rows' TaskProspect when they have one; otherwise the user is
+ * link type comes from the dropped rows' LinkTypeID when they have one; otherwise the user is
  * asked once and the answer is used for every row. All rows are saved in one batch.
  */
 using Zenvidex.Fenvolin.Base;
@@ -85,7 +85,7 @@ using Application = System.Windows.Forms.Application;
         TryGetEmployeeIdPropertyName(propertyDefs, out propertyName);
       }
       long linkType = 0L;
-      bool copyLinkType = propertyDefs.Contains(ActualLabourResources.TaskProspect);
+      bool copyLinkType = propertyDefs.Contains(ActualLabourResources.LinkTypeID);
       if (!copyLinkType)
       {
         // A result of -1 from Tools.ChooseLinkType is treated as the user cancelling, so Execute
@@ -109,7 +109,7 @@ using Application = System.Windows.Forms.Application;
           BizObject newItem = list.AddNew();
           // New rows start with a quantity of zero.
           newItem[ActualLabourResources.Quantity].AsLongInt = 0L;
-          newItem[ActualLabourResources.TaskProspect].AsLongInt = copyLinkType ? droppedItem[ActualLabourResources.TaskProspect].AsLongInt : linkType;
+          newItem[ActualLabourResources.LinkTypeID].AsLongInt = copyLinkType ? droppedItem[ActualLabourResources.LinkTypeID].AsLongInt : linkType;
           newItem[StaffWorkers.Staff].AsLongInt = droppedItem[propertyName].AsLongInt;
         }
         list.SaveAll();

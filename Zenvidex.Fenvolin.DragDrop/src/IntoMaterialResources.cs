@@ -72,7 +72,7 @@ using Application = System.Windows.Forms.Application;
       }
       long linkType = 0L;
       bool copyLinkType = false;
-      if (propertyDefs.Contains(MaterialResources.TaskProspect))
+      if (propertyDefs.Contains(MaterialResources.LinkTypeID))
       {
         copyLinkType = true;
       }
@@ -120,11 +120,11 @@ using Application = System.Windows.Forms.Application;
           }
           if (copyLinkType)
           {
-            newItem[MaterialResources.TaskProspect].AsLongInt = droppedItem[MaterialResources.TaskProspect].AsLongInt;
+            newItem[MaterialResources.LinkTypeID].AsLongInt = droppedItem[MaterialResources.LinkTypeID].AsLongInt;
           }
           else
           {
-            newItem[MaterialResources.TaskProspect].AsLongInt = linkType;
+            newItem[MaterialResources.LinkTypeID].AsLongInt = linkType;
           }
           if (copyMeasure)
           {

@@ -1,6 +1,6 @@
 /*
  * Accepts a copy drag of a Components list onto a list of production steps and adds one step per
- * dropped component. Each new step stores the component's ID in its NomenclatureSpecification
+ * dropped component. Each new step stores the component's ID in its ComponentID
  * field. The rows are added in quick mode, saved together, and cancelled as a batch on failure.
  * The cursor and status text are restored in every case.
  */
@@ -59,7 +59,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 						BizObject newStep = list.AddNew();
 						// Only the component ID is carried over, and every other field of the step
 						// keeps its new-row value.
-						newStep[Order.NomenclatureSpecification].AsLongInt = dataRow[PropertyRole.ID].AsLongInt;
+						newStep[Order.ComponentID].AsLongInt = dataRow[PropertyRole.ID].AsLongInt;
 					}
 					list.SaveAll();
 					return true;

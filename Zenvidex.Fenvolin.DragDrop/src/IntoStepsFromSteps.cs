@@ -65,7 +65,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 					foreach (BizObject dataRow in dragObject.DataSource)
 					{
 						BizObject newStep = list.AddNew();
-						newStep[Order.NomenclatureSpecification].AsLongInt = dataRow[Order.NomenclatureSpecification].AsLongInt;
+						newStep[Order.ComponentID].AsLongInt = dataRow[Order.ComponentID].AsLongInt;
 						// This first Save stores the row with only its specification filled in.
 						// The fields copied below are stored by the second Save at the end of the
 						// loop body.
@@ -73,10 +73,10 @@ namespace Zenvidex.Fenvolin.DragDrop
 						// The parent, set and unit references are copied only when the source has
 						// them, so a null source leaves the new row's own value. Quantity, dates
 						// and notes are copied unconditionally.
-						if (!dataRow[Order.ParentOrderID].IsNull)
-							newStep[Order.ParentOrderID].AsLongInt = dataRow[Order.ParentOrderID].AsLongInt;
-						if (!dataRow[Order.NomenclatureSet].IsNull)
-							newStep[Order.NomenclatureSet].AsLongInt = dataRow[Order.NomenclatureSet].AsLongInt;
+						if (!dataRow[Order.SerialNumberID].IsNull)
+							newStep[Order.SerialNumberID].AsLongInt = dataRow[Order.SerialNumberID].AsLongInt;
+						if (!dataRow[Order.NomenclatureBatchID].IsNull)
+							newStep[Order.NomenclatureBatchID].AsLongInt = dataRow[Order.NomenclatureBatchID].AsLongInt;
 
 						newStep[Order.Quantity].AsDouble = dataRow[Order.Quantity].AsDouble;
 						if (!dataRow[Order.MeasureUnit].IsNull)
