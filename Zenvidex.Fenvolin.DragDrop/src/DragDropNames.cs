@@ -34,13 +34,13 @@ namespace Zenvidex.Fenvolin.DragDrop
 	/// <summary>Properties of planned and finished labour resources.</summary>
 	internal static class StaffWorkers
 	{
-		public const string Staff = "EmployeeID";
+		public const string EmployeeID = "EmployeeID";
 	}
 
 	internal static class ActualLabourResources
 	{
 		public const string LinkTypeID = "LinkTypeID";
-		public const string Quantity = "StandardHours";
+		public const string StandardHours = "StandardHours";
 	}
 
 	/// <summary>Properties of planned and finished material resources.</summary>
@@ -52,12 +52,12 @@ namespace Zenvidex.Fenvolin.DragDrop
 	internal static class MaterialResources
 	{
 		public const string LinkTypeID = "LinkTypeID";
-		public const string WorkMeasure = "MeasureID";
+		public const string MeasureID = "MeasureID";
 	}
 
 	internal static class DocumentDefinition
 	{
-		public const string Document = "Quantity";
+		public const string Quantity = "Quantity";
 	}
 
 	/// <summary>The finished resource or step a dependent finished list links to its planned one.</summary>
@@ -73,7 +73,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 
 	internal static class TecnologicalParameter
 	{
-		public const string ParameterItems = "ID";
+		public const string Id = "ID";
 	}
 
 	/// <summary>Properties of planned and finished steps.</summary>
@@ -84,8 +84,8 @@ namespace Zenvidex.Fenvolin.DragDrop
 		public const string NomenclatureBatchID = "NomenclatureBatchID";
 		public const string Quantity = "StepQuantity";
 		public const string MeasureUnit = "StepMeasureID";
-		public const string ExecutionDate = "FinishDate";
-		public const string PlannedDate = "StartDate";
+		public const string FinishDate = "FinishDate";
+		public const string StartDate = "StartDate";
 		public const string Notes = "Comment";
 	}
 
@@ -94,7 +94,7 @@ namespace Zenvidex.Fenvolin.DragDrop
 	{
 		public const string CategoryID = "FolderRootID";
 		public const string Id = "FolderID";
-		public const string Function = "OBJECTID";
+		public const string ObjectID = "OBJECTID";
 	}
 
 	internal static class Function

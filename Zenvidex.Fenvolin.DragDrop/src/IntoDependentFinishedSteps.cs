@@ -1,7 +1,7 @@
 /*
  * Turns dropped FinishedSteps objects into rows of an insertable FinishedStepsStatement list.
  * Accept filters by the target list's exact type and the dropped class name. Execute adds a row
- * per dropped object, copies that object's TecnologicalParameter.ParameterItems value into the
+ * per dropped object, copies that object's TecnologicalParameter.Id value into the
  * row's FinishedStepID, and saves all rows together with SaveAll after the loop.
  */
 using Zenvidex.Fenvolin.Base;
@@ -59,9 +59,9 @@ namespace Zenvidex.Fenvolin.DragDrop
         foreach (BizObject droppedItem in (IEnumerable) dragObject.DataSource)
         {
           BizObject newItem = list.AddNew();
-          // The source value is read from the ParameterItems property of the dropped object, not
-          // from its ID.
-          newItem[FinishedStepsStatement.FinishedStepID].AsLongInt = droppedItem[TecnologicalParameter.ParameterItems].AsLongInt;
+          // The source value is read from the dropped object's property named ID, not through
+          // PropertyRole.ID.
+          newItem[FinishedStepsStatement.FinishedStepID].AsLongInt = droppedItem[TecnologicalParameter.Id].AsLongInt;
           // Rows are saved together by SaveAll once after adding every row, like the other
           // handlers here.
         }

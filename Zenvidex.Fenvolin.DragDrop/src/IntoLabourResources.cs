@@ -1,6 +1,6 @@
 /*
  * Adds dropped employees as rows of an insertable LabourResources or ActualLabourResources list.
- * Accept needs the dropped data to have a Staff property or, failing that, a non-key ID property
+ * Accept needs the dropped data to have an EmployeeID property or, failing that, a non-key ID property
  * that refers to an employee. Execute picks the same property to read the employee ID from. The
  * link type comes from the dropped rows' LinkTypeID when they have one; otherwise the user is
  * asked once and the answer is used for every row. All rows are saved in one batch.
@@ -32,7 +32,7 @@ using Application = System.Windows.Forms.Application;
         // were dropped.
         PropertyDefList propertyDefs = dragObject.DataSource.PropertyDefs;
         string propertyName;
-        if (propertyDefs.Contains(StaffWorkers.Staff) || TryGetEmployeeIdPropertyName(propertyDefs, out propertyName))
+        if (propertyDefs.Contains(StaffWorkers.EmployeeID) || TryGetEmployeeIdPropertyName(propertyDefs, out propertyName))
         {
           return true;
         }
@@ -78,9 +78,9 @@ using Application = System.Windows.Forms.Application;
         return false;
       }
       PropertyDefList propertyDefs = dragObject.DataSource.PropertyDefs;
-      // Staff is preferred, and the search only runs when the dropped data lacks it.
-      string propertyName = StaffWorkers.Staff;
-      if (!propertyDefs.Contains(StaffWorkers.Staff))
+      // EmployeeID is preferred, and the search only runs when the dropped data lacks it.
+      string propertyName = StaffWorkers.EmployeeID;
+      if (!propertyDefs.Contains(StaffWorkers.EmployeeID))
       {
         TryGetEmployeeIdPropertyName(propertyDefs, out propertyName);
       }
@@ -108,9 +108,9 @@ using Application = System.Windows.Forms.Application;
         {
           BizObject newItem = list.AddNew();
           // New rows start with a quantity of zero.
-          newItem[ActualLabourResources.Quantity].AsLongInt = 0L;
+          newItem[ActualLabourResources.StandardHours].AsLongInt = 0L;
           newItem[ActualLabourResources.LinkTypeID].AsLongInt = copyLinkType ? droppedItem[ActualLabourResources.LinkTypeID].AsLongInt : linkType;
-          newItem[StaffWorkers.Staff].AsLongInt = droppedItem[propertyName].AsLongInt;
+          newItem[StaffWorkers.EmployeeID].AsLongInt = droppedItem[propertyName].AsLongInt;
         }
         list.SaveAll();
         return true;

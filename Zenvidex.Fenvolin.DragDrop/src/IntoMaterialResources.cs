@@ -88,7 +88,7 @@ using Application = System.Windows.Forms.Application;
       }
       long measure = 0L;
       bool copyMeasure = false;
-      if (propertyDefs.Contains(MaterialResources.WorkMeasure))
+      if (propertyDefs.Contains(MaterialResources.MeasureID))
       {
         copyMeasure = true;
       }
@@ -128,15 +128,15 @@ using Application = System.Windows.Forms.Application;
           }
           if (copyMeasure)
           {
-            newItem[MaterialResources.WorkMeasure].AsLongInt = droppedItem[MaterialResources.WorkMeasure].AsLongInt;
+            newItem[MaterialResources.MeasureID].AsLongInt = droppedItem[MaterialResources.MeasureID].AsLongInt;
           }
           else
           {
-            newItem[MaterialResources.WorkMeasure].AsLongInt = measure;
+            newItem[MaterialResources.MeasureID].AsLongInt = measure;
           }
-          // Document defaults to 0 and is replaced only when the dropped object has a Document
+          // Quantity defaults to 0 and is replaced only when the dropped object has a Quantity
           // property with a non-null value.
-          newItem[DocumentDefinition.Document].Value = 0;
+          newItem[DocumentDefinition.Quantity].Value = 0;
           for (int i = 0; i < propertyDefs.Count; i++)
           {
             PropertyDef def = propertyDefs[i];
@@ -147,9 +147,9 @@ using Application = System.Windows.Forms.Application;
               // the material reference that was just set.
               materialFromIdProperty = false;
             }
-            if ((def.Name == DocumentDefinition.Document) && !droppedItem[DocumentDefinition.Document].IsNull)
+            if ((def.Name == DocumentDefinition.Quantity) && !droppedItem[DocumentDefinition.Quantity].IsNull)
             {
-              newItem[DocumentDefinition.Document].Value = droppedItem[DocumentDefinition.Document].Value;
+              newItem[DocumentDefinition.Quantity].Value = droppedItem[DocumentDefinition.Quantity].Value;
             }
           }
         }

@@ -82,8 +82,8 @@ namespace Zenvidex.Fenvolin.DragDrop
 						if (!dataRow[Order.MeasureUnit].IsNull)
 							newStep[Order.MeasureUnit].AsLongInt = dataRow[Order.MeasureUnit].AsLongInt;
 
-						newStep[Order.ExecutionDate].AsDateTime = dataRow[Order.ExecutionDate].AsDateTime;
-						newStep[Order.PlannedDate].AsDateTime = dataRow[Order.PlannedDate].AsDateTime;
+						newStep[Order.FinishDate].AsDateTime = dataRow[Order.FinishDate].AsDateTime;
+						newStep[Order.StartDate].AsDateTime = dataRow[Order.StartDate].AsDateTime;
 
 						newStep[Order.Notes].AsString = dataRow[Order.Notes].AsString;
 						newStep.Save();

@@ -138,11 +138,11 @@ namespace Zenvidex.Fenvolin.DragDrop
 					{
 						BizObjectList objects = GetSingleObjectById(dragContext, dragObject, droppedItem[PropertyRole.ID].AsLongInt);
 						// The object's list is cloned and reopened with Id set to the target
-						// folder and Function set to -1; this reopened clone is the list that
+						// folder and ObjectID set to -1; this reopened clone is the list that
 						// receives the new reference.
 						BizObjectList folderList = objects.Clone();
 						folderList.Params[Params.Id].AsLongInt = id;
-						folderList.Params[Params.Function].AsLongInt = -1L;
+						folderList.Params[Params.ObjectID].AsLongInt = -1L;
 						folderList.Open();
 						// If the lookup finds no object, that dropped item is skipped silently.
 						if (objects.Count > 0)
