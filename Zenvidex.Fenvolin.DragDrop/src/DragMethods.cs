@@ -46,12 +46,12 @@ namespace Zenvidex.Fenvolin.DragDrop
 		{
 			if (dragContext.DataSource != null && CompareClassName(dragContext.DataSource, dragObject.Info.ClassName))
 			{
-				IMultiArrangedObjects ldatasrc = dragContext.DataSource as IMultiArrangedObjects;
-				if (ldatasrc != null)
+				IMultiArrangedObjects arrangedObjects = dragContext.DataSource as IMultiArrangedObjects;
+				if (arrangedObjects != null)
 				{
 					// A CurrentFolderId of -1 means no folder is selected, so there is nothing to
 					// link into.
-					if (ldatasrc.CurrentFolderId != -1)
+					if (arrangedObjects.CurrentFolderId != -1)
 					{
 						if (dragObject.Info.Action == DragAction.Cut)
 							return false;
