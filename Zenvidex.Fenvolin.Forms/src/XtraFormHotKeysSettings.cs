@@ -2,7 +2,7 @@
  * Persists a form's customized toolbar shortcuts in the custom settings node "Shortcuts", keyed by
  * each command's ItemId as text. Restore applies stored shortcuts. The first time it touches a
  * command, it records that command's prior shortcut as the default in a dictionary shared by all
- * instances. Save2 runs after every save that is not a restore: it removes entries equal to that
+ * instances. SaveOverrides runs after every save that is not a restore: it removes entries equal to that
  * default and stores the rest as ints, so only overrides stay in storage. The edit dialog reads
  * the same dictionary to reset a shortcut.
  */
@@ -87,7 +87,7 @@ namespace Zenvidex.Fenvolin.Forms
             // straight back to storage.
             if (this.Restoring)
                 return;
-            this.Save2();
+            this.SaveOverrides();
         }
 
         private Zenvidex.Fenvolin.Base.IExtensibleCustomSettings CustomSettings
@@ -117,7 +117,7 @@ namespace Zenvidex.Fenvolin.Forms
             }
         }
 
-        internal void Save2()
+        internal void SaveOverrides()
         {
             Zenvidex.Fenvolin.Base.IExtensibleSettingsNode node = this.CustomSettings.GetNode("Shortcuts");
             for (int index = 0; index < this._xtraForm.BarCommands.Count; ++index)
