@@ -312,7 +312,7 @@ namespace Zenvidex.Fenvolin.Forms
 		{
 			get
 			{
-				return this.IsSeparator ? (string)null : this._barEditItem.Caption;
+				return this.IsSeparator ? null : this._barEditItem.Caption;
 			}
 			set
 			{
@@ -331,7 +331,7 @@ namespace Zenvidex.Fenvolin.Forms
 		{
 			get
 			{
-				return this.IsSeparator ? (string)null : this._barEditItem.GetSuperTip();
+				return this.IsSeparator ? null : this._barEditItem.GetSuperTip();
 			}
 			set
 			{
