@@ -935,28 +935,28 @@ namespace Zenvidex.Fenvolin.Forms
         {
             SetStyleFromAttributes();
             base.AddFormSettings();
-            // Raw bits 1, 4, 8 and 16 of AllowedStyle gate the grid, tree, banded and pivot
-            // settings objects; a style whose bit is clear gets no settings, and
-            // DataControlSettings returns null for it.
-            if (((int)AllowedStyle & 1) == 1)
+            // The GridView, TreeView, BandedGridView and PivotGridView bits of AllowedStyle gate
+            // the grid, tree, banded and pivot settings objects; a style whose bit is clear gets
+            // no settings, and DataControlSettings returns null for it.
+            if ((AllowedStyle & AllowedDataControlStyle.GridView) == AllowedDataControlStyle.GridView)
             {
                 _gridDataControlSettings = new GridDataControlSettings(ExtensibleApplication, this);
                 _gridDataControlSettings.EventHandler += DataControlSettings_EventHandler;
                 FormSettingsCollection.Add(_gridDataControlSettings, true);
             }
-            if (((int)AllowedStyle & 4) == 4)
+            if ((AllowedStyle & AllowedDataControlStyle.TreeView) == AllowedDataControlStyle.TreeView)
             {
                 _treeListControlSettings = new TreeListControlSettings(ExtensibleApplication, this);
                 _treeListControlSettings.EventHandler += DataControlSettings_EventHandler;
                 FormSettingsCollection.Add(_treeListControlSettings, true);
             }
-            if (((int)AllowedStyle & 8) == 8)
+            if ((AllowedStyle & AllowedDataControlStyle.BandedGridView) == AllowedDataControlStyle.BandedGridView)
             {
                 _bandedGridDataControlSettings = new BandedGridDataControlSettings(ExtensibleApplication, this);
                 _bandedGridDataControlSettings.EventHandler += DataControlSettings_EventHandler;
                 FormSettingsCollection.Add(_bandedGridDataControlSettings, true);
             }
-            if (((int)AllowedStyle & 16) == 16)
+            if ((AllowedStyle & AllowedDataControlStyle.PivotGridView) == AllowedDataControlStyle.PivotGridView)
             {
                 _pivotGridControlSettings = new PivotGridControlSettings(ExtensibleApplication, this);
                 _pivotGridControlSettings.EventHandler += DataControlSettings_EventHandler;
