@@ -111,7 +111,7 @@ namespace Zenvidex.Fenvolin.Forms
             DataGridBand theBand = (DataGridBand)this[band.Name];
             // The reference check gives -1 for a different band object with the same name, such as
             // one from another collection, rather than the index of this collection's band.
-            if (theBand != null && (object)theBand == (object)band)
+            if (theBand != null && theBand == band)
             {
                 return this._bands.IndexOf(theBand);
             }
