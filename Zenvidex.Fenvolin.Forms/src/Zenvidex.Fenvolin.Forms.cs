@@ -405,7 +405,7 @@ namespace Zenvidex.Fenvolin.Forms
             System.Collections.Generic.Stack<string> captions = new System.Collections.Generic.Stack<string>();
             // Pushed first so that it pops last; bands are pushed from innermost to outermost, so
             // they come out outermost first.
-            captions.Push((object)propertyDef == null ? queryColumn.Name : propertyDef.Caption);
+            captions.Push(propertyDef == null ? queryColumn.Name : propertyDef.Caption);
             Zenvidex.Fenvolin.Base.IGridColumn gridColumn = column as Zenvidex.Fenvolin.Base.IGridColumn;
             if (gridColumn != null)
             {
