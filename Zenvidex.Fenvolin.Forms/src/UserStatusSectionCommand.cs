@@ -16,10 +16,10 @@ internal sealed class UserStatusSectionCommand : BaseStatusSectionCommand<ITextS
     public override void Prepare()
     {
         var translate = (Translate)Words.W26536;
-        var uiSeciton = (IStatusSection)StatusBar.AddTextStatusSection(SectionId, StatusBarSection.Culture, (string)translate, true, false);
-        uiSeciton.Alignment = Alignment.Right;
-        uiSeciton.Caption = (string)translate;
-        uiSeciton.BeginGroup = true;
+        var uiSection = (IStatusSection)StatusBar.AddTextStatusSection(SectionId, StatusBarSection.Culture, (string)translate, true, false);
+        uiSection.Alignment = Alignment.Right;
+        uiSection.Caption = (string)translate;
+        uiSection.BeginGroup = true;
     }
 
     protected override void DoUpdate(IStatusSection section)
