@@ -21,14 +21,14 @@ namespace Zenvidex.Fenvolin.Forms
 {
     internal sealed class BandedGridViewControl : CustomGridViewControl, IBandedGridControl, IGridControl
     {
-        private readonly IGridBands gd;
+        private readonly IGridBands _bands;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal BandedGridViewControl(Control parent) : base(parent)
         {
             // The bands object is built from this control after the base constructor has run, so
             // Bands is never null once construction finishes.
-            gd = new DataGridBands(this);
+            _bands = new DataGridBands(this);
         }
 
         public IGridBands Bands
@@ -36,7 +36,7 @@ namespace Zenvidex.Fenvolin.Forms
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return gd;
+                return _bands;
             }
         }
 
