@@ -26,7 +26,7 @@ namespace Zenvidex.Fenvolin.Forms
         /// Backing store for ValuePropertyName, holding the member name the binding reads from the
         /// bound property.
         /// </summary>
-        private string tm;
+        private string _valuePropertyName;
         private System.ComponentModel.IContainer components;
         protected DevExpress.XtraEditors.ComboBoxEdit comboBox;
 
@@ -47,8 +47,8 @@ namespace Zenvidex.Fenvolin.Forms
 
         protected string ValuePropertyName
         {
-            get { return tm; }
-            set { tm = value; }
+            get { return _valuePropertyName; }
+            set { _valuePropertyName = value; }
         }
 
         public override void Bind(Property prop)
