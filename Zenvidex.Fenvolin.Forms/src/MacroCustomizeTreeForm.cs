@@ -616,11 +616,11 @@ namespace Zenvidex.Fenvolin.Forms
 		/// <summary>
 		/// Backing field for EditMode, which only UpdateEditMode sets.
 		/// </summary>
-		EditMode sl;
+		EditMode _editMode;
 		public EditMode EditMode
 		{
-			get { return sl; }
-			private set { sl = value; }
+			get { return _editMode; }
+			private set { _editMode = value; }
 		}
 		private EditMode GetDefaultEditMode()
 		{
@@ -681,11 +681,11 @@ namespace Zenvidex.Fenvolin.Forms
 		/// <summary>
 		/// Backing field for DataForm, a plain get/set with no checks.
 		/// </summary>
-		IPlugInDataForm sm;
+		IPlugInDataForm _dataForm;
 		public IPlugInDataForm DataForm
 		{
-			get { return sm; }
-			set { sm = value; }
+			get { return _dataForm; }
+			set { _dataForm = value; }
 		}
 
 		#endregion		
