@@ -110,7 +110,7 @@ namespace Zenvidex.Fenvolin.Forms
             return ((IPlugInDataForm)search).CurrentItem;
         }
 
-        Data.SystemObjectTypes sp;
+        Data.SystemObjectTypes _objectType;
 
         /// <summary>
         /// Chooses how actionSearch_ActionExecute searches: a value other than Unknown queries the
@@ -118,8 +118,8 @@ namespace Zenvidex.Fenvolin.Forms
         /// </summary>
         SystemObjectTypes ObjectType
         {
-            get { return sp; }
-            set { sp = value; }
+            get { return _objectType; }
+            set { _objectType = value; }
         }
 
         /// <summary>
