@@ -22,8 +22,8 @@ namespace Zenvidex.Fenvolin.Forms
 	public class ViewerDetailForm : BaseForm
 	{
 		private IContainer components = null;
-		private IViewerSource _vss;
-		private ViewerForm _vf;
+		private IViewerSource _viewerSource;
+		private ViewerForm _viewerForm;
 		private IMasterDetailMappings _mappings;
 
 	
@@ -61,10 +61,10 @@ namespace Zenvidex.Fenvolin.Forms
 		{
 
 			if (pparams.NotAssigned("#ViewerSource")) return;
-			_vss = (IViewerSource)pparams["#ViewerSource"].Value;
-			_vf = new ViewerForm();
-			Controls.Add(_vf);
-			_vf.Dock = DockStyle.Fill;
+			_viewerSource = (IViewerSource)pparams["#ViewerSource"].Value;
+			_viewerForm = new ViewerForm();
+			Controls.Add(_viewerForm);
+			_viewerForm.Dock = DockStyle.Fill;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -105,7 +105,7 @@ namespace Zenvidex.Fenvolin.Forms
 		{
 			base.NotifyPlugInForm(sender, e);
 			// There is nothing to show when the form was built without a viewer source.
-			if (_vss == null) return;
+			if (_viewerSource == null) return;
 			if (e.Event == PlugInFormEventType.Scroll)
 			{
 				if (e.SelectedItem != null && !e.SelectedItem.Disposed)
@@ -116,12 +116,12 @@ namespace Zenvidex.Fenvolin.Forms
 					{
 						ownerId = FormParams["#MasterDetailMasterId"].AsLongInt;
 					}
-					string fName = _vss.GetFileName(e.SelectedItem.Index, e.SelectedItem.Owner, ownerId);
-					_vf.OpenFile(this.ExtensibleApplication as IExtensibleViewers, fName, e.SelectedItem, ownerId);
+					string fName = _viewerSource.GetFileName(e.SelectedItem.Index, e.SelectedItem.Owner, ownerId);
+					_viewerForm.OpenFile(this.ExtensibleApplication as IExtensibleViewers, fName, e.SelectedItem, ownerId);
 				}
 				else
 				{
-					_vf.CloseFile();
+					_viewerForm.CloseFile();
 				}
 			}
 		}
