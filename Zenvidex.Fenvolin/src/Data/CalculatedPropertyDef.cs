@@ -63,7 +63,7 @@ namespace Zenvidex.Fenvolin.Data
 			if (_propertyInfo != null)
 			{
 				SetPropType(this._propType);
-				Attribute[] attr = (Attribute[])_propertyInfo.GetType().GetCustomAttributes(typeof(CustomAttribute), true);
+				Attribute[] attr = (Attribute[])_propertyInfo.PropertyType.GetCustomAttributes(typeof(CustomAttribute), true);
 				ProcessAttributesArray(attr, true);
 				attr = (Attribute[])_propertyInfo.GetCustomAttributes(typeof(CustomAttribute), true);
 				ProcessAttributesArray(attr, false);
@@ -79,7 +79,7 @@ namespace Zenvidex.Fenvolin.Data
 			if (_methodInfo != null)
 			{
 				SetPropType(this._propType);
-				Attribute[] attr = (Attribute[])_methodInfo.GetType().GetCustomAttributes(typeof(CustomAttribute), true);
+				Attribute[] attr = (Attribute[])_methodInfo.ReturnType.GetCustomAttributes(typeof(CustomAttribute), true);
 				ProcessAttributesArray(attr, true);
 				attr = (Attribute[])_methodInfo.GetCustomAttributes(typeof(CustomAttribute), true);
 				ProcessAttributesArray(attr, false);

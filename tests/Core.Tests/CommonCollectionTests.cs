@@ -1,0 +1,27 @@
+using System.Collections.Generic;
+using Xunit;
+using Zenvidex.Fenvolin.Data;
+using Zenvidex.Fenvolin.Tools;
+
+namespace Core.Tests
+{
+    /// <summary>The definitions a list over plain objects makes from their properties.</summary>
+    public class CommonCollectionTests
+    {
+        [Caption("Amount", false)]
+        public class Amount { }
+
+        public class Row
+        {
+            public Amount Total { get; set; }
+        }
+
+        [Fact]
+        public void PropertyOfACaptionedType_TakesTheTypesCaption()
+        {
+            var list = new CommonCollectionBizObjectList(new Application(), new List<Row> { new Row() });
+
+            Assert.Equal("Amount", list.PropertyDefs["Total"].Caption);
+        }
+    }
+}
