@@ -1375,7 +1375,7 @@ namespace Zenvidex.Fenvolin.Data
 		/// ID
 		/// </summary>
 		public override CustomAttributeID ID {
-			get	{ return CustomAttributeID.Name; }
+			get	{ return CustomAttributeID.SingleBizObjectListType; }
 		}
 	}
 	#endregion

@@ -1,7 +1,7 @@
 /*
  * Identifies the kinds of metadata that a property or list definition can carry, from captions and
  * defaults to field mappings and source links. Values run in sequence from Caption = 0 to
- * ParamTypeFieldName = 42.
+ * Name = 43.
  */
 using System.Runtime.InteropServices;
 using System.Runtime.Versioning;
@@ -55,9 +55,9 @@ namespace Zenvidex.Fenvolin.Data
 		SourcePropertyName,
 		ParamTypeFieldName,
 		/// <summary>
-		/// Name is set to 37 explicitly, the same value as SingleBizObjectListType, so anything
-		/// keyed by the numeric value cannot tell the two apart.
+		/// Name takes the value after ParamTypeFieldName, so a reader keyed by the ID tells it
+		/// apart from SingleBizObjectListType.
 		/// </summary>
-		Name = 37
+		Name
 	}
 }
