@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Soap;
 using System.Windows.Forms;
 using System.Xml;
@@ -176,6 +177,7 @@ namespace Zenvidex.Fenvolin.Forms
                                     writer.Write(value);
                                     writer.Flush();
                                     stream.Position = 0;
+                                    sf.Binder = new PropertyValueBinder(desc.PropertyType);
                                     object obj = sf.Deserialize(stream);
                                     desc.SetValue(_axHost, obj);
                                 }
@@ -357,6 +359,32 @@ namespace Zenvidex.Fenvolin.Forms
                         _parent.SetPropertiesString(_filename);
                         break;
                 }
+            }
+        }
+
+        /// <summary>
+        /// Lets a stored property value name only the property's type or a type assignable to it,
+        /// enums and primitives. Any other type throws SerializationException, and
+        /// SetPropertiesString skips that property as it skips any value it cannot set.
+        /// </summary>
+        sealed class PropertyValueBinder : SerializationBinder
+        {
+            readonly Type _propertyType;
+
+            internal PropertyValueBinder(Type propertyType)
+            {
+                _propertyType = propertyType;
+            }
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName);
+                if (type != null && (type.IsEnum || type.IsPrimitive || type == typeof(string)
+                    || (_propertyType != typeof(object) && _propertyType.IsAssignableFrom(type))))
+                {
+                    return type;
+                }
+                throw new SerializationException(typeName);
             }
         }
     }
