@@ -18,6 +18,10 @@ namespace Core.Tests
 CREATE TABLE General.Nomenclature (ID bigint IDENTITY(1,1) NOT NULL PRIMARY KEY, Code nvarchar(50) NOT NULL, Notation nvarchar(50) NULL, Name nvarchar(200) NULL, Comment nvarchar(max) NULL)
 GO
 INSERT INTO General.Nomenclature (Code, Name) VALUES (N'B-1', N'Bolt'), (N'N-1', N'Nut'), (N'B-1', N'Bolt, long')
+GO
+CREATE TABLE dbo.BaseClDocs (ID bigint NOT NULL, ObjectID bigint NOT NULL)
+GO
+INSERT INTO dbo.BaseClDocs (ID, ObjectID) VALUES (10, 1), (10, 2)
 ";
 
 		/// <summary>
@@ -141,6 +145,35 @@ INSERT INTO Views.ProgramFiles (ID, Name, Data) VALUES (1, N'program-file-check.
 			{
 				app.Close();
 				System.IO.File.Delete(file);
+			}
+		}
+
+		[Fact]
+		public void BaseDocumentChangedOnALink_MovesThatLinkAlone()
+		{
+			// Calculated document 10 is the base of objects 1 and 2; the link of object 1 moves to document 30.
+			var app = new Application();
+			var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+			try
+			{
+				typeof(Application).GetMethod("OpenConnection", flags).Invoke(app, new object[] { _standIn.ServerName, "Fenvolin", _standIn.Login, _standIn.Password });
+				var connection = typeof(Application).GetMethod("GetConnection", flags).Invoke(app, null);
+				connection.GetType().GetProperty("SkipCheckAlive").SetValue(connection, true);
+				var list = new BaseCalculatedDocuments();
+				list.SetCreateParams(app);
+				// The link as the BaseClDocs view lists it, where ClDocID is the table's ID.
+				DataTable links = app.SqlQueryTable("SELECT ID, ObjectID, ID AS ClDocID FROM dbo.BaseClDocs WHERE ObjectID = 1", false);
+				links.AcceptChanges();
+
+				links.Rows[0]["ClDocID"] = 30L;
+				list.DataAdapter.UpdateDataTable(links);
+
+				DataTable rows = app.SqlQueryTable("SELECT ID, ObjectID FROM dbo.BaseClDocs ORDER BY ObjectID", false);
+				Assert.Equal(new[] { "30:1", "10:2" }, rows.Rows.Cast<DataRow>().Select(r => r["ID"] + ":" + r["ObjectID"]));
+			}
+			finally
+			{
+				app.Close();
 			}
 		}
 

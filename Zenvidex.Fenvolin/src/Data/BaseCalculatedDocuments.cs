@@ -45,7 +45,7 @@ namespace Zenvidex.Fenvolin.Data {
 			InsertSQL = @"insert into [BaseClDocs] (ID, ObjectID) values (@ClDocID, @ObjectID)"; 
 
 			//изменение
-			UpdateSQL = @"update [BaseClDocs] set ID = @ClDocID, ObjectID = @ObjectID where ClDocID = @ClDocID"; 
+			UpdateSQL = @"update [BaseClDocs] set ID = @ClDocID, ObjectID = @ObjectID where ID = @old_ClDocID and ObjectID = @old_ObjectID"; 
 		}
 
 		/// <summary>
