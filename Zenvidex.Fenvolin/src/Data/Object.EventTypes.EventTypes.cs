@@ -53,13 +53,14 @@ namespace Zenvidex.Fenvolin.Data
             // names must match the property field names.
             this.InsertSQL = "INSERT INTO [Events.EventTypes] (ID, Notation, Description, IsSystem, IconID, UID) " +
                 "VALUES (:ID, :Notation, :Description, :IsSystem, :IconID, :UID)";
-            // Updates write only Notation, Description and IsSystem, so IconID and UID keep the
-            // values they had on insert. The row is found by :OLD_ID, the ID it had before
-            // editing.
+            // Updates write Notation, Description, IsSystem, IconID and UID. The row is found by
+            // :OLD_ID, the ID it had before editing.
             this.UpdateSQL = "UPDATE [Events.EventTypes] SET " +
                           "Notation = :Notation, " +
                           "Description = :Description, " +
-                          "IsSystem = :IsSystem " +
+                          "IsSystem = :IsSystem, " +
+                          "IconID = :IconID, " +
+                          "UID = :UID " +
                           "WHERE (ID = :OLD_ID)";
         }
         #endregion
