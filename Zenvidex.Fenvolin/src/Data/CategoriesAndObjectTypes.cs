@@ -517,17 +517,17 @@ where ID = :ID";
 			// The whole text runs as one begin…end batch. Rows that refer to the type's templates
 			// are deleted before Templates itself, and favorites before the ObjectTypes row.
 			// Statistics and Permissions rows are matched on ObjectID or InstanceID equal to :ID
-			// together with the fixed ObjectTypeID 5. The linked process is deleted only when
-			// AutoActionID is not null. When ObjectTableName is not null, the inner block runs,
-			// and its statements that have no where clause empty those tables completely instead
-			// of filtering by :ID.
+			// together with the fixed ObjectTypeID 5. The ObjectTypes row is deleted after the
+			// arrange order is closed up and the linked process, deleted only when AutoActionID
+			// is not null, since both read that row. The ObjectTableName test comes after it and
+			// finds no row, so the inner block, whose statements that have no where clause would
+			// empty those tables completely instead of filtering by :ID, does not run.
 			DeleteSQL = @"begin
 	delete from ObjectDocumentStates where TemplateID in(select ID from Templates where ObjectTypeID = :ID);
 	delete from TemplateElements where TemplateID in(select ID from Templates where ObjectTypeID = :ID);
 	delete from ObjectTypeAutoLearningParameters where TemplateID in(select ID from Templates where ObjectTypeID = :ID);
 	delete from Templates where ObjectTypeID = :ID;
 	delete from ObjectTypeFavorites where ObjectTypeID = :ID;
-  delete from ObjectTypes where ID = :ID;
 	delete from Statistics where ObjectID = :ID and ObjectTypeID = 5;
 	delete from Permissions where InstanceID = :ID and ObjectTypeID = 5;
 	update ObjectTypes set ArrangeOrder = ArrangeOrder - 1 where ArrangeOrder >= ( 
@@ -536,6 +536,7 @@ where ID = :ID";
 	delete from ObjectTypeRoleReaccessRules where ObjectTypeID = :ID;
 	if(select AutoActionID from ObjectTypes where ID = :ID) is not null
 		delete from Processes where ID = (select AutoActionID from ObjectTypes where ID = :ID);
+  delete from ObjectTypes where ID = :ID;
 	if(select ObjectTableName from ObjectTypes where ID = :ID) is not null
   begin
 		delete from _6284e2f61b614c45a01defa764367dff;
