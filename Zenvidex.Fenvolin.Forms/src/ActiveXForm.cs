@@ -235,7 +235,7 @@ namespace Zenvidex.Fenvolin.Forms
             MethodInfo met = _axHost.GetType().GetMethod(_openCall, new Type[] { typeof(string) });
             if (met == null)
             {
-                PropertyInfo prop = _axHost.GetType().GetProperty(_openCall, new Type[] { typeof(string) });
+                PropertyInfo prop = _axHost.GetType().GetProperty(_openCall, typeof(string));
                 if (prop != null)
                 {
                     prop.SetValue(_axHost, fileName, null);
