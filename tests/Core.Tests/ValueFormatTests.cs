@@ -1,3 +1,4 @@
+using System;
 using Xunit;
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Data.Generators.General.ObjectParams;
@@ -20,6 +21,14 @@ namespace Core.Tests
 
             helper.Validate(null, 1L, null);
             helper.Validate(null, null, -1L);
+        }
+
+        [Fact]
+        public void DateTimeParameter_TakesAnyCalendarDateAndTime()
+        {
+            var helper = new ObjectParameterValueHelperFactory().GetValueHelper("DateTime");
+
+            helper.Validate(new DateTime(2024, 5, 17, 14, 30, 0));
         }
     }
 }

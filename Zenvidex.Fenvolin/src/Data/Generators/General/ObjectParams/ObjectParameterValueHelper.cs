@@ -130,8 +130,8 @@ namespace Zenvidex.Fenvolin.Data.Generators.General.ObjectParams
     {
         /// <summary>
         /// Helpers are shared across type names: Double and Extended use one float helper, Integer
-        /// and WInteger one integer helper, and String, Object and Union one string helper. Time
-        /// and DateTime both use the time helper.
+        /// and WInteger one integer helper, and String, Object and Union one string helper. Date
+        /// and DateTime both use the date helper, and Time the time helper.
         /// </summary>
         private readonly IDictionary<string, IObjectParameterValueHelper> _valueHelpersFactory;
 
@@ -165,7 +165,7 @@ namespace Zenvidex.Fenvolin.Data.Generators.General.ObjectParams
                 // object
                 {Enum.ParameterType.Object, stringValueHelper},
                 // datetime
-                {Enum.ParameterType.DateTime, timeValueHelper},
+                {Enum.ParameterType.DateTime, dateValueHelper},
                 // boolean
                 {Enum.ParameterType.Boolean, boolValueHelper},
                 // unioin
@@ -237,9 +237,8 @@ namespace Zenvidex.Fenvolin.Data.Generators.General.ObjectParams
         }
 
         /// <summary>
-        /// Only the time of day may vary, because the date part must be January 1, 1900. DateTime
-        /// parameters map here too, so they obey the same rule. A value on that day passes at any
-        /// hour, while a value one day later throws.
+        /// Only the time of day may vary, because the date part must be January 1, 1900. A value on
+        /// that day passes at any hour, while a value one day later throws.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void CustomValidate(DateTime value)
