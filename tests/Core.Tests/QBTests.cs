@@ -102,6 +102,17 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void DecimalParameter_ComparesWithAnIntegerColumn()
+        {
+            SelectQuery q = NewQuery(out var sql, out var n, out _);
+            q.Columns.Add(n.Name, "Name");
+
+            q.Where.GreaterThan(n.ID, sql.Parameters.Add("Min", PropertyType.Decimal));
+
+            Assert.Contains("@Min", sql.ToSql(null));
+        }
+
+        [Fact]
         public void NestedUnion_KeepsItsQueriesInOrderAndChecksColumnCount()
         {
             SelectQuery q = NewQuery(out var sql, out var n, out _);

@@ -146,8 +146,7 @@ namespace Zenvidex.Fenvolin.QB
             {
                 return true;
             }
-            // Binary and Decimal belong to no group, so they convert only to themselves or to
-            // Variant.
+            // Binary belongs to no group, so it converts only to itself or to Variant.
             return false;
         }
 
@@ -159,6 +158,7 @@ namespace Zenvidex.Fenvolin.QB
                         t == PropertyType.SmallInt ||
                         t == PropertyType.LongInt ||
                         t == PropertyType.Currency ||
+                        t == PropertyType.Decimal ||
                         t == PropertyType.Float);
         }
 
