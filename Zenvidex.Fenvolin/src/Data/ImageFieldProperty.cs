@@ -6,6 +6,7 @@
  */
 using System;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Runtime.InteropServices;
 
@@ -37,15 +38,16 @@ namespace Zenvidex.Fenvolin.Data
 			Type itemType;
 			itemType = value.GetType();
 
-			// Any Image subclass, such as Bitmap, is accepted and saved in its own RawFormat; an
-			// icon must be exactly of type Icon.
+			// Any Image subclass, such as Bitmap, is accepted and saved in its own RawFormat, or as
+			// PNG when it was made in memory, whose format has no encoder; an icon must be exactly
+			// of type Icon.
 			if (typeof(Image).IsAssignableFrom(itemType))
 			{
 				Image objectImage2;
 				objectImage2 = (Image)value;
 				using (Stream serializeStream = new MemoryStream())
 				{
-					objectImage2.Save(serializeStream, objectImage2.RawFormat);
+					objectImage2.Save(serializeStream, ImageFormat.MemoryBmp.Equals(objectImage2.RawFormat) ? ImageFormat.Png : objectImage2.RawFormat);
 					bytes = new byte[serializeStream.Length];
 					serializeStream.Seek(0, SeekOrigin.Begin);
 					serializeStream.Read(bytes, 0, bytes.Length);
