@@ -739,6 +739,7 @@ namespace Zenvidex.Fenvolin.Forms
 						Expression val = ConvertToExpression(theOperator.Operand);
 						if ( val == null )
 						{
+							_stack.Push(null);
 							return null;
 						}
 						val = Expression.Negate(val);
@@ -763,6 +764,7 @@ namespace Zenvidex.Fenvolin.Forms
 						Expression val = ConvertToExpression(theOperator.Operand);
 						if ( val == null )
 						{
+							_stack.Push(null);
 							return null;
 						}
 						// Unary plus is accepted only on numeric expressions and then pushes the

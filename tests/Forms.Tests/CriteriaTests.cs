@@ -27,5 +27,21 @@ namespace Forms.Tests
             Assert.False(missing);
             Assert.Equal(filter.ToFilterString(), back.ToFilterString());
         }
+
+        // A saved filter that names a field the list no longer has keeps its other fields, also
+        // where the missing field carries a sign.
+        [Fact]
+        public void FilterWithASignedMissingField_KeepsTheOtherFields()
+        {
+            SelectQuery q = SqlQuery.CreateSelectQuery();
+            var n = (G.Nomenclature)q.From.Add(typeof(G.Nomenclature), "n");
+            foreach (string sign in new[] { "-", "+" })
+            {
+                CriteriaOperator criteria = CriteriaOperator.Parse($"[n.Code] = 'A1' And {sign}[n.Gone] > 5");
+                Condition c = ConditionConverter.ToCondition(criteria, s => s == "n.Code" ? n.Code : null, null, out bool missing);
+                Assert.True(missing);
+                Assert.Equal(new Condition().EqualTo(n.Code, "A1").ToFilterString(), c.ToFilterString());
+            }
+        }
     }
 }
