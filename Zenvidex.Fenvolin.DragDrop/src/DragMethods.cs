@@ -128,11 +128,10 @@ namespace Zenvidex.Fenvolin.DragDrop
 								}
 							}
 						}
-						// The duplicate check uses the Id-role value of the source row, not the ID
-						// just written to the new row, and tests it against the folder selected in
-						// the target.
+						// The duplicate check uses the item ID just written to the new row and
+						// tests it against the folder selected in the target.
 						if (dragContext.DataApplication.General.CheckObjectInCategory(
-							srcRow[PropertyRole.ID].AsLongInt, 
+							row[PropertyRole.ID].AsLongInt, 
 							((IMultiArrangedObjects) dragContext.DataSource).CurrentFolderId))
 						{
 							// Это позиция уже есть в выбранной папке КТП
