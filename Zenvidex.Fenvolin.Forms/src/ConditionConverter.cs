@@ -555,7 +555,8 @@ namespace Zenvidex.Fenvolin.Forms
 			/// <summary>
 			/// Only the three substring tests are supported. Operand 0 is the tested expression and
 			/// operand 1 must be a literal, so Contains([Orders.Name], 'ab') becomes a
-			/// ContainsString condition with "ab".
+			/// ContainsString condition with "ab"; an unresolved tested expression gives an empty
+			/// Condition, as a comparison does.
 			/// </summary>
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public Condition ConvertNode(FunctionOperator theOperator)
@@ -566,19 +567,19 @@ namespace Zenvidex.Fenvolin.Forms
 					{
 						Expression tested= ConvertToExpression(theOperator.Operands[0]);
 						string literal=ConvertToString(theOperator.Operands[1]);
-						return new Condition().ContainsString(tested,literal);
+						return tested == null ? new Condition() : new Condition().ContainsString(tested,literal);
 					}
 					case FunctionOperatorType.EndsWith:
 					{
 						Expression tested = ConvertToExpression(theOperator.Operands[0]);
 						string literal = ConvertToString(theOperator.Operands[1]);
-						return new Condition().EndsWithString(tested,literal);
+						return tested == null ? new Condition() : new Condition().EndsWithString(tested,literal);
 					}
 					case FunctionOperatorType.StartsWith:
 					{
 						Expression tested = ConvertToExpression(theOperator.Operands[0]);
 						string literal = ConvertToString(theOperator.Operands[1]);
-						return new Condition().StartsWithString(tested,literal);
+						return tested == null ? new Condition() : new Condition().StartsWithString(tested,literal);
 					}
 				}
 				throw new NotSupportedException((string)(Translate)"inconv_OperatorIsNotSupported");

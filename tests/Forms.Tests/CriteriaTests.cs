@@ -29,15 +29,15 @@ namespace Forms.Tests
         }
 
         // A saved filter that names a field the list no longer has keeps its other fields, also
-        // where the missing field carries a sign.
+        // where the missing field carries a sign or is searched for a text.
         [Fact]
-        public void FilterWithASignedMissingField_KeepsTheOtherFields()
+        public void FilterWithAMissingField_KeepsTheOtherFields()
         {
             SelectQuery q = SqlQuery.CreateSelectQuery();
             var n = (G.Nomenclature)q.From.Add(typeof(G.Nomenclature), "n");
-            foreach (string sign in new[] { "-", "+" })
+            foreach (string part in new[] { "-[n.Gone] > 5", "+[n.Gone] > 5", "Contains([n.Gone], 'ab')" })
             {
-                CriteriaOperator criteria = CriteriaOperator.Parse($"[n.Code] = 'A1' And {sign}[n.Gone] > 5");
+                CriteriaOperator criteria = CriteriaOperator.Parse($"[n.Code] = 'A1' And {part}");
                 Condition c = ConditionConverter.ToCondition(criteria, s => s == "n.Code" ? n.Code : null, null, out bool missing);
                 Assert.True(missing);
                 Assert.Equal(new Condition().EqualTo(n.Code, "A1").ToFilterString(), c.ToFilterString());
