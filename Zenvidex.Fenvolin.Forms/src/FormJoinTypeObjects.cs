@@ -90,12 +90,11 @@ namespace Zenvidex.Fenvolin.Forms
                 _node = value;
                 var theForm = _node.Data;
                 // A root node has no parent, so its parent id becomes -1 and its join type is left
-                // unset. A child whose query is invalid also keeps whatever join type the row
-                // already had.
+                // unset. A child whose query is invalid still gets its node's join type, so the
+                // save during open writes that join back unchanged.
                 if (_node.Parent != null)
                 {
-                    if(!FormQueryData.IsQueryInvalid(theForm))
-                        _joinType.AsString = _node.Data.JoinType == Zenvidex.Fenvolin.QB.JoinType.Inner?"I":"L";
+                    _joinType.AsString = _node.Data.JoinType == Zenvidex.Fenvolin.QB.JoinType.Inner?"I":"L";
                     _parentId.AsLongInt = _node.Parent.Data.Id;
                 }
                 else

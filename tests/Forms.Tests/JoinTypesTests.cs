@@ -84,5 +84,16 @@ namespace Forms.Tests
 				Assert.True(day.IsNull);
 			}
 		}
+
+		// Opening the dialog saves each row once; a child whose query is missing keeps the Inner join stored in its node.
+		[Fact]
+		public void OpeningTheJoinTypesKeepsTheJoinOfAChildWithoutQuery()
+		{
+			var master = new TreeNode<FormQueryData>(null, new FormQueryData("Master", (SqlQuery)SqlQuery.CreateSelectQuery(), null, null));
+			var child = new TreeNode<FormQueryData>(master, new FormQueryData("Detail", null, null, null) { JoinType = JoinType.Inner });
+			master.ChildNodes.Add(child);
+			new FormJoinTypeObjects(Application.CurrentInstance, master).Open();
+			Assert.Equal(JoinType.Inner, child.Data.JoinType);
+		}
 	}
 }
