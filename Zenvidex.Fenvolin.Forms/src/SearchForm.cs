@@ -185,8 +185,8 @@ namespace Zenvidex.Fenvolin.Forms
                         if (type != null)
                         {
                             // A new catalog form is created unless the existing one is already of
-                            // that type and in the Closed state.
-                            if ((_form == null) || (_form.GetType() != type) || (_form.FormState != PlugInFormState.Disposed))
+                            // that type and still open.
+                            if ((_form == null) || (_form.GetType() != type) || (_form.FormState == PlugInFormState.Disposed))
                             {
                                 if (_form != null)
                                     _form.CloseForm();
