@@ -288,11 +288,15 @@ namespace Zenvidex.Fenvolin.Forms
 
         public IBarCommand this[int index]
         {
-            // Both this indexer and the Guid indexer resolve through the shared PlugInBarCommands
-            // collection rather than through _trueItem. The result therefore comes from the same
-            // wrapper set that AddCommand checks.
+            // Takes the wrapped command's child at this position, then resolves its ItemId through
+            // the shared PlugInBarCommands collection, as the Guid indexer does. The result
+            // therefore comes from the same wrapper set that AddCommand checks.
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return _plugInBarCommands[index]; }
+            get
+            {
+                IBarCommand child = _trueItem[index];
+                return child == null ? null : _plugInBarCommands[child.ItemId];
+            }
         }
 
         public IBarCommand this[Guid itemID]

@@ -1,5 +1,7 @@
 using DevExpress.XtraBars;
+using System.Linq;
 using Xunit;
+using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Forms;
 using FormsAction = Zenvidex.Fenvolin.Forms.Action;
 
@@ -40,6 +42,22 @@ namespace Forms.Tests
 			item.SetCaption("Open file");
 			Assert.Equal("Open file", ((DevExpress.Utils.ToolTipItem)item.SuperTip.Items[0]).Text);
 			Assert.Equal("Opens a file", item.GetSuperTip());
+		}
+
+		// A plug-in's menu command gives its own children by position, as many as its count.
+		[Fact]
+		public void PlugInMenuCommandGivesItsChildrenByPosition()
+		{
+			using var owner = new System.Windows.Forms.Form();
+			var manager = new PlugInBarManager(owner, new ActionList());
+			var category = manager.CategoryList.Add(System.Guid.NewGuid(), "Tools");
+			var commands = new PlugInBarCommands(manager);
+			var menu = commands.AddMenuCommand(System.Guid.NewGuid(), category, "Menu", false);
+			var open = commands.AddButtonCommand(System.Guid.NewGuid(), category, "Open", false);
+			var save = commands.AddButtonCommand(System.Guid.NewGuid(), category, "Save", false);
+			menu.AddCommand(open.ItemId, System.Guid.Empty, false);
+			menu.AddCommand(save.ItemId, System.Guid.Empty, false);
+			Assert.Equal(new IBarCommand[] { open, save }, Enumerable.Range(0, menu.Count).Select(i => menu[i]));
 		}
 	}
 }
