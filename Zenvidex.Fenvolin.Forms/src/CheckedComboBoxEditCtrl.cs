@@ -72,7 +72,7 @@ namespace Zenvidex.Fenvolin.Forms
             // OnPropertyChanged pushes each edit to the property as soon as EditValue changes, not
             // only when the control is validated.
             checkedComboBoxEdit.DataBindings.DefaultDataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
-            checkedComboBoxEdit.DataBindings.Add("EditValue", this.Property, "AsDate");
+            checkedComboBoxEdit.DataBindings.Add("EditValue", this.Property, "Value");
 			checkedComboBoxEdit.Enabled = true;
 		}
 

@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using Xunit;
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Data;
@@ -48,5 +49,27 @@ namespace Forms.Tests
 			Assert.False(before);
 			Assert.True(after);
 		}
+
+		// A checked combo box bound to a text property shows the property's checked values and writes the
+		// checked values back as text.
+		[Fact]
+		public void CheckedComboBoxBindsTheCheckedValuesAsText()
+		{
+			var query = (SqlQuery)SqlQuery.CreateSelectQuery();
+			query.Parameters.Add("Kinds", PropertyType.Text).Value = "A";
+			var parameters = new QueryParameters(Application.CurrentInstance, query.Parameters);
+			parameters.Open();
+			var kinds = parameters[0].Value;
+			using var form = new Form();
+			var edit = new CheckedComboBoxEditCtrl();
+			form.Controls.Add(edit);
+			form.Show();
+			edit.Bind(kinds);
+			var editor = (CheckedComboBoxEdit)edit.Controls.Find("checkedComboBoxEdit", true).Single();
+			Assert.Equal("A", editor.EditValue);
+			editor.EditValue = "A, B";
+			Assert.Equal("A, B", kinds.AsString);
+		}
+
 	}
 }
