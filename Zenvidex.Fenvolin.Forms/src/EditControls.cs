@@ -3,7 +3,7 @@
  * that applies, and reports whether each action is possible now. The handler list is searched in
  * order under a reader-writer lock. If nothing matches, a reflection-based handler is built for
  * the control's type, added, and the list is sorted again. Types that cannot be handled are
- * recorded, so later lookups for them end at once.
+ * recorded, so later lookups for them end after the handler search.
  */
 using System;
 using System.Collections.Concurrent;
@@ -17,9 +17,9 @@ namespace Zenvidex.Fenvolin.Forms;
 
 internal static class EditControls {
 	/// <summary>
-	/// Used as a concurrent set, because the byte values are never read. A type found here is
-	/// rejected before any handler search, and types the reflection handler cannot serve are added
-	/// at run time. The check is by exact type, so subclasses of these types are not excluded here.
+	/// Used as a concurrent set, because the byte values are never read. A type found here gets no
+	/// reflection handler when no handler in the list applies to it, and types the reflection
+	/// handler cannot serve are added at run time. The check is by exact type.
 	/// </summary>
 	private static readonly ConcurrentDictionary<Type, byte> _notSupportedClipboard
 		= new ConcurrentDictionary<Type, byte> {
@@ -82,10 +82,6 @@ internal static class EditControls {
 	/// </summary>
 	private static bool TryFindHandler(Control control, out ITextControlClipboardHandler handler) {
 		Type controlType = control.GetType();
-		if(_notSupportedClipboard.ContainsKey(controlType)) {
-			handler = null;
-			return false;
-		}
 		_handlersLock.EnterReadLock();
 		try {
 			if(TryFindHandlerNoLock(control, out handler))
@@ -93,6 +89,8 @@ internal static class EditControls {
 		} finally {
 			_handlersLock.ExitReadLock();
 		}
+		if(_notSupportedClipboard.ContainsKey(controlType))
+			return false;
 		return TryCreateReflectionHandlerWithLock(control, controlType, out handler);
 	}
 	/// <summary>

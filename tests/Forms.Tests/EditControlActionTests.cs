@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraRichEdit;
 using Xunit;
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Data;
@@ -71,5 +72,19 @@ namespace Forms.Tests
 			Assert.Equal("A, B", kinds.AsString);
 		}
 
+		// The cut, copy and paste commands serve a focused text box, rich text box or rich edit control through their
+		// handlers.
+		[Fact]
+		public void ClipboardCommandsServePlainAndRichTextBoxes()
+		{
+			foreach (var box in new TextBoxBase[] { new System.Windows.Forms.TextBox(), new RichTextBox(), new RichEditControl() })
+			{
+				box.Text = "abc";
+				Assert.True(EditControls.DoSelectAll(box));
+				Assert.True(EditControls.CanCopy(box));
+				Assert.True(EditControls.CanCut(box));
+				box.Dispose();
+			}
+		}
 	}
 }
