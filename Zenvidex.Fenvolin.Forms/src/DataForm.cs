@@ -881,7 +881,7 @@ namespace Zenvidex.Fenvolin.Forms
 		{
 			// Detaches the macro handler from the given list and clears the flag so it can be
 			// attached again.
-			if (DataSource != null)
+			if (dataSource != null)
 			{
 				dataSource.EventHandler -= ScriptEvents_EventHandler;
 				_eventHandlerAdded = false;
