@@ -429,8 +429,8 @@ namespace Zenvidex.Fenvolin.Forms
 
     /// <summary>
     /// Runs the search dialog over the same list the drop-down shows. A found record's key is
-    /// written into the reference, the popup is closed through PopupContainerClosePopup, and
-    /// listeners are notified.
+    /// written into the reference, the popup is closed without marking a confirmed pick, so the
+    /// focused row does not replace the found key, and listeners are notified.
     /// </summary>
     private void SearchObject()
     {
@@ -439,7 +439,7 @@ namespace Zenvidex.Fenvolin.Forms
       if (obj != null)
       {
         LookupFieldProperty.Value = obj[PropertyRole.ID].Value;
-        PopupContainerClosePopup();
+        PopupControl.OwnerEdit?.ClosePopup();
         RefreshControl();
         RaiseValueChangedEvent();
       }
