@@ -61,6 +61,15 @@ INSERT INTO Views.ProgramFiles (ID, Name, Data) VALUES (1, N'program-file-check.
 			return connection;
 		}
 
+		/// <summary>Opens the application's own connection, as Login opens it, its liveness probe held back.</summary>
+		void OpenApplication(Application app, string database)
+		{
+			var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+			typeof(Application).GetMethod("OpenConnection", flags).Invoke(app, new object[] { _standIn.ServerName, database, _standIn.Login, _standIn.Password });
+			var connection = typeof(Application).GetMethod("GetConnection", flags).Invoke(app, null);
+			connection.GetType().GetProperty("SkipCheckAlive").SetValue(connection, true);
+		}
+
 		int Count(DBConnection connection) => Convert.ToInt32(connection.SqlQueryTable("SELECT COUNT(*) FROM General.Nomenclature", false).Rows[0][0]);
 
 		[Fact]
@@ -133,10 +142,7 @@ INSERT INTO Views.ProgramFiles (ID, Name, Data) VALUES (1, N'program-file-check.
 			var flags = BindingFlags.NonPublic | BindingFlags.Instance;
 			try
 			{
-				// Opened as Login opens it, its liveness probe held back.
-				typeof(Application).GetMethod("OpenConnection", flags).Invoke(app, new object[] { _standIn.ServerName, "NoChecksum", _standIn.Login, _standIn.Password });
-				var connection = typeof(Application).GetMethod("GetConnection", flags).Invoke(app, null);
-				connection.GetType().GetProperty("SkipCheckAlive").SetValue(connection, true);
+				OpenApplication(app, "NoChecksum");
 
 				Assert.False(app.CheckMD5SumField());
 				Assert.Null(typeof(Application).GetMethod("GetChangedProgramFiles", flags).Invoke(app, null));
@@ -153,12 +159,9 @@ INSERT INTO Views.ProgramFiles (ID, Name, Data) VALUES (1, N'program-file-check.
 		{
 			// Calculated document 10 is the base of objects 1 and 2; the link of object 1 moves to document 30.
 			var app = new Application();
-			var flags = BindingFlags.NonPublic | BindingFlags.Instance;
 			try
 			{
-				typeof(Application).GetMethod("OpenConnection", flags).Invoke(app, new object[] { _standIn.ServerName, "Fenvolin", _standIn.Login, _standIn.Password });
-				var connection = typeof(Application).GetMethod("GetConnection", flags).Invoke(app, null);
-				connection.GetType().GetProperty("SkipCheckAlive").SetValue(connection, true);
+				OpenApplication(app, "Fenvolin");
 				var list = new BaseCalculatedDocuments();
 				list.SetCreateParams(app);
 				// The link as the BaseClDocs view lists it, where ClDocID is the table's ID.
