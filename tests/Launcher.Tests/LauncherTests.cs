@@ -97,7 +97,8 @@ namespace Launcher.Tests
             public string Error;
             public string Question;
             public DialogResult Answer = DialogResult.OK;
-            public DialogResult ShowError(string message) { Error = message; return DialogResult.OK; }
+            public Action OnError;
+            public DialogResult ShowError(string message) { Error = message; OnError?.Invoke(); return DialogResult.OK; }
             public DialogResult ShowMessage(string message, MessageBoxButtons buttons, MessageBoxDefaultButton defaultButton,
                                             MessageBoxOptions options, MessageBoxIcon icon) { Question = message; return Answer; }
         }
@@ -133,6 +134,12 @@ namespace Launcher.Tests
             Assert.NotNull(messages.Error);
             Assert.Equal("old", Read(dir, "a.dll"));
             Assert.False(Directory.Exists(Path.Combine(dir, "new.old")));
+
+            // Once more, but while the error shows something else takes a.dll's place (here a
+            // folder), so the old a.dll cannot be put back: the backup keeps it.
+            messages.OnError = () => { File.Delete(Path.Combine(dir, "a.dll")); Write(dir, "a.dll/x", "other"); };
+            Assert.ThrowsAny<Exception>(() => Program.ProcessClientFiles(dir, new FileLogger()));
+            Assert.Equal("old", Read(dir, "new.old/a.dll"));
         }
     }
 }

@@ -179,6 +179,7 @@ namespace Zenvidex.Fenvolin.Launcher
                 // Recreated empty so every File.Move into it has a free destination and the backup
                 // holds only files displaced by this run.
                 ReplaceFolder(oldDir, logger);
+                bool keepBackup = false;
                 try
                 {
                     CopyFiles(appDir, newDir, oldDir);
@@ -186,16 +187,22 @@ namespace Zenvidex.Fenvolin.Launcher
                 catch (Exception e)
                 {
                     // Shows the error, then moves the backed-up files back over the partly copied
-                    // ones before reporting failure.
+                    // ones before reporting failure. If the restore throws, the backup is kept.
                     ServiceContainer.GetService<IMessageBoxService>().ShowError(e.Message ?? string.Empty);
+                    keepBackup = true;
                     RestoreOldFiles(appDir, oldDir);
+                    keepBackup = false;
                     return false;
                 }
                 finally
                 {
-                    // Runs on success and on failure, so the backup never outlives this call; the
-                    // new version folder is removed only after a successful copy.
-                    DeleteFolder(oldDir, logger);
+                    // Runs on success and on failure, so the backup outlives this call only when
+                    // restoring it failed; the new version folder is removed only after a
+                    // successful copy.
+                    if (!keepBackup)
+                    {
+                        DeleteFolder(oldDir, logger);
+                    }
                 }
 
                 DeleteFolder(newDir, logger);
