@@ -912,6 +912,6 @@ public class UninstallInfo
             Directory.Delete(tempPath, recursive: true);
         }
 
-        return false;
+        return success;
     }
 }
