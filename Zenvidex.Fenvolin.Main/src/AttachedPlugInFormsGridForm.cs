@@ -210,7 +210,8 @@ namespace Zenvidex.Fenvolin.Main
                 }
                 finally
                 {
-                    if (newDetailForm != null)
+                    // A record the catch cancelled or deleted is disposed and is not saved again.
+                    if (newDetailForm != null && !newDetailForm.Disposed)
                         newDetailForm.Save();
                 }
                 if (existFormParams)
