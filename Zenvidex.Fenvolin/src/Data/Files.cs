@@ -110,8 +110,8 @@ namespace Zenvidex.Fenvolin.Data
 			sq.Columns.Add(t.FileSize);
 			sq.Columns.Add(t.FileAttributes);
 			sq.Columns.Add(Null.CastAs(PropertyType.Binary), "FileData");
-            sq.Columns.Add(0.CastAs(PropertyType.Boolean), "ExternalContent");
-			sq.Columns.Add(Case.When(t.FileData.IsNull()).Then(1).Else(0).End().CastAs(PropertyType.Boolean), "BlobContent");
+            sq.Columns.Add(0.CastAs(PropertyType.Boolean), "FileDataModified");
+			sq.Columns.Add(Case.When(t.FileData.IsNull()).Then(1).Else(0).End().CastAs(PropertyType.Boolean), "FileDataIsNull");
 			sq.Columns.Add(Case.When(t.FilePath.IsNull()).Then(0).Else(1).End().CastAs(PropertyType.Boolean), "FilePathContent");
 			sq.Columns.Add(t.FilePath);
             sq.Columns.Add(t.IsActive);
