@@ -66,7 +66,7 @@ namespace Zenvidex.Fenvolin.Main
             // asks for files without the toggle's extra rows.
             var btn = BarCommands.AddButtonCommand(InheritanceID, BarCategories[CategoryConst.Edit], "ExplosionInheritance", false);
             btn.PaintStyle = BarCommandPaintStyle.CaptionGlyph;
-            btn.ButtonStyle = ButtonCommandStyle.Default;
+            btn.ButtonStyle = ButtonCommandStyle.Check;
             btn.SetToolTip("Fenvolin_Main_FilesForm_ExplosionInheritance", true);
             btn.IconGlyph = (Image)CommonResources.Resources["ExplosionInheritance16x16"];
             btn.ActionExecute += InheritanceBtn_ActionExecute;

@@ -56,5 +56,25 @@ namespace Main.Tests
                 Assert.Equal(("Frame", true), (collections.DataSource[0]["CollectionName"].AsString, collections.DataSource[0]["CollectionLength"].IsNull));
             });
         }
+
+        // The component's linked files grid: pressing its inheritance toggle shows it pressed on the toolbar, as the list it
+        // then asks for (the fetch needs the database) is the inherited one.
+        [Fact]
+        public void ComponentLinkedFilesGrid_ShowsItsInheritanceTogglePressedOnceSwitchedOn()
+        {
+            const BindingFlags Members = BindingFlags.Instance | BindingFlags.NonPublic;
+            var form = (DataViewForm)PlugIn().GetNewForm(typeof(ComponentLinkedFilesGridForm).FullName);
+            var toggle = (IButtonBarCommand)((IBarManager)form).BarCommands[new Guid("{0C608867-F1DF-43fb-BFF6-80763A8CA03F}")];
+            var item = (DevExpress.XtraBars.BarButtonItem)toggle.GetType().GetProperty("BarItem", Members).GetValue(toggle);
+            object action = toggle.GetType().GetProperty("Action", Members).GetValue(toggle);
+
+            InSession(() =>
+            {
+                form.DataSource = Stored(new LinkedFiles(), "ID", 100035L, "FileName", "a.txt");
+                ((IPlugInForm)form).FormParams["ComponentID"].AsLongInt = 100036L;
+                Record.Exception(() => action.GetType().GetMethod("Execute", Type.EmptyTypes).Invoke(action, null));
+            });
+            Assert.Equal((true, true), (toggle.Checked, item.Down));
+        }
     }
 }
