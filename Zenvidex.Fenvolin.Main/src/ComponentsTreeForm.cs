@@ -391,22 +391,24 @@ namespace Zenvidex.Fenvolin.Main
             }
             else
             {
-                // With one or no components selected, the dialog's current component is looked up
-                // by ID among this tree's items. If found, the new component becomes its child;
-                // otherwise it is added at list level. The user then completes it in the item edit
-                // dialog.
-                Component createWith = GetItemById(DataSource.PropertyDefs[PropertyRole.ID].Name, ((IPlugInDataForm)f3).CurrentItem[PropertyRole.ID].Value) as Component;
+                // With one or no components selected, the dialog's current component is copied as
+                // the multi-pick copy does. The intended parent is looked up by ID among this tree's
+                // items: if found, the copy becomes its child; otherwise it is added at list level.
+                // The user then completes it in the item edit dialog.
+                long sourceId = ((IPlugInDataForm)f3).CurrentItem[PropertyRole.ID].AsLongInt;
+                Component createWith = GetItemById(DataSource.PropertyDefs[PropertyRole.ID].Name, createWithParentID) as Component;
                 Component newComponent = null;
 
                 if (createWith == null)
                 {
-                    newComponent = components.AddNew();
+                    newComponent = components.AddNew(sourceId);
                 }
                 else
                 {
                     using (FindPanelDevExpressBugFix.Enter(DataControl))
                     {
-                        newComponent = (Component)createWith.Children.AddNew();
+                        newComponent = components.AddNew(sourceId);
+                        newComponent.ParentID.AsLongInt = createWithParentID;
                     }
                 }
                 this.ShowItemEditDlg(newComponent);
