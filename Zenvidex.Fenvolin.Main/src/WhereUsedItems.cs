@@ -75,12 +75,12 @@ namespace Zenvidex.Fenvolin.Main
 			// is always the constant -1.
 			queryDown.Columns.Add(vDown.DependentObjectID, World.ObjectID);
 			queryDown.Columns.Add(-1, World.DependentObjectID);
-			queryDown.Columns.Add(vDown.ObjectName);
-			queryDown.Columns.Add(vDown.ObjectNotation);
+			queryDown.Columns.Add(vDown.ObjectName, "ObjectName");
+			queryDown.Columns.Add(vDown.ObjectNotation, "ObjectNotation");
 			queryDown.Columns.Add(vDown.FieldDescription);
-			queryDown.Columns.Add(vDown.ObjectTypeName);
+			queryDown.Columns.Add(vDown.ObjectTypeName, World.ObjectTypeName);
 			queryDown.Columns.Add(vDown.ObjectTypeID);
-			queryDown.Columns.Add(vDown.ImageIndex);
+			queryDown.Columns.Add(vDown.ImageIndex, World.ImageIndex);
 			queryDown.Columns.Add(vDown.DependencyType);
 			queryDown.Where.EqualTo(objId, vDown.ObjectID)
 				.EqualTo(vDown.DependencyType, 0);

@@ -22,6 +22,22 @@ namespace Main.Tests
             Assert.Equal(("Bolt M6", "spare part"), (row["Name"].AsString, row["Comment"].AsString));
         }
 
+        // The where-used list of an object, as its grid opens it: its query is built in the session (its fill begins with the
+        // licence check), with its columns under the names its rows read.
+        [Fact]
+        public void WhereUsedList_BuildsItsQueryUnderTheNamesItsRowsRead()
+        {
+            PlugIn();
+            InSession(() =>
+            {
+                var list = (DataObjectList)Activator.CreateInstance(typeof(QueriesForm).Assembly.GetType("Zenvidex.Fenvolin.Main.WhereUsedItems"),
+                    Application.CurrentInstance, 100091L);
+                list.Prepare();
+                string sql = (string)typeof(DataObjectList).GetProperty("SelectSQL", ListMembers).GetValue(list);
+                Assert.All(new[] { "ObjectName", "ObjectNotation", "ObjectTypeName", "ImageIndex" }, name => Assert.Contains("AS [" + name + "]", sql));
+            });
+        }
+
         // The inheritance grid is the master of the component inheritance form, whose one parameter is ComponentID: opened
         // with it, the grid fetches that component's inheritance list, which needs the database.
         [Fact]
