@@ -2,7 +2,7 @@
  * Builds the rows for one object's dependency list. The constructor stores the object ID as the
  * ObjectID parameter, and BuildQuery turns it into one SQL expression over the Dependencies and
  * Dependencies2 views. It has a select of type-0 dependencies and a select of type-3 dependencies
- * reached through owned objects, joined by INTERSECT and sorted by object type name. The
+ * reached through owned objects, joined by UNION ALL and sorted by object type name. The
  * PropertyDef accessors fetch the result's column definitions by their World keys.
  */
 using Zenvidex.Fenvolin.Base;
@@ -111,9 +111,9 @@ namespace Zenvidex.Fenvolin.Main
 			queryUp.Where.EqualTo(objId, vDown1.ObjectID)
 				.EqualTo(vDown1.Ownership, 0)
 				.EqualTo(vDown2.DependencyType, 3);
-			// INTERSECT keeps only rows returned by both selects, so the two column lists must
-			// agree in count and order.
-			sqlExpression.Add(queryUp, UnionType.Intersect);
+			// UNION ALL appends the rows of the second select to those of the first, so the two
+			// column lists must agree in count and order.
+			sqlExpression.Add(queryUp, UnionType.UnionAll);
 
 			sqlExpression.OrderBy.Add(sqlExpression.Columns[World.ObjectTypeName], SortOrder.Ascending);
 			SelectSqlQuery = sqlExpression;

@@ -23,7 +23,8 @@ namespace Main.Tests
         }
 
         // The where-used list of an object, as its grid opens it: its query is built in the session (its fill begins with the
-        // licence check), with its columns under the names its rows read.
+        // licence check). The object's own dependencies and those of its owned objects are both listed, under the column
+        // names its rows read.
         [Fact]
         public void WhereUsedList_BuildsItsQueryUnderTheNamesItsRowsRead()
         {
@@ -34,6 +35,7 @@ namespace Main.Tests
                     Application.CurrentInstance, 100091L);
                 list.Prepare();
                 string sql = (string)typeof(DataObjectList).GetProperty("SelectSQL", ListMembers).GetValue(list);
+                Assert.Contains("UNION ALL", sql);
                 Assert.All(new[] { "ObjectName", "ObjectNotation", "ObjectTypeName", "ImageIndex" }, name => Assert.Contains("AS [" + name + "]", sql));
             });
         }
