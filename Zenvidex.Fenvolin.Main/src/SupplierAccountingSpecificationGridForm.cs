@@ -21,7 +21,7 @@ namespace Zenvidex.Fenvolin.Main
     protected override void InitializeColumns(BizObjectList module)
     {
       base.InitializeColumns(module);
-      this.EditFormType = typeof(SupplierAccountingSpecificationForm);
+      this.EditFormType = typeof(SupplierAccountingSpecificationEditForm);
     }
 
     protected override string GetCalculatedSpecificationForAccSpecForm()

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using DevExpress.XtraEditors;
 using Xunit;
@@ -37,6 +38,22 @@ namespace Main.Tests
                 Assert.Equal(new[] { "LinkTypeID=100023:P", "MeasureID=100024:pc", "NomenclatureID=100022:N-1" },
                     lookups.Select(lookup => lookup.Property.Name + "=" + lookup.Property.AsLongInt + ":"
                         + lookup.Controls.OfType<PopupContainerEdit>().Single().Text).OrderBy(text => text));
+            });
+        }
+
+        // The supplier specification grid opens a row's Properties in its item edit form, which takes the row; the edit
+        // form's binding then reads a serial number parameter that the list does not declare, and ends there.
+        [Fact]
+        public void SupplierSpecificationGrid_OpensARowInTheItemEditForm()
+        {
+            IExtensibleForms main = PlugIn();
+            var grid = (IPlugInDataForm)main.GetNewForm(typeof(SupplierAccountingSpecificationGridForm).FullName);
+            InSession(() =>
+            {
+                grid.DataSource = Stored(new SupplierAccountingSpecification(), "ID", 100101L);
+                grid.CurrentItem = grid.DataSource[0];
+                Exception end = Record.Exception(() => ((IBarManager)grid).BarCommands[ButtonConst.Properties].Execute());
+                Assert.Contains(typeof(BaseEditForm).FullName + ".set_DataSource", end?.ToString() ?? "");
             });
         }
 
