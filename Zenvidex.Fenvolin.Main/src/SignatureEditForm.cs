@@ -80,7 +80,7 @@ namespace Zenvidex.Fenvolin.Main {
 		}
 
 		/// <summary>
-		/// Returns the Owner-role value of the division list's current row, or -1 when the dialog
+		/// Returns the id of the division list's current row, or -1 when the dialog
 		/// is not confirmed or has no current row. HideForm in finally runs on every path,
 		/// including exceptions.
 		/// </summary>
@@ -91,7 +91,7 @@ namespace Zenvidex.Fenvolin.Main {
 				if (frm.ShowDialog() == PlugInFormShowResult.Ok) {
 					IPlugInDataForm dataForm = frm as IPlugInDataForm;
 					if (dataForm != null && dataForm.CurrentItem != null) {
-						return dataForm.CurrentItem[PropertyRole.OwnerID].AsLongInt;
+						return dataForm.CurrentItem[PropertyRole.ID].AsLongInt;
 					}
 				}
 			}
