@@ -1,8 +1,8 @@
 /*
  * Edits one workflow signature record. BindControls ties the employee, division, role, signed
  * flag, date and comment editors to fields of the base form's DataSource. The choose-member action
- * runs two modal pickers in turn: first a division list, then an employee list opened with that
- * division id. It copies the picked row's employee, division and role ids into DataSource. The
+ * runs two modal pickers in turn: first a division list, then that division's member list opened
+ * with its id. It copies the picked row's employee, division and role ids into DataSource. The
  * action's update handler disables it once the Signed field is true. The three lookups are set
  * read-only, so in this form the signer fields change only through the picker.
  */
@@ -102,15 +102,15 @@ namespace Zenvidex.Fenvolin.Main {
 		}
 
 		private void actionChooseMember_ActionExecute(object sender, ActionExecuteEventArgs e) {
-			// A result of -1 means the division step was cancelled, so no employee list opens and
+			// A result of -1 means the division step was cancelled, so no member list opens and
 			// DataSource stays unchanged.
 			long divisionId = GetDivisionId();
 			if (divisionId == -1)
 				return;
-			IPlugInForm frm = ExtensibleForms.GetForm(typeof(EmployeesForm).ToString(), true);
+			IPlugInForm frm = ExtensibleForms.GetForm(typeof(MembersForm).ToString(), true);
 			try {
 				IPlugInFormParams prms = new PlugInFormParams();
-				// The chosen division id is handed to the employee list under the same DivisionId
+				// The chosen division id is handed to the member list under the same DivisionId
 				// field key the signature uses.
 				prms[Fenvolin_Main_Workflow_SignatureFields.DivisionId].Value = divisionId;
 				frm.OpenForm(prms);
