@@ -48,5 +48,15 @@ namespace Core.Tests
             Assert.Equal(3, source.Union.Count);
             Assert.Equal(2, ((SourceQueryNestedUnion)source.Union[1]).Count);
         }
+
+        [Fact]
+        public void WrapperLookup_OfAUnionColumnNotYetWrapped_GivesFalse()
+        {
+            SqlQuery sql = new SqlQuery();
+            sql.Add(NewQuery(sql, "q1"));
+            var wrappers = new WrapperCollection<SqlQueryColumn, UnionColumn>(sql.InnerColumns);
+
+            Assert.False(wrappers.TryGetValue("Name", out _));
+        }
     }
 }

@@ -134,7 +134,8 @@ namespace Zenvidex.Fenvolin.QB
 		public bool Remove(T item) { return Remove(item.Wrappee.Name); }
 		bool ICollection<KeyValuePair<string, T>>.Contains(KeyValuePair<string, T> item)
 		{
-			return ContainsKey(item.Key) && this[item.Key].Equals(item.Value);
+			T value;
+			return TryGetValue(item.Key, out value) && value.Equals(item.Value);
 		}
 
 		void ICollection<KeyValuePair<string, T>>.CopyTo(KeyValuePair<string, T>[] array, int arrayIndex)
@@ -199,8 +200,7 @@ namespace Zenvidex.Fenvolin.QB
 				return false;
 			}
 
-			value = _dict[underlying];
-			return true;
+			return _dict.TryGetValue(underlying, out value);
 		}
 
 		public T this[string key]
