@@ -464,12 +464,13 @@ namespace Zenvidex.Fenvolin.Reporter
             // they match regardless of the case typed in the cell.
             string expression = elExpression.Trim();
 
-            if (Tools.Left(expression, StringTable.Get(4022).Length).ToUpper() == StringTable.Get(4022)) // 'ЗАПРОС
-                return Rule.Query;
+            // The user-query keywords begin with the query keyword, so they are tested first.
             if (Tools.Left(expression, StringTable.Get(4038).Length).ToUpper() == StringTable.Get(4038)) // 'ЗАПРОСПОЛЬЗОВАТЕЛЯ
                 return Rule.UserQuery;
             if (Tools.Left(expression, StringTable.Get(3900).Length).ToUpper() == StringTable.Get(3900).ToUpper())	//-- 'ЗапросПользователя
                 return Rule.GeneralUserQuery;
+            if (Tools.Left(expression, StringTable.Get(4022).Length).ToUpper() == StringTable.Get(4022)) // 'ЗАПРОС
+                return Rule.Query;
 
             // Two-character prefixes (entries 4062, 4070, then 4084, 4092) are tested before their
             // one-character counterparts (4078, 4100). Otherwise the single-character test would
