@@ -155,6 +155,45 @@ namespace Reporter.Tests
             Assert.Equal(new[] { "2", "gamma", "3", "delta", "4" }, new[] { cells["B1"], cells["A2"], cells["B2"], cells["A3"], cells["B3"] });
         }
 
+        /// <summary>
+        /// Puts a 200 by 10 pixel picture at native size into the one-cell block A1 of a sheet with a
+        /// 15-point default row height and the given columns, and waits for it on its own thread.
+        /// </summary>
+        static void InsertWidePicture(params OpenXmlElement[] columns)
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
+            string picture = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
+            using (var bitmap = new System.Drawing.Bitmap(200, 10))
+                bitmap.Save(picture, System.Drawing.Imaging.ImageFormat.Png);
+            using (var doc = SpreadsheetDocument.Create(file, DocumentFormat.OpenXml.SpreadsheetDocumentType.Workbook))
+            {
+                var book = doc.AddWorkbookPart();
+                var sheet = book.AddNewPart<WorksheetPart>();
+                sheet.Worksheet = new Worksheet(new SheetFormatProperties { DefaultRowHeight = 15 });
+                sheet.Worksheet.Append(columns);
+                sheet.Worksheet.Append(new SheetData(new Row(TextCell("A1", "")) { RowIndex = 1 }));
+                book.Workbook = new Workbook(new Sheets(new Sheet { Name = "Blank", SheetId = 1, Id = book.GetIdOfPart(sheet) }));
+            }
+            var workbook = new Zenvidex.Fenvolin.Reporter.OpenXml.Workbook(file);
+            workbook.Open();
+            Exception error = null;
+            var run = new Thread(() =>
+            {
+                try { workbook.Worksheet("Blank").InsertPicture(picture, "A1", 1, 1, Rule.Picture); }
+                catch (Exception e) { error = e; }
+            }) { IsBackground = true };
+            run.Start();
+            Assert.True(run.Join(TimeSpan.FromSeconds(30)), "the picture was not placed");
+            Assert.Null(error);
+            workbook.Close();
+        }
+
+        [Fact]
+        public void Picture_wider_than_its_block_is_placed_on_a_sheet_without_column_widths()
+        {
+            InsertWidePicture();
+        }
+
         [Fact]
         public void Report_on_a_template_with_print_settings_writes_numbers_and_dates_as_numbers()
         {

@@ -1026,10 +1026,11 @@ namespace Zenvidex.Fenvolin.Reporter.OpenXml
                 {
                     // As with rows, the left edge stays at the block start and columns right of
                     // lastColumn are added one per pass, with the same overshoot and exact-match
-                    // handling.
+                    // handling. The walk ends at the sheet's last column (16384), so on a sheet
+                    // whose widths all read 0 the end marker stays at the block end.
                     fromMarkerColumnId = column - 1;
                     fromMarkerColumnOffset = 0;
-                    while (cWidth < pictureWidth)
+                    while (cWidth < pictureWidth && lastColumn < 16384)
                     {
                         cWidth += (int)(Math.Floor((1.0 * 256 * GetColumnWidth((uint)(lastColumn + 1)) + Math.Floor(18.285714285714285)) / 256 * 7) * 9525);
                         if (cWidth > pictureWidth)
