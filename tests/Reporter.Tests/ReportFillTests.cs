@@ -195,6 +195,14 @@ namespace Reporter.Tests
         }
 
         [Fact]
+        public void Picture_is_placed_in_a_column_left_at_the_default_width()
+        {
+            // Only column A is given a width; the picture reaches into column B, and the sheet
+            // format names no default column width, as a spreadsheet program saves it.
+            InsertWidePicture(new Columns(new Column { Min = 1, Max = 1, Width = 20, CustomWidth = true }));
+        }
+
+        [Fact]
         public void Report_on_a_template_with_print_settings_writes_numbers_and_dates_as_numbers()
         {
             // Margins and a page setup without orientation, as a spreadsheet program saves them.

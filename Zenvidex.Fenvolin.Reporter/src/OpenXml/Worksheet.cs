@@ -561,7 +561,7 @@ namespace Zenvidex.Fenvolin.Reporter.OpenXml
             if (columns.Elements<Column>().Where(co => co.Min <= columnIndex && co.Max >= columnIndex).Count() != 0)
                 c = columns.Elements<Column>().Where(co => co.Min <= columnIndex && co.Max >= columnIndex).First();
             else if (_worksheetPart.Worksheet.Elements<SheetFormatProperties>().Count() != 0)
-                return _worksheetPart.Worksheet.Elements<SheetFormatProperties>().First().DefaultColumnWidth.Value;
+                return _worksheetPart.Worksheet.Elements<SheetFormatProperties>().First().DefaultColumnWidth?.Value ?? 0;
             else
                 return 0;
 
