@@ -529,11 +529,10 @@ namespace Zenvidex.Fenvolin.QB
         }
 
         /// <summary>
-        /// With one non-empty argument, an empty target simply adopts that argument's root node,
-        /// which is then shared by both Condition objects; MergeConditionIntoTree copies a logical
-        /// root before adding to it, so later building on one side does not grow the other's node
-        /// list. With several arguments an empty target first gets an empty OR node, and each
-        /// argument's root is merged into it in order.
+        /// With one non-empty argument, an empty target adopts a copy of that argument's tree, so
+        /// negating or pruning one Condition later leaves the other as it was. With several
+        /// arguments an empty target first gets an empty OR node, and each argument's root is
+        /// merged into it in order.
         /// </summary>
         public Condition Or(params Condition[] filters)
         {
@@ -543,7 +542,7 @@ namespace Zenvidex.Fenvolin.QB
             {
                 if (_topNode == null)
                 {
-                    _topNode = filtersList[0]._topNode;
+                    _topNode = filtersList[0]._topNode.CopyTree();
                 }
                 else
                 {
@@ -587,7 +586,8 @@ namespace Zenvidex.Fenvolin.QB
 
         /// <summary>
         /// Mirror of the OR version. Example: on an empty target, And(c1, c2) with roots x and y
-        /// starts from an empty AND node and yields AND[x, y], while And(c1) alone just adopts x.
+        /// starts from an empty AND node and yields AND[x, y], while And(c1) alone adopts a copy
+        /// of x.
         /// </summary>
         public Condition And(params Condition[] filters)
         {
@@ -597,7 +597,7 @@ namespace Zenvidex.Fenvolin.QB
             {
                 if (_topNode == null)
                 {
-                    _topNode = filtersList[0]._topNode;
+                    _topNode = filtersList[0]._topNode.CopyTree();
                 }
                 else
                 {
@@ -656,9 +656,9 @@ namespace Zenvidex.Fenvolin.QB
               && logicalnode.Operator == desiredLogicalOperator
               && !logicalnode.Negated)
             {
-                // A copy is extended rather than the node itself because a root can be shared with
-                // another Condition after And/Or adopted it. Copy is shallow, so the child nodes
-                // themselves are still shared.
+                // A copy is extended rather than the node itself because a root can also sit in
+                // another Condition's tree after And/Or merged it there. Copy is shallow, so the
+                // child nodes themselves are still shared.
                 logicalnode = logicalnode.Copy();
                 logicalnode.AddCondition(newCondition);
                 _topNode = logicalnode;
@@ -723,6 +723,16 @@ namespace Zenvidex.Fenvolin.QB
             public virtual string ToFilterString()
             {
                 return ToSql();
+            }
+
+            /// <summary>
+            /// Copy for a Condition that adopts another's tree: a leaf copies its own fields, so
+            /// negating or marking the copy leaves the original as it was; LogicalNode overrides
+            /// this to copy its children too.
+            /// </summary>
+            public virtual ConditionNode CopyTree()
+            {
+                return (ConditionNode)MemberwiseClone();
             }
 
             /// <summary>
@@ -1044,6 +1054,21 @@ namespace Zenvidex.Fenvolin.QB
                 foreach (var childNode in _childNodes)
                 {
                     newNode.AddCondition(childNode);
+                }
+                newNode._negate = _negate;
+                return newNode;
+            }
+
+            /// <summary>
+            /// Like Copy, but each child is copied in turn, so the new tree shares no node with
+            /// this one.
+            /// </summary>
+            public override ConditionNode CopyTree()
+            {
+                LogicalNode newNode = new LogicalNode(_operator);
+                foreach (var childNode in _childNodes)
+                {
+                    newNode.AddCondition(childNode.CopyTree());
                 }
                 newNode._negate = _negate;
                 return newNode;
