@@ -62,11 +62,10 @@ namespace Main.Tests
         [Fact]
         public void ComponentLinkedFilesGrid_ShowsItsInheritanceTogglePressedOnceSwitchedOn()
         {
-            const BindingFlags Members = BindingFlags.Instance | BindingFlags.NonPublic;
             var form = (DataViewForm)PlugIn().GetNewForm(typeof(ComponentLinkedFilesGridForm).FullName);
             var toggle = (IButtonBarCommand)((IBarManager)form).BarCommands[new Guid("{0C608867-F1DF-43fb-BFF6-80763A8CA03F}")];
-            var item = (DevExpress.XtraBars.BarButtonItem)toggle.GetType().GetProperty("BarItem", Members).GetValue(toggle);
-            object action = toggle.GetType().GetProperty("Action", Members).GetValue(toggle);
+            var item = (DevExpress.XtraBars.BarButtonItem)toggle.GetType().GetProperty("BarItem", ListMembers).GetValue(toggle);
+            object action = toggle.GetType().GetProperty("Action", ListMembers).GetValue(toggle);
 
             InSession(() =>
             {
