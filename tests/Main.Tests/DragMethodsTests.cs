@@ -45,9 +45,6 @@ namespace Main.Tests
             InSession(() =>
             {
                 var app = Application.CurrentInstance;
-                var sql = typeof(Zenvidex.Fenvolin.Data.Application).GetMethod("SqlQuery", ListMembers);
-                sql.Invoke(app, new object[] { "CREATE TABLE dbo.OBJECTCATEGORIES (OBJECTID bigint NOT NULL, FOLDERID bigint NOT NULL)", false, new object[0] });
-                sql.Invoke(app, new object[] { "INSERT INTO dbo.OBJECTCATEGORIES (OBJECTID, FOLDERID) VALUES (100081, 7)", false, new object[0] });
 
                 var drag = new DataSet();
                 DataTable header = drag.Tables.Add("Header");

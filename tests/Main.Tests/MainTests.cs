@@ -34,7 +34,9 @@ namespace Main.Tests
             public Database()
             {
                 Server.CreateDatabase(Name, System.IO.File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Schema.sql"))
-                    + $"\nGO\nINSERT INTO dbo.Employees (ID, LoginName) VALUES (1, N'{Login}')");
+                    + $"\nGO\nINSERT INTO dbo.Employees (ID, LoginName) VALUES (1, N'{Login}')"
+                    + "\nGO\nCREATE TABLE dbo.OBJECTCATEGORIES (OBJECTID bigint NOT NULL, FOLDERID bigint NOT NULL)"
+                    + "\nGO\nINSERT INTO dbo.OBJECTCATEGORIES (OBJECTID, FOLDERID) VALUES (100081, 7)");
             }
         }
 
