@@ -1285,9 +1285,11 @@ internal abstract class CustomGridViewControl : BaseDataControl, IGridControl, I
             }
 
             // Focus moves to the first item only if it is not already there, going through the
-            // CurrentItem setter and its selection rules.
+            // CurrentItem setter and its selection rules. The focused row may be one of the items
+            // just selected, so _oldFocused records that, and the setter keeps it selected.
             if (GridViewCtrl.FocusedRowHandle != rowHandle)
             {
+                _oldFocused = IsRowSelected(GridViewCtrl.FocusedRowHandle);
                 CurrentItem = items[0];
             }
         }

@@ -35,6 +35,23 @@ namespace Forms.Tests
 			((IPlugInForm)list).CloseForm();
 		}
 
+		// A grid list told to select two rows while the second has the focus keeps both selected.
+		[Fact]
+		public void GridListKeepsTheFocusedRowAmongTheItemsItSelects()
+		{
+			var query = (SqlQuery)SqlQuery.CreateSelectQuery();
+			var master = new TreeNode<FormQueryData>(null, new FormQueryData("Master", query, null, null));
+			master.ChildNodes.Add(new TreeNode<FormQueryData>(master, new FormQueryData("Detail", query, null, null)));
+			var rows = new FormJoinTypeObjects(Application.CurrentInstance, master);
+			rows.Open();
+			var list = DataList(AllowedDataControlStyle.GridView);
+			list.DataSource = rows;
+			list.DataControl.CurrentItem = rows[1];
+			list.DataControl.SelectedItems = new[] { rows[0], rows[1] };
+			Assert.Equal(2, list.DataControl.SelectedItemsCount);
+			((IPlugInForm)list).CloseForm();
+		}
+
 		// A grid list and a tree list reset before any stored layout was read (a list opened as a dialog opens it,
 		// without its settings) keep their columns.
 		[Fact]
