@@ -44,7 +44,7 @@ namespace Zenvidex.Fenvolin.Forms
             _methods = methods;
             // The list is bound to the same array, so a list index also indexes _methods.
             lboxMethods.DataSource = methods;
-            lboxMethods.DisplayMember = "Method";
+            lboxMethods.DisplayMember = "Caption";
             _defaultId = defaultId;
             // Fills the description and checkbox for the initial selection, and is also where the
             // checkbox handler is first attached.
