@@ -457,6 +457,11 @@ namespace Zenvidex.Fenvolin.Forms
             {
                 components.Dispose();
             }
+            // The bound property may outlive the control, so it must stop calling back into it.
+            if (disposing && _prop != null)
+            {
+                _prop.EventHandler -= PropertyEventHandler;
+            }
             base.Dispose(disposing);
         }
         private void InitializeComponent()

@@ -51,6 +51,23 @@ namespace Forms.Tests
 			Assert.True(after);
 		}
 
+		// An edit control disposed with its form no longer follows the property it was bound to.
+		[Fact]
+		public void DisposedEditControlNoLongerFollowsItsProperty()
+		{
+			var query = (SqlQuery)SqlQuery.CreateSelectQuery();
+			query.Parameters.Add("Name", PropertyType.Text);
+			var parameters = new QueryParameters(Application.CurrentInstance, query.Parameters);
+			parameters.Open();
+			var edit = new TextEditCtrl();
+			edit.Bind(parameters[0].Value);
+			int changes = 0;
+			edit.EventHandler += (s, e) => changes += e.EventType == EditCtrlEventType.Changed ? 1 : 0;
+			edit.Dispose();
+			parameters[0].Value.AsString = "abc";
+			Assert.Equal(0, changes);
+		}
+
 		// A checked combo box bound to a text property shows the property's checked values and writes the
 		// checked values back as text.
 		[Fact]
