@@ -219,6 +219,27 @@ namespace Forms.Tests
 			again.CloseForm();
 		}
 
+		// The drag dialog, opened when several methods accept a drop, lists the methods by their captions.
+		[Fact]
+		public void DragDialogListsTheMethodsByCaption()
+		{
+			using (var dialog = new DragDialog(new IDragMethod[] { new Method("Copy"), new Method("Link") }, Guid.Empty))
+			{
+				var list = (DevExpress.XtraEditors.ListBoxControl)dialog.Controls.Find("lboxMethods", true).Single();
+				Assert.Equal(new[] { "Copy", "Link" }, list.Items.Cast<object>().Select(list.GetItemText));
+			}
+		}
+
+		class Method : IDragMethod
+		{
+			public Method(string caption) => Caption = caption;
+			public Guid Id { get; } = Guid.NewGuid();
+			public string Caption { get; }
+			public string Description => Caption;
+			public bool Accept(IDragContext dragContext, IDragObject dragObject) => true;
+			public bool Execute(IDragContext dragContext, IDragObject dragObject) => true;
+		}
+
 		// The ribbon holds more items than the command registry; a read by position past the registered commands gives
 		// null, in the shell's view and in a plug-in's.
 		[Fact]
