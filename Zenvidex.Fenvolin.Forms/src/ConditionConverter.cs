@@ -402,7 +402,7 @@ namespace Zenvidex.Fenvolin.Forms
 			}
 			return ToCondition(original, delegate(string s)
 			{
-				return dict[s];
+				return dict.TryGetValue(s, out SourceColumn column) ? column : null;
 			}, delegate(string s)
 			{
 				return query.Parameters[s.Substring(1)];

@@ -43,5 +43,16 @@ namespace Forms.Tests
                 Assert.Equal(new Condition().EqualTo(n.Code, "A1").ToFilterString(), c.ToFilterString());
             }
         }
+
+        // The same over a query: a field that is not among its sources' columns is reported as missing.
+        [Fact]
+        public void QueryFilterWithAMissingField_KeepsTheOtherFields()
+        {
+            SelectQuery q = SqlQuery.CreateSelectQuery();
+            var n = (G.Nomenclature)q.From.Add(typeof(G.Nomenclature), "n");
+            Condition c = ConditionConverter.ToQueryCondition(q, CriteriaOperator.Parse("[n.Code] = 'A1' And [n.Gone] > 5"), out bool missing);
+            Assert.True(missing);
+            Assert.Equal(new Condition().EqualTo(n.Code, "A1").ToFilterString(), c.ToFilterString());
+        }
     }
 }
