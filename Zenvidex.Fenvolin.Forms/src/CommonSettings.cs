@@ -381,6 +381,7 @@ namespace Zenvidex.Fenvolin.Forms
                 {
                     XmlNode.RemoveChild(xmlNode);
                     _valueNamesRef = null;
+                    _cache.Remove(id);
                 }
             }
 

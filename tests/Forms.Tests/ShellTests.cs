@@ -240,6 +240,16 @@ namespace Forms.Tests
 			public bool Execute(IDragContext dragContext, IDragObject dragObject) => true;
 		}
 
+		// A removed value is gone: restoring it gives null.
+		[Fact]
+		public void RemovedSettingIsNotRestored()
+		{
+			var node = PlugIns.CommonSettings.GetSettings("Notes");
+			node.StoreValue("Count", 5);
+			node.RemoveValue("Count");
+			Assert.Null(node.RestoreValue("Count"));
+		}
+
 		// The ribbon holds more items than the command registry; a read by position past the registered commands gives
 		// null, in the shell's view and in a plug-in's.
 		[Fact]
