@@ -217,7 +217,7 @@ namespace Zenvidex.Fenvolin.Forms
                 if (xmlNode != null)
                 {
                     object value = null;
-                    var xmlData = xmlNode.InnerXml;
+                    var xmlData = xmlNode.InnerText;
 
                     if (string.IsNullOrEmpty(xmlData))
                     {
@@ -262,8 +262,6 @@ namespace Zenvidex.Fenvolin.Forms
                     if (xmlData[0] == 'S')
                     {
                         xmlData = xmlData.Remove(0, 1);
-                        xmlData = xmlData.Replace("&lt;", "<");
-                        xmlData = xmlData.Replace("&gt;", ">");
                         using (var stringStream = new MemoryStream())
                         {
                             var writer = new StreamWriter(stringStream);

@@ -240,6 +240,16 @@ namespace Forms.Tests
 			public bool Execute(IDragContext dragContext, IDragObject dragObject) => true;
 		}
 
+		// A stored text comes back as it was after the settings file is saved and read again.
+		[Fact]
+		public void StoredTextIsRestoredFromTheSavedSettings()
+		{
+			var settings = new CommonSettings();
+			settings.GetSettings("Notes").StoreValue("Text", "a & <b>");
+			settings.Save();
+			Assert.Equal("a & <b>", new CommonSettings().GetSettings("Notes").RestoreValue("Text"));
+		}
+
 		// A removed value is gone: restoring it gives null.
 		[Fact]
 		public void RemovedSettingIsNotRestored()
