@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Xunit;
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Tools;
@@ -22,6 +23,14 @@ namespace Core.Tests
             var list = new CommonCollectionBizObjectList(new Application(), new List<Row> { new Row() });
 
             Assert.Equal("Amount", list.PropertyDefs["Total"].Caption);
+        }
+
+        [Fact]
+        public void NestedLoopsOverAnObjectList_EachSeeEveryItem()
+        {
+            var list = new ObjectList<string> { "a", "b" };
+
+            Assert.Equal(new[] { "aa", "ab", "ba", "bb" }, list.SelectMany(x => list, (x, y) => x + y));
         }
     }
 }

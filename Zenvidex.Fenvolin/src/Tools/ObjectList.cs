@@ -1,9 +1,9 @@
 /*
  * Keeps items in positional order in a list alongside a dictionary keyed by each item's name
  * string, so items can be fetched by index or by case-insensitive name. Add, Remove and the
- * positional setter update both stores together, and null items sit only in the list. The list
- * acts as its own enumerator, so all enumerations share one cursor. The non-generic path refuses
- * to continue once Add or Remove has changed the list.
+ * positional setter update both stores together, and null items sit only in the list. Each
+ * enumeration keeps its own position. The non-generic path refuses to continue once Add or Remove
+ * has changed the list.
  */
 using System;
 using System.Collections;
@@ -29,8 +29,8 @@ namespace Zenvidex.Fenvolin.Tools
     private readonly Dictionary<string, T> _map;
     private readonly List<T> _objects;
     /// <summary>
-    /// _started marks an enumeration begun through the non-generic GetEnumerator, and _modified is
-    /// set by Add and Remove so MoveNext can detect changes.
+    /// _started turns on the change check of MoveNext when the list is used as its own enumerator,
+    /// and _modified is set by Add and Remove so enumerations can detect changes.
     /// </summary>
     private bool _started, _modified;
     /// <summary>
@@ -375,13 +375,13 @@ namespace Zenvidex.Fenvolin.Tools
     #region IEnumerable<T>
 
     /// <summary>
-    /// Returns this same object after resetting its cursor, so nested or parallel enumerations of
-    /// one list share a position.
+    /// Each enumeration keeps its own position, so nested or parallel enumerations of one list
+    /// each see every item.
     /// </summary>
     IEnumerator<T> IEnumerable<T>.GetEnumerator()
     {
-      ((IEnumerator)this).Reset();
-      return this;
+      for (int i = 0; i < Count; i++)
+        yield return _objects[i];
     }
 
     T IEnumerator<T>.Current
@@ -395,12 +395,15 @@ namespace Zenvidex.Fenvolin.Tools
 
     IEnumerator IEnumerable.GetEnumerator()
     {
-      ((IEnumerator)this).Reset();
-      // Starting the change check here means an Add or Remove during this enumeration makes the
-      // next MoveNext throw.
-      _started = true;
+      // Each enumeration keeps its own position. Starting the change check here means an Add or
+      // Remove during this enumeration makes the next MoveNext throw.
       _modified = false;
-      return this;
+      for (int i = 0; i < Count; i++)
+      {
+        yield return _objects[i];
+        if (_modified)
+          throw new InvalidOperationException();
+      }
     }
 
     object IEnumerator.Current
