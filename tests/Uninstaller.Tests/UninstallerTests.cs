@@ -105,6 +105,20 @@ public class UninstallerTests : IDisposable
     }
 
     [Fact]
+    public void RecordKeptForTheMachineAloneIsRemovedWithTheInstall()
+    {
+        WriteRecord("folders.xml");
+        string machineRecord = Path.Combine(_root, "machine/LocalMachine", Record.Substring(Record.IndexOf("software")));
+        Directory.CreateDirectory(Path.GetDirectoryName(machineRecord));
+        Directory.Move(Record, machineRecord);
+
+        Run($"/UN={Key} /SILENT");
+
+        Assert.False(File.Exists(Shortcut));
+        Assert.False(Directory.Exists(machineRecord));
+    }
+
+    [Fact]
     public void FailedRemovalPutsTheFilesBack()
     {
         // The folder list is missing, so the step after the file step fails.

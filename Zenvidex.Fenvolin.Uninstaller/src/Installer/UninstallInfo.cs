@@ -15,6 +15,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Security;
 using System.ServiceProcess;
@@ -650,8 +651,8 @@ public class UninstallInfo
 
     /// <summary>
     /// Deletes each given entry, then the product's own Uninstall subkey. It tries the session
-    /// user's hive first, then the process's current user on a SecurityException. If that is
-    /// refused too, it tries HKEY_LOCAL_MACHINE in both the WOW6432Node and native views.
+    /// user's hive first, then the process's current user when refused or not found there. If
+    /// neither removes it, it tries HKEY_LOCAL_MACHINE in both the WOW6432Node and native views.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     private bool RemoveRegistryEntries(IEnumerable<RegistryEntryInfo> entries, string keyName)
@@ -680,30 +681,35 @@ public class UninstallInfo
             }
         }
 
-        // Only a SecurityException leads to the fallbacks. Any other exception propagates to
-        // Remove, whose finally block restores files, folders and services.
+        // A SecurityException or a hive without the record leads to the fallbacks. Any other
+        // exception propagates to Remove, whose finally block restores files, folders and services.
+        bool removed = false;
         try
         {
             if (Security.TryOpenSessionUserRegistryKey(false, out var sessionUserHive))
             {
                 try
                 {
-                    DeleteUninstallKey(sessionUserHive, keyName);
+                    removed = DeleteUninstallKey(sessionUserHive, keyName) || DeleteUninstallKey(Registry.CurrentUser, keyName);
                 }
                 catch (SecurityException se)
                 {
                     EventLog.WriteLineException(se);
-                    DeleteUninstallKey(Registry.CurrentUser, keyName);
+                    removed = DeleteUninstallKey(Registry.CurrentUser, keyName);
                 }
             }
             else
             {
-                DeleteUninstallKey(Registry.CurrentUser, keyName);
+                removed = DeleteUninstallKey(Registry.CurrentUser, keyName);
             }
         }
         catch (SecurityException e)
         {
             EventLog.WriteLineException(e);
+        }
+
+        if (!removed)
+        {
             // The WOW6432Node delete logs and swallows its own errors, so the HKEY_LOCAL_MACHINE
             // delete after it always runs.
             SafeDeleteUninstallWow6432Key(keyName);
@@ -715,9 +721,8 @@ public class UninstallInfo
     }
 
     /// <summary>
-    /// Logs and returns false when the Uninstall key cannot be opened for writing in rootKey.
-    /// Otherwise it deletes the product's subtree and returns true; the callers here ignore the
-    /// result.
+    /// Logs and returns false when the Uninstall key cannot be opened for writing in rootKey or
+    /// holds no subkey for the product. Otherwise it deletes the product's subtree and returns true.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     private static bool DeleteUninstallKey(RegistryKey rootKey, string keyName)
@@ -725,7 +730,7 @@ public class UninstallInfo
         EventLog.WriteLine("Trying to remove uninstall key in HKEY: " + rootKey.Name + "...");
         using (RegistryKey? rk = rootKey.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Uninstall", writable: true))
         {
-            if (rk == null)
+            if (rk == null || !rk.GetSubKeyNames().Any(name => string.Equals(name, keyName, StringComparison.OrdinalIgnoreCase)))
             {
                 EventLog.WriteLine("Could not find uninstall key to delete in HKEY: " + rootKey.Name + ".");
                 return false;
