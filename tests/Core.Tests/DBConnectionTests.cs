@@ -22,6 +22,10 @@ GO
 CREATE TABLE dbo.BaseClDocs (ID bigint NOT NULL, ObjectID bigint NOT NULL)
 GO
 INSERT INTO dbo.BaseClDocs (ID, ObjectID) VALUES (10, 1), (10, 2)
+GO
+INSERT INTO dbo.GLOBALID (ID, OBJECTTYPEID) VALUES (7, 83), (8, 32)
+GO
+CREATE TABLE system.DetailForms (FormClassName nvarchar(200) NULL)
 ";
 
 		/// <summary>
@@ -173,6 +177,23 @@ INSERT INTO Views.ProgramFiles (ID, Name, Data) VALUES (1, N'program-file-check.
 
 				DataTable rows = app.SqlQueryTable("SELECT ID, ObjectID FROM dbo.BaseClDocs ORDER BY ObjectID", false);
 				Assert.Equal(new[] { "30:1", "10:2" }, rows.Rows.Cast<DataRow>().Select(r => r["ID"] + ":" + r["ObjectID"]));
+			}
+			finally
+			{
+				app.Close();
+			}
+		}
+
+		[Fact]
+		public void AttachedFormsOfAMasterQuery_RefuseAnIdThatIsNoQuery()
+		{
+			var app = new Application();
+			try
+			{
+				OpenApplication(app, "Fenvolin");
+				// In Script, 7 is a configuration and 8 a query.
+				Assert.Null(app.Configuration.AttachedForms(7L, -1L));
+				Assert.NotNull(app.Configuration.AttachedForms(8L, -1L));
 			}
 			finally
 			{

@@ -65,7 +65,7 @@ namespace Zenvidex.Fenvolin.Data
 			{
 				return null;
 			}
-			if (Application.SqlQuery("SELECT COUNT(*) FROM system.DetailForms WHERE FormClassName = @FormClassName", false, "FormClassName", masterQueryId).Count == 0)
+			if (!Application.General.IsInstanceOfObjectTypeOrNewObject(masterQueryId, 32L))
 			{
 				return null;
 			}
