@@ -135,7 +135,9 @@ namespace Zenvidex.Fenvolin.Data
 			{
 				try
 				{
-					_image = Image.FromStream(img);
+					// GDI+ reads an image from its stream for as long as the image lives, so the
+					// cached image gets a stream of its own that is never closed.
+					_image = Image.FromStream(new MemoryStream(bytes));
 				}
 				catch (Exception)
 				{
