@@ -239,10 +239,11 @@ namespace Zenvidex.Fenvolin.Main
 		private void AddCollection_ActionExecute(object sender, ActionExecuteEventArgs e)
 		{
 			// Reads ObjectID directly. If the component already has single components, the first
-			// one's NomenclatureID is used without asking the user. If it has none, the picker
-			// runs, and cancelling it returns -1, which stops here.
-			SingleComponents singleComponents = DataApplication.General.GetObjectByID(FormParams[FormParamConst.ObjectID].AsLongInt) as SingleComponents;
-			long nomenclatureId = singleComponents.Count == 0 ? GetNomenclatureId() : singleComponents[0].NomenclatureID.AsLongInt;
+			// one's NomenclatureID is used without asking the user. If it has none, or ObjectID
+			// is not assigned or names no single-components list, the picker runs, and cancelling
+			// it returns -1, which stops here.
+			SingleComponents singleComponents = FormParams.NotAssigned(FormParamConst.ObjectID) ? null : DataApplication.General.GetObjectByID(FormParams[FormParamConst.ObjectID].AsLongInt) as SingleComponents;
+			long nomenclatureId = singleComponents == null || singleComponents.Count == 0 ? GetNomenclatureId() : singleComponents[0].NomenclatureID.AsLongInt;
 			if (nomenclatureId == -1)
 				return;
 			// The set picker gets the nomenclature ID as its OwnerID parameter.

@@ -75,5 +75,24 @@ namespace Main.Tests
             });
             Assert.Equal((true, true), (toggle.Checked, item.Down));
         }
+
+        // The linked collections grid adds a set for a component given by LinkedComponentID alone, or by an ObjectID of no
+        // object: the nomenclature is then asked for in the components picker, whose building ends at the licence check.
+        [Fact]
+        public void LinkedCollectionsGrid_AddingASetWithoutAComponentObject_AsksForTheNomenclature()
+        {
+            var grid = PlugIn().GetNewForm(typeof(LinkedCollectionsGridForm).FullName);
+            grid.FormParams["LinkedComponentID"].AsLongInt = 100037L;
+            string AddSet()
+            {
+                Exception end = null;
+                InSession(() => end = Record.Exception(() => typeof(LinkedCollectionsGridForm).GetMethod("AddCollection_ActionExecute", ListMembers)
+                    .Invoke(grid, new object[] { null, null })));
+                return end?.ToString() ?? "";
+            }
+            Assert.Contains("LinkedCollectionsGridForm.GetNomenclatureId", AddSet());
+            grid.FormParams["ObjectID"].AsLongInt = 100038L;
+            Assert.Contains("LinkedCollectionsGridForm.GetNomenclatureId", AddSet());
+        }
     }
 }
