@@ -304,8 +304,8 @@ namespace Zenvidex.Fenvolin.Main
 				XtraReport xtraReport = XtraReport.FromStream(stream, true);
 
 				// Points the report at the passed list's SQL query so that it prints the same rows
-				// the caller holds.
-				xtraReport.UpdateConnection(DataApplication, currentDataSource.PublicSqlQuery);
+				// the caller holds; with no list, the report keeps the query stored with it.
+				xtraReport.UpdateConnection(DataApplication, currentDataSource?.PublicSqlQuery);
 
 				// The report object is built while the stream is still open; the preview then
 				// shows it with this form's look and feel.

@@ -323,6 +323,31 @@ namespace Main.Tests
             Assert.Same(report, saved);
         }
 
+        // A new-format report entry run with no list (which the Excel path allows) previews its stored layout. The
+        // template and report tables are not in the schema script, so they are made here.
+        [Fact]
+        public void EmployeeReports_RunANewFormatEntryWithNoList_PreviewTheStoredReport()
+        {
+            var grid = (IPlugInDataForm)PlugIn().GetNewForm(typeof(EmployeeReportsGridForm).FullName);
+            string title = null;
+            InSession(() =>
+            {
+                typeof(Zenvidex.Fenvolin.Data.Application).GetMethod("SqlExec", ListMembers).Invoke(Application.CurrentInstance, new object[] {
+                    "CREATE TABLE Templates (ID bigint, Data varbinary(max)) CREATE TABLE Reports (ID bigint, TemplateID bigint) "
+                    + "INSERT INTO Templates VALUES (1, @Data) INSERT INTO Reports VALUES (7, 1)", false,
+                    new object[] { "Data", System.Text.Encoding.UTF8.GetBytes("<XtraReport />") } });
+                grid.DataSource = Stored(new EmployeeReports(), "ID", 100111L, "ReportID", 7L, "Name", "Sales", "NewFormat", true);
+                grid.CurrentItem = grid.DataSource[0];
+                Modal.Run<DevExpress.XtraPrinting.Preview.PrintPreviewRibbonForm>(() => typeof(EmployeeReportsGridForm).GetMethod("ExecuteCurrentReport",
+                    ListMembers, null, new[] { typeof(BizObjectList) }, null).Invoke(grid, new object[] { null }), preview =>
+                {
+                    title = preview.Text;
+                    preview.Close();
+                });
+            });
+            Assert.Equal("Sales", title);
+        }
+
         // The program-files list and the lists of the main-commands and attached-forms grids, which their forms build.
         // The forms end in their constructors at the licence check of the shell's icon list fill, so the lists are built
         // here as the forms build them, with the plug-ins' form lists. A stored record comes as its record list's Open
