@@ -188,9 +188,8 @@ namespace Zenvidex.Fenvolin.Main
         }
 
         /// <summary>
-        /// Moves the item one step and then selects whichever item now holds the order value the
-        /// moved item had; for an item with order 5 moved up, the search afterwards looks for order
-        /// 5. A null item does nothing, and the grid is always reloaded after a move.
+        /// Moves the item one step and then selects it again by its ID, so the moved item stays
+        /// current. A null item does nothing, and the grid is always reloaded after a move.
         /// </summary>
         private void MoveItem(BizObject specItem, MoveDirection direction)
         {
@@ -198,10 +197,10 @@ namespace Zenvidex.Fenvolin.Main
             {
                 return;
             }
-            // Field name and value are captured before Move, because the move changes the item's
-            // order value.
-            string[] fieldsNames = new string[1] { specItem[PropertyRole.OrderNumber].Name };
-            object[] fieldsValues = new object[1] { specItem[PropertyRole.OrderNumber].AsLongInt };
+            // Field name and value are captured before Move, because the move reloads the list
+            // that holds the item.
+            string[] fieldsNames = new string[1] { specItem[PropertyRole.ID].Name };
+            object[] fieldsValues = new object[1] { specItem[PropertyRole.ID].AsLongInt };
             ((ISupportOrdering)specItem).Move(direction);
             BizObject[] foundItems = DataSource.QuickSearch(fieldsNames, fieldsValues, 1);
 
