@@ -224,16 +224,15 @@ namespace Zenvidex.Fenvolin.Main
 			if (bizObject == null)
 				return;
 
-			// The order property's name and value are read before Move runs, because Move changes
-			// that value.
-			string[] propName = new string[] { bizObject[PropertyRole.OrderNumber].Name };
-			object[] propValue = new object[] { bizObject[PropertyRole.OrderNumber].AsLongInt };
+			// The ID property's name and value are read before Move runs, because Move reloads
+			// the list.
+			string[] propName = new string[] { bizObject[PropertyRole.ID].Name };
+			object[] propValue = new object[] { bizObject[PropertyRole.ID].AsLongInt };
 
 			// вызываем функцию, осуществляющую перемещение.
 			((ISupportOrdering)bizObject).Move(direction);
-			// After the move, the first row whose order equals the captured value becomes current,
-			// which is the row now at the old position; if no row matches, the selection stays as
-			// it is.
+			// After the move, the row with the captured ID, that is the moved row, becomes
+			// current; if no row matches, the selection stays as it is.
 			BizObject[] items = DataSource.QuickSearch(propName, propValue);
 			if (items.Length > 0)
 				CurrentItem = items[0];
