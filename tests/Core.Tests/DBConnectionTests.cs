@@ -23,7 +23,7 @@ CREATE TABLE dbo.BaseClDocs (ID bigint NOT NULL, ObjectID bigint NOT NULL)
 GO
 INSERT INTO dbo.BaseClDocs (ID, ObjectID) VALUES (10, 1), (10, 2)
 GO
-INSERT INTO dbo.GLOBALID (ID, OBJECTTYPEID) VALUES (7, 83), (8, 32)
+INSERT INTO dbo.GLOBALID (ID, OBJECTTYPEID) VALUES (7, 83), (8, 32), (9, 88), (10, 89)
 GO
 CREATE TABLE system.DetailForms (FormClassName nvarchar(200) NULL)
 ";
@@ -185,15 +185,17 @@ INSERT INTO Views.ProgramFiles (ID, Name, Data) VALUES (1, N'program-file-check.
 		}
 
 		[Fact]
-		public void AttachedFormsOfAMasterQuery_RefuseAnIdThatIsNoQuery()
+		public void ConfigurationLists_FilterByAMasterIdOfTheirOwnType()
 		{
 			var app = new Application();
 			try
 			{
 				OpenApplication(app, "Fenvolin");
-				// In Script, 7 is a configuration and 8 a query.
+				// In Script, 7 is a configuration, 8 a query, 9 a ribbon tab and 10 a ribbon tab group configuration.
 				Assert.Null(app.Configuration.AttachedForms(7L, -1L));
 				Assert.NotNull(app.Configuration.AttachedForms(8L, -1L));
+				Assert.Equal(9L, app.Configuration.MainTabGroupConfigurations(9L).Params["RibbonTabConfigurationID"].AsLongInt);
+				Assert.Equal(10L, app.Configuration.MainCommandConfigurations(10L).Params["RibbonTabGroupConfigurationID"].AsLongInt);
 			}
 			finally
 			{

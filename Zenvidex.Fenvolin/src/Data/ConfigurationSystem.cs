@@ -183,7 +183,7 @@ namespace Zenvidex.Fenvolin.Data
 			}
 			RibbonTabGroupConfigurations recordList = new RibbonTabGroupConfigurations();
 			recordList.SetCreateParams(Application);
-			recordList.Params["MainTabConfigID"].AsLongInt = mainTabConfigurationId;
+			recordList.Params["RibbonTabConfigurationID"].AsLongInt = mainTabConfigurationId;
 			return recordList;
 		}
 
@@ -195,7 +195,7 @@ namespace Zenvidex.Fenvolin.Data
 			}
 			RibbonCommandConfigurations recordList = new RibbonCommandConfigurations();
 			recordList.SetCreateParams(Application);
-			recordList.Params["MainTabGroupConfigID"].AsLongInt = mainTabGroupConfigurationId;
+			recordList.Params["RibbonTabGroupConfigurationID"].AsLongInt = mainTabGroupConfigurationId;
 			return recordList;
 		}
 
