@@ -1309,9 +1309,10 @@ namespace Zenvidex.Fenvolin.Forms
 
         /// <summary>
         /// Tag is cleared before CloseForm, so GetTabPageByForm, GetRootForms and the caption
-        /// update no longer see this page. The finally block detaches the root event handler,
-        /// removes the page, selects the previous page from the history and forces a collection
-        /// unless CloseAllForms has turned it off.
+        /// update no longer see this page. Unless the form refused the close query (its
+        /// CanClosing answer), the finally block detaches the root event handler, removes the
+        /// page, selects the previous page from the history and forces a collection unless
+        /// CloseAllForms has turned it off.
         /// </summary>
         [DebuggerNonUserCode]
         private void CloseTabPage(XtraTabPage tabPage)
@@ -1329,7 +1330,7 @@ namespace Zenvidex.Fenvolin.Forms
                     var args = new PlugInFormEventArgsCode(PlugInFormEventType.ClosingForm);
                     events.NotifyPlugInForm(this, args);
 
-                    if (!args.FormParams.NotAssigned("Cancel") && args.FormParams["Cancel"].AsBoolean)
+                    if (!args.FormParams.NotAssigned(FormParamName.CanClosing) && args.FormParams[FormParamName.CanClosing].AsBoolean)
                         return;
                 }
 
@@ -1338,11 +1339,14 @@ namespace Zenvidex.Fenvolin.Forms
             }
             finally
             {
-                if (events != null)
-                    events.EventHandler -= RootPlugInForm_EventHandler;
-                RemoveTabPageAndActivatePreviousTabPage(tabPage);
-                if (!_doNotRunGcOnClosingForm)
-                    GCExtensions.CollectAggressive();
+                if (tabPage.Tag == null)
+                {
+                    if (events != null)
+                        events.EventHandler -= RootPlugInForm_EventHandler;
+                    RemoveTabPageAndActivatePreviousTabPage(tabPage);
+                    if (!_doNotRunGcOnClosingForm)
+                        GCExtensions.CollectAggressive();
+                }
             }
         }
 

@@ -106,6 +106,25 @@ namespace Forms.Tests
 			finally { Application.Style = ApplicationStyle.Tabbed; }
 		}
 
+		// A tab whose form refuses to close (its current row has unsaved changes) stays, with its form.
+		[Fact]
+		public void ClosingATabWhoseFormRefusesKeepsTheTab()
+		{
+			var root = new TreeNode<FormQueryData>(null, new FormQueryData("Master", (SqlQuery)SqlQuery.CreateSelectQuery(), null, null));
+			root.ChildNodes.Add(new TreeNode<FormQueryData>(root, new FormQueryData("Detail", root.Data.Query, null, null)));
+			var rows = new FormJoinTypeObjects(Application.CurrentInstance, root);
+			rows.Open();
+			var form = new DataViewForm(PlugIns[0]);
+			((IExtensibleFormSettings)form).Restore(PlugIns.CommonSettings.GetSettings(form.GetType().FullName));
+			((IExtensibleForms)PlugIns[0]).ShowForm(form);
+			form.DataSource = rows;
+			((IPlugInDataForm)form).CurrentItem = rows[1];
+			rows[1].JoinType.AsString = "L";
+			Run(CaptionCommandId.CloseTab);
+			Assert.Same(form, ((ITabPageManager)Main).GetSelectedTabPage()?.Tag);
+			rows[1].Cancel();
+		}
+
 		// Disconnecting one plug-in closes only the forms handed out through it; a form another plug-in opened stays.
 		[Fact]
 		public void DisconnectingOnePlugInLeavesTheFormsOfAnother()
