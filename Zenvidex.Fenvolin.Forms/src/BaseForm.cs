@@ -547,7 +547,9 @@ namespace Zenvidex.Fenvolin.Forms
 			try
 			{
 				_showingOnMainForm = true;
-				// Unlike ShowRootForm, the floating state is set before the host call.
+				// Unlike ShowRootForm, the floating state is set before the host call, so the old
+				// host is detached first, while the state still names it.
+				CloseOldParentControl();
 				_plugInFormState = PlugInFormState.Floating;
 				((IExtensibleForms)ExtensibleApplication).ShowForm(this, dock);
 			}

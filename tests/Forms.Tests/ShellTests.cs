@@ -106,6 +106,24 @@ namespace Forms.Tests
 			finally { Application.Style = ApplicationStyle.Tabbed; }
 		}
 
+		// In MDI style a child form made floating leaves no empty child window behind.
+		[Fact]
+		public void FloatingAnMdiChildClosesItsWindow()
+		{
+			Application.Style = ApplicationStyle.MDI;
+			try
+			{
+				var form = Open();
+				IWindowManager windows = Main;
+				windows.ShowingFloatForm = true;
+				form.ShowFloatingForm(DockStyle.None);
+				windows.ShowingFloatForm = false;
+				Assert.Equal(PlugInFormState.Floating, form.FormState);
+				Assert.Empty(Main.MdiChildren);
+			}
+			finally { Application.Style = ApplicationStyle.Tabbed; }
+		}
+
 		// A tab whose form refuses to close (its current row has unsaved changes) stays, with its form.
 		[Fact]
 		public void ClosingATabWhoseFormRefusesKeepsTheTab()
