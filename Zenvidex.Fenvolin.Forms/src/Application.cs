@@ -184,6 +184,9 @@ namespace Zenvidex.Fenvolin.Forms
 		{
 			if (_instance is null)
 			{
+				// A culture from the command line wins over the stored one; set before
+				// InitializeWinFormsUI, whose own initialization then leaves it.
+				LanguageSupport.Initialize(cultureName);
 				// Global WinForms and DevExpress settings must be in place before the first form
 				// is created.
 				InitializeWinFormsUI();

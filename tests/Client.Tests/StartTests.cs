@@ -86,6 +86,20 @@ namespace Client.Tests
 		}
 
 		[Fact]
+		public void ACultureGivenAtStartIsTheLanguageOfTheRun()
+		{
+			var seen = ClientDomain.Create("culture").Run(() =>
+			{
+				// What Run does once the licence check passes, with a language on the command line.
+				typeof(Application).GetMethod("CheckCurrentInstance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
+					.Invoke(null, new object[] { "de-DE" });
+				return Application.CurrentInstance.ApplicationLang.CultureName;
+			});
+
+			Assert.Equal("de-DE", seen.Last());
+		}
+
+		[Fact]
 		public void EachPlugInFileBesideTheFormsAssemblyIsLoaded()
 		{
 			var files = Directory.GetFiles(Path.GetDirectoryName(ClientDomain.ClientExe), "*.plug-in").Select(Path.GetFileNameWithoutExtension).OrderBy(n => n);
