@@ -951,12 +951,12 @@ namespace Zenvidex.Fenvolin.Forms
 
 		void BaseForm_Leave(object sender, EventArgs e)
 		{
-			FillRibbonCommands();
+			ClearRibbonCommands();
 		}
 
 		void BaseForm_Enter(object sender, EventArgs e)
 		{
-			ClearRibbonCommands();
+			FillRibbonCommands();
 		}
 
 		protected virtual void FillRibbonCommands()

@@ -124,6 +124,24 @@ namespace Forms.Tests
 			finally { Application.Style = ApplicationStyle.Tabbed; }
 		}
 
+		// A screen fills its ribbon commands when focus enters it and clears them when focus leaves.
+		class RibbonForm : BaseForm
+		{
+			public RibbonForm(IExtensibleApplication app) : base(app) { }
+			public string Calls = "";
+			protected override void FillRibbonCommands() => Calls += "fill ";
+			protected override void ClearRibbonCommands() => Calls += "clear ";
+			public void EnterAndLeave() { OnEnter(EventArgs.Empty); OnLeave(EventArgs.Empty); }
+		}
+
+		[Fact]
+		public void ScreenFillsItsRibbonCommandsOnEnter()
+		{
+			using var form = new RibbonForm(PlugIns[0]);
+			form.EnterAndLeave();
+			Assert.Equal("fill clear ", form.Calls);
+		}
+
 		// A tab whose form refuses to close (its current row has unsaved changes) stays, with its form.
 		[Fact]
 		public void ClosingATabWhoseFormRefusesKeepsTheTab()
