@@ -14,18 +14,25 @@ namespace Forms.Tests
 {
 	public partial class ShellTests
 	{
+		// A text edit control bound to the value of a new query parameter.
+		static TextEditCtrl BoundTextEdit(out QueryParameters parameters)
+		{
+			var query = (SqlQuery)SqlQuery.CreateSelectQuery();
+			query.Parameters.Add("Name", PropertyType.Text);
+			parameters = new QueryParameters(Application.CurrentInstance, query.Parameters);
+			parameters.Open();
+			var edit = new TextEditCtrl();
+			edit.Bind(parameters[0].Value);
+			return edit;
+		}
+
 		// An edit control's caption action is updated when the application is idle, as the shell's action manager updates
 		// every action list: the "edited" mark follows the bound property, which the property's own events do not refresh.
 		[Fact]
 		public void EditControlMarksItsPropertyEditedWhenTheApplicationIsIdle()
 		{
 			Assert.NotNull(Main);
-			var query = (SqlQuery)SqlQuery.CreateSelectQuery();
-			query.Parameters.Add("Name", PropertyType.Text);
-			var parameters = new QueryParameters(Application.CurrentInstance, query.Parameters);
-			parameters.Open();
-			var edit = new TextEditCtrl();
-			edit.Bind(parameters[0].Value);
+			var edit = BoundTextEdit(out var parameters);
 			edit.EditMode = EditMode.UnLocked;
 			Control edited = edit.Controls.Find("picEdited", true).Single();
 			bool before = true, after = false;
@@ -55,12 +62,7 @@ namespace Forms.Tests
 		[Fact]
 		public void DisposedEditControlNoLongerFollowsItsProperty()
 		{
-			var query = (SqlQuery)SqlQuery.CreateSelectQuery();
-			query.Parameters.Add("Name", PropertyType.Text);
-			var parameters = new QueryParameters(Application.CurrentInstance, query.Parameters);
-			parameters.Open();
-			var edit = new TextEditCtrl();
-			edit.Bind(parameters[0].Value);
+			var edit = BoundTextEdit(out var parameters);
 			int changes = 0;
 			edit.EventHandler += (s, e) => changes += e.EventType == EditCtrlEventType.Changed ? 1 : 0;
 			edit.Dispose();
