@@ -29,10 +29,10 @@ namespace Zenvidex.Fenvolin.Tools
     private readonly Dictionary<string, T> _map;
     private readonly List<T> _objects;
     /// <summary>
-    /// _started turns on the change check of MoveNext when the list is used as its own enumerator,
-    /// and _modified is set by Add and Remove so enumerations can detect changes.
+    /// Set by Add and Remove so an enumeration through the non-generic GetEnumerator can detect
+    /// changes.
     /// </summary>
-    private bool _started, _modified;
+    private bool _modified;
     /// <summary>
     /// Cursor position for enumeration. Reset sets it to -1, so the first MoveNext moves it to 0.
     /// </summary>
@@ -419,15 +419,12 @@ namespace Zenvidex.Fenvolin.Tools
 
     bool IEnumerator.MoveNext()
     {
-      if (_started && _modified)
-        throw new InvalidOperationException();
       return ++_current < Count;
     }
 
     void IEnumerator.Reset()
     {
       _current = -1;
-      _started = false;
       _modified = false;
     }
 
