@@ -39,11 +39,7 @@ namespace Forms.Tests
 		[Fact]
 		public void GridListKeepsTheFocusedRowAmongTheItemsItSelects()
 		{
-			var query = (SqlQuery)SqlQuery.CreateSelectQuery();
-			var master = new TreeNode<FormQueryData>(null, new FormQueryData("Master", query, null, null));
-			master.ChildNodes.Add(new TreeNode<FormQueryData>(master, new FormQueryData("Detail", query, null, null)));
-			var rows = new FormJoinTypeObjects(Application.CurrentInstance, master);
-			rows.Open();
+			var rows = NewRows(withDetail: true);
 			var list = DataList(AllowedDataControlStyle.GridView);
 			list.DataSource = rows;
 			list.DataControl.CurrentItem = rows[1];

@@ -35,9 +35,13 @@ namespace Forms.Tests
 			Assert.Contains("ScriptEvents_EventHandler", ListHandlers(second));
 		}
 
-		static BizObjectList NewRows()
+		// In-memory rows, one a form: a master, and with withDetail a detail under it.
+		static FormJoinTypeObjects NewRows(bool withDetail = false)
 		{
-			var rows = new FormJoinTypeObjects(Application.CurrentInstance, new TreeNode<FormQueryData>(null, new FormQueryData("Master", (SqlQuery)SqlQuery.CreateSelectQuery(), null, null)));
+			var root = new TreeNode<FormQueryData>(null, new FormQueryData("Master", (SqlQuery)SqlQuery.CreateSelectQuery(), null, null));
+			if (withDetail)
+				root.ChildNodes.Add(new TreeNode<FormQueryData>(root, new FormQueryData("Detail", root.Data.Query, null, null)));
+			var rows = new FormJoinTypeObjects(Application.CurrentInstance, root);
 			rows.Open();
 			return rows;
 		}

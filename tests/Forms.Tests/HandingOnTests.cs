@@ -36,11 +36,7 @@ namespace Forms.Tests
 		{
 			var host = Shown(new ListWithDetailsForm(PlugIns[0]));
 			var master = (DataViewForm)host.MasterForm;
-			var query = (SqlQuery)SqlQuery.CreateSelectQuery();
-			var root = new TreeNode<FormQueryData>(null, new FormQueryData("Master", query, null, null));
-			root.ChildNodes.Add(new TreeNode<FormQueryData>(root, new FormQueryData("Detail", query, null, null)));
-			var rows = new FormJoinTypeObjects(Application.CurrentInstance, root);
-			rows.Open();
+			var rows = NewRows(withDetail: true);
 			master.DataSource = rows;
 			IPlugInDetailForms details = ((IPlugInMultiForm)host).DetailForms;
 			details[0].Visible = true;

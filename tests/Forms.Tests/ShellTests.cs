@@ -146,10 +146,7 @@ namespace Forms.Tests
 		[Fact]
 		public void ClosingATabWhoseFormRefusesKeepsTheTab()
 		{
-			var root = new TreeNode<FormQueryData>(null, new FormQueryData("Master", (SqlQuery)SqlQuery.CreateSelectQuery(), null, null));
-			root.ChildNodes.Add(new TreeNode<FormQueryData>(root, new FormQueryData("Detail", root.Data.Query, null, null)));
-			var rows = new FormJoinTypeObjects(Application.CurrentInstance, root);
-			rows.Open();
+			var rows = NewRows(withDetail: true);
 			var form = new DataViewForm(PlugIns[0]);
 			((IExtensibleFormSettings)form).Restore(PlugIns.CommonSettings.GetSettings(form.GetType().FullName));
 			((IExtensibleForms)PlugIns[0]).ShowForm(form);
