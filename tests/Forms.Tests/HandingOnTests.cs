@@ -3,8 +3,6 @@ using Xunit;
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Data;
 using Zenvidex.Fenvolin.Forms;
-using Zenvidex.Fenvolin.QB;
-using Zenvidex.Fenvolin.Tools;
 using Application = Zenvidex.Fenvolin.Forms.Application;
 
 namespace Forms.Tests
