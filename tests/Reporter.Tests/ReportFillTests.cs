@@ -202,6 +202,38 @@ namespace Reporter.Tests
             InsertWidePicture(new Columns(new Column { Min = 1, Max = 1, Width = 20, CustomWidth = true }));
         }
 
+        /// <summary>
+        /// Writes a sheet with rows 1 and 2 and the print settings a spreadsheet program saves, followed
+        /// by the given elements, makes the edit through the report's worksheet and validates the file.
+        /// </summary>
+        static void EditAndValidate(Action<Zenvidex.Fenvolin.Reporter.OpenXml.Worksheet> edit, params OpenXmlElement[] trailing)
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
+            using (var doc = SpreadsheetDocument.Create(file, DocumentFormat.OpenXml.SpreadsheetDocumentType.Workbook))
+            {
+                var book = doc.AddWorkbookPart();
+                var sheet = book.AddNewPart<WorksheetPart>();
+                sheet.Worksheet = new Worksheet(
+                    new SheetData(new Row(TextCell("A1", "a")) { RowIndex = 1 }, new Row(TextCell("A2", "b")) { RowIndex = 2 }),
+                    new PageMargins { Left = 0.7, Right = 0.7, Top = 0.75, Bottom = 0.75, Header = 0.3, Footer = 0.3 },
+                    new PageSetup { PaperSize = 9U });
+                sheet.Worksheet.Append(trailing);
+                book.Workbook = new Workbook(new Sheets(new Sheet { Name = "Blank", SheetId = 1, Id = book.GetIdOfPart(sheet) }));
+            }
+            var workbook = new Zenvidex.Fenvolin.Reporter.OpenXml.Workbook(file);
+            workbook.Open();
+            edit(workbook.Worksheet("Blank"));
+            workbook.Close();
+            using (var doc = SpreadsheetDocument.Open(file, false))
+                Assert.Empty(new OpenXmlValidator().Validate(doc));
+        }
+
+        [Fact]
+        public void Removing_a_row_of_a_sheet_without_merged_cells_keeps_it_valid()
+        {
+            EditAndValidate(sheet => sheet.RemoveRow(2));
+        }
+
         [Fact]
         public void Report_on_a_template_with_print_settings_writes_numbers_and_dates_as_numbers()
         {

@@ -763,10 +763,10 @@ namespace Zenvidex.Fenvolin.Reporter.OpenXml
                 r.Remove();
 
                 //Remover los merge
-                MergeCells m = FindMergeCells();
-                // FindMergeCells creates an empty list when none exists, and such a list has no
-                // Count, so merges are only scanned when Count is set.
-                if (m.Count != null)
+                MergeCells m = _worksheetPart.Worksheet.GetFirstChild<MergeCells>();
+                // Without a MergeCells element there are no merges to drop, and merges are only
+                // scanned when Count is set.
+                if (m != null && m.Count != null)
                 {
                     // start and end are the same single row, while the overlap test below is
                     // written for a span of rows.
