@@ -235,6 +235,13 @@ namespace Reporter.Tests
         }
 
         [Fact]
+        public void Row_break_goes_before_a_column_break_already_on_the_sheet()
+        {
+            EditAndValidate(sheet => sheet.AddRowBreak(1),
+                new ColumnBreaks(new Break { Id = 1, Max = 1048575, ManualPageBreak = true }) { Count = 1, ManualBreakCount = 1 });
+        }
+
+        [Fact]
         public void Report_on_a_template_with_print_settings_writes_numbers_and_dates_as_numbers()
         {
             // Margins and a page setup without orientation, as a spreadsheet program saves them.

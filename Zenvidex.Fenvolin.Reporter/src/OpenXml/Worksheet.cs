@@ -720,13 +720,17 @@ namespace Zenvidex.Fenvolin.Reporter.OpenXml
         /// <param name="rowIndex">Índice de la fila</param>
         public void AddRowBreak(UInt32 rowIndex)
         {
-            // The RowBreaks element is created on first use and appended at the end of the
-            // worksheet element.
+            // The RowBreaks element is created on first use and placed where the schema order
+            // wants it: right after the header and footer, else after the page setup, which the
+            // PageSetup wrapper built in the constructor always leaves in the worksheet.
             RowBreaks rowBreaks = _worksheetPart.Worksheet.GetFirstChild<RowBreaks>();
             if (rowBreaks == null)
             {
                 rowBreaks = new RowBreaks();
-                _worksheetPart.Worksheet.Append(rowBreaks);
+                if (_worksheetPart.Worksheet.Elements<HeaderFooter>().Count() > 0)
+                    _worksheetPart.Worksheet.InsertAfter(rowBreaks, _worksheetPart.Worksheet.Elements<HeaderFooter>().First());
+                else
+                    _worksheetPart.Worksheet.InsertAfter(rowBreaks, _worksheetPart.Worksheet.Elements<DocumentFormat.OpenXml.Spreadsheet.PageSetup>().First());
             }
 
             // The break Id is the row index passed in, unchanged.
