@@ -588,8 +588,8 @@ namespace Zenvidex.Fenvolin.Forms
 			/// <summary>
 			/// Maps a CLR literal to a typed Expression and pushes it, returning null like every
 			/// operand node. A string that matches the pattern exactly, down to milliseconds,
-			/// becomes a DateTime, while one without the time part stays text; decimal and float
-			/// widen to double, and types not listed throw NotSupportedException.
+			/// becomes a DateTime, while one without the time part stays text; decimal, float
+			/// and double become double, and types not listed throw NotSupportedException.
 			/// </summary>
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			private Condition ValueToExpression(object val)
@@ -620,7 +620,7 @@ namespace Zenvidex.Fenvolin.Forms
 				{
 					expression = new Expression((long)val);
 				}
-				else if ( type == typeof(decimal) || type == typeof(float) )
+				else if ( type == typeof(decimal) || type == typeof(float) || type == typeof(double) )
 				{
 					expression = new Expression(Convert.ToDouble(val));
 				}

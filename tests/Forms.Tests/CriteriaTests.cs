@@ -54,5 +54,18 @@ namespace Forms.Tests
             Assert.True(missing);
             Assert.Equal(new Condition().EqualTo(n.Code, "A1").ToFilterString(), c.ToFilterString());
         }
+
+        // A filter on a fractional number comes back from its criteria.
+        [Fact]
+        public void FractionalNumberFilter_ComesBack()
+        {
+            SelectQuery q = SqlQuery.CreateSelectQuery();
+            var b = (G.NomenclatureBatches)q.From.Add(typeof(G.NomenclatureBatches), "b");
+            var filter = new Condition().GreaterThan(b.Stock, 1.5);
+
+            Condition back = ConditionConverter.ToQueryCondition(q, ConditionConverter.ToCriteriaOperator(filter), out bool missing);
+            Assert.False(missing);
+            Assert.Equal(filter.ToFilterString(), back.ToFilterString());
+        }
     }
 }
