@@ -114,8 +114,9 @@ namespace Zenvidex.Fenvolin.Forms
 			}
 
 			/// <summary>
-			/// String and SBlob get the string operators, Char gets the generic ones, and every
-			/// other property type falls through to Blob.
+			/// String and SBlob get the string operators, Char and the time, date, numeric and
+			/// Boolean types get the generic ones, and every other property type falls through to
+			/// Blob.
 			/// </summary>
 			public override FilterColumnClauseClass ClauseClass
 			{
@@ -128,6 +129,18 @@ namespace Zenvidex.Fenvolin.Forms
 					}
 					if ( _propType == PropertyType.Text )
 					{
+						return FilterColumnClauseClass.Generic;
+					}
+					switch (_propType)
+					{
+					case PropertyType.Time:
+					case PropertyType.DateTime:
+					case PropertyType.SmallInt:
+					case PropertyType.Integer:
+					case PropertyType.LongInt:
+					case PropertyType.Float:
+					case PropertyType.Decimal:
+					case PropertyType.Boolean:
 						return FilterColumnClauseClass.Generic;
 					}
 					return FilterColumnClauseClass.Blob;

@@ -1,7 +1,10 @@
 using DevExpress.Data.Filtering;
+using DevExpress.Data.Filtering.Helpers;
+using DevExpress.XtraEditors.Filtering;
 using Xunit;
 using Zenvidex.Fenvolin.Forms;
 using Zenvidex.Fenvolin.QB;
+using C = Zenvidex.Fenvolin.QB.Schema.Config;
 using G = Zenvidex.Fenvolin.QB.Schema.General;
 
 namespace Forms.Tests
@@ -66,6 +69,18 @@ namespace Forms.Tests
             Condition back = ConditionConverter.ToQueryCondition(q, ConditionConverter.ToCriteriaOperator(filter), out bool missing);
             Assert.False(missing);
             Assert.Equal(filter.ToFilterString(), back.ToFilterString());
+        }
+
+        // The filter editor offers comparisons on number and yes/no columns, not only null checks.
+        [Fact]
+        public void NumberAndBooleanColumns_OfferComparisons()
+        {
+            SelectQuery q = SqlQuery.CreateSelectQuery();
+            q.From.Add(typeof(C.DetailForms), "d");
+            FilterColumnCollection columns = ConditionConverter.GetFilterColumnCollection(q.From, null);
+            Assert.Equal(FilterColumnClauseClass.Generic, columns["d.DocStyle"].ClauseClass);
+            Assert.Equal(FilterColumnClauseClass.Generic, columns["d.Visible"].ClauseClass);
+            Assert.Equal(FilterColumnClauseClass.String, columns["d.Caption"].ClauseClass);
         }
     }
 }
