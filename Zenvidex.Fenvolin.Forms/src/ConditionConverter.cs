@@ -163,10 +163,11 @@ namespace Zenvidex.Fenvolin.Forms
 			}
 
 			/// <summary>
-			/// Maps the property type to an editor: time and date pickers for temporal types, a
-			/// calculator for every numeric type, a check box for Boolean, a single-line text box
-			/// for Char, and an iconless popup memo editor for everything else, such as strings. It
-			/// is virtual so that subclasses can supply other editors.
+			/// Maps the property type to an editor: time and date pickers for temporal types, a text
+			/// box masked to the GUID pattern for GUID, a calculator for every numeric type, a check
+			/// box for Boolean, a single-line text box for Char, and an iconless popup memo editor for
+			/// everything else, such as strings. It is virtual so that subclasses can supply other
+			/// editors.
 			/// </summary>
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			protected virtual RepositoryItem CreateRepository()
@@ -178,8 +179,8 @@ namespace Zenvidex.Fenvolin.Forms
 				case PropertyType.DateTime:
 					return new RepositoryItemDateEdit();
 				case PropertyType.GUID:
-					return new RepositoryItemDateEdit {
-						Mask = { MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTimeAdvancingCaret, EditMask = "[a-fA-F0-9]{8}-[a-fA-F0-9]{4}-[a-fA-F0-9]{4}-[a-fA-F0-9]{4}-[a-fA-F0-9]{12}", UseMaskAsDisplayFormat = true }
+					return new RepositoryItemTextEdit {
+						Mask = { MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx, EditMask = "[a-fA-F0-9]{8}-[a-fA-F0-9]{4}-[a-fA-F0-9]{4}-[a-fA-F0-9]{4}-[a-fA-F0-9]{12}", UseMaskAsDisplayFormat = true }
 					};
 				case PropertyType.SmallInt:
 				case PropertyType.Integer:

@@ -1,5 +1,6 @@
 using DevExpress.Data.Filtering;
 using DevExpress.Data.Filtering.Helpers;
+using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Filtering;
 using Xunit;
 using Zenvidex.Fenvolin.Forms;
@@ -81,6 +82,20 @@ namespace Forms.Tests
             Assert.Equal(FilterColumnClauseClass.Generic, columns["d.DocStyle"].ClauseClass);
             Assert.Equal(FilterColumnClauseClass.Generic, columns["d.Visible"].ClauseClass);
             Assert.Equal(FilterColumnClauseClass.String, columns["d.Caption"].ClauseClass);
+        }
+
+        // A GUID typed into the filter editor's box for a GUID column becomes the value.
+        [Fact]
+        public void GuidColumn_TakesATypedGuid()
+        {
+            SelectQuery q = SqlQuery.CreateSelectQuery();
+            q.From.Add(typeof(C.DetailForms), "d");
+            FilterColumnCollection columns = ConditionConverter.GetFilterColumnCollection(q.From, null);
+            using (var edit = (TextEdit)columns["d.UID"].ColumnEditor.CreateEditor())
+            {
+                edit.MaskBox.Text = "0f8fad5b-d9cb-469f-a165-70867728950e";
+                Assert.Equal("0f8fad5b-d9cb-469f-a165-70867728950e", edit.EditValue);
+            }
         }
     }
 }
