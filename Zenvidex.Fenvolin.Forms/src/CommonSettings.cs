@@ -413,6 +413,11 @@ namespace Zenvidex.Fenvolin.Forms
                 {
                     x.InnerText = "VB" + value;
                 }
+                else if (value == null)
+                {
+                    // Empty text, which RestoreValue reads back as null.
+                    x.InnerText = string.Empty;
+                }
                 else
                 {
                     var attribute = x.Attributes.GetNamedItem("Version") ??

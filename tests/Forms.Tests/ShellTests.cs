@@ -302,6 +302,19 @@ namespace Forms.Tests
 			Assert.Equal("a & <b>", new CommonSettings().GetSettings("Notes").RestoreValue("Text"));
 		}
 
+		// A value comes back as it was last stored: null in place of a value.
+		[Fact]
+		public void StoredValueIsRestoredAsLastStored()
+		{
+			var settings = new CommonSettings();
+			var node = settings.GetSettings("Notes");
+			node.StoreValue("Size", 5);
+			node.StoreValue("Size", null);
+			settings.Save();
+			var restored = new CommonSettings().GetSettings("Notes");
+			Assert.Null(restored.RestoreValue("Size"));
+		}
+
 		// A removed value is gone: restoring it gives null.
 		[Fact]
 		public void RemovedSettingIsNotRestored()
