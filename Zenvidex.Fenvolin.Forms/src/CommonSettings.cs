@@ -393,7 +393,9 @@ namespace Zenvidex.Fenvolin.Forms
                 object tempValue;
                 if (_cache.TryGetValue(id, out tempValue))
                 {
-                    if (tempValue != null && tempValue.Equals(value))
+                    // Only a value or a string is taken as already written: an object held in the cache
+                    // is the caller's, which may have changed it since.
+                    if (tempValue != null && (value is ValueType || value is string) && tempValue.Equals(value))
                     {
                         return true;
                     }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -302,7 +303,7 @@ namespace Forms.Tests
 			Assert.Equal("a & <b>", new CommonSettings().GetSettings("Notes").RestoreValue("Text"));
 		}
 
-		// A value comes back as it was last stored: null in place of a value.
+		// A value comes back as it was last stored: null in place of a value, and a list changed and stored again.
 		[Fact]
 		public void StoredValueIsRestoredAsLastStored()
 		{
@@ -310,9 +311,14 @@ namespace Forms.Tests
 			var node = settings.GetSettings("Notes");
 			node.StoreValue("Size", 5);
 			node.StoreValue("Size", null);
+			var items = new List<int> { 1 };
+			node.StoreValue("Items", items);
+			items.Add(2);
+			node.StoreValue("Items", items);
 			settings.Save();
 			var restored = new CommonSettings().GetSettings("Notes");
 			Assert.Null(restored.RestoreValue("Size"));
+			Assert.Equal(new[] { 1, 2 }, (List<int>)restored.RestoreValue("Items"));
 		}
 
 		// A removed value is gone: restoring it gives null.
