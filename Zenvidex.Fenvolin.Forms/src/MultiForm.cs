@@ -1527,9 +1527,10 @@ namespace Zenvidex.Fenvolin.Forms
             {
                 barCommand2.IconGlyph = icon.Bitmap;
                 var detailForm = plugInDetailForm as DetailForm;
-                // The icon is appended to the dock manager's image collection, and its index is
-                // stored on the detail form, which lets the detail panel show that image.
-                if (detailForm != null)
+                // The icon is appended to the dock manager's image collection once, the first time
+                // the item is built, and its index is stored on the detail form, which lets the
+                // detail panel show that image.
+                if (detailForm != null && detailForm.ImageIndex < 0)
                     detailForm.ImageIndex = leftPanelImages.Images.Add(icon.Bitmap);
             }
             barCommand2.ActionExecute += DetailForm_ItemClick;
