@@ -26,6 +26,10 @@ GO
 INSERT INTO dbo.GLOBALID (ID, OBJECTTYPEID) VALUES (7, 83), (8, 32), (9, 88), (10, 89)
 GO
 CREATE TABLE system.DetailForms (FormClassName nvarchar(200) NULL)
+GO
+CREATE TABLE dbo.RibbonCommands (ID bigint NOT NULL PRIMARY KEY, FormClassName nvarchar(200) NULL)
+GO
+INSERT INTO dbo.RibbonCommands (ID, FormClassName) VALUES (100001, N'A'), (100002, N'B')
 ";
 
 		/// <summary>
@@ -177,6 +181,30 @@ INSERT INTO Views.ProgramFiles (ID, Name, Data) VALUES (1, N'program-file-check.
 
 				DataTable rows = app.SqlQueryTable("SELECT ID, ObjectID FROM dbo.BaseClDocs ORDER BY ObjectID", false);
 				Assert.Equal(new[] { "30:1", "10:2" }, rows.Rows.Cast<DataRow>().Select(r => r["ID"] + ":" + r["ObjectID"]));
+			}
+			finally
+			{
+				app.Close();
+			}
+		}
+
+		[Fact]
+		public void DeletedRibbonCommand_RemovesThatCommandAlone()
+		{
+			var app = new Application();
+			try
+			{
+				OpenApplication(app, "Fenvolin");
+				var list = new RibbonCommands();
+				list.SetCreateParams(app);
+				DataTable commands = app.SqlQueryTable("SELECT ID, FormClassName FROM dbo.RibbonCommands WHERE ID = 100001", false);
+				commands.AcceptChanges();
+
+				commands.Rows[0].Delete();
+				list.DataAdapter.UpdateDataTable(commands);
+
+				DataTable rows = app.SqlQueryTable("SELECT ID FROM dbo.RibbonCommands", false);
+				Assert.Equal(new object[] { 100002L }, rows.Rows.Cast<DataRow>().Select(r => r["ID"]));
 			}
 			finally
 			{

@@ -695,22 +695,12 @@ namespace Zenvidex.Fenvolin.Data
         		" inner join RibbonTabConfigurations RTC3 on RTC3.ConfigurationID = 1200 and RTC3.RibbonTabID = RTC.RibbonTabID " +
         		" where RTC.RibbonCommandID = @ID)";
 
-        // The MERGE step first deletes the RibbonTabConfigurations rows matched through this
-        // command's RibbonTabCommands links. The command row itself is deleted only when
-        // RTC_DELETE holds no OperationID 2 entry for its UID. The final select returns a row when
-        // that delete removed something or when RTC_DELETE records the ID.
+        // The command's placements in tab group configurations go with it through the cascading
+        // foreign key of RibbonCommandConfiguration. The final select returns a row only when
+        // @@rowcount shows the command row was actually removed.
         this.DeleteSQL = 
-        		" merge into RibbonTabConfigurations as RTC2 using ( " +
-	            " select RTC.RibgonTabCommandID from RibbonCommands RC inner join RibbonTabCommands RTC on RC.ID = @ID and RTC.RibbonCommandID = RC.ID " +
-	            " and not exists ( select * from RibbonTabCommands RTC2 where RTC2.RibbonTabID = RTC.RibbonTabID and RTC2.RibbonCommandID = RC.ID and RTC2.UID = RTC.UID )) d " +
-            	" on RTC2.RibbonCommandID = d.RibgonTabCommandID " +
-            	" when matched then delete " +
-            	" output $action, 1 as OperationID; " +
-                " delete RibbonCommands " +
-            	" where ID = @ID and not exists( " +
-            	" select * from RTC_DELETE where OperationID = 2 and RefreshKey = RibbonCommands.UID and TableName = 'RibbonCommands')" +
-            	" select null where @@rowcount > 0 or exists( " +
-            	" select * from RTC_DELETE where OperationID = 2 and RefreshKey = @ID and TableName = 'RibbonCommands')";
+            	" delete from RibbonCommands where ID = @ID; " +
+            	" select null where @@rowcount > 0";
       }
     }
 
