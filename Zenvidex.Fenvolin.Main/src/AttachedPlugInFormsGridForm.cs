@@ -349,8 +349,8 @@ namespace Zenvidex.Fenvolin.Main
         }
 
         /// <summary>
-        /// Records the item's sort order field name and value before moving it, then looks that
-        /// value up in the data source and selects the first match. If nothing matches, the
+        /// Records the item's ID field name and value before moving it, then looks that value up
+        /// in the data source and selects the match, the moved item. If nothing matches, the
         /// selection stays as it was.
         /// </summary>
         private void MoveItem(BizObject collection, MoveDirection direction)
@@ -359,12 +359,12 @@ namespace Zenvidex.Fenvolin.Main
             if (collection == null)
                 return;
 
-            string[] names = { collection[PropertyRole.OrderNumber].Name };
-            object[] values = { collection[PropertyRole.OrderNumber].AsLongInt };
+            string[] names = { collection[PropertyRole.ID].Name };
+            object[] values = { collection[PropertyRole.ID].AsLongInt };
             ((ISupportOrdering)collection).Move(direction);
 
-            // The search runs on the value taken before Move, because Move changes the item's sort
-            // order.
+            // The search runs on the value taken before Move, because Move reloads the list that
+            // holds the item.
             var itemArray = DataSource.QuickSearch(names, values, 1);
             if (itemArray.Length != 0)
                 CurrentItem = itemArray[0];
