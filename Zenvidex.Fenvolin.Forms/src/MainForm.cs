@@ -960,7 +960,7 @@ namespace Zenvidex.Fenvolin.Forms
 
         /// <summary>
         /// Ignored outside tabbed style and for forms without a page. Icon and caption changes are
-        /// copied to the page. On ParentChanged the currently selected page has its Tag cleared and
+        /// copied to the page. On ParentChanged the form's own page has its Tag cleared and
         /// is removed from the tabs and from the history, without a close query or CloseForm call.
         /// </summary>
         [DebuggerNonUserCode]
@@ -982,7 +982,6 @@ namespace Zenvidex.Fenvolin.Forms
                     tabPage.Text = e.PlugInForm.Caption;
                     break;
                 case PlugInFormEventType.ParentChanged:
-                    tabPage = mainTabControl.SelectedTabPage;
                     tabPage.Tag = null;
                     mainTabControl.TabPages.Remove(tabPage);
 

@@ -159,6 +159,26 @@ namespace Forms.Tests
 			rows[1].Cancel();
 		}
 
+		// A screen that says it left its tab takes only its own tab away, also when another tab is selected.
+		class LeavingForm : BaseForm
+		{
+			public LeavingForm(IExtensibleApplication app) : base(app) { }
+			public void Leave() => RaiseNotifyEvent(this, new PlugInFormEventArgsCode(PlugInFormEventType.ParentChanged, this));
+		}
+
+		[Fact]
+		public void AFormLeavingAnUnselectedTabRemovesOnlyItsOwnTab()
+		{
+			ITabPageManager tabs = Main;
+			using var leaving = new LeavingForm(PlugIns[0]);
+			((IExtensibleForms)PlugIns[0]).ShowForm(leaving);
+			var selected = Open();
+			var open = tabs.GetTabPageCount();
+			leaving.Leave();
+			Assert.Equal(open - 1, tabs.GetTabPageCount());
+			Assert.Same(selected, tabs.GetSelectedTabPage().Tag);
+		}
+
 		// Disconnecting one plug-in closes only the forms handed out through it; a form another plug-in opened stays.
 		[Fact]
 		public void DisconnectingOnePlugInLeavesTheFormsOfAnother()
