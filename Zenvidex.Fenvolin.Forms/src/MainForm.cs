@@ -780,11 +780,14 @@ namespace Zenvidex.Fenvolin.Forms
             panel.FloatForm.Width = w;
             panel.FloatForm.Height = h;
             panel.Text = form.Caption;
-            // Adds a make-top-window item at the head of the dock popup menu unless an item with
-            // that caption is already there; the item calls MakeWindowTop on the captured form,
-            // which the cast requires to be a BaseForm.
+            // Adds a make-top-window item at the head of this panel's popup menu unless an item
+            // with that caption is already there; the item calls MakeWindowTop on the captured
+            // form, which the cast requires to be a BaseForm. The manager is shared, so menus of
+            // other panels are left to their own handlers.
             panel.DockManager.PopupMenuShowing += (sender, args) =>
             {
+                if (args.Control != panel)
+                    return;
                 var menu = args.Menu;
                 Translate makeTopCaption = Caption.Menu_MakeTopWindow;
 

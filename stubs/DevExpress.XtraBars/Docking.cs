@@ -40,6 +40,7 @@ namespace DevExpress.XtraBars.Docking
     {
         public PopupMenuShowingEventArgs(DockPanel panel, DXPopupMenu menu) { Panel = panel; Menu = menu; }
         public DockPanel Panel { get; }
+        public Control Control => Panel;
         public DXPopupMenu Menu { get; }
         public bool Allow { get; set; } = true;
     }

@@ -1,9 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using DevExpress.Utils.Menu;
+using DevExpress.XtraBars.Docking;
 using Xunit;
 using Zenvidex.Fenvolin.Base;
 using Zenvidex.Fenvolin.Base.Settings;
@@ -177,6 +181,34 @@ namespace Forms.Tests
 			leaving.Leave();
 			Assert.Equal(open - 1, tabs.GetTabPageCount());
 			Assert.Same(selected, tabs.GetSelectedTabPage().Tag);
+		}
+
+		// With several floating panels, the make-top item of a panel's menu puts that panel's own form on a tab.
+		[Fact]
+		public void MakeTopItemOfAFloatingPanelRaisesItsOwnForm()
+		{
+			IExtensibleForms forms = PlugIns[0];
+			var first = forms.GetForm(typeof(Zenvidex.Fenvolin.Forms.XtraForm).FullName, true);
+			forms.ShowForm(first, DockStyle.None);
+			var second = forms.GetForm(typeof(Zenvidex.Fenvolin.Forms.XtraForm).FullName, true);
+			forms.ShowForm(second, DockStyle.None);
+
+			// The panel's menu as a right click on its caption builds it, kept from showing.
+			var panel = (DockPanel)second.ParentControl.Parent;
+			DXPopupMenu menu = null;
+			PopupMenuShowingEventHandler keep = (s, e) => { menu = e.Menu; e.Allow = false; };
+			panel.DockManager.PopupMenuShowing += keep;
+			try
+			{
+				typeof(DockManager).GetMethod("ShowPanelMenu", BindingFlags.NonPublic | BindingFlags.Instance)
+					.Invoke(panel.DockManager, new object[] { panel, panel, Point.Empty });
+			}
+			finally { panel.DockManager.PopupMenuShowing -= keep; }
+			var makeTop = menu.Items.Single(i => i.Caption == (string)Caption.Menu_MakeTopWindow);
+			typeof(DXMenuItem).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(makeTop, null);
+
+			Assert.Equal(PlugInFormState.Root, second.FormState);
+			Assert.Equal(PlugInFormState.Floating, first.FormState);
 		}
 
 		// Disconnecting one plug-in closes only the forms handed out through it; a form another plug-in opened stays.
