@@ -1209,11 +1209,11 @@ namespace Zenvidex.Fenvolin.Forms
 
         /// <summary>
         /// Works in two passes over root and floating forms. First every form with events receives
-        /// ClosingForm, and one that sets Cancel to true stops everything with false before any
-        /// form closes; forms without events are not asked. Then every form except exceptForm is
-        /// closed with per-form collection suppressed, followed by one aggressive collection. Each
-        /// pass takes its own list copy, so forms leaving _floatForms or the tabs while closing do
-        /// not disturb the loop.
+        /// ClosingForm, and one that refuses (answers CanClosing true) stops everything with false
+        /// before any form closes; forms without events are not asked. Then every form except
+        /// exceptForm is closed with per-form collection suppressed, followed by one aggressive
+        /// collection. Each pass takes its own list copy, so forms leaving _floatForms or the tabs
+        /// while closing do not disturb the loop.
         /// </summary>
         [DebuggerNonUserCode]
         internal bool CloseAllForms(IPlugInForm exceptForm = null)
@@ -1229,7 +1229,7 @@ namespace Zenvidex.Fenvolin.Forms
                     var args = new PlugInFormEventArgsCode(PlugInFormEventType.ClosingForm);
                     events.NotifyPlugInForm(this, args);
 
-                    if (args.FormParams.NotAssigned("Cancel") || !args.FormParams["Cancel"].AsBoolean)
+                    if (args.FormParams.NotAssigned(FormParamName.CanClosing) || !args.FormParams[FormParamName.CanClosing].AsBoolean)
                         continue;
                     return false;
                 }
@@ -1694,7 +1694,8 @@ namespace Zenvidex.Fenvolin.Forms
         /// recreated. Each child of RootForms becomes a form of its FormClass from the first
         /// plug-in, hosted as floating when it has a Dock value or as root otherwise, and then
         /// loads its own settings. The finally block removes the progress section, resets the
-        /// cursor and shows the tab control again, even when loading throws or returns false.
+        /// cursor and shows the tab control again, even when loading throws or returns false. A
+        /// form that refuses to close ends the load with false before anything is removed.
         /// </summary>
         [DebuggerNonUserCode]
         private bool LoadState(string fileName)
@@ -1710,7 +1711,8 @@ namespace Zenvidex.Fenvolin.Forms
                 // Lets pending messages run so the progress section and wait cursor are drawn
                 // before the long work starts.
                 System.Windows.Forms.Application.DoEvents();
-                CloseAllForms();
+                if (!CloseAllForms())
+                    return false;
                 // Removes panels from the last index down, so removing one does not shift the
                 // indexes still to be visited.
                 for (var i = _dockManager.Panels.Count - 1; i >= 0; i--)

@@ -163,6 +163,35 @@ namespace Forms.Tests
 			rows[1].Cancel();
 		}
 
+		// Loading a state file while a form refuses to close (unsaved changes) loads nothing and keeps the open forms.
+		[Fact]
+		public void LoadingAStateWhileAFormRefusesToCloseKeepsTheOpenForms()
+		{
+			IStateFileManager state = Main;
+			ITabPageManager tabs = Main;
+			var file = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "refused.xml");
+			var repo = new SettingsRepo();
+			repo.CreateNode("RootForms");
+			repo.Save(file);
+			Open();
+
+			var rows = NewRows(withDetail: true);
+			var form = new DataViewForm(PlugIns[0]);
+			((IExtensibleFormSettings)form).Restore(PlugIns.CommonSettings.GetSettings(form.GetType().FullName));
+			((IExtensibleForms)PlugIns[0]).ShowForm(form);
+			form.DataSource = rows;
+			((IPlugInDataForm)form).CurrentItem = rows[1];
+			rows[1].JoinType.AsString = "L";
+			var open = tabs.GetTabPageCount();
+			try
+			{
+				Assert.False(state.LoadState(file));
+				Assert.Equal(open, tabs.GetTabPageCount());
+				Assert.Same(form, tabs.GetSelectedTabPage().Tag);
+			}
+			finally { rows[1].Cancel(); }
+		}
+
 		// A screen that says it left its tab takes only its own tab away, also when another tab is selected.
 		class LeavingForm : BaseForm
 		{
