@@ -1027,7 +1027,7 @@ internal abstract class CustomGridViewControl : BaseDataControl, IGridControl, I
         }
 
         if (e.KeyCode != Keys.Return) return;
-        if (!GridOptions.AllowEdit || !GridViewCtrl.FocusedColumn.OptionsColumn.AllowEdit)
+        if (!GridOptions.AllowEdit || GridViewCtrl.FocusedColumn == null || !GridViewCtrl.FocusedColumn.OptionsColumn.AllowEdit)
         {
             CheckLastColumnFocused();
         }
@@ -1790,7 +1790,12 @@ internal abstract class CustomGridViewControl : BaseDataControl, IGridControl, I
         // Moves focus one column to the right. From the last column it wraps to the first column
         // of the next row, and from the last row back to row 0. Example: with 5 visible columns
         // and 10 rows, focus at visible index 4 in row 9 moves to row 0, column 0. The next column
-        // is taken from VisibleColumns at VisibleIndex + 1.
+        // is taken from VisibleColumns at VisibleIndex + 1. With no column focused nothing moves.
+        if (GridViewCtrl.FocusedColumn == null)
+        {
+            return;
+        }
+
         if (GridViewCtrl.FocusedColumn.VisibleIndex + 1 == GridViewCtrl.VisibleColumns.Count)
         {
             if (GridViewCtrl.FocusedRowHandle + 1 == GridViewCtrl.RowCount)

@@ -21,22 +21,32 @@ namespace Forms.Tests
 			Assert.True(enter.Handled);
 		}
 
-		// On a grid list whose Id column is hidden and whose JoinType column was moved to the front, Enter on a cell it
-		// does not edit walks the shown columns in their shown order, and from the last one to the next row.
+		// Enter on a grid list with no column yet is taken as handled, whether it edits in place or not. Once its Id
+		// column is hidden and its JoinType column moved to the front, Enter on a cell it does not edit walks the
+		// shown columns in their shown order, and from the last one to the next row.
 		[Fact]
 		public void GridEnterWalksTheShownColumnsInTheirOrder()
 		{
 			var list = DataList(AllowedDataControlStyle.GridView);
 			list.DataSource = NewRows(withDetail: true);
+			var grid = (CustomGridViewControl)list.DataControl;
+			var onKeyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
+			foreach (var editInPlace in new[] { true, false })
+			{
+				list.EditInPlace = editInPlace;
+				var enter = new KeyEventArgs(Keys.Return);
+				onKeyDown.Invoke(grid.GridCtrl, new object[] { enter });
+				Assert.True(enter.Handled);
+			}
+
 			foreach (var name in new[] { "Name", "Id", "JoinType" })
 				list.DataControl.Columns.Add(list.DataSource.PropertyDefs[name]);
-			var grid = (CustomGridViewControl)list.DataControl;
 			var view = grid.GridViewCtrl;
 			view.Columns["Id"].Visible = false;
 			view.Columns["JoinType"].VisibleIndex = 0;
 			view.FocusedRowHandle = 0;
 			view.FocusedColumn = view.Columns["Name"];
-			typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid.GridCtrl, new object[] { new KeyEventArgs(Keys.Return) });
+			onKeyDown.Invoke(grid.GridCtrl, new object[] { new KeyEventArgs(Keys.Return) });
 			Assert.Equal("JoinType", view.FocusedColumn.FieldName);
 			Assert.Equal(1, view.FocusedRowHandle);
 			((IPlugInForm)list).CloseForm();
