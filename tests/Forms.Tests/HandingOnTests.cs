@@ -25,8 +25,35 @@ namespace Forms.Tests
 		}
 	}
 
+	// A list master with one detail tab whose form type carries an icon (one of the shell's images).
+	[MasterForm(typeof(DataViewForm)), DisableAttachDetailForm]
+	public class ListWithIconTabForm : PlugInForm
+	{
+		public ListWithIconTabForm(IExtensibleApplication app) : base(app) { }
+		protected override void InitDetailForms() => AddDetailForm(typeof(IconForm).ToString());
+	}
+
+	[IconResource("{D6D253FF-113F-4db1-A2E4-54292374E41A}", "eyes")]
+	public class IconForm : DataViewForm
+	{
+		public IconForm(IExtensibleApplication app) : base(app) { }
+	}
+
 	public partial class ShellTests
 	{
+		// Each reset of the master's bars rebuilds the detail menu; the tab's icon keeps its one place in the panels' images.
+		[Fact]
+		public void RebuildingTheDetailMenuKeepsTheTabsImage()
+		{
+			var host = Shown(new ListWithIconTabForm(PlugIns[0]));
+			var tab = (Zenvidex.Fenvolin.Forms.DetailForm)((IPlugInMultiForm)host).DetailForms[0];
+			var index = tab.ImageIndex;
+			Assert.NotEqual(-1, index);
+			((Zenvidex.Fenvolin.Forms.XtraForm)host.MasterForm).ResetBarsLayout();
+			Assert.Equal(index, tab.ImageIndex);
+			Run(CaptionCommandId.CloseTab);
+		}
+
 		// The shell hands values on: a detail tab follows its master's current row, and the form's settings
 		// command opens the shortcuts page on the form's commands.
 		[Fact]
