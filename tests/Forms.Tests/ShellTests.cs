@@ -52,7 +52,7 @@ namespace Forms.Tests
 			Modal.Run(() => ((BaseRibbonCommand)Main.RibbonControlManager.RibbonCommands[commandId]).Execute(), answer);
 
 		// Made as the shell makes a form it hands out: with its stored settings, then shown.
-		static T Shown<T>(T form) where T : PlugInForm
+		static T Shown<T>(T form) where T : IPlugInForm
 		{
 			((IExtensibleFormSettings)form).Restore(PlugIns.CommonSettings.GetSettings(form.GetType().FullName));
 			((IExtensibleForms)PlugIns[0]).ShowForm(form);
@@ -152,9 +152,7 @@ namespace Forms.Tests
 		public void ClosingATabWhoseFormRefusesKeepsTheTab()
 		{
 			var rows = NewRows(withDetail: true);
-			var form = new DataViewForm(PlugIns[0]);
-			((IExtensibleFormSettings)form).Restore(PlugIns.CommonSettings.GetSettings(form.GetType().FullName));
-			((IExtensibleForms)PlugIns[0]).ShowForm(form);
+			var form = Shown(new DataViewForm(PlugIns[0]));
 			form.DataSource = rows;
 			((IPlugInDataForm)form).CurrentItem = rows[1];
 			rows[1].JoinType.AsString = "L";
@@ -176,9 +174,7 @@ namespace Forms.Tests
 			Open();
 
 			var rows = NewRows(withDetail: true);
-			var form = new DataViewForm(PlugIns[0]);
-			((IExtensibleFormSettings)form).Restore(PlugIns.CommonSettings.GetSettings(form.GetType().FullName));
-			((IExtensibleForms)PlugIns[0]).ShowForm(form);
+			var form = Shown(new DataViewForm(PlugIns[0]));
 			form.DataSource = rows;
 			((IPlugInDataForm)form).CurrentItem = rows[1];
 			rows[1].JoinType.AsString = "L";
