@@ -147,15 +147,22 @@ namespace Forms.Tests
 			Assert.Equal("fill clear ", form.Calls);
 		}
 
-		// A tab whose form refuses to close (its current row has unsaved changes) stays, with its form.
-		[Fact]
-		public void ClosingATabWhoseFormRefusesKeepsTheTab()
+		// A shown data form whose current row has an unsaved change, so it refuses to close until the row's Cancel.
+		static DataViewForm FormWithAnUnsavedRow(out FormJoinTypeObjects rows)
 		{
-			var rows = NewRows(withDetail: true);
+			rows = NewRows(withDetail: true);
 			var form = Shown(new DataViewForm(PlugIns[0]));
 			form.DataSource = rows;
 			((IPlugInDataForm)form).CurrentItem = rows[1];
 			rows[1].JoinType.AsString = "L";
+			return form;
+		}
+
+		// A tab whose form refuses to close (its current row has unsaved changes) stays, with its form.
+		[Fact]
+		public void ClosingATabWhoseFormRefusesKeepsTheTab()
+		{
+			var form = FormWithAnUnsavedRow(out var rows);
 			Run(CaptionCommandId.CloseTab);
 			Assert.Same(form, ((ITabPageManager)Main).GetSelectedTabPage()?.Tag);
 			rows[1].Cancel();
@@ -173,11 +180,7 @@ namespace Forms.Tests
 			repo.Save(file);
 			Open();
 
-			var rows = NewRows(withDetail: true);
-			var form = Shown(new DataViewForm(PlugIns[0]));
-			form.DataSource = rows;
-			((IPlugInDataForm)form).CurrentItem = rows[1];
-			rows[1].JoinType.AsString = "L";
+			var form = FormWithAnUnsavedRow(out var rows);
 			var open = tabs.GetTabPageCount();
 			try
 			{

@@ -156,26 +156,36 @@ namespace Reporter.Tests
         }
 
         /// <summary>
+        /// Writes the worksheet as the one sheet "Blank" of a new file and opens the file through the
+        /// report's workbook.
+        /// </summary>
+        static Zenvidex.Fenvolin.Reporter.OpenXml.Workbook OpenSheet(string file, Worksheet worksheet)
+        {
+            using (var doc = SpreadsheetDocument.Create(file, DocumentFormat.OpenXml.SpreadsheetDocumentType.Workbook))
+            {
+                var book = doc.AddWorkbookPart();
+                var sheet = book.AddNewPart<WorksheetPart>();
+                sheet.Worksheet = worksheet;
+                book.Workbook = new Workbook(new Sheets(new Sheet { Name = "Blank", SheetId = 1, Id = book.GetIdOfPart(sheet) }));
+            }
+            var workbook = new Zenvidex.Fenvolin.Reporter.OpenXml.Workbook(file);
+            workbook.Open();
+            return workbook;
+        }
+
+        /// <summary>
         /// Puts a 200 by 10 pixel picture at native size into the one-cell block A1 of a sheet with a
         /// 15-point default row height and the given columns, and waits for it on its own thread.
         /// </summary>
         static void InsertWidePicture(params OpenXmlElement[] columns)
         {
-            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
             string picture = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
             using (var bitmap = new System.Drawing.Bitmap(200, 10))
                 bitmap.Save(picture, System.Drawing.Imaging.ImageFormat.Png);
-            using (var doc = SpreadsheetDocument.Create(file, DocumentFormat.OpenXml.SpreadsheetDocumentType.Workbook))
-            {
-                var book = doc.AddWorkbookPart();
-                var sheet = book.AddNewPart<WorksheetPart>();
-                sheet.Worksheet = new Worksheet(new SheetFormatProperties { DefaultRowHeight = 15 });
-                sheet.Worksheet.Append(columns);
-                sheet.Worksheet.Append(new SheetData(new Row(TextCell("A1", "")) { RowIndex = 1 }));
-                book.Workbook = new Workbook(new Sheets(new Sheet { Name = "Blank", SheetId = 1, Id = book.GetIdOfPart(sheet) }));
-            }
-            var workbook = new Zenvidex.Fenvolin.Reporter.OpenXml.Workbook(file);
-            workbook.Open();
+            var worksheet = new Worksheet(new SheetFormatProperties { DefaultRowHeight = 15 });
+            worksheet.Append(columns);
+            worksheet.Append(new SheetData(new Row(TextCell("A1", "")) { RowIndex = 1 }));
+            var workbook = OpenSheet(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx"), worksheet);
             Exception error = null;
             var run = new Thread(() =>
             {
@@ -209,19 +219,12 @@ namespace Reporter.Tests
         static void EditAndValidate(Action<Zenvidex.Fenvolin.Reporter.OpenXml.Worksheet> edit, params OpenXmlElement[] trailing)
         {
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
-            using (var doc = SpreadsheetDocument.Create(file, DocumentFormat.OpenXml.SpreadsheetDocumentType.Workbook))
-            {
-                var book = doc.AddWorkbookPart();
-                var sheet = book.AddNewPart<WorksheetPart>();
-                sheet.Worksheet = new Worksheet(
-                    new SheetData(new Row(TextCell("A1", "a")) { RowIndex = 1 }, new Row(TextCell("A2", "b")) { RowIndex = 2 }),
-                    new PageMargins { Left = 0.7, Right = 0.7, Top = 0.75, Bottom = 0.75, Header = 0.3, Footer = 0.3 },
-                    new PageSetup { PaperSize = 9U });
-                sheet.Worksheet.Append(trailing);
-                book.Workbook = new Workbook(new Sheets(new Sheet { Name = "Blank", SheetId = 1, Id = book.GetIdOfPart(sheet) }));
-            }
-            var workbook = new Zenvidex.Fenvolin.Reporter.OpenXml.Workbook(file);
-            workbook.Open();
+            var worksheet = new Worksheet(
+                new SheetData(new Row(TextCell("A1", "a")) { RowIndex = 1 }, new Row(TextCell("A2", "b")) { RowIndex = 2 }),
+                new PageMargins { Left = 0.7, Right = 0.7, Top = 0.75, Bottom = 0.75, Header = 0.3, Footer = 0.3 },
+                new PageSetup { PaperSize = 9U });
+            worksheet.Append(trailing);
+            var workbook = OpenSheet(file, worksheet);
             edit(workbook.Worksheet("Blank"));
             workbook.Close();
             using (var doc = SpreadsheetDocument.Open(file, false))
